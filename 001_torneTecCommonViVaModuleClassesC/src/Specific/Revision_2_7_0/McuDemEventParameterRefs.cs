@@ -1,0 +1,112 @@
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+using torneTec.CmnEcuConfigBaseServices;
+using torneTec.Common.ViVaModuleInterfaces;
+using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
+
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
+{
+  /** -----------------------------------------------------------------------------
+  Container class McuDemEventParameterRefs.
+  -------------------------------------------------------------------------------*/
+  [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+  [Category("McuDemEventParameterRefs")]
+  [Description("Container for the references to DemEventParameter elements which shall be invoked using the API Dem_SetEventStatus in case the corresponding error occurs. The EventId is taken from the referenced DemEventParameter's DemEventId symbolic value. The standardized errors are provided in this container and can be extended by vendor-specific error references.")]
+  [UUID("DSECUC:7db31364-d0cd-44c6-9334-458d1ebdb89c")]
+  [ShortName("McuDemEventParameterRefs")]
+  [LowerMultiplicity("0")]
+  [UpperMultiplicity("1")]
+  [DefinitionRef("/torneTec_Sim/Mcu/McuModuleConfiguration/McuDemEventParameterRefs")]
+  [Browsable(false)]
+  [ContainerType(EnumContainerType.Default)]
+  public class McuDemEventParameterRefs : ContainerBase, IMcuDemEventParameterRefs
+  {
+    private Parameter<string> _MCU_E_CLOCK_FAILURE;
+
+    /// Constructor.
+    public McuDemEventParameterRefs()
+    {
+      _init();
+    }
+    
+    /// Constructor.
+    public McuDemEventParameterRefs(IContainerHome parent, string name)
+      : base(parent, name)
+    {
+      _init();
+    }
+    
+    /// Reference to configured DEM event to report Clock source failure.
+    [Category("McuDemEventParameterRefs")]
+    [Description("Reference to configured DEM event to report Clock source failure.")]
+    [DefaultValue("")]
+    [Origin("AUTOSAR_ECUC")]
+    [LowerMultiplicity("0")]
+    [UpperMultiplicity("1")]
+    [DefinitionRef("/torneTec_Sim/Mcu/McuModuleConfiguration/McuDemEventParameterRefs/MCU_E_CLOCK_FAILURE")]
+    [ParameterType(EnumParameterType.REFERENCE)]
+    [PropertyType(EnumPropertyType.ReferenceInAttribute)]
+    [DestinationRef("/AUTOSAR/EcucDefs/Dem/DemConfigSet/DemEventParameter", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+    public string MCU_E_CLOCK_FAILURE
+    {
+      get
+      {
+        return _MCU_E_CLOCK_FAILURE.GetValue();
+      }
+      set
+      {
+        _MCU_E_CLOCK_FAILURE.SetValue(value);
+      }
+    }
+
+    private void _init()
+    {
+      _MCU_E_CLOCK_FAILURE = new Parameter<string>(this, "MCU_E_CLOCK_FAILURE");
+    }
+    
+    public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+    {
+      return propertyInformation;
+    }
+
+    private static ContainerPropertyInformation[] propertyInformation =
+    {
+      new ContainerPropertyInformation("MCU_E_CLOCK_FAILURE", EnumPropertyType.ReferenceInAttribute, new string[] { "/torneTec_Sim/Mcu/McuModuleConfiguration/McuDemEventParameterRefs/MCU_E_CLOCK_FAILURE" })
+    };
+
+    #region explicit IModuleContainer implementation
+    void IModuleContainer.SetName(string name)
+    {
+      base.SetName(name);
+    }
+
+    bool IModuleContainer.CheckSetName(string name)
+    {
+      return (base.CheckSetName(name));
+    }
+
+    string IModuleContainer.DefinitionReference
+    {
+      get
+      {
+        return (base.DefinitionReference);
+      }
+    }
+
+    string IModuleContainer.Description
+    {
+      get
+      {
+        return (base.Description);
+      }
+
+      set
+      {
+        base.Description = value;
+      }
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,182 @@
+using torneTec.CmnEcuConfigBaseServices;
+using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0;
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
+{
+    /// <summary>
+    /// This container contains the configuration (parameters) of CAN Hardware Objects.
+    /// </summary>
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523"), Category("CanHardwareObject"), Description("This container contains the configuration (parameters) of CAN Hardware Objects."), UUID("DSECUC:dc503e73-7a66-4537-9bec-11d47591ac65"), ShortName("CanHardwareObject"), LowerMultiplicity("1"), UpperMultiplicity(""), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject"), Browsable(false), ContainerType(EnumContainerType.PARAM_CONF_CONTAINER)]
+    public class CanHardwareObject : ContainerBase, ICanHardwareObject
+    {
+        private Parameter<Int64?> _CanFdPaddingValue;
+        private Parameter<EnumCanHandleType> _CanHandleType;
+        private Parameter<Int64> _CanHwObjectCount;
+        private Parameter<EnumCanIdType> _CanIdType;
+        private Parameter<Int64> _CanObjectId;
+        private Parameter<EnumCanObjectType> _CanObjectType;
+        private Parameter<Boolean?> _CanTriggerTransmitEnable;
+        private Parameter<String> _CanControllerRef;
+        private Parameter<String> _CanMainFunctionRWPeriodRef;
+        private Containers<CanHwFilter, ICanHwFilter> _CanHwFilter;
+        public CanHardwareObject()
+          : base()
+        {
+            this._init();
+        }
+        public CanHardwareObject(IContainerHome parent, String name)
+          : base(parent, name)
+        {
+            this._init();
+        }
+        /// <summary>
+        /// Specifies the value which is used to pad unspecified data in CAN FD frames > 8 bytes for transmission. This is necessary due to the discrete possible values of the DLC if > 8 bytes.
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Specifies the value which is used to pad unspecified data in CAN FD frames > 8 bytes for transmission. This is necessary due to the discrete possible values of the DLC if > 8 bytes."), DefaultValue("0"), Origin("AUTOSAR_ECUC"), LowerMultiplicity("0"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanFdPaddingValue"), MinValue("0"), MaxValue("255"), SymbolicNameValue(false), ParameterType(EnumParameterType.INTEGER), PropertyType(EnumPropertyType.MANDATORY)]
+        public Int64? CanFdPaddingValue
+        {
+            get { return this._CanFdPaddingValue.GetValue(); }
+            set { this._CanFdPaddingValue.SetValue(value); }
+        }
+        /// <summary>
+        /// Specifies the type (Full-CAN or Basic-CAN) of a hardware object.
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Specifies the type (Full-CAN or Basic-CAN) of a hardware object."), DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanHandleType"), SymbolicNameValue(false), ParameterType(EnumParameterType.ENUMERATION), PropertyType(EnumPropertyType.MANDATORY)]
+        public EnumCanHandleType CanHandleType
+        {
+            get { return this._CanHandleType.GetValue(); }
+            set { this._CanHandleType.SetValue(value); }
+        }
+        /// <summary>
+        /// Number of hardware objects used to implement one HOH. In case of a HRH this parameter defines the number of elements in the hardware FIFO or the number of shadow buffers, in case of a HTH it defines the number of hardware objects used for multiplexed transmission or for a hardware FIFO used by a FullCAN HTH.
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Number of hardware objects used to implement one HOH. In case of a HRH this parameter defines the number of elements in the hardware FIFO or the number of shadow buffers, in case of a HTH it defines the number of hardware objects used for multiplexed transmission or for a hardware FIFO used by a FullCAN HTH."), DefaultValue("1"), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanHwObjectCount"), MinValue("1"), MaxValue("65535"), SymbolicNameValue(false), ParameterType(EnumParameterType.INTEGER), PropertyType(EnumPropertyType.MANDATORY)]
+        public Int64 CanHwObjectCount
+        {
+            get { return this._CanHwObjectCount.GetValue(); }
+            set { this._CanHwObjectCount.SetValue(value); }
+        }
+        /// <summary>
+        /// Specifies whether the IdValue is of type
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Specifies whether the IdValue is of type"), DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanIdType"), SymbolicNameValue(false), ParameterType(EnumParameterType.ENUMERATION), PropertyType(EnumPropertyType.MANDATORY)]
+        public EnumCanIdType CanIdType
+        {
+            get { return this._CanIdType.GetValue(); }
+            set { this._CanIdType.SetValue(value); }
+        }
+        /// <summary>
+        /// Holds the handle ID of HRH or HTH. The value of this parameter is unique in a given CAN Driver, and it should start with 0 and continue without any gaps.
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Holds the handle ID of HRH or HTH. The value of this parameter is unique in a given CAN Driver, and it should start with 0 and continue without any gaps."), DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanObjectId"), MinValue("0"), MaxValue("65535"), SymbolicNameValue(true), ParameterType(EnumParameterType.INTEGER), PropertyType(EnumPropertyType.MANDATORY)]
+        public Int64 CanObjectId
+        {
+            get { return this._CanObjectId.GetValue(); }
+            set { this._CanObjectId.SetValue(value); }
+        }
+        /// <summary>
+        /// Specifies if the HardwareObject is used as Transmit or as Receive object
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Specifies if the HardwareObject is used as Transmit or as Receive object"), DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanObjectType"), SymbolicNameValue(false), ParameterType(EnumParameterType.ENUMERATION), PropertyType(EnumPropertyType.MANDATORY)]
+        public EnumCanObjectType CanObjectType
+        {
+            get { return this._CanObjectType.GetValue(); }
+            set { this._CanObjectType.SetValue(value); }
+        }
+        /// <summary>
+        /// This parameter defines if or if not Can supports the trigger-transmit API for this handle.
+        /// </summary>
+        [Category("CanHardwareObject"), Description("This parameter defines if or if not Can supports the trigger-transmit API for this handle."), DefaultValue("false"), Origin("AUTOSAR_ECUC"), LowerMultiplicity("0"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanTriggerTransmitEnable"), SymbolicNameValue(false), ParameterType(EnumParameterType.BOOLEAN), PropertyType(EnumPropertyType.MANDATORY)]
+        public Boolean? CanTriggerTransmitEnable
+        {
+            get { return this._CanTriggerTransmitEnable.GetValue(); }
+            set { this._CanTriggerTransmitEnable.SetValue(value); }
+        }
+        /// <summary>
+        /// Reference to CAN Controller to which the HOH is associated to.
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Reference to CAN Controller to which the HOH is associated to."), DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanControllerRef"), ParameterType(EnumParameterType.REFERENCE), PropertyType(EnumPropertyType.REFERENCE), DestinationRef("/AUTOSAR/EcucDefs/Can/CanConfigSet/CanController", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        public String CanControllerRef
+        {
+            get { return this._CanControllerRef.GetValue(); }
+            set { this._CanControllerRef.SetValue(value); }
+        }
+        /// <summary>
+        /// Reference to CanMainFunctionPeriod
+        /// </summary>
+        [Category("CanHardwareObject"), Description("Reference to CanMainFunctionPeriod"), DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("0"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanMainFunctionRWPeriodRef"), ParameterType(EnumParameterType.REFERENCE), PropertyType(EnumPropertyType.REFERENCE), DestinationRef("/AUTOSAR/EcucDefs/Can/CanGeneral/CanMainFunctionRWPeriods", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        public String CanMainFunctionRWPeriodRef
+        {
+            get { return this._CanMainFunctionRWPeriodRef.GetValue(); }
+            set { this._CanMainFunctionRWPeriodRef.SetValue(value); }
+        }
+        /// <summary>
+        /// This container is only valid for HRHs and contains the configuration (parameters) of one hardware filter.
+        /// </summary>
+        [Category("CanHwFilter"), Description("This container is only valid for HRHs and contains the configuration (parameters) of one hardware filter."), UUID("DSECUC:15aa8827-1ca7-4d5b-8ff2-ae41260b94d7"), ShortName("CanHwFilter"), LowerMultiplicity("0"), UpperMultiplicity(""), DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanHwFilter"), PropertyType(EnumPropertyType.AGGREGATION), Browsable(false)]
+        public IContainers<ICanHwFilter> CanHwFilter
+        {
+            get { return this._CanHwFilter; }
+        }
+        private void _init()
+        {
+            this._CanFdPaddingValue = new Parameter<Int64?>(this, "CanFdPaddingValue");
+            this._CanHandleType = new Parameter<EnumCanHandleType>(this, "CanHandleType");
+            this._CanHwObjectCount = new Parameter<Int64>(this, "CanHwObjectCount");
+            this._CanHwObjectCount.SetValue(1);
+            this._CanIdType = new Parameter<EnumCanIdType>(this, "CanIdType");
+            this._CanObjectId = new Parameter<Int64>(this, "CanObjectId");
+            this._CanObjectType = new Parameter<EnumCanObjectType>(this, "CanObjectType");
+            this._CanTriggerTransmitEnable = new Parameter<Boolean?>(this, "CanTriggerTransmitEnable");
+            this._CanControllerRef = new Parameter<String>(this, "CanControllerRef");
+            this._CanMainFunctionRWPeriodRef = new Parameter<String>(this, "CanMainFunctionRWPeriodRef");
+            this._CanHwFilter = new Containers<CanHwFilter, ICanHwFilter>(this, false);
+        }
+        public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return propertyInformation;
+        }
+        private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
+            new ContainerPropertyInformation("CanFdPaddingValue", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanFdPaddingValue" }),
+            new ContainerPropertyInformation("CanHandleType", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanHandleType" }),
+            new ContainerPropertyInformation("CanHwObjectCount", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanHwObjectCount" }),
+            new ContainerPropertyInformation("CanIdType", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanIdType" }),
+            new ContainerPropertyInformation("CanObjectId", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanObjectId" }),
+            new ContainerPropertyInformation("CanObjectType", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanObjectType" }),
+            new ContainerPropertyInformation("CanTriggerTransmitEnable", EnumPropertyType.MANDATORY, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanTriggerTransmitEnable" }),
+            new ContainerPropertyInformation("CanControllerRef", EnumPropertyType.REFERENCE, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanControllerRef" }),
+            new ContainerPropertyInformation("CanMainFunctionRWPeriodRef", EnumPropertyType.REFERENCE, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanMainFunctionRWPeriodRef" }),
+            new ContainerPropertyInformation("CanHwFilter", EnumPropertyType.AGGREGATION, new[] { "/torneTec_Sim/Can/CanConfigSet/CanHardwareObject/CanHwFilter" })
+        };
+        void IModuleContainer.SetName(String name)
+        {
+            base.SetName(name);
+        }
+        Boolean IModuleContainer.CheckSetName(String name)
+        {
+            return base.CheckSetName(name);
+        }
+        String IModuleContainer.DefinitionReference
+        {
+            get
+            {
+                return base.DefinitionReference;
+            }
+        }
+        String IModuleContainer.Description
+        {
+            get
+            {
+                return base.Description;
+            }
+            set
+            {
+                base.Description = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,269 @@
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
+{
+    using torneTec.CmnEcuConfigBaseServices;
+    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Linq;
+    using System.CodeDom.Compiler;
+
+    /// <summary>
+    /// This container contains all configuration switches for configuring optional API services of the GPT driver.
+    /// </summary>
+    /// <remarks>
+    /// Multiplicity: 1
+    /// </remarks>
+    [UUID("DSECUC:72c0e9f9-42a4-4e1c-9a7a-822a821f18b0")]
+    [ShortName("GptConfigurationOfOptApiServices")]
+    [LowerMultiplicity("1")]
+    [UpperMultiplicity("1")]
+    [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices")]
+    [ContainerType(EnumContainerType.InternalNode)]
+    [Browsable(false)]
+    [Category("GptConfigurationOfOptApiServices")]
+    [Description("This container contains all configuration switches for configuring optional API services of the GPT driver.")]
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    public class GptConfigurationOfOptApiServices : ContainerBase, IGptConfigurationOfOptApiServices
+    {
+        #pragma warning disable 0169
+#pragma warning disable 0649
+
+        /// <summary>
+        /// Adds / removes the service Gpt_DeInit() from the code.
+        /// </summary>
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptDeinitApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.Boolean)]
+        [PropertyType(EnumPropertyType.Standard)]
+        [Category("GptConfigurationOfOptApiServices")]
+        [Description("Adds / removes the service Gpt_DeInit() from the code.")]
+        [DefaultValue("")]
+        public bool GptDeinitApi
+        {
+            get {
+                return _GptDeinitApi.GetValue();
+            }
+            set {
+                _GptDeinitApi.SetValue(value);
+            }
+        }
+
+        /// <summary>
+        /// Adds / removes the services Gpt_EnableNotification() and Gpt_DisableNotification from the code.
+        /// </summary>
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptEnableDisableNotificationApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.Boolean)]
+        [PropertyType(EnumPropertyType.Standard)]
+        [Category("GptConfigurationOfOptApiServices")]
+        [Description("Adds / removes the services Gpt_EnableNotification() and Gpt_DisableNotification from the code.")]
+        [DefaultValue("")]
+        public bool GptEnableDisableNotificationApi
+        {
+            get {
+                return _GptEnableDisableNotificationApi.GetValue();
+            }
+            set {
+                _GptEnableDisableNotificationApi.SetValue(value);
+            }
+        }
+
+        /// <summary>
+        /// Adds / removes the service Gpt_GetTimeElapsed() from the code
+        /// </summary>
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptTimeElapsedApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.Boolean)]
+        [PropertyType(EnumPropertyType.Standard)]
+        [Category("GptConfigurationOfOptApiServices")]
+        [Description("Adds / removes the service Gpt_GetTimeElapsed() from the code")]
+        [DefaultValue("")]
+        public bool GptTimeElapsedApi
+        {
+            get {
+                return _GptTimeElapsedApi.GetValue();
+            }
+            set {
+                _GptTimeElapsedApi.SetValue(value);
+            }
+        }
+
+        /// <summary>
+        /// Adds / removes the service Gpt_GetTimeRemaining() from the code.
+        /// </summary>
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptTimeRemainingApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.Boolean)]
+        [PropertyType(EnumPropertyType.Standard)]
+        [Category("GptConfigurationOfOptApiServices")]
+        [Description("Adds / removes the service Gpt_GetTimeRemaining() from the code.")]
+        [DefaultValue("")]
+        public bool GptTimeRemainingApi
+        {
+            get {
+                return _GptTimeRemainingApi.GetValue();
+            }
+            set {
+                _GptTimeRemainingApi.SetValue(value);
+            }
+        }
+
+        /// <summary>
+        /// Adds / removes the service Gpt_GetVersionInfo() from the code.
+        /// </summary>
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptVersionInfoApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.Boolean)]
+        [PropertyType(EnumPropertyType.Standard)]
+        [Category("GptConfigurationOfOptApiServices")]
+        [Description("Adds / removes the service Gpt_GetVersionInfo() from the code.")]
+        [DefaultValue("false")]
+        public bool GptVersionInfoApi
+        {
+            get {
+                return _GptVersionInfoApi.GetValue();
+            }
+            set {
+                _GptVersionInfoApi.SetValue(value);
+            }
+        }
+
+        /// <summary>
+        /// Adds / removes the services Gpt_SetMode(), Gpt_EnableWakeup() Gpt_DisableWakeup() and Gpt_CheckWakeup() from the code.
+        /// </summary>
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptWakeupFunctionalityApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.Boolean)]
+        [PropertyType(EnumPropertyType.Standard)]
+        [Category("GptConfigurationOfOptApiServices")]
+        [Description("Adds / removes the services Gpt_SetMode(), Gpt_EnableWakeup() Gpt_DisableWakeup() and Gpt_CheckWakeup() from the code.")]
+        [DefaultValue("")]
+        public bool GptWakeupFunctionalityApi
+        {
+            get {
+                return _GptWakeupFunctionalityApi.GetValue();
+            }
+            set {
+                _GptWakeupFunctionalityApi.SetValue(value);
+            }
+        }
+
+        private Parameter<bool> _GptDeinitApi;
+        private Parameter<bool> _GptEnableDisableNotificationApi;
+        private Parameter<bool> _GptTimeElapsedApi;
+        private Parameter<bool> _GptTimeRemainingApi;
+        private Parameter<bool> _GptVersionInfoApi;
+        private Parameter<bool> _GptWakeupFunctionalityApi;
+        #pragma warning restore 0169
+#pragma warning restore 0649
+
+        #region Constructor
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public GptConfigurationOfOptApiServices() : base()
+        {
+            _init();
+        }
+
+        /// <summary>
+        /// Constructor for setting parent and name.
+        /// </summary>
+        /// <param name="parent"> An IContainerHome.</param>
+        /// <param name="name"> A string.</param>
+        public GptConfigurationOfOptApiServices(IContainerHome parent, string name) : base(parent, name) 
+        {
+            _init();
+        }
+
+        #endregion // Constructor
+
+        #region ContainerPropertyInformation
+
+        static private ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] 
+        {
+            new ContainerPropertyInformation("GptDeinitApi", EnumPropertyType.Standard,
+                                             new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptDeinitApi" }),
+            new ContainerPropertyInformation("GptEnableDisableNotificationApi", EnumPropertyType.Standard,
+                                             new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptEnableDisableNotificationApi" }),
+            new ContainerPropertyInformation("GptTimeElapsedApi", EnumPropertyType.Standard,
+                                             new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptTimeElapsedApi" }),
+            new ContainerPropertyInformation("GptTimeRemainingApi", EnumPropertyType.Standard,
+                                             new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptTimeRemainingApi" }),
+            new ContainerPropertyInformation("GptVersionInfoApi", EnumPropertyType.Standard,
+                                             new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptVersionInfoApi" }),
+            new ContainerPropertyInformation("GptWakeupFunctionalityApi", EnumPropertyType.Standard,
+                                             new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices/GptWakeupFunctionalityApi" })
+        };
+
+        /// <summary>
+        /// This function returns a collection of property information.
+        /// </summary>
+        /// <returns> A collection of ContainerPropertyInformation.</returns>
+        public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return propertyInformation;
+        }
+
+        #endregion ContainerPropertyInformation
+
+        private void _init()
+        {
+            _GptDeinitApi = new Parameter<bool>(this, "GptDeinitApi");
+            _GptEnableDisableNotificationApi = new Parameter<bool>(this, "GptEnableDisableNotificationApi");
+            _GptTimeElapsedApi = new Parameter<bool>(this, "GptTimeElapsedApi");
+            _GptTimeRemainingApi = new Parameter<bool>(this, "GptTimeRemainingApi");
+            _GptVersionInfoApi = new Parameter<bool>(this, "GptVersionInfoApi");
+            _GptVersionInfoApi.SetValue(false);
+            _GptWakeupFunctionalityApi = new Parameter<bool>(this, "GptWakeupFunctionalityApi");
+        }
+
+        void IModuleContainer.SetName(string name)
+        {
+            base.SetName(name);
+        }
+
+        bool IModuleContainer.CheckSetName(string name)
+        {
+            return base.CheckSetName(name);            
+        }
+
+        string IModuleContainer.DefinitionReference
+        {
+            get { return base.DefinitionReference; }
+        }
+
+        string IModuleContainer.Description
+        {
+            get
+            {
+                return base.Description;
+            }
+            set
+            {
+                base.Description = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,106 @@
+#region Using Directives
+
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using torneTec.CmnEcuConfigBaseServices;
+using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
+
+#endregion
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
+{
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    [Category("McuDemEventParameterRefs")]
+    [Description("Container for the references to DemEventParameter elements which shall be invoked using the API Dem_SetEventStatus in case the corresponding error occurs. The EventId is taken from the referenced DemEventParameter's DemEventId symbolic value. The standardized errors are provided in this container and can be extended by vendor-specific error references.")]
+    [UUID("DSECUC:7db31364-d0cd-44c6-9334-458d1ebdb89c")]
+    [ShortName("McuDemEventParameterRefs")]
+    [LowerMultiplicity("0")]
+    [UpperMultiplicity("1")]
+    [DefinitionRef("/torneTec_Sim/Mcu/McuModuleConfiguration/McuDemEventParameterRefs")]
+    [Browsable(false)]
+    [ContainerType(EnumContainerType.None)]
+    public class McuDemEventParameterRefs: ContainerBase, Interfaces.Specific.Revision_2_9_0.IMcuDemEventParameterRefs
+    {
+        private Parameter<string> _MCU_E_CLOCK_FAILURE;
+
+        #region Constructors
+
+        public McuDemEventParameterRefs() : base()
+        {
+            _init();
+        }
+
+        public McuDemEventParameterRefs(IContainerHome parent, string name) : base(parent, name)
+        {
+            _init();
+        }
+        #endregion
+
+        #region Properties
+
+        [Category("McuDemEventParameterRefs")]
+        [Description("Reference to configured DEM event to report Clock source failure.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("0")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Mcu/McuModuleConfiguration/McuDemEventParameterRefs/MCU_E_CLOCK_FAILURE")]
+        [ParameterType(EnumParameterType.AReference)]
+        [PropertyType(EnumPropertyType.ExternalReference)]
+        [DestinationRef("/AUTOSAR/EcucDefs/Dem/DemConfigSet/DemEventParameter", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        public string MCU_E_CLOCK_FAILURE
+        {
+            get
+            {
+                return _MCU_E_CLOCK_FAILURE.GetValue();
+            }
+            set
+            {
+                _MCU_E_CLOCK_FAILURE.SetValue(value);
+            }
+        }
+
+        #endregion
+        private void _init()
+        {
+            _MCU_E_CLOCK_FAILURE = new Parameter<string>(this, "MCU_E_CLOCK_FAILURE");
+        }
+        static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[]
+        {
+            new ContainerPropertyInformation("MCU_E_CLOCK_FAILURE", EnumPropertyType.ExternalReference, new string[]{"/torneTec_Sim/Mcu/McuModuleConfiguration/McuDemEventParameterRefs/MCU_E_CLOCK_FAILURE"}),
+        };
+        public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return propertyInformation;
+        }
+
+        # region explicit interface implementations
+        void CmnEcuConfigBaseServices.IModuleContainer.SetName(string name)
+        {
+            base.SetName(name);
+        }
+        bool CmnEcuConfigBaseServices.IModuleContainer.CheckSetName(string name)
+        {
+            return base.CheckSetName(name);
+        }
+        string CmnEcuConfigBaseServices.IModuleContainer.DefinitionReference
+        {
+            get
+            {
+                return base.DefinitionReference;
+            }
+        }
+        string CmnEcuConfigBaseServices.IModuleContainer.Description
+        {
+            get
+            {
+                return base.Description;
+            }
+            set
+            {
+                base.Description = value;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,77 @@
+  namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
+  {
+      using System.Collections;
+      using System.Collections.Generic;
+      using System.ComponentModel;
+      using torneTec.Common.ViVaModuleInterfaces.Interfaces;
+      using torneTec.CmnEcuConfigBaseServices;
+      using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
+
+      [System.ComponentModel.Category(@"LinIfSlaveToSlavePdu")]
+      [System.ComponentModel.Description("represents a slave-to-slave PDU/frame. Master does only send the header but doesn\'t receive the response.\r\n\r\n                                                        Added for completeness")]
+      [torneTec.CmnEcuConfigBaseServices.UUIDAttribute(@"DSECUC:ff77fc02-d14e-4efd-b793-f59a5fb7b3f7")]
+      [torneTec.CmnEcuConfigBaseServices.ShortNameAttribute(@"LinIfSlaveToSlavePdu")]
+      [torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute(@"0")]
+      [torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute(@"1")]
+      [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute(@"/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfFrame/LinIfPduDirection/LinIfSlaveToSlavePdu")]
+      [System.CodeDom.Compiler.GeneratedCode(@"torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+      [System.ComponentModel.Browsable(false)]
+      [torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumContainerType.Module)]
+      public class LinIfSlaveToSlavePdu : torneTec.CmnEcuConfigBaseServices.ContainerBase, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.ILinIfSlaveToSlavePdu
+      {
+          
+          public LinIfSlaveToSlavePdu()
+          {
+              _init();
+          }
+          public LinIfSlaveToSlavePdu(torneTec.CmnEcuConfigBaseServices.IContainerHome parent, string name)
+          : 
+              base(parent, name)
+          {
+              _init();
+          }
+          
+          private void _init()
+          {
+          }
+          public override System.Collections.Generic.IEnumerable<torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation> GetPropertyInformation()
+          {
+              return propertyInformation;
+          }
+          private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {
+                  };
+          
+          #region Explicit interface implementations
+          
+          void torneTec.CmnEcuConfigBaseServices.IModuleContainer.SetName(string name)
+          {
+              base.SetName(name);
+          }
+          
+          bool torneTec.CmnEcuConfigBaseServices.IModuleContainer.CheckSetName(string name)
+          {
+              return base.CheckSetName(name);
+          }
+          
+          string torneTec.CmnEcuConfigBaseServices.IModuleContainer.DefinitionReference
+          {
+              get
+              {
+                  return base.DefinitionReference;
+              }
+          }
+          
+          string torneTec.CmnEcuConfigBaseServices.IModuleContainer.Description
+          {
+              get
+              {
+                  return base.Description;
+              }
+              set
+              {
+                  base.Description = value;
+              }
+          }
+          #endregion
+      }
+  }

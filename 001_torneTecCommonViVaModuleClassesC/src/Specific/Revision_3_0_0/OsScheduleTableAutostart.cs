@@ -1,0 +1,191 @@
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
+{
+    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
+    using System.CodeDom.Compiler;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using torneTec.CmnEcuConfigBaseServices;
+    
+    
+    [GeneratedCodeAttribute("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    [CategoryAttribute("OsScheduleTableAutostart")]
+    [DescriptionAttribute("This parameter specifies if and how the schedule table is started on startup of " +
+        "the Operating System. The options to start a schedule table correspond to the AP" +
+        "I calls to start schedule tables during runtime.")]
+    [UUIDAttribute("DSECUC:0dd1e468-d2a2-4802-a3e9-7abd7dd00431")]
+    [ShortNameAttribute("OsScheduleTableAutostart")]
+    [LowerMultiplicityAttribute("0")]
+    [UpperMultiplicityAttribute("1")]
+    [DefinitionRefAttribute("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart")]
+    [BrowsableAttribute(false)]
+    [ContainerTypeAttribute(EnumContainerType.Application)]
+    public class OsScheduleTableAutostart : ContainerBase, IOsScheduleTableAutostart
+    {
+        
+        private Parameter<long> _OsScheduleTableAbsValue;
+        
+        private Parameter<EnumOsScheduleTableAutostartType> _OsScheduleTableAutostartType;
+        
+        private Parameter<long> _OsScheduleTableRelOffset;
+        
+        private Parameters<string> _OsScheduleTableAppModeRef;
+        
+        public OsScheduleTableAutostart()
+        {
+            this._init();
+        }
+        
+        public OsScheduleTableAutostart(IContainerHome parent, string name) : 
+                base(parent, name)
+        {
+            this._init();
+        }
+
+        [CategoryAttribute("OsScheduleTableAutostart")]
+        [DescriptionAttribute("Absolute autostart tick value when the schedule table starts. Only used if the " +
+            "OsScheduleTableAutostartType is ABSOLUTE.")]
+        [DefaultValueAttribute("0")]
+        [OriginAttribute("AUTOSAR_ECUC")]
+        [LowerMultiplicityAttribute("1")]
+        [UpperMultiplicityAttribute("1")]
+        [DefinitionRefAttribute("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAbsV" +
+            "alue")]
+        [MinValueAttribute("-9223372036854775808")]
+        [MaxValueAttribute("9223372036854775807")]
+        [SymbolicNameValueAttribute(false)]
+        [ParameterTypeAttribute(EnumParameterType.Integer)]
+        [PropertyTypeAttribute(EnumPropertyType.Own)]
+        public long OsScheduleTableAbsValue
+        {
+            get
+            {
+                return this._OsScheduleTableAbsValue.GetValue();
+            }
+            set
+            {
+                this._OsScheduleTableAbsValue.SetValue(value);
+            }
+        }
+        
+        [CategoryAttribute("OsScheduleTableAutostart")]
+        [DescriptionAttribute("This specifies the type of the autostart for the schedule table.")]
+        [DefaultValueAttribute("")]
+        [OriginAttribute("AUTOSAR_ECUC")]
+        [LowerMultiplicityAttribute("1")]
+        [UpperMultiplicityAttribute("1")]
+        [DefinitionRefAttribute("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAuto" +
+            "startType")]
+        [SymbolicNameValueAttribute(false)]
+        [ParameterTypeAttribute(EnumParameterType.Enumeration)]
+        [PropertyTypeAttribute(EnumPropertyType.Own)]
+        public EnumOsScheduleTableAutostartType OsScheduleTableAutostartType
+        {
+            get
+            {
+                return this._OsScheduleTableAutostartType.GetValue();
+            }
+            set
+            {
+                this._OsScheduleTableAutostartType.SetValue(value);
+            }
+        }
+        
+        [CategoryAttribute("OsScheduleTableAutostart")]
+        [DescriptionAttribute("Relative offset in ticks when the schedule table starts. Only used if the OsSc" +
+            "heduleTableAutostartType is RELATIVE.")]
+        [DefaultValueAttribute("0")]
+        [OriginAttribute("AUTOSAR_ECUC")]
+        [LowerMultiplicityAttribute("1")]
+        [UpperMultiplicityAttribute("1")]
+        [DefinitionRefAttribute("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableRelO" +
+            "ffset")]
+        [MinValueAttribute("-9223372036854775808")]
+        [MaxValueAttribute("9223372036854775807")]
+        [SymbolicNameValueAttribute(false)]
+        [ParameterTypeAttribute(EnumParameterType.Integer)]
+        [PropertyTypeAttribute(EnumPropertyType.Own)]
+        public long OsScheduleTableRelOffset
+        {
+            get
+            {
+                return this._OsScheduleTableRelOffset.GetValue();
+            }
+            set
+            {
+                this._OsScheduleTableRelOffset.SetValue(value);
+            }
+        }
+        
+        [CategoryAttribute("OsScheduleTableAutostart")]
+        [DescriptionAttribute("Reference in which application modes the schedule table should be started dur" +
+            "ing startup")]
+        [DefaultValueAttribute("")]
+        [OriginAttribute("AUTOSAR_ECUC")]
+        [LowerMultiplicityAttribute("1")]
+        [UpperMultiplicityAttribute("")]
+        [DefinitionRefAttribute("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAppMo" +
+            "deRef")]
+        [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
+        [DisplayNameAttribute("OsScheduleTableAppModeRef [1...inf]")]
+        [ParameterTypeAttribute(EnumParameterType.ForeignReference)]
+        [PropertyTypeAttribute(EnumPropertyType.Reference)]
+        [DestinationRefAttribute("/AUTOSAR/EcucDefs/Os/OsAppMode", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        public IParameters<string> OsScheduleTableAppModeRef
+        {
+            get
+            {
+                return this._OsScheduleTableAppModeRef;
+            }
+        }
+        
+        private void _init()
+        {
+            this._OsScheduleTableAbsValue = new Parameter<long>(this, "OsScheduleTableAbsValue");
+            this._OsScheduleTableAbsValue.SetValue(0);
+            this._OsScheduleTableAutostartType = new Parameter<EnumOsScheduleTableAutostartType>(this, "OsScheduleTableAutostartType");
+            this._OsScheduleTableRelOffset = new Parameter<long>(this, "OsScheduleTableRelOffset");
+            this._OsScheduleTableRelOffset.SetValue(0);
+            this._OsScheduleTableAppModeRef = new Parameters<string>(this, "OsScheduleTableAppModeRef", false);
+        }
+        
+        private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
+                new ContainerPropertyInformation("OsScheduleTableAbsValue", EnumPropertyType.Own, new List<string>() {
+                            "/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAbsValue"}),
+                new ContainerPropertyInformation("OsScheduleTableAutostartType", EnumPropertyType.Own, new List<string>() {
+                            "/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAutostartType"}),
+                new ContainerPropertyInformation("OsScheduleTableRelOffset", EnumPropertyType.Own, new List<string>() {
+                            "/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableRelOffset"}),
+                new ContainerPropertyInformation("OsScheduleTableAppModeRef", EnumPropertyType.Reference, new List<string>() {
+                            "/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAppModeRef"})};
+        public override System.Collections.Generic.IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return propertyInformation;
+        }
+        void IModuleContainer.SetName(string name)
+        {
+            base.SetName(name);
+        }
+        bool IModuleContainer.CheckSetName(string name)
+        {
+            return base.CheckSetName(name);
+        }
+        string IModuleContainer.DefinitionReference
+        {
+            get
+            {
+                return base.DefinitionReference;
+            }
+        }
+        string IModuleContainer.Description
+        {
+            get
+            {
+                return base.Description;
+            }
+            set
+            {
+                base.Description = value;
+            }
+        }
+    }
+}

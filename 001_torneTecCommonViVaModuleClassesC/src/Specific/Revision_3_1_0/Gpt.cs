@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+using torneTec.CmnEcuConfigBaseServices;
+using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0;
+
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
+{
+	[GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+	[Category("Gpt")]
+	[Description("Configuration of the Gpt (General Purpose Timer) module.")]
+	[UUID("DSECUC:061b27f2-c283-4a53-8637-3022c764a6a9")]
+	[ShortName("Gpt")]
+	[LowerMultiplicity("0")]
+	[UpperMultiplicity("1")]
+	[DefinitionRef("/torneTec_Sim/Gpt")]
+	[SupportedConfigVariant("VARIANT-POST-BUILD")]
+	[SupportedConfigVariant("VARIANT-PRE-COMPILE")]
+	public class Gpt : Module, IGpt, IModule, IContainerHome, IContainerSource, IModulePart, IApplyCancel, IUserAttributeProvider, IGpt_GptChannelConfigSet, IGpt_GptConfigurationOfOptApiServices, IGpt_GptDriverConfiguration
+	{
+		// Variables
+
+		private Container<GptChannelConfigSet> _GptChannelConfigSet;
+		private Container<GptConfigurationOfOptApiServices> _GptConfigurationOfOptApiServices;
+		private Container<GptDriverConfiguration> _GptDriverConfiguration;
+
+		// Constructor
+
+		public Gpt(ModuleManager moduleManager)
+			: base(moduleManager)
+		{
+			base.NamespaceURI = "http://autosar.org/schema/r4.0";
+			base.SchemaInstanceNamespace = "http://www.w3.org/2001/XMLSchema-instance";
+			base.RefinedModuleDefinition = "/AUTOSAR/EcucDefs/Gpt";
+			base.DefinitionReference = "/torneTec_Sim/Gpt";
+			parameterDefinitionVersion = "3.1.0";
+
+			_GptChannelConfigSet = new Container<GptChannelConfigSet>(this);
+			_GptConfigurationOfOptApiServices = new Container<GptConfigurationOfOptApiServices>(this);
+			_GptDriverConfiguration = new Container<GptDriverConfiguration>(this);
+		}
+
+		// Methods
+
+		public override Type ImplementedInterface
+		{
+			get { return typeof(IGpt); }
+		}
+
+		// Configuration properties
+
+		/// <summary>
+		/// This container is the base of a Configuration Set which contains the configured GPT channels. This way, different configuration sets can be defined for post-build process.
+		/// </summary>
+		[Category("GptChannelConfigSet")]
+		[Description("This container is the base of a Configuration Set which contains the configured GPT channels. This way, different configuration sets can be defined for post-build process.")]
+		[UUID("DSECUC:86f14e8a-e224-442d-9054-73150cbd754a")]
+		[ShortName("GptChannelConfigSet")]
+		[LowerMultiplicity("1")]
+		[UpperMultiplicity("1")]
+		[DefinitionRef("/torneTec_Sim/Gpt/GptChannelConfigSet")]
+		[PropertyType(EnumPropertyType.Information)]
+		[Browsable(false)]
+		public IGptChannelConfigSet GptChannelConfigSet
+		{
+			get { return _GptChannelConfigSet.Item; }
+		}
+
+		/// <summary>
+		/// This container contains all configuration switches for configuring optional API services of the GPT driver.
+		/// </summary>
+		[Category("GptConfigurationOfOptApiServices")]
+		[Description("This container contains all configuration switches for configuring optional API services of the GPT driver.")]
+		[UUID("DSECUC:72c0e9f9-42a4-4e1c-9a7a-822a821f18b0")]
+		[ShortName("GptConfigurationOfOptApiServices")]
+		[LowerMultiplicity("1")]
+		[UpperMultiplicity("1")]
+		[DefinitionRef("/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices")]
+		[PropertyType(EnumPropertyType.Information)]
+		[Browsable(false)]
+		public IGptConfigurationOfOptApiServices GptConfigurationOfOptApiServices
+		{
+			get { return _GptConfigurationOfOptApiServices.Item; }
+		}
+
+		/// <summary>
+		/// This container contains the module-wide configuration (parameters) of the GPT Driver
+		/// </summary>
+		[Category("GptDriverConfiguration")]
+		[Description("This container contains the module-wide configuration (parameters) of the GPT Driver")]
+		[UUID("DSECUC:64807a88-5825-4f67-bd54-2a8725018ff2")]
+		[ShortName("GptDriverConfiguration")]
+		[LowerMultiplicity("1")]
+		[UpperMultiplicity("1")]
+		[DefinitionRef("/torneTec_Sim/Gpt/GptDriverConfiguration")]
+		[PropertyType(EnumPropertyType.Information)]
+		[Browsable(false)]
+		public IGptDriverConfiguration GptDriverConfiguration
+		{
+			get { return _GptDriverConfiguration.Item; }
+		}
+
+		public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+		{
+			return propertyInformation;
+		}
+
+		private static readonly ContainerPropertyInformation[] propertyInformation =
+		{
+			new ContainerPropertyInformation("GptChannelConfigSet", EnumPropertyType.Information, new string[] { "/torneTec_Sim/Gpt/GptChannelConfigSet" }),
+			new ContainerPropertyInformation("GptConfigurationOfOptApiServices", EnumPropertyType.Information, new string[] { "/torneTec_Sim/Gpt/GptConfigurationOfOptApiServices" }),
+			new ContainerPropertyInformation("GptDriverConfiguration", EnumPropertyType.Information, new string[] { "/torneTec_Sim/Gpt/GptDriverConfiguration" }),
+		};
+	}
+}

@@ -1,0 +1,445 @@
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
+{
+    using System.CodeDom.Compiler;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Linq;
+    using torneTec.CmnEcuConfigBaseServices;
+    using IIcuOptionalApis = torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0.IIcuOptionalApis;
+
+    /// <summary>
+    /// This container contains all configuration switches for configuring optional API services of the ICU driver.
+    /// </summary>
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    [Category("IcuOptionalApis")]
+    [Description("This container contains all configuration switches for configuring optional API services of the ICU driver.")]
+    [UUID("DSECUC:0bb5bbab-a696-43c7-a716-144d7ade8fb0")]
+    [ShortName("IcuOptionalApis")]
+    [LowerMultiplicity("1")]
+    [UpperMultiplicity("1")]
+    [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis")]
+    [Browsable(false)]
+    [ContainerType(EnumContainerType.PreConfig)]
+    public class IcuOptionalApis : ContainerBase, IIcuOptionalApis
+    {
+        private Parameter<bool> _IcuDeInitApi;
+        private Parameter<bool> _IcuDisableWakeupApi;
+        private Parameter<bool> _IcuEdgeCountApi;
+        private Parameter<bool> _IcuEdgeDetectApi;
+        private Parameter<bool> _IcuEnableWakeupApi;
+        private Parameter<bool> _IcuGetDutyCycleValuesApi;
+        private Parameter<bool> _IcuGetInputStateApi;
+        private Parameter<bool> _IcuGetTimeElapsedApi;
+        private Parameter<bool> _IcuGetVersionInfoApi;
+        private Parameter<bool> _IcuSetModeApi;
+        private Parameter<bool> _IcuSignalMeasurementApi;
+        private Parameter<bool> _IcuTimestampApi;
+        private Parameter<bool> _IcuWakeupFunctionalityApi;
+
+        /// <summary>
+        /// Default ctor, needed for serialization
+        /// </summary>
+        public IcuOptionalApis()
+        {
+            this._init();
+        }
+
+        /// <summary>
+        /// Ctor with parent and name argument
+        /// </summary>
+        /// <param name="parent">the parent</param>
+        /// <param name="name">the name</param>
+        public IcuOptionalApis(IContainerHome parent, string name) : base(parent, name)
+        {
+            this._init();
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_DeInit() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_DeInit() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuDeInitApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuDeInitApi
+        {
+            get => this._IcuDeInitApi.GetValue();
+
+            set => this._IcuDeInitApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_DisableWakeup() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_DisableWakeup() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuDisableWakeupApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuDisableWakeupApi
+        {
+            get => this._IcuDisableWakeupApi.GetValue();
+
+            set => this._IcuDisableWakeupApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes all services related to the edge counting functionality as listed below, from the code: Icu_ResetEdgeCount(), Icu_EnableEdgeCount(), Icu_DisableEdgeCount(), Icu_GetEdgeNumbers().
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes all services related to the edge counting functionality as listed below, from the code: Icu_ResetEdgeCount(), Icu_EnableEdgeCount(), Icu_DisableEdgeCount(), Icu_GetEdgeNumbers().")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuEdgeCountApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuEdgeCountApi
+        {
+            get => this._IcuEdgeCountApi.GetValue();
+
+            set => this._IcuEdgeCountApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the services related to the edge detection functionality, from the code:
+        /// 
+        /// Icu_EnableNotification()
+        /// 
+        /// Icu_DisableNotification()
+        /// 
+        /// Icu_GetEdgeDetectStatus()
+        /// 
+        /// After the driver initialization, the notifications will be disabled for all channels.
+        /// 
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the services related to the edge detection functionality, from the code:")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuEdgeDetectApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuEdgeDetectApi
+        {
+            get => this._IcuEdgeDetectApi.GetValue();
+
+            set => this._IcuEdgeDetectApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_EnableWakeup() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_EnableWakeup() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuEnableWakeupApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuEnableWakeupApi
+        {
+            get => this._IcuEnableWakeupApi.GetValue();
+
+            set => this._IcuEnableWakeupApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_GetDutyCycleValues() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_GetDutyCycleValues() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuGetDutyCycleValuesApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuGetDutyCycleValuesApi
+        {
+            get => this._IcuGetDutyCycleValuesApi.GetValue();
+
+            set => this._IcuGetDutyCycleValuesApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_GetInputState() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_GetInputState() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuGetInputStateApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuGetInputStateApi
+        {
+            get => this._IcuGetInputStateApi.GetValue();
+
+            set => this._IcuGetInputStateApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_GetTimeElapsed() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_GetTimeElapsed() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuGetTimeElapsedApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuGetTimeElapsedApi
+        {
+            get => this._IcuGetTimeElapsedApi.GetValue();
+
+            set => this._IcuGetTimeElapsedApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_GetVersionInfo() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_GetVersionInfo() from the code.")]
+        [DefaultValue("false")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuGetVersionInfoApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuGetVersionInfoApi
+        {
+            get => this._IcuGetVersionInfoApi.GetValue();
+
+            set => this._IcuGetVersionInfoApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_SetMode() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_SetMode() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuSetModeApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuSetModeApi
+        {
+            get => this._IcuSetModeApi.GetValue();
+
+            set => this._IcuSetModeApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the services Icu_StartSignalMeasurement() and Icu_StopSignalMeasurement() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the services Icu_StartSignalMeasurement() and Icu_StopSignalMeasurement() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuSignalMeasurementApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuSignalMeasurementApi
+        {
+            get => this._IcuSignalMeasurementApi.GetValue();
+
+            set => this._IcuSignalMeasurementApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes all services related to the timestamping functionality as listed below from the code: Icu_StartTimestamp(), Icu_StopTimestamp(), Icu_GetTimestampIndex().
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes all services related to the timestamping functionality as listed below from the code: Icu_StartTimestamp(), Icu_StopTimestamp(), Icu_GetTimestampIndex().")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuTimestampApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuTimestampApi
+        {
+            get => this._IcuTimestampApi.GetValue();
+
+            set => this._IcuTimestampApi.SetValue(value);
+        }
+
+        /// <summary>
+        /// Adds / removes the service Icu_CheckWakeup() from the code.
+        /// </summary>
+        [Category("IcuOptionalApis")]
+        [Description("Adds / removes the service Icu_CheckWakeup() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Icu/IcuOptionalApis/IcuWakeupFunctionalityApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BooleanParamDef)]
+        [PropertyType(EnumPropertyType.Default)]
+        public bool IcuWakeupFunctionalityApi
+        {
+            get => this._IcuWakeupFunctionalityApi.GetValue();
+
+            set => this._IcuWakeupFunctionalityApi.SetValue(value);
+        }
+
+        private void _init()
+        {
+            this._IcuDeInitApi = new Parameter<bool>(this, "IcuDeInitApi");
+            this._IcuDisableWakeupApi = new Parameter<bool>(this, "IcuDisableWakeupApi");
+            this._IcuEdgeCountApi = new Parameter<bool>(this, "IcuEdgeCountApi");
+            this._IcuEdgeDetectApi = new Parameter<bool>(this, "IcuEdgeDetectApi");
+            this._IcuEnableWakeupApi = new Parameter<bool>(this, "IcuEnableWakeupApi");
+            this._IcuGetDutyCycleValuesApi = new Parameter<bool>(this, "IcuGetDutyCycleValuesApi");
+            this._IcuGetInputStateApi = new Parameter<bool>(this, "IcuGetInputStateApi");
+            this._IcuGetTimeElapsedApi = new Parameter<bool>(this, "IcuGetTimeElapsedApi");
+            this._IcuGetVersionInfoApi = new Parameter<bool>(this, "IcuGetVersionInfoApi");
+            this._IcuGetVersionInfoApi.SetValue(false);
+            this._IcuSetModeApi = new Parameter<bool>(this, "IcuSetModeApi");
+            this._IcuSignalMeasurementApi = new Parameter<bool>(this, "IcuSignalMeasurementApi");
+            this._IcuTimestampApi = new Parameter<bool>(this, "IcuTimestampApi");
+            this._IcuWakeupFunctionalityApi = new Parameter<bool>(this, "IcuWakeupFunctionalityApi");
+        }
+
+        /// <summary>
+        /// Gets information about the properties of the container
+        /// </summary>
+        public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return IcuOptionalApis.propertyInformation;
+        }
+
+        private static ContainerPropertyInformation[] propertyInformation = { new ContainerPropertyInformation("IcuDeInitApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuDeInitApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuDisableWakeupApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuDisableWakeupApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuEdgeCountApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuEdgeCountApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuEdgeDetectApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuEdgeDetectApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuEnableWakeupApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuEnableWakeupApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuGetDutyCycleValuesApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuGetDutyCycleValuesApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuGetInputStateApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuGetInputStateApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuGetTimeElapsedApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuGetTimeElapsedApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuGetVersionInfoApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuGetVersionInfoApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuSetModeApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuSetModeApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuSignalMeasurementApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuSignalMeasurementApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuTimestampApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuTimestampApi"
+                                                                                                                }),
+                                                                              new ContainerPropertyInformation("IcuWakeupFunctionalityApi",
+                                                                                                                EnumPropertyType.Default,
+                                                                                                                new string[] {
+                                                                                                                    "/torneTec_Sim/Icu/IcuOptionalApis/IcuWakeupFunctionalityApi"
+                                                                                                                })
+                                                                            };
+
+        #region IModuleContainer
+
+        /// <summary>
+        /// Sets the <code>name</code> of the container.
+        /// </summary>
+        /// <param name="name">The new name of the container.</param>
+        void IModuleContainer.SetName(string name)
+        {
+            base.SetName(name);
+        }
+
+        bool IModuleContainer.CheckSetName(string name) => base.CheckSetName(name);
+
+        /// <summary>
+        /// Contains the definition reference to the container.
+        /// </summary>
+        string IModuleContainer.DefinitionReference => base.DefinitionReference;
+
+        /// <summary>
+        /// A textual description of the container.
+        /// </summary>
+        string IModuleContainer.Description { get => base.Description; set => base.Description = value; }
+
+        #endregion
+    }
+}

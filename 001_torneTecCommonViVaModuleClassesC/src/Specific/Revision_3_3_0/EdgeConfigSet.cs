@@ -1,0 +1,106 @@
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
+{
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Collections.Generic;
+    using torneTec.CmnEcuConfigBaseServices;
+    using torneTec.Common.ViVaModuleInterfaces.Interfaces;
+    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
+
+    /// <summary>
+	/// This container contains the configuration parameters and sub containers of the torneTec Edge module.
+	/// </summary>
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    [Category("EdgeConfigSet")]
+    [Description("This container contains the configuration parameters and sub containers of the torneTec Edge module.")]
+    [UUID("DSECUC:0c0d93b0-b1ac-4803-b534-3a45681572f7")]
+    [ShortName("EdgeConfigSet")]
+    [LowerMultiplicity("1")]
+    [UpperMultiplicity("1")]
+    [DefinitionRef("/torneTec_Sim/Edge/EdgeConfigSet")]
+    [Browsable(false)]
+    [ContainerType(EnumContainerType.DefinitionBase)]
+    public class EdgeConfigSet : ContainerBase, IEdgeConfigSet
+    {
+        private Containers<EdgeChannel, IEdgeChannel> _EdgeChannel;
+
+        [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
+        public EdgeConfigSet()
+            : base()
+        {
+            _init();
+        }
+
+        [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
+        public EdgeConfigSet(IContainerHome parent, string name)
+            : base(parent, name)
+        {
+            _init();
+        }
+
+        /// <summary>
+		/// Configuration of an individual Edge channel.
+		/// </summary>	
+        [Category("EdgeChannel")]
+        [Description("Configuration of an individual Edge channel.")]
+        [UUID("DSECUC:f0e09dcc-8ee2-4036-a05f-f16e376f2af5")]
+        [ShortName("EdgeChannel")]
+        [LowerMultiplicity("0")]
+        [UpperMultiplicity("")]
+        [DefinitionRef("/torneTec_Sim/Edge/EdgeConfigSet/EdgeChannel")]
+        [PropertyType(EnumPropertyType.Container)]
+        [Browsable(false)]
+        public IContainers<IEdgeChannel> EdgeChannel
+        {
+            get
+            {
+                return _EdgeChannel;
+            }
+        }
+
+        [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
+        private void _init()
+        {
+            _EdgeChannel = new Containers<EdgeChannel, IEdgeChannel>(this, false);
+        }
+
+        public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return propertyInformation;
+        }
+
+        private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
+                new ContainerPropertyInformation("EdgeChannel", EnumPropertyType.Container, new string[] { "/torneTec_Sim/Edge/EdgeConfigSet/EdgeChannel" })};
+        
+        void IModuleContainer.SetName(string name)
+        {
+            base.SetName(name);
+        }
+        
+        bool IModuleContainer.CheckSetName(string name)
+        {
+            return base.CheckSetName(name);
+        }
+        
+        string IModuleContainer.DefinitionReference
+        {
+            get
+            {
+                return base.DefinitionReference;
+            }
+        }
+        
+        string IModuleContainer.Description
+        {
+            get
+            {
+                return base.Description;
+            }
+            set
+            {
+                base.Description = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,317 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using torneTec.CmnEcuConfigBaseServices;
+using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
+
+namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
+{
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    [Category("SpiExternalDevice")]
+    [Description("The communication settings of an external device. Closely linked to SpiJob.")]
+    [UUID("DSECUC:9ee6b0f8-43f3-4ecd-adcf-fe406463632c")]
+    [ShortName("SpiExternalDevice")]
+    [LowerMultiplicity("1")]
+    [UpperMultiplicity("")]
+    [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice")]
+    [ContainerType(EnumContainerType.IdenticalNameAndValue)]
+    [Browsable(false)]
+    public class SpiExternalDevice : ContainerBase, ISpiExternalDevice, IModuleContainer
+    {
+        #region internal var
+
+        #region parameter
+
+        private Parameter<double> _SpiBaudrate;
+        private Parameter<string> _SpiCsIdentifier;
+        private Parameter<EnumSpiCsPolarity> _SpiCsPolarity;
+        private Parameter<EnumSpiCsSelection?> _SpiCsSelection;
+        private Parameter<EnumSpiDataShiftEdge> _SpiDataShiftEdge;
+        private Parameter<bool> _SpiEnableCs;
+        private Parameter<EnumSpiHwUnit> _SpiHwUnit;
+        private Parameter<EnumSpiShiftClockIdleLevel> _SpiShiftClockIdleLevel;
+        private Parameter<double> _SpiTimeClk2Cs;
+        private Parameter<string> _SpiDeviceModuleAssignment;
+        #endregion
+
+        #endregion
+
+        #region constructors
+
+        public SpiExternalDevice() : base()
+        {
+            _init();
+        }
+
+        public SpiExternalDevice(IContainerHome parent, string name) : base(parent, name)
+        {
+            _init();
+        }
+
+        #endregion
+
+        #region Property
+
+        #region parameter properties              
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter is the communication baudrate - This parameter allows")]
+        [DefaultValue("1000000")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiBaudrate")]
+        [MinValue("0")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.FLOAT)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public double SpiBaudrate
+        {
+            get
+            { return (double)_SpiBaudrate.GetValue(); }
+            set
+            { _SpiBaudrate.SetValue(value); }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter is the symbolic name to identify the Chip Select (CS) allocated to this Job.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiCsIdentifier")]
+        [SymbolicNameValue(true)]
+        [ParameterType(EnumParameterType.STRING)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public string SpiCsIdentifier
+        {
+            get
+            { return (string)_SpiCsIdentifier.GetValue(); }
+            set
+            { _SpiCsIdentifier.SetValue(value); }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter defines the active polarity of Chip Select.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiCsPolarity")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.ENUMERATION)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public EnumSpiCsPolarity SpiCsPolarity
+        {
+            get
+            { return (EnumSpiCsPolarity)_SpiCsPolarity.GetValue(); }
+            set
+            { _SpiCsPolarity.SetValue(value); }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("When the Chip select handling is enabled (see SpiEnableCs), then this parameter specifies if the chip select is handled automatically by Peripheral HW engine or via general purpose IO by Spi driver.")]
+        [DefaultValue("CS_VIA_PERIPHERAL_ENGINE")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("0")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiCsSelection")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.ENUMERATION)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public EnumSpiCsSelection? SpiCsSelection
+        {
+            get
+            { return (EnumSpiCsSelection?)_SpiCsSelection.GetValue(); }
+            set
+            { _SpiCsSelection.SetValue(value); }
+        }
+
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter defines the SPI data shift edge.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiDataShiftEdge")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.ENUMERATION)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public EnumSpiDataShiftEdge SpiDataShiftEdge
+        {
+            get
+            { return (EnumSpiDataShiftEdge)_SpiDataShiftEdge.GetValue(); }
+            set
+            { _SpiDataShiftEdge.SetValue(value); }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter enables or not the Chip Select handling functions. If this parameter is enabled then parameter SpiCsSelection further details the type of chip selection.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiEnableCs")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.BOOLEAN)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public bool SpiEnableCs
+        {
+            get
+            { return (bool)_SpiEnableCs.GetValue(); }
+            set
+            { _SpiEnableCs.SetValue(value); }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter is the symbolic name to identify the HW SPI Hardware")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiHwUnit")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.ENUMERATION)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public EnumSpiHwUnit SpiHwUnit
+        {
+            get
+            { return (EnumSpiHwUnit)_SpiHwUnit.GetValue(); }
+            set
+            { _SpiHwUnit.SetValue(value); }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("This parameter defines the SPI shift clock idle level.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiShiftClockIdleLevel")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.ENUMERATION)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public EnumSpiShiftClockIdleLevel SpiShiftClockIdleLevel
+        {
+            get
+            { return (EnumSpiShiftClockIdleLevel)_SpiShiftClockIdleLevel.GetValue(); }
+            set
+            { 
+                _SpiShiftClockIdleLevel.SetValue(value);
+                
+            }
+        }
+
+        [Category("SpiExternalDevice")]
+        [Description("Timing between clock and chip select (in seconds) - This parameter allows to use a range of values from 0 up to 0.0001 seconds.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiTimeClk2Cs")]
+        [MinValue("0")]
+        [MaxValue("1E-4")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.FLOAT)]
+        [PropertyType(EnumPropertyType.Normal)]
+        public double SpiTimeClk2Cs
+        {
+            get
+            { return (double)_SpiTimeClk2Cs.GetValue(); }
+            set
+            { _SpiTimeClk2Cs.SetValue(value); }
+        }
+
+
+        [Category("SpiExternalDevice")]
+        [Description("Reference to the external device configuration used by the Spi.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiDeviceModuleAssignment")]
+        [ParameterType(EnumParameterType.REFERENCE)]
+        [PropertyType(EnumPropertyType.Reference)]
+        [DestinationRef("/torneTec_Sim/SpiDev/SpiDevConfig", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        [DestinationRef("/torneTec_Sim/SpiDev/SpiDevGeneral", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        public string SpiDeviceModuleAssignment
+        {
+            get
+            { return (string)_SpiDeviceModuleAssignment.GetValue(); }
+            set
+            { _SpiDeviceModuleAssignment.SetValue(value); }
+        }
+
+
+        private void _init()
+        {
+            _SpiBaudrate = new Parameter<double>(this, "SpiBaudrate");
+            _SpiBaudrate.SetValue(1000000);
+            _SpiCsIdentifier = new Parameter<string>(this, "SpiCsIdentifier");
+            _SpiCsPolarity = new Parameter<EnumSpiCsPolarity>(this, "SpiCsPolarity");
+            _SpiCsSelection = new Parameter<EnumSpiCsSelection?>(this, "SpiCsSelection");
+            _SpiDataShiftEdge = new Parameter<EnumSpiDataShiftEdge>(this, "SpiDataShiftEdge");
+            _SpiEnableCs = new Parameter<bool>(this, "SpiEnableCs");
+            _SpiHwUnit = new Parameter<EnumSpiHwUnit>(this, "SpiHwUnit");
+            _SpiShiftClockIdleLevel = new Parameter<EnumSpiShiftClockIdleLevel>(this, "SpiShiftClockIdleLevel");
+            _SpiTimeClk2Cs = new Parameter<double>(this, "SpiTimeClk2Cs");
+            _SpiDeviceModuleAssignment = new Parameter<string>(this, "SpiDeviceModuleAssignment");
+        }
+
+        static private ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] { 
+            new ContainerPropertyInformation("SpiBaudrate", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiBaudrate" }),
+            new ContainerPropertyInformation("SpiCsIdentifier", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiCsIdentifier" }),
+            new ContainerPropertyInformation("SpiCsPolarity", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiCsPolarity" }),
+            new ContainerPropertyInformation("SpiCsSelection", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiCsSelection" }),
+            new ContainerPropertyInformation("SpiDataShiftEdge", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiDataShiftEdge" }),
+            new ContainerPropertyInformation("SpiEnableCs", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiEnableCs" }),
+            new ContainerPropertyInformation("SpiHwUnit", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiHwUnit" }),
+            new ContainerPropertyInformation("SpiShiftClockIdleLevel", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiShiftClockIdleLevel" }),
+            new ContainerPropertyInformation("SpiTimeClk2Cs", EnumPropertyType.Normal, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiTimeClk2Cs" }),
+            new ContainerPropertyInformation("SpiDeviceModuleAssignment", EnumPropertyType.Reference, new string[]{ "/torneTec_Sim/Spi/SpiDriver/SpiExternalDevice/SpiDeviceModuleAssignment" }),
+        };
+
+        override public System.Collections.Generic.IEnumerable<ContainerPropertyInformation> GetPropertyInformation()
+        {
+            return propertyInformation;
+        }
+
+        #endregion
+
+        #endregion
+
+        #region IModuleContainer implementation
+
+        void IModuleContainer.SetName(string name)
+        {
+            base.SetName(name);
+        }
+
+        bool IModuleContainer.CheckSetName(string name)
+        {
+            return CheckSetName(name);
+        }
+
+        string IModuleContainer.DefinitionReference
+        {
+            get
+            {
+                return base.DefinitionReference;
+            }
+        }
+
+        string IModuleContainer.Description
+        {
+            get
+            {
+                return base.Description;
+            }
+            set
+            {
+                base.Description = value;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using torneTec.Common.MessageHandler;
+
+
+namespace torneTec.PlatformManagement.FeatureProvider.Messages
+{
+	/// <summary>
+	/// Error with no parameters and no dialog format flags; code 68 identifies it.
+	/// </summary>
+	public class ErrorDroppedObjectInvalid : BaseMessage
+	{
+		public ErrorDroppedObjectInvalid()
+			: base(Severity.Error)
+		{
+			base.ModuleName = "Platform Management";
+			base.MainModuleNumber = 6;
+			base.SubModuleNumber = 1803;
+			base.MessageCode = 68;
+			base.DialogFormat = DialogFormat.None;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using torneTec.Common.MessageHandler;
+
+
+namespace torneTec.PlatformManagement.FeatureProvider.Messages
+{
+	/// <summary>
+	/// Error with no parameters and no dialog format flags; code 64 identifies it.
+	/// </summary>
+	public class ExceptionWhileWritingTopologyInf : BaseMessage
+	{
+		public ExceptionWhileWritingTopologyInf()
+			: base(Severity.Error)
+		{
+			base.ModuleName = "Platform Management";
+			base.MainModuleNumber = 6;
+			base.SubModuleNumber = 1803;
+			base.MessageCode = 64;
+			base.DialogFormat = DialogFormat.None;
+		}
+	}
+}

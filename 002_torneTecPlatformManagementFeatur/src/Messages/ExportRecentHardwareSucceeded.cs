@@ -1,0 +1,24 @@
+using torneTec.Common.MessageHandler;
+
+namespace torneTec.PlatformManagement.FeatureProvider.Messages
+{
+	/// <summary>
+	/// Information carrying the file, shown as an exception and in a message box despite
+	/// Information severity.
+	/// </summary>
+	public class ExportRecentHardwareSucceeded : BaseMessage
+	{
+
+		public ExportRecentHardwareSucceeded(string file)
+			: base(Severity.Information)
+		{
+			base.ModuleName = "Platform Management";
+			base.MainModuleNumber = 6;
+			base.SubModuleNumber = 1803;
+			// Code 20 identifies it.
+			base.MessageCode = 20;
+			base.DialogFormat = DialogFormat.Exception | DialogFormat.MessageBox;
+			base.AddParameter(file);
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using torneTec.Common.MessageHandler;
+
+
+namespace torneTec.PlatformManagement.FeatureProvider.Messages
+{
+	/// <summary>
+	/// Information with no parameters and no dialog format flags; code 56 identifies it.
+	/// </summary>
+	public class InfoRefreshIFConnection : BaseMessage
+	{
+		public InfoRefreshIFConnection()
+			: base(Severity.Information)
+		{
+			base.ModuleName = "Platform Management";
+			base.MainModuleNumber = 6;
+			base.SubModuleNumber = 1803;
+			base.MessageCode = 56;
+			base.DialogFormat = DialogFormat.None;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using torneTec.Common.MessageHandler;
+
+namespace torneTec.PlatformManagement.FeatureProvider.Messages
+{
+	/// <summary>
+	/// Error with no parameters and no dialog format flags; code 36 identifies it.
+	/// </summary>
+	public class StopCyvanixFailed : BaseMessage
+	{
+		public StopCyvanixFailed()
+			: base(Severity.Error)
+		{
+			base.ModuleName = "Platform Management";
+			base.MainModuleNumber = 6;
+			base.SubModuleNumber = 1803;
+			base.MessageCode = 36;
+			base.DialogFormat = DialogFormat.None;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using torneTec.Common.MessageHandler;
+
+
+namespace torneTec.PlatformManagement.FeatureProvider.Messages
+{
+	/// <summary>
+	/// Information with no parameters and no dialog format flags; code 61 identifies it.
+	/// </summary>
+	public class WritingTopologyInfSkipped:BaseMessage
+	{
+		public WritingTopologyInfSkipped()
+			: base(Severity.Information)
+		{
+			base.ModuleName = "Platform Management";
+			base.MainModuleNumber = 6;
+			base.SubModuleNumber = 1803;
+			base.MessageCode = 61;
+			base.DialogFormat = DialogFormat.None;
+
+		}
+	}
+}

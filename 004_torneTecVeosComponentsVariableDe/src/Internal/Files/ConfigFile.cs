@@ -1,0 +1,15 @@
+namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
+{
+    using Veos.Libraries.BuilderTypes.IO;
+
+    /// <summary>
+    /// Wraps the target configuration file that the address updaters read.
+    /// </summary>
+    internal sealed class ConfigFile : FileBase
+    {
+        public ConfigFile(IFileDescriptor file)
+            : base(file)
+        {
+        }
+    }
+}

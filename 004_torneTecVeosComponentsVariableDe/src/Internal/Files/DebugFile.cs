@@ -1,0 +1,15 @@
+namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
+{
+    using Veos.Libraries.BuilderTypes.IO;
+
+    /// <summary>
+    /// Wraps the optional debug symbol file passed to the hooks.
+    /// </summary>
+    internal sealed class DebugFile : FileBase
+    {
+        public DebugFile(IFileDescriptor file)
+            : base(file)
+        {
+        }
+    }
+}

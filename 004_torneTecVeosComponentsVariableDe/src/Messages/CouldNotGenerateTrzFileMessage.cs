@@ -1,0 +1,28 @@
+using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+
+namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
+{
+    using Libraries.BuilderCore.Messages;
+
+    /// <summary>
+    /// Error message code 1; the parameter is the TRZ file that could not be generated.
+    /// </summary>
+    internal sealed class CouldNotGenerateTrzFileMessage : RawBuilderMessage
+    {
+        /// <summary>
+        /// Expects the TRZ file path, which becomes the only message parameter.
+        /// </summary>
+        public CouldNotGenerateTrzFileMessage(string trzFile)
+            : base(Severity.Error)
+        {
+            ModuleName = VariableDescriptionHandlerComponent.ModuleName;
+            MainModuleNumber = VariableDescriptionHandlerComponent.MainModuleNumber;
+            SubModuleNumber = VariableDescriptionHandlerComponent.SubModuleNumber;
+
+            MessageCode = 1;
+            DialogFormat = DialogFormat.Standard;
+
+            AddParameter(trzFile);
+        }
+    }
+}

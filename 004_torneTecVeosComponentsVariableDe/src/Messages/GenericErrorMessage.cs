@@ -1,0 +1,25 @@
+using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+
+namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
+{
+    using Libraries.BuilderCore.Messages;
+
+    /// <summary>
+    /// Error message code 30, a catch-all whose only parameter is the free-form error text.
+    /// </summary>
+    internal class GenericErrorMessage : RawBuilderMessage
+    {
+        public GenericErrorMessage(string errorMessage)
+            : base(Severity.Error)
+        {
+            ModuleName = VariableDescriptionHandlerComponent.ModuleName;
+            MainModuleNumber = VariableDescriptionHandlerComponent.MainModuleNumber;
+            SubModuleNumber = VariableDescriptionHandlerComponent.SubModuleNumber;
+
+            MessageCode = 30;
+            DialogFormat = DialogFormat.Standard;
+
+            AddParameter(errorMessage);
+        }
+    }
+}

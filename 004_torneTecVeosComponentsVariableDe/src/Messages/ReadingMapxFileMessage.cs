@@ -1,0 +1,23 @@
+using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+
+namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
+{
+    using Libraries.BuilderCore.Messages;
+
+    /// <summary>
+    /// Informational message code 26, with no parameters, emitted before the MAPX file is read.
+    /// </summary>
+    internal class ReadingMapxFileMessage : RawBuilderMessage
+    {
+        public ReadingMapxFileMessage()
+            : base(Severity.Info)
+        {
+            ModuleName = VariableDescriptionHandlerComponent.ModuleName;
+            MainModuleNumber = VariableDescriptionHandlerComponent.MainModuleNumber;
+            SubModuleNumber = VariableDescriptionHandlerComponent.SubModuleNumber;
+
+            MessageCode = 26;
+            DialogFormat = DialogFormat.Standard;
+        }
+    }
+}

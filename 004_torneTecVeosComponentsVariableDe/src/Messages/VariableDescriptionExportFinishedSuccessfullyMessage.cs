@@ -1,0 +1,24 @@
+using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+
+namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
+{
+    using Libraries.BuilderCore.Messages;
+
+    /// <summary>
+    /// Informational message code 21 closing an export that ran without errors; the alternative
+    /// close is code 22.
+    /// </summary>
+    internal sealed class VariableDescriptionExportFinishedSuccessfullyMessage : RawBuilderMessage
+    {
+        public VariableDescriptionExportFinishedSuccessfullyMessage()
+            : base(Severity.Info)
+        {
+            ModuleName = VariableDescriptionHandlerComponent.ModuleName;
+            MainModuleNumber = VariableDescriptionHandlerComponent.MainModuleNumber;
+            SubModuleNumber = VariableDescriptionHandlerComponent.SubModuleNumber;
+
+            MessageCode = 21;
+            DialogFormat = DialogFormat.Standard;
+        }
+    }
+}

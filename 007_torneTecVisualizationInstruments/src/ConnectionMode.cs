@@ -1,0 +1,18 @@
+namespace torneTec.Visualization.Instruments.TableEditor
+{
+    /// <summary>
+    /// Unconnected is 0, so a default-initialized field reads as Unconnected.
+    /// </summary>
+    internal enum ConnectionMode
+    {
+        Unconnected = 0,
+        Unspecified = 1,
+        Map = 2,
+        Curve = 3,
+        AxisPoints = 4,
+        ValueBlock = 5,
+        MeasurementArray = 6,
+        MultiConnections = 7,
+        MultiDimension = 8
+    }
+}

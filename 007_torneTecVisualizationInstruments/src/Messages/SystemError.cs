@@ -1,0 +1,20 @@
+using torneTec.Common.MessageHandler;
+
+namespace torneTec.Visualization.Instruments.TableEditor.Messages
+{
+    /// <summary>
+    /// Error with only an Ok button, code 105 in this sub-module's 100–106 range.
+    /// </summary>
+    public class SystemError : BaseMessage
+    {
+        public SystemError(string param1) : base(Severity.Error)
+        {
+            ModuleName = "TableEditorInstruments";
+            MainModuleNumber = 57;
+            SubModuleNumber = 12;
+            MessageCode = 105;
+            DialogFormat = DialogFormat.Ok;
+            AddParameter(param1);
+        }
+    }
+}

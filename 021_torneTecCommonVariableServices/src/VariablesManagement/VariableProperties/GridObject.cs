@@ -1,0 +1,22 @@
+using torneTec.Common.VariableServices.VariablesManagement.VariableProperties.Appearance;
+using torneTec.Common.BasicVarDesc;
+using torneTec.Common.VariableServices.VariablesManagement.Descriptions.Standard;
+using torneTec.Visualization;
+using torneTec.Visualization.PropertyGrid;
+
+namespace torneTec.Common.VariableServices.VariablesManagement.VariableProperties
+{
+    /// <summary>
+    /// Empty placeholder type with no state or behaviour.
+    /// </summary>
+    public class GridObject
+    {
+
+        /// <summary>
+        /// Parameter-less constructor for the GridObject class
+        /// </summary>
+        public GridObject()
+        {
+        }
+    }
+}

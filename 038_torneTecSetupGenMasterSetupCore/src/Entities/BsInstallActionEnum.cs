@@ -1,0 +1,17 @@
+using torneTec.SetupGen.MasterSetup.Core.Interfaces;
+using torneTec.SetupGen.MasterSetup.Core.Validation;
+
+namespace torneTec.SetupGen.MasterSetup.Core.Entities
+{
+    public enum BsInstallActionEnum
+    {
+        Install,
+        Modify,
+        Repair,
+        Uninstall,
+        /// <summary>
+        /// Untouched is the initial state before any action is chosen.
+        /// </summary>
+        Untouched //initial state
+    }
+}

@@ -1,0 +1,19 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using torneTec.SystemDesk.Entities.Diagrams.Messages;
+
+namespace torneTec.SystemDesk.Entities.Diagrams.Exceptions
+{
+    /// <summary>
+    /// This exception indicates that the size of a text element is not within its valid range.
+    /// </summary>
+    public sealed class InvalidTextElementSizeException : BaseEntityException
+    {
+        /// <summary>
+        /// This constructor creates a new exception.
+        /// </summary>
+        /// <param name="correspondingMessage">The message this exception is based on.</param>
+        public InvalidTextElementSizeException(InvalidTextElementSizeMessage correspondingMessage)
+            : base(correspondingMessage)
+        { }
+    }
+}

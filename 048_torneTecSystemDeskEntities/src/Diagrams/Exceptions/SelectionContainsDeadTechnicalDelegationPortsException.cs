@@ -1,0 +1,20 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using torneTec.SystemDesk.Entities.Diagrams.Messages;
+
+namespace torneTec.SystemDesk.Entities.Diagrams.Exceptions
+{
+    /// <summary>
+    /// This exception indicates that the selection contains dead technical delegation ports.
+    /// </summary>
+    public sealed class SelectionContainsDeadTechnicalDelegationPortsException : BaseEntityException
+    {
+        /// <summary>
+        /// This constructor creates a new exception.
+        /// </summary>
+        /// <param name="correspondingMessage">The message this exception is based on.</param>
+        public SelectionContainsDeadTechnicalDelegationPortsException(
+            SelectionContainsDeadTechnicalDelegationPortsMessage correspondingMessage)
+            : base(correspondingMessage)
+        { }
+    }
+}

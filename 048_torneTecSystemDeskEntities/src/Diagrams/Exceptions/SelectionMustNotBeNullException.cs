@@ -1,0 +1,19 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using torneTec.SystemDesk.Entities.Diagrams.Messages;
+
+namespace torneTec.SystemDesk.Entities.Diagrams.Exceptions
+{
+    /// <summary>
+    /// This exception indicates that the selection must not be null.
+    /// </summary>
+    public sealed class SelectionMustNotBeNullException : BaseEntityException
+    {
+        /// <summary>
+        /// This constructor creates a new exception.
+        /// </summary>
+        /// <param name="correspondingMessage">The message this exception is based on.</param>
+        public SelectionMustNotBeNullException(SelectionMustNotBeNullMessage correspondingMessage)
+            : base(correspondingMessage)
+        { }
+    }
+}

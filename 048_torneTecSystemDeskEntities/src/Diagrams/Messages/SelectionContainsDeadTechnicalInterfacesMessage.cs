@@ -1,0 +1,26 @@
+using System.Linq;
+
+using torneTec.SystemDesk.Core;
+
+namespace torneTec.SystemDesk.Entities.Diagrams.Messages
+{
+    /// <summary>
+    /// This message reports in the log file if the selection contains dead technical interfaces.
+    /// </summary>
+    public class SelectionContainsDeadTechnicalInterfacesMessage : RawMessage
+    {
+        /// <summary>
+        /// This constructor allows to derive a specialized message class from it.
+        /// </summary>
+        public SelectionContainsDeadTechnicalInterfacesMessage() : base(Severity.Error)
+        {
+            // Code 54 identifies this notice within module 101, sub module 400, and is one of the
+            // codes 51 to 56 for dead technical elements.
+            this.ModuleName = "Diagrams";
+            this.MainModuleNumber = 101;
+            this.SubModuleNumber = 400;
+            this.MessageCode = 54;
+            this.DialogFormat = DialogFormat.Html;
+        }
+    }
+}

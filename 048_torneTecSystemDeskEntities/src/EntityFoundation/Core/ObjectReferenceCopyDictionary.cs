@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Collections;
+
+using ORMapping = WilsonORMapper;
+
+using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
+using torneTec.SystemDesk.Entities.Properties;
+using torneTec.SystemDesk.Entities.TypeConverter;
+using torneTec.SystemDesk.Entities.Serializer;
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
+{
+    /// <summary />
+    public class ObjectReferenceCopyDictionary : List<IObjectReference>
+    {
+        /// <summary />
+        public void UpdateForDeepCopy(IDictionary protocol)
+        {
+        }
+    }
+}

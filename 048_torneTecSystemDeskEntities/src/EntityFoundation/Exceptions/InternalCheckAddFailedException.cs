@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.Serialization;
+using System.Diagnostics.CodeAnalysis;
+using torneTec.SystemDesk.Core.Exceptions;
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Exceptions
+{
+    /// <summary>
+    /// Exception for internal add failure.
+    /// </summary>	
+    [Serializable()]
+    public class InternalCheckAddFailedException : BaseException
+    {
+        /// <summary>
+        ///     Constructor.
+        /// </summary>
+        /// <param name="message">
+        ///     Exception message.
+        /// </param>
+        public InternalCheckAddFailedException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        ///     Constructor.
+        /// </summary>
+        public InternalCheckAddFailedException()
+        {
+        }
+
+        /// <summary>
+        ///     Constructor.
+        /// </summary>
+        /// <param name="message">
+        ///     Exception message.
+        /// </param>
+        /// <param name="ex">
+        ///     Occurred exception.
+        /// </param>
+        [SuppressMessage("Microsoft.Design", "CA1058:TypesShouldNotExtendCertainBaseTypes", Justification = "Generator design error.")]
+        public InternalCheckAddFailedException(string message, Exception ex)
+            : base(message, ex)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the InternalCheckAddFailedException class with serialized data.
+        /// </summary>
+        /// <param name="info">The SerializationInfo that holds the serialized object data about the exception being thrown.</param>
+        /// <param name="context">The StreamingContext that contains contextual information about the source or destination.</param>
+        protected InternalCheckAddFailedException (SerializationInfo info, StreamingContext context)
+            : base (info, context)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
+{
+    /// <summary>
+    /// How a typed element reaches its type.
+    /// </summary>
+    public enum EntityTypeAccessKind
+    {
+        /// <summary>
+        /// Type is defined locally.
+        /// </summary>
+        LocalType,
+
+        /// <summary>
+        /// Library reference that is turned off.
+        /// </summary>
+        DisabledLibraryReference,
+
+        LibraryReference,
+    }
+}

@@ -1,0 +1,21 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
+{
+	using EntityFoundation.Exceptions;
+	using Messages;
+
+	/// <summary>
+	/// New compatible sender ModeSwitchInterfaces are not available.
+	/// </summary>
+	public sealed class NoCompatibleModeSenderAvailableException : BaseEntityException
+	{
+		// meters: 0, instances: 0
+		/// <summary>
+		/// Default constructor.
+		/// </summary>
+		/// <param name="correspondingMessage">Message object with all the context information.</param>
+		public NoCompatibleModeSenderAvailableException(NoCompatibleModeSenderAvailableMessage correspondingMessage)
+			: base(correspondingMessage)
+		{
+		}
+	}
+}

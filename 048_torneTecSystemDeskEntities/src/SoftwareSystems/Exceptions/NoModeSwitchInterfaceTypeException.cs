@@ -1,0 +1,21 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
+{
+	using EntityFoundation.Exceptions;
+	using Messages;
+
+	/// <summary>
+	/// Description of the exception.
+	/// </summary>
+	public sealed class NoModeSwitchInterfaceTypeException : BaseEntityException
+	{
+		// meters: 0, instances: 0
+		/// <summary>
+		/// Default constructor.
+		/// </summary>
+		/// <param name="correspondingMessage">Message object with all the context information.</param>
+		public NoModeSwitchInterfaceTypeException(NoModeSwitchInterfaceTypeMessage correspondingMessage)
+			: base(correspondingMessage)
+		{
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using torneTec.SystemDesk.Core;
+
+using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+
+using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
+{
+    /// <summary>
+    /// This exception is used if an <see cref="PortValue"/> is mapped to a <see cref="torneTec.SystemDesk.Entities.ECUs.EcuSoftwareComposition"/>.
+    /// </summary>
+    public sealed class PortIsInvalidChildOfEcuSoftwareCompositionException : BaseEntityException
+    {
+        /// <summary>
+        /// Initializes the new exception.
+        /// </summary>
+        /// <param name="correspondingMessage">The corresponding message.</param>
+        public PortIsInvalidChildOfEcuSoftwareCompositionException(PortIsInvalidChildOfEcuSoftwareCompositionMessage correspondingMessage)
+            : base(correspondingMessage)
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
+{
+	using EntityFoundation.Exceptions;
+	using Messages;
+
+	/// <summary>
+	/// Thrown if two ports are compared that have incompatible interfaces.
+	/// </summary>
+	public sealed class PortsHaveIncompatibleInterfacesException : BaseEntityException
+	{
+		// meters: 0, instances: 0
+		/// <summary>
+		/// Default constructor.
+		/// </summary>
+		/// <param name="correspondingMessage">Message object with all the context information.</param>
+		public PortsHaveIncompatibleInterfacesException(PortsHaveIncompatibleInterfacesMessage correspondingMessage)
+			: base(correspondingMessage)
+		{
+		}
+	}
+}

@@ -1,0 +1,18 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
+{
+	using global::torneTec.SystemDesk.Core;
+	using global::torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+	using global::torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
+
+	/// <summary>
+	/// Wraps the warning about a delegation port that could not be made for local mode declaration
+	/// groups.
+	/// </summary>
+	public sealed class UnableToCreateConnectedDelegationPortForLocalModeDeclarationGroupsException : BaseEntityException
+	{
+		public UnableToCreateConnectedDelegationPortForLocalModeDeclarationGroupsException(UnableToCreateConnectedDelegationPortForLocalModeDeclarationGroupsMessage correspondingMessage)
+			: base(correspondingMessage)
+		{
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
+using PostSharp.Patterns.Contracts;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
+{
+    /// <summary>
+    /// The exception type, manifesting the <see cref="WeakValueBorderIsMoreExtremeThenHardValueBorderMessage"/>
+    /// message.
+    /// </summary>
+    #region Sealing rationale
+
+    // This class is sealed because inheritance is unlikely.
+
+    #endregion // Sealing rationale
+    public sealed class WeakValueBorderIsMoreExtremeThenHardValueBorderException :
+        BaseEntityException
+    {
+        #region Constructing and initializing
+
+        /// <summary>
+        /// Makes sure the correspondingMessage is not null and passes it up.
+        /// </summary>
+        [PublicAPI("integration/scripting")]
+        public WeakValueBorderIsMoreExtremeThenHardValueBorderException(
+            [NotNull] WeakValueBorderIsMoreExtremeThenHardValueBorderMessage correspondingMessage)
+            : base(correspondingMessage)
+        {
+        }
+
+        #endregion
+    }
+}

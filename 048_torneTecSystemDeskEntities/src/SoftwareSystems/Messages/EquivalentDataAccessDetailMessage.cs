@@ -1,0 +1,28 @@
+using System;
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Core.Attributes;
+using torneTec.SystemDesk.Core.ProcessTracing;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
+{
+    [Serializable]
+    public class EquivalentDataAccessDetailMessage : RawMessage
+    {
+	    /// <summary>
+	    /// Takes the runnable and the interface element as plain strings. They are added in that
+	    /// order, with no link info.
+	    /// </summary>
+	    public EquivalentDataAccessDetailMessage( string Runnable, string InterfaceElement )
+		    : base ( Severity.Warning )
+	    {
+		    ModuleName = (string) "SoftwareSystems";
+		    MainModuleNumber = 101;
+		    SubModuleNumber = 720;
+		    MessageCode = 1083;
+		    DialogFormat = (torneTec.SystemDesk.Core.DialogFormat) 1;
+        
+		    AddParameter(Runnable);
+		    AddParameter(InterfaceElement);
+	    }
+    }
+}

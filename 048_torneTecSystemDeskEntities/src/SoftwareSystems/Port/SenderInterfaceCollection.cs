@@ -1,0 +1,214 @@
+using System;
+using System.ComponentModel;
+using torneTec.SystemDesk.Entities.EntityFoundation;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
+{
+    /// <summary>
+    /// This file contains wrap methods at the union class torneTec.SystemDesk.Entities.SoftwareSystems.Port.SenderInterfaceCollection
+    /// </summary>
+    /// <summary>
+    /// Union class SenderInterfaceCollection
+    /// </summary>
+    [Serializable]
+    [NotificationDelegation("PortNamespaceContext", "NamespaceContext")]
+    public class SenderInterfaceCollection : SoftwareSystemBaseCollection<SenderReceiverInterfacePart>
+    {
+        #region Static members
+
+        #endregion
+
+        #region Constructors and Initialization
+
+        /// <summary>
+        /// constructor for Unionclass
+        /// </summary>
+        internal SenderInterfaceCollection(PortType namespaceContext) : base(namespaceContext)
+        {
+            // Full initialization runs only for this exact type; a derived type must do its own,
+            // since the check inside skips subclasses.
+            InitializeByConstructor();
+        }
+
+        #endregion
+
+        #region wrap methods
+
+        /// <summary>
+        /// Interface method torneTec.SystemDesk.Entities.EntityFoundation.UnionInterfaces.IUnionAddInstanceChecker<torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType>.CheckAddInstance(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType)
+        /// </summary>
+        public bool CheckAddInstance(SenderReceiverInterfaceType swcInterface, params EntityMessageContainer[] messages)
+        {
+            // The default error mode throws an entity exception and also records the error in the
+            // message handler, so callers of this overload get an exception rather than a false
+            // return on failure.
+            return CheckAddInstance(swcInterface, ErrorHandlingEnum.ThrowEntityExceptionAndAddToMessageHandler, messages);
+        }
+
+        /// <summary>
+        /// Interface method torneTec.SystemDesk.Entities.EntityFoundation.UnionInterfaces.IUnionAddInstanceChecker<torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType>.CheckAddInstance(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType)
+        /// </summary>
+        public bool CheckAddInstance(SenderReceiverInterfaceType swcInterface, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
+        {
+            bool success = true;
+            try
+            {
+                // The probe part is created inside a temporary-entity scope, and the finally block
+                // always closes that scope, even when a check throws.
+                EntityBase.StartTempEntityCreation();
+                // A sender-receiver part is built as Provided only to run the checks; it is never
+                // added to this collection.
+                SenderReceiverInterfacePart interfacePart = new SenderReceiverInterfacePart(swcInterface, PortNamespaceContext, InterfaceClass.Provided);
+                // The general add check runs first, and the compatibility scan runs only if it
+                // passed, because && short-circuits.
+                success = CheckAdd(interfacePart, errorHandling, messages);
+                success = success && InterfaceCollection.CheckAddExistingCompatiblePortInterface(PortNamespaceContext, this, interfacePart, errorHandling, messages);
+            }
+            finally
+            {
+                EntityBase.StopTempEntityCreation();
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// Interface method torneTec.SystemDesk.Entities.EntityFoundation.UnionInterfaces.IUnionAddInstanceChecker<torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType>.AddInstance(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType)
+        /// </summary>
+        public SenderReceiverInterfacePart AddInstance(SenderReceiverInterfaceType swcInterface)
+        {
+            // Built the same way as in CheckAddInstance but outside the temporary scope; no check
+            // runs here, so callers should run CheckAddInstance first.
+            SenderReceiverInterfacePart interfacePart = new SenderReceiverInterfacePart(swcInterface, PortNamespaceContext, InterfaceClass.Provided);
+            Add(interfacePart);
+            return interfacePart;
+        }
+
+        /// <summary>
+        /// Interface method torneTec.SystemDesk.Entities.EntityFoundation.UnionInterfaces.IUnionCheckAddAndAdd<torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart>.CheckAddNewSender()
+        /// </summary>
+        public bool CheckAddNewSender(params EntityMessageContainer[] messages)
+        {
+            return CheckAddNewSender(ErrorHandlingEnum.ThrowEntityExceptionAndAddToMessageHandler, messages);
+        }
+
+        /// <summary>
+        /// Interface method torneTec.SystemDesk.Entities.EntityFoundation.UnionInterfaces.IUnionCheckAddAndAdd<torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart>.CheckAddNewSender()
+        /// </summary>
+        public bool CheckAddNewSender(ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
+        {
+            return CheckAddNew(errorHandling, messages);
+        }
+
+        /// <summary>
+        /// Interface method torneTec.SystemDesk.Entities.EntityFoundation.UnionInterfaces.IUnionCheckAddAndAdd<torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart>.AddNewSender()
+        /// </summary>
+        public SenderReceiverInterfacePart AddNewSender()
+        {
+            return AddNew();
+        }
+
+        /// <summary>
+        /// Every new sender entry is created with InterfaceClass.Provided, matching
+        /// CheckAddInstance and AddInstance.
+        /// </summary>
+        public override SenderReceiverInterfacePart CreateNew()
+        {
+            return new SenderReceiverInterfacePart(PortNamespaceContext, InterfaceClass.Provided);
+        }
+        #endregion
+
+        #region Copy
+
+        /// <summary>
+        /// constructor for Copy; just for torneTec.RunTime.Serialization.Formatters related entities, does not work for union entities
+        /// </summary>
+        protected SenderInterfaceCollection(SenderInterfaceCollection source, CopyKind copyKind, ICopyProtocol copyProtocol) : base(source, copyKind, copyProtocol)
+        {
+            // Only the shallow and deep copy kinds are accepted; any other value throws
+            // ArgumentException after the base copy has already run.
+            switch (copyKind)
+            {
+                case CopyKind.ShallowCopy:
+                case CopyKind.DeepCopy:
+                    break;
+
+                default:
+                    string message = string.Format("{0} is not a valid enum for CopyKind", copyKind.ToString());
+                    throw new ArgumentException(message);
+            }
+        }
+
+        /// <summary>
+        /// implementation of interface method torneTec.SystemDesk.Entities.EntityFoundation.ICopy.DeepCopy
+        /// </summary>
+        internal override object DeepCopy(ICopyProtocol copyProtocol)
+        {
+            // If this collection was already copied under the same protocol, that copy is
+            // returned, so shared or cyclic references map to a single copy.
+            if (copyProtocol.Contains(this))
+            {
+                return copyProtocol[this];
+            }
+
+            SenderInterfaceCollection copyObject = new SenderInterfaceCollection(this, CopyKind.DeepCopy, copyProtocol);
+            // The copy is initialized through the ORMapper path rather than
+            // InitializeByConstructor, because the copy constructor does not call it.
+            copyObject.InitializeByORMapper();
+            return copyObject;
+        }
+
+        #endregion
+
+        #region private methods
+
+        private PortType GetPortNamespaceContext()
+        {
+            // The cast throws InvalidCastException if the namespace context is not a PortType; the
+            // internal constructor only accepts a PortType.
+            return (PortType)NamespaceContext;
+        }
+
+        #endregion
+
+        #region Initialization
+
+        private void InitializeByConstructor()
+        {
+            //only if this type is SenderInterfaceCollection itself - not for inherited types.
+            if (GetType() == (typeof(SenderInterfaceCollection)))
+            {
+                InitializeSubsettedRolls();
+            }
+        }
+
+        #endregion
+
+        #region Properties
+        [Category("Debug")]
+        private PortType PortNamespaceContext
+        {
+            get
+            {
+                return GetPortNamespaceContext();
+            }
+        }
+        #endregion
+
+        #region ShallowCopy
+
+        /// <summary>
+        /// implementation of interface method torneTec.SystemDesk.Entities.EntityFoundation.ICopy.ShallowCopy
+        /// </summary>
+        public override object ShallowCopy()
+        {
+            // A shallow copy passes no copy protocol, so no identity map is kept for it.
+            SenderInterfaceCollection copyObject = new SenderInterfaceCollection(this, CopyKind.ShallowCopy, null);
+            copyObject.InitializeByORMapper();
+            return copyObject;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
+{
+    partial class Components
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Components));
+            this.SuspendLayout();
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Name = "Components";
+            this.Controls.SetChildIndex(this.btnNew, 0);
+            this.Controls.SetChildIndex(this.btnDelete, 0);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

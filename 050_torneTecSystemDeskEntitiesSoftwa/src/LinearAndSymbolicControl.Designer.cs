@@ -1,0 +1,84 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
+{
+	partial class LinearAndSymbolicControl
+	{
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+            this.components = new System.ComponentModel.Container();
+            this.symbolicControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.SymbolicControl();
+            this.commonBindingSource1 = new torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonBindingSource(this.components);
+            this.commonErrorProvider1 = new torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonErrorProvider(this.components);
+            this.commonToolTip1 = new torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonToolTip();
+            this.linearControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.LinearControl();
+            ((System.ComponentModel.ISupportInitialize)(this.commonBindingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.commonErrorProvider1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // symbolicControl
+            // 
+            this.symbolicControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right);
+            this.symbolicControl.Location = new System.Drawing.Point(0, 67);
+            this.symbolicControl.Name = "symbolicControl";
+            this.symbolicControl.Size = new System.Drawing.Size(315, 144);
+            this.symbolicControl.TabIndex = 1;
+            // 
+            // commonErrorProvider1
+            // 
+            this.commonErrorProvider1.ContainerControl = this;
+            // 
+            // linearControl
+            // 
+            this.linearControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.linearControl.InternalToPhysical = false;
+            this.linearControl.Location = new System.Drawing.Point(0, 0);
+            this.linearControl.Name = "linearControl";
+            this.linearControl.Size = new System.Drawing.Size(315, 61);
+            this.linearControl.TabIndex = 0;
+            // 
+            // LinearAndSymbolicControl
+            // 
+            this.Controls.Add(this.linearControl);
+            this.Controls.Add(this.symbolicControl);
+            this.Name = "LinearAndSymbolicControl";
+            this.Size = new System.Drawing.Size(315, 211);
+            ((System.ComponentModel.ISupportInitialize)(this.commonBindingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.commonErrorProvider1)).EndInit();
+            this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		private LinearControl linearControl;
+		private SymbolicControl symbolicControl;
+		private torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonToolTip commonToolTip1;
+		private torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonBindingSource commonBindingSource1;
+		private torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonErrorProvider commonErrorProvider1;
+	}
+}

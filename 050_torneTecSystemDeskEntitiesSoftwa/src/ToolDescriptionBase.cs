@@ -1,0 +1,19 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
+using torneTec.SystemDesk.Resources;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
+{
+  
+  /// <summary>
+  /// Common PropertiesBaseControl for Description/ToolDescription 
+  /// </summary>
+  public class ToolDescriptionBase : PropertiesBaseControl<SoftwareSystemToolDescription>
+  {
+    /// <summary>
+    /// .ctor
+    /// </summary>
+    public ToolDescriptionBase()
+    {
+    }
+  }
+}

@@ -1,0 +1,22 @@
+namespace torneTec.SystemDesk.Plugins.AutosarExport.Messages
+{
+    using torneTec.SystemDesk.Core;
+
+    public class AskToSynchronizeSystemMessage : RawMessage
+    {
+        /// <summary>
+        /// Question about synchronizing a system. The system name and its link form one parameter,
+        /// and the dialog offers Yes, No and Cancel.
+        /// </summary>
+        public AskToSynchronizeSystemMessage(string system, string systemLink) :
+            base(Severity.Info)
+        {
+            this.ModuleName = "AutosarExport";
+            this.MainModuleNumber = 103;
+            this.SubModuleNumber = 20;
+            this.MessageCode = 1017;
+            this.DialogFormat = DialogFormat.YesNoCancel;
+            this.AddParameter(system, systemLink);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using torneTec.Common.MessageHandler;
+
+namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
+{
+    public class MissingConnectorReferences : BaseMessage
+    {
+        /// <summary>
+        /// Error 103/10/1005, shown as a dialog; parameters are connector name, then composition
+        /// name.
+        /// </summary>
+        public MissingConnectorReferences(string connectorName, string compositionName)
+            : base(Severity.Error)
+        {
+            ModuleName = "AutosarImport";
+            MainModuleNumber = 103;
+            SubModuleNumber = 10;
+            MessageCode = 1005;
+            DialogFormat = DialogFormat.Dialog;
+            AddParameter(connectorName);
+            AddParameter(compositionName);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Core.Messages;
+using TE = torneTec.SystemDesk.Entities;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+namespace torneTec.SystemDesk.ValidationRules.Messages
+{
+	 /// <summary>
+	 /// Error message for a cluster that has more than one controller connected; reported as module
+	 /// 100, submodule 1000, code 1261.
+	 /// </summary>
+	 class MoreThanOneControllerConnectedToSameClusterMessage : ErrorMessage
+	{
+
+       internal MoreThanOneControllerConnectedToSameClusterMessage(string ruleName, BaseElement entity)
+		 : base()
+		{
+
+            ModuleName = Properties.Resources.SystemDeskComponentName;
+
+            MainModuleNumber = 100;
+
+            SubModuleNumber = 1000;
+
+			 MessageCode = 1261;
+
+			 Severity = Severity.Error;
+
+            string entityMessageName;
+
+            string entityMessageParameter;
+
+            string entityFullName;
+
+            EntityMessageHelper.GetEntityMessageInfos(entity, out entityMessageName, out entityMessageParameter, out entityFullName);
+
+            // Without an element name only the parameter is added, so the parameter order stays
+            // entity, rule name, full name.
+            if (!String.IsNullOrEmpty(entityMessageName))
+            {
+                 this.AddParameter(entityMessageParameter, entityMessageName);
+            }
+            else
+            {
+                 this.AddParameter(entityMessageParameter);
+            }
+			 this.AddParameter(ruleName);
+            this.AddParameter(entityFullName);
+
+        }
+
+	}
+}

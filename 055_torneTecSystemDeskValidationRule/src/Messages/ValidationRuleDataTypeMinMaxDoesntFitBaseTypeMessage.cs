@@ -1,0 +1,44 @@
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Core.Messages;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.ValidationRules.Properties;
+
+
+namespace torneTec.SystemDesk.ValidationRules.Messages
+{
+    /// <summary>
+    /// Error message raised when a data type's limits do not fit its base type; code 1104 within
+    /// module 100, submodule 1000.
+    /// </summary>
+    internal class ValidationRuleDataTypeMinMaxDoesntFitBaseTypeMessage : ErrorMessage
+    {
+        internal ValidationRuleDataTypeMinMaxDoesntFitBaseTypeMessage(
+            string ruleName,
+            BaseElement entity)
+        {
+            ModuleName = Resources.SystemDeskComponentName;
+            MainModuleNumber = 100;
+            SubModuleNumber = 1000;
+            MessageCode = 1104;
+            Severity = Severity.SDStateError;
+
+            // add message parameters:
+            string messageKey, messageEntry, pathToElement;
+            // The key is added next to the entry only when one was found, so an empty key never
+            // reaches the message text.
+            EntityMessageHelper.GetEntityMessageInfos(entity, out messageKey, out messageEntry, out pathToElement);
+            if (!string.IsNullOrEmpty(messageKey))
+            {
+               AddParameter(messageEntry, messageKey);
+            }
+            else
+            {
+               AddParameter(messageEntry);
+            }
+            // Rule name, then path, always follow the entity parameter; the order must match the
+            // message text's placeholders.
+            AddParameter(ruleName);
+            AddParameter(pathToElement);
+        }
+    }
+}

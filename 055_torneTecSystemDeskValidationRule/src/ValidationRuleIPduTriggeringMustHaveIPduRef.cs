@@ -1,0 +1,57 @@
+namespace torneTec.SystemDesk.ValidationRules
+{
+  using System;
+  using torneTec.SystemDesk.Entities.Communication;
+  using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+  using torneTec.SystemDesk.ValidationRules.Messages;
+  using torneTec.SystemDesk.ValidationRules.Properties;
+  using torneTec.SystemDesk.ValidationRules.RulesEntities.Communication;
+  using torneTec.SystemDesk.ValidationRulesBase;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
+
+  /// <summary>
+  /// Class representing ipdu triggering must have ipdu ref validation rule.
+  /// </summary>
+  public class ValidationRuleIPduTriggeringMustHaveIPduRef : ValidationRuleNormalBase
+  {
+    /// <summary>
+    /// Initializes a new instance of the ValidationRuleIPduTriggeringMustHaveIPduRef class
+    /// </summary>
+    /// <param name="ruleId">Internal rule id</param>
+    /// <param name="entityType">Entity type</param>
+    /// <param name="validationOptions">Validation options</param>
+    /// <param name="severity">Severity of the rule violation</param>
+    public ValidationRuleIPduTriggeringMustHaveIPduRef(string ruleId, Type entityType, ValidationOptions validationOptions, ValidationRuleSeverity severity)
+      : base(ruleId, entityType, validationOptions, severity, CommunicationRulesResource.RuleDescriptionIPduTriggeringMustHaveIPduRef)
+    {
+    }
+
+    /// <summary>
+    /// Executes the rule with the given entity
+    /// </summary>
+    /// <param name="entity">Entity that is to be checked</param>
+    /// <returns>Validation result</returns>
+    public override ValidationRuleResult Execute(BaseElement entity)
+    {
+      var ruleResult = new ValidationRuleResult();
+
+      // Any other entity type is an internal error and not a rule violation.
+      if (entity is IPduTriggeringValue)
+      {
+        var iPduTriggering = (IPduTriggeringValue)entity;
+        // Only a missing IPdu reference is reported. Whether the referenced IPdu is valid is left
+        // to other rules.
+        if (iPduTriggering != null && iPduTriggering.IPdu == null)
+        {
+          ruleResult.AddMessage(new IPduTriggeringHasNoIPduMessage(this.RuleName, iPduTriggering));
+        }
+      }
+      else
+      {
+        throw new ValidationRulesInternalErrorException(Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+      }
+
+      return ruleResult;
+    }
+  }
+}

@@ -1,0 +1,63 @@
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities;
+using torneTec.SystemDesk.Entities.Communication;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.ValidationRules.Messages;
+using torneTec.SystemDesk.ValidationRules.Properties;
+using torneTec.SystemDesk.ValidationRules.RulesEntities.Communication;
+using torneTec.SystemDesk.ValidationRulesBase;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
+using System;
+
+namespace torneTec.SystemDesk.ValidationRules
+{
+    /// <summary>
+    /// This class implements a rule that checks whether a LinConfigurationEntry has a reference to a LinSlave.
+    /// </summary>
+    public class ValidationRuleLinConfigurationEntryMustHaveLinSlaveRef : ValidationRuleNormalBase
+    {
+        /// <summary>
+        /// Constructor of validation rule.
+        /// </summary>
+        /// <param name="ruleId">ID to get unique text in view</param>
+        /// <param name="entityType">Type of entities the rule checks</param>
+        /// <param name="validationOptions">Validation mode (e. g. normal, strict)</param>
+        /// <param name="severity">Severity of failed rule</param>
+        public ValidationRuleLinConfigurationEntryMustHaveLinSlaveRef(string ruleId, Type entityType, ValidationOptions validationOptions, ValidationRuleSeverity severity)
+            : base(ruleId, entityType, validationOptions,
+            severity, CommunicationRulesResource.RuleDescriptionLinConfigurationEntryMustHaveLinSlaveRef)
+        {
+        }
+
+        /// <summary>
+        /// Adds a message to the result in case a LinConfigurationEntry has no assigned LinSlave.
+        /// </summary>
+        /// <param name="entity">Current entity being validated</param>
+        /// <returns>Validation result (status and messages)</returns>
+        public override ValidationRuleResult Execute(BaseElement entity)
+        {
+            // An empty result means the entry passed the check.
+            var validationRuleResult = new ValidationRuleResult();
+            // Entities of any other type become null here and end in the internal error below.
+            LinConfigurationEntry linConfigurationEntry = entity as LinConfigurationEntry;
+            if (linConfigurationEntry != null)
+            {
+                // The slave reference is read from AssignedController; a null value there is the
+                // only condition reported.
+                if (linConfigurationEntry.AssignedController == null)
+                {
+                    // One message per configuration entry at most.
+                    validationRuleResult.AddMessage(new LinConfigurationEntryHasNoLinSlaveMessage(RuleName, linConfigurationEntry));
+                }
+            }
+            else
+            {
+                // Rule is executed on entity with wrong type => this must not happen
+                throw new ValidationRulesInternalErrorException(Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+            }
+
+            // The result holds either no message or exactly one.
+            return validationRuleResult;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities;
+using torneTec.SystemDesk.Entities.Communication;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.ValidationRules.Messages;
+using torneTec.SystemDesk.ValidationRules.Properties;
+using torneTec.SystemDesk.ValidationRules.RulesEntities.Communication;
+using torneTec.SystemDesk.ValidationRulesBase;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
+using System;
+
+namespace torneTec.SystemDesk.ValidationRules
+{
+    /// <summary>
+    /// This class implements a rule that checks whether a LinErrorResponse has a reference to a LinFrameTriggering.
+    /// </summary>
+    public class ValidationRuleLinErrorResponseMustHaveLinFrameTriggeringRef : ValidationRuleNormalBase
+    {
+        /// <summary>
+        /// Constructor of validation rule.
+        /// </summary>
+        /// <param name="ruleId">ID to get unique text in view</param>
+        /// <param name="entityType">Type of entities the rule checks</param>
+        /// <param name="validationOptions">Validation mode (e. g. normal, strict)</param>
+        /// <param name="severity">Severity of failed rule</param>
+        public ValidationRuleLinErrorResponseMustHaveLinFrameTriggeringRef(string ruleId, Type entityType, ValidationOptions validationOptions, ValidationRuleSeverity severity)
+            : base(ruleId, entityType, validationOptions,
+            severity, CommunicationRulesResource.RuleDescriptionLinErrorResponseMustHaveLinFrameTriggeringRef)
+        {
+        }
+
+        /// <summary>
+        /// Adds a message to the result in case a LinErrorResponse has no assigned FrameTriggering.
+        /// </summary>
+        /// <param name="entity">Current entity being validated</param>
+        /// <returns>Validation result (status and messages)</returns>
+        public override ValidationRuleResult Execute(BaseElement entity)
+        {
+            // An empty result means the error response passed the check.
+            var validationRuleResult = new ValidationRuleResult();
+            // Entities of any other type become null here and raise the internal error below.
+            LinErrorResponse linErrorResponse = entity as LinErrorResponse;
+            if (linErrorResponse != null)
+            {
+                // Only the presence of the frame triggering reference is tested, not its contents.
+                if (linErrorResponse.FrameTriggering == null)
+                {
+                    // One message per error response at most.
+                    validationRuleResult.AddMessage(new LinErrorResponseHasNoLinFrameTriggeringMessage(RuleName, linErrorResponse));
+                }
+            }
+            else
+            {
+                // Rule is executed on entity with wrong type => this must not happen
+                throw new ValidationRulesInternalErrorException(Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+            }
+
+            // The result holds either no message or exactly one.
+            return validationRuleResult;
+        }
+    }
+}

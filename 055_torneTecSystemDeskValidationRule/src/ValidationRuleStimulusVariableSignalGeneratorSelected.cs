@@ -1,0 +1,76 @@
+using System;
+using torneTec.SystemDesk.ValidationRules.Messages;
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Simulations;
+using torneTec.SystemDesk.ValidationRules.Properties;
+using torneTec.SystemDesk.ValidationRules.RulesEntities.Simulations;
+using torneTec.SystemDesk.ValidationRulesBase;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
+using torneTec.SystemDesk.Entities.Simulations.Utilities;
+
+namespace torneTec.SystemDesk.ValidationRules
+{
+    /// <summary>
+    /// Checks whether a signal generator is selected correctly for all stimulus variables.
+    /// </summary>
+    public class ValidationRuleStimulusVariableSignalGeneratorSelected : ValidationRuleNormalBase
+    {
+        // -----
+        // Constructors
+        // -----
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ValidationRuleStimulusVariableSignalGeneratorSelected"/> class.
+        /// </summary>
+        /// <param name="ruleId">The id of the rule.</param>
+        /// <param name="entityType">The type the rule works on.</param>
+        /// <param name="validationOptions">Validation mode and scope of the rule.</param>
+        /// <param name="severity">The severity the rule uses for generating messages.</param>
+        public ValidationRuleStimulusVariableSignalGeneratorSelected(string ruleId, Type entityType,
+            ValidationOptions validationOptions, ValidationRuleSeverity severity)
+            : base(ruleId, entityType, validationOptions, severity,
+	                     SimulationsRulesResource.RuleDescriptionStimulusVariableSignalGeneratorSelected)
+        {
+        }
+
+        // -----
+        // ValidationRuleBase implementation
+        // -----
+
+        /// <summary>
+        /// Executes the rule for the given entity with all settings previously set in the constructor.
+        /// </summary>
+        /// <param name="entity">The entity, the rule is executed on.</param>
+        /// <returns>A <see cref="ValidationRuleResult"/> containing the processed messages.</returns>
+        public override ValidationRuleResult Execute(BaseElement entity)
+        {
+            // The result starts empty; at most one message is added per stimulus variable.
+            var result = new ValidationRuleResult();
+
+            // A wrong entity type throws, and stimulus variables under a result node are not
+            // checked.
+            var stimulusVariable = entity as StimulusVariable;
+            if (stimulusVariable != null)
+            {
+                if (stimulusVariable.IsUnderResultNode())
+                {
+                    return result;
+                }
+
+                // Only the absence of a generator is checked; which generator is chosen is not
+                // validated here.
+                if (stimulusVariable.SignalGenerator == null)
+                {
+                    result.AddMessage(new ValidationRuleStimulusVariableSignalGeneratorSelectedMessage(RuleName, stimulusVariable));
+                }
+            }
+            else
+            {
+                throw new ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+            }
+
+            return result;
+        }
+    }
+}

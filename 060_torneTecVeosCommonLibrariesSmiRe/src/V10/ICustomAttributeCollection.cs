@@ -1,0 +1,13 @@
+namespace torneTec.Veos.Common.Libraries.SmiReader.V10
+{
+	using torneTec.Veos.Common.Libraries.SmiReader.Foundation;
+
+	/// <summary>
+	/// Key-value attributes attached to a custom data block.
+	/// </summary>
+	public interface ICustomAttributeCollection : ISmiObjectCollection<CustomAttributeType> {
+		void Add(CustomAttributeType item);
+		CustomAttributeType AddNew();
+		void Insert(int index, CustomAttributeType item);
+	}
+}
