@@ -100,6 +100,8 @@ namespace torneTec.ControlDesk.Infrastructure.Startup
 
             this.initializeFrontendCallbacks.ExecuteCallbacks(this.UnscopedServiceProvider);
 
+            this.nextStartupPhase = StartupPhase.Finished;
+
             return this.unscopedServiceProvider!;
         }
 
@@ -137,8 +139,6 @@ namespace torneTec.ControlDesk.Infrastructure.Startup
                         this.InitializeBackend();
                         break;
                     case StartupPhase.InitializeFrontend:
-                        // InitializeFrontend never advances the phase, so a later call to it
-                        // repeats its callbacks rather than throwing.
                         this.InitializeFrontend();
                         break;
                     default:

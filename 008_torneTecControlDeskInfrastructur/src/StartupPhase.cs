@@ -8,6 +8,7 @@ namespace torneTec.ControlDesk.Infrastructure.Startup
         RegisterServices,
         InitializeInfrastructure,
         InitializeBackend,
-        InitializeFrontend
+        InitializeFrontend,
+        Finished
     }
 }

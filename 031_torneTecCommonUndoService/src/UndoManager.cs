@@ -148,7 +148,7 @@ namespace torneTec.Common.UndoService
             {
                 if (lastCommandAdded.IsAlive)
                 {
-                    (lastCommandAdded.Target as IUndoCommand).OnNextAdd();
+                    (lastCommandAdded.Target as IUndoCommand)?.OnNextAdd();
                 }
                 // Without this reset, a later call would notify the same command a second time.
                 lastCommandAdded = null;
