@@ -70,7 +70,7 @@ namespace torneTec.Common.XilMappingHandler
           var mapping = Mapping.Load(xilMappingFile.FileName);
           if (!string.IsNullOrEmpty(mapping.ErrorMessage))
           {
-            AddMessage(new XilMappingMessage(MessageIds.MappingFileLoadFailed, xilMappingFile.Originator, xilMappingFile.ModelFile, string.Format(Res.Messages.ERROR_MAPPING_FILE_LOAD_FAILED, xilMappingFile.FileName, mapping.ErrorMessage), Severity.Error));
+            AddMessage(new XilMappingMessage(MessageIds.ERROR_MAPPING_FILE_LOAD_FAILED, xilMappingFile.Originator, xilMappingFile.ModelFile, string.Format(Res.Messages.ERROR_MAPPING_FILE_LOAD_FAILED, xilMappingFile.FileName, mapping.ErrorMessage), Severity.Error));
           }
           else
           {
@@ -213,7 +213,7 @@ namespace torneTec.Common.XilMappingHandler
           // content. This is logged as a warning only.
           if (duplicateElement.Item1 != hashcode)
           {
-            AddMessage(new XilMappingMessage(MessageIds.FrameworkLabelContentMismatch, duplicateElement.Item3.Originator, duplicateElement.Item3.ModelFile, string.Format(Res.Messages.WARNING_MERGE_FRAMEWORKLABEL_CONTENT_MISMATCH, duplicateElement.Item2, duplicateElement.Item3.FileName), Severity.Warning));
+            AddMessage(new XilMappingMessage(MessageIds.WARNING_MERGE_FRAMEWORKLABEL_CONTENT_MISMATCH, duplicateElement.Item3.Originator, duplicateElement.Item3.ModelFile, string.Format(Res.Messages.WARNING_MERGE_FRAMEWORKLABEL_CONTENT_MISMATCH, duplicateElement.Item2, duplicateElement.Item3.FileName), Severity.Warning));
             warningsEmitted = true;
           }
         }
@@ -412,7 +412,7 @@ namespace torneTec.Common.XilMappingHandler
           // content. The message is logged with Severity.Error, so AnyError becomes true.
           if (duplicateElement.Item1 != hashcode)
           {
-            AddMessage(new XilMappingMessage(MessageIds.TestbenchLabelContentMismatch, duplicateElement.Item3.Originator, duplicateElement.Item3.ModelFile, string.Format(Res.Messages.WARNING_MERGE_TESTBENCHLABEL_CONTENT_MISMATCH, duplicateElement.Item2, duplicateElement.Item3.FileName), Severity.Error));
+            AddMessage(new XilMappingMessage(MessageIds.WARNING_MERGE_TESTBENCHLABEL_CONTENT_MISMATCH, duplicateElement.Item3.Originator, duplicateElement.Item3.ModelFile, string.Format(Res.Messages.WARNING_MERGE_TESTBENCHLABEL_CONTENT_MISMATCH, duplicateElement.Item2, duplicateElement.Item3.FileName), Severity.Error));
             warningsEmitted = true;
           }
         }
@@ -641,7 +641,7 @@ namespace torneTec.Common.XilMappingHandler
             foreach (var mappingSource in ambigousEntry.Value)
             {
               // Each source of each conflicting reference gets its own warning.
-              messages.Add(new XilMappingMessage(MessageIds.AmbigousTestbenchLabel, mappingSource.Originator, mappingSource.ModelFile, string.Format(Res.Messages.WARNING_MAPPING_AMBIGUOUS_TESTBENCHLABEL, frameworkLabelElement.Key, ambigousEntry.Key, mappingSource.FileName), Severity.Warning));
+              messages.Add(new XilMappingMessage(MessageIds.WARNING_MAPPING_AMBIGUOUS_TESTBENCHLABEL, mappingSource.Originator, mappingSource.ModelFile, string.Format(Res.Messages.WARNING_MAPPING_AMBIGUOUS_TESTBENCHLABEL, frameworkLabelElement.Key, ambigousEntry.Key, mappingSource.FileName), Severity.Warning));
             }
           }
           // Remove all mappings from result to prevent ambiguous mappings.
@@ -901,7 +901,7 @@ namespace torneTec.Common.XilMappingHandler
         // only on success, so XilMapperFile stays null after a failed save.
         if (!string.IsNullOrEmpty(resultMapping.ErrorMessage))
         {
-          AddMessage(new XilMappingMessage(MessageIds.MappingFileSaveFailed, string.Empty, string.Empty, string.Format(Res.Messages.ERROR_MAPPING_FILE_SAVE_FAILED, xilMapperFilePath, resultMapping.ErrorMessage), Severity.Error));
+          AddMessage(new XilMappingMessage(MessageIds.ERROR_MAPPING_FILE_SAVE_FAILED, string.Empty, string.Empty, string.Format(Res.Messages.ERROR_MAPPING_FILE_SAVE_FAILED, xilMapperFilePath, resultMapping.ErrorMessage), Severity.Error));
           result = false;
         }
         else
@@ -911,7 +911,7 @@ namespace torneTec.Common.XilMappingHandler
       }
       else
       {
-        AddMessage(new XilMappingMessage(MessageIds.MergeFailed, string.Empty, string.Empty, Res.Messages.ERROR_MERGE_MAPPING_NO_DATA, Severity.Error));
+        AddMessage(new XilMappingMessage(MessageIds.ERROR_MERGE_MAPPING_NO_DATA, string.Empty, string.Empty, Res.Messages.ERROR_MERGE_MAPPING_NO_DATA, Severity.Error));
         result = false;
       }
 

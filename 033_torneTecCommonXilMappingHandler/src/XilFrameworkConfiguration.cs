@@ -149,7 +149,7 @@ namespace torneTec.Common.XilMappingHandler
         {
             DiagPortDefinitionType diagPortdefinitionType = portDefinition as DiagPortDefinitionType;
 
-            DiagPortDefinition result = new DiagPortDefinition(new DiagPortDefinitionTypeTargetState(),
+            DiagPortDefinition result = new DiagPortDefinition(new torneTec.Common.XilMappingHandlerInterfaces.DiagPortDefinitionTypeTargetState(),
                 portDefinition.VendorName,
                 portDefinition.ProductName,
                 portDefinition.ProductVersion,
@@ -182,7 +182,7 @@ namespace torneTec.Common.XilMappingHandler
         {
             ECUCPortDefinitionType ecucPortdefinitionType = portDefinition as ECUCPortDefinitionType;
 
-            ECUCPortDefinition result = new ECUCPortDefinition(new ECUCPortDefinitionTypeTargetState(),
+            ECUCPortDefinition result = new ECUCPortDefinition(new torneTec.Common.XilMappingHandlerInterfaces.ECUCPortDefinitionTypeTargetState(),
                 portDefinition.VendorName,
                 portDefinition.ProductName,
                 portDefinition.ProductVersion,
@@ -208,7 +208,7 @@ namespace torneTec.Common.XilMappingHandler
                     // so it needs its own wrapper type.
                     result.TargetState.ECUCPortStateOnline = new PortStateLoadingTypeType(((ECUCPortStateOnlineType)ecucPortdefinitionType.TargetState.Item).PortConfigurationFile)
                     {
-                        LoadingType = ((ECUCPortStateOnlineType)ecucPortdefinitionType.TargetState.Item).LoadingType
+                        LoadingType = (torneTec.Common.XilMappingHandlerInterfaces.LoadingTypeType)((ECUCPortStateOnlineType)ecucPortdefinitionType.TargetState.Item).LoadingType
                     };
                 }
             }
@@ -224,7 +224,7 @@ namespace torneTec.Common.XilMappingHandler
         {
             ECUMPortDefinitionType ecumPortdefinitionType = portDefinition as ECUMPortDefinitionType;
 
-            ECUMPortDefinition result = new ECUMPortDefinition(new ECUMPortDefinitionTypeTargetState(),
+            ECUMPortDefinition result = new ECUMPortDefinition(new torneTec.Common.XilMappingHandlerInterfaces.ECUMPortDefinitionTypeTargetState(),
                 portDefinition.VendorName,
                 portDefinition.ProductName,
                 portDefinition.ProductVersion,
@@ -261,7 +261,7 @@ namespace torneTec.Common.XilMappingHandler
         {
             EESPortDefinitionType eesPortdefinitionType = portDefinition as EESPortDefinitionType;
 
-            EESPortDefinition result = new EESPortDefinition(new EESPortDefinitionTypeTargetState(),
+            EESPortDefinition result = new EESPortDefinition(new torneTec.Common.XilMappingHandlerInterfaces.EESPortDefinitionTypeTargetState(),
                 portDefinition.VendorName,
                 portDefinition.ProductName,
                 portDefinition.ProductVersion,
@@ -305,7 +305,7 @@ namespace torneTec.Common.XilMappingHandler
         {
             MAPortDefinitionType maPortdefinitionType = portDefinition as MAPortDefinitionType;
 
-            MAPortDefinition result = new MAPortDefinition(new MAPortDefinitionTypeTargetState(),
+            MAPortDefinition result = new MAPortDefinition(new torneTec.Common.XilMappingHandlerInterfaces.MAPortDefinitionTypeTargetState(),
                 portDefinition.VendorName,
                 portDefinition.ProductName,
                 portDefinition.ProductVersion,
@@ -350,7 +350,7 @@ namespace torneTec.Common.XilMappingHandler
         {
             NetworkPortDefinitionType networkPortdefinitionType = portDefinition as NetworkPortDefinitionType;
 
-            NetworkPortDefinition result = new NetworkPortDefinition(new NetworkPortDefinitionTypeTargetState(),
+            NetworkPortDefinition result = new NetworkPortDefinition(new torneTec.Common.XilMappingHandlerInterfaces.NetworkPortDefinitionTypeTargetState(),
                 portDefinition.VendorName,
                 portDefinition.ProductName,
                 portDefinition.ProductVersion,
@@ -616,7 +616,7 @@ namespace torneTec.Common.XilMappingHandler
                     ecucPortDefinitionType.TargetState.Item = new ECUCPortStateOnlineType()
                     {
                         PortConfigurationFile = ecucPortDefinition.TargetState.ECUCPortStateOnline.PortConfigurationFile,
-                        LoadingType = ecucPortDefinition.TargetState.ECUCPortStateOnline.LoadingType
+                        LoadingType = (LoadingTypeType)ecucPortDefinition.TargetState.ECUCPortStateOnline.LoadingType
                     };
                 }
             }

@@ -485,7 +485,7 @@ namespace torneTec.Common.XilMappingHandler
             {
                 var newTestBenchSimpleType = new MappingTestbenchLabelListTestbenchLabelTestbenchSimpleType()
                 {
-                    Type = testbenchLabel.SimpleType.Type
+                    Type = (TestbenchValueType)testbenchLabel.SimpleType.Type
                 };
                 if (testbenchLabel.SimpleType.Metadata != null)
                 {
@@ -507,8 +507,8 @@ namespace torneTec.Common.XilMappingHandler
             {
                 var newTestBenchCurveType = new MappingTestbenchLabelListTestbenchLabelTestbenchCurveType()
                 {
-                    XAxisType = testbenchLabel.CurveType.XAxisType,
-                    FcnAxisType = testbenchLabel.CurveType.FcnAxisType
+                    XAxisType = (TestbenchVectorValueType)testbenchLabel.CurveType.XAxisType,
+                    FcnAxisType = (TestbenchVectorValueType)testbenchLabel.CurveType.FcnAxisType
                 };
                 if (testbenchLabel.CurveType.XAxisMetadata != null)
                 {
@@ -540,9 +540,9 @@ namespace torneTec.Common.XilMappingHandler
             {
                 var newTestBenchMapType = new MappingTestbenchLabelListTestbenchLabelTestbenchMapType()
                 {
-                    XAxisType = testbenchLabel.MapType.XAxisType,
-                    YAxisType = testbenchLabel.MapType.YAxisType,
-                    FcnAxisType = testbenchLabel.MapType.FcnAxisType
+                    XAxisType = (TestbenchVectorValueType)testbenchLabel.MapType.XAxisType,
+                    YAxisType = (TestbenchVectorValueType)testbenchLabel.MapType.YAxisType,
+                    FcnAxisType = (TestbenchMatrixValueType)testbenchLabel.MapType.FcnAxisType
                 };
                 if (testbenchLabel.MapType.XAxisMetadata != null)
                 {
@@ -685,7 +685,7 @@ namespace torneTec.Common.XilMappingHandler
                     MappingTestbenchLabelListTestbenchLabelTestbenchSimpleType testbenchLabelTestbenchSimpleType = (MappingTestbenchLabelListTestbenchLabelTestbenchSimpleType)testBenchLabelElement.Item;
                     testbenchLabel.SimpleType = new torneTec.Common.XilMappingHandlerInterfaces.SimpleType()
                     {
-                        Type = testbenchLabelTestbenchSimpleType.Type
+                        Type = (torneTec.Common.XilMappingHandlerInterfaces.ValueType)testbenchLabelTestbenchSimpleType.Type
                     };
                     if (testbenchLabelTestbenchSimpleType.Metadata != null)
                     {
@@ -703,8 +703,8 @@ namespace torneTec.Common.XilMappingHandler
                     MappingTestbenchLabelListTestbenchLabelTestbenchCurveType testbenchLabelTestbenchCurveType = (MappingTestbenchLabelListTestbenchLabelTestbenchCurveType)testBenchLabelElement.Item;
                     testbenchLabel.CurveType = new CurveType()
                     {
-                        XAxisType = testbenchLabelTestbenchCurveType.XAxisType,
-                        FcnAxisType = testbenchLabelTestbenchCurveType.FcnAxisType
+                        XAxisType = (VectorValueType)testbenchLabelTestbenchCurveType.XAxisType,
+                        FcnAxisType = (VectorValueType)testbenchLabelTestbenchCurveType.FcnAxisType
                     };
                     if (testbenchLabelTestbenchCurveType.XAxisMetadata != null)
                     {
@@ -732,9 +732,9 @@ namespace torneTec.Common.XilMappingHandler
                     MappingTestbenchLabelListTestbenchLabelTestbenchMapType testbenchLabelTestbenchMapType = (MappingTestbenchLabelListTestbenchLabelTestbenchMapType)testBenchLabelElement.Item;
                     testbenchLabel.MapType = new MapType()
                     {
-                        XAxisType = testbenchLabelTestbenchMapType.XAxisType,
-                        YAxisType = testbenchLabelTestbenchMapType.YAxisType,
-                        FcnAxisType = testbenchLabelTestbenchMapType.FcnAxisType
+                        XAxisType = (VectorValueType)testbenchLabelTestbenchMapType.XAxisType,
+                        YAxisType = (VectorValueType)testbenchLabelTestbenchMapType.YAxisType,
+                        FcnAxisType = (MatrixValueType)testbenchLabelTestbenchMapType.FcnAxisType
                     };
                     if (testbenchLabelTestbenchMapType.XAxisMetadata != null)
                     {
@@ -827,7 +827,7 @@ namespace torneTec.Common.XilMappingHandler
             {
                 Id = frameworkLabel.Id,
                 UnitId = frameworkLabel.UnitId,
-                Type = frameworkLabel.Type,
+                Type = (FrameworkVarType)frameworkLabel.Type,
                 XAxisUnitId = frameworkLabel.XAxisUnitId,
                 YAxisUnitId = frameworkLabel.YAxisUnitId,
                 Description = frameworkLabel.Description
@@ -881,7 +881,7 @@ namespace torneTec.Common.XilMappingHandler
                             {
                                 foreach (var mappingFrameworkLabelListFrameworkLabel in mappingTestbenchLabelList.FrameworkLabel)
                                 {
-                                    var frameworkLabel = new FrameworkLabel(mappingFrameworkLabelListFrameworkLabel.Id, mappingFrameworkLabelListFrameworkLabel.Type)
+                                    var frameworkLabel = new FrameworkLabel(mappingFrameworkLabelListFrameworkLabel.Id, (VariableType)mappingFrameworkLabelListFrameworkLabel.Type)
                                     {
                                         UnitId = mappingFrameworkLabelListFrameworkLabel.UnitId,
                                         XAxisUnitId = mappingFrameworkLabelListFrameworkLabel.XAxisUnitId,
