@@ -9,7 +9,7 @@ namespace torneTec.Examples
     /// Part 033 (XIL mapping handler), as a test bench host uses it:
     ///   033 mapping &lt;mapping.xml&gt; [out.xml] [oldPortId newPortId]   load, list, validate, (rename port,) save
     ///   033 framework &lt;configuration.xml&gt; [out.xml]                load, list, validate, save
-    ///   033 merge &lt;outDir&gt; &lt;applicationName&gt; &lt;mapping.xml&gt;...     merge mapping files and save the result
+    ///   033 merge &lt;outDir&gt; &lt;applicationName&gt; [port=&lt;portId&gt;] &lt;mapping.xml&gt;...   merge mapping files and save the result
     /// </summary>
     public static class Part033
     {
@@ -18,7 +18,7 @@ namespace torneTec.Examples
             if (args.Length >= 2 && args[0] == "mapping") return Mapping(args);
             if (args.Length >= 2 && args[0] == "framework") return Framework(args);
             if (args.Length >= 4 && args[0] == "merge") return Merge(args);
-            Console.Error.WriteLine("usage: 033 mapping <file> [out] [oldPortId newPortId] | 033 framework <file> [out] | 033 merge <outDir> <app> <file>...");
+            Console.Error.WriteLine("usage: 033 mapping <file> [out] [oldPortId newPortId] | 033 framework <file> [out] | 033 merge <outDir> <app> [port=<portId>] <file>...");
             return 1;
         }
 
@@ -77,9 +77,10 @@ namespace torneTec.Examples
         static int Merge(string[] args)
         {
             IMerger merger = new Merger();
-            foreach (var file in args.Skip(3))
+            string portId = args[3].StartsWith("port=") ? args[3].Substring(5) : null;
+            foreach (var file in args.Skip(portId == null ? 3 : 4))
                 merger.AddXilMapperFile(args[2], "Part033", file, false, false, file);
-            IMergeResult result = merger.Merge();
+            IMergeResult result = merger.Merge(portId);
             bool saved = result.Save(args[2], args[1]);
             foreach (var message in result.Messages)
                 Console.WriteLine(message.Severity + " E" + (int)message.MessageId + ": " + message.MessageText);

@@ -156,7 +156,7 @@ namespace torneTec.Tests.P033
             var merger = new Merger();
             merger.AddXilMapperFile("App", "Test", "a.mdl", false, false, MappingFile("a.xml", "Speed", "Type=\"FloatVariable\"", "Model/n"));
             merger.AddXilMapperFile("App", "Test", "b.mdl", false, false, MappingFile("b.xml", "Brake", "Type=\"FloatVariable\"", "Model/p"));
-            var result = merger.Merge();
+            var result = merger.Merge("XILPort");
             Assert.True(result.Save("App", dir));
             Assert.Empty(result.Messages);
             Assert.Null(result.XilMapperLogFile);
@@ -165,7 +165,8 @@ namespace torneTec.Tests.P033
             merged.Load(result.XilMapperFile.FullName);
             Assert.Equal(Path.Combine(dir, "App.xilmapping.xml"), result.XilMapperFile.FullName);
             Assert.Equal(new[] { "Speed", "Brake" }, merged.FrameworkLabels.Select(l => l.Id));
-            Assert.Equal(2, merged.LabelMappings.Count);
+            Assert.Equal(new[] { "XILPort", "XILPort" }, merged.TestbenchLabels.Select(l => l.PortId));
+            Assert.Equal(new[] { "XILPort", "XILPort" }, merged.LabelMappings.Select(m => m.TestbenchLabelReference.PortId));
         }
 
         [Fact]
