@@ -167,13 +167,13 @@ namespace torneTec.Common.TrcAddressUpdater
                 Element element;
 
                 // check if struct includes another struct
-                if (field.Type is TrcStructTypedef childStruct)
+                if (!field.IsPointer && field.Type is TrcStructTypedef childStruct)
                 {
                     // Nested structs are sized recursively first, and their own field offsets are
                     // written into the template as a side effect.
                     element = CalculateStructElementsSize(childStruct);
                 }
-                else if (field.Type is TrcArrayTypedef array)
+                else if (!field.IsPointer && field.Type is TrcArrayTypedef array)
                 {
                     if (array.ElementType is TrcStructTypedef arrayType)
                     {
