@@ -1,3 +1,5 @@
+using torneTec.Atlas.Core.Interfaces;
+
 namespace torneTec.SignalListDescription.Data.Configuration
 {
     /// <summary>

@@ -7,6 +7,11 @@ namespace torneTec.SignalListDescription.Data.HardwareTopology.Implementation
     /// </summary>
     internal class Unit : Element<ElementKey<string, IRack>, IUnit>, IUnit
     {
+        public Unit(ElementKey<string, IRack> key, ElementDictionary<ElementKey<string, IRack>, IUnit> parent)
+            : base(key, parent)
+        {
+        }
+
         public string Name
         {
             get

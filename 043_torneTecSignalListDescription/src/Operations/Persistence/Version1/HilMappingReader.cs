@@ -1,7 +1,6 @@
 using torneTec.SignalListDescription.Data;
 using torneTec.SignalListDescription.Data.Device;
 using torneTec.SignalListDescription.Data.HilSystem;
-using torneTec.SignalListDescription.Operations.Extensions;
 using torneTec.SignalListDescription.Operations.Persistence.Interfaces;
 using torneTec.SignalListDescription.Properties;
 using Newtonsoft.Json.Linq;

@@ -406,10 +406,10 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
 
 
                         // "Load" and "Device" map to their enum values, and any other string maps
-                        // to NoUse. The error is logged when the property is absent or not a
-                        // string, or when the resulting type is NoUse.
+                        // to None. The error is logged when the property is absent or not a
+                        // string, or when the resulting type is None.
                         if (!Helper.TrySetProperty<string>(hilSignalObject, Properties.Resources.HilSignal_Type, (t) => hilSignal.Type = t == Properties.Resources.HilSignalType_Load ? HilSignalType.Load
-                        : (t == Properties.Resources.HilSignalType_Device ? HilSignalType.Device : HilSignalType.NoUse)) || hilSignal.Type == HilSignalType.NoUse)
+                        : (t == Properties.Resources.HilSignalType_Device ? HilSignalType.Device : HilSignalType.None)) || hilSignal.Type == HilSignalType.None)
                         {
                             outPutData.FileName = this.HilSystemFileName;
                             outPutData.PropertyName = Properties.Resources.HilSignal_Type;
