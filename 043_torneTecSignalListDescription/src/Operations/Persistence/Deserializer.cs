@@ -738,9 +738,8 @@ namespace torneTec.SignalListDescription.Operations.Persistence
         /// </summary>
         private static void RemoveElementsFromFaultyFile(IDeviceManager deviceManager, string fileName)
         {
-            // Removes items while looping over deviceManager.Devices, which only works if that
-            // property gives back a separate copy.
-            foreach (IDevice device in deviceManager.Devices)
+            // Loops over copies, because removing changes the manager's collections.
+            foreach (IDevice device in deviceManager.Devices.ToList())
             {
                 if (string.Equals(device.File, fileName))
                 {
@@ -748,7 +747,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence
                 }
             }
 
-            foreach (IPotentialSignal potential in deviceManager.PotentialSignals)
+            foreach (IPotentialSignal potential in deviceManager.PotentialSignals.ToList())
             {
                 if (string.Equals(potential.File, fileName))
                 {

@@ -71,9 +71,8 @@ namespace torneTec.SignalListDescription.Data.Device.Implementation
         /// </summary>
         public void RemoveDevice(IDevice device)
         {
-            // Lazy query over the collection that RemoveSignalGroup changes while it is being
-            // enumerated.
-            var signalGroupsToRemove = this.signalGroups.Values.Where(g => g.Device == device);
+            // Copied first, because RemoveSignalGroup changes the collection being enumerated.
+            var signalGroupsToRemove = this.signalGroups.Values.Where(g => g.Device == device).ToList();
             foreach (var signalGroupToRemove in signalGroupsToRemove)
             {
                 this.RemoveSignalGroup(signalGroupToRemove);
@@ -105,9 +104,8 @@ namespace torneTec.SignalListDescription.Data.Device.Implementation
         /// </summary>
         public void RemoveSignalGroup(ISignalGroup signalGroup)
         {
-            // Lazy query over the collection that RemoveDeviceSignal changes while it is being
-            // enumerated.
-            var signalsToRemove = this.deviceSignals.Values.Where(s => s.SignalGroup == signalGroup);
+            // Copied first, because RemoveDeviceSignal changes the collection being enumerated.
+            var signalsToRemove = this.deviceSignals.Values.Where(s => s.SignalGroup == signalGroup).ToList();
             foreach (var signalToRemove in signalsToRemove)
             {
                 this.RemoveDeviceSignal(signalToRemove);
