@@ -67,6 +67,49 @@ namespace torneTec.Tests.P043
         }
 
         [Fact]
+        public void J1_Load_PartialFilesLoadInTurn()
+        {
+            var sample = JObject.Parse(File.ReadAllText(ReportedErrors.SampleFile));
+            string Part(string extension, params string[] sections)
+            {
+                var part = new JObject { ["SchemaVersion"] = sample["SchemaVersion"] };
+                foreach (var section in sections)
+                {
+                    part[section] = sample[section];
+                }
+
+                return ReportedErrors.WriteFile(extension, part.ToString());
+            }
+
+            var devices = Get<IDeviceManager>();
+            var hil = Get<IHilSystemManager>();
+            var simulator = Get<ISimulatorManager>();
+            using (var errors = new ReportedErrors())
+            {
+                using (var stream = File.OpenRead(Part(".sldev", "DevicesAndLoads", "Potentials")))
+                {
+                    Deserializer.ReadDevices(stream, devices);
+                }
+
+                using (var stream = File.OpenRead(Part(".slhil", "HilSystem", "SimulatorTopology")))
+                {
+                    Deserializer.ReadHilSystem(stream, hil, Get<IHardwareManager>(), simulator);
+                }
+
+                using (var stream = File.OpenRead(Part(".slmap", "HilMappingGroups")))
+                {
+                    Deserializer.ReadHilMapping(stream, devices, hil);
+                }
+
+                Assert.Empty(errors.Messages);
+            }
+
+            Assert.Equal("PWR1", devices.DeviceSignals.Single(s => s.Name == "PumpSupply").HilSignal.Single().Name);
+            Assert.NotNull(simulator.SimulatorTopology);
+            Assert.EndsWith(".sldev", devices.Devices.First().File);
+        }
+
+        [Fact]
         public void J2_Check_ValidatesTheSampleAgainstItsSchema()
         {
             using (var stream = File.OpenRead(ReportedErrors.SampleFile))
