@@ -1,0 +1,112 @@
+namespace torneTec.Common.MessageHandler
+{
+    /// <summary>
+    /// How a message is shown when it is displayed: not at all (only logged), or as a dialog with
+    /// the buttons the name gives. Spellings the parts use for the same dialog are aliases of one
+    /// value. <see cref="DialogFormats.DefaultButton"/> tells the button a dialog answers with when
+    /// nobody is there to press one.
+    /// </summary>
+    public enum DialogFormat
+    {
+        // Only logged, never shown as a dialog.
+        None = 0,
+        NoDialog = None,
+        eNoDialog = None,
+        DoNotShow = None,
+        TraceOnly = 1,
+        Tracing = TraceOnly,
+        ShowInErrorList = 2,
+        ShowToolLog = 3,
+        TipAndLog = 4,
+
+        // Dialogs closed with OK.
+        DefaultDialog = 10,
+        Standard = DefaultDialog,
+        Dialog = DefaultDialog,
+        Message = DefaultDialog,
+        Normal = DefaultDialog,
+        eDialogOnly = DefaultDialog,
+        IdsFormat = DefaultDialog,
+        DIALOG_CONTINUE = DefaultDialog,
+        WithText = DefaultDialog,
+        NoAdditionalText = DefaultDialog,
+        StandardAndNoReply = 11,
+        Ok = 12,
+        OK = Ok,
+        ONLY_OK = Ok,
+        OKOnly = Ok,
+        OkOnly = Ok,
+        MessageBox = 13,
+        ShowStdMessageBox = MessageBox,
+        MessageBoxInformation = 14,
+        MessageBoxIconError = 15,
+        ErrorOk = MessageBoxIconError,
+        DIALOG_ERROR = MessageBoxIconError,
+        Exception = 16,
+        ExceptionDialog = Exception,
+        ExtendedReport = 17,
+        SingleSelectDialog = 18,
+        SingleSelectDialogNoDetails = 19,
+        Modal = 20,
+        ApplicationModal = Modal,
+        SystemModal = 21,
+
+        // Dialogs asking yes or no.
+        YesNo = 30,
+        Yes_No = YesNo,
+        YesNo_Yes = YesNo,
+        YesNoDialogBox = YesNo,
+        WarningYesNo = 31,
+        MessageBoxYNIconWarning = WarningYesNo,
+        MessageBoxYNIconQuestion = 32,
+        MessageBoxYesIconQuestion = MessageBoxYNIconQuestion,
+        YesNo_No = 33,
+        YesNoCancel = 34,
+
+        // Dialogs that can be cancelled.
+        OKCancel = 40,
+        OkCancelDialogBox = OKCancel,
+        Cancel = 41,
+        RetryCancel = 42,
+        StandardRetryCancel = RetryCancel,
+    }
+
+    /// <summary>
+    /// What a dialog format means for the one who displays a message.
+    /// </summary>
+    internal static class DialogFormats
+    {
+        /// <summary>
+        /// Whether a message of this format is shown as a dialog, rather than only logged.
+        /// </summary>
+        internal static bool ShowsDialog(DialogFormat format)
+        {
+            return format >= DialogFormat.DefaultDialog;
+        }
+
+        /// <summary>
+        /// The button a dialog of this format answers with when it is taken as it stands: OK for
+        /// plain dialogs, Yes for questions (No for YesNo_No), Retry for retry dialogs, Cancel for
+        /// the cancel dialog, and None when no dialog is shown.
+        /// </summary>
+        internal static DialogResultCode DefaultButton(DialogFormat format)
+        {
+            switch (format)
+            {
+                case DialogFormat.YesNo:
+                case DialogFormat.WarningYesNo:
+                case DialogFormat.MessageBoxYNIconQuestion:
+                case DialogFormat.YesNoCancel:
+                    return DialogResultCode.Yes;
+                case DialogFormat.YesNo_No:
+                    return DialogResultCode.No;
+                case DialogFormat.Cancel:
+                    return DialogResultCode.Cancel;
+                case DialogFormat.RetryCancel:
+                    return DialogResultCode.Retry;
+                default:
+                    return ShowsDialog(format) ? DialogResultCode.OK : DialogResultCode.None;
+            }
+        }
+    }
+}
