@@ -9,6 +9,11 @@ namespace torneTec.Common.MessageHandler
     /// </summary>
     public interface IMessage
     {
+        /// <summary>
+        /// Number of the message, unique within the process, in the order of submission.
+        /// </summary>
+        int Id { get; }
+
         IMessageData Data { get; }
 
         IMessage Parent { get; }

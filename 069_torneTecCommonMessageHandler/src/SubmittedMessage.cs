@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading;
 
 namespace torneTec.Common.MessageHandler
 {
@@ -9,10 +10,12 @@ namespace torneTec.Common.MessageHandler
     /// </summary>
     internal sealed class SubmittedMessage : IMessage
     {
+        private static int lastId;
         private readonly List<IMessage> children = new List<IMessage>();
 
         public SubmittedMessage(MessageData data, SubmittedMessage parent)
         {
+            Id = Interlocked.Increment(ref lastId);
             Data = data;
             Parent = parent;
             DefaultButton = DialogFormats.DefaultButton(data.DialogFormat);
@@ -21,6 +24,8 @@ namespace torneTec.Common.MessageHandler
                 parent.children.Add(this);
             }
         }
+
+        public int Id { get; private set; }
 
         public IMessageData Data { get; private set; }
 
