@@ -13,14 +13,14 @@ namespace torneTec.Common.MessageHandler
         NoDialog = None,
         eNoDialog = None,
         DoNotShow = None,
-        TraceOnly = 1,
+        TraceOnly = 21,
         Tracing = TraceOnly,
-        ShowInErrorList = 2,
-        ShowToolLog = 3,
-        TipAndLog = 4,
+        ShowInErrorList = 22,
+        ShowToolLog = 23,
+        TipAndLog = 24,
 
         // Dialogs closed with OK.
-        DefaultDialog = 10,
+        DefaultDialog = 2,
         Standard = DefaultDialog,
         Dialog = DefaultDialog,
         Message = DefaultDialog,
@@ -30,44 +30,44 @@ namespace torneTec.Common.MessageHandler
         DIALOG_CONTINUE = DefaultDialog,
         WithText = DefaultDialog,
         NoAdditionalText = DefaultDialog,
-        StandardAndNoReply = 11,
-        Ok = 12,
+        StandardAndNoReply = 3,
+        Ok = 1,
         OK = Ok,
         ONLY_OK = Ok,
         OKOnly = Ok,
         OkOnly = Ok,
-        MessageBox = 13,
+        MessageBox = 4,
         ShowStdMessageBox = MessageBox,
-        MessageBoxInformation = 14,
-        MessageBoxIconError = 15,
+        MessageBoxInformation = 5,
+        MessageBoxIconError = 6,
         ErrorOk = MessageBoxIconError,
         DIALOG_ERROR = MessageBoxIconError,
-        Exception = 16,
+        Exception = 7,
         ExceptionDialog = Exception,
-        ExtendedReport = 17,
-        SingleSelectDialog = 18,
-        SingleSelectDialogNoDetails = 19,
-        Modal = 20,
+        ExtendedReport = 8,
+        SingleSelectDialog = 9,
+        SingleSelectDialogNoDetails = 10,
+        Modal = 11,
         ApplicationModal = Modal,
-        SystemModal = 21,
+        SystemModal = 12,
 
         // Dialogs asking yes or no.
-        YesNo = 30,
+        YesNo = 13,
         Yes_No = YesNo,
         YesNo_Yes = YesNo,
         YesNoDialogBox = YesNo,
-        WarningYesNo = 31,
+        WarningYesNo = 14,
         MessageBoxYNIconWarning = WarningYesNo,
-        MessageBoxYNIconQuestion = 32,
+        MessageBoxYNIconQuestion = 15,
         MessageBoxYesIconQuestion = MessageBoxYNIconQuestion,
-        YesNo_No = 33,
-        YesNoCancel = 34,
+        YesNo_No = 16,
+        YesNoCancel = 17,
 
         // Dialogs that can be cancelled.
-        OKCancel = 40,
+        OKCancel = 18,
         OkCancelDialogBox = OKCancel,
-        Cancel = 41,
-        RetryCancel = 42,
+        Cancel = 19,
+        RetryCancel = 20,
         StandardRetryCancel = RetryCancel,
     }
 
@@ -81,7 +81,17 @@ namespace torneTec.Common.MessageHandler
         /// </summary>
         internal static bool ShowsDialog(DialogFormat format)
         {
-            return format >= DialogFormat.DefaultDialog;
+            switch (format)
+            {
+                case DialogFormat.None:
+                case DialogFormat.TraceOnly:
+                case DialogFormat.ShowInErrorList:
+                case DialogFormat.ShowToolLog:
+                case DialogFormat.TipAndLog:
+                    return false;
+                default:
+                    return true;
+            }
         }
 
         /// <summary>

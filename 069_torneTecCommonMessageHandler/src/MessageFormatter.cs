@@ -92,7 +92,7 @@ namespace torneTec.Common.MessageHandler
                 return null;
             }
             string key = code.ToString(CultureInfo.InvariantCulture) + "=";
-            foreach (string folder in MessageService.ResourcePaths)
+            foreach (string folder in InProcMessageService.ResourcePaths)
             {
                 foreach (string name in new[] { moduleName + "." + culture.TwoLetterISOLanguageName + ".txt", moduleName + ".txt" })
                 {

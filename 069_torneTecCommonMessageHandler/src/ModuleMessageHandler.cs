@@ -6,7 +6,7 @@ namespace torneTec.Common.MessageHandler
 {
     /// <summary>
     /// The handler of one module: fills in what a message leaves open, keeps the message tree and
-    /// hands every message to the <see cref="MessageService"/>.
+    /// hands every message to the <see cref="InProcMessageService"/>.
     /// </summary>
     internal class ModuleMessageHandler : IMessageHandler
     {
@@ -53,7 +53,7 @@ namespace torneTec.Common.MessageHandler
                 module = parentMessage != null ? parentMessage.Data.ModuleName : moduleName;
             }
             var submitted = new SubmittedMessage(new MessageData(messageCode, severity, dialogFormat, parameters, main, sub, module), parentMessage);
-            MessageService.Deliver(submitted);
+            InProcMessageService.Deliver(submitted);
             return submitted;
         }
 
@@ -75,7 +75,7 @@ namespace torneTec.Common.MessageHandler
                 AppendDetails(text, detailMessages, 1);
             }
             text.Append(" [").Append(mainMessage.DefaultButton == DialogResultCode.Cancel ? "Cancel" : mainMessage.DefaultButton.ToString()).Append(']');
-            MessageService.WriteLog(text.ToString());
+            InProcMessageService.WriteLog(text.ToString());
             return mainMessage.DefaultButton;
         }
 

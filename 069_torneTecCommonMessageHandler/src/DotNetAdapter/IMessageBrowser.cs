@@ -26,6 +26,8 @@ namespace torneTec.Common.MessageHandler.DotNetAdapter
 
         MessageControlView MessageControlView { get; set; }
 
+        MessageBrowserViewStyle ViewStyle { get; set; }
+
         bool ShowHelpButton { get; set; }
 
         /// <summary>

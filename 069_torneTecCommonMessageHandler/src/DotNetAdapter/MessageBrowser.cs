@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using torneTec.Common.MessageHandler.MessageClient;
@@ -16,12 +17,16 @@ namespace torneTec.Common.MessageHandler.DotNetAdapter
     {
         private readonly List<IMessage> messages = new List<IMessage>();
         private readonly TreeView tree = new TreeView();
-        private readonly ProductInformation productInfo;
+        private readonly Action<IMessage, IParameterListItem, Point> linkClick;
         private MessageFilter filter;
 
-        public MessageBrowser(ProductInformation productInfo)
+        /// <summary>
+        /// A browser that reports a double-click on a message with a linked parameter to
+        /// <paramref name="linkClick"/> (with the screen point of the click).
+        /// </summary>
+        public MessageBrowser(Action<IMessage, IParameterListItem, Point> linkClick)
         {
-            this.productInfo = productInfo;
+            this.linkClick = linkClick;
             tree.Dock = DockStyle.Fill;
             tree.NodeMouseDoubleClick += OnNodeDoubleClick;
             Controls.Add(tree);
@@ -35,6 +40,8 @@ namespace torneTec.Common.MessageHandler.DotNetAdapter
         }
 
         public MessageControlView MessageControlView { get; set; }
+
+        public MessageBrowserViewStyle ViewStyle { get; set; }
 
         public bool ShowHelpButton { get; set; }
 
@@ -106,10 +113,9 @@ namespace torneTec.Common.MessageHandler.DotNetAdapter
         {
             var message = e.Node.Tag as IMessage;
             IParameterListItem link = message == null ? null : message.Data.Parameters.FirstOrDefault(p => !string.IsNullOrEmpty(p.LinkInfo));
-            if (link != null && productInfo != null)
+            if (link != null)
             {
-                var point = tree.PointToScreen(e.Location);
-                productInfo.OnLinkClick(message, new LinkEventArgs(link, point.X, point.Y));
+                linkClick(message, link, tree.PointToScreen(e.Location));
             }
         }
 

@@ -37,17 +37,17 @@ namespace torneTec.Common.MessageHandler.MessageClient
             }
             handler = new ModuleMessageHandler(mainModuleNumber, subModuleNumber, moduleName);
             productInfo = new ProductInformation { ProductName = moduleName };
-            MessageService.Connect(logFilePath, resourcePaths);
+            InProcMessageService.Connect(logFilePath, resourcePaths);
         }
 
         public void AddResourcePath(string resourcePath)
         {
-            MessageService.AddResourcePath(resourcePath);
+            InProcMessageService.AddResourcePath(resourcePath);
         }
 
         public void DestroyMessageHandler()
         {
-            MessageService.Disconnect();
+            InProcMessageService.Disconnect();
             productInfo = null;
         }
 
@@ -64,7 +64,14 @@ namespace torneTec.Common.MessageHandler.MessageClient
 
         public IMessageBrowser CreateMessageBrowser(IList<IMessage> messages)
         {
-            var browser = new MessageBrowser(productInfo);
+            ProductInformation info = productInfo;
+            var browser = new MessageBrowser((message, parameter, point) =>
+            {
+                if (info != null)
+                {
+                    info.OnLinkClick(message, new LinkEventArgs(parameter, point.X, point.Y));
+                }
+            });
             foreach (IMessage message in messages)
             {
                 browser.AddMessage(message);
@@ -88,8 +95,8 @@ namespace torneTec.Common.MessageHandler.MessageClient
 
         public bool Logging
         {
-            get { return MessageService.Logging; }
-            set { MessageService.Logging = value; }
+            get { return InProcMessageService.Logging; }
+            set { InProcMessageService.Logging = value; }
         }
 
         public bool Serialize { get; set; }
@@ -102,7 +109,7 @@ namespace torneTec.Common.MessageHandler.MessageClient
 
         public void WriteProductLogHeader(string productInfo, bool clearLog, bool showMessage)
         {
-            string path = MessageService.LogFilePath;
+            string path = InProcMessageService.LogFilePath;
             if (clearLog && path != null)
             {
                 File.WriteAllText(path, string.Empty);
@@ -113,7 +120,7 @@ namespace torneTec.Common.MessageHandler.MessageClient
                 new IParameterListItem[] { new ParameterListItem(ProductName, null), new ParameterListItem(productInfo, null), new ParameterListItem(time, null) },
                 0, 0, "Common");
             string text = MessageFormatter.Text(header, CultureInfo.InvariantCulture);
-            MessageService.WriteLog(text);
+            InProcMessageService.WriteLog(text);
             if (showMessage && path != null)
             {
                 Console.Out.WriteLine(text);
@@ -127,7 +134,7 @@ namespace torneTec.Common.MessageHandler.MessageClient
             var terminator = new MessageData(13, Severity.Information, DialogFormat.None,
                 new IParameterListItem[] { new ParameterListItem(ProductName, null), new ParameterListItem(text, null), new ParameterListItem(time, null) },
                 0, 0, "Common");
-            MessageService.WriteLog(MessageFormatter.Text(terminator, CultureInfo.InvariantCulture));
+            InProcMessageService.WriteLog(MessageFormatter.Text(terminator, CultureInfo.InvariantCulture));
         }
 
         internal void OnLinkClick(IMessage message, LinkEventArgs e)

@@ -10,7 +10,7 @@ namespace torneTec.Common.MessageHandler
     /// each message is written to the console; once a host has connected with a log file, messages
     /// go to that log while the host's logging is on.
     /// </summary>
-    internal static class MessageService
+    internal static class InProcMessageService
     {
         private static readonly object sync = new object();
         private static readonly List<string> resourcePaths = new List<string>();
