@@ -49,6 +49,7 @@ namespace torneTec.Common.MessageHandler
         SingleSelectDialogNoDetails = 10,
         Modal = 11,
         ApplicationModal = Modal,
+        Blocking = Modal,
         SystemModal = 12,
 
         // Dialogs asking yes or no.

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace torneTec.Tests.P028
 {
+    [Collection("MessageHandler console")]
     public class MessagesTests
     {
         private static string HandOn(BaseMessage message, out IMessage submitted)
