@@ -319,5 +319,22 @@ namespace torneTec.SimulationSystems.SystemModelEditor.SsdSupport {
                 return ResourceManager.GetString("Writer_ExportToStream", resourceCulture);
             }
         }
+        /// <summary>
+        ///   Looks up a localized string similar to the XML schema of the SSP 1.0 System Structure Common namespace.
+        /// </summary>
+        internal static string SystemStructureCommon {
+            get {
+                return ResourceManager.GetString("SystemStructureCommon", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to the XML schema of the SSP 1.0 System Structure Description namespace.
+        /// </summary>
+        internal static string SystemStructureDescription {
+            get {
+                return ResourceManager.GetString("SystemStructureDescription", resourceCulture);
+            }
+        }
     }
 }

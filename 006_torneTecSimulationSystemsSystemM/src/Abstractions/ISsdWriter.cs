@@ -1,6 +1,5 @@
 using torneTec.SimulationSystems.DataModel.Abstractions;
 using torneTec.SimulationSystems.DataModel.Abstractions.Results;
-using torneTec.SimulationSystems.DataModel.Abstractions.Serialization;
 using torneTec.SimulationSystems.DataModel.Implementation.XmlHandling;
 
 namespace torneTec.SimulationSystems.SystemModelEditor.SsdSupport.Abstractions

@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using torneTec.SimulationSystems.DataModel.Abstractions.Results;
 using torneTec.SimulationSystems.DataModel.Implementation.Results;
 using torneTec.SimulationSystems.SystemModelEditor.SsdSupport.Abstractions;
-using torneTec.SimulationSystems.SystemModelEditor.SsdSupport.Properties;
 namespace torneTec.SimulationSystems.SystemModelEditor.SsdSupport.Schemas
 {
     /// <inheritdoc cref="ISsdValidator"/>
