@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using torneTec.SetupGen.PreMastersetup.Core.CmdLine;
 using torneTec.SetupGen.PreMastersetup.Core.Constants;
 using torneTec.SetupGen.PreMastersetup.Core.Enums;
 using torneTec.SetupGen.PreMastersetup.Core.Events;
@@ -72,7 +73,7 @@ namespace torneTec.SetupGen.PreMastersetup.Core.Implementation
             {
                 if (states.IgnorePendingReboot)
                 {
-                    InitializationWarningCallBack?.Invoke("A restart of the computer is pending. It is ignored because of " + CmdLine.CmdLineArgs.CmdIgnorePendingReboot + ".");
+                    InitializationWarningCallBack?.Invoke("A restart of the computer is pending. It is ignored because of " + CmdLineArgs.CmdIgnorePendingReboot + ".");
                 }
                 else
                 {
