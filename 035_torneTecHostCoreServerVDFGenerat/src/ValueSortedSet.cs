@@ -24,6 +24,11 @@ namespace torneTec.HostCoreServer.VDFGenerator
     internal ValueSortedSet() : this(EqualityComparer<TKey>.Default, Comparer<TValue>.Default) { }
 
     /// <summary>
+    /// Uses <paramref name="eqCmp"/> for the keys and the natural ordering of the values.
+    /// </summary>
+    internal ValueSortedSet(IEqualityComparer<TKey> eqCmp) : this(eqCmp, Comparer<TValue>.Default) { }
+
+    /// <summary>
     /// Creates an instance, which internally uses <see cref="Dictionary{TKey, TValue}"/> for storing the values and specific 
     /// <see cref="IEqualityComparer{TKey}"/> and <see cref="IComparer{TValue}"/> implementations for comparing the key and the value.
     /// </summary>

@@ -8,7 +8,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
     /// </summary>
     public class TrcArrayTypedef : TrcTypedef
     {
-        internal TrcArrayTypedef(string name, TrcType elementType, IReadOnlyList<int> dimensions) : base(name)
+        public TrcArrayTypedef(string name, TrcType elementType, IReadOnlyList<int> dimensions) : base(name)
         {
             ElementType = elementType;
             Dimensions = dimensions;

@@ -19,7 +19,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
         /// Reads a built-in type; <c>flt(64)</c> stands for <c>flt(64,IEEE)</c>.
         /// </summary>
         /// <returns>The type, or <c>null</c> if <paramref name="text"/> names no built-in type.</returns>
-        internal static TrcBuiltInType Parse(string text)
+        public static TrcBuiltInType Parse(string text)
         {
             Match match = Pattern.Match(text);
             if (!match.Success)

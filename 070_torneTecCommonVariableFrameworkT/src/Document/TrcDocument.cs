@@ -29,6 +29,22 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
             new TrcWriter(stream).Write(this);
         }
 
+        /// <summary>
+        /// Adds <paramref name="typedef"/> under its name, after the typedefs already there.
+        /// </summary>
+        public void AddTypedef(TrcTypedef typedef)
+        {
+            typedefs.Add(typedef.Name, typedef);
+        }
+
+        /// <summary>
+        /// Adds a group outside any group, after the items already there.
+        /// </summary>
+        public TrcGroup AddGroup(string name)
+        {
+            return Root.AddGroup(name);
+        }
+
         internal Dictionary<string, TrcTypedef> typedefs = new();
 
         /// <summary>

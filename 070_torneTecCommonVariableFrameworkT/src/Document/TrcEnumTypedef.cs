@@ -7,7 +7,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
     /// </summary>
     public class TrcEnumTypedef : TrcTypedef
     {
-        internal TrcEnumTypedef(string name, TrcBuiltInType baseType) : base(name)
+        public TrcEnumTypedef(string name, TrcBuiltInType baseType) : base(name)
         {
             BaseType = baseType;
         }
@@ -17,5 +17,13 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
         public override ulong SizeInBytes => BaseType.SizeInBytes;
 
         internal List<KeyValuePair<string, long>> Values { get; } = new();
+
+        /// <summary>
+        /// Adds a value line <c>NAME = value</c>.
+        /// </summary>
+        public void AddValue(string name, long value)
+        {
+            Values.Add(new KeyValuePair<string, long>(name, value));
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
     /// <summary>
     /// <c>group "Name" { ... }</c>: holds variables and groups (<see cref="TrcVariable"/> or <see cref="TrcGroup"/>) in file order.
     /// </summary>
-    internal class TrcGroup
+    public class TrcGroup
     {
         internal TrcGroup(string name)
         {
@@ -15,6 +15,26 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
         internal string Name { get; }
 
         internal List<object> Items { get; } = new();
+
+        /// <summary>
+        /// Adds a group after the items of this group.
+        /// </summary>
+        public TrcGroup AddGroup(string name)
+        {
+            var group = new TrcGroup(name);
+            Items.Add(group);
+            return group;
+        }
+
+        /// <summary>
+        /// Adds a variable of <paramref name="type"/> after the items of this group.
+        /// </summary>
+        public TrcVariable AddVariable(string name, TrcType type)
+        {
+            var variable = new TrcVariable(name) { Type = type };
+            Items.Add(variable);
+            return variable;
+        }
 
         internal IEnumerable<TrcVariable> GetAllVariables()
         {

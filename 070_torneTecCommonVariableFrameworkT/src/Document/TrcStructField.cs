@@ -5,7 +5,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
     /// </summary>
     public class TrcStructField
     {
-        internal TrcStructField(string name, TrcType type, bool isPointer, ulong offset)
+        public TrcStructField(string name, TrcType type, bool isPointer, ulong offset)
         {
             Name = name;
             Type = type;

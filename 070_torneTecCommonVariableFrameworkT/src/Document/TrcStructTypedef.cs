@@ -7,7 +7,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
     /// </summary>
     public class TrcStructTypedef : TrcTypedef
     {
-        internal TrcStructTypedef(string name) : base(name)
+        public TrcStructTypedef(string name) : base(name)
         {
         }
 
@@ -16,7 +16,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
         /// </summary>
         public IReadOnlyDictionary<string, TrcStructField> Fields => fields;
 
-        internal void AddField(TrcStructField field)
+        public void AddField(TrcStructField field)
         {
             fields.Add(field.Name, field);
         }

@@ -31,7 +31,7 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
         /// <summary>
         /// Name of the variable's symbol in the application, as a map file names it.
         /// </summary>
-        public string InternalName { get; internal set; }
+        public string InternalName { get; set; }
 
         /// <summary>
         /// Address of the variable in the memory of the hardware.
@@ -42,5 +42,13 @@ namespace torneTec.Common.VariableFramework.TrcParser.Document
         /// Keys other than type, internal and addr, in the order of the file.
         /// </summary>
         internal List<KeyValuePair<string, string>> OtherKeys { get; } = new();
+
+        /// <summary>
+        /// Adds a key other than type, internal and addr, written as <c>key: value</c>.
+        /// </summary>
+        public void AddKey(string key, string value)
+        {
+            OtherKeys.Add(new KeyValuePair<string, string>(key, value));
+        }
     }
 }
