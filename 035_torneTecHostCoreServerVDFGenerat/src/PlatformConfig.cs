@@ -36,13 +36,12 @@ namespace torneTec.HostCoreServer.VDFGenerator
 
     /// <summary>
     /// Every host type starts as true; ConfigureSupportedTypes later overwrites each entry that has
-    /// a target mapping, so typeof(Enum) keeps its initial true.
+    /// a target mapping.
     /// </summary>
     private Dictionary<Type, bool> hostTypeMap = null;
 
     /// <summary>
-    /// Has no entry for typeof(Enum), so LookUpTargetType throws for it and ToString cannot list
-    /// Enum through GetNumberOfBits.
+    /// typeof(Enum) stands for enums of the default underlying type, Int32.
     /// </summary>
     private Dictionary<Type, TargetTypeKind> hostToTargetTypeMap = null;
 
@@ -170,7 +169,8 @@ namespace torneTec.HostCoreServer.VDFGenerator
         { typeof(uint), TargetTypeKind.UInt32 },
         { typeof(ulong), TargetTypeKind.UInt64 },
         { typeof(float), TargetTypeKind.Float32 },
-        { typeof(double), TargetTypeKind.Float64 }
+        { typeof(double), TargetTypeKind.Float64 },
+        { typeof(Enum), TargetTypeKind.Int32 }
       };
     }
 

@@ -224,7 +224,7 @@ namespace torneTec.HostCoreServer.VDFGenerator
 
     private void WriteMeasurement(IVDFVariable variable, VDFElement element, IVDFArrayType type)
     {
-      WriteLine("{0} MEASUREMENT {1} " + Asap2Formatter.stringLiteralFormat, Formatter.BeginScope, element.Alias, variable.Description ?? string.Empty);
+      WriteLine("{0} MEASUREMENT {1} {2}", Formatter.BeginScope, element.Alias, Literal(variable.Description));
       Context.IndentText();
       WriteLine(Asap2Formatter.annotatedAttributeFormat, Formatter.GetTypeInfo(type.DataType).Value, Comment("Datatype"));
       WriteLine(Asap2Formatter.annotatedAttributeFormat, Conversion(type), Comment("Conversion"));
@@ -244,7 +244,7 @@ namespace torneTec.HostCoreServer.VDFGenerator
 
     private void WriteCharacteristic(IVDFVariable variable, VDFElement element, IVDFArrayType type)
     {
-      WriteLine("{0} CHARACTERISTIC {1} " + Asap2Formatter.stringLiteralFormat, Formatter.BeginScope, element.Alias, variable.Description ?? string.Empty);
+      WriteLine("{0} CHARACTERISTIC {1} {2}", Formatter.BeginScope, element.Alias, Literal(variable.Description));
       Context.IndentText();
       WriteLine(Asap2Formatter.annotatedAttributeFormat, type.Rows * type.Columns > 1 ? "VAL_BLK" : "VALUE", Comment("Type"));
       WriteLine(Asap2Formatter.annotatedAddressFormat, string.Format(CultureInfo.InvariantCulture, "0x{0:x8}", element.Address), Comment("Address"), variable.InternalName, element.SymbolSuffix);
@@ -273,13 +273,13 @@ namespace torneTec.HostCoreServer.VDFGenerator
 
       if (!string.IsNullOrEmpty(variable.Unit))
       {
-        WriteLine(Asap2Formatter.keyWordAttributeFormat, "PHYS_UNIT", string.Format(Asap2Formatter.stringLiteralFormat, variable.Unit));
+        WriteLine(Asap2Formatter.keyWordAttributeFormat, "PHYS_UNIT", Literal(variable.Unit));
       }
     }
 
     private void WriteGroupBlock(IVDFGroup group, bool isRoot)
     {
-      WriteLine("{0} GROUP {1} " + Asap2Formatter.stringLiteralFormat, Formatter.BeginScope, group.Identifier, group.Name);
+      WriteLine("{0} GROUP {1} {2}", Formatter.BeginScope, group.Identifier, Literal(group.Name));
       Context.IndentText();
       if (isRoot)
       {
@@ -319,6 +319,11 @@ namespace torneTec.HostCoreServer.VDFGenerator
     private string Comment(string text)
     {
       return string.Format(Asap2Formatter.commentFormat, text);
+    }
+
+    private string Literal(string text)
+    {
+      return string.Format(Asap2Formatter.stringLiteralFormat, text ?? string.Empty);
     }
 
     private string Conversion(IVDFArrayType type)
