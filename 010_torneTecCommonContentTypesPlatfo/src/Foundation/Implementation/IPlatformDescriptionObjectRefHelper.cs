@@ -1,6 +1,4 @@
 using System;
-using torneTec.Foundation;
-using torneTec.Foundation.Implementation;
 
 namespace torneTec.Common.ContentTypes.PlatformDescription.Foundation.Implementation
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Xml;
-using torneTec.Foundation;
-using torneTec.Foundation.Implementation;
 
 namespace torneTec.Common.ContentTypes.PlatformDescription.Foundation.Implementation
 {
