@@ -62,9 +62,8 @@ namespace torneTec.Tests.P010
             writer.WriteXmlStream(output);
             string xml = Encoding.UTF8.GetString(output.ToArray());
 
-            var validator = FoundationMain.Factory.CreatePlatformDescriptionXmlDocument();
-            Assert.True(validator.ValidateXmlStream(new MemoryStream(output.ToArray()), string.Empty), validator.Validator.GetValidationMessages());
             Load(xml, out IPlatformDescription read);
+            Assert.Equal(0u, FoundationMain.Validator.NumOfErrors + FoundationMain.Validator.NumOfWarnings);
             Assert.Contains("PlatformDescription_1-1-0.xsd", xml);
             Assert.Equal("DS1007", read.ShortName);
             Assert.Equal(TargetOsEnum.Linux64, read.TargetOs);
@@ -149,7 +148,10 @@ namespace torneTec.Tests.P010
             old.PreLoadXmlStream(new MemoryStream(bytes));
 
             Assert.Equal("1.0.0", old.SchemaDescriptor.FormatVersion);
-            Assert.False(old.ValidateXmlStream(new MemoryStream(bytes), string.Empty));
+            // Without a log file the result only tells of exceptions; the messages are counted all the same.
+            Assert.True(old.ValidateXmlStream(new MemoryStream(bytes), string.Empty));
+            Assert.Equal(1u, old.Validator.NumOfErrors);
+            Assert.Contains("invalid child element 'CStandardVersion'", old.Validator.GetValidationMessages());
             Load(Pdesc(body), out IPlatformDescription current);
             Assert.Equal(CStandardVersionEnum.C90, current.CStandardVersion);
         }
