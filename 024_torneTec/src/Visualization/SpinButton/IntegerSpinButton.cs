@@ -1,7 +1,6 @@
 using System.Drawing;
 using torneTec.Common.Utilities;
 using torneTec.Interaction.Types;
-using torneTec.Visualization.Common;
 
 namespace torneTec.Visualization.SpinButton
 {
