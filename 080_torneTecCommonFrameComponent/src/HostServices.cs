@@ -105,7 +105,8 @@ namespace torneTec.Common.HelpAccess
         Context,
         Contents,
         Index,
-        Search
+        Search,
+        UseIndex
     }
 
     [Guid("AF61B549-E219-5DB4-9DFE-3A399E0478E5")]

@@ -14,6 +14,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
         private bool modified;
         private string name = string.Empty;
         private bool readOnly;
+        private ILogicalExpressions parentCollection;
         #endregion
 
         #region Properties
@@ -96,9 +97,30 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
             }
         }
 
+        /// <summary>
+        /// The collection that holds this expression; set by <see cref="LogicalExpressions"/> when
+        /// the expression is added.
+        /// </summary>
+        internal ILogicalExpressions ParentCollection
+        {
+            get { return parentCollection; }
+            set { parentCollection = value; }
+        }
+
         #endregion
 
         #region Methoden
+
+        /// <summary>
+        /// Removes the current logical expression from the collection that holds it.
+        /// </summary>
+        public virtual void Remove()
+        {
+            if (ParentCollection != null)
+            {
+                ParentCollection.Remove(this);
+            }
+        }
 
         /// <summary>
         /// Renames the current old logical expression to new name.

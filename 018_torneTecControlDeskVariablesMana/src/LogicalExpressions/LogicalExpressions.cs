@@ -29,6 +29,18 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
         }
         #endregion
 
+        /// <summary>
+        /// Hands the collection to each added expression, so that its Remove reaches this list.
+        /// </summary>
+        protected override void InsertItem(int index, ILogicalExpression item)
+        {
+            base.InsertItem(index, item);
+            if (item is LogicalExpression expression)
+            {
+                expression.ParentCollection = this;
+            }
+        }
+
         #region ILogicalExpressions Members
 
         /// <summary>
