@@ -287,10 +287,9 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.EditC
         {
             if (e.PropertyName == "LogicalExpressionManagerViewModel")
             {
-                // The check counts the control's own bindings while the shortcuts go onto the
-                // group box, so the count stays zero and every manager change adds a further set
-                // of bindings and another subscription.
-                if (InputBindings.Count == 0)
+                // The shortcuts go onto the group box, so its bindings are counted: only the first
+                // manager change adds them and the subscription.
+                if (expanderLogicalConditions.InputBindings.Count == 0)
                 {
                     // Ctrl+N adds, Delete removes, Ctrl+D moves down and Ctrl+U moves up; they are
                     // bound to the commands of the current expression at this moment and do not
