@@ -34,6 +34,8 @@ namespace torneTec.Visualization.Instruments.MultiVariableArray
 
         public bool IsSet => isSet;
 
+        public Rectangle Bounds => bounds;
+
         /// <summary>
         /// Takes this bit from the value.
         /// </summary>

@@ -12,7 +12,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// Observable list of logical expressions that can also be looked up by lower-cased name or by
     /// integer index.
     /// </summary>
-    public class LogicalExpressions : ObservableCollection<ILogicalExpression>, ILogicalExpressions
+    public class LogicalExpressions : ObservableCollection<ILogicalExpression>, ILogicalExpressions, ICloneable
     {
         #region Fields
 
