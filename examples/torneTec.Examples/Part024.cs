@@ -22,8 +22,9 @@ namespace torneTec.Examples
     {
         private class ParentWindow : IParentWindow
         {
-            public int Repaints;
-            public void Invalidate(Rectangle area) => Repaints++;
+            public void Invalidate(Rectangle area)
+            {
+            }
         }
 
         public static int Run(string[] args)
@@ -72,36 +73,69 @@ namespace torneTec.Examples
 
         private static int Spin(string[] args)
         {
-            var parent = new ParentWindow();
-            var button = new IntegerSpinButton(new Rectangle(0, 0, 20, 40), parent) { Value = int.Parse(args[1]) };
+            var button = CreateSpinButton(int.Parse(args[1]));
             button.ValueChanged += (sender, value) => Console.WriteLine("ValueChanged " + value);
-            var up = new Point(10, 5);
-            var down = new Point(10, 35);
             foreach (var op in args.Skip(2))
             {
                 Console.WriteLine("> " + op);
                 if (op.StartsWith("key:"))
                 {
-                    button.OnKeyDown((Keys)Enum.Parse(typeof(Keys), op.Substring(4)));
+                    Key(button, op.Substring(4));
                 }
                 else if (op.StartsWith("drag:"))
                 {
-                    button.OnMouseDown(up, Keys.None);
-                    foreach (var dy in op.Substring(5).Split(','))
-                    {
-                        button.OnMouseMove(new Point(up.X, up.Y - int.Parse(dy)));
-                    }
-                    button.OnMouseUp(up);
+                    Drag(button, op.Substring(5).Split(',').Select(int.Parse).ToArray());
                 }
                 else
                 {
-                    var where = op.Equals("up", StringComparison.OrdinalIgnoreCase) ? up : down;
-                    button.OnMouseDown(where, char.IsUpper(op[0]) ? Keys.Control : Keys.None);
-                    button.OnMouseUp(where);
+                    Click(button, op.Equals("up", StringComparison.OrdinalIgnoreCase), char.IsUpper(op[0]));
                 }
             }
             Console.WriteLine("Value " + button.Value);
             return 0;
+        }
+
+        private static readonly Point UpPoint = new Point(10, 5);
+        private static readonly Point DownPoint = new Point(10, 35);
+
+        /// <summary>
+        /// A spin button 20x40 at 0,0 on a parent window.
+        /// </summary>
+        public static IntegerSpinButton CreateSpinButton(int value)
+        {
+            return new IntegerSpinButton(new Rectangle(0, 0, 20, 40), new ParentWindow()) { Value = value };
+        }
+
+        /// <summary>
+        /// The parent window hands a click on the up or down button (with Ctrl for a big step).
+        /// </summary>
+        public static void Click(IntegerSpinButton button, bool up, bool ctrl)
+        {
+            var where = up ? UpPoint : DownPoint;
+            button.OnMouseDown(where, ctrl ? Keys.Control : Keys.None);
+            button.OnMouseUp(where);
+        }
+
+        /// <summary>
+        /// The parent window hands a key (a name of <see cref="Keys"/>); returns whether it was handled.
+        /// </summary>
+        public static bool Key(IntegerSpinButton button, string key)
+        {
+            return button.OnKeyDown((Keys)Enum.Parse(typeof(Keys), key));
+        }
+
+        /// <summary>
+        /// The parent window hands a drag from the up button: moves to each distance above the press
+        /// point, then releases.
+        /// </summary>
+        public static void Drag(IntegerSpinButton button, params int[] pixelsUp)
+        {
+            button.OnMouseDown(UpPoint, Keys.None);
+            foreach (var dy in pixelsUp)
+            {
+                button.OnMouseMove(new Point(UpPoint.X, UpPoint.Y - dy));
+            }
+            button.OnMouseUp(UpPoint);
         }
     }
 }
