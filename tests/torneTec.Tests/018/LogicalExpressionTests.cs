@@ -93,5 +93,14 @@ namespace torneTec.Tests.P018
             condition.Inverted = true;
             Assert.Equal(new[] { "Inverted", "ConditionText" }, changed);
         }
+
+        [Fact]
+        public void GroupTypeCreatesGroupsWithTheSharedFolderIcon()
+        {
+            var type = new LogicalConditionGroupType();
+            Assert.Equal("Group", type.DisplayName);
+            Assert.IsType<LogicalConditionGroup>(type.CreateLogicalCondition());
+            Assert.Equal(16, type.Icon.Width);
+        }
     }
 }
