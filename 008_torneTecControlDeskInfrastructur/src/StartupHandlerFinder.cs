@@ -45,7 +45,19 @@ namespace torneTec.ControlDesk.Infrastructure.Startup
 
             if (assembly != null)
             {
-                foreach (Type t in assembly.ExportedTypes)
+                IEnumerable<Type> exportedTypes;
+                try
+                {
+                    exportedTypes = assembly.ExportedTypes;
+                }
+                catch (ReflectionTypeLoadException ex)
+                {
+                    // Under Mono the public types of a WPF assembly cannot load (there is no WPF);
+                    // the types that do load are searched.
+                    exportedTypes = ex.Types.Where(t => t != null && t.IsPublic);
+                }
+
+                foreach (Type t in exportedTypes)
                 {
                     if (t.IsClass && !t.IsAbstract && IStartupType.IsAssignableFrom(t))
                     {
