@@ -13,12 +13,6 @@ namespace torneTec.Visualization.Instruments.MultiVariableArray
     {
         private readonly VariableManager variableManager;
 
-        /// <summary>
-        /// Raised after the cell wrote a new value to its variable.
-        /// </summary>
-        [field: NonSerialized]
-        public event EventHandler ValueWritten;
-
         protected ValueColumnElement(MultiVarArray variableArray, Row row, ColumnBase column)
             : base(variableArray, row, column)
         {
@@ -114,11 +108,10 @@ namespace torneTec.Visualization.Instruments.MultiVariableArray
         }
 
         /// <summary>
-        /// Called after the cell wrote a value: tells the listeners and repaints.
+        /// Called after the cell wrote a value: repaints the cell.
         /// </summary>
         protected void OnValueChangeInternal(object sender, EventArgs e)
         {
-            ValueWritten?.Invoke(sender, e);
             Invalidate();
         }
 

@@ -27,28 +27,13 @@ namespace torneTec.Visualization.Instruments.MultiVariableArray
     }
 
     /// <summary>
-    /// How a value is shown, as a .NET format string.
+    /// How a value of the variable is shown (the host sets the formats; this fragment only listens).
     /// </summary>
     [Serializable]
     public class DisplayFormat : IDisplayFormatEvents
     {
-        private string format = string.Empty;
-
         [field: NonSerialized]
         public event EventHandler DisplayFormatChanged;
-
-        public string Format
-        {
-            get { return format; }
-            set
-            {
-                if (format != value)
-                {
-                    format = value;
-                    DisplayFormatChanged?.Invoke(this, EventArgs.Empty);
-                }
-            }
-        }
     }
 
     /// <summary>
@@ -60,7 +45,6 @@ namespace torneTec.Visualization.Instruments.MultiVariableArray
     {
         private string variableName = string.Empty;
         private int numberOfBitsInBitMask = 32;
-        private bool useConvertedValue;
 
         [NonSerialized]
         private object value;
@@ -103,22 +87,6 @@ namespace torneTec.Visualization.Instruments.MultiVariableArray
                 {
                     numberOfBitsInBitMask = value;
                     VariableChanged?.Invoke(this, EventArgs.Empty);
-                }
-            }
-        }
-
-        /// <summary>
-        /// <c>true</c> when the cell shows the converted value instead of the source value.
-        /// </summary>
-        public bool UseConvertedValue
-        {
-            get { return useConvertedValue; }
-            set
-            {
-                if (useConvertedValue != value)
-                {
-                    useConvertedValue = value;
-                    ValueConversionModeChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }

@@ -18,7 +18,7 @@ namespace torneTec.Visualization.PropertyGrid
         /// <summary>
         /// The values offered for <paramref name="enumType"/>.
         /// </summary>
-        public static object[] GetAllowedValues(Type enumType)
+        private static object[] GetAllowedValues(Type enumType)
         {
             return Enum.GetNames(enumType)
                        .Where(name => enumType.GetField(name).GetCustomAttributes(typeof(BrowsableAttribute), false)

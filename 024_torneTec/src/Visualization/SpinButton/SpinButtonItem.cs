@@ -42,8 +42,6 @@ namespace torneTec.Visualization.SpinButton
 
         public ButtonState DownButtonState { get; private set; }
 
-        protected IParentWindow Parent => m_Parent;
-
         private Rectangle UpBounds => new Rectangle(Position.X, Position.Y, Position.Width, Position.Height / 2);
 
         private Rectangle DownBounds => new Rectangle(Position.X, Position.Y + Position.Height / 2, Position.Width, Position.Height - Position.Height / 2);
