@@ -12,7 +12,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// Observable list of logical expressions that can also be looked up by lower-cased name or by
     /// integer index.
     /// </summary>
-    public class LogicalExpressions : ObservableCollection<ILogicalExpression>, ILogicalExpressions
+    public class LogicalExpressions : ObservableCollection<ILogicalExpression>, ILogicalExpressions, ICloneable
     {
         #region Fields
 
@@ -28,6 +28,18 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
         {
         }
         #endregion
+
+        /// <summary>
+        /// Hands the collection to each added expression, so that its Remove reaches this list.
+        /// </summary>
+        protected override void InsertItem(int index, ILogicalExpression item)
+        {
+            base.InsertItem(index, item);
+            if (item is LogicalExpression expression)
+            {
+                expression.ParentCollection = this;
+            }
+        }
 
         #region ILogicalExpressions Members
 
