@@ -1,9 +1,4 @@
-using TorneTec.Common.Foundation;
-using TorneTec.DataAccessInterface.CommonAccess.Resolution;
-using TorneTec.DataAccessInterface.Model;
-using TorneTec.DataAccessInterface.Model.BusAccess;
 using TorneTec.Evdevik.Data;
-using TorneTec.Evdevik.Data.Model.Buses;
 
 namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Interfaces.Common
 {

@@ -1,6 +1,5 @@
 using System;
 using TorneTec.Evdevik.Data;
-using TorneTec.Evdevik.Data.Model.Buses;
 
 namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Interfaces.Common
 {

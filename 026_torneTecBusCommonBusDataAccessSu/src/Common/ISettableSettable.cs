@@ -1,5 +1,4 @@
 using TorneTec.Evdevik.Data;
-using TorneTec.Evdevik.Data.Model.Buses;
 
 namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Interfaces.Common
 {
