@@ -6,7 +6,7 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Common
     /// <summary>
     /// Base for factories that build a data container view from the current parameter object.
     /// </summary>
-    public abstract class AbstractDataViewFactory
+    public abstract partial class AbstractDataViewFactory
     {
         public IParameterObject m_parameterObject;
 

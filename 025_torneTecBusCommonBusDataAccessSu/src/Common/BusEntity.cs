@@ -1,6 +1,7 @@
 using TorneTec.Evdevik.Data.Helpers.Misc;
 using TorneTec.Evdevik.Data;
 using torneTec.Bus.Common.BusDataAccessSupporterBase.Helpers;
+using torneTec.Bus.Common.BusDataAccessSupporterBase.Interfaces.Common;
 using torneTec.Bus.Common.BusDataAccessSupporterBase.Interfaces.Exceptions;
 using torneTec.Bus.Common.BusDataAccessSupporterBase.Wrapper;
 using System;
@@ -14,7 +15,7 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Common
     /// Entity access that keeps an id index of entities and reports each change through the
     /// parameter object's data container handler.
     /// </summary>
-    public abstract class BusEntity : AbstractBusEntity
+    public abstract class BusEntity : AbstractBusEntity, IBusEntity
     {
         protected delegate IResult CloneRelationsDelegate(IObjectBase sourceEntity, IObjectBase targetEntity, params IRelationAccessor[] relationsToOmit);
 
