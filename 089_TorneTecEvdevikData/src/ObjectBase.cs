@@ -38,3 +38,13 @@ namespace TorneTec.Evdevik.Data
     {
     }
 }
+
+namespace TorneTec.Evdevik.Data
+{
+    /// <summary>
+    /// Manager of the public data model that an export hands its entities to.
+    /// </summary>
+    public interface IPublicDataModelManager
+    {
+    }
+}

@@ -2,7 +2,7 @@ namespace TorneTec.DataAccessOperations
 {
     using System;
 
-    using Hbc.Data;
+    using TorneTec.Evdevik.Data;
 
     /// <summary>
     /// Static registry for the program-state handler; one registration serves the whole process.

@@ -8,7 +8,7 @@ using TorneTec.DataAccessOperations;
 using torneTec.Common.Foundation.FundamentalTypes;
 using torneTec.Common.Foundation.BasicDataStructureInterfaces;
 
-namespace torneTec.DataAccessOperations
+namespace TorneTec.DataAccessOperations
 {
   /// <summary>
   /// Class providing the centralized synchronization operations of the {@link TorneTec.Hbc.Data.Access}.

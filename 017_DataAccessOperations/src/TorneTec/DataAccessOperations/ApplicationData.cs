@@ -88,8 +88,7 @@ namespace TorneTec.DataAccessOperations
         importMultiple;
 
       /// <summary>
-      /// Invoked by the context-entity ImportMultiple overload, although that overload checks
-      /// importMultiple rather than this field before calling it.
+      /// Invoked by the context-entity ImportMultiple overload.
       /// </summary>
       internal static
         Functor<
@@ -552,10 +551,7 @@ namespace TorneTec.DataAccessOperations
         usedContextEntities)
     {
       #region Argument validation
-      // This tests importMultiple but the call below uses importMultipleContext, so with only the
-      // context functor installed this throws, and with only importMultiple installed the call
-      // fails on a null delegate.
-      if (Setter.importMultiple == null)
+      if (Setter.importMultipleContext == null)
         throw new NotSupportedException(
           Exceptions.OperationFunctorNotSet);
       if (application == null)

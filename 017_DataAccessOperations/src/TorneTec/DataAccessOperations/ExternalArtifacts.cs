@@ -6,7 +6,7 @@ namespace TorneTec.DataAccessOperations
 
     using torneTec.Common.Foundation;
     using torneTec.Common.Foundation.FundamentalTypes;
-    using Hbc.Data;
+    using TorneTec.Evdevik.Data;
 
     /// <summary>
     /// Entry points for external artifacts. Init checks the handler, its arguments and the location

@@ -6,7 +6,7 @@ namespace TorneTec.DataAccessOperations
 
     using torneTec.Common.Foundation.BasicDataStructureInterfaces;
     using torneTec.Common.Foundation.FundamentalTypes;
-    using Hbc.Data;
+    using TorneTec.Evdevik.Data;
 
     /// <summary>
     /// Entry points for custom data properties. Each checks its arguments first, then whether the

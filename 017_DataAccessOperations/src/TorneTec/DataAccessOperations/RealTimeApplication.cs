@@ -5,7 +5,7 @@ using TorneTec.DataAccessOperations;
 using torneTec.Common.Foundation.BasicDataStructureInterfaces;
 using torneTec.Common.Foundation.FundamentalTypes;
 
-namespace torneTec.DataAccessOperations
+namespace TorneTec.DataAccessOperations
 {
    /// <summary>
    /// Fixed entry point for tools. Every method forwards to the matching handler in Setter and adds

@@ -4,7 +4,7 @@ using torneTec.Common.Foundation.BasicDataStructureInterfaces;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 
-namespace torneTec.DataAccessOperations
+namespace TorneTec.DataAccessOperations
 {
   /// <summary>
   /// Enumeration of the incompatibility classes.
