@@ -55,10 +55,10 @@ namespace torneTec.Common.Foundation.TestDatabase
             try
             {
                 // A relative name is joined to the directory of the importing file; a top-level
-                // name is used as given. For example, a top-level "a\b.xml" imports "c.xml" as
-                // "a\c.xml".
+                // name is used as given. For example, a top-level "a/b.xml" imports "c.xml" as
+                // "a/c.xml".
                 if (oldCurrentPath != null)
-                    fileName = oldCurrentPath + @"\" + fileName;
+                    fileName = Path.Combine(oldCurrentPath, fileName);
                 s_CurrentPath = Path.GetDirectoryName(fileName);
 
                 // The stream is closed only on success; if Import throws, it is left open.

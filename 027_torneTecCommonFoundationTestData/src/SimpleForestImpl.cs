@@ -17,6 +17,11 @@ namespace torneTec.Common.Foundation.TestDatabase
     {
     }
 
+    public SimpleForestImpl(Functor<IEnumerable<T>> topNodesFct, Functor<T, IEnumerable<T>> childrenFct)
+      : base(topNodesFct, childrenFct)
+    {
+    }
+
     /// <summary>
     /// Raises on every core event, even when nothing relevant to this forest changed.
     /// </summary>

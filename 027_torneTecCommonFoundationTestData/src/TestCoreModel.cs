@@ -320,14 +320,14 @@ namespace torneTec.Common.Foundation.TestDatabase
       return result;
     }
     /// <summary>
-    /// Returns the existing object if the ID is known. Otherwise it creates one and registers it,
-    /// and the new object is reported twice in NewCoreObjects, once by Create() and once here.
+    /// Returns the existing object if the ID is known. Otherwise it creates one and registers it
+    /// under the ID.
     /// </summary>
     public T Create(string Id)
     {
       T result;
       if (FindByID(Id, out result)) return result;
-      result = Create();
+      result = m_ConstructEntity();
       RegisterNewObject(result, Id);
       return result;
     }
@@ -470,9 +470,7 @@ namespace torneTec.Common.Foundation.TestDatabase
       }
       else
       {
-        // CodeBase is a URI, so the resulting path can carry a "file:\" prefix, which is stripped
-        // before the file is opened.
-        path = Path.Combine(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase), fileName);
+        path = Path.Combine(Path.GetDirectoryName(new System.Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath), fileName);
       }
 
       if (path.Length > 0)
