@@ -11,7 +11,7 @@ namespace torneTec.Common.Foundation.BasicDataStructures.Forest
     {
         public event VoidFunctor<IForest<T>, ForestChangedEventArgs<T>> Changed;
 
-        public virtual IEnumerable<T> TopNodes => Enumerable.Empty<T>();
+        public virtual IEnumerable<T> TopNodes => System.Linq.Enumerable.Empty<T>();
 
         public abstract IEnumerable<T> Children(T t);
 
@@ -42,11 +42,11 @@ namespace torneTec.Common.Foundation.BasicDataStructures.Forest
             this.children = children;
         }
 
-        public override IEnumerable<T> TopNodes => topNodes() ?? Enumerable.Empty<T>();
+        public override IEnumerable<T> TopNodes => topNodes() ?? System.Linq.Enumerable.Empty<T>();
 
         public override IEnumerable<T> Children(T t)
         {
-            return children == null ? Enumerable.Empty<T>() : children(t) ?? Enumerable.Empty<T>();
+            return children == null ? System.Linq.Enumerable.Empty<T>() : children(t) ?? System.Linq.Enumerable.Empty<T>();
         }
     }
 
@@ -61,7 +61,7 @@ namespace torneTec.Common.Foundation.BasicDataStructures.Forest
 
         /// <summary>Everything may have changed.</summary>
         public SimpleForestChangedEventArgs()
-            : this(true, Enumerable.Empty<T>())
+            : this(true, System.Linq.Enumerable.Empty<T>())
         {
         }
 

@@ -15,7 +15,7 @@ namespace torneTec.Common.Foundation.BasicDataStructures.LevelledForest
 
         public int LevelCount => levels.Count;
 
-        public override IEnumerable<T> TopNodes => levels.Count == 0 ? Enumerable.Empty<T>() : levels[0].TopNodes;
+        public override IEnumerable<T> TopNodes => levels.Count == 0 ? System.Linq.Enumerable.Empty<T>() : levels[0].TopNodes;
 
         public void AddLevel(IForest<T> level)
         {
@@ -91,7 +91,7 @@ namespace torneTec.Common.Foundation.BasicDataStructures.LevelledForest
             Group group;
             if (t == null || !groups.TryGetValue(t, out group))
             {
-                return Enumerable.Empty<T>();
+                return System.Linq.Enumerable.Empty<T>();
             }
 
             if (group.Level == properties.Count - 1)
@@ -114,7 +114,7 @@ namespace torneTec.Common.Foundation.BasicDataStructures.LevelledForest
             return hasParent && ChildConverter != null ? ChildConverter(parent, value) : Converter(value);
         }
 
-        protected IEnumerable<T> Pool => objectPool ?? Enumerable.Empty<T>();
+        protected IEnumerable<T> Pool => objectPool ?? System.Linq.Enumerable.Empty<T>();
 
         private V ValueOf(T o, int level)
         {
