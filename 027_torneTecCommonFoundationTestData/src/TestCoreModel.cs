@@ -200,6 +200,25 @@ namespace torneTec.Common.Foundation.TestDatabase
       m_ImportXML = new ImportXML<T>(
         m_DOMParser.DoParseAllChildren,
         m_DOMParser.Parse);
+      // <import File="..."/> imports another file; a relative name is taken from the directory of
+      // the file being imported.
+      m_DOMParser.AddParseFunctor("import", delegate(DOMParser<T>.IEnvironment env, System.Xml.XmlNode node)
+      {
+        string file = DOMParser<T>.GetStringAttr(node, "File", null);
+        if (file == null) return null;
+        if (s_CurrentPath != null) file = Path.Combine(s_CurrentPath, file);
+        string importingPath = s_CurrentPath;
+        s_CurrentPath = Path.GetDirectoryName(Path.GetFullPath(file));
+        try
+        {
+          m_ImportXML.Import(env, file);
+        }
+        finally
+        {
+          s_CurrentPath = importingPath;
+        }
+        return file;
+      });
 
       m_SimpleProperties = new SimpleProperties<T>(this);
       m_ParentProperties = new ParentProperties<T>(this);

@@ -162,18 +162,23 @@ namespace torneTec.Tests.P027
         }
 
         [Fact]
-        public void ImportReadsAFile()
+        public void ImportReadsAFileAndTheFilesItImports()
         {
-            var file = Path.Combine(Path.GetTempPath(), "p027_" + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(file, "<sequence><SimpleProperty ID='A' Property='X'>1</SimpleProperty></sequence>");
+            var dir = Path.Combine(Path.GetTempPath(), "p027_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "main.xml"), "<sequence><SimpleProperty ID='A' Property='X'>1</SimpleProperty><import File='sub/b.xml'/></sequence>");
+            File.WriteAllText(Path.Combine(dir, "sub", "b.xml"), "<sequence><SimpleProperty ID='B' Property='X'>2</SimpleProperty><import File='c.xml'/></sequence>");
+            File.WriteAllText(Path.Combine(dir, "sub", "c.xml"), "<SimpleProperty ID='C' Property='X'>3</SimpleProperty>");
             try
             {
-                model.ImportXML(file);
+                model.ImportXML(Path.Combine(dir, "main.xml"));
                 Assert.True(model.FindByID("A", out _));
+                Assert.True(model.FindByID("B", out _));
+                Assert.True(model.FindByID("C", out _));
             }
             finally
             {
-                File.Delete(file);
+                Directory.Delete(dir, true);
             }
         }
     }
