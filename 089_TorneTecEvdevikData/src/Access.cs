@@ -130,11 +130,10 @@ namespace TorneTec.Evdevik.Data
     /// </summary>
     public interface IAccessTransaction
     {
-        bool IsWrite { get; }
     }
 
     /// <summary>
-    /// Counts the open read and write transactions of an access.
+    /// Counts the open transactions of an access.
     /// </summary>
     public class TransactionAspect
     {
@@ -150,44 +149,20 @@ namespace TorneTec.Evdevik.Data
             }
         }
 
-        /// <summary>Writing is allowed while a write transaction is open.</summary>
-        public bool CanWrite()
-        {
-            lock (sync)
-            {
-                return open.Exists(t => t.IsWrite);
-            }
-        }
-
         public IAccessTransaction StartReadTransaction()
         {
-            return Start(false);
-        }
-
-        public IAccessTransaction StartWriteTransaction()
-        {
-            return Start(true);
-        }
-
-        public void EndReadTransaction(IAccessTransaction transaction)
-        {
-            End(transaction);
-        }
-
-        public void EndWriteTransaction(IAccessTransaction transaction)
-        {
-            End(transaction);
-        }
-
-        private IAccessTransaction Start(bool write)
-        {
-            var transaction = new AccessTransaction(write);
+            var transaction = new AccessTransaction();
             lock (sync)
             {
                 open.Add(transaction);
             }
 
             return transaction;
+        }
+
+        public void EndReadTransaction(IAccessTransaction transaction)
+        {
+            End(transaction);
         }
 
         private void End(IAccessTransaction transaction)
@@ -203,12 +178,6 @@ namespace TorneTec.Evdevik.Data
 
         private sealed class AccessTransaction : IAccessTransaction
         {
-            public AccessTransaction(bool isWrite)
-            {
-                IsWrite = isWrite;
-            }
-
-            public bool IsWrite { get; }
         }
     }
 }

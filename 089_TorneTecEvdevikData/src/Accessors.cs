@@ -73,9 +73,6 @@ namespace TorneTec.Evdevik.Data
 
         public IFunction<IObjectBase, IBoolResult> SettableFunction { get; }
 
-        /// <summary>Entities that hold a value.</summary>
-        public IEnumerable<IObjectBase> Entities => values.Keys;
-
         public T GetValue(IObjectBase entity)
         {
             T value;

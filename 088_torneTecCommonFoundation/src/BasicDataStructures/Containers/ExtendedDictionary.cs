@@ -19,10 +19,6 @@ namespace torneTec.Common.Foundation.BasicDataStructures.Containers
 
         public bool CacheCaculatedValue { get; set; }
 
-        public IEnumerable<K> Keys => entries.Keys.ToList();
-
-        public int Count => entries.Count;
-
         /// <summary>Sets the default function from a functor; null removes it.</summary>
         public void SetDefaultFunction(Functor<K, V> functor)
         {
