@@ -43,6 +43,10 @@ namespace torneTec.Tests.P017
             ApplicationData.Setter.ImportMultipleContextFunctor = (access, context, stream, mode, quantity) =>
                 new Triple<IResult, ICollection<ICollection<IObjectBase>>, ICollection<IObjectBase>>(
                     Result.Success, new List<ICollection<IObjectBase>>(), context);
+            ExternalArtifacts.Setter.OpenFunctor = (access, artifact, mode, fileMode) =>
+                File.Open(access.DataAspect.GetDataAccessor<string>("Location").GetValue(artifact), fileMode);
+            ExternalArtifacts.Setter.HasReferencedArtifactChangedFunctor = (access, artifact) =>
+                File.Exists(access.DataAspect.GetDataAccessor<string>("Location").GetValue(artifact)) ? Bool3.False : Bool3.Undefined;
         }
 
         public static void Install() { }
@@ -106,6 +110,25 @@ namespace torneTec.Tests.P017
             IResult result = ApplicationData.ImportMultiple(new Access(), context, new MemoryStream(), ApplicationData.ImportMode.Add, 2, out generated, out used);
             Assert.True(result.Succeeded);
             Assert.Same(context, used);
+        }
+
+        [Fact]
+        public void ExternalArtifactsAreOpenedThroughTheModule()
+        {
+            var access = new Access();
+            var location = access.DataAspect.AddDataAccessor<string>("Location");
+            var artifact = access.DataAspect.CreateObject();
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "a2l");
+            location.SetValue(artifact, file);
+            using (var reader = new StreamReader(ExternalArtifacts.Open(access, artifact, ExternalArtifacts.AccessMode.UseExternalResource, FileMode.Open)))
+            {
+                Assert.Equal("a2l", reader.ReadToEnd());
+            }
+            Assert.Equal(Bool3.False, ExternalArtifacts.HasReferencedArtifactChanged(access, artifact));
+            File.Delete(file);
+            Assert.Equal(Bool3.Undefined, ExternalArtifacts.HasReferencedArtifactChanged(access, artifact));
+            Assert.Throws<NotSupportedException>(() => AccessPlatformSynchronisation.CreateAccessInstance());
         }
 
         [Fact]
