@@ -200,6 +200,25 @@ namespace torneTec.Common.Foundation.TestDatabase
       m_ImportXML = new ImportXML<T>(
         m_DOMParser.DoParseAllChildren,
         m_DOMParser.Parse);
+      // <import File="..."/> imports another file; a relative name is taken from the directory of
+      // the file being imported.
+      m_DOMParser.AddParseFunctor("import", delegate(DOMParser<T>.IEnvironment env, System.Xml.XmlNode node)
+      {
+        string file = DOMParser<T>.GetStringAttr(node, "File", null);
+        if (file == null) return null;
+        if (s_CurrentPath != null) file = Path.Combine(s_CurrentPath, file);
+        string importingPath = s_CurrentPath;
+        s_CurrentPath = Path.GetDirectoryName(Path.GetFullPath(file));
+        try
+        {
+          m_ImportXML.Import(env, file);
+        }
+        finally
+        {
+          s_CurrentPath = importingPath;
+        }
+        return file;
+      });
 
       m_SimpleProperties = new SimpleProperties<T>(this);
       m_ParentProperties = new ParentProperties<T>(this);
@@ -320,14 +339,14 @@ namespace torneTec.Common.Foundation.TestDatabase
       return result;
     }
     /// <summary>
-    /// Returns the existing object if the ID is known. Otherwise it creates one and registers it,
-    /// and the new object is reported twice in NewCoreObjects, once by Create() and once here.
+    /// Returns the existing object if the ID is known. Otherwise it creates one and registers it
+    /// under the ID.
     /// </summary>
     public T Create(string Id)
     {
       T result;
       if (FindByID(Id, out result)) return result;
-      result = Create();
+      result = m_ConstructEntity();
       RegisterNewObject(result, Id);
       return result;
     }
@@ -470,9 +489,7 @@ namespace torneTec.Common.Foundation.TestDatabase
       }
       else
       {
-        // CodeBase is a URI, so the resulting path can carry a "file:\" prefix, which is stripped
-        // before the file is opened.
-        path = Path.Combine(Path.GetDirectoryName(Assembly.GetCallingAssembly().CodeBase), fileName);
+        path = Path.Combine(Path.GetDirectoryName(new System.Uri(Assembly.GetCallingAssembly().CodeBase).LocalPath), fileName);
       }
 
       if (path.Length > 0)
