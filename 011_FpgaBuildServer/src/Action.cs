@@ -25,7 +25,7 @@ namespace FpgaBuildServer
                     case "EXIT":
                         // An EXIT without a second element, or with a non-string one, falls back
                         // to this default message.
-                        return new ExitAction((plan[1] as string) ?? "Build aborted by EXIT command");
+                        return new ExitAction((plan.Length > 1 ? plan[1] as string : null) ?? "Build aborted by EXIT command");
 
                     case "PAR":
                         return new ParAction(directory, plan);

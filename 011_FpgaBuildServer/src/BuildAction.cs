@@ -95,7 +95,7 @@ namespace FpgaBuildServer
         }
 
         /// <summary>
-        /// Kills the child processes before the parent, walking the tree recursively through WMI,
+        /// Kills the child processes before the parent, walking the tree recursively (WMI, or /proc on Linux),
         /// so no build tool is left running; PID 0 is skipped.
         /// </summary>
         private void KillProcessAndChildren(int pid)
@@ -104,13 +104,24 @@ namespace FpgaBuildServer
             {
                 return;
             }
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid);
-            ManagementObjectCollection moc = searcher.Get();
-            foreach (ManagementObject mo in moc)
+            if (Python.IsLinux())
             {
-                KillProcessAndChildren(Convert.ToInt32(mo["ProcessID"]));
+                // WMI is not implemented under Mono; there the children are found through /proc.
+                foreach (int child in LinuxChildProcessIds(pid))
+                {
+                    KillProcessAndChildren(child);
+                }
             }
-            searcher.Dispose();
+            else
+            {
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid);
+                ManagementObjectCollection moc = searcher.Get();
+                foreach (ManagementObject mo in moc)
+                {
+                    KillProcessAndChildren(Convert.ToInt32(mo["ProcessID"]));
+                }
+                searcher.Dispose();
+            }
             try
             {
                 LogLine("Killing PID " + pid);
@@ -121,6 +132,29 @@ namespace FpgaBuildServer
             {
                 // process already exited
             }
+        }
+
+        /// <summary>
+        /// Ids of the processes whose parent is pid, read from the fourth field of /proc/&lt;id&gt;/stat.
+        /// </summary>
+        private static List<int> LinuxChildProcessIds(int pid)
+        {
+            List<int> children = new List<int>();
+            foreach (string dir in System.IO.Directory.GetDirectories("/proc"))
+            {
+                int id;
+                if (!int.TryParse(System.IO.Path.GetFileName(dir), out id)) { continue; }
+                try
+                {
+                    string stat = System.IO.File.ReadAllText(dir + "/stat");
+                    if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] == pid.ToString()) { children.Add(id); }
+                }
+                catch (Exception)
+                {
+                    // process already exited
+                }
+            }
+            return children;
         }
 
         public override void Kill()

@@ -135,14 +135,12 @@ namespace FpgaBuildServer
                 }
                 // Drops queued directories that are no longer ready, for example a job whose
                 // progress.json has appeared or whose plan is gone.
-                foreach (string path in ReadyForBuild)
+                foreach (string path in new List<string>(ReadyForBuild))
                 {
                     if (!found_new.Contains(path))
                     {
                         Logging.WriteLine("Removing directory " + path + " from build queue.");
-                        // Removing from the set while enumerating it throws
-                        // InvalidOperationException, which also skips the rest of the scan for
-                        // this tick.
+                        // The loop walks a copy, so removing from the set is safe.
                         ReadyForBuild.Remove(path);
                     }
                 }

@@ -79,13 +79,14 @@ namespace FpgaBuildServer
         /// </summary>
         public static async Task<ProcessResult> ExecuteAsync(string script, string directory, string vivadoVersion, Func<Process, object> SetProcess = null)
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo(Python.InterpreterPath(), script);
+            // The script path is made absolute, since the process starts in the job directory.
+            ProcessStartInfo startInfo = new ProcessStartInfo(Python.InterpreterPath(), Path.GetFullPath(script));
             startInfo.RedirectStandardOutput = true;
             startInfo.RedirectStandardError = true;
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = true;
-            // Add throws if PYTHONPATH is already present in the inherited environment.
-            startInfo.Environment.Add("PYTHONPATH", Python.Package);
+            // Replaces a PYTHONPATH inherited from this process's environment.
+            startInfo.Environment["PYTHONPATH"] = Python.Package;
             startInfo.WorkingDirectory = directory;
 
             // Use the Vivado version requested for the job.

@@ -13,10 +13,11 @@ namespace FpgaBuildServer
         }
         /// <summary>
         /// Runs the children in order and stops at the first non-empty message; an empty SEQ
-        /// returns null.
+        /// returns an empty message.
         /// </summary>
         public override string Execute()
         {
+            Message = "";
             foreach (Action a in SubActions)
             {
                 Message = a.Execute();

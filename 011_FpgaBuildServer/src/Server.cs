@@ -222,6 +222,11 @@ namespace FpgaBuildServer
                 // from disposing a running build.
                 b = null; // don't dispose
             }
+            catch (Exception ex)
+            {
+                // A malformed job is logged and left locked; an exception here would end the server.
+                Logging.WriteLine("Cannot accept job in '" + buildDir + "': " + ex.Message);
+            }
             finally
             {
                 if (b != null)

@@ -1,0 +1,3 @@
+module top(input clk, output [7:0] leds);
+    counter c(.clk(clk), .q(leds));
+endmodule
