@@ -76,6 +76,7 @@ namespace torneTec.CmnEcuConfigBaseServices
     [AttributeUsage(AttributeTargets.All)]
     public sealed class ContainerTypeAttribute : Attribute
     {
+        public ContainerTypeAttribute() : this(EnumContainerType.Normal) { }
         public ContainerTypeAttribute(EnumContainerType enContainerType) { this.ContainerType = enContainerType; }
 
         public EnumContainerType ContainerType { get; }

@@ -66,6 +66,14 @@ namespace torneTec.CmnEcuConfigBaseServices
         bool Remove(T item);
     }
 
+    /// <summary>The value of one parameter or reference with upper multiplicity one.</summary>
+    public interface IParameter<T>
+    {
+        string Name { get; }
+        T GetValue();
+        void SetValue(T value);
+    }
+
     /// <summary>The values of one parameter or reference with upper multiplicity above one.</summary>
     public interface IParameters<T> : IList<T>
     {

@@ -1,7 +1,7 @@
 namespace torneTec.CmnEcuConfigBaseServices
 {
     /// <summary>The value of one parameter or reference (upper multiplicity one) of a container.</summary>
-    public class Parameter<T>
+    public class Parameter<T> : IParameter<T>
     {
         private T value;
 

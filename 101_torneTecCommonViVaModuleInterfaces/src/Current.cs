@@ -972,6 +972,34 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Current
         IMcuPublishedInformation McuPublishedInformation { get; }
     }
 
+    [DefinitionRef("/torneTec_Sim/Mcu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Mcu")]
+    public interface IMcu_McuEcuMSleepMode : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IContainers<IMcuEcuMSleepMode> McuEcuMSleepMode { get; }
+    }
+
+    [DefinitionRef("/torneTec_Sim/Mcu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Mcu")]
+    public interface IMcu_McuGeneralConfiguration : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IMcuGeneralConfiguration McuGeneralConfiguration { get; }
+    }
+
+    [DefinitionRef("/torneTec_Sim/Mcu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Mcu")]
+    public interface IMcu_McuModuleConfiguration : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IMcuModuleConfiguration McuModuleConfiguration { get; }
+    }
+
+    [DefinitionRef("/torneTec_Sim/Mcu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Mcu")]
+    public interface IMcu_McuPublishedInformation : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IMcuPublishedInformation McuPublishedInformation { get; }
+    }
+
     [DefinitionRef("/torneTec_Sim/Mcu/McuModuleConfiguration/McuClockSettingConfig/McuClockReferencePoint")]
     public interface IMcuClockReferencePoint : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {

@@ -535,7 +535,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_
 
     [DefinitionRef("/torneTec_VEOS/DsIdBusIf")]
     [RefinedDefinitionRef("")]
-    public interface IDsIdBusIf : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
+    public interface IDsIdBusIf : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IDsIdBusIfGeneral DsIdBusIfGeneral { get; }
         IContainers<IDsIdBusIfIdealizedController> DsIdBusIfIdealizedController { get; }

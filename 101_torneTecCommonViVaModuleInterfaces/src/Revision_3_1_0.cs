@@ -5,7 +5,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
 
     [DefinitionRef("/torneTec_Sim/Adc")]
     [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Adc")]
-    public interface IAdc : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
+    public interface IAdc : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IAdcConfigSet AdcConfigSet { get; }
         IAdcGeneral AdcGeneral { get; }
@@ -14,21 +14,21 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
 
     [DefinitionRef("/torneTec_Sim/Adc")]
     [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Adc")]
-    public interface IAdc_AdcConfigSet : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
+    public interface IAdc_AdcConfigSet : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IAdcConfigSet AdcConfigSet { get; }
     }
 
     [DefinitionRef("/torneTec_Sim/Adc")]
     [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Adc")]
-    public interface IAdc_AdcGeneral : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
+    public interface IAdc_AdcGeneral : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IAdcGeneral AdcGeneral { get; }
     }
 
     [DefinitionRef("/torneTec_Sim/Adc")]
     [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Adc")]
-    public interface IAdc_AdcPublishedInformation : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
+    public interface IAdc_AdcPublishedInformation : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IAdcPublishedInformation AdcPublishedInformation { get; }
     }

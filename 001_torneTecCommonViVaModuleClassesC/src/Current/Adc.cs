@@ -90,21 +90,21 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 			 new ContainerPropertyInformation(
 				   name: @"AdcConfigSet",
 				   propertyType: EnumPropertyType.ContainerType,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcGeneral",
 				   propertyType: EnumPropertyType.ContainerType,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcGeneral",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcPublishedInformation",
 				   propertyType: EnumPropertyType.ContainerType,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcPublishedInformation",
 				   })

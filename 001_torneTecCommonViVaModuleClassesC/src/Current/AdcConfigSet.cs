@@ -57,7 +57,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 			 new ContainerPropertyInformation(
 				   name: @"AdcHwUnit",
 				   propertyType: EnumPropertyType.ContainerType,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit",
 				   })

@@ -147,42 +147,42 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 			 new ContainerPropertyInformation(
 				   name: @"AdcClockFrequency",
 				   propertyType: EnumPropertyType.value,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit/AdcClockFrequency",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcClockSource",
 				   propertyType: EnumPropertyType.value,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit/AdcClockSource",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcHwUnitId",
 				   propertyType: EnumPropertyType.value,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit/AdcHwUnitId",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcPrescale",
 				   propertyType: EnumPropertyType.value,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit/AdcPrescale",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcChannel",
 				   propertyType: EnumPropertyType.ContainerType,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit/AdcChannel",
 				   }),
 			 new ContainerPropertyInformation(
 				   name: @"AdcGroup",
 				   propertyType: EnumPropertyType.ContainerType,
-				   environments: new string[] 
+				   definitionReferences: new string[] 
 				   {
 					  @"/torneTec_Sim/Adc/AdcConfigSet/AdcHwUnit/AdcGroup",
 				   })

@@ -5,7 +5,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.CodeDom.Compiler;
     using System.Collections.Generic;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Helpers;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
     
     

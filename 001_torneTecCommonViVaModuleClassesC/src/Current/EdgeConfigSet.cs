@@ -4,7 +4,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.CodeDom.Compiler;
     using System.Collections.Generic;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Helpers;
     using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
     
     

@@ -24,7 +24,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     [DefinitionRefAttribute("/torneTec_Sim/Gpt")]
     [SupportedConfigVariantAttribute("VARIANT-POST-BUILD")]
     [SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-    public class Gpt : Module, IGpt
+    public class Gpt : torneTec.CmnEcuConfigBaseServices.Module, IGpt
     {
         /// <summary>
         /// This container is the base of a Configuration Set which contains the configured GPT

@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.CodeDom.Compiler;
-using torneTec.Common.ViVaModuleClasses.Schema.Current;
-using torneTec.Common.ViVaModuleClasses.Serialization.Current;
-using torneTec.Common.ViVaModuleInterfaces.Classes.Current;
-using torneTec.Common.ViVaModuleInterfaces.Enums.Current;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 using torneTec.CmnEcuConfigBaseServices;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Current {

@@ -426,40 +426,40 @@ private static ContainerPropertyInformation[] propertyInformation = new Containe
             {    
                   new ContainerPropertyInformation(name: "PwmChannelClass",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmChannelClass" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmChannelClass" })
                  ,    new ContainerPropertyInformation(name: "PwmChannelId",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmChannelId" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmChannelId" })
                  ,    new ContainerPropertyInformation(name: "PwmDutycycleDefault",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDutycycleDefault" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDutycycleDefault" })
                  ,    new ContainerPropertyInformation(name: "PwmDutyCycleFactor",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDutyCycleFactor" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDutyCycleFactor" })
                  ,    new ContainerPropertyInformation(name: "PwmGenerateDapPortForPeriod",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmGenerateDapPortForPeriod" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmGenerateDapPortForPeriod" })
                  ,    new ContainerPropertyInformation(name: "PwmIdleState",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmIdleState" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmIdleState" })
                  ,    new ContainerPropertyInformation(name: "PwmNotification",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmNotification" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmNotification" })
                  ,    new ContainerPropertyInformation(name: "PwmPeriodDefault",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmPeriodDefault" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmPeriodDefault" })
                  ,    new ContainerPropertyInformation(name: "PwmPolarity",
                                        propertyType: EnumPropertyType.Configuration,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmPolarity" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmPolarity" })
                  ,    new ContainerPropertyInformation(name: "PwmDapRefDutyCycle",
                                        propertyType: EnumPropertyType.ReferenceProperty,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDapRefDutyCycle" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDapRefDutyCycle" })
                  ,    new ContainerPropertyInformation(name: "PwmDapRefPeriod",
                                        propertyType: EnumPropertyType.ReferenceProperty,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDapRefPeriod" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmDapRefPeriod" })
                  ,    new ContainerPropertyInformation(name: "PwmMcuClockReferencePoint",
                                        propertyType: EnumPropertyType.ReferenceProperty,
-                                       definingReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmMcuClockReferencePoint" })
+                                       definitionReferences: new[] { "/torneTec_Sim/Pwm/PwmChannelConfigSet/PwmChannel/PwmMcuClockReferencePoint" })
              };
         
 /// <summary>

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.ModuleGenerationPlugin;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Current

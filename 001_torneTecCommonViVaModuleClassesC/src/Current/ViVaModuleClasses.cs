@@ -4,7 +4,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.TypesAndInterfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 
     [UUIDAttribute("DSECUC:820c3659-7e79-4e1a-b8f1-0847c18f2987")]
@@ -105,7 +104,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.TypesAndInterfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 
     [UUIDAttribute("DSECUC:49e31021-e779-4188-a756-3fccc145672e")]
@@ -239,7 +237,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.TypesAndInterfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 
     [UUIDAttribute("DSECUC:240676d5-065e-4377-9387-27805dc3972f")]
@@ -340,7 +337,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.TypesAndInterfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 
     [UUIDAttribute("DSECUC:a0cdfb22-0016-42f7-bca9-e4439a34ab37")]
@@ -438,7 +434,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.TypesAndInterfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Current;
 
     [UUIDAttribute("DSECUC:31828723-6124-4ef8-92bc-dbcbe0e993b3")]

@@ -5,7 +5,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     using System.Collections.Generic;
     using System.CodeDom.Compiler;
 
-[torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute(containerType: torneTec.CmnEcuConfigBaseServices.EnumContainerType.CONFIGURATION)]
+[torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute(enContainerType: torneTec.CmnEcuConfigBaseServices.EnumContainerType.CONFIGURATION)]
 [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Adc/AdcConfigSet")]
 [System.ComponentModel.Browsable(false)]
 [torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]

@@ -9,8 +9,6 @@ using System.Linq;
 using System.ComponentModel;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.GenToolBase.RuleClasses;
-using torneTec.CmnEcuConfigBaseServices.GenToolBase;
 
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 

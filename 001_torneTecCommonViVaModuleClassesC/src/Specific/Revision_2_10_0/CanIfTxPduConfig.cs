@@ -5,7 +5,6 @@ using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
-using torneTec.Common.ViVaModuleClasses.Common;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 {
     [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]

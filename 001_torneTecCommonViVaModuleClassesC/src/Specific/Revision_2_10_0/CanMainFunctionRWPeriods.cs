@@ -5,10 +5,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
   using System.CodeDom.Compiler;
   using System.ComponentModel;
   using torneTec.CmnEcuConfigBaseServices;
-  using torneTec.Common.ViVaModuleInterfaces.Enums;
   using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 
-  using torneTec.CmnEcuConfigBaseServices.ComponentModel;
 
   [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
   [Category("CanMainFunctionRWPeriods")]

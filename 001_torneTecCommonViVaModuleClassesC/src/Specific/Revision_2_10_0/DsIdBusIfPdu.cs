@@ -7,8 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Editors.GenericEditors;
-    using torneTec.CmnEcuConfigBaseServices.TypeConverters.GenericConverters;
 
     /// <summary>
     ///  Contains information about a transferred protocol data unit.

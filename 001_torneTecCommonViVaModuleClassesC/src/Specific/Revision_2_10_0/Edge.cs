@@ -9,8 +9,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     using System.CodeDom.Compiler;
 
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Editors.GenericEditors;
-    using torneTec.CmnEcuConfigBaseServices.TypeConverters.GenericConverters;
 
     /// <summary>
     ///  Configuration of the Edge Detection Driver module.

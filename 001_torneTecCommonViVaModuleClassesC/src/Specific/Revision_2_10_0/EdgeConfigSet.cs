@@ -8,8 +8,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     using System.CodeDom.Compiler;
 
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Editors.GenericEditors;
-    using torneTec.CmnEcuConfigBaseServices.TypeConverters.GenericConverters;
 
     /// <summary>
     ///  This container contains the configuration parameters and sub containers of the torneTec Edge module.

@@ -7,7 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 	using System.CodeDom.Compiler;
 	using torneTec.Common.ViVaModuleInterfaces;
 	using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific;
-	using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.File;
 	using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 	
 	[GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Internal;
-using torneTec.Common.ViVaModuleInterfaces.Base;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
-using torneTec.Common.ViVaModuleInterfaces.Specific.Revision_2_10_0;
 
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0

@@ -2,7 +2,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0 {
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.Common.ViVaModuleClasses.Classes.Classes.Specific.Revision_2_10_0;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
     
     

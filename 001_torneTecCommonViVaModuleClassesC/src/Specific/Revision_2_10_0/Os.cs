@@ -5,10 +5,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0 {
     using System.Runtime.InteropServices;
     using System.Xml.Serialization;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.Common.ViVaModuleInterfaces.Interfaces.EnumValues;
-    using torneTec.Common.ViVaModuleInterfaces.Interfaces.BaseInterfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
-    using torneTec.Common.ViVaModuleClasses.Helpers;
     using System.CodeDom.Compiler;
     
     /// <summary>

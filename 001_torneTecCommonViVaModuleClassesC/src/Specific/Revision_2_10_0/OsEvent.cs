@@ -6,9 +6,7 @@ using System.ComponentModel.Design;
 using System.CodeDom.Compiler;
 using System.Resources;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.All;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
-using torneTec.Common.ViVaModuleClasses.Classes.All.Revision_2_10_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 {
 	/// <summary>

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Xml.Serialization;
 using torneTec;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.API.Specific.Revision_2_10_0;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0

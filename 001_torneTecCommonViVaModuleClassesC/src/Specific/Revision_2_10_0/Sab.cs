@@ -7,7 +7,6 @@ using System.Resources;
 using System.Xml.Serialization;
 using torneTec;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.API.Specific.Revision_2_10_0;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
@@ -25,7 +24,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 [UpperMultiplicity("1")]
 [DefinitionRef("/torneTec_Sim/Sab")]
 [SupportedConfigVariant("VARIANT-PRE-COMPILE")]
-public  class Sab : Module, ISab, ISab_SabDataTypeConfiguration, ISab_SabMemorySegmentConfiguration, ISab_SabStateManagement, ISab_SabContainerContents
+public  class Sab : torneTec.CmnEcuConfigBaseServices.Module, ISab, ISab_SabDataTypeConfiguration, ISab_SabMemorySegmentConfiguration, ISab_SabStateManagement, ISab_SabContainerContents
 {
     private Containers<SabDataTypeConfiguration, ISabDataTypeConfiguration> _SabDataTypeConfiguration;
     private Containers<SabMemorySegmentConfiguration, ISabMemorySegmentConfiguration> _SabMemorySegmentConfiguration;

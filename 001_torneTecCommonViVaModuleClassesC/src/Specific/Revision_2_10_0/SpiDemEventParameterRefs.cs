@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.CodeDom.Compiler;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Serializer;
-using torneTec.Common.ViVaModuleInterfaces;
+using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleClasses;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0

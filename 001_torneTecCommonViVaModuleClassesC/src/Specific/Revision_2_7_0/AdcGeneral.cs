@@ -6,7 +6,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.FileBasedObserver;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
 
     [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523"), 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces;
+using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using System.ComponentModel;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0 {

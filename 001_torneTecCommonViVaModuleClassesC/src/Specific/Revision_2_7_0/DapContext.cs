@@ -1,5 +1,4 @@
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Utility;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
 using System;
 using System.CodeDom.Compiler;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.ExportAttributes;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 {

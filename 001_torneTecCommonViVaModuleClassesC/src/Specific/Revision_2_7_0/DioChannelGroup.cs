@@ -1,7 +1,6 @@
 #pragma warning disable
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Edm;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

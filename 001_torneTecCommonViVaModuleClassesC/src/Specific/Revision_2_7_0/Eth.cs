@@ -28,7 +28,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0 {
    [global::torneTec.CmnEcuConfigBaseServices.SupportedConfigVariantAttribute("VARIANT-LINK-TIME")]
    [global::torneTec.CmnEcuConfigBaseServices.SupportedConfigVariantAttribute("VARIANT-POST-BUILD")]
    [global::torneTec.CmnEcuConfigBaseServices.SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-   public class Eth : Module, IEth {
+   public class Eth : torneTec.CmnEcuConfigBaseServices.Module, IEth {
       public Eth(ModuleManager moduleManager) :
             base(moduleManager) {
          base.NamespaceURI = "http://autosar.org/schema/r4.0";

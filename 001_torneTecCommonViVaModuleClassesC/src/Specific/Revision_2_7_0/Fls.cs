@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.GUI;
 using torneTec.Common.ViVaModuleInterfaces;
 
 using System.ComponentModel;

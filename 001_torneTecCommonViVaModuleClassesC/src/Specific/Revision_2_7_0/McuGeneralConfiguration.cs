@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using torneTec.Common.ViVaModuleInterfaces.Classes;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
 using torneTec.CmnEcuConfigBaseServices;
 

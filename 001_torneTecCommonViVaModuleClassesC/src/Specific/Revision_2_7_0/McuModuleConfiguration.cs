@@ -1,6 +1,5 @@
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0;
-using torneTec.Common.ViVaModuleClasses.Classes.Common;
 using System.Collections.Generic;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0

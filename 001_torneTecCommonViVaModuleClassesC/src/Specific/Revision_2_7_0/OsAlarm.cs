@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.TypeConverters;
 using torneTec.Common.ViVaModuleInterfaces;
-using torneTec.Common.ViVaModuleInterfaces.Classes.Specific.V4_0;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 {

@@ -7,7 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
     using System.ComponentModel;
     using System.Xml.Serialization;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Definitions;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0;
     
     

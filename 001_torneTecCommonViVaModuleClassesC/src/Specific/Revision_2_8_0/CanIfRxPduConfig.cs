@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Abstract;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Global;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0; 
 using System.Diagnostics.CodeAnalysis;
 

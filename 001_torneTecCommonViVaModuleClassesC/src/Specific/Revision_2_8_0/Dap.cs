@@ -3,11 +3,9 @@ using System;
 using System.CodeDom.Compiler;
 using System.Linq;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleClasses.Helpers.Specific.Revision_2_8_0;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using torneTec.Common.ViVaModuleClasses.Interfaces.Specific.Revision_2_8_0;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
 
 

@@ -2,8 +2,6 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using torneTec.Common.ViVaModuleInterfaces.AutosarExtensions;
-using torneTec.Common.ViVaModuleInterfaces.AutosarExtensions.ModuleManagement;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
 
 using torneTec.CmnEcuConfigBaseServices;

@@ -4,8 +4,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.Common.ViVaModuleClasses;
-    using torneTec.Common.ViVaModuleClasses.Collections;
-    using torneTec.Common.ViVaModuleClasses.Lists;
     using torneTec.CmnEcuConfigBaseServices;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;

@@ -1,7 +1,6 @@
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 {
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Util;
     using torneTec.Common.ViVaModuleInterfaces;
     using System;
     using System.Collections;

@@ -2,10 +2,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 {
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Base;
     using System.Collections.Generic;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
-    using torneTec.CmnEcuConfigBaseServices.CollectionInterfaces;
     
 	
     #region GeneratedCode

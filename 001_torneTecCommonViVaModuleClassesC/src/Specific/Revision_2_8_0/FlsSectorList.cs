@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Collections.Generic;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Persistency;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0

@@ -3,11 +3,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
     using System;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Base;
     using System.Collections.Generic;
     using System.Linq;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
-    using torneTec.CmnEcuConfigBaseServices.CollectionInterfaces;
     
 	
     #region GeneratedCode

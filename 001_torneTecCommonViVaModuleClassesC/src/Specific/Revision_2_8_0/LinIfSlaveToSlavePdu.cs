@@ -9,7 +9,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 	using System.Xml.Serialization;
 	using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
 	using torneTec.CmnEcuConfigBaseServices;
-	using torneTec.CmnEcuConfigBaseServices.CmnEcuConfigBase.XMLPropertyAccess;
 	
 	
 	/// <summary>

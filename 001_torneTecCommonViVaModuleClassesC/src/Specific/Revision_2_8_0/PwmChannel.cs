@@ -3,14 +3,9 @@ using System.Collections;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.PropertyDescriptors;
-using torneTec.CmnEcuConfigBaseServices.TypeConverters;
-using torneTec.CmnEcuConfigBaseServices.Analysis;
-using torneTec.CmnEcuConfigBaseServices.Utils;
 using torneTec.Common.ViVaModuleInterfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_0;
 using torneTec.Common.ViVaModuleClasses;
-using torneTec.Common.ViVaModuleClasses.Classes.Common;
 using torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0

@@ -29,7 +29,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     [DefinitionRef(@"/torneTec_Sim/Adc")]
     [SupportedConfigVariant(@"VARIANT-POST-BUILD")]
     [SupportedConfigVariant(@"VARIANT-PRE-COMPILE")]
-    public class Adc : Module, IAdc, IAdc_AdcConfigSet, IAdc_AdcGeneral, IAdc_AdcPublishedInformation
+    public class Adc : torneTec.CmnEcuConfigBaseServices.Module, IAdc, IAdc_AdcConfigSet, IAdc_AdcGeneral, IAdc_AdcPublishedInformation
     {
         #region Declarations
 

@@ -7,8 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     using System.ComponentModel;
 
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Classes;
-    using torneTec.CmnEcuConfigBaseServices.Conversion;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0;
 
     [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]

@@ -14,8 +14,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0 {
     using System.ComponentModel;
     using System.Diagnostics.CodeAnalysis;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Definition;
-    using torneTec.CmnEcuConfigBaseServices.Internal;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0;
     
     

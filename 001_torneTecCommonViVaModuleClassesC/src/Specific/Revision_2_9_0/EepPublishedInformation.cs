@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0 {

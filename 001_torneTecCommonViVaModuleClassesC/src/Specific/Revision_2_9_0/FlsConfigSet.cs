@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.CodeDom.Compiler;
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.General;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0;
 using System.Collections.Generic;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0

@@ -19,7 +19,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     [DefinitionRef("/torneTec_Sim/Lin")]
     [SupportedConfigVariant("VARIANT-POST-BUILD")]
     [SupportedConfigVariant("VARIANT-PRE-COMPILE")]
-    public class Lin : Module, ILin
+    public class Lin : torneTec.CmnEcuConfigBaseServices.Module, ILin
     {
         public Lin(ModuleManager moduleManager)
             : base(moduleManager)

@@ -25,7 +25,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     [SupportedConfigVariantAttribute("VARIANT-LINK-TIME")]
     [SupportedConfigVariantAttribute("VARIANT-POST-BUILD")]
     [SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-public class LinIf :  Module, ILinIf, ILinIf_LinIfGeneral, ILinIf_LinIfGlobalConfig
+public class LinIf :  torneTec.CmnEcuConfigBaseServices.Module, ILinIf, ILinIf_LinIfGeneral, ILinIf_LinIfGlobalConfig
 {
     private Container<LinIfGeneral>  _LinIfGeneral;
     private Container<LinIfGlobalConfig>  _LinIfGlobalConfig;

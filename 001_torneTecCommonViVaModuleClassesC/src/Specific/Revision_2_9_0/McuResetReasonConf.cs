@@ -8,9 +8,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
     using ContainerBase = torneTec.CmnEcuConfigBaseServices.ContainerBase;
-    using LabelConnectorRoleState = torneTec.CmnEcuConfigBaseServices.LabelConnectorRoleState;
-    using TraceContainer = torneTec.CmnEcuConfigBaseServices.TraceContainer;
-    using TraceValue = torneTec.CmnEcuConfigBaseServices.TraceValue;
 
     /// <summary>
     /// Configuration of the different type of reset reason.

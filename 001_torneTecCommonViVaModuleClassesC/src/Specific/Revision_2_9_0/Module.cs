@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using torneTec.CmnEcuConfigBaseServices;
 using System.ComponentModel;
-using torneTec.Common.ViVaModuleInterfaces;
+using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 {
 	/// <summary>

@@ -75,7 +75,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         /// properties: one entry per property, same name, same property type and same definition
         /// path.
         /// </summary>
-        private static global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation =new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("OsAlarmCallbackName", enPropertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.bsw, definitionReferences: new string[] {"/torneTec_Sim/Os/OsAlarm/OsAlarmAction/OsAlarmCallback/OsAlarmCallbackName"}),
+        private static global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation =new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("OsAlarmCallbackName", propertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.bsw, definitionReferences: new string[] {"/torneTec_Sim/Os/OsAlarm/OsAlarmAction/OsAlarmCallback/OsAlarmCallbackName"}),
         };
 
         /// <summary>

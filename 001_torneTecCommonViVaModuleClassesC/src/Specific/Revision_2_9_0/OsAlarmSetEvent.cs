@@ -99,7 +99,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         /// Both are local references with their own definition paths, and any rename has to be
         /// mirrored here.
         /// </summary>
-        private static global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation =new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("OsAlarmSetEventRef", enPropertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.local, definitionReferences: new string[] {"/torneTec_Sim/Os/OsAlarm/OsAlarmAction/OsAlarmSetEvent/OsAlarmSetEventRef"}),new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("OsAlarmSetEventTaskRef", enPropertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.local, definitionReferences: new string[] {"/torneTec_Sim/Os/OsAlarm/OsAlarmAction/OsAlarmSetEvent/OsAlarmSetEventTaskRef"}),
+        private static global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation =new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("OsAlarmSetEventRef", propertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.local, definitionReferences: new string[] {"/torneTec_Sim/Os/OsAlarm/OsAlarmAction/OsAlarmSetEvent/OsAlarmSetEventRef"}),new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("OsAlarmSetEventTaskRef", propertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.local, definitionReferences: new string[] {"/torneTec_Sim/Os/OsAlarm/OsAlarmAction/OsAlarmSetEvent/OsAlarmSetEventTaskRef"}),
         };
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Debugging;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 {

@@ -11,16 +11,16 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     /// Each boolean switch adds or removes one optional driver service from the generated code, and
     /// the container occurs exactly once (multiplicity 1..1) under its definition path.
     /// </summary>
-    [@GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
-    [@Category("PwmConfigurationOfOptApiServices")]
-    [@Description("")]
-    [@UUID("DSECUC:8603277b-a415-4251-a10e-1e70ac224a24")]
-    [@ShortName("PwmConfigurationOfOptApiServices")]
-    [@LowerMultiplicity("1")]
-    [@UpperMultiplicity("1")]
-    [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices")]
-    [@Browsable(false)]
-    [@ContainerType(EnumContainerType.Unknown)]
+    [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
+    [Category("PwmConfigurationOfOptApiServices")]
+    [Description("")]
+    [UUID("DSECUC:8603277b-a415-4251-a10e-1e70ac224a24")]
+    [ShortName("PwmConfigurationOfOptApiServices")]
+    [LowerMultiplicity("1")]
+    [UpperMultiplicity("1")]
+    [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices")]
+    [Browsable(false)]
+    [ContainerType(EnumContainerType.Unknown)]
     public class PwmConfigurationOfOptApiServices : ContainerBase, IPwmConfigurationOfOptApiServices
     {
         /// <summary>
@@ -42,16 +42,16 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
             _init();
         }
 
-        [@Category("PwmConfigurationOfOptApiServices")]
-        [@Description("Adds / removes the service Pwm_DeInit() from the code.")]
-        [@DefaultValue("")]
-        [@Origin("AUTOSAR_ECUC")]
-        [@LowerMultiplicity("1")]
-        [@UpperMultiplicity("1")]
-        [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmDeInitApi")]
-        [@SymbolicNameValue(false)]
-        [@ParameterType(EnumParameterType.EcucBooleanParamDef)]
-        [@PropertyType(EnumPropertyType.Mandatory)] 
+        [Category("PwmConfigurationOfOptApiServices")]
+        [Description("Adds / removes the service Pwm_DeInit() from the code.")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmDeInitApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.EcucBooleanParamDef)]
+        [PropertyType(EnumPropertyType.Mandatory)] 
         public bool PwmDeInitApi 
         { 
             // Reads go through the backing Parameter<bool> rather than a plain field, so whatever
@@ -60,80 +60,80 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
             set { _PwmDeInitApi.SetValue(value); }
         }
         
-        [@Category("PwmConfigurationOfOptApiServices")]
-        [@Description("")]
-        [@DefaultValue("")]
-        [@Origin("AUTOSAR_ECUC")]
-        [@LowerMultiplicity("1")]
-        [@UpperMultiplicity("1")]
-        [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmGetOutputState")]
-        [@SymbolicNameValue(false)]
-        [@ParameterType(EnumParameterType.EcucBooleanParamDef)]
-        [@PropertyType(EnumPropertyType.Mandatory)] 
+        [Category("PwmConfigurationOfOptApiServices")]
+        [Description("")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmGetOutputState")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.EcucBooleanParamDef)]
+        [PropertyType(EnumPropertyType.Mandatory)] 
         public bool PwmGetOutputState 
         { 
             get { return _PwmGetOutputState.GetValue(); }
             set { _PwmGetOutputState.SetValue(value); }
         }
         
-        [@Category("PwmConfigurationOfOptApiServices")]
-        [@Description("")]
-        [@DefaultValue("")]
-        [@Origin("AUTOSAR_ECUC")]
-        [@LowerMultiplicity("1")]
-        [@UpperMultiplicity("1")]
-        [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmSetDutyCycle")]
-        [@SymbolicNameValue(false)]
-        [@ParameterType(EnumParameterType.EcucBooleanParamDef)]
-        [@PropertyType(EnumPropertyType.Mandatory)] 
+        [Category("PwmConfigurationOfOptApiServices")]
+        [Description("")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmSetDutyCycle")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.EcucBooleanParamDef)]
+        [PropertyType(EnumPropertyType.Mandatory)] 
         public bool PwmSetDutyCycle 
         { 
             get { return _PwmSetDutyCycle.GetValue(); }
             set { _PwmSetDutyCycle.SetValue(value); }
         }
         
-        [@Category("PwmConfigurationOfOptApiServices")]
-        [@Description("")]
-        [@DefaultValue("")]
-        [@Origin("AUTOSAR_ECUC")]
-        [@LowerMultiplicity("1")]
-        [@UpperMultiplicity("1")]
-        [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmSetOutputToIdle")]
-        [@SymbolicNameValue(false)]
-        [@ParameterType(EnumParameterType.EcucBooleanParamDef)]
-        [@PropertyType(EnumPropertyType.Mandatory)] 
+        [Category("PwmConfigurationOfOptApiServices")]
+        [Description("")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmSetOutputToIdle")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.EcucBooleanParamDef)]
+        [PropertyType(EnumPropertyType.Mandatory)] 
         public bool PwmSetOutputToIdle 
         { 
             get { return _PwmSetOutputToIdle.GetValue(); }
             set { _PwmSetOutputToIdle.SetValue(value); }
         }
         
-        [@Category("PwmConfigurationOfOptApiServices")]
-        [@Description("")]
-        [@DefaultValue("")]
-        [@Origin("AUTOSAR_ECUC")]
-        [@LowerMultiplicity("1")]
-        [@UpperMultiplicity("1")]
-        [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmSetPeriodAndDuty")]
-        [@SymbolicNameValue(false)]
-        [@ParameterType(EnumParameterType.EcucBooleanParamDef)]
-        [@PropertyType(EnumPropertyType.Mandatory)] 
+        [Category("PwmConfigurationOfOptApiServices")]
+        [Description("")]
+        [DefaultValue("")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmSetPeriodAndDuty")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.EcucBooleanParamDef)]
+        [PropertyType(EnumPropertyType.Mandatory)] 
         public bool PwmSetPeriodAndDuty 
         { 
             get { return _PwmSetPeriodAndDuty.GetValue(); }
             set { _PwmSetPeriodAndDuty.SetValue(value); }
         }
         
-        [@Category("PwmConfigurationOfOptApiServices")]
-        [@Description("Switch to indicate that the Pwm_ GetVersionInfo is supported")]
-        [@DefaultValue("false")]
-        [@Origin("AUTOSAR_ECUC")]
-        [@LowerMultiplicity("1")]
-        [@UpperMultiplicity("1")]
-        [@DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmVersionInfoApi")]
-        [@SymbolicNameValue(false)]
-        [@ParameterType(EnumParameterType.EcucBooleanParamDef)]
-        [@PropertyType(EnumPropertyType.Mandatory)] 
+        [Category("PwmConfigurationOfOptApiServices")]
+        [Description("Switch to indicate that the Pwm_ GetVersionInfo is supported")]
+        [DefaultValue("false")]
+        [Origin("AUTOSAR_ECUC")]
+        [LowerMultiplicity("1")]
+        [UpperMultiplicity("1")]
+        [DefinitionRef("/torneTec_Sim/Pwm/PwmConfigurationOfOptApiServices/PwmVersionInfoApi")]
+        [SymbolicNameValue(false)]
+        [ParameterType(EnumParameterType.EcucBooleanParamDef)]
+        [PropertyType(EnumPropertyType.Mandatory)] 
         public bool PwmVersionInfoApi 
         { 
             get { return _PwmVersionInfoApi.GetValue(); }

@@ -6,7 +6,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
     using torneTec.Common.ViVaModuleClasses.Classes;
-    using torneTec.Common.ViVaModuleClasses.Interfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0;

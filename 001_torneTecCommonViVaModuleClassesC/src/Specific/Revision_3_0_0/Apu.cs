@@ -2,12 +2,9 @@ using torneTec.CmnEcuConfigBaseServices;
 using System;
 using System.ComponentModel;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
-using BST = torneTec.CmnEcuConfigBaseServices.EnumBrowsableState;
 using CT = torneTec.CmnEcuConfigBaseServices.EnumContainerType;
 using PT = torneTec.CmnEcuConfigBaseServices.EnumParameterType;
 using PPT = torneTec.CmnEcuConfigBaseServices.EnumPropertyType;
-using RT = torneTec.CmnEcuConfigBaseServices.EnumReferenceType;
-using VOT = torneTec.CmnEcuConfigBaseServices.EnumValueOptimizationType;
 using DSECUC = torneTec.CmnEcuConfigBaseServices;
 using System.CodeDom.Compiler;
 

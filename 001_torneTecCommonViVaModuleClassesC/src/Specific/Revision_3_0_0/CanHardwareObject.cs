@@ -5,12 +5,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
     using System.Collections.Generic;
     using System.ComponentModel;
 
-    using torneTec.Common.ViVaModuleInterfaces.Attributes.Specific.Revision_3_0_0;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
-    using torneTec.Common.ViVaModuleInterfaces.Exceptions.Specific;
     using torneTec.CmnEcuConfigBaseServices;
 
-    using torneTec.Common.ViVaModuleClasses.Classes.ViVaAPIs;
 
 
 [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]

@@ -3,7 +3,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.EventManagement;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
 
     /// <summary>

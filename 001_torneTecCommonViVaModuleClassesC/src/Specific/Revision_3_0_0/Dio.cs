@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using Microsoft.Win32;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Helper;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common.AUTOSAR;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific;
 
 

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Diagnostics;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
-using torneTec.Common.ViVaModuleInterfaces.Elements;
-using torneTec.Common.ViVaModuleInterfaces.Elements.Support.Methods;
-using torneTec.Common.ViVaModuleInterfaces.Elements.Support.Implementations.Preconfiguration;
 
 using System.CodeDom.Compiler;
 

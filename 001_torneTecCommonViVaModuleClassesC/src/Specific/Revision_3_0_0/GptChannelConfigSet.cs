@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.Classes;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
-using torneTec.Common.ViVaModuleInterfaces.Primitives;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
 using torneTec.Common.ViVaModuleClasses.Classes;
-using torneTec.Common.ViVaModuleClasses.Classes.TypeConverter;
-using torneTec.Common.ViVaModuleClasses.Classes.Reference;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
 {

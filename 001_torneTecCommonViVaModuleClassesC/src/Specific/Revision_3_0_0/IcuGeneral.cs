@@ -2,8 +2,6 @@
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Converters;
-using torneTec.CmnEcuConfigBaseServices.Editors;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0{
 [GeneratedCode("torneTec.CmnEcuConfigBaseServices","25.2.0.523")]

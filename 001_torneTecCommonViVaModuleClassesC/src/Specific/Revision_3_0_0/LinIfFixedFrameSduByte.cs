@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
-using torneTec.Common.ViVaModuleClasses.Assist;
 
         #endregion : using 
     /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
-using torneTec.Common.ErrorHandling;
 using torneTec.CmnEcuConfigBaseServices;
 using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 

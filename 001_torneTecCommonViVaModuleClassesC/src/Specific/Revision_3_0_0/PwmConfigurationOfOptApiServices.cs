@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.Types;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
 

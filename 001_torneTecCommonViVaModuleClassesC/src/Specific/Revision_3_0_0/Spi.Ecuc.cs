@@ -215,7 +215,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using torneTec.CmnEcuConfigBaseServices;
-	using torneTec.Common.ViVaModuleInterfaces.Interfaces;
+	using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
 	
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
 	[CategoryAttribute("ShuGeneral")]

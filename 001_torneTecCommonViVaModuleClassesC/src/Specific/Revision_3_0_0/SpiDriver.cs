@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleClasses.Classes.Common;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Visitor;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0;
-using torneTec.CmnEcuConfigBaseServices.Exceptions;
 using System.Collections.Generic;
 
 

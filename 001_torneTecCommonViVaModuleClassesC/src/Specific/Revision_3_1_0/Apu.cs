@@ -22,7 +22,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 	[DefinitionRefAttribute("/torneTec_Sim/Apu")]
 	[SupportedConfigVariant("VARIANT-POST-BUILD")]
 	[SupportedConfigVariant("VARIANT-PRE-COMPILE")]
-	public class Apu : Module, IApu
+	public class Apu : torneTec.CmnEcuConfigBaseServices.Module, IApu
 	{
 		/// <summary>
 		/// The constructor of the module

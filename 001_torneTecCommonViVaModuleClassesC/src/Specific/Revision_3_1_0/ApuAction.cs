@@ -136,15 +136,15 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 		private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
 			new ContainerPropertyInformation(
 				name: "ApuIcuChannel",
-				type: EnumPropertyType.CAN_HAVE,
-				references: new string[]
+				propertyType: EnumPropertyType.CAN_HAVE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuAction/ApuIcuChannel"
 				}),
 			new ContainerPropertyInformation(
 				name: "ApuCallback",
-				type: EnumPropertyType.CAN_HAVE,
-				references: new string[]
+				propertyType: EnumPropertyType.CAN_HAVE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuAction/ApuCallback"
 				})

@@ -72,8 +72,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 		private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
 			new ContainerPropertyInformation(
 				name: "ApuIcuChannelRef",
-				type: EnumPropertyType.REFERENCE,
-				references: new string[]
+				propertyType: EnumPropertyType.REFERENCE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuAction/ApuIcuChannel/ApuIcuChannelRef"
 				})

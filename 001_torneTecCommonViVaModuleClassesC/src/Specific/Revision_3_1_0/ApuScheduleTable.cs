@@ -229,43 +229,43 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 		private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
 			new ContainerPropertyInformation(
 				name: "ApuScheduleTableId",
-				type: EnumPropertyType.MUST_HAVE,
-				references: new string[]
+				propertyType: EnumPropertyType.MUST_HAVE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuScheduleTableId"
 				}),
 			new ContainerPropertyInformation(
 				name: "ApuEventTriggerAngle",
-				type: EnumPropertyType.MUST_HAVE,
-				references: new string[]
+				propertyType: EnumPropertyType.MUST_HAVE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuEventTriggerAngle"
 				}),
 			new ContainerPropertyInformation(
 				name: "ApuSchTabEnableOnInit",
-				type: EnumPropertyType.MUST_HAVE,
-				references: new string[]
+				propertyType: EnumPropertyType.MUST_HAVE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuSchTabEnableOnInit"
 				}),
 			new ContainerPropertyInformation(
 				name: "ApuChannelRef",
-				type: EnumPropertyType.REFERENCE,
-				references: new string[]
+				propertyType: EnumPropertyType.REFERENCE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuChannelRef"
 				}),
 			new ContainerPropertyInformation(
 				name: "ApuEnableSignalRef",
-				type: EnumPropertyType.REFERENCE,
-				references: new string[]
+				propertyType: EnumPropertyType.REFERENCE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuEnableSignalRef"
 				}),
 			new ContainerPropertyInformation(
 				name: "ApuAction",
-				type: EnumPropertyType.CAN_HAVE,
-				references: new string[]
+				propertyType: EnumPropertyType.CAN_HAVE,
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuAction",
 					"/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuAction/ApuIcuChannel",

@@ -6,7 +6,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
    using torneTec.Common.ViVaModuleInterfaces;
    using torneTec.Common.ViVaModuleInterfaces.Interfaces;
    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0;
-   using torneTec.Common.ViVaModuleInterfaces.Enum;
    using torneTec.CmnEcuConfigBaseServices;
    /// <summary >
    /// This container specifies the parameters to call a callback function on falling and rising edges. ( EmptyString = no callback) 

@@ -6,7 +6,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
     using System.Collections.Generic;
     using torneTec.CmnEcuConfigBaseServices;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0;
-    using ICloneable = torneTec.CmnEcuConfigBaseServices.ICloneable;
 
     [System.CodeDom.Compiler.GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
     [Category("EdgeConfigSet")]

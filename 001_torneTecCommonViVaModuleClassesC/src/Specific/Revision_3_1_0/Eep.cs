@@ -6,7 +6,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
    using torneTec.Common.ViVaModuleInterfaces;
    using torneTec.Common.ViVaModuleInterfaces.Interfaces;
    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0;
-   using torneTec.Common.ViVaModuleInterfaces.Enum;
    using torneTec.CmnEcuConfigBaseServices;
    /// <summary >
    /// Configuration of the Eep (internal or external EEPROM driver) module.

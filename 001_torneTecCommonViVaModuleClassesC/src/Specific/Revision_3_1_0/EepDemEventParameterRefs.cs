@@ -2,7 +2,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 {
     using System.Collections.Generic;
     using System.ComponentModel;
-    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
     using torneTec.CmnEcuConfigBaseServices;
 
     /// <summary>

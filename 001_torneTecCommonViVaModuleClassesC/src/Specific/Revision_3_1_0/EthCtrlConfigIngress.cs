@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.ITypeConverter;
-using torneTec.CmnEcuConfigBaseServices.ITypeEditor;
 
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0;
 

@@ -10,8 +10,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
     using System.ComponentModel;
     using System.Reflection;
     using AttributesEcuC = torneTec.CmnEcuConfigBaseServices;
-    using AttributesHTML = torneTec.CmnEcuConfigBaseServices.ConfigEditor.WebInterface;
-    using AttributesUI = torneTec.CmnEcuConfigBaseServices.UI;
 
     [GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
     [Category("Os")]

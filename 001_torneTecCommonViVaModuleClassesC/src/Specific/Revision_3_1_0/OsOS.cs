@@ -2,7 +2,6 @@
 
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Internals.Interfaces;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;

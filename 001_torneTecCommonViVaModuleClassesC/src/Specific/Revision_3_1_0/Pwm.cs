@@ -23,7 +23,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 	[DefinitionRefAttribute("/torneTec_Sim/Pwm")]
 	[SupportedConfigVariantAttribute(@"VARIANT-POST-BUILD")]
 	[SupportedConfigVariantAttribute(@"VARIANT-PRE-COMPILE")]
-	public class Pwm : Module, IPwm
+	public class Pwm : torneTec.CmnEcuConfigBaseServices.Module, IPwm
 	{ 
 		public Pwm(ModuleManager moduleManager) : base(moduleManager)
 		{ 

@@ -1,6 +1,7 @@
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 {
 	using torneTec.CmnEcuConfigBaseServices;
+	using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 
 
 	/// <summary>
@@ -139,6 +140,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 {
 	using torneTec.CmnEcuConfigBaseServices;
+	using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 
 
 	/// <summary>
@@ -259,6 +261,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 {
 	using torneTec.CmnEcuConfigBaseServices;
+	using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 
 
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
 
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
 using torneTec.CmnEcuConfigBaseServices;
 using ParameterAttribute = torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute;

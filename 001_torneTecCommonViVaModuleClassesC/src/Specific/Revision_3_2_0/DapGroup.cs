@@ -1,7 +1,6 @@
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 {
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.XmlSerialization;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
     using System;
     using System.Collections.Generic;

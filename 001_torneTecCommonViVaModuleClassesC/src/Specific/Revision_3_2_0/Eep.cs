@@ -17,7 +17,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
     [DefinitionRefAttribute("/torneTec_Sim/Eep")]
     [SupportedConfigVariantAttribute("VARIANT-POST-BUILD")]
     [SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-    public class Eep : Module, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IEep
+    public class Eep : torneTec.CmnEcuConfigBaseServices.Module, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IEep
     {
         
         private Container<EepGeneral> _EepGeneral;

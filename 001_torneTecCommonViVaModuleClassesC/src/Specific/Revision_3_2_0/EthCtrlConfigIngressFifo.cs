@@ -7,7 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 
     using torneTec;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.Common.ViVaModuleInterfaces.Classes;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
 

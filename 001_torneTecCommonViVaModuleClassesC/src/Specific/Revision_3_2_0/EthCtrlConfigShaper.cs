@@ -7,7 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
    using System.ComponentModel; using torneTec.CmnEcuConfigBaseServices;
    using System.CodeDom.Compiler;  using System.Collections.Generic; using System;
    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
-   using torneTec.CmnEcuConfigBaseServices.Serializer.XML.Json;
    using System.Xml.Serialization;
    
    

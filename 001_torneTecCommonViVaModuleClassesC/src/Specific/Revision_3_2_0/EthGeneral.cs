@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Linq.Expressions;
 
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
 
 using torneTec.CmnEcuConfigBaseServices;
 

@@ -2,7 +2,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 {
     using torneTec.Common.ViVaModuleClasses.Classes;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Generic.Revision_3_2_0;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
     using torneTec.CmnEcuConfigBaseServices;
     using System;

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using torneTec.Common.ViVaModuleInterfaces.Attributes;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-using torneTec.Common.ViVaModuleInterfaces.Types;
-using torneTec.Common.ViVaModuleInterfaces.Types.Ranges;
 using torneTec.CmnEcuConfigBaseServices;
 
 

@@ -52,7 +52,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfBusIdleTimeoutPeriod")]
         [MinValue("0.1")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Float, typeof(double))]
+        [ParameterType(EnumParameterType.Float)]
         [PropertyType(EnumPropertyType.Parameter)]
         public double LinIfBusIdleTimeoutPeriod
         {
@@ -74,7 +74,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfGotoSleepConfirmationUL")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Enumeration, typeof(EnumLinIfGotoSleepConfirmationUL))]
+        [ParameterType(EnumParameterType.Enumeration)]
         [PropertyType(EnumPropertyType.Parameter)]
         public EnumLinIfGotoSleepConfirmationUL LinIfGotoSleepConfirmationUL
         {
@@ -96,7 +96,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfGotoSleepIndicationUL")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Enumeration, typeof(EnumLinIfGotoSleepIndicationUL))]
+        [ParameterType(EnumParameterType.Enumeration)]
         [PropertyType(EnumPropertyType.Parameter)]
         public EnumLinIfGotoSleepIndicationUL? LinIfGotoSleepIndicationUL
         {
@@ -119,7 +119,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfMainFunctionPeriod")]
         [MinValue("0")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Float, typeof(double))]
+        [ParameterType(EnumParameterType.Float)]
         [PropertyType(EnumPropertyType.Parameter)]
         public double LinIfMainFunctionPeriod
         {
@@ -143,7 +143,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [MinValue("0")]
         [MaxValue("65535")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Integer, typeof(long))]
+        [ParameterType(EnumParameterType.Integer)]
         [PropertyType(EnumPropertyType.Parameter)]
         public long? LinIfMaxFrameCnt
         {
@@ -165,7 +165,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfScheduleChangeNextTimeBase")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Boolean, typeof(bool))]
+        [ParameterType(EnumParameterType.Boolean)]
         [PropertyType(EnumPropertyType.Parameter)]
         public bool? LinIfScheduleChangeNextTimeBase
         {
@@ -187,7 +187,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfScheduleRequestConfirmationUL")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Enumeration, typeof(EnumLinIfScheduleRequestConfirmationUL))]
+        [ParameterType(EnumParameterType.Enumeration)]
         [PropertyType(EnumPropertyType.Parameter)]
         public EnumLinIfScheduleRequestConfirmationUL? LinIfScheduleRequestConfirmationUL
         {
@@ -209,7 +209,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfWakeupConfirmationUL")]
         [SymbolicNameValue(false)]
-        [ParameterType(EnumParameterType.Enumeration, typeof(EnumLinIfWakeupConfirmationUL))]
+        [ParameterType(EnumParameterType.Enumeration)]
         [PropertyType(EnumPropertyType.Parameter)]
         public EnumLinIfWakeupConfirmationUL LinIfWakeupConfirmationUL
         {
@@ -230,7 +230,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [LowerMultiplicity("0")]
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfCddRef")]
-        [ParameterType(EnumParameterType.Reference, typeof(string))]
+        [ParameterType(EnumParameterType.Reference)]
         [PropertyType(EnumPropertyType.Reference)]
         [DestinationType("ECUC-MODULE-CONFIGURATION-VALUES")]
         public string LinIfCddRef
@@ -252,7 +252,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfChannelRef")]
-        [ParameterType(EnumParameterType.Symbolic, typeof(string))]
+        [ParameterType(EnumParameterType.Symbolic)]
         [PropertyType(EnumPropertyType.Reference)]
         [DestinationRef("/AUTOSAR/EcucDefs/Lin/LinGlobalConfig/LinChannel", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         public string LinIfChannelRef
@@ -274,7 +274,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/LinIf/LinIfGlobalConfig/LinIfChannel/LinIfComMNetworkHandleRef")]
-        [ParameterType(EnumParameterType.Symbolic, typeof(string))]
+        [ParameterType(EnumParameterType.Symbolic)]
         [PropertyType(EnumPropertyType.Reference)]
         [DestinationRef("/AUTOSAR/EcucDefs/ComM/ComMConfigSet/ComMChannel", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         public string LinIfComMNetworkHandleRef

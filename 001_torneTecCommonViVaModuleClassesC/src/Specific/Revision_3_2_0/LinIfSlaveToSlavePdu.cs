@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
-using torneTec.Common.ViVaModuleClasses.Classes.Common;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 {

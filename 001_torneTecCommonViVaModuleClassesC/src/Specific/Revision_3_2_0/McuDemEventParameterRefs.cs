@@ -1,5 +1,4 @@
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleClasses.ConfigEntities;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

@@ -8,7 +8,7 @@ using System.Resources;
 using System.Xml.Serialization;
 
 using System.CodeDom.Compiler;
-
+using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
 using torneTec.CmnEcuConfigBaseServices;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
@@ -26,7 +26,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
   [DefinitionRef("/torneTec_Sim/Ocu")]
   [SupportedConfigVariant("VARIANT-POST-BUILD")]
   [SupportedConfigVariant("VARIANT-PRE-COMPILE")]
-  public class Ocu : Module, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu_OcuConfigSet, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu_OcuConfigurationOfOptionalApis, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu_OcuGeneral
+  public class Ocu : torneTec.CmnEcuConfigBaseServices.Module, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu_OcuConfigSet, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu_OcuConfigurationOfOptionalApis, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0.IOcu_OcuGeneral
   {
     #region private members
     private Container<OcuConfigSet> _OcuConfigSet;

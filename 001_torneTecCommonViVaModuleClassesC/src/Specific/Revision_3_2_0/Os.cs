@@ -19,7 +19,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
     [UpperMultiplicityAttribute("1")]
     [DefinitionRefAttribute("/torneTec_Sim/Os")]
     [SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-    public class Os : Module, IOs
+    public class Os : torneTec.CmnEcuConfigBaseServices.Module, IOs
     {
         private Containers<OsAlarm, IOsAlarm> _OsAlarm;
         private Containers<OsAppMode, IOsAppMode> _OsAppMode;

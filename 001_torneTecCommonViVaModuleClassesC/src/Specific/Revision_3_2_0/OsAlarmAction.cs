@@ -4,7 +4,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Exceptions;
 
     [System.CodeDom.Compiler.GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
     [Category("OsAlarmAction")]

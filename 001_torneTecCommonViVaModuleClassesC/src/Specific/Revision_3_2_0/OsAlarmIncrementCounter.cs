@@ -7,7 +7,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
     using System.CodeDom.Compiler;
 
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.Common.ViVaModuleInterfaces.Base;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_0;
 
     // 

@@ -70,8 +70,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [MinValue("-9223372036854775808")]
         [MaxValue("9223372036854775807")]
         [SymbolicNameValue(false)]
-        [ParameterType((int)EnumParameterType.Int64)]
-        [PropertyType((int)EnumPropertyType.Value)]
+        [ParameterType(EnumParameterType.Int64)]
+        [PropertyType(EnumPropertyType.Value)]
         public Int64 OsScheduleTableAbsValue
 		{
 			get
@@ -107,8 +107,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAutostartType")]
         [SymbolicNameValue(false)]
-        [ParameterType((int)EnumParameterType.Enum)]
-        [PropertyType((int)EnumPropertyType.Value)]
+        [ParameterType(EnumParameterType.Enum)]
+        [PropertyType(EnumPropertyType.Value)]
         public EnumOsScheduleTableAutostartType OsScheduleTableAutostartType
 		{
 			get
@@ -146,8 +146,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [MinValue("-9223372036854775808")]
         [MaxValue("9223372036854775807")]
         [SymbolicNameValue(false)]
-        [ParameterType((int)EnumParameterType.Int64)]
-        [PropertyType((int)EnumPropertyType.Value)]
+        [ParameterType(EnumParameterType.Int64)]
+        [PropertyType(EnumPropertyType.Value)]
         public Int64 OsScheduleTableRelOffset
 		{
 			get
@@ -189,8 +189,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [DefinitionRef("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableAutostart/OsScheduleTableAppModeRef")]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [DisplayName("OsScheduleTableAppModeRef [1...inf]")]
-        [ParameterType((int)EnumParameterType.ReferenceFullyQualified)]
-        [PropertyType((int)EnumPropertyType.Reference)]
+        [ParameterType(EnumParameterType.ReferenceFullyQualified)]
+        [PropertyType(EnumPropertyType.Reference)]
         [DestinationRef("/AUTOSAR/EcucDefs/Os/OsAppMode", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         public global::torneTec.CmnEcuConfigBaseServices.IParameters<string> OsScheduleTableAppModeRef
         {

@@ -71,8 +71,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [MinValue("-9223372036854775808")]
         [MaxValue("9223372036854775807")]
         [SymbolicNameValue(false)]
-        [ParameterType((int)EnumParameterType.Int64)]
-        [PropertyType((int)EnumPropertyType.Value)]
+        [ParameterType(EnumParameterType.Int64)]
+        [PropertyType(EnumPropertyType.Value)]
         public Int64 OsScheduleTblExpPointOffset
 		{
 			get
@@ -110,7 +110,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UUIDAttribute("DSECUC:2233ab1b-420f-40c9-afc1-84a83f9788bc"), ShortName("OsScheduleTableEventSetting")]
         [LowerMultiplicity("0"), UpperMultiplicity("*")]
         [DefinitionRef("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableExpiryPoint/OsScheduleTableEventSetting")]
-        [PropertyType((int)EnumPropertyType.ContainerDefinition)]
+        [PropertyType(EnumPropertyType.ContainerDefinition)]
         [System.ComponentModel.Browsable(false)]
         public global::torneTec.CmnEcuConfigBaseServices.IContainers<IOsScheduleTableEventSetting> OsScheduleTableEventSetting
         {
@@ -142,7 +142,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UUIDAttribute("DSECUC:f21613bd-c41e-405f-9e4d-f0f5ebd62e21"), ShortName("OsScheduleTableTaskActivation")]
         [LowerMultiplicity("0"), UpperMultiplicity("*")]
         [DefinitionRef("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableExpiryPoint/OsScheduleTableTaskActivation")]
-        [PropertyType((int)EnumPropertyType.ContainerDefinition)]
+        [PropertyType(EnumPropertyType.ContainerDefinition)]
         [System.ComponentModel.Browsable(false)]
         public global::torneTec.CmnEcuConfigBaseServices.IContainers<IOsScheduleTableTaskActivation> OsScheduleTableTaskActivation
         {
@@ -174,7 +174,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UUIDAttribute("DSECUC:50e033a9-7ae0-41a9-9da7-34aa38fa3499"), ShortName("OsScheduleTblAdjustableExpPoint")]
         [LowerMultiplicity("0"), UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/Os/OsScheduleTable/OsScheduleTableExpiryPoint/OsScheduleTblAdjustableExpPoint")]
-        [PropertyType((int)EnumPropertyType.ContainerDefinition)]
+        [PropertyType(EnumPropertyType.ContainerDefinition)]
         [System.ComponentModel.Browsable(false)]
         public global::torneTec.CmnEcuConfigBaseServices.IContainers<IOsScheduleTblAdjustableExpPoint> OsScheduleTblAdjustableExpPoint
         {

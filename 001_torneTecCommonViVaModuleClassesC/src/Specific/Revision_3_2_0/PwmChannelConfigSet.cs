@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.CodeDom.Compiler;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Svc;
 using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0

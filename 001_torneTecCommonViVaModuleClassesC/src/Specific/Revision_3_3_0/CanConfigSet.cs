@@ -3,8 +3,6 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.ModuleInterfaces;
-using torneTec.CmnEcuConfigBaseServices.ModuleInterfaces.ParameterGroups;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Generic;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
 
 

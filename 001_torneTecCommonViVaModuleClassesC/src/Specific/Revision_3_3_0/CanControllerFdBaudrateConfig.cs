@@ -230,7 +230,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerFdBaudRate",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerFdBaudRate"
 				}
@@ -239,7 +239,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerPropSeg",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerPropSeg"
 				}
@@ -248,7 +248,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerSeg1",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerSeg1"
 				}
@@ -257,7 +257,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerSeg2",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerSeg2"
 				}
@@ -266,7 +266,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerSyncJumpWidth",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerSyncJumpWidth"
 				}
@@ -275,7 +275,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerTrcvDelayCompensationOffset",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerTrcvDelayCompensationOffset"
 				}
@@ -284,7 +284,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 			new ContainerPropertyInformation(
 				name: "CanControllerTxBitRateSwitch",
 				propertyType: EnumPropertyType.VariationPoint,
-				abstractDefinitionReferences: new string[]
+				definitionReferences: new string[]
 				{
 					"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig/CanControllerFdBaudrateConfig/CanControllerTxBitRateSwitch"
 				}

@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common.BasicEnums;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 {

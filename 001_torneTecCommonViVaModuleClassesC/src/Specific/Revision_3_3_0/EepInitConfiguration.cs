@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
 using EnumParameterType = torneTec.CmnEcuConfigBaseServices.EnumParameterType;
-using IParameter = torneTec.CmnEcuConfigBaseServices.IParameter;
-using Parameter = torneTec.CmnEcuConfigBaseServices.Parameter;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleClasses.Classes;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0 {

@@ -21,7 +21,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
     [SupportedConfigVariant(@"VARIANT-POST-BUILD")]
     [SupportedConfigVariant(@"VARIANT-PRE-COMPILE")]
     public class Eth : 
-        Module,
+        torneTec.CmnEcuConfigBaseServices.Module,
         IEth,
         IEth_EthConfigSet,
         IEth_EthGeneral

@@ -3,7 +3,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-using torneTec.Common.ViVaModuleInterfaces.Factories.Specific.Revision_3_3_0;
 using torneTec.CmnEcuConfigBaseServices;
 using System.Collections;
    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;

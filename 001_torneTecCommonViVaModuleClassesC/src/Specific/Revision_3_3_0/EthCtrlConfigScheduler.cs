@@ -6,9 +6,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
     using System.ComponentModel;
     using System.Collections.Generic;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.Interop;
-    using torneTec.CmnEcuConfigBaseServices.AttributeRead;
-    using static torneTec.CmnEcuConfigBaseServices.AttributeRead.AttributeConverter;
     
     /// <summary>
     /// Represents a Scheduler on the egress side.

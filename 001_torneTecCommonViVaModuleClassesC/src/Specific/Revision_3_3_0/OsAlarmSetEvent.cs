@@ -4,7 +4,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
     using System.Collections.Generic;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.UndoSystem;
 
     #region ===================== Container : OsAlarmSetEvent ==========================
 

@@ -1,7 +1,6 @@
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.AuxObjects;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

@@ -6,29 +6,19 @@ using torneTec.CmnEcuConfigBaseServices;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 {
     
-    using ModulePart = torneTec.CmnEcuConfigBaseServices.ModulePart;
-    using ParameterBase = torneTec.CmnEcuConfigBaseServices.ParameterBase;
     using UUIDAttribute = torneTec.CmnEcuConfigBaseServices.UUIDAttribute;
     using ShortNameAttribute = torneTec.CmnEcuConfigBaseServices.ShortNameAttribute;
     using LowerMultiplicityAttribute = torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute;
     using UpperMultiplicityAttribute = torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute;
     using DefinitionRefAttribute = torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute;
     using OriginAttribute = torneTec.CmnEcuConfigBaseServices.OriginAttribute;
-    using ValueAttribute = torneTec.CmnEcuConfigBaseServices.ValueAttribute;
     using MinValueAttribute = torneTec.CmnEcuConfigBaseServices.MinValueAttribute;
     using MaxValueAttribute = torneTec.CmnEcuConfigBaseServices.MaxValueAttribute;
     using SymbolicNameValueAttribute = torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute;
     using ContainerTypeAttribute = torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute;
     using ParameterTypeAttribute = torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute;
     using PropertyTypeAttribute = torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute;
-    using Parameter = torneTec.CmnEcuConfigBaseServices.Parameter;
-    using Parameters = torneTec.CmnEcuConfigBaseServices.Parameters;
-    using Container = torneTec.CmnEcuConfigBaseServices.Container;
-    using Containers = torneTec.CmnEcuConfigBaseServices.Containers;
-    using ReferenceBase = torneTec.CmnEcuConfigBaseServices.ReferenceBase;
     using DestinationRefAttribute = torneTec.CmnEcuConfigBaseServices.DestinationRefAttribute;
-    using PreConfiguredAttribute = torneTec.CmnEcuConfigBaseServices.PreConfiguredAttribute;
-    using TextTableValueNameAttribute = torneTec.CmnEcuConfigBaseServices.TextTableValueNameAttribute;
     using System.Collections.Generic;
     
     

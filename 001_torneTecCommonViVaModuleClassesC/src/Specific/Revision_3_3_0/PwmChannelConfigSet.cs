@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Common.ViVaModuleInterfaces;
+using Interfaces = torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
 using torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0;

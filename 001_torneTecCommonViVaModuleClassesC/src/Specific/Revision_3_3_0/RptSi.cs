@@ -5,7 +5,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
     using System.Xml.Schema;
     using System.Xml.Serialization;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.Common.ViVaModuleInterfaces.Infos;
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_0;
     
     

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Attributes;
 using System.ComponentModel;
-using torneTec.CmnEcuConfigBaseServices.Definition;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using System.CodeDom.Compiler;
 
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.CmnEcuConfigBaseServices.Attributes;
 using System.ComponentModel;
-using torneTec.CmnEcuConfigBaseServices.Definition;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 {

@@ -26,7 +26,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 	[SupportedConfigVariant("VARIANT-LINK-TIME")]
 	[SupportedConfigVariant("VARIANT-POST-BUILD")]
 	[SupportedConfigVariant("VARIANT-PRE-COMPILE")]
-	public class Spi : Module, ISpi
+	public class Spi : torneTec.CmnEcuConfigBaseServices.Module, ISpi
 	{
 		#region Constructor
 

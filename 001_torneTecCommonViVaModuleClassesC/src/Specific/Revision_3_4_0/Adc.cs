@@ -21,7 +21,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
   [DefinitionRefAttribute("/torneTec_Sim/Adc")]
   [SupportedConfigVariantAttribute("VARIANT-POST-BUILD")]
   [SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-  public class Adc : Module, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0.IAdc, IAdc_AdcConfigSet, IAdc_AdcGeneral, IAdc_AdcPublishedInformation
+  public class Adc : torneTec.CmnEcuConfigBaseServices.Module, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0.IAdc, IAdc_AdcConfigSet, IAdc_AdcGeneral, IAdc_AdcPublishedInformation
   {
     private Container<AdcConfigSet> _AdcConfigSet;
     private Container<AdcGeneral> _AdcGeneral;

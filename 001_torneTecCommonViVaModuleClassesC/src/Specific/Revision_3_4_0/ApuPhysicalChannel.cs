@@ -4,7 +4,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.CmnEcuConfigBaseServices;
-    using torneTec.CmnEcuConfigBaseServices.ViVaClassesHelpers;
     
     
     /// <summary>

@@ -1,6 +1,5 @@
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
 {
-  using torneTec.Common.ViVaModuleClasses.Classes.Base;
   using System.Collections.Generic;
   using System.ComponentModel;
   using System.ComponentModel.Design;

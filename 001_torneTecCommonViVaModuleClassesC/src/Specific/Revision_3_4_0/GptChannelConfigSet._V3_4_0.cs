@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using torneTec.Common.ViVaModuleClasses.ClassesMapping.Specific.Revision_3_4_0;
-using torneTec.Common.ViVaModuleClasses.Converters;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
 using torneTec.CmnEcuConfigBaseServices;
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0

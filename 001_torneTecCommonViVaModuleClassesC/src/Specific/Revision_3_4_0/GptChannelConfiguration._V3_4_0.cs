@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using torneTec.Common.ViVaModuleClasses.ClassesMapping.Specific.Revision_3_4_0;
-using torneTec.Common.ViVaModuleClasses.Converters;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
 using torneTec.CmnEcuConfigBaseServices;
 

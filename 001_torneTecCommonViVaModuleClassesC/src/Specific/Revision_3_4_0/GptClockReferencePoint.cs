@@ -51,7 +51,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         [global::System.ComponentModel.CategoryAttribute("GptClockReferencePoint")]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         [global::System.ComponentModel.DescriptionAttribute("Reference to a container of the type McuClockReferencePoint, to select an input clock.")]
-        [EcucBase.DestinationRefAttributeAttribute("/AUTOSAR/EcucDefs/Mcu/McuModuleConfiguration/McuClockSettingConfig/McuClockReferencePoint", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        [EcucBase.DestinationRefAttribute("/AUTOSAR/EcucDefs/Mcu/McuModuleConfiguration/McuClockSettingConfig/McuClockReferencePoint", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         [EcucBase.ParameterTypeAttribute(EcucBase.EnumParameterType.Reference)]
         [EcucBase.PropertyTypeAttribute(EcucBase.EnumPropertyType.Prototype)]
         public string GptClockReference

@@ -168,7 +168,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         [global::System.ComponentModel.DescriptionAttribute("Maps the GPT driver to zero or multiple ECUC partitions to make the driver API available i" +
             "n the according partition. Depending on the addressed timer resource the interfac" +
             "es operate as follows:Tags: atp.Status=draft")]
-        [EcucBase.DestinationRefAttributeAttribute("/AUTOSAR/EcucDefs/EcuC/EcucPartitionCollection/EcucPartition", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        [EcucBase.DestinationRefAttribute("/AUTOSAR/EcucDefs/EcuC/EcucPartitionCollection/EcucPartition", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         [EcucBase.ParameterTypeAttribute(EcucBase.EnumParameterType.Reference)]
         [EcucBase.PropertyTypeAttribute(EcucBase.EnumPropertyType.Prototype)]
         public EcucBase.IParameters<string> GptEcucPartitionRef
@@ -193,7 +193,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         [global::System.ComponentModel.DescriptionAttribute("Maps the GPT kernel to zero or one ECUC partitions to assign the driver kernel to a ce" +
             "rtain core. The ECUC partition referenced is a subset of the ECUC partitions whe" +
             "re the GPT driver is mapped to.Tags: atp.Status=draft")]
-        [EcucBase.DestinationRefAttributeAttribute("/AUTOSAR/EcucDefs/EcuC/EcucPartitionCollection/EcucPartition", "ECUC-PARAM-CONF-CONTAINER-DEF")]
+        [EcucBase.DestinationRefAttribute("/AUTOSAR/EcucDefs/EcuC/EcucPartitionCollection/EcucPartition", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         [EcucBase.ParameterTypeAttribute(EcucBase.EnumParameterType.Reference)]
         [EcucBase.PropertyTypeAttribute(EcucBase.EnumPropertyType.Prototype)]
         public string GptKernelEcucPartitionRef
@@ -222,9 +222,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
             "e type McuClockReferencePoint (defined in module MCU).")]
         [torneTec.CmnEcuConfigBaseServices.UUIDAttribute("DSECUC:c93b44f7-2c62-40e0-bc7b-7d4dd34c61e8")]
         [torneTec.CmnEcuConfigBaseServices.ShortNameAttribute("GptClockReferencePoint")]
-        [torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
-        [torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("")]
-        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Gpt/GptDriverConfiguration/GptClockReferencePoint")]
         [EcucBase.PropertyTypeAttribute(EcucBase.EnumPropertyType.Container)]
         public EcucBase.IContainers<ViVaModuleInterfaces.IGptClockReferencePoint> GptClockReferencePoint
         {

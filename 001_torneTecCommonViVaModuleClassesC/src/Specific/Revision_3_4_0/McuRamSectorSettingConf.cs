@@ -8,8 +8,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
     using torneTec.CmnEcuConfigBaseServices;
     
     using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
-    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Common;
-    using torneTec.Common.ViVaModuleInterfaces.Interfaces.Common;
     
     
     /// <summary>

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-using torneTec.Common.ViVaModuleInterfaces.TypeInterfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0

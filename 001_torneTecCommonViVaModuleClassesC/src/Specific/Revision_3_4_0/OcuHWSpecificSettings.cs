@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
-using torneTec.Common.ViVaModuleInterfaces.TypeInterfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
 
 namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0

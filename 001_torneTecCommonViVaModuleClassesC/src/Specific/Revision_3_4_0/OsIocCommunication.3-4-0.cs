@@ -8,7 +8,6 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
 	using System.Diagnostics.CodeAnalysis;
 	using torneTec;
 	using torneTec.CmnEcuConfigBaseServices;
-	using torneTec.CmnEcuConfigBaseServices.CollectionEditors;
 	using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
 
 	[GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]

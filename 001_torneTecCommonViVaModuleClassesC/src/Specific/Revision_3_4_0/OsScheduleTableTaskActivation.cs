@@ -1,9 +1,6 @@
 using System.ComponentModel;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_4_7_0;
-using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_5_2_0;
-using torneTec.Common.ViVaModuleInterfaces.Internals;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.CmnEcuConfigBaseServices;
 using System.CodeDom.Compiler;

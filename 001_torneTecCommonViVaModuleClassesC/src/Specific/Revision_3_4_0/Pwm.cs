@@ -17,7 +17,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
     [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Pwm")]
     [torneTec.CmnEcuConfigBaseServices.SupportedConfigVariantAttribute("VARIANT-POST-BUILD")]
     [torneTec.CmnEcuConfigBaseServices.SupportedConfigVariantAttribute("VARIANT-PRE-COMPILE")]
-    public class Pwm : Module, IPwm
+    public class Pwm : torneTec.CmnEcuConfigBaseServices.Module, IPwm
     {
         
         private Container<PwmChannelConfigSet> _PwmChannelConfigSet;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
-using torneTec.Common.ViVaModuleInterfaces.Basic;
 using torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_0;
 using torneTec.CmnEcuConfigBaseServices;
 
