@@ -117,6 +117,14 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Current
         string AdcShuChannelRef { get; set; }
     }
 
+    [DefinitionRef("/torneTec_Sim/Apu")]
+    [RefinedDefinitionRef("")]
+    public interface IApu : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IApuConfigSet ApuConfigSet { get; }
+        IApuGeneral ApuGeneral { get; }
+    }
+
     [DefinitionRef("/torneTec_Sim/Apu/ApuConfigSet/ApuScheduleTable/ApuAction")]
     public interface IApuAction : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {

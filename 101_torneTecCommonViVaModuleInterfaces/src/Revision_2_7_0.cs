@@ -1098,6 +1098,20 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
         long McuResetReason { get; set; }
     }
 
+    [DefinitionRef("/torneTec_Sim/Os")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Os")]
+    public interface IOs : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IContainers<IOsAlarm> OsAlarm { get; }
+        IContainers<IOsAppMode> OsAppMode { get; }
+        IContainers<IOsCounter> OsCounter { get; }
+        IContainers<IOsEvent> OsEvent { get; }
+        IOsOS OsOS { get; }
+        IContainers<IOsResource> OsResource { get; }
+        IContainers<IOsScheduleTable> OsScheduleTable { get; }
+        IContainers<IOsTask> OsTask { get; }
+    }
+
     [DefinitionRef("/torneTec_Sim/Os/OsAlarm")]
     public interface IOsAlarm : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {

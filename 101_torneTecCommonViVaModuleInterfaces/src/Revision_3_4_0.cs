@@ -1484,6 +1484,36 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_
         long McuResetReason { get; set; }
     }
 
+    [DefinitionRef("/torneTec_Sim/Ocu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Ocu")]
+    public interface IOcu : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IOcuConfigSet OcuConfigSet { get; }
+        IOcuConfigurationOfOptionalApis OcuConfigurationOfOptionalApis { get; }
+        IOcuGeneral OcuGeneral { get; }
+    }
+
+    [DefinitionRef("/torneTec_Sim/Ocu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Ocu")]
+    public interface IOcu_OcuConfigSet : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IOcuConfigSet OcuConfigSet { get; }
+    }
+
+    [DefinitionRef("/torneTec_Sim/Ocu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Ocu")]
+    public interface IOcu_OcuConfigurationOfOptionalApis : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IOcuConfigurationOfOptionalApis OcuConfigurationOfOptionalApis { get; }
+    }
+
+    [DefinitionRef("/torneTec_Sim/Ocu")]
+    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Ocu")]
+    public interface IOcu_OcuGeneral : IModule, IContainerHome, IContainerSource, IApplyCancel
+    {
+        IOcuGeneral OcuGeneral { get; }
+    }
+
     [DefinitionRef("/torneTec_Sim/Ocu/OcuConfigSet/OcuChannel")]
     public interface IOcuChannel : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {

@@ -45,12 +45,19 @@ namespace torneTec.Common.ViVaModuleClasses
 
         private System.Collections.Generic.IEnumerable<ModuleType> FilterForNewest(System.Collections.Generic.IEnumerable<ModuleType> mt)
         {
-            // Namespaces are ordered as text without case, so "Revision_3_10_0" sorts below
-            // "Revision_3_4_0".
+            // Namespaces are ordered by the revision numbers they end in, so "Revision_2_10_0" sorts
+            // above "Revision_2_9_0".
             return
                 mt.Where(item => item?.ImplementationType?.Namespace != null).
                    Where(item => item.ImplementationType.Namespace.EndsWith(CurrentNamespaceIdentifyingSuffix) == false).
-                   OrderByDescending(item => item.ImplementationType.Namespace, StringComparer.InvariantCultureIgnoreCase);
+                   OrderByDescending(item => RevisionOf(item.ImplementationType.Namespace));
+        }
+
+        private static Version RevisionOf(string ns)
+        {
+            var match = System.Text.RegularExpressions.Regex.Match(ns, @"Revision_(\d+)_(\d+)_(\d+)$");
+
+            return match.Success ? new Version(int.Parse(match.Groups[1].Value), int.Parse(match.Groups[2].Value), int.Parse(match.Groups[3].Value)) : new Version(0, 0);
         }
     }
 }
