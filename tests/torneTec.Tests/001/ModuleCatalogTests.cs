@@ -72,3 +72,28 @@ namespace torneTec.Tests.P001
         }
     }
 }
+
+namespace torneTec.Tests.P001
+{
+    public class AllRevisionsTests
+    {
+        [Theory]
+        [InlineData("2.7"), InlineData("2.8"), InlineData("2.9"), InlineData("2.10"), InlineData("3.0")]
+        [InlineData("3.1"), InlineData("3.2"), InlineData("3.3"), InlineData("3.4"), InlineData("latest")]
+        public void EveryModuleOfARevisionOpensItsContainers(string revision)
+        {
+            var catalog = revision == "latest" ? VersionSpecificModuleCatalog.Latest() : VersionSpecificModuleCatalog.CreateForSpecificVersion(new Version(revision));
+            var roots = typeof(AssemblyModuleCatalog).Assembly.GetTypes()
+                .Where(t => typeof(Module).IsAssignableFrom(t) && t.Namespace.EndsWith(revision == "latest" ? "Current" : "Revision_" + revision.Replace('.', '_') + "_0"))
+                .Select(t => ((DefinitionRefAttribute)Attribute.GetCustomAttribute(t, typeof(DefinitionRefAttribute))).Text).ToList();
+
+            Assert.NotEmpty(roots);
+            foreach (var definitionReference in roots)
+            {
+                var module = catalog.Instantiate(definitionReference);
+                foreach (var info in module.GetPropertyInformation())
+                    Assert.NotNull(module.GetType().GetProperty(info.Name).GetValue(module));
+            }
+        }
+    }
+}
