@@ -2725,8 +2725,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
 
     public enum EnumRptSiFunctionReturnType
     {
-        VOID = 0,
-        Void = VOID,
+        VOID = Void,
+        Void = 0,
     }
 
     public enum EnumSabContainedModuleName

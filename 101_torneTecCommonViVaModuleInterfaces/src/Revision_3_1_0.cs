@@ -2224,8 +2224,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
 
     public enum EnumFlsDefaultMode
     {
-        MEMIFMODESLOW = 0,
-        MEMIF_MODE_SLOW = MEMIFMODESLOW,
+        MEMIFMODESLOW = MEMIF_MODE_SLOW,
+        MEMIF_MODE_SLOW = 0,
     }
 
     public enum EnumGptChannelMode

@@ -2689,8 +2689,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_4_
 
     public enum EnumLinARVersion
     {
-        AR4___3___0 = 0,
-        AR4_3_0 = AR4___3___0,
+        AR4___3___0 = AR4_3_0,
+        AR4_3_0 = 0,
     }
 
     public enum EnumLinIfChecksumType
