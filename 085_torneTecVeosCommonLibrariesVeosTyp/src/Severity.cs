@@ -1,0 +1,30 @@
+namespace torneTec.Veos.Common.Libraries.VeosTypes
+{
+    /// <summary>
+    /// Severity of a simulator message. The values are those of torneTec.Common.MessageHandler's
+    /// Severity, into which the message browser casts them; the parts spell one grade in several
+    /// ways, and those spellings are aliases of one value.
+    /// </summary>
+    public enum Severity
+    {
+        None = 0,
+        Debug = 1,
+        Trace = 2,
+        Information = 3,
+        Info = Information,
+        INFORM = Information,
+        SeverityInformation = Information,
+        Status = Information,
+        Warning = 6,
+        WARNING = Warning,
+        SeverityWarning = Warning,
+        Error = 7,
+        ERROR = Error,
+        SeverityError = Error,
+        CriticalError = 8,
+        Critical = CriticalError,
+        FATAL_ERROR = CriticalError,
+        CRISIS = 9,
+        ContextDominated = 10,
+    }
+}
