@@ -122,37 +122,37 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.Tools
 			byte value;
 			switch (baseType)
 			{
-				case BaseType.Boolean:
+				case BaseType.BoolType:
 					value = 1;
 					break;
-				case BaseType.Int64:
+				case BaseType.Int64Type:
 					value = 64;
 					break;
-				case BaseType.Int32:
+				case BaseType.Int32Type:
 					value = 32;
 					break;
-				case BaseType.Int16:
+				case BaseType.Int16Type:
 					value = 16;
 					break;
-				case BaseType.Int8:
+				case BaseType.Int8Type:
 					value = 8;
 					break;
-				case BaseType.UInt64:
+				case BaseType.UInt64Type:
 					value = 64;
 					break;
-				case BaseType.UInt32:
+				case BaseType.UInt32Type:
 					value = 32;
 					break;
-				case BaseType.UInt16:
+				case BaseType.UInt16Type:
 					value = 16;
 					break;
-				case BaseType.UInt8:
+				case BaseType.UInt8Type:
 					value = 8;
 					break;
-				case BaseType.Single:
+				case BaseType.SingleType:
 				    value = 32;
 				    break;
-				case BaseType.Double:
+				case BaseType.DoubleType:
 				    value = 64;
 				    break;
 				default:
