@@ -1,4 +1,5 @@
 using System.Linq;
+using torneTec.Veos.Common.Libraries.SmiReader.V10;
 
 namespace torneTec.Veos.Common.Libraries.SmiReader
 {
@@ -36,7 +37,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader
                     CompilerVersion = simulationModelMetaInformation.CodeDescription.Compiler.Version.Replace(".0", string.Empty)
                 };
                 // Load Timing Events
-                foreach (var timingEvent in simulationModelMetaInformation.ModelInterface.SimulatorEvents.TimingEventTypes)
+                foreach (TimingEventType timingEvent in simulationModelMetaInformation.ModelInterface.SimulatorEvents.TimingEventTypes)
                 {
                     var info = new SmiParseTimingEvent
                     {
@@ -48,7 +49,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader
                     result.TimingEvents.Add(info);
                 }
                 // Load Mode Switch Events (Init, Terminate)
-                foreach (var modeSwitch in simulationModelMetaInformation.ModelInterface.SimulatorEvents.ModeSwitchEventTypes)
+                foreach (ModeSwitchEventType modeSwitch in simulationModelMetaInformation.ModelInterface.SimulatorEvents.ModeSwitchEventTypes)
                 {
                     // Mode switch events other than Initialize and Terminate are ignored.
                     if (modeSwitch.Name == V10.ModeSwitchEventTypeEnum.Initialize)
@@ -61,16 +62,16 @@ namespace torneTec.Veos.Common.Libraries.SmiReader
                     }
                 }
                 // Load Receiver and Sender Ports
-                foreach (var senderReceiverPort in simulationModelMetaInformation.ModelInterface.ReceiverPorts)
+                foreach (SenderReceiverPortType senderReceiverPort in simulationModelMetaInformation.ModelInterface.ReceiverPorts)
                 {
                     LoadPort(result.ReceiverPorts, senderReceiverPort, true);
                 }
-                foreach (var senderReceiverPort in simulationModelMetaInformation.ModelInterface.SenderPorts)
+                foreach (SenderReceiverPortType senderReceiverPort in simulationModelMetaInformation.ModelInterface.SenderPorts)
                 {
                     LoadPort(result.SenderPorts, senderReceiverPort, false);
                 }
                 // Load Sll/c Files and Include Directories
-                foreach (var applicationFile in simulationModelMetaInformation.CodeDescription.ApplicationFiles)
+                foreach (FileReferenceType applicationFile in simulationModelMetaInformation.CodeDescription.ApplicationFiles)
                 {
                     // Files of any other format are ignored.
                     if (applicationFile.FileFormat == V10.FileFormatEnum.Library)
@@ -114,11 +115,11 @@ namespace torneTec.Veos.Common.Libraries.SmiReader
         {
             // Each variable becomes its own port entry with the port name, so one SMI port can
             // produce several entries.
-            foreach (var variable in port.ChoiceItems.PrimitiveVariableTypes)
+            foreach (PrimitiveVariableType variable in port.ChoiceItems.PrimitiveVariableTypes)
             {
                 LoadVariable(ports, port, variable, isReceiver);
             }
-            foreach (var variable in port.ChoiceItems.FixedPointVariableTypes)
+            foreach (FixedPointVariableType variable in port.ChoiceItems.FixedPointVariableTypes)
             {
                 LoadVariable(ports, port, variable, isReceiver);
             }
@@ -182,7 +183,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader
                 parsePort.BaseType =
                     (SmiBaseType) System.Enum.Parse(typeof (SmiBaseType), variable.BaseType.ToString());
             }
-            parsePort.Direction = (isReceiver ? SmiPortDirection.Input : SmiPortDirection.Output);
+            parsePort.Direction = (isReceiver ? SmiPortDirection.In : SmiPortDirection.Out);
             var fixedPointVariable = variable as V10.FixedPointVariableType;
             if (fixedPointVariable != null)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 using torneTec.Veos.Common.Libraries.SmiReader.Foundation;
 
@@ -340,7 +341,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V10
 				xmlWriter.WriteStartElement("ApplicationFiles", XmlFormatHelpers.NamespaceUrl);
 
 				// Each list entry is written as a child element
-				IEnumerator<FileReferenceType> applicationFilesEnumerator = ApplicationFiles.GetEnumerator();
+				IEnumerator<FileReferenceType> applicationFilesEnumerator = ApplicationFiles.Cast<FileReferenceType>().GetEnumerator();
 				while (applicationFilesEnumerator.MoveNext())
 				{
 					// Get the current element
@@ -380,7 +381,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V10
 			if (CustomDatas.Count > 0)
 			{
 				// Each list entry is written as a child element
-				IEnumerator<CustomDataType> customDatasEnumerator = CustomDatas.GetEnumerator();
+				IEnumerator<CustomDataType> customDatasEnumerator = CustomDatas.Cast<CustomDataType>().GetEnumerator();
 				while (customDatasEnumerator.MoveNext())
 				{
 					// Get the current element
@@ -703,7 +704,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V10
 			if (CustomAttributes.Count > 0)
 			{
 				// Each list entry is written as a child element
-				IEnumerator<CustomAttributeType> customAttributesEnumerator = CustomAttributes.GetEnumerator();
+				IEnumerator<CustomAttributeType> customAttributesEnumerator = CustomAttributes.Cast<CustomAttributeType>().GetEnumerator();
 				while (customAttributesEnumerator.MoveNext())
 				{
 					// Get the current element
@@ -716,7 +717,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V10
 			if (CustomDatas.Count > 0)
 			{
 				// Each list entry is written as a child element
-				IEnumerator<CustomDataType> customDatasEnumerator = CustomDatas.GetEnumerator();
+				IEnumerator<CustomDataType> customDatasEnumerator = CustomDatas.Cast<CustomDataType>().GetEnumerator();
 				while (customDatasEnumerator.MoveNext())
 				{
 					// Get the current element

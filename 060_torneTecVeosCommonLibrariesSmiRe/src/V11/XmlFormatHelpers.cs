@@ -37,7 +37,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V11 {
                 // Every element this model writes uses this namespace. Null or empty falls back to
                 // the built-in default.
                 if (string.IsNullOrEmpty(_namespaceUrl)) {
-                    return "http://www.modelinfo.example/SMI_1.1";
+                    return "http://www.tornetec.de/SMI_1.1";
                 }
                 return _namespaceUrl;
             }

@@ -368,7 +368,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V12
 				// Every assignment is checked, including the one made while reading XML. An
 				// invalid symbol in a document therefore throws SmiArgumentOutOfRangeException
 				// during reading.
-				if ( !torneTec.Veos.Common.Libraries.SmiReader.DomainClassHelpers.CheckSymbolIdentifierTypeFacets(value))
+				if ( !DomainClassHelpers.CheckSymbolIdentifierTypeFacets(value))
 				{
                     throw new torneTec.Veos.Common.Libraries.SmiReader.Foundation.SmiArgumentOutOfRangeException("The value for property ModeSwitchEventType.Function is invalid or out of range.");
                 }
@@ -598,7 +598,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V12
             // and never passes through this check.
             set
             {
-				if ( !torneTec.Veos.Common.Libraries.SmiReader.DomainClassHelpers.CheckSymbolIdentifierTypeFacets(value))
+				if ( !DomainClassHelpers.CheckSymbolIdentifierTypeFacets(value))
 				{
                     throw new torneTec.Veos.Common.Libraries.SmiReader.Foundation.SmiArgumentOutOfRangeException("The value for property PrimitiveVariableType.SymbolName is invalid or out of range.");
                 }

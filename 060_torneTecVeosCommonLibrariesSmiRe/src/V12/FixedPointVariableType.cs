@@ -11,7 +11,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V12
     /// <summary>
     /// V12.FixedPointVariableType describes a fixed point variable that can be used as a choice item of a sender/receiver port.
     /// </summary>
-    public class FixedPointVariableType : SmiObject, V12.ISenderReceiverPortType_ChoiceItem, IComparable, IXmlFormat
+    public class FixedPointVariableType : SmiObject, V12.ISenderReceiverPortType_ChoiceItem, IVariableBase, IComparable, IXmlFormat
     {
         #region Attributes
 

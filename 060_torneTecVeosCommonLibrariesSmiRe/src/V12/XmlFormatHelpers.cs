@@ -41,7 +41,7 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.V12
                 // Each document copies this URL when it is created; WriteXmlFile swaps it for the
                 // document's own URL while writing and restores it afterwards.
                 return string.IsNullOrEmpty(_namespaceUrl) ? 
-                    "http://www.smi-schema.example/SMI_1.2" : _namespaceUrl; 
+                    "http://www.tornetec.de/SMI_1.2" : _namespaceUrl; 
             }
             set { _namespaceUrl = value; }
         }
