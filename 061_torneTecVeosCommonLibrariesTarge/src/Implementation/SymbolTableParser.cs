@@ -367,7 +367,7 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
                 {
                     // FileShare.ReadWrite lets the open succeed even if the writer still holds the
                     // file open; the open fails only while access is fully locked.
-                    using (new FileStream(targetFile.FullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    using (new FileStream(targetFile.FullPath, FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite))
                     {
                         success = true;
                     }
