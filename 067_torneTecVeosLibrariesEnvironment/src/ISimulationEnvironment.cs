@@ -88,6 +88,16 @@ namespace torneTec.Veos.Libraries.EnvironmentManager
         /// <summary>
         /// Vitual light simulator environment.
         /// </summary>
-        IdealizedBusSimulation
+        IdealizedBusSimulation,
+
+        /// <summary>
+        /// The bus manager's name for the idealized bus simulation.
+        /// </summary>
+        BusManager = IdealizedBusSimulation,
+
+        /// <summary>
+        /// The bus manager's name for the CAN bus simulation.
+        /// </summary>
+        BusManager_PS = CanBusSimulation
     }
 }
