@@ -1,0 +1,2 @@
+/* filter */
+float Filter_state;
