@@ -24,12 +24,11 @@ namespace torneTec.Tests.P061
             "                0x0000000000002000                y\n";
 
         // The parser environment and the target modules directory are set once per process.
-        private static readonly string TsmRoot = Path.Combine(Path.GetTempPath(), "p061-tsm-" + Guid.NewGuid().ToString("N"));
+        private static readonly string TsmRoot = P062.TargetModules.Root;
         private static readonly Part061.HostGccTsm Tsm = new Part061.HostGccTsm();
 
         static SymbolTableParserTests()
         {
-            SimulatorCore.TsmRoot = TsmRoot;
             Part061.InstallParserEngine(TsmRoot, Tsm);
         }
 
