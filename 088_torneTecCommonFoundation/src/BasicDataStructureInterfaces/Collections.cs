@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace torneTec.Common.Foundation.BasicDataStructureInterfaces
@@ -8,6 +9,36 @@ namespace torneTec.Common.Foundation.BasicDataStructureInterfaces
     public interface IReadSet<T> : IEnumerable<T>
     {
         bool Contains(T t);
+
+        int Count { get; }
+
+        event VoidFunctor<IReadSet<T>, ReadSetChangedEventArgs<T>> Changed;
+    }
+
+    /// <summary>
+    /// A set to write to: elements are added or all removed.
+    /// </summary>
+    public interface IChangeSet<T>
+    {
+        void Add(T t);
+
+        void Clear();
+    }
+
+    /// <summary>
+    /// Tells that a read set changed: the elements added and removed.
+    /// </summary>
+    public class ReadSetChangedEventArgs<T> : EventArgs
+    {
+        public ReadSetChangedEventArgs(IEnumerable<T> added, IEnumerable<T> removed)
+        {
+            Added = added;
+            Removed = removed;
+        }
+
+        public IEnumerable<T> Added { get; }
+
+        public IEnumerable<T> Removed { get; }
     }
 
     /// <summary>

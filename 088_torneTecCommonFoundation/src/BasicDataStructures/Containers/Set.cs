@@ -5,12 +5,15 @@ using torneTec.Common.Foundation.BasicDataStructureInterfaces;
 namespace torneTec.Common.Foundation.BasicDataStructures.Containers
 {
     /// <summary>
-    /// A set that keeps its elements in the order they were first added.
+    /// A set that keeps its elements in the order they were first added; Changed tells of each
+    /// change.
     /// </summary>
     public class Set<T> : IReadSet<T>, ICollection<T>
     {
         private readonly List<T> items = new List<T>();
         private readonly HashSet<T> lookup = new HashSet<T>();
+
+        public event VoidFunctor<IReadSet<T>, ReadSetChangedEventArgs<T>> Changed;
 
         public int Count => items.Count;
 
@@ -22,6 +25,7 @@ namespace torneTec.Common.Foundation.BasicDataStructures.Containers
             if (lookup.Add(t))
             {
                 items.Add(t);
+                Changed?.Invoke(this, new ReadSetChangedEventArgs<T>(new[] { t }, new T[0]));
             }
         }
 
@@ -38,13 +42,19 @@ namespace torneTec.Common.Foundation.BasicDataStructures.Containers
             }
 
             items.Remove(t);
+            Changed?.Invoke(this, new ReadSetChangedEventArgs<T>(new T[0], new[] { t }));
             return true;
         }
 
         public void Clear()
         {
+            var removed = items.ToArray();
             items.Clear();
             lookup.Clear();
+            if (removed.Length > 0)
+            {
+                Changed?.Invoke(this, new ReadSetChangedEventArgs<T>(new T[0], removed));
+            }
         }
 
         public void CopyTo(T[] array, int arrayIndex)

@@ -19,7 +19,13 @@ namespace torneTec.Common.Foundation.BasicDataStructures.ReadSet
         {
             this.property = property;
             this.root = root;
+            property.Changed += (sender, e) => Changed?.Invoke(this, new ReadSetChangedEventArgs<T>(new T[0], new T[0]));
         }
+
+        /// <summary>Raised when the property changes, since then the objects below the root may differ.</summary>
+        public event VoidFunctor<IReadSet<T>, ReadSetChangedEventArgs<T>> Changed;
+
+        public int Count => System.Linq.Enumerable.Count(this);
 
         public bool Contains(T t)
         {
