@@ -93,7 +93,7 @@ namespace torneTec.Common.PlatformNavigator
                     if (pns == null) return eN;
 
                     Set<object> set = new Set<object>();
-                    set.Add(set0.OrderBy(o => ((IPlatformNode)o).DisplayText));
+                    foreach (var o in set0.OrderBy(o => ((IPlatformNode)o).DisplayText)) set.Add(o);
                     ls.Add(set);
                 }
                 return ls.OrderBy(o => ((IPlatformNode)o.FirstOrDefault()).DisplayText).Cast<object>();
