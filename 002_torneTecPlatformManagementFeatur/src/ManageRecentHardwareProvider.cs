@@ -22,7 +22,6 @@ using torneTec.PlatformManagement.Automation;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.Foundation.BasicDataStructures.Enumerable;
 using torneTec.PlatformManagement.FeatureProvider.Messages;
-using torneTec.Common.MessageHandlerInterfaces;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using torneTec.Common.ServiceProviderInterfaces;
 

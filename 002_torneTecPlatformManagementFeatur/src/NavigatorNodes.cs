@@ -1,4 +1,3 @@
-using torneTec.Common.MessageHandlerLib;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using System;
 using System.Windows;

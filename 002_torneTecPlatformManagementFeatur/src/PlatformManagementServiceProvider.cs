@@ -227,7 +227,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
     public bool Subscribe()
     {
       bool result = _pmServiceAccess.Subscribe();
-      ComAdapter.IComParameterList logData = new ComAdapter.ComParameterList();
+      torneTec.Common.MessageHandler.ComAdapter.IComParameterList logData = new torneTec.Common.MessageHandler.ComAdapter.ComParameterList();
       logData.AddParameter(string.Format("Attempts to subscribe to PmService: {0}", _pmServiceAccess.SubscriptionAttempts));
       MessageWrapper.SubmitAndForget(
         torneTec.Common.MessageHandler.MessageTarget.Log,
@@ -266,7 +266,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
       }
       else
       {
-        logData = new ComAdapter.ComParameterList();
+        logData = new torneTec.Common.MessageHandler.ComAdapter.ComParameterList();
         logData.AddParameter(torneTec.PlatformManagement.Service.Grpc.ServiceAccessBase.GetEnvironmentVariables());
         MessageWrapper.SubmitAndForget(
           torneTec.Common.MessageHandler.MessageTarget.Log,
@@ -285,7 +285,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
           if (connection.LocalEndPoint.Port == _pmServiceAccess.ServicePort)
           {
             string state = string.Format("The state of local address {0}:{1} is: {2}.", connection.LocalEndPoint.Address, connection.LocalEndPoint.Port, connection.State);
-            logData = new ComAdapter.ComParameterList();
+            logData = new torneTec.Common.MessageHandler.ComAdapter.ComParameterList();
             logData.AddParameter(state);
             MessageWrapper.SubmitAndForget(
               torneTec.Common.MessageHandler.MessageTarget.Log,

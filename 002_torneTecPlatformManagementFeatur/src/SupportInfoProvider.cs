@@ -6,6 +6,7 @@ using System.Xml;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.Common.MessageHandler;
+using LinkClickedEventArgs = torneTec.Common.MessageHandler.LinkClickedEventArgs;
 
 using torneTec.PlatformManagement.Foundation;
 using torneTec.PlatformManagement.FeatureProvider.Messages;
