@@ -173,3 +173,13 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         event EventHandler AutomationShutDown;
     }
 }
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement
+{
+    /// <summary>Platform management starting up and shutting down, before and after the component life cycle.</summary>
+    public interface IPlatformManagementInitializationEvents
+    {
+        event EventHandler StartingUp;
+        event EventHandler ShuttingDown;
+    }
+}
