@@ -461,6 +461,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 // Column behaviour is set before Create, so the control is built with it.
                 m_PlatformNavigator.AllowColumnMove(bAllowColumnMove);
                 m_PlatformNavigator.SetVisibleColumns(lVisibleColumns);
+                // The navigator sorts and roots platform nodes through their platforms, and tells the
+                // property pages of each selection.
+                m_PlatformNavigator.PlatformObjectGetter = GetPlatformObject;
+                m_PlatformNavigator.PropertyPages = new DeviceTreeNodeNotifier(FeatureManager);
                 m_PlatformNavigator.Create(m_wndHandle);
                 // This is the starting size until OnSizeChanged reports the real bounds.
                 m_PlatformNavigator.SetContentSize(400, 400);
