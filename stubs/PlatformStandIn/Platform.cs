@@ -46,6 +46,13 @@ namespace PlatformStandIn
 
         public string PoName { get; }
 
+        public string PoDisplayName => PoName;
+
+        /// <summary>A platform read from its description is taken as reachable.</summary>
+        public bool PoActive => true;
+
+        public object PoInternalInterfaces => this;
+
         public IPlatformTree PlatformTree => tree;
 
         public Func<IPlatformNode, IEnumerable<IPlatformNode>, IEnumerable<IPlatformNode>> ChildNodesSorter { get; set; }
