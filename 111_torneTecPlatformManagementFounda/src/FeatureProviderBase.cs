@@ -118,6 +118,12 @@ namespace torneTec.PlatformManagement.Foundation
             return access?.GetPlatformObject(platformName);
         }
 
+        /// <summary>Raises an event to each of its handlers in turn (see DynamicDelegateInvoker).</summary>
+        protected static void InvokeEvent(Delegate handlers, object sender, EventArgs e)
+        {
+            torneTec.Common.Foundation.Misc.DynamicDelegateInvoker.InvokeEvent(handlers, sender, e);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -93,3 +93,24 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
         public IDictionary<IContextMenuCallback, XmlDocument> MenuItems { get; } = new Dictionary<IContextMenuCallback, XmlDocument>();
     }
 }
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
+{
+    /// <summary>The context menu of a platform node, known by its id.</summary>
+    public interface IContextMenu
+    {
+        string Id { get; }
+    }
+
+    /// <summary>A menu entry with its place among its siblings.</summary>
+    public interface IPlatformMenuItem2 : IPlatformMenuItem
+    {
+        int Index { get; set; }
+    }
+
+    /// <summary>The command of a context menu entry, as given by the menu XML's CmdID (a number).</summary>
+    public enum PlatformContextMenuCommandID
+    {
+        None = 0,
+    }
+}
