@@ -5,6 +5,8 @@ using System.Collections.ObjectModel;
 using torneTec.Common.MessageHandler;
 
 using torneTec.SystemDesk.Core;
+using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
+using Severity = torneTec.Common.MessageHandler.Severity;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation
 {
