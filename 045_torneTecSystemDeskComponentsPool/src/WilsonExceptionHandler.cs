@@ -1,6 +1,7 @@
 using System;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Core;
+using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
 using torneTec.SystemDesk.Core.Messages;
 using torneTec.SystemDesk.Components.Pool.Exceptions;
 using torneTec.SystemDesk.Components.Pool.Messages;

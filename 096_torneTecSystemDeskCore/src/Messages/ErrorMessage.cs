@@ -39,4 +39,40 @@ namespace torneTec.SystemDesk.Core.Messages
         {
         }
     }
+
+    /// <summary>
+    /// Base of the tool's severe errors: severity Fatal.
+    /// </summary>
+    [Serializable]
+    public abstract class SevereErrorMessage : MH.BaseMessage
+    {
+        protected SevereErrorMessage()
+            : base(MH.Severity.Fatal)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Base of errors of the tool's system (internal errors): severity CRISIS.
+    /// </summary>
+    [Serializable]
+    public abstract class SystemErrorMessage : MH.BaseMessage
+    {
+        protected SystemErrorMessage()
+            : base(MH.Severity.CRISIS)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Base of the tool's trace messages: severity Trace, only logged.
+    /// </summary>
+    [Serializable]
+    public abstract class TraceMessage : MH.BaseMessage
+    {
+        protected TraceMessage()
+            : base(MH.Severity.Trace)
+        {
+        }
+    }
 }
