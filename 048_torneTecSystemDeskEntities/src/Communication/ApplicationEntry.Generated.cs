@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Resources;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;

@@ -8,16 +8,11 @@ namespace torneTec.SystemDesk.Entities.Communication
   using System.Collections.ObjectModel;
   using System.Linq;
   using torneTec;
-  using torneTec.Runtime;
-  using torneTec.Library;
   using torneTec.SystemDesk.Core;
-  using torneTec.SystemDesk.LMCouple.Entities;
   using torneTec.SystemDesk.Entities;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Aspects;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
   using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Traits;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.Communication.Exceptions;
   using torneTec.SystemDesk.Entities.Communication.Messages;

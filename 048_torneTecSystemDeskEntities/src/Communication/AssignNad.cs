@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.Entities.Communication {
 
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.RequirementKey;
 
 
     [Serializable()]

@@ -7,8 +7,6 @@ using torneTec.SystemDesk.Entities.Communication.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Security;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using torneTec.SystemDesk.Entities.Topology;
 using Telerik.OpenAccess;
 

@@ -1,24 +1,20 @@
 using System;
 using System.Collections;
 
-using torneTec.SystemDesk.Diagnostics;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.Transactions;
 
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI.dataobjects;
 
 
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 
 

@@ -3,31 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.AutosarSystem;
-using torneTec.SystemDesk.Entities.AutosarSystem.ConstantHolder;
-using torneTec.SystemDesk.Entities.AutosarSystem.Constants;
-using torneTec.SystemDesk.Entities.AutosarSystem.Matching;
-using torneTec.SystemDesk.Entities.CanFamilyCommon;
-using torneTec.SystemDesk.Entities.Communication.ContainedPdus;
-using torneTec.SystemDesk.Entities.Communication.LinCommon;
-using torneTec.SystemDesk.Entities.Communication.TablesAndLists;
-using torneTec.SystemDesk.Entities.Communication.UdpTcpCommon;
-using torneTec.SystemDesk.Entities.Communication.UdpTcpIp;
-using torneTec.SystemDesk.Entities.EntityFoundation.AbstractTypes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Helper;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Readers;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
-using torneTec.SystemDesk.Entities.EntityFoundation.Writers;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
-using torneTec.SystemDesk.Entities.Services.ImplementationService;
-using torneTec.SystemDesk.LMCouple.Core;
-using torneTec.SystemDesk.LMCouple.Core.State;
 
 using Telerik.OpenAccess;
 

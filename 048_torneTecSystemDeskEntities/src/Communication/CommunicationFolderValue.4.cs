@@ -9,11 +9,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utils;
-using torneTec.SystemDesk.Entities.EntityFoundation.References;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

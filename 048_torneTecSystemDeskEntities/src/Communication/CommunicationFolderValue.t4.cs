@@ -5,17 +5,9 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Element;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.CollectionRelations;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
-using torneTec.SystemDesk.Entities.Systems.Serialization;
-using torneTec.SystemDesk.Entities.Systems.SystemAccess;
-using torneTec.SystemDesk.Entities.Serialization;
-using torneTec.SystemDesk.Entities.Systems.Update;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Update;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

@@ -1,22 +1,11 @@
 namespace torneTec.SystemDesk.Entities.Communication
 {
 	using torneTec.SystemDesk.Core;
-	using torneTec.SystemDesk.Algorithms.Tracing;
 	using torneTec.SystemDesk.Entities;
-	using torneTec.SystemDesk.Entities.Core;
-	using torneTec.SystemDesk.Entities.Component;
-	using torneTec.SystemDesk.Entities.ComponentLibrary;
-	using torneTec.SystemDesk.Entities.Collections;
-	using torneTec.SystemDesk.Entities.DataPackage.Interfaces;
-	using torneTec.SystemDesk.Entities.Exceptions;
-	using torneTec.SystemDesk.Entities.Messages;
 	using torneTec.SystemDesk.Entities.Communication;
-	using torneTec.SystemDesk.Entities.EcuInterfaces;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Reflection;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Validation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 	using System.Collections.Generic;
 	using System.Linq;

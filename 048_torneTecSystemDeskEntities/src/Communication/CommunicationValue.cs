@@ -2,19 +2,11 @@ namespace torneTec.SystemDesk.Entities.Communication
 {
     using System;
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.Communication.Properties;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Container;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.AutosarIdentification;
-    using torneTec.SystemDesk.Entities.EntityFoundation.CheckResults;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Conversion;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Localization;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Persistence;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Entities.Systems;
     using Telerik.OpenAccess;
 

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Entities.CommunicationMatrix;
 using torneTec.SystemDesk.Entities.Communication.Messages;
 using torneTec.SystemDesk.Entities.Communication.Exceptions;
 using System;

@@ -8,9 +8,6 @@ namespace torneTec.SystemDesk.Entities.Communication
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Core.Checking;
-  using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
-	using VehicleEntity;
 	  
 	  
 #pragma warning disable 169

@@ -6,8 +6,6 @@ using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Communication.Exceptions;
 using torneTec.SystemDesk.Entities.Communication.Messages;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
-using torneTec.SystemDesk.Entities.DataDictionary.DataTypeServices;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

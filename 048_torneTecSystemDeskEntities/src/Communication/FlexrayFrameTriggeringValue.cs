@@ -1,6 +1,5 @@
 namespace torneTec.SystemDesk.Entities.Communication
 {
-    using PostSharp.Aspects.Dependencies;
     using Telerik.OpenAccess;
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
@@ -8,7 +7,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Entities.Topology;
     using System;
     using System.Collections;

@@ -15,7 +15,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
     using torneTec.SystemDesk.Entities.Topology;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

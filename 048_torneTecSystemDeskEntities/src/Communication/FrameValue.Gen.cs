@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties.Exceptions;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Topology;
 using System;
@@ -15,7 +14,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

@@ -10,19 +10,11 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
-using torneTec.SystemDesk.Entities.SelTags;
 using torneTec.SystemDesk.Entities.Topology;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI.dataobjects;
-using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ActionPropertyAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.EntityAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Properties;
-using torneTec.SystemDesk.Entities.Exceptions.UserExceptions;
-using torneTec.SystemDesk.Entities.Helpers;
-using torneTec.SystemDesk.Entities.Interfaces;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {
@@ -31,17 +23,9 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ElementFactory;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ActionPropertyAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.EntityAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.MetaInfoObjects;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Properties;
-    using torneTec.SystemDesk.Entities.Exceptions.UserExceptions;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
-    using torneTec.SystemDesk.Entities.SelTags;
     using torneTec.SystemDesk.Entities.Topology;
     using Telerik.OpenAccess;
 

@@ -11,7 +11,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using torneTec.SystemDesk.Core;
 // override attributes
 #pragma warning disable 436

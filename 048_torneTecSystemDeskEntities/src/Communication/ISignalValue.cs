@@ -5,10 +5,7 @@ using System.Linq;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Compatibility;
-using torneTec.SystemDesk.Entities.EntityFoundation.InformationContainers;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.ProtocolInference;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using System.ComponentModel;
 using System.Reflection;
@@ -22,7 +19,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.Topology;
 
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     /// <summary>
     /// Class for ISignal.

@@ -28,41 +28,26 @@ using Telerik.OpenAccess.SPI;
 using System.Linq.Expressions;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.LinqExtensions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.UserProject;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Communication;
 
-using torneTec.SystemDesk.Entities.Custom;
 
-using torneTec.SystemDesk.Entities.Diagnosis;
 
-using torneTec.SystemDesk.Entities.HWConfig;
 
-using torneTec.SystemDesk.Entities.Data;
 
-using torneTec.SystemDesk.Entities.Variables;
 
-using torneTec.SystemDesk.Entities.LabConfig;
 
-using torneTec.SystemDesk.Entities.Discretization;
 
-using torneTec.SystemDesk.Entities.Dynamics;
 
-using torneTec.SystemDesk.Entities.TaskConfig;
 
-using torneTec.SystemDesk.Entities.Code;
 
 using torneTec.SystemDesk.Entities.Topology;
 
-using torneTec.SystemDesk.Entities.Plugins;
 
-using torneTec.SystemDesk.Entities.Signals;
 
-using torneTec.SystemDesk.Entities.Quantization;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

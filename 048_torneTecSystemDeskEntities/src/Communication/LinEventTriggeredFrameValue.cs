@@ -9,7 +9,6 @@ namespace torneTec.SystemDesk.Entities.Communication
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-	using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 	using Telerik.OpenAccess;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 

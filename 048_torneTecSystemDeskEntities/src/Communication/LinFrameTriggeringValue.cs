@@ -8,10 +8,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 	using System.Xml.Serialization;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-	using torneTec.SystemDesk.Entities.EntityFoundation.CollectionTemplates;
-	using torneTec.SystemDesk.Entities.Signals;
 	using torneTec.SystemDesk.Entities.Topology;
-	using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 	using torneTec.SystemDesk.Entities.Communication.Exceptions;
 	using torneTec.SystemDesk.Entities.Communication.Messages;
 

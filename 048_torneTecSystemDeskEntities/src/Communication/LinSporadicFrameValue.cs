@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Extensions;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 

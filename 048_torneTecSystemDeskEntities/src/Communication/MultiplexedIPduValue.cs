@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Entities.Communication {
   using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-  using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
   using System;
   using System.Collections;
   using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.Communication

@@ -3,12 +3,9 @@ namespace torneTec.SystemDesk.Entities.Communication
   using System;
   using System.ComponentModel;
   using System.Linq;
-  using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Core.Checking;
-	using VehicleEntity;
 
 	[Serializable]
 	[StandardIcon(typeof(CommunicationResources), "_031411_16")]

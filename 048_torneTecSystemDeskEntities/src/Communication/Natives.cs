@@ -1,7 +1,6 @@
 using System;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.LMCouple;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

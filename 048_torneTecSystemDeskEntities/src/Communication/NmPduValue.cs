@@ -4,41 +4,20 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using Telerik.OpenAccess;
-using torneTec.SystemDesk.Xml;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.CoreFoundation;
-using torneTec.SystemDesk.Entities.CoreFoundation.EntityList;
-using torneTec.SystemDesk.Entities.CoreFoundation.EntityList.NoninitializedClone;
-using torneTec.SystemDesk.Entities.Utils;
-using torneTec.SystemDesk.Entities.Base;
-using torneTec.SystemDesk.Core.Security;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Entities.Resources;
-using torneTec.SystemDesk.Entities.Collections.NonUndoable;
-using torneTec.SystemDesk.Entities.Collections.Undoable;
-using torneTec.SystemDesk.Entities.Messages;
-using torneTec.SystemDesk.Entities.Tracing;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Exceptions;
-using torneTec.SystemDesk.Entities.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Pool;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {
     using torneTec.SystemDesk.Components.Pool;
-    using torneTec.SystemDesk.Entities.Collections;
-    using torneTec.SystemDesk.Entities.Exceptions;
-    using torneTec.SystemDesk.Entities.Messages;
     using torneTec.SystemDesk.Entities.Communication.Messages;
     using torneTec.SystemDesk.Entities.Communication.Exceptions;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
-    using torneTec.SystemDesk.Entities.Resources;
-    using torneTec.SystemDesk.Xml;
 
     
 

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using System;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Entities.Systems;
 
     /// <summary>

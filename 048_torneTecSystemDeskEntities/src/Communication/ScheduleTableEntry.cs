@@ -1,14 +1,8 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.MetaAttributes;
-using torneTec.SystemDesk.Entities.Import;
-using torneTec.SystemDesk.Entities.Import.Comparers;
-using torneTec.SystemDesk.Entities.Support;
-using torneTec.SystemDesk.Entities.Utility;
 using System;
 using System.ComponentModel;
 using System.Reflection;
-using torneTec.SystemDesk.Entities.Localization;
 using Telerik.OpenAccess;
 namespace torneTec.SystemDesk.Entities.Communication
 {

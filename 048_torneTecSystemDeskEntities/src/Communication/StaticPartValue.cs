@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.Communication {
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using Telerik.OpenAccess;
 
     /// <summary>

@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.Communication.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
     using Telerik.OpenAccess;

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.Communication {
     using System.ComponentModel;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using torneTec.SystemDesk.Core;
     using Telerik.OpenAccess;
 

@@ -3,17 +3,11 @@ using Telerik.OpenAccess;
 using System;
 using System.Linq;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.EntityFoundation.Aspects;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Navigation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Navigation.Extensions.DomainClassSupport;
-using torneTec.SystemDesk.Entities.EntityFoundation.Navigation.Extensions.Shortcuts;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using PostSharp.Aspects;
-using PostSharp.Extensibility;
 
 namespace torneTec.SystemDesk.Entities.Communication;
 

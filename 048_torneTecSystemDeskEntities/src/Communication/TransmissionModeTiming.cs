@@ -4,9 +4,6 @@ namespace torneTec.SystemDesk.Entities.Communication
     using System.ComponentModel;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Interface.CoreInterface;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Interface.CoreInterface.PrimitiveType;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Interface.Helper;
 #region Custom using directives
 #endregion
 /// <summary>

@@ -7,14 +7,11 @@
 //-----------------------------------------------------------------------
 using System;
 using System.Linq;
-using torneTec.SystemDesk.Components.Pool.PoolDataSet;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Services;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Topology;
 using Telerik.OpenAccess;
-using PostSharp.Extensibility;
 using torneTec.SystemDesk.Entities.Communication;
 
 namespace torneTec.SystemDesk.Entities.Communication

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI;
-using Telerik.OpenAccess.Metadata.Fluent;
-using Telerik.OpenAccess.Metadata.Fluent.Advanced;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using _dSEntities = torneTec.SystemDesk.Entities.EntityFoundation.Core;

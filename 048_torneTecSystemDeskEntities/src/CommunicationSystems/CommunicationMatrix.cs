@@ -7,20 +7,11 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Xml.Serialization;
 
-using torneTec.Common.MessageHandler.MessageService.Export;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.SchedulingSystems;
-using torneTec.SystemDesk.Entities.FunctionStructures;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.SignalingSystems;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Entities.Project;
-using torneTec.SystemDesk.Entities.Platform;
-using torneTec.SystemDesk.Entities.Rubbish;
-using torneTec.SystemDesk.Entities.EntityFoundation.PersistenceHelper;
-using torneTec.SystemDesk.Components.Pool.PoolComponent;
 namespace torneTec.SystemDesk.Entities.CommunicationSystems
 {
 	[NotificationDelegation("CommunicationSystem", "Namespace")]

@@ -9,7 +9,6 @@ namespace torneTec.SystemDesk.Entities.CommunicationSystems
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
   using torneTec.SystemDesk.Entities.Projects;
-  using torneTec.SystemDesk.Entities.Properties.CommunicationSystemsProperties;
 
   /// <summary>
   /// Communication system entity which owns communication matrices.

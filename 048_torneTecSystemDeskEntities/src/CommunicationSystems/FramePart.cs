@@ -12,7 +12,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Properties.CommunicationSystemsProperties;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 using torneTec.SystemDesk.Entities.Properties.SystemsProperties;
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using torneTec.SystemDesk.Entities.Properties.CommunicationSystemsProperties;
 
 // ########## USING SECTION BEGIN ##########
 // ########## USING SECTION END ##########

@@ -68,15 +68,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 	/// </generatedInfo>
 	using System;
 	using System.ComponentModel;
-	using torneTec.Api.Utilities.StringTable;
-	using torneTec.Api.Extensions.Utilities;
 	using Extension = torneTec.SystemDesk.Entities.Properties.DiagramsProperties.DiagramsResources;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using Wilson.ORMapper;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
-	using torneTec.Common.Collections;
 	using torneTec.Common.MessageHandler;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -3,20 +3,17 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;
-	using torneTec.Common.Collections;
 	using torneTec.Common.MessageHandler;
 	using torneTec.SystemDesk.Components.Pool;
 	using torneTec.SystemDesk.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.Processes.ModelSimulation;
 	using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-	using torneTec.Utilities;
 
 	/// <generatedInfo>
 	///   <binding arolename=""AssemblyConnection"" direction=""NotificationDelegation"" entity=""Diagrams/GraphicalAssemblyConnection"" min=""1"" max=""1"" arorolename=""Connection"" aentity=""SoftwareSystems/Connections/AssemblyConnection"" amin=""1"" amax=""1"" />

@@ -11,14 +11,11 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.DisplayExtension;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 
 using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
-using torneTec.SystemDesk.Entities.Diagrams.Serialization;
 
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
-using torneTec.SystemDesk.Entities.Properties.CoreProperties;
 
 //Manual head insert id="Imports"
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;

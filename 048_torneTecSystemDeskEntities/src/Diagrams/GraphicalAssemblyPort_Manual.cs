@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Properties.CoreProperties;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
-using torneTec.SystemDesk.Entities.Diagrams.Serialization;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -14,7 +14,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.Foundation;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
 namespace torneTec.SystemDesk.Entities.Diagrams

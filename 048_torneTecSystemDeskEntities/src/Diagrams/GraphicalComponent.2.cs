@@ -2,7 +2,6 @@ using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utility;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

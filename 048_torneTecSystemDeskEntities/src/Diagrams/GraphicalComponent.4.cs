@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Internal;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,17 +1,8 @@
 namespace torneTec.SystemDesk.Entities.Diagrams {
-    using torneTec.Common.MessageHandler.MessageService.Export;
     using System;
-    using torneTec.SystemDesk.Components.Pool.ExportedTypes;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-    using torneTec.SystemDesk.Entities.Simulations.ExportedTypes;
-    using torneTec.SystemDesk.Algorithms;
-    using torneTec.Common.MessageHandler.MessageService;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AdaptiveApplication;
-    using torneTec.SystemDesk.Utilities.Algorithms;
     using System.ComponentModel;
     using System.Drawing;
-    using torneTec.SystemDesk.Entities.Core;
-    using torneTec.ORMapper;
     using torneTec.SystemDesk.Entities;
     using torneTec.SystemDesk.Entities.Diagrams;
     using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -20,7 +11,6 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
-    using torneTec.SystemDesk.Foundation;
     
     
     /// <summary>

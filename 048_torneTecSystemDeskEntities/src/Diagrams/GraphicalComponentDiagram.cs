@@ -11,7 +11,6 @@ using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using System.Collections.Generic;
 
 using Telerik.OpenAccess;
-using Telerik.OpenAccess.FieldHandlers;
 using Telerik.OpenAccess.RT;
 using Telerik.OpenAccess.SPI.dataobjects;
 using Telerik.OpenAccess.SPI;

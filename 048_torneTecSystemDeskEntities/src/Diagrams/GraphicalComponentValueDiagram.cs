@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
-using torneTec.PortabilityLibrary;
-using torneTec.SystemDesk.Entities.Achievements.Configurations;
 using torneTec.SystemDesk.Entities.Diagrams.Interfaces;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.ExceptionHandling;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;

@@ -7,15 +7,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
   using System.Drawing;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareCompositions;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareTypes;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Core;
   using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponents;
 
   /// <summary>
   /// Represents a composition-diagram of a composition-type in graphical notation.

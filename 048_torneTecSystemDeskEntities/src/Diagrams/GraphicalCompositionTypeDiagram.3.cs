@@ -1,24 +1,15 @@
 using System.Collections.Generic;
 using System.Drawing;
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.WeaklyReferenceableCollections;
-using torneTec.SystemDesk.Entities.LibraryService;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
-using torneTec.SystemDesk.Entities.Properties.ErrorProvider;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Extension.ExtensionPoints;
-using torneTec.SystemDesk.Extension.ExtensionPoints.EntityBrowser;
-using torneTec.SystemDesk.Extension.ExtensionPoints.RelationDiagram;
-using torneTec.SystemDesk.Libraries;
-using torneTec.SystemDesk.Entities.QueryAbilities;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {

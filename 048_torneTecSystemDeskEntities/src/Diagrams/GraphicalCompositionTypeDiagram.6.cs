@@ -12,10 +12,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-  using torneTec.SystemDesk.Entities.EntityFoundation.TwoStep;
   using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-  using torneTec.SystemDesk.Entities.Properties.PlatformSupportTypesProperties;
-  using torneTec.SystemDesk.Entities.Serialization;
 
   /// <summary>
   /// Contains information about a graphical composition type diagram.

@@ -1,18 +1,13 @@
 using System;
 using System.Drawing;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interfaces;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Filtering;
 using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.ExternalId;
-using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
-using torneTec.SystemDesk.Entities.EntityFoundation.Systems;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Simulations;
 

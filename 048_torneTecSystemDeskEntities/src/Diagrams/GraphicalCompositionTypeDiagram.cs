@@ -1,16 +1,10 @@
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Algorithms;
-using torneTec.SystemDesk.Entities.Base;
-using torneTec.SystemDesk.Entities.Base.Controllers;
-using torneTec.SystemDesk.Entities.Collections;
-using torneTec.SystemDesk.Entities.DiagramCommon;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Controllers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ObjectReferences;
     using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;

@@ -1,7 +1,6 @@
 using System;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.ORMapper;
 using torneTec.SystemDesk.Core;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -9,7 +8,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using System.Drawing;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.Common.MessageHandler.MessageService.Export;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {

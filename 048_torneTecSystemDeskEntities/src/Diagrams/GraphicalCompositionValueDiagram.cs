@@ -2,23 +2,13 @@ using System;
 using System.Collections.Generic; // needed for generic lists, dictionaries, etc.
 using System.Diagnostics;
 using System.Drawing; // needed for pages
-using WilsonORMapper;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.AutomationInterface;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityFoundationUtilities;
-using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces;
-using torneTec.SystemDesk.Entities.Enumerations;
-using torneTec.SystemDesk.Entities.ModelManagement;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.LogicalPhysicalIntegration;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Diagrams;
-using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces.LogicalPhysicalIntegration;
-using torneTec.SystemDesk.Entities.VariantManagement;
-using torneTec.SystemDesk.Entities.Diagrams.EntityLink;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 

@@ -3,9 +3,6 @@ using System.Collections; // for list, arraylist, etc.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces;
-using torneTec.SystemDesk.Entities.ModelManagement;
-using torneTec.SystemDesk.Entities.Diagrams.EntityLink;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.Diagrams;
 

@@ -9,12 +9,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-  using torneTec.SystemDesk.Entities.EntityFoundation.WritingSupport;
-  using torneTec.SystemDesk.Algorithms;
-  using torneTec.Data.Structures;
   using torneTec.Common.MessageHandler;
-  using torneTec.Common.MessageHandler.Util;
-  using torneTec.Common.Common;
 
   using torneTec.SystemDesk.Entities.Diagrams;
   using torneTec.SystemDesk.Entities.SoftwareSystems;

@@ -6,7 +6,6 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 	using System.Drawing;
 	using torneTec.SystemDesk.Core;
 	using Core = torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.Messages;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	
 	

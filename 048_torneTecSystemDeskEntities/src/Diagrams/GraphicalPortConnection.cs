@@ -7,16 +7,13 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.SystemDesk.Components;
-    using torneTec.SystemDesk.Entities.ComparableIdentifiers;
     using torneTec.SystemDesk.Entities.Diagrams;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.Pool;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Method;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 
     /// <remarks>

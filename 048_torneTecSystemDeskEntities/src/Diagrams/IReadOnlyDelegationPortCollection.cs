@@ -10,11 +10,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Container;
-using torneTec.SystemDesk.Entities.EntityFoundation.Operations;
-using torneTec.SystemDesk.Entities.EntityFoundation.References;
-using torneTec.SystemDesk.Entities.EntityFoundation.Reverences;
-using torneTec.SystemDesk.Entities.EntityFoundation.Validation;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {

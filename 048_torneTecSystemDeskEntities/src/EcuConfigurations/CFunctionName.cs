@@ -7,11 +7,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Common.Definition;
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.ComponentPool;
 using torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
-using torneTec.SystemDesk.Algorithms;
 namespace torneTec.SystemDesk.Entities.EcuConfigurations {
     [Serializable]
     public class CFunctionName : Identifiable {

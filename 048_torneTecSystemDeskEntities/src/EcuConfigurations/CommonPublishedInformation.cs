@@ -1,5 +1,4 @@
 namespace torneTec.SystemDesk.Entities.EcuConfigurations {
-    using torneTec.SystemDesk.Entities.Simulations.EcuExtensions;
     using Properties = torneTec.SystemDesk.Entities.EntityFoundation.Properties;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -7,11 +6,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations {
     using System.Collections.Generic;
     using System;
     using torneTec.Common.MessageHandler;
-    using torneTec.Algorithms.SharedResources.UnitConversion;
-    using torneTec.Algorithms.Extensions;
     using torneTec.SystemDesk.Components.Pool;
-    using torneTec.SystemDesk.Algorithms;
-    using WilsonORMapper;
 
     /// <summary>
     /// The entity is serializable. Its nine primitive fields are copied together in

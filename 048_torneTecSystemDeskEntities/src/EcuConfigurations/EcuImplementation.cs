@@ -6,8 +6,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Enums;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Extensions;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 
   using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;

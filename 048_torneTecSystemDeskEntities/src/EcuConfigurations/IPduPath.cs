@@ -3,32 +3,21 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
     using global::System;
     using System.ComponentModel;
     using Telerik.OpenAccess;
-    using Telerik.OpenAccess.Metadata;
     using Telerik.OpenAccess.RT;
     using Telerik.OpenAccess.SPI;
     using Telerik.OpenAccess.SPI.dataobjects;
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities.Communication;
     using torneTec.SystemDesk.Entities.EcuConfigurations;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Options;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Options.Core;
     using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Diff.Core;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Enumerations;
     using torneTec.SystemDesk.Entities.EcuConfigurations.Exceptions;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Filters;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Filters.Core;
     using torneTec.SystemDesk.Entities.EcuConfigurations.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Diff;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Diff.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Enumerations;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ORMapping;
     
     
     [Serializable()]

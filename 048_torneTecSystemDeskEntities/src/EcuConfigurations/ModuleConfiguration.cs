@@ -4,9 +4,7 @@ using System.Drawing;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.ValueTypes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.DiagnosticElements;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations

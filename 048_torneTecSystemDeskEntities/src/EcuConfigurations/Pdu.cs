@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
 	using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Commands;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using System.Collections.Generic;
 	using System.ComponentModel;

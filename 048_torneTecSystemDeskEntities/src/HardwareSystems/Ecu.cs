@@ -13,7 +13,6 @@ namespace torneTec.SystemDesk.Entities.HardwareSystems
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.EntityFoundation.ExportedTypes;
 
 	using torneTec.SystemDesk.Entities.Properties.HardwareSystemsProperties;
 

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties;
 using entityError = torneTec.SystemDesk.Entities.EntityFoundation.EntityMessageContainer;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Entities.ExperimentSystems;
 using System.IO;
 #endregion
 

@@ -3,24 +3,16 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Base;
-using torneTec.SystemDesk.Entities.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
 using torneTec.SystemDesk.Entities.Simulations.Exceptions;
 using torneTec.SystemDesk.Entities.Simulations.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Undo;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI.dataobjects;
-using torneTec.SystemDesk.Entities.ORMapper.Resources.Foundation.Stores;
-using torneTec.SystemDesk.Entities.ORMapper.Resources.Foundation;
 using CatUtil = torneTec.SystemDesk.Entities.Utilities.Utility.CatUtil;
-using Telerik.OpenAccess.ExpressionUtils;
 using System.Reflection;
-using Telerik.OpenAccess.Metadata.Fluent.Advanced;
-using Telerik.OpenAccess.ORMObjectAccessor;
 
 
 namespace torneTec.SystemDesk.Entities.Simulations

@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
     using System.Drawing;
 
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.PartsDatabase;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -15,7 +14,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-    using torneTec.SystemDesk.Entities.ExchangeFormat.ExchangeMessages;
     using torneTec.SystemDesk.Entities.Projects.Exceptions;
     using torneTec.SystemDesk.Entities.Projects.Messages;
     using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;

@@ -3,13 +3,9 @@ using System.ComponentModel;
 using System.Collections.Generic;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.UIHelpers;
 
-using torneTec.SystemDesk.Entities.TestFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Code;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Data;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;

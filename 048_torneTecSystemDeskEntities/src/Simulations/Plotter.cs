@@ -1,9 +1,6 @@
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Foundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.Simulations.Services;
-using torneTec.SystemDesk.Entities.Signals.P2P;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.Simulations

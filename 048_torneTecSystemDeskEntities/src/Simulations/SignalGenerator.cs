@@ -10,14 +10,10 @@ using System.Diagnostics.CodeAnalysis;
 using torneTec.SystemDesk.Entities.Simulations.Signals;
 using torneTec.SystemDesk.Entities.Simulations.Messages;
 using torneTec.SystemDesk.Entities.Simulations.Exceptions;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Entities.Simulations.Verification;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.TypeEditorFoundation.CustomTypeEditors;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.ORMapper;
 
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI;

@@ -2,10 +2,7 @@ using System;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Core.Resources;
-using torneTec.SystemDesk.Entities.Properties.CoreProperties;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
-using torneTec.SystemDesk.Core.Utilities;
 
 namespace torneTec.SystemDesk.Entities.Simulations {
   /// <summary>

@@ -5,9 +5,7 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Experiments;
 using System.Diagnostics;
-using torneTec.SystemDesk.Entities.EntityFoundation.ModelManipulation;
 
 namespace torneTec.SystemDesk.Entities.Simulations
 {

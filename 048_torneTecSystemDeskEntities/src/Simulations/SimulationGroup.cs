@@ -10,10 +10,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Validation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 
 namespace torneTec.SystemDesk.Entities.Simulations
 {

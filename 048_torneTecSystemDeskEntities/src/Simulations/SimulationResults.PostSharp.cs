@@ -4,21 +4,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using Telerik.OpenAccess;
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Messages.Args;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Exceptions;
-using torneTec.SystemDesk.Entities.Messages.Checks;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
-using torneTec.SystemDesk.Resources;
-using torneTec.SystemDesk.Entities.LowLevel;
-using torneTec.SystemDesk.Entities.ORMapper;
 
 namespace torneTec.SystemDesk.Entities.Simulations
 {

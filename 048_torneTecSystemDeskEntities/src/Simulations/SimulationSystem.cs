@@ -10,7 +10,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.Properties.FoundationProperties;
 using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;

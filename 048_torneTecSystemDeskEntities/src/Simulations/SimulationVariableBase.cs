@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Simulations.Services;
-using torneTec.SystemDesk.Entities.Signals.P2P;
 using Telerik.OpenAccess;
 using IEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.IEntity;
 

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
   using System;
   using System.ComponentModel;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Core.Services;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
   using torneTec.SystemDesk.Entities.Simulations.Utilities;

@@ -10,8 +10,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
     using Telerik.OpenAccess;
 
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.Ciphering;
-    using torneTec.SystemDesk.Entities.EcuConfigurations.Properties.EcuConfigurationsProperties;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;

@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
   using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
   using torneTec.SystemDesk.Entities.EcuConfigurations;
   using torneTec.SystemDesk.Entities.Projects;
   using torneTec.SystemDesk.Entities.Projects.Exceptions;

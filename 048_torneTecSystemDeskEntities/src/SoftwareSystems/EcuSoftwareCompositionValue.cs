@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -13,7 +12,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.LMCouple;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems

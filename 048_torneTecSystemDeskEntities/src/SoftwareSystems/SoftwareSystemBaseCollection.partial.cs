@@ -1,27 +1,10 @@
 using System;
 using System.Collections.Generic;
-using torneTec.SystemDesk.ECUCodeGeneration;
-using WilsonORMapper;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Portable;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SFunction;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interface.DataStorage;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interface.DataExchanges;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Extern;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Criteria;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Automation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Compiler;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ScalabilityLevels;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Events;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ApplicationData;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Schedule;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Units;
-using torneTec.SystemDesk.Entities.CodeProperties;
 
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems

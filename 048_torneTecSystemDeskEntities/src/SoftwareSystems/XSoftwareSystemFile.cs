@@ -8,11 +8,7 @@ using System.Security.Permissions;
 using System.Runtime.CompilerServices;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Diagnostics;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Extendability;
-using torneTec.SystemDesk.Entities.EntityFoundation.Messages.MessageClasses;
-using torneTec.SystemDesk.Entities.EntityFoundation.UndoRedo;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems {
          /// <summary>

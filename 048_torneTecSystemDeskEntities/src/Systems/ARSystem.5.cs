@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using torneTec.SystemDesk.Entities.Systems.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
@@ -13,34 +12,16 @@ using CoreUndoRedoWrapper = torneTec.SystemDesk.Entities.EntityFoundation.Core.E
 using SystemsResources = torneTec.SystemDesk.Entities.Properties.SystemsProperties.SystemsResources;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.HardwareSystems;
-using torneTec.SystemDesk.Entities.HardwareSystems.SystemPackage;
-using torneTec.SystemDesk.Entities.HardwareSystems.SystemPackage.SystemVariableDescription;
-using torneTec.SystemDesk.Entities.HardwareSystems.Properties;
 using torneTec.SystemDesk.Entities.CommunicationSystems;
-using torneTec.SystemDesk.Entities.CommunicationSystems.Flexray;
-using torneTec.SystemDesk.Entities.CommunicationSystems.CanCluster;
-using torneTec.SystemDesk.Entities.InternalBehaviour;
 using EcuCommunicationPortSystemMapping = torneTec.SystemDesk.Entities.HardwareSystems.SystemPackage.EcuCommunicationPortMapping;
-using torneTec.SystemDesk.Entities.InternalBehaviour.Properties;
-using torneTec.SystemDesk.Entities.CopyPaste.Properties;
-using torneTec.SystemDesk.Entities.CommunicationSystems.Properties;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
-using torneTec.SystemDesk.Entities.EcuConfigurations.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.UtilityComponents;
 
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Entities.Simulations.DataInterfaceDefinition;
-using torneTec.SystemDesk.Entities.Simulations.SimulationInterfaceMapping;
-using torneTec.SystemDesk.Entities.Simulations.Properties;
-using torneTec.SystemDesk.Entities.Simulations.SimulationInterfaceMapping.Provider;
-using torneTec.SystemDesk.Entities.Simulations.SimulationInterfaceMapping.Requirer;
-using torneTec.SystemDesk.Common.MessageHandler;
 using torneTec.SystemDesk.Entities.Systems;
 using Entities.Systems.Messages;
 using Namespace = torneTec.SystemDesk.Entities.Systems.Namespace;

@@ -7,22 +7,14 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 
-using WilsonORMapper;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.PackagingManager;
 
-using torneTec.SystemDesk.Algorithms.GraphLib;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SharedDataDefinition;
 using torneTec.SystemDesk.Entities.HardwareSystems;
-using torneTec.SystemDesk.Entities.HardwareSystems.Communication;
 
 using torneTec.SystemDesk.Entities.EcuConfigurations;
-using torneTec.SystemDesk.Entities.HardwareSystems.Communication.Layers;
-using torneTec.SystemDesk.Entities.HardwareSystems.Communication.Remotes;
-using torneTec.SystemDesk.Entities.HardwareSystems.Communication.Signals;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
 
 namespace torneTec.SystemDesk.Entities.Systems

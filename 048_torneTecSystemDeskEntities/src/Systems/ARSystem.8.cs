@@ -5,9 +5,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Internal;
-using torneTec.SystemDesk.Entities.EntityFoundation.Resources;
-using torneTec.SystemDesk.Entities.Providers;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.HardwareSystems;
@@ -15,7 +12,6 @@ using torneTec.SystemDesk.Entities.CommunicationSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Entities.Constraints;
 
 
     

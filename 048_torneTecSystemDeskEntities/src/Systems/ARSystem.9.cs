@@ -1,18 +1,13 @@
 using System.Collections.Generic;
 using System.Drawing;
 #if WL
-using WilsonORMapper;
 #endif
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Entities;
-using torneTec.SystemDesk.Entities.EntityFoundation.Explorer;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.ORMapping;
 using torneTec.SystemDesk.Entities.HardwareSystems;
-using torneTec.SystemDesk.Entities.Housekeeping.Versions;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;

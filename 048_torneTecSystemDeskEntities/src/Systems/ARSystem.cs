@@ -6,10 +6,7 @@ namespace torneTec.SystemDesk.Entities.Systems
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Runtime;
     using torneTec.SystemDesk.Entities.HardwareSystems;
-    using torneTec.SystemDesk.Entities.Logging;
-    using torneTec.SystemDesk.Entities.Messages;
     using torneTec.SystemDesk.Entities.Simulations;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
     using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
@@ -21,7 +18,6 @@ namespace torneTec.SystemDesk.Entities.Systems
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
-    using WilsonORMapper;
 
     /// <summary>
     /// AR system entity

@@ -5,11 +5,8 @@ namespace torneTec.SystemDesk.Entities.Systems
    using System.Collections.Generic;
    using System.ComponentModel;
    using System.Drawing.Design;
-   using torneTec.SystemDesk.Entities.AutomationPrimitives;
-   using torneTec.SystemDesk.Entities.Diagnostics;
    using torneTec.SystemDesk.Entities.EntityFoundation;
    using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-   using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
    using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 
    /// <summary>

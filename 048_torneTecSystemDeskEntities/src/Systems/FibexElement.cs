@@ -2,17 +2,11 @@ namespace torneTec.SystemDesk.Entities.Systems
 {
     using System;
     using System.ComponentModel;
-    using torneTec.SystemDesk.Entities.Communication.Properties;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.AutosarIdentification;
-    using torneTec.SystemDesk.Entities.EntityFoundation.CheckResults;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Conversion;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Persistence;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using Telerik.OpenAccess;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using torneTec.SystemDesk.Algorithms;
 
 namespace torneTec.SystemDesk.Entities.Systems
 {

@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.ExceptionHandling;
 using System.Xml.Serialization;
 
 

@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
-using torneTec.Common.MessageHandler.MessageService.Export;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Components.Pool.ExportedTypes;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.ExportedTypes;
-using torneTec.SystemDesk.Entities.Simulations.ExportedTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 #endregion

@@ -2,11 +2,7 @@ namespace torneTec.SystemDesk.Entities.Systems {
     using System;
     using System.Linq;
     using System.ComponentModel;
-    using torneTec.Common.Version;
-    using torneTec.SystemDesk.Entities.MigrationHelpers;
-    using torneTec.SystemDesk.Components.Pool.AssertExportedInternalMethod;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Mapping;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     
     

@@ -4,64 +4,24 @@ using System.Collections;
 using System.Linq;
 using System.Xml.Serialization;
 
-using PostSharp.Aspects;
 
 using Telerik.OpenAccess;
 
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Algorithms.Graphs;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Components.PoolEntity;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Structural;
-using torneTec.SystemDesk.Entities.EntityFoundation.References;
-using torneTec.SystemDesk.Entities.EntityFoundation.Language;
-using torneTec.SystemDesk.Entities.EntityFoundation.PlainImport;
-using torneTec.SystemDesk.Entities.imp;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.Topology.VehicleTopology;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EcuTask;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EcuTask.Converters;
-using torneTec.SystemDesk.Entities.SoftwareSystems.LmCouple;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
-using torneTec.SystemDesk.Entities.SoftwareSystems.MachineCode;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Runnable;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Variant;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Variant.Valueless;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Variant.ValueSet;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Code;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Program;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ParameterSignal;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ModeDeclaration;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Qualifier;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehavior;
 using torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis;
-using torneTec.SystemDesk.Entities.Web;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Crypto;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Firmware;
-using torneTec.SystemDesk.Entities.Topology.EthernetCluster;
-using torneTec.SystemDesk.Entities.Software;
-using torneTec.SystemDesk.Entities.Time;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EcuTask.TimingAndTasks;
-using torneTec.SystemDesk.Entities.ExternalWorkspaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Application;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Application.Applications;
-using torneTec.SystemDesk.Entities.Software.CommunicationMatrix;
-using torneTec.SystemDesk.Entities.ECUC;
-using torneTec.SystemDesk.Components.Pool.Core;
-using torneTec.SystemDesk.Core.PackageManager;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Search;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EcuTask.TimingAndTasks.TasksOverviews;
 
 #pragma warning disable 1591
 

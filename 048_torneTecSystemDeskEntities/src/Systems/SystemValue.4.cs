@@ -5,21 +5,15 @@ using System.ComponentModel;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityContracts;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.Filters;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Managers;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.Properties.SystemsProperties;
 
 using Telerik.OpenAccess;
-using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.Spi;
 using Telerik.OpenAccess.SPI;
 using Telerik.OpenAccess.SPI.dataobjects;
 

@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Entities.Systems
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ValidityHandling;
     using torneTec.SystemDesk.Entities.Properties;
     using torneTec.SystemDesk.Entities.Properties.SystemsProperties;
     using torneTec.SystemDesk.Entities.Simulations;

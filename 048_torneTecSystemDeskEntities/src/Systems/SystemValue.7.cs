@@ -8,10 +8,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.GenericParameter;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 
-using torneTec.SystemDesk.Entities.Implementation;
 
 using Telerik.OpenAccess.SPI.dataobjects;
 
@@ -27,7 +25,6 @@ using torneTec.SystemDesk.Entities.Communication;
 
 using torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis;
 
-using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration.Export;
 #endregion
 
 

@@ -9,9 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Relations;
-using torneTec.SystemDesk.Entities.EntityFoundation.OpenAccess;
-using torneTec.SystemDesk.Entities.EntityFoundation.Queries;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Systems.Exceptions;
@@ -20,7 +17,6 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
 
 namespace torneTec.SystemDesk.Entities.Systems
 {

@@ -2,25 +2,18 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Components;
-using torneTec.SystemDesk.Entities.ComputerAided;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.ORMapping;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.Pool;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Topology.Exceptions;
 using torneTec.SystemDesk.Entities.Topology.Messages;
 using Telerik.OpenAccess;
-using Telerik.OpenAccess.Metadata;
-using torneTec.SystemDesk.Entities.Properties.Utilities;
-using torneTec.SystemDesk.Entities.EntityFoundation.PropertyGridPresentation;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

@@ -3,7 +3,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using System.Collections;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.UndoRedo;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;

@@ -5,47 +5,14 @@ using System.Diagnostics;
 using System.ComponentModel;
 
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Core;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Arbitration;
-using torneTec.SystemDesk.Entities.AutosarSystem;
-using torneTec.SystemDesk.Entities.BasicTypes;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.Composition;
-using torneTec.SystemDesk.Entities.DataTypes;
-using torneTec.SystemDesk.Entities.DataObjects;
-using torneTec.SystemDesk.Entities.DataTypeMapping;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.ExportedBases;
-using torneTec.SystemDesk.Entities.EntityFoundation.Caching;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.CoreDelegates;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utils;
-using torneTec.SystemDesk.Entities.EntityFoundation.Collections.tmp;
-using torneTec.SystemDesk.Entities.EntityFoundation.OpenAccess;
-using torneTec.SystemDesk.Entities.EntityFoundation.Parsing;
-using torneTec.SystemDesk.Entities.Geometry;
-using torneTec.SystemDesk.Entities.Impl.EntityFoundation;
-using torneTec.SystemDesk.Entities.Impl.EntityFoundation.Collections.tmp;
-using torneTec.SystemDesk.Entities.Impl.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Impl.EntityFoundation.OpenAccess;
-using torneTec.SystemDesk.Entities.Impl.EntityFoundation.Parsing;
-using torneTec.SystemDesk.Entities.Impl.EntityFoundation.Utils;
-using torneTec.SystemDesk.Entities.Infrastructure;
-using torneTec.SystemDesk.Entities.Interpolation;
-using torneTec.SystemDesk.Entities.Logic;
-using torneTec.SystemDesk.Entities.Observation;
-using torneTec.SystemDesk.Entities.PR;
-using torneTec.SystemDesk.Entities.Signals;
-using torneTec.SystemDesk.Entities.Stimulation;
-using torneTec.SystemDesk.Entities.Tables;
-using torneTec.SystemDesk.Entities.Teststand;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.Variables;
-using torneTec.SystemDesk.Entities.Tags;
 using OA = torneTec.SystemDesk.Entities.EntityFoundation.OpenAccess.ModelEnhancementsProvider;
 
 #pragma warning disable 169, 1591

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.SystemDesk.Entities.Attributes.ReAdoptElements;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

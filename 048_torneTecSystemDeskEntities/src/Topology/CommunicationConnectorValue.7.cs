@@ -1,10 +1,6 @@
 namespace torneTec.SystemDesk.Entities.Topology {
     using System;
     using Telerik.OpenAccess;
-    using Telerik.OpenAccess.Query;
-    using Telerik.OpenAccess.Data.Common;
-    using torneTec.SystemDesk.Common;
-    using torneTec.SystemDesk.Framework.Diagnostics;
     using torneTec.SystemDesk.Entities;
     
     

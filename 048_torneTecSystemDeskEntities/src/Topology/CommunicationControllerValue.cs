@@ -15,7 +15,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.DomainKind.TypeElements;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

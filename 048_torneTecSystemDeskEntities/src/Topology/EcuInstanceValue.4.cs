@@ -1,36 +1,19 @@
 using System;
 
 #region DOF
-using torneTec.Modeling.Platform;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.PlainImport;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Systems.Exceptions;
 using torneTec.SystemDesk.Entities.Systems.Messages;
-using torneTec.SystemDesk.Entities.Systems.Queries;
-using torneTec.SystemDesk.Entities.DiagnosticSystems.IdentificationFolder;
-using torneTec.SystemDesk.Entities.DiagnosticSystems.IdentificationFolder.Adapter;
-using torneTec.SystemDesk.Entities.DiagnosticSystems.ClampFolder;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Geometry;
-using torneTec.SystemDesk.Entities.Timing;
-using torneTec.SystemDesk.Entities.Timing.Adapter;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
-using torneTec.SystemDesk.Entities.DiagnosticSystems.CommunicationClampsFolder;
-using torneTec.SystemDesk.Entities.PduMapping;
-using torneTec.SystemDesk.OldImplManagement;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Propagation;
-using AutosarSchema;
-using torneTec.SystemDesk.Entities.SoftwareMapping;
 #endregion DOF
 
 namespace torneTec.SystemDesk.Entities.Topology

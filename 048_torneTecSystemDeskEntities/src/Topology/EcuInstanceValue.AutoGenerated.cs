@@ -8,24 +8,16 @@ using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Enums;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SharedResources;
-using torneTec.SystemDesk.Entities.SharedResources.Types;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.Systems;
-using torneTec.SystemDesk.LMCouple.Entities;
-using torneTec.SystemDesk.LMCouple.Entities.Types.CodeAndCalParams;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
-using PostSharp.Aspects.Advices;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Enums;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

@@ -11,9 +11,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 
 using torneTec.SystemDesk.Entities.Topology.Exceptions;
@@ -23,8 +20,6 @@ using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Communication;
 
 using torneTec.SystemDesk.Entities.EcuConfigurations;
-using torneTec.SystemDesk.Entities.ArchitectureComponents;
-using torneTec.SystemDesk.Entities.ExecutionAdjustment;
 
 #endregion
 

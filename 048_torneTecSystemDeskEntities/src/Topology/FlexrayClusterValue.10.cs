@@ -2,9 +2,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 {
 	using System;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.EntityFoundation.PropertyEditor;
 	
 	
 	/// <summary>

@@ -1,13 +1,8 @@
 namespace torneTec.SystemDesk.Entities.Topology
 {
-    using torneTec.GeneratedUI.Properties.EntityUI;
-    using torneTec.SystemDesk.Algorithms.Properties.AlgorithmsICos.Labels;
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Core.Exceptions;
     using torneTec.SystemDesk.Entities;
-    using torneTec.SystemDesk.Entities.Application;
-    using torneTec.SystemDesk.Entities.Collection;
-    using torneTec.SystemDesk.Entities.Context;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;

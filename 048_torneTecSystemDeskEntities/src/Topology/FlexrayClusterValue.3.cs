@@ -1,11 +1,8 @@
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.SDAccess;
 using System.ComponentModel;
-using torneTec.SystemDesk.Entities.BehaviorModel;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.Manager;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Validation;
-using torneTec.SystemDesk.Entities.Modul.ElementTypes.Communication._5_3_12;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 using torneTec.SystemDesk.Entities.Topology.Exceptions;
 using torneTec.SystemDesk.Entities.Topology.Messages;

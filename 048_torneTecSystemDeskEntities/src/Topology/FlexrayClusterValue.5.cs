@@ -1,25 +1,13 @@
 namespace torneTec.SystemDesk.Entities.Topology
 {
-	using torneTec.SystemDesk.Entities.ExportedTypes;
-	using torneTec.SystemDesk.Algorithms;
-	using torneTec.SystemDesk.LMCouple;
-	using torneTec.SystemDesk.Components.Pool.ExportedTypes;
-	using torneTec.SystemDesk.Core.ExportedTypes;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Implementations;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-	using torneTec.SystemDesk.Core.UnitSystem;
 	using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 
 	using Telerik.OpenAccess;
-	using Telerik.OpenAccess.Metadata;
-	using Telerik.OpenAccess.Metadata.Fluent;
-	using Telerik.OpenAccess.Metadata.Fluent.Advanced;
 
-	using PostSharp.Patterns.Diagnostics;
 
 
 	/// <summary>

@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.Topology
 {
 	using System;
 	using Telerik.OpenAccess;
-	using Telerik.OpenAccess.FetchOptimization;
 	using Telerik.OpenAccess.SPI;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;

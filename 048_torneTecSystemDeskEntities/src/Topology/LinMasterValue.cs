@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.LMCouple;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Types;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 using Telerik.OpenAccess;

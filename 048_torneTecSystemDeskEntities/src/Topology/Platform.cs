@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Entities.Topology
 	using System.Xml.XPath;
 	using Telerik.OpenAccess;
 	using Telerik.OpenAccess.RT;
-	using Telerik.OpenAccess.Metadata;
 	using torneTec.SystemDesk.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;

@@ -2,7 +2,6 @@ using System.Security.Permissions;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Communication.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.Services;
 
 namespace torneTec.SystemDesk.Entities.Communication.Exceptions
 {

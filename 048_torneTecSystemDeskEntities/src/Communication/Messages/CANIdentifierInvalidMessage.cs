@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication.Messages
 {

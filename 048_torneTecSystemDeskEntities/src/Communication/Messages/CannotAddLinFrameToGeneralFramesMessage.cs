@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Entities.Communication.Messages
 {
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     /// <summary>
     /// The <see cref="CannotAddLinFrameToGeneralFramesMessage"/> is raised if the user tries to move a LIN frame outside of the channels.

@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Entities.Communication.Messages
 {
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     /// <summary>
     /// This message is displayed when a user tries to set an invalid unit size. Allowed values are those between 0 and 255.

@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Entities.Communication.Messages
 {
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     /// <summary>
     /// The <see cref="PortAndTriggeringIncompatibleMessage"/> is raised when a trying to create a connection between a port and a trigger failed

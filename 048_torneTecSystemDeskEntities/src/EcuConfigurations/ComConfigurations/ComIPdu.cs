@@ -5,14 +5,11 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
     using System.Collections.Generic;
     using System.Drawing;
     using System.Linq;
-    using torneTec.SystemDesk.Base;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.UndoRedo;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
     using torneTec.SystemDesk.Entities.Properties;
-    using torneTec.SystemDesk.Resources;
 
     /// <summary>
     /// <para>Represents an AUTOSAR COM IPDU</para>

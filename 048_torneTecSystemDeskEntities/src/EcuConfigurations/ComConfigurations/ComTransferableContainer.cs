@@ -4,12 +4,10 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
   using System.ComponentModel;
   using System.Collections.Generic;
 
-  using torneTec.Common.MessageHandler.MessageService.Export;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 
-  using WilsonORMapper;
 
 
   [Serializable()]

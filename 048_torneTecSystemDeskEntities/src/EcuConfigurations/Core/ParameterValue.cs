@@ -10,11 +10,7 @@ using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.Extensions;
-using torneTec.SystemDesk.Entities.Models;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Relations;
-using torneTec.SystemDesk.Entities.Relations.Core;
 using Core = torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core {
     /// <summary>

@@ -6,12 +6,8 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 	using torneTec.Common.MessageHandler;
 	using torneTec.SystemDesk.Entities.EcuConfigurations;
 	using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-	using torneTec.SystemDesk.Entities.EcuConfigurations.Core.Framework;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Diagnostics;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Diagnostics.Preconditions;
-	using WilsonORMapper;
 
 	/// <summary>
 	/// Represents an OS alarm that is a kind of an alarm action.

@@ -1,5 +1,4 @@
 using System;
-using WilsonORMapper;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

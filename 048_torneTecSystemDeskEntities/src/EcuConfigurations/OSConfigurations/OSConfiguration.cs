@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics;
-using WilsonORMapper;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations

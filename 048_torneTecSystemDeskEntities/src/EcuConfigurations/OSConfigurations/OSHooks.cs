@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Algorithms;
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 {

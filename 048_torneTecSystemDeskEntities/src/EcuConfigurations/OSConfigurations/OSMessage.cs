@@ -10,48 +10,29 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 
 	using torneTec.SystemDesk.Components.Pool;
 
-	using torneTec.SystemDesk.Entities.Container;
-	using torneTec.SystemDesk.Entities.Container.Core;
 
-	using torneTec.SystemDesk.Entities.Description.Creation;
 
-	using torneTec.SystemDesk.Entities.Compatibilities;
 
 	using torneTec.SystemDesk.Entities.Properties;
 
-	using torneTec.SystemDesk.Entities.Tracking;
 
-	using torneTec.SystemDesk.Entities.EcuConfigurations.Misc;
-	using torneTec.SystemDesk.Entities.EcuConfigurations.Conversation;
-	using torneTec.SystemDesk.Entities.EcuConfigurations.GenericCommConfigurations;
-	using torneTec.SystemDesk.Entities.EcuConfigurations.RTE;
 	using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 	using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
-    using torneTec.SystemDesk.Entities.SysMD.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Infrastructure;
 
     using torneTec.SystemDesk.Entities.Simulations;
 
 	using torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
 
-	using torneTec.SystemDesk.Entities.EntityFoundation.Properties;
 
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Collections.Core;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Collections.ProxyBased;
 
-	using torneTec.SystemDesk.Entities.EntityFoundation.Triggering;
 
-	using torneTec.SystemDesk.Entities.EntityFoundation.ComponentModel;
 
-	using torneTec.SystemDesk.Entities.EntityFoundation.Associations;
 
-	using torneTec.SystemDesk.Entities.EntityFoundation.Serialization;
 
-	using torneTec.SystemDesk.Entities.EntityFoundation.PropertyContainers;
 
 
 

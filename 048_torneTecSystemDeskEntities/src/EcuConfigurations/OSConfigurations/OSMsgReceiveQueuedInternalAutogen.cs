@@ -7,12 +7,9 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 	using System.Collections.Generic;
 	using System.ComponentModel;
 
-	using torneTec.Common.MessageHandler.MessageService.Export;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Events;
-	using torneTec.SystemDesk.Entities.Simulations.ExportedTypes;
 
 	/// <summary>
 	/// Class OSMsgReceiveQueuedInternal.

@@ -4,14 +4,11 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
   using System.IO;
   using System.Collections.Generic;
   using torneTec.SystemDesk.Entities;
-  using torneTec.SystemDesk.Entities.Utilities.Math;
   using torneTec.SystemDesk.Entities.SoftwareSystems;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-  using torneTec.SystemDesk.Entities.ModelingConstructs.BasicTypesModel;
   using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-  using torneTec.SystemDesk.Entities.ModelingConstructs;
   using NotificationState = torneTec.SystemDesk.Entities.EntityFoundation.ModelingConstructs.NotificationState;
 
   ///<summary>

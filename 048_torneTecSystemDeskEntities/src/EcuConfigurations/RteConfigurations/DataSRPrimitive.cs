@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
   using System.IO;
   using System.Collections.Generic;
   using torneTec.SystemDesk.Entities;
-  using torneTec.SystemDesk.Entities.Utilities.Math;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

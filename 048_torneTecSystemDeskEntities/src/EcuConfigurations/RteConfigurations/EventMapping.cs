@@ -4,43 +4,15 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.SystemDesk.Entities;
-    using torneTec.SystemDesk.Entities.Code;
-    using torneTec.SystemDesk.Entities.Collections;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations.Basics;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations.Compatibility;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations.Math;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations.Physical;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations.Scaling;
-    using torneTec.SystemDesk.Entities.CompuMethodConfigurations.Texttables;
     using torneTec.SystemDesk.Entities.EcuConfigurations;
     using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
     using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.MemoryConfigurations;
-    using torneTec.SystemDesk.Entities.MetaData;
-    using torneTec.SystemDesk.Entities.MetaData.Texts;
-    using torneTec.SystemDesk.Entities.MetaData.Texts.Html;
-    using torneTec.SystemDesk.Entities.MetaDescription;
-    using torneTec.SystemDesk.Entities.Plugins;
     using torneTec.SystemDesk.Entities.Simulations;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ArModel;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ArModel.AcceptedCustomerAsr;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypeMapping;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ImplementationDataTypes;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Operations;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Variables;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.PortInterfaces;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.PortInterfaces.Types;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponents;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.SwcToEcuMapping;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.VariableDescriptions;
-    using torneTec.SystemDesk.Entities.Variants;
-    using torneTec.SystemDesk.Entities.Variants.Valuations;
 
     /// <summary>
     /// Property-change notifications are delegated from RteConfiguration to Owner, since both names

@@ -4,17 +4,12 @@ using System.Linq;
 using System.Xml.Serialization;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.ORMBaseClasses;
 
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;		
 
 
-using torneTec.SystemDesk.Entities.Foundation;	
-using torneTec.SystemDesk.Entities.Foundation.Core;	
-using torneTec.SystemDesk.Entities.MessageCommunication;
 
-using torneTec.SystemDesk.Entities.Foundation.Aggregators;
 
 
 

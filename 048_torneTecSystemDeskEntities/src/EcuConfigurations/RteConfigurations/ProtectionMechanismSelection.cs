@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System;
 using System.Linq;
 
-using torneTec.SystemDesk.Foundation;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Algorithms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;

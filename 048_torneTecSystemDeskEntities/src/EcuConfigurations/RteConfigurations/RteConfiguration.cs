@@ -11,7 +11,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
 	using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
 	using torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
 	using torneTec.SystemDesk.Entities.EcuConfigurations.Exceptions;
-	using torneTec.SystemDesk.Entities.EcuExtracts;
 	using torneTec.SystemDesk.Entities.HardwareSystems;
 	using torneTec.SystemDesk.Entities.SoftwareSystems;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serialization;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

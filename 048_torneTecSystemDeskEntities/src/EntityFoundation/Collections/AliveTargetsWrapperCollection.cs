@@ -6,7 +6,6 @@ using System.Linq;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-using PostSharp.Aspects;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serialization;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

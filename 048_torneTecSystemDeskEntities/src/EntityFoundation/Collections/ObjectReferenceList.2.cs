@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     using System.Collections.Generic;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Transaction;
 
     /// <summary>
     /// List for items of type <see cref="ObjectReference"/>.

@@ -2,7 +2,6 @@ using System;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serialization;
 using torneTec.SystemDesk.Entities.Properties;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     using System;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Transaction;
 
     /// <summary>
     /// Collection for elements of type <see cref="NamedObjectReference"/> which are

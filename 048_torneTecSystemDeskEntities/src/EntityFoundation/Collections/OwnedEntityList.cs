@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
-using WilsonORMapper;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -11,7 +10,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Simulations;
 using WO = torneTec.Wilson.ObjectMapping;
-using torneTec.Serialisation;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

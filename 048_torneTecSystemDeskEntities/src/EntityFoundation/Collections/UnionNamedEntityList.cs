@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -12,7 +11,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Simulations;
 using WO = torneTec.Wilson.ObjectMapping;
-using torneTec.Serialisation;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

@@ -1,4 +1,3 @@
-using torneTec.Wilson.ObjectMapping;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -7,9 +6,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.Properties;
 
-using torneTec.SystemDesk.Algorithms;
 
-using torneTec.Serialisation;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

@@ -5,11 +5,8 @@ using System.Linq;
 using System.Security.Permissions;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Serializer;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Visitor;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Services;
 using Telerik.OpenAccess;
 
 

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Trace;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Utilities;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

@@ -5,17 +5,13 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Drawing;
 
-using torneTec.Windows.PropertyInspector;
-using torneTec.SystemDesk.LibraryMaintenance;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.Extensibility;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Utilities;
 
 using System.Resources;
 using torneTec.Common.MessageHandler;

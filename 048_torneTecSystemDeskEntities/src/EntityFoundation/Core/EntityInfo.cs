@@ -1,14 +1,11 @@
 using System;
 
-using torneTec.Wilson.ObjectMapping;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-using torneTec.SystemDesk.Algorithms;
 
-using torneTec.Serialisation;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

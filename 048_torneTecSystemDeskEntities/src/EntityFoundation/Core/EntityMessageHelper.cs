@@ -1,6 +1,5 @@
 using System;
 
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
@@ -10,7 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.Properties;
 using WO = torneTec.Wilson.ObjectMapping;
-using torneTec.Serialisation;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using torneTec.Common.MessageHandler.MessageService.Export;
 
 // --------------------------------------
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core

@@ -4,15 +4,10 @@ using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataExchange.Xml;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.PseudoClasses;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataExchange;
-using torneTec.SystemDesk.Misc;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.InnerEntities;
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
 	#region Identifiable

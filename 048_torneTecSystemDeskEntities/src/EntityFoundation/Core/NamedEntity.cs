@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using torneTec.Common.MessageHandler.MessageService;
-using torneTec.Runtime.Utility.Pool;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Traits;
-using torneTec.SystemDesk.Entities.Pool;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
-using torneTec.SystemDesk.Entities.Utils;
-using WilsonORMapper;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

@@ -1,24 +1,7 @@
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
   using torneTec;
-  using torneTec.SystemDesk.Algorithms.Enumerables;
-  using torneTec.SystemDesk.Algorithms.Set;
-  using torneTec.SystemDesk.Algorithms.Tree;
-  using torneTec.SystemDesk.ClientServer.Export;
-  using torneTec.SystemDesk.Components.Pool.Interface;
-  using torneTec.SystemDesk.Components.Pool.Valuepairs;
-  using torneTec.SystemDesk.Entities.Core;
-  using torneTec.SystemDesk.Entities.Simulations.Export;
-  using torneTec.SystemDesk.Entities.CoreImplementation;
-  using torneTec.SystemDesk.Entities.Core.ProjectManagement;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.Export;
-  using torneTec.SystemDesk.Entities.Generated;
-  using torneTec.SystemDesk.Entities.CoreImplementation.Services;
-  using torneTec.SystemDesk.Entities.EntityFoundation.CoreImplementation;
-  using torneTec.SystemDesk.Entities.UndoRedoHandling;
-  using torneTec.SystemDesk.Entities.UndoRedoHandling.Core;
-  using torneTec.SystemDesk.MessageHandling;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;

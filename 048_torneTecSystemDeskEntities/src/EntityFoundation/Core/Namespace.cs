@@ -8,18 +8,9 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.ServiceHelper.ServiceContainer;
-using torneTec.SystemDesk.Entities.CallBackManager;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Relations;
-using torneTec.SystemDesk.Entities.MessageInterface;
-using torneTec.SystemDesk.Entities.Engineering.Properties;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Serializer;
-using torneTec.SystemDesk.Entities.TypeConverter;
-using torneTec.SystemDesk.Entities.DataModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Builder;
 
 using ORMapping = WilsonORMapper;
 

@@ -4,8 +4,6 @@ using System.Runtime.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataBaseInteraction.ORProviderInteraction;
-using torneTec.SystemDesk.Entities.UndoRedo;
 using System.Collections;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core

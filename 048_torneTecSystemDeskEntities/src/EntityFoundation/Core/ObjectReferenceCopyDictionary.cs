@@ -5,8 +5,6 @@ using ORMapping = WilsonORMapper;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.TypeConverter;
-using torneTec.SystemDesk.Entities.Serializer;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

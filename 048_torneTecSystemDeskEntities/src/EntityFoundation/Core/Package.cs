@@ -5,20 +5,11 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.IO;
 
-using WilsonORMapper;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Undo;
-using torneTec.SystemDesk.Entities.EntityFoundation.ModelInstance;
-using torneTec.SystemDesk.Entities.EntityFoundation.NotificationPropagation;
-using torneTec.SystemDesk.Entities.EntityFoundation.ChangeTracking;
-using torneTec.SystemDesk.Entities.EntityFoundation.CopyOperation;
 
-using torneTec.SystemDesk.Entities.Language;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.HelperClasses;
-using torneTec.SystemDesk.Entities.GenericEntityProxy;
 using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

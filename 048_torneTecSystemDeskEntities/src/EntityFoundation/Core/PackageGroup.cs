@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
-using torneTec.Runtime.Utility;
 
 using torneTec.SystemDesk.Core;
 
@@ -31,13 +30,10 @@ using torneTec.SystemDesk.Entities.Simulations;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
-  using torneTec.Common.Util;
 
-  using torneTec.Model;
 
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Core.Gui;
 
   /// <summary>
   /// Represents a group of package elements that is handled as one unit by the version control system.

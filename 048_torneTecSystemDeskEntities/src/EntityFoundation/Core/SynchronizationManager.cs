@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Core.Logging;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataTypes.Tables;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Misc;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.ServiceManagement;
-using torneTec.SystemDesk.Entities.Storage;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
@@ -17,7 +12,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Systems;
-using torneTec.SystemDesk.LMCouple;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

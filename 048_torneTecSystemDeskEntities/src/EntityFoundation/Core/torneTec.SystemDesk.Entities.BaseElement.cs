@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
   using torneTec.SystemDesk.Components.Pool;
   using torneTec.SystemDesk.Core;
-  using torneTec.SystemDesk.Core.Logging;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.CollectionAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;

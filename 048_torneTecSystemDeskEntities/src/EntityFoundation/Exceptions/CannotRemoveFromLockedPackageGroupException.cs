@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Entities.EntityFoundation.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Exceptions

@@ -1,6 +1,5 @@
 using System.Security.Permissions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Services;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Exceptions
 {

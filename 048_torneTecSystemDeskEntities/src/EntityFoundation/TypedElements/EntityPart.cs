@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     using torneTec.SystemDesk.Entities.Diagrams;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Requestables;
     using torneTec.SystemDesk.Entities.Projects;
     using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;

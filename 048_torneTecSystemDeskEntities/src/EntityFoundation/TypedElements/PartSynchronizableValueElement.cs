@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.CSM;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements

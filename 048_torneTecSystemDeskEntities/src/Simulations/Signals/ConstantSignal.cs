@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using torneTec.SystemDesk.Algorithms.Hmi;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Simulations.Exceptions;
 using torneTec.SystemDesk.Entities.Simulations.Messages;

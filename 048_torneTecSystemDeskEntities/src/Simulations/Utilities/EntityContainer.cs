@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.System;
-using PostSharp.Extensibility;
 
 namespace torneTec.SystemDesk.Entities.Simulations.Utilities
 {

@@ -7,8 +7,6 @@ using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.SystemDesk.System;
-using PostSharp.Extensibility;
 
 namespace torneTec.SystemDesk.Entities.Simulations.Utilities
 {

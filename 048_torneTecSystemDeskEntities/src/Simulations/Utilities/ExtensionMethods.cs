@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.ElementCollections;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;

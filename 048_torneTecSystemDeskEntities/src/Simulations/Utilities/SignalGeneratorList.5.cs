@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PostSharp.Aspects;
-using PostSharp.Serialization;
-using Algorithms.ExceptionHandling;
-using torneTec.SystemDesk.Entities.Automation;
-using torneTec.SystemDesk.Entities.Extensibility;
-using torneTec.SystemDesk.Entities.Automation.Connector;
 using System.ComponentModel;
 using torneTec.SystemDesk.Components.Pool;
 

@@ -1,8 +1,4 @@
 using System;
-using PostSharp.Aspects;
-using PostSharp.Serialization;
-using Algorithms.ExceptionHandling;
-using torneTec.SystemDesk.Entities.Extensibility;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.Simulations.Utilities

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using PostSharp.Aspects;
-using PostSharp.Serialization;
-using Algorithms.ExceptionHandling;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Processor;
-using torneTec.SystemDesk.Entities.Extensibility;
 using System.ComponentModel;
 using torneTec.SystemDesk.Components.Pool;
 

@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.VariableProps.BasicMapping;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using torneTec.SystemDesk.Entities.EntityFoundation.Commands;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Localization;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Commands;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Foundation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;

@@ -1,17 +1,12 @@
 using System;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Resources;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 // Resharper disable file RedundantUsing
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.NvRam;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ResourceStrings;
-using torneTec.SystemDesk.Entities.SoftwareSystems.VariableProps.BasicMapping;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas

@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Verification;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 #pragma warning disable 1591
 

@@ -4,12 +4,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.Data.Types;
 using System;
 using System.Security.Permissions;
-using torneTec.SystemDesk.Entities.UnitSystems.DataUnits.SIUnits;
-using torneTec.SystemDesk.Entities.Algorithms.Kernel.Linear;
-using torneTec.SystemDesk.Entities.Data;
 
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection

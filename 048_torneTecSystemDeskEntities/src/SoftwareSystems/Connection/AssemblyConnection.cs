@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Components;
-using torneTec.SystemDesk.Delegates;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

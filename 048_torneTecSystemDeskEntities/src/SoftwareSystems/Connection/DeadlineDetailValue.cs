@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
   using torneTec.SystemDesk.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.ConnetionChildCollection;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;

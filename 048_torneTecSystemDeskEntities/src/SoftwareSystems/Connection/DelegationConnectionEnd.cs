@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
   using System;
   using torneTec.SystemDesk.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference;
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
   using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;

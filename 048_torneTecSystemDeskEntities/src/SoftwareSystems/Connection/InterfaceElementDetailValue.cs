@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using torneTec.SystemDesk.Checking;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
@@ -12,8 +11,6 @@ using Telerik.OpenAccess;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
 {
     using Interface;
-    using LibraryElements;
-    using RRPorts;
     using InterfaceElements;
 
     /// <summary>Provides the base class for interface element details and interface element detail values.</summary>

@@ -1,21 +1,9 @@
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using System;
-using torneTec.SystemDesk.Entities.EntityFoundation.TDFSerialization;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.RedefinitionSupport;
-using torneTec.SystemDesk.Entities.EntityFoundation.Product.ProductControl;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Algorithm;
-using torneTec.SystemDesk.Entities.SoftwareSystems.AlgorithmPart;
-using torneTec.SystemDesk.Entities.SoftwareSystems.AlgorithmPart.Behavior;
-using torneTec.SystemDesk.Entities.SoftwareSystems.CodeGeneration;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Connection.InterfaceElementConnection;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Deployment;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Device;
-using torneTec.SystemDesk.Entities.SoftwareSystems.File;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.VariableDescription;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
 {

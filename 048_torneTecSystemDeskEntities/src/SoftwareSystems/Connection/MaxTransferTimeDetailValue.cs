@@ -6,12 +6,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using torneTec.SystemDesk.Entities.EntityFoundation.MetadataServices;
-using torneTec.SystemDesk.Entities.EntityFoundation.MessageCore;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Multicast;
-using torneTec.SystemDesk.Entities.EntityFoundation.CrossWindowServices.Search.ValidationServices;
 using Telerik.OpenAccess;
 #pragma warning restore 1591
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection

@@ -1,5 +1,4 @@
 using System;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityElements;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {

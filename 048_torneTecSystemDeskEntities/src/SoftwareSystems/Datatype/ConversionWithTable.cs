@@ -1,10 +1,7 @@
 using System;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Algorithms.Scalings;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityElements;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {

@@ -5,12 +5,10 @@ using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.SDEFolders;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Messages.DataType;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {

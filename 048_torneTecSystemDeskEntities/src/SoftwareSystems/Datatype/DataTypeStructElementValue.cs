@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     using EntityFoundation = torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ACD31Mapping;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
     using Telerik.OpenAccess;
     using OldDataTypes = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;

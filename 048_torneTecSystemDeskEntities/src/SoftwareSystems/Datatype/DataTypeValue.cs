@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Design;
 using System.Linq;
 
-using torneTec.SystemDesk.Components.Pool.EntityLibraryPack;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
@@ -14,14 +13,9 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.UITypeEditors;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Commands;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ConversionMethods;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SynchronizationAlgorithm;
-using torneTec.SystemDesk.Entities.SynchronizationAlgorithm.BasicSynchronization;
 
 using FoundationResources = torneTec.SystemDesk.Entities.EntityFoundation.Properties.FoundationProperties.FoundationResources;
 using SoftwareSystemsResources = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties.SoftwareSystemsResources;

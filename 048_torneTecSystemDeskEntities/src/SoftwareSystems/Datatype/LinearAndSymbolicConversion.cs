@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
-using torneTec.SystemDesk.Entities.SoftwareSystems.OpenAccess.General;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype

@@ -1,12 +1,9 @@
 using System;
 
-using WilsonORMapper;
 
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Algorithms.Scalings;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype

@@ -1,6 +1,5 @@
 using System;
 
-using WilsonORMapper;
 
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Entities.EntityFoundation;

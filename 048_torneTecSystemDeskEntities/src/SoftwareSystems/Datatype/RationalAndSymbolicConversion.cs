@@ -4,8 +4,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Messages.ArgumentMessages;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Messages.CriticalMessages;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 

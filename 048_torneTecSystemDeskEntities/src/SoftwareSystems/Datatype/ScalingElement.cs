@@ -9,10 +9,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Extensions;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Query;
 	using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 	using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 

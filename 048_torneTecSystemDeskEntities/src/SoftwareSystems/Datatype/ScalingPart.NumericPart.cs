@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
-using torneTec.SystemDesk.Resources;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using System.ComponentModel;
 using torneTec;

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
-using torneTec.SystemDesk.Resources;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec;
 

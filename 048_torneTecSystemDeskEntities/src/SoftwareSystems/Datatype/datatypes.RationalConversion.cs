@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Algorithms.Scalings;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Core.Resources;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 

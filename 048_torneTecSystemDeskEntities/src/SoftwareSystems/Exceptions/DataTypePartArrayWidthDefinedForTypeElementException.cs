@@ -1,7 +1,5 @@
 using System;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Attributes;
-using torneTec.SystemDesk.Core.ProcessTracing;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions

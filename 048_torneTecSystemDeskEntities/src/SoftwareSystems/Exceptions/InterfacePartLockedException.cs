@@ -1,7 +1,6 @@
 using System;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Resources.Resources;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions

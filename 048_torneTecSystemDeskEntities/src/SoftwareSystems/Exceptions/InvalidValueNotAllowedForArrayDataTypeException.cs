@@ -2,7 +2,6 @@ using System;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Core;
-using PostSharp.Aspects;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
 {

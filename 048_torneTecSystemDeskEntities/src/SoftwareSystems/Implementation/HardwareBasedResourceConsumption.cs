@@ -1,7 +1,6 @@
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Subsetting;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -10,7 +10,6 @@ using System.ComponentModel.Design;
 
 using System.Runtime.Serialization.Formatters.Binary;
 
-using WilsonORMapper;
 
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;

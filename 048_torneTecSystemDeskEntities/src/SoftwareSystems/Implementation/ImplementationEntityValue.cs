@@ -10,9 +10,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareCodeSupport;
-using torneTec.SystemDesk.Entities.F2XModelling;
-using torneTec.SystemDesk.Entities.F2XTraceable;
 using Telerik.OpenAccess;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -20,22 +17,8 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using System.Drawing;
-using torneTec.SystemDesk.Entities.EntityFoundation.Resources;
-using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.Collections;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.EntityFoundation.Resources.Properties;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ImplementationInstance.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareCodeSupport.Collections;
-using torneTec.SystemDesk.Entities.EcuConfigurations.Collections;
-using torneTec.SystemDesk.Entities.F2XModelling.Collections;
-using torneTec.SystemDesk.Entities.F2XTraceable.Collections;
-using torneTec.SystemDesk.Entities.ECUConfigurations.Collections.ECUInterfaces;
 
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation

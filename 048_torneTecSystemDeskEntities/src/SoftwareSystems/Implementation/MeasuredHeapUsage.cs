@@ -2,27 +2,10 @@
 
 using System;
 using System.Drawing.Design;
-using torneTec.Common.MessageHandler.Service;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utilities.CodeDom;
-using torneTec.SystemDesk.Entities.Implementation;
-using torneTec.SystemDesk.Entities.Libraries;
-using torneTec.SystemDesk.Entities.Modules;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Entities.Sources;
-using torneTec.SystemDesk.Entities.Support;
-using torneTec.SystemDesk.Entities.Support.Dependencies;
-using torneTec.SystemDesk.Entities.TargetCodes;
-using torneTec.SystemDesk.Entities.Targets;
-using torneTec.SystemDesk.Entities.Tasks;
-using torneTec.SystemDesk.Entities.TestAutomation;
-using torneTec.SystemDesk.Entities.TestAutomation.TestSequencing;
-using torneTec.SystemDesk.Entities.TestAutomation.Tests;
-using torneTec.SystemDesk.Entities.Types;
-using torneTec.SystemDesk.Entities.Visualizations;
 using ORDotNet=torneTec.Wilson.ORMapper;
 using Properties=torneTec.SystemDesk.Entities.Properties;
 

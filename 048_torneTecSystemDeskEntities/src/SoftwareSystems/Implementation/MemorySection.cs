@@ -12,7 +12,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.InitialCalibration.Implementation.Extensions;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
     using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
     using System.Text.RegularExpressions;

@@ -6,9 +6,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
   using System.Collections.Generic;
   using System.Diagnostics;
   using System.Drawing.Design;
-  using torneTec.Common.MessageHandler.MessageService.Export;
   using torneTec.SystemDesk.Entities.EntityFoundation;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 

@@ -7,10 +7,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
    using System.Linq;
    using System.Reflection;
    using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-   using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
    using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
    using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-   using torneTec.SystemDesk.Entities.ExportedTypes.Scalars;
    using torneTec.SystemDesk.Entities.SoftwareSystems;
    using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
    using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
@@ -19,9 +17,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
    using ElementTypeName = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ElementTypeName;
    using PropertyChangedEvent = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.PropertyChangedEvent;
    using Telerik.OpenAccess;
-   using Telerik.OpenAccess.FetchOptimization;
    using Telerik.OpenAccess.SPI.dataobjects;
-   using Telerik.OpenAccess.SPI.Data;
 
    /// <summary>
    /// Implementation class for memory section for software system implementation purposes.

@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.ORM;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serialization;
-using torneTec.SystemDesk.Entities.EntityFoundation.Traversal;
 using Guid = System.Guid;
 using DataTable = System.Data.DataTable;
 using WmfMetafile = System.Drawing.Imaging.Metafile;

@@ -11,13 +11,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
   using torneTec.SystemDesk.Entities.Diagrams.Interfaces;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-  using torneTec.SystemDesk.Entities.EntityFoundation.EventArguments;
   using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-  using torneTec.SystemDesk.Entities.EntityFoundation.ExceptionUtil;
-  using torneTec.SystemDesk.Entities.EntityFoundation.MessageUtil;
-  using torneTec.SystemDesk.Entities.EntityFoundation.EntityHashtable;
   using torneTec.SystemDesk.Entities;
-  using torneTec.SystemDesk.Entities.Requirements;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -26,9 +21,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
   using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
   using System.Diagnostics.CodeAnalysis;
   using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-  using torneTec.SystemDesk.Entities.ProjectExchange;
   using torneTec.SystemDesk.Entities.SoftwareSystems;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.CalPrmInterface;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Port;

@@ -6,7 +6,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Attributes.Objectmodel.PropertyGrid;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;

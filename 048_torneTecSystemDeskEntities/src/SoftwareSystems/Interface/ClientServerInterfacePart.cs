@@ -9,7 +9,6 @@ using System.Globalization;
 
 using torneTec.Common;
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -17,7 +16,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serialization;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;

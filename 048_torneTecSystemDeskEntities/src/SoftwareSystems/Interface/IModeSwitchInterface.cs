@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface {
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.TypeBases;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     
     

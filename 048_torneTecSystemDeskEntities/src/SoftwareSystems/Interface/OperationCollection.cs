@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using torneTec.SystemDesk.ECUCodeGeneration;
-using WilsonORMapper;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.CodeProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 {

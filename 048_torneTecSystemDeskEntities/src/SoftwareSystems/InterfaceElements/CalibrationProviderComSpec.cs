@@ -3,31 +3,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
    using System;
    using System.Collections.Generic;
    using System.Linq;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Allocation;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Container;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Diagnostics;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Execution;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Extensions;
    using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Interface.Dependency;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Measurement;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Provider;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.SecondaryResources;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Special;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.TimingArchitectureEnhancement;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.SubSystems;
-   using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
    using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
    using torneTec.SystemDesk.Entities.EntityFoundation;
    using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-   using torneTec.SystemDesk.Entities.EntityFoundation.Core.AccessLocks;
-   using torneTec.SystemDesk.Entities.EntityFoundation.Core.Rules;
-   using torneTec.SystemDesk.Entities.EntityFoundation.Core.Resolves;
-   using torneTec.SystemDesk.Entities.EntityFoundation.Queries;
-   using torneTec.SystemDesk.Entities.EntityFoundation.ORAddIn;
    using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
    using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-   using torneTec.SystemDesk.Entities.EntityFoundation.EntityAnnotations;
 	
 	/// <summary>
 	/// <element name="CalibrationProviderComSpec"/>

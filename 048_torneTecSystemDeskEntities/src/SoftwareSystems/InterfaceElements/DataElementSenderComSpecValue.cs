@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using torneTec.SystemDesk.Entities.EntityFoundation.AdditionalServices;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;

@@ -4,7 +4,6 @@ using System.Linq;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.EntityFoundation.ComponentModel;
 
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements

@@ -9,14 +9,11 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Initializables;
-using torneTec.SystemDesk.Entities.EntityFoundation.Queries;
 using torneTec.SystemDesk.Entities.Diagrams.Interfaces;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Collections;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {

@@ -7,9 +7,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ExtendedAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.Properties.CommonProperties;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using Telerik.OpenAccess;

@@ -11,14 +11,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 	using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.ApplicationSoftware;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.ApplicationSoftware.Values;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.ValueSpecifications;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.SystemInstantiation;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.SystemInstantiation.Values;
 
 	#endregion // Using Directives
 

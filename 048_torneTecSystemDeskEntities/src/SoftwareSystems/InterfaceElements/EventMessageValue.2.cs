@@ -1,6 +1,4 @@
 using System;
-using torneTec.Common.CommonUtility;
-using torneTec.SystemDesk.Properties.MessageLocalization;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-using torneTec.Common.CommonUtility;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.Simulations.Simulator;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using torneTec.Common.CommonUtility;
-using torneTec.SystemDesk.Properties.MessageLocalization;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

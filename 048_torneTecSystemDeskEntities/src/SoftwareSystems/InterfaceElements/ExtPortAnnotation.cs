@@ -1,6 +1,5 @@
 using System;
 
-using torneTec.Common.CommonUtility;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using torneTec.Common.CommonUtility;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;

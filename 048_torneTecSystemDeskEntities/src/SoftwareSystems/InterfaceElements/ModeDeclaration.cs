@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using torneTec.Common.CommonUtility;
-using torneTec.SystemDesk.Properties.MessageLocalization;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -11,8 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Properties.EntityFoundationProperties;
-using torneTec.SystemDesk.Entities.EntityFoundation.EditFramework;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {

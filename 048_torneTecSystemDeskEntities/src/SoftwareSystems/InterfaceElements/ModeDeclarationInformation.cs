@@ -5,8 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     using System.Drawing;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Types;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Variables;
     using torneTec.SystemDesk.Entities.Properties;
 
     /// <summary>

@@ -5,7 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 	using LM = torneTec.SystemDesk.LMCouple;
 	using torneTecFoundation = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-	using torneTec.SystemDesk.Algorithms;
 
 	/// <summary>
 	/// An object of the class is a library element which defines communication properties of a 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
-using torneTec.SystemDesk.Entities.Localizations;
 /// <summary>
 /// This class is an implementation class for the AUTOSAR specific domain entity type. 
 /// </summary>

@@ -4,15 +4,10 @@ using System.Diagnostics;
 using System.Linq;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serializer;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Software;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceTypes;
-using torneTec.SystemDesk.Entities.Utilities.Validation;
 
 
 

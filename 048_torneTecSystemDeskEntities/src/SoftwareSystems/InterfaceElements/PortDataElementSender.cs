@@ -1,5 +1,4 @@
 using System;
-using torneTec.Microdox.Framework.Doc._Internal.SmlMetatags;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
-using torneTec.Microdox.Framework.CodeGeneration.EntityMethodTypes;
-using torneTec.Microdox.Framework.Doc._Internal.Entity;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Units;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using torneTec.Microdox.Framework.Doc._Internal.SmlMetatags;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -4,8 +4,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.PropertyValidation;
-using torneTec.SystemDesk.Entities.Corporate.CorporateData;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 

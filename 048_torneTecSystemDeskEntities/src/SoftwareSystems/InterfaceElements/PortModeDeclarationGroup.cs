@@ -5,13 +5,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.ORMapper;
-using torneTec.SystemDesk.Entities.EntityFoundation.PathResolution;
-using torneTec.SystemDesk.Entities.Processes;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeSwitch;
-using WilsonORMapper;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {

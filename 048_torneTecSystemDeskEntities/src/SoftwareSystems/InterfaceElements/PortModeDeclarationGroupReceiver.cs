@@ -1,7 +1,6 @@
 using System;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.ORMapper;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements

@@ -5,7 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Mapping;
 
     /// <summary>
     /// <para>Represents an operation reference of a CODE application client/server interface in client direction.</para>

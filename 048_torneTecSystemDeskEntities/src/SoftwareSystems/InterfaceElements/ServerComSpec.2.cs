@@ -7,8 +7,6 @@ using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.LengthConversion;
-using torneTec.SystemDesk.Entities.EntityFoundation.LengthMatching;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;

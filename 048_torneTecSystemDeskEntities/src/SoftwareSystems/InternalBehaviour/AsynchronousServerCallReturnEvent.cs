@@ -4,19 +4,12 @@ using System;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Checking;
-using torneTec.SystemDesk.Entities.SoftwareSystems.AbstractElements;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using System.Resources;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TypeSystem;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.ConnectionHandling;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponents;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Exceptions;
-using torneTec.SystemDesk.Entities.File;
 #endregion
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour

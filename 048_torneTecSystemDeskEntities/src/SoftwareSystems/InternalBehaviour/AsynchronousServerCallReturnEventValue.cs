@@ -9,10 +9,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.Public.PropertyMask;
-using torneTec.SystemDesk.Entities.Public.SchemaServices;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Updater;
 
 #endregion
 

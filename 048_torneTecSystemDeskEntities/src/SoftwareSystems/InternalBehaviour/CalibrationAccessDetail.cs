@@ -10,22 +10,9 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Public.ModelAccessPrivate;
-using torneTec.SystemDesk.Entities.Public.PropertyFilter;
-using torneTec.SystemDesk.Entities.Public.PropertyMask;
-using torneTec.SystemDesk.Entities.Public.SchemaServices;
-using torneTec.SystemDesk.Entities.Updater;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.Public.ServerObjects;
-using torneTec.SystemDesk.Entities.EntityFoundation.FoundationResources;
-using torneTec.SystemDesk.Core.Extensions;
-using torneTec.SystemDesk.Entities.Public.DatamodelAccess;
 using System.Xml.Schema;
-using torneTec.SystemDesk.Entities.EntityFoundation.Internal.ObjectServerFacade;
 using System.ComponentModel;
-using torneTec.SystemDesk.Diagnostics;
-using torneTec.SystemDesk.Entities.EntityFoundation.Internal.DataModelImportServices;
-using torneTec.Platform.Diagnostics;
 
 #endregion
 

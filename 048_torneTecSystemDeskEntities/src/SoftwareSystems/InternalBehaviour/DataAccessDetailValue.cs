@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;

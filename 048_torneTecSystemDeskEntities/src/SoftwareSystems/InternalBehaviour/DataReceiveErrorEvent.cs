@@ -7,14 +7,10 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-using torneTec.SystemDesk.Entities.SoftwareSystems.ComplexTypeInstances;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.WaitPoints;
 using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {

@@ -2,15 +2,9 @@ using System;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.RT;
 using Telerik.OpenAccess.SPI.dataobjects;
-using PostSharp.Aspects;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityAuthorityEntityManagement;
-using torneTec.SystemDesk.Entities.EntityFoundation.NetModeling;
-using torneTec.SystemDesk.Entities.EntityFoundation.BaseElementContent;
-using torneTec.SystemDesk.Entities.Diagram;
-using torneTec.SystemDesk.Entities.SpecificationEditorCore;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Properties;
 

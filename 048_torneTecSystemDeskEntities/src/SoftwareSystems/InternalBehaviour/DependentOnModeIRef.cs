@@ -4,10 +4,8 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using System.ComponentModel;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RunnableEntities;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Models;
 using Telerik.OpenAccess;
 
 

@@ -5,7 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using System.Drawing;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Validation;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
     /// <summary>

@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ORMapping;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 

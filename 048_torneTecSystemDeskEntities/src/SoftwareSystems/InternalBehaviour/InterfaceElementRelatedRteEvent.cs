@@ -8,10 +8,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-using torneTec.SystemDesk.Entities.EntityFoundation.Collections.Common;
 
-using torneTec.SystemDesk.Entities.SoftwareSystems.ComplexTypeInstances;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PortPools;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
@@ -20,16 +17,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TTDesigner.GeneratedDocuments;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TTDesigner.SimulationModels;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TTDesigner;
-using torneTec.SystemDesk.Entities.Simulations.BehaviorModels;
-using torneTec.SystemDesk.Entities.Simulations.SoftwareSystemsContextBinding;
-using torneTec.SystemDesk.Entities.SoftwareSystems.WaitPoints;
 
-using torneTec.SystemDesk.Algorithms.Collections.Common;
 using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
@@ -13,8 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Permissions;
-using PostSharp.Extensibility;
-using torneTec.SystemDesk.LMCouple.CommonAttributes;
 
 
 

@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.EntityFoundation.TypeBases;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     

@@ -1,28 +1,17 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.SystemDesk.Components.Pool.ExportedTypes;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Algorithms.Descriptors.Glyphs;
-using torneTec.SystemDesk.Entities.Algorithms.Descriptors.Glyphs.Models;
-using torneTec.SystemDesk.Entities.Algorithms.Descriptors.Nodes;
-using torneTec.SystemDesk.Entities.Algorithms.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.PackagingAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Properties.ModelDescriptionProperties;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interfaces.PortInterfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ProcessedData;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Runnables;
 using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {

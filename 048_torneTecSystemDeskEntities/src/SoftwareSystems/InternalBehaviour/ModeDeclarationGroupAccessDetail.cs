@@ -6,9 +6,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using System.Diagnostics;
     using System.Drawing.Design;
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Core.Properties;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;

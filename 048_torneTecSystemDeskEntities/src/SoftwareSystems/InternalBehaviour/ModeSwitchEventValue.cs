@@ -7,8 +7,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Generated.SoftwareSystemsTypes;
-using torneTec.SystemDesk.Entities.LinkingAndSynchronizationAbstraction;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -4,13 +4,10 @@ using System.ComponentModel;
 using Telerik.OpenAccess;
 
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.ComponentLibraries;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.FoundationDelegates;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Structors;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour

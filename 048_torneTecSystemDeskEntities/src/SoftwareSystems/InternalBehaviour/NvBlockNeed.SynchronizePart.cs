@@ -3,19 +3,8 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Base;
-using torneTec.SystemDesk.Entities.EntityFoundation.Name;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.ManagedTypes;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.DevelopmentPhases._1___Requirements;
-using torneTec.SystemDesk.Entities.DevelopmentPhases._2___Function;
-using torneTec.SystemDesk.Entities.DevelopmentPhases._4___Code_Generation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Functions;
-using torneTec.SystemDesk.Entities.SpecicalModelingSupport.SoftwareSystems.Functions.InternalBehavior;
-using torneTec.SystemDesk.Entities.SoftwareSystems.C_Code;
-using torneTec.SystemDesk.Entities.COM;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {

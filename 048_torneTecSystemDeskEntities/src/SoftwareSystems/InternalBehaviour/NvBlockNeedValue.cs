@@ -1,11 +1,8 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.DatabaseAbstraction;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.PersistenceTools;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Values;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
     using System;

@@ -5,9 +5,6 @@ using System.Diagnostics;
 using System.Linq;
 #pragma warning disable 465
 using Telerik.OpenAccess;
-using Telerik.OpenAccess.Data.Common;
-using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.Query;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

@@ -5,21 +5,13 @@ using System.Linq;
 using System.ComponentModel;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Controller.PartialOverride;
-using torneTec.SystemDesk.Entities.EntityFoundation.Controller.PartialOverride.ORMHelper;
-using torneTec.SystemDesk.Entities.EntityFoundation.Reflection;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Predefined;
-using torneTec.SystemDesk.Entities.EntityFoundation.Traversal;
-using torneTec.SystemDesk.Entities.EntityFoundation.XmlIO;
-using torneTec.SystemDesk.Entities.Geometry;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using System.Runtime.Versioning;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.XmlConstants;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
   /// <summary>
   /// Is created by a SoftwareComponent by the implementation of a PortOperationServer.

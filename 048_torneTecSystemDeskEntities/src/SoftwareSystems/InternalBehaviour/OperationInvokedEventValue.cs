@@ -3,15 +3,10 @@ using System.ComponentModel;
 
 using Telerik.OpenAccess;
 
-using torneTec.SystemDesk.Entities.ExtensionLibraries;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Structors;
-using torneTec.SystemDesk.Entities.EntityFoundation.FoundationDelegates;
-using torneTec.SystemDesk.Entities.EntityFoundation.PredefinedElementTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour

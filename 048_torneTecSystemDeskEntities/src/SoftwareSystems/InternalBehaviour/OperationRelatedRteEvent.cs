@@ -9,7 +9,6 @@ using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.XmlConstants;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
   /// <summary>
   /// Base class for all RTE (Runtime environment) events, which are in their nature operation related.

@@ -19,7 +19,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.IBaseElement_Extensions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 

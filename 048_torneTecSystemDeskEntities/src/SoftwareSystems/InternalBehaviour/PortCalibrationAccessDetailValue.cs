@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;

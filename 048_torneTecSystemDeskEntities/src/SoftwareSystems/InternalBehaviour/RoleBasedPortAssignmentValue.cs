@@ -2,10 +2,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Meta;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Meta.Parameters;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ComponentDescription.Component;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using Telerik.OpenAccess;
 

@@ -3,7 +3,6 @@ using System.Linq;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Serializer;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using System;
 
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.EntityModel;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;

@@ -5,17 +5,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.EntityFoundation.Checking;
 using System.Diagnostics;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using System.Resources;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TypeSystem;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.ConnectionHandling;
 #endregion
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour

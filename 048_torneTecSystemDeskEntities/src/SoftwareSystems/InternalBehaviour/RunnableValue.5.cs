@@ -3,25 +3,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
     using System.Collections.Generic;
     using System.Linq;
     using torneTec.SystemDesk.Core;
-    using torneTec.SystemDesk.Entities.AutosarPackages;
-    using torneTec.SystemDesk.Entities.AvailableElements;
     using torneTec.SystemDesk.Entities.EcuConfigurations;
-    using torneTec.SystemDesk.Entities.EntityFoundation.BaseTypes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Extensions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.PB.Relisting;
-    using torneTec.SystemDesk.Entities.Properties.CoreProperties;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.AutosarCommon;
     using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Common;
     using Telerik.OpenAccess;
     
     /// <summary>

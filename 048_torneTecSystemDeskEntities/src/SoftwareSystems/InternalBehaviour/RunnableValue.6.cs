@@ -2,11 +2,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {
 	using System;
 	using Telerik.OpenAccess;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 	using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 

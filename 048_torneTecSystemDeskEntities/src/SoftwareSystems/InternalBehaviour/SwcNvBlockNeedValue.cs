@@ -9,15 +9,9 @@ using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RteContract;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 using MC = torneTec.SystemDesk.Entities.SoftwareSystems.Mcd;
 using mcvt = torneTec.SystemDesk.Entities.SoftwareSystems.Mcd.ValueText;
-using torneTec.SystemDesk.Values;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TestConfigurationDefinition;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ApplmLink;
 using torneTec.SystemDesk.Core;
-using torneTec.Diagnostics;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {

@@ -4,16 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 
 using torneTec.SystemDesk;
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.ComponentInterface;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityString;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.News;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 

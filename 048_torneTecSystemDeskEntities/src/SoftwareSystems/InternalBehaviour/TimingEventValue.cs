@@ -5,17 +5,13 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.XPath;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Utilities;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.LibrarySynchronization;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Commands;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Tools;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI.dataobjects;
 

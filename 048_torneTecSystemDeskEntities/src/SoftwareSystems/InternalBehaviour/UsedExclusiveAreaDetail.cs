@@ -2,14 +2,10 @@ using System;
 using System.ComponentModel;
 
 using torneTec.SystemDesk;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Algorithms.Win32;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.BusSystems.BusArchitecture;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.ComponentInterface;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 

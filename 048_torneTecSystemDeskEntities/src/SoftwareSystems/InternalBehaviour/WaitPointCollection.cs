@@ -1,10 +1,8 @@
 using System;
 
 using torneTec.SystemDesk;
-using torneTec.SystemDesk.Algorithms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.ComponentInterface;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;

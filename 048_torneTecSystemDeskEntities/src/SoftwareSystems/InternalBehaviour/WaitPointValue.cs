@@ -14,8 +14,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-    using torneTec.SystemDesk.Entities.EntityFoundation.PartLink;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Persistency;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;

@@ -1,7 +1,5 @@
 using System;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Attributes;
-using torneTec.SystemDesk.Core.ProcessTracing;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 {

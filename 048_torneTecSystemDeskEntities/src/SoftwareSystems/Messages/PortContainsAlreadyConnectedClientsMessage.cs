@@ -1,6 +1,4 @@
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Resources;
-using torneTec.SystemDesk.Core.Utilities;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages {
   /// <summary>

@@ -1,6 +1,5 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 {
-	using torneTec.SystemDesk.Entities.EntityFoundation.Messages.ArgumentMessages;
 	using torneTec.SystemDesk.Core;
 
 	/// <summary>

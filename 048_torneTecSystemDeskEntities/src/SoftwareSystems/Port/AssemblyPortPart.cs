@@ -11,8 +11,6 @@ using System.Reflection;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.Common.MessageHandler.MessageService;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;

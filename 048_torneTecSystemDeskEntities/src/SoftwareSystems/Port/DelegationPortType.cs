@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port {
     using System.Collections.Generic;
     using System.ComponentModel;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ClassExtenderSupport;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;

@@ -10,11 +10,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port {
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-    using torneTec.SystemDesk.Entities.EntityFoundation.RelationMultiplicity;
     using System.Reflection;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Library;
-	using torneTec.SystemDesk.Algorithms;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Platform;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;    
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;

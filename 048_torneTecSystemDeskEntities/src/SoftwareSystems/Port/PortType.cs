@@ -6,17 +6,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Extensions;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.Projects;
     using torneTec.SystemDesk.Entities.Simulations;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Application;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ATPRTESim;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Variable;
     using Properties;
     using System;
     using System.Collections;

@@ -9,15 +9,11 @@ using wom = WOM;
 using sdx = torneTec.SystemDesk.Entities.ExtendedDataExport;
 using sdatl = torneTec.SystemDesk.Entities.Simulations.ATLHelper;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Boo;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.DiagnosticMessages;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.Implementations;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.SWCGenerator;
 using torneTec.SystemDesk.Entities.Simulations;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent

@@ -10,20 +10,12 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.Projects.GlobalObjects;
 
-using torneTec.SystemDesk.Entities.SoftwareSystems.Descriptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ExecutionOrderGroup;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Optimization;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataType;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ServiceNeeds;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataType.BaseTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Entities.SoftwareSystems.CcPattern;
 using torneTec.SystemDesk.Entities.Simulations;
 
 

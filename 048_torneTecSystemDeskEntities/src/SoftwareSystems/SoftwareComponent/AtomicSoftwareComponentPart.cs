@@ -8,8 +8,6 @@ using System.Resources;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.Private;
-using torneTec.SystemDesk.Entities.EntityFoundation.Miscellaneous;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
  

@@ -9,18 +9,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     using System.Drawing;
 
     using torneTec;
-    using torneTec.SystemDesk.Algorithms;
-    using torneTec.SystemDesk.Entities.ComponentModel;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.Projects;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ClassType;
     using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.MethodType;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Runnable;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
     #endregion using

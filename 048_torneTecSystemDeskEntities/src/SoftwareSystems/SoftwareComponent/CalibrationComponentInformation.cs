@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using Telerik.OpenAccess;
 using System.Drawing;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Utilities;
-using torneTec.SystemDesk.Core.Resources;
 using Planar = torneTec.SystemDesk.Entities.EntityFoundation.SWArchitecture.Planar;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using torneTec.SystemDesk.Entities.Properties.ExperimentsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
   [Serializable]

@@ -12,9 +12,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using Telerik.OpenAccess;
 using System.Linq;
-using torneTec.SystemDesk.Core.Misc;
-using torneTec.SystemDesk.Core.OSAL.Operations;
-using torneTec.SystemDesk.Entities.Nodes.Hardware.OperatingSystems.Queries;
 using System.ComponentModel;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {

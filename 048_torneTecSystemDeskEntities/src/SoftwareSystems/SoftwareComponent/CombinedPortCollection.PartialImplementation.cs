@@ -8,11 +8,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Messages;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Resources;
 using torneTec.Common;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.MessageHandling;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent 

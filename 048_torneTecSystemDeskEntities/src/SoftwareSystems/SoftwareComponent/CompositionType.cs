@@ -5,9 +5,6 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 
-using torneTec.Common.MessageHandler.MessageService;
-using torneTec.SystemDesk.Algorithms.Error;
-using torneTec.SystemDesk.Algorithms.Graph;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Diagrams;
@@ -20,8 +17,6 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Diagram;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Entity;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 

@@ -3,15 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using torneTec.SystemDesk.Entities.AppDomainHandling.UndoRedoLogic;
-using torneTec.SystemDesk.Entities.Additional;
 using torneTec.SystemDesk.Entities.Diagrams;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.FilterExpressions;
 using torneTec.SystemDesk.Entities.Properties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using torneTec.SystemDesk.ComponentLibraryEntities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

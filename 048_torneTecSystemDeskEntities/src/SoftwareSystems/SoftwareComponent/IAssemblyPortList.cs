@@ -1,12 +1,10 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-    using torneTec.Common.Diagnostics;
     using torneTec.Common.MessageHandler;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.Properties;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Collections.Messages;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
     
     

@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
     using System;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.TypeBases;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
     using torneTec.SystemDesk.Entities.Properties;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

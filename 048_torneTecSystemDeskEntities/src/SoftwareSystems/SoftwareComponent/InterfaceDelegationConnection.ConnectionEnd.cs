@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Collections.Generic;
-using torneTec.SystemDesk.Entities.Utilities.ComponentModel;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -11,12 +10,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Entities.Services.Simulation;
-using torneTec.SystemDesk.Tracing;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.Common.MessageHandler.MessageService;
-using torneTec.SystemDesk.Algorithms;
-using torneTec.SystemDesk.Entities.Services.Utilities;
 using System.Resources;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent

@@ -9,26 +9,13 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.Projects.GlobalObjects;
 using torneTec.SystemDesk.Entities.Simulations;
-using torneTec.SystemDesk.Entities.SoftwareSystems.CcPattern;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataType;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataType.BaseTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Design;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Design.CodeVariableDefinition;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Design.DataVariables;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Design.DataVariables.Filter;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ServiceNeeds;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 
 
-using torneTec.SystemDesk.Common.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Descriptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ExecutionOrderGroup;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Optimization;
 
 
 

@@ -4,9 +4,6 @@ using  torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using  torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using  torneTec.SystemDesk.Entities.Diagrams;
 using  torneTec.SystemDesk.Entities.Simulations;
-using  torneTec.SystemDesk.Entities.SoftwareSystems.ComponentImplementation;
-using  torneTec.SystemDesk.Entities.SoftwareSystems.Timing;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DatasetConnections;
 
 namespace  torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using  torneTec.SystemDesk.Entities.Diagrams;
 using  torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;

@@ -1,13 +1,11 @@
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.DataAccess;
 using torneTec.SystemDesk.Entities.Diagrams;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.TypedSubsets;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
@@ -16,11 +14,8 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using WilsonORMapper;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Notes;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Attributes;
 
 	[Serializable]
 	[NotificationDelegation("SoftwareComponentEntityPart", "SoftwareComponentsEntityPart")]

@@ -7,50 +7,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-	using torneTec.SystemDesk.Entities.EntityFoundation.TypedSubsets;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 	using torneTec.SystemDesk.Core;
 	using torneTec.SystemDesk.Entities.Properties;
-	using torneTec.SystemDesk.Entities.SpecialCharHandling;
-	using torneTec.SystemDesk.Entities.TextSearchAndReplacement;
-	using torneTec.SystemDesk.Entities.Checking;
-	using torneTec.SystemDesk.Entities.ExportServices.TdfExportService;
-	using torneTec.SystemDesk.Algorithms;
-	using torneTec.SystemDesk.Entities.Print;
 	
-	using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponentCollection;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Notes;
-	using torneTec.SystemDesk.Entities.Hyperlinks;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Attributes;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.References;
 	using torneTec.SystemDesk.Entities.Diagrams;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.VariationPointProxies;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.DataType;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Unit;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.ValueSpecification;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.ValueSpecification.Assignment;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Composition;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.AssemblyContext;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.DataConnection;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Variants;
-	using torneTec.SystemDesk.Entities.SoftwareComponentInternalBehavior;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
 	
-	using torneTec.SystemDesk.Entities.SoftwareSystems.EmptySoftwareComponent;
-	using torneTec.SystemDesk.Entities.SimulationSetup.MAPort;
-	using torneTec.SystemDesk.Entities.SimulationSetup.MAPort.DefaultGeneration;
-	using torneTec.SystemDesk.Entities.SimulationSetup.MultiCoreConfiguration;
-	using torneTec.SystemDesk.Entities.SimulationSetup.InterfaceAssignment;
-	using torneTec.SystemDesk.Entities.SimulationSetup;
-	using torneTec.SystemDesk.Entities.SimulationSetup.Build;
-	using torneTec.SystemDesk.Entities.Diagrams.Model;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareUnit;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.Checks;
-	using torneTec.SystemDesk.Entities.ExportServices;
 	
 	/// <SmartDoc>A value of a software component.</SmartDoc>
 	partial class SoftwareComponentValue : SoftwareSystemEntityValue, torneTec.SystemDesk.Entities.EntityFoundation.IChildSortableEntity{	

@@ -4,26 +4,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
     using torneTec.Common.MessageHandler;
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities;
-    using torneTec.SystemDesk.Algorithms;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     
-    using torneTec.SystemDesk.Entities.FileHandling;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.Print;
-     using torneTec.SystemDesk.Entities.SimulationSetup.MAPort;
-            using torneTec.SystemDesk.Entities.SimulationSetup.MultiCoreConfiguration;
-            using torneTec.SystemDesk.Entities.SoftwareComponentInternalBehavior;
-            using torneTec.SystemDesk.Entities.SoftwareSystems.AssemblyContext;
-            using torneTec.SystemDesk.Entities.SoftwareSystems.Attributes;
             using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-            using torneTec.SystemDesk.Entities.SoftwareSystems.DataConnection;
             using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
             using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
             using torneTec.SystemDesk.Entities.Diagrams;
-            using torneTec.SystemDesk.Entities.SoftwareSystems.DataType;
-            using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
-            using torneTec.SystemDesk.Entities.SoftwareSystems.Checks;
 
     
     /// <SmartDoc>A value of a software component.</SmartDoc>

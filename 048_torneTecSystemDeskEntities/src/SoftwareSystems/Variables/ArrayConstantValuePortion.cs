@@ -1,10 +1,8 @@
-using torneTec.Runtime.Data.WilsonMapper;
 using System;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.EntityFoundation.GraphicalRepresentationDataAccess;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 using DataModel = torneTec.SystemDesk.DataModelSubsystem.DataModel;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables

@@ -1,7 +1,5 @@
-using torneTec.Runtime.Data.WilsonMapper;
 using System;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.GraphicalRepresentationDataAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables

@@ -23,21 +23,10 @@ using Telerik.OpenAccess.RT;
 using Telerik.OpenAccess.SPI.dataobjects;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ExportedTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ExportedTypes.OpenAccess;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RootElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SimpleValues;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareCode;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ExportedTypes.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ExportedTypes.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Variables.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Variables.Messages;
 
 
 

@@ -7,12 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Existence;
-using torneTec.SystemDesk.Entities.EntityFoundation.Interleaving;
-using torneTec.SystemDesk.Entities.EntityFoundation.ComponentRevisions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Collections.InternalCollections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Relationships;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables

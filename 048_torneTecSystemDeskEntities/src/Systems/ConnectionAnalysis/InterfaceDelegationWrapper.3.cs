@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using PostSharp.Aspects;
-using PostSharp.Serialization;
-using Algorithms.ExceptionHandling;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.Extensibility;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;

@@ -8,12 +8,7 @@ using System.Collections.ObjectModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.Entities.EntityFoundation.References;
-using torneTec.SystemDesk.Entities.Mappings;
-using torneTec.SystemDesk.Entities.Topology.EcuSensorActuator;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Connection.BusConnection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.Topology.Ecu;
 
 namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
 {
