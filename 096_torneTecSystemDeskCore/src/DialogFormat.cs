@@ -71,6 +71,7 @@ namespace torneTec.SystemDesk.Core
         NoAdditionalInformation = Standard,
         MsgFormat = Standard,
         Format = Standard,
+        Format2 = Standard,
         FormatMessage = Standard,
         DetailedMessageFormat = Standard,
         ExpandedNoExample = Standard,

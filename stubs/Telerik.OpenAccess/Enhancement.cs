@@ -43,7 +43,7 @@ namespace Telerik.OpenAccess.SPI.dataobjects
         bool isDirty(PersistenceCapable pc, string fieldName);
         void makeDirty(PersistenceCapable pc, string fieldName);
         void preSerialize(PersistenceCapable pc);
-        object GetPersistenceManager(PersistenceCapable pc);
+        SPI.IPersistenceManager GetPersistenceManager(PersistenceCapable pc);
         object getObjectId(PersistenceCapable pc);
         object getTransactionalObjectId(PersistenceCapable pc);
         StateManager replacingStateManager(PersistenceCapable pc, StateManager sm);

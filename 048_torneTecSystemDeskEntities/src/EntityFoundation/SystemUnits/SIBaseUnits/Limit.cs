@@ -1,6 +1,6 @@
 using System;
 
-namespace torneTec.SystemDesk.Entities.EntityFoundation.SystemUnits.SIBaseUnits
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
     /// <summary>
     /// A struct holding all necessary information about an limit.
