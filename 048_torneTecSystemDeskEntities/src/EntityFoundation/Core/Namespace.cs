@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
     /// <summary />
     [Serializable()]
-    public abstract class Namespace
+    public abstract partial class Namespace
        :
           NamedEntity,
           INamespace,
