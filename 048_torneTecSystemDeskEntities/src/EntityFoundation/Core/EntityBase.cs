@@ -30,7 +30,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
    [NotificationDelegation("IsWriteable", "ActualImage")]
    [TypeConverter(typeof(GlobalizedExpandableObjectConverter))]
    [Editor("torneTec.SystemDesk.Components.EntityPropertyEditor, torneTec.SystemDesk.Components.PropertyInspector", typeof(ComponentEditor))]
-   public abstract class EntityBase : IEntityBase, IContainsIcons, IEntityBaseExternal, IPropertyChangedListener, INotifyPropertyChanged, ICloneable, ICloneableEntity, IDataErrorInfo
+   public abstract partial class EntityBase : IEntityBase, IContainsIcons, IEntityBaseExternal, IPropertyChangedListener, INotifyPropertyChanged, ICloneable, ICloneableEntity, IDataErrorInfo
    {
       #region Fields and Constants
 

@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
   [Persistent(IdentityField = "id")]
   [TypeConverter(typeof(GlobalizedExpandableObjectConverter))]
   [Editor("torneTec.SystemDesk.Components.EntityPropertyEditor, torneTec.SystemDesk.Components.PropertyInspector", typeof(ComponentEditor))]
-  public abstract class BaseElement : IBaseElement, ICloneableEntity, IContainsIcons, IContainsCustomAttributes, IEntityId, IPossibleORefTarget, IPropertyChangedListener, INotifyPropertyChanged, ICloneable, IInitializeTransients, IInstanceCallbacks, IBaseElementForPool
+  public abstract partial class BaseElement : IBaseElement, ICloneableEntity, IContainsIcons, IContainsCustomAttributes, IEntityId, IPossibleORefTarget, IPropertyChangedListener, INotifyPropertyChanged, ICloneable, IInitializeTransients, IInstanceCallbacks, IBaseElementForPool
   {
 
     #region ORMapper constants
