@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using torneTec.SystemDesk.Entities.Projects;
 using Telerik.OpenAccess.SPI.dataobjects;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
@@ -9,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// attached object, its flags, and the slot-wise field access. The root's own fields are
     /// read directly, so the root manages no slots.
     /// </summary>
-    public abstract partial class BaseElement : PersistenceCapable
+    public abstract partial class BaseElement : PersistenceCapable, IEntityBase
     {
         [NonSerialized]
         protected StateManager OpenAccessEnhancedStateManager;
@@ -152,6 +155,94 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             clone.OpenAccessEnhancedStateManager = null;
             clone.OpenAccessEnhancedFlags = 0;
             return clone;
+        }
+    }
+
+    /// <summary>
+    /// What the domain classes expect of BaseElement as the root they derive from (through
+    /// HierarchicallyEntity): the entity contract of the older root EntityBase, done with
+    /// BaseElement's own state.
+    /// </summary>
+    public abstract partial class BaseElement
+    {
+        private bool isDirty;
+
+        private Dictionary<IPropertyChangedListener, PropertyChangedEventHandler> propertyChangedListeners;
+
+        /// <summary>
+        /// A copy of this element without its owned elements; the classes that can be copied so
+        /// override it (Project, folders, lists ...).
+        /// </summary>
+        public virtual object ShallowCopy()
+        {
+            throw new NotSupportedException(GetType().FullName + " has no shallow copy");
+        }
+
+        /// <summary>The images of the element; the lock overlay is added last.</summary>
+        public virtual EntityImageDictionary EntityImages
+        {
+            get
+            {
+                var images = new EntityImageDictionary();
+                images.AddOverlayMethod(LockImageOverlayMethod);
+                return images;
+            }
+        }
+
+        /// <summary>Whether the element changed since it was stored; setting it marks the project dirty.</summary>
+        public virtual bool IsDirty
+        {
+            get { return this.isDirty; }
+            set
+            {
+                if (CreateTempEntity)
+                {
+                    return;
+                }
+                this.isDirty = value;
+                if (value && !this.isCopied)
+                {
+                    Project.IsProjectDirty = true;
+                }
+            }
+        }
+
+        /// <summary>Calls the listener on each property change; adding it twice still gives one call.</summary>
+        public void AddPropertyChangedListener(IPropertyChangedListener listener)
+        {
+            if (this.propertyChangedListeners == null)
+            {
+                this.propertyChangedListeners = new Dictionary<IPropertyChangedListener, PropertyChangedEventHandler>();
+            }
+            if (!this.propertyChangedListeners.ContainsKey(listener))
+            {
+                PropertyChangedEventHandler handler = listener.EntityPropertyChanged;
+                this.propertyChangedListeners.Add(listener, handler);
+                this.PropertyChanged += handler;
+            }
+        }
+
+        public void RemovePropertyChangedListener(IPropertyChangedListener listener)
+        {
+            PropertyChangedEventHandler handler;
+            if (this.propertyChangedListeners != null && this.propertyChangedListeners.TryGetValue(listener, out handler))
+            {
+                this.propertyChangedListeners.Remove(listener);
+                this.PropertyChanged -= handler;
+            }
+        }
+
+        /// <summary>Unmarks a deleted element; only the flags are reset.</summary>
+        public virtual void UnDelete()
+        {
+            this.isDeleted = false;
+            this.doNotify = true;
+            NotifyPropertyChanged("IsDeleted");
+        }
+
+        /// <summary>Drops loaded data of the element; nothing to drop at this level.</summary>
+        public virtual void UnloadEntity()
+        {
         }
     }
 }
