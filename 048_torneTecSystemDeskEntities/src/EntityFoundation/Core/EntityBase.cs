@@ -5,17 +5,13 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Drawing;
 
-using torneTec.Windows.PropertyInspector;
-using torneTec.SystemDesk.LibraryMaintenance;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-using torneTec.SystemDesk.Entities.Extensibility;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Properties;
-using torneTec.SystemDesk.Entities.Utilities;
 
 using System.Resources;
 using torneTec.Common.MessageHandler;
@@ -34,7 +30,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
    [NotificationDelegation("IsWriteable", "ActualImage")]
    [TypeConverter(typeof(GlobalizedExpandableObjectConverter))]
    [Editor("torneTec.SystemDesk.Components.EntityPropertyEditor, torneTec.SystemDesk.Components.PropertyInspector", typeof(ComponentEditor))]
-   public abstract class EntityBase : IEntityBase, IContainsIcons, IEntityBaseExternal, IPropertyChangedListener, INotifyPropertyChanged, ICloneable, ICloneableEntity, IDataErrorInfo
+   public abstract partial class EntityBase : IEntityBase, IContainsIcons, IEntityBaseExternal, IPropertyChangedListener, INotifyPropertyChanged, ICloneable, ICloneableEntity, IDataErrorInfo
    {
       #region Fields and Constants
 
