@@ -762,8 +762,7 @@ namespace torneTec.SetupGen.Helpers
             string msg = string.Empty;
 
             //Initialize the Windows Installer object
-            var type = Type.GetTypeFromProgID("WindowsInstaller.Installer");
-            var installer = Activator.CreateInstance(type);
+            var installer = new MsInstallerAutomationComInterop();
             var installerTypeLib = installer as WindowsInstaller.Installer;
 
             // Open msi database for read-only (0)
@@ -824,8 +823,7 @@ namespace torneTec.SetupGen.Helpers
         public static string GetMsiProductCodeProperty(string msiFile)
         {
             //Initialize the Windows Installer object
-            var type = Type.GetTypeFromProgID("WindowsInstaller.Installer");
-            var installer = Activator.CreateInstance(type);
+            var installer = new MsInstallerAutomationComInterop();
             var installerTypeLib = installer as WindowsInstaller.Installer;
             string productCode = string.Empty;
             string msg = string.Empty;
@@ -888,8 +886,7 @@ namespace torneTec.SetupGen.Helpers
         public static string GetMsiProductVersionProperty(string msiFile)
         {
             //Initialize the Windows Installer object
-            var type = Type.GetTypeFromProgID("WindowsInstaller.Installer");
-            var installer = Activator.CreateInstance(type);
+            var installer = new MsInstallerAutomationComInterop();
             var installerTypeLib = installer as WindowsInstaller.Installer;
             string productVersion = string.Empty;
             string msg = string.Empty;

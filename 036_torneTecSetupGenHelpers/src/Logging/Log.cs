@@ -11,7 +11,7 @@ namespace torneTec.SetupGen.Helpers.Logging
     /// <summary>
     /// Contains helper methods for logging
     /// </summary>
-    public sealed class Log
+    public sealed partial class Log
     {
         /// <summary>
         /// This method iterates through all the exe and dll files in the directory of the

@@ -46,7 +46,7 @@ namespace torneTec.SetupGen.Helpers.SessionManagerConnector
 
                 // Any lookup failure is logged and rethrown as MsiHelperException with the message
                 // text; the original exception object is not passed on.
-                throw new Helpers.MsiHelperException(errorText);
+                throw new Helpers.MSIHelperException(errorText);
             }
         }
 
