@@ -15,7 +15,10 @@ namespace torneTec.SetupGen.Helpers
         {
         }
     }
+}
 
+namespace torneTec.SetupGen.Helpers.MsInstallerInterface
+{
     /// <summary>
     /// An MSI database could not be opened, read or written.
     /// </summary>

@@ -1,5 +1,7 @@
 // Stand-in for the Windows Installer COM automation type library (interop names Installer, Database,
 // View, Record and their enums). Only the members the setup code calls are here.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Microsoft.Deployment.WindowsInstaller")]
+
 namespace WindowsInstaller
 {
     public enum MsiOpenDatabaseMode

@@ -3,11 +3,12 @@ using System.Reflection.Emit;
 using System.IO;
 using Scripting;
 using torneTec.SetupGen.Logging;
-using torneTec.SetupGen.Logging.Extensions;
 
 
 namespace torneTec.SetupGen.MasterSetup.Helper.FileSystem
 {
+    using Path = System.IO.Path;
+
     public static class FoldersCaseSensitive
     {
         /// <summary>

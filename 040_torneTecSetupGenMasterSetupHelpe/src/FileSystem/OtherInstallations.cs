@@ -3,6 +3,8 @@ using System.IO;
 
 namespace torneTec.SetupGen.MasterSetup.Helper.FileSystem
 {
+    using Path = System.IO.Path;
+
     public static class OtherInstallations
     {
         /// <summary>

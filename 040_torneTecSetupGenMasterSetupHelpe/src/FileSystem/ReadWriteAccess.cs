@@ -1,6 +1,5 @@
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Logging;
-using torneTec.SetupGen.Logging.Extensions;
 using System;
 
 namespace torneTec.SetupGen.MasterSetup.Helper.FileSystem

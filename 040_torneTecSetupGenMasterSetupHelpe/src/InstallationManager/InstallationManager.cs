@@ -6,6 +6,8 @@ using torneTec.SetupGen.Helpers.RunOnce;
 
 namespace torneTec.SetupGen.MasterSetup.Helper.InstallationManager
 {
+    using Path = System.IO.Path;
+
 	public static class InstallationManager
 	{
 		internal static string GetInstallationManagerPath()

@@ -9,6 +9,8 @@ using torneTec.SetupGen.MasterSetup.Helper.Errors;
 
 namespace torneTec.SetupGen.MasterSetup.Helper.LogFiles
 {
+    using Path = System.IO.Path;
+
     public static class DsLogFile
     {
         /// <summary>

@@ -5,6 +5,8 @@ using System.Text;
 
 namespace torneTec.SetupGen.MasterSetup.Helper.LogFiles
 {
+    using Path = System.IO.Path;
+
     public static class FallBackLogger
     {
         /// <summary>

@@ -4,6 +4,8 @@ using System.Linq;
 
 namespace torneTec.SetupGen.MasterSetup.Helper.LogFiles
 {
+    using Path = System.IO.Path;
+
 	public static class LogFileDiff
 	{
         /// <summary>
