@@ -67,8 +67,9 @@ namespace torneTec.SetupGen.Helpers.Communication
                 Console.WriteLine("SYNC to MS");
 
                 sw.WriteLine("SYNCToMs");
-                // Blocks until the parent has read the reply.
-                PipeWrite.WaitForPipeDrain();
+                // Blocks until the parent has read the reply (Windows only: other platforms have no
+                // drain wait on anonymous pipes; the flushed reply is in the pipe).
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) PipeWrite.WaitForPipeDrain();
                 Console.WriteLine("Synced to MS");
                 // Set only after a full handshake; on an exception it stays false, so later
                 // SendMessage calls send nothing and connecting can be retried.
