@@ -8,6 +8,7 @@ using System.Xml;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.DataAccess;
 using torneTec.SetupGen.MasterSetup.Helper.Cryptography;
+using torneTec.SetupGen.MasterSetup.Helper.IniFile;
 using torneTec.SetupGen.MasterSetup.Helper.LogFiles;
 using torneTec.SetupGen.MasterSetup.Helper.Path;
 using torneTec.SetupGen.MasterSetup.Helper.ProgressHelper;
@@ -29,7 +30,7 @@ namespace torneTec.Examples
             {
                 Console.WriteLine("040 progress <progressLog> <message>... | path <dir1> <dir2> | msidata <msi> | setupinfo <file> <attribute>"
                     + " | verify <xml> | abort <arpKey> [NotAborted|SetupAborted|UserAborted] | locks <valueName> <lock> <arpKeyToIgnore>"
-                    + " | reboot | log <targetDir> <message>... | programs <executables.xml>");
+                    + " | reboot | log <targetDir> <message>... | programs <executables.xml> | ini <file> <section> <key> [value] | disk <folder>");
                 return 1;
             }
             string[] a = args.Skip(1).ToArray();
@@ -97,6 +98,20 @@ namespace torneTec.Examples
                     Console.WriteLine("conflicting GUI programs: " + string.Join(", ", RunningProgramsManager.Instance.ConflictingGuiPrograms));
                     Console.WriteLine("conflicting programs without GUI: " + string.Join(", ", RunningProgramsManager.Instance.ConflictingGuiLessPrograms));
                     return 0;
+                case "ini":
+                    if (a.Length > 3)
+                    {
+                        IniFile.IniWriteValue(a[0], true, a[1], a[2], a[3]);
+                    }
+                    Console.WriteLine("{0} = {1}", a[2], IniFile.IniReadValue(a[0], a[1], a[2]));
+                    Console.WriteLine("keys of [{0}]: {1}", a[1], string.Join(", ", IniFile.GetKeyNames(a[0], a[1])));
+                    return 0;
+                case "disk":
+                    {
+                        UncDriveInfo drive = UncDriveInfo.GetDrive(a[0]);
+                        Console.WriteLine("free {0} of {1} bytes", drive.FreeBytesAvailable, drive.TotalNumberOfBytes);
+                        return 0;
+                    }
             }
             Console.WriteLine("unknown command " + args[0]);
             return 1;

@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.DataAccess;
 using torneTec.SetupGen.MasterSetup.Helper.Cryptography;
+using torneTec.SetupGen.MasterSetup.Helper.IniFile;
 using torneTec.SetupGen.MasterSetup.Helper.LogFiles;
 using torneTec.SetupGen.MasterSetup.Helper.Path;
 using torneTec.SetupGen.MasterSetup.Helper.ProgressHelper;
@@ -132,6 +133,26 @@ namespace torneTec.Tests.P040
             Assert.Contains(lines, l => l.EndsWith("before move"));
             Assert.EndsWith("after move", lines.Last());
             Assert.False(File.Exists(Path.Combine(source, DsLogFile.MasterSetupLogName)));
+        }
+
+        [Fact]
+        public void IniValuesAreWrittenReadAndListed()
+        {
+            string ini = Path.Combine(NewFolder(), "setup.ini");
+            Assert.True(IniFile.IniWriteValue(ini, true, "general", "RunInstallationManager", "True"));
+            IniFile.IniWriteValue(ini, true, IniFile.IniSectionAcceptedeEulas, "ToolEula", "1");
+            IniFile.IniWriteValue(ini, true, IniFile.IniSectionAcceptedeEulas, "ToolEula_Version", "3");
+            IniFile.IniWriteValue(ini, true, "general", "RunInstallationManager", "False");
+
+            Assert.Equal("False", IniFile.IniReadValue(ini, "general", "RunInstallationManager"));
+            Assert.Equal(new[] { "ToolEula" }, IniFile.GetKeyNamesOfEulaUniqueNames(ini));
+            Assert.False(IniFile.HasReadValue(ini, "general", "Missing"));
+            Assert.Throws<ArgumentException>(() => IniFile.IniReadValue(ini, "general", "Missing"));
+
+            File.AppendAllText(ini, "[dup]\r\na=1\r\na=2\r\n");
+            string error;
+            Assert.Empty(IniFile.IniReadSection(ini, "dup", out error));
+            Assert.Contains("more than once", error);
         }
 
         [Fact]
