@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.GenericStructure.GeneralTemplateClasses;
-using torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.GenericStructure.Identifier;
 
 namespace torneTec.SystemDesk.Components.BswAutomationBase.BswModuleScript
 {

@@ -91,7 +91,7 @@ public static class CodeGenHelpers
         if (destinationRef2.StartsWith($"{moduleDef}/"))
         {
             string[] strArray = destinationRef2.Split('/');
-            return "I" + strArray[^1];
+            return "I" + strArray[strArray.Length - 1];
         }
         return "object";
     }
@@ -826,7 +826,7 @@ public static class CodeGenHelpers
             && !string.IsNullOrEmpty(parameter["DESC"]["L-2"].InnerText))
         {
             string unfilteredDesc = parameter["DESC"].InnerText;
-            result = FilterNotAllowedControlCharacters(unfilteredDesc).Split("\n");
+            result = FilterNotAllowedControlCharacters(unfilteredDesc).Split('\n');
 
             for (int index = 0; index < result.Length; index++)
             {
@@ -1112,6 +1112,6 @@ public static class CodeGenHelpers
         IEnumerable<string> literalsShortNames = GetLiterals(xmlDoc, enumeration)
             .Select(x => x["SHORT-NAME"].InnerText);
         
-        return string.Join('-', literalsShortNames.Prepend(enumerationShortName));
+        return string.Join("-", literalsShortNames.Prepend(enumerationShortName));
     }
 }

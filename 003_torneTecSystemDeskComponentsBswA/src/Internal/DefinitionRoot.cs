@@ -251,7 +251,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
                 // Relies on the enum order: every value below Reference counts as a plain
                 // parameter, so a new non-reference kind must be declared before Reference, and
                 // any value at or above it is left out here.
-                if (member.ParameterType >= 0 && member.ParameterType < EnumParameterType.Reference)
+                if (member.ParameterType >= 0 && member.ParameterType < EnumParameterType.REFERENCE)
                 {
                     yield return member;
                 }
@@ -270,11 +270,11 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
                 // Reference but not listed appears in neither GetParameters nor GetReferences.
                 switch (member.ParameterType)
                 {
-                    case EnumParameterType.Reference:
-                    case EnumParameterType.InstanceReference:
-                    case EnumParameterType.ForeignReference:
-                    case EnumParameterType.ChoiceReference:
-                    case EnumParameterType.SymbolicNameReference:
+                    case EnumParameterType.REFERENCE:
+                    case EnumParameterType.INSTANCEREFERENCE:
+                    case EnumParameterType.FOREIGNREFERENCE:
+                    case EnumParameterType.CHOICEREFERENCE:
+                    case EnumParameterType.SYMBOLICNAMEREFERENCE:
                         yield return member;
                         break;
                 }

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.ECUCDescriptionTemplate;
-using torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.ECUCDescriptionTemplate.Extensions;
 using torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes;
 using OptionalParameter = torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.ECUCDescriptionTemplate.OptionalParameter;
 

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Base
     /// Wraps one ECU module configuration and maps container definition paths to typed wrappers
     /// through ContainerTypesDict.
     /// </summary>
-    public abstract class ModuleConfigBase : IAutomationWrapperObject, IAutomationBaseInternal
+    public abstract class ModuleConfigBase : IAutomationWrapperObject, IAutomationBaseInternal, IPluginModuleConfiguration
     {
         private readonly IEcucModuleConfigurationValues moduleConfig;
 

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using torneTec.SystemDesk.Components.AutomationFacade;
+using AUTOSAR = torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR;
 
 namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Base
 {

@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Base
     /// <summary>
     /// SubContainer base class from which all other sub container wrapper classes are derived
     /// </summary>
-    public abstract class SubContainer : IAutomationWrapperObject, IAutomationBaseInternal
+    public abstract class SubContainer : IAutomationWrapperObject, IAutomationBaseInternal, IPluginSubContainer
     {
         private IEcucContainerValue container;
 

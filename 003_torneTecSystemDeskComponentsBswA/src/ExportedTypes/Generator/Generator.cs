@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
-using torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes;
 using torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes;
 using torneTec.SystemDesk.Components.BswAutomationBase.Internal;
 using torneTec.SystemDesk.Components.BswAutomationBase.Properties;
@@ -19,6 +18,7 @@ using Microsoft.CodeAnalysis.Emit;
 using torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Exceptions;
 using FileNotFoundException = torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Exceptions.FileNotFoundException;
 using System.Windows;
+using Module = torneTec.SystemDesk.Components.BswAutomationBase.Internal.Module;
 
 namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generator
 {
@@ -401,7 +401,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
                     var assemblyXml = Path.Combine(outputDir, assemblyName + ".xml");
                     using (FileStream fileStreamXml = File.Create(assemblyXml))
                     {
-                        result = compilation.Emit(fileStreamDll, documentationStream: fileStreamXml);
+                        result = compilation.Emit(fileStreamDll, xmlDocumentationStream: fileStreamXml);
                     }
                 }
                 else

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.CommonStructure.ServiceNeeds
+{
+    public interface INvBlockNeeds
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.SWComponentTemplate.Components
+{
+    public interface IServiceSwComponentType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.SWComponentTemplate.Datatype
+{
+    public interface IVariableDataPrototype
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.SWComponentTemplate.SwcImplementation
+{
+    public interface ISwcImplementation
+    {
+    }
+}

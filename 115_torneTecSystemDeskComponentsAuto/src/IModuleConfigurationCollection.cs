@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade
+{
+    public interface IModuleConfigurationCollection
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.VEcu
+{
+    public interface IClassicVEcu
+    {
+    }
+}

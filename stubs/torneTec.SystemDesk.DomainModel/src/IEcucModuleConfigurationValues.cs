@@ -1,0 +1,13 @@
+// Stand-in for the modelling tool's domain model: the entity of an ECU module configuration.
+using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
+{
+    /// <summary>The domain-model entity of one module configuration.</summary>
+    public interface IEcucModuleConfigurationValues : IBaseElement
+    {
+        string ShortName { get; }
+
+        string DefinitionReference { get; }
+    }
+}
