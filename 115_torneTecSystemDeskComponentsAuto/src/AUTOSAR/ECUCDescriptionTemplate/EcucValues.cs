@@ -17,13 +17,24 @@ namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.ECUCDescriptio
         string DefinitionReference { get; }
 
         /// <summary>Points the value at the definition with the given path and element kind (dest).</summary>
-        void SetDefinitionRefByPath(string path, string dest, string @base = "", int index = -1, string blueprintValue = null);
+        void SetDefinitionRefByPath(string path, string dest, string baseName = "", int index = -1, string blueprintValue = null);
 
         void Delete();
     }
 
+    // The two interfaces that generated wrappers implement declare every member again (new), so
+    // the generator, which forwards the members an interface declares itself, forwards them all.
+
     public interface IEcucModuleConfigurationValues : IIdentifiable
     {
+        new object Parent { get; }
+
+        new IApplication Root { get; }
+
+        new string ShortName { get; set; }
+
+        new string Uuid { get; set; }
+
         string DefinitionReference { get; }
 
         IEcucContainerValues Containers { get; }
@@ -31,6 +42,24 @@ namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.ECUCDescriptio
 
     public interface IEcucContainerValue : IIdentifiable, IEcucDefinedValue, IEcucIndexableValue
     {
+        new object Parent { get; }
+
+        new IApplication Root { get; }
+
+        new string ShortName { get; set; }
+
+        new string Uuid { get; set; }
+
+        new string DefinitionReference { get; }
+
+        new void SetDefinitionRefByPath(string path, string dest, string baseName = "", int index = -1, string blueprintValue = null);
+
+        new void Delete();
+
+        new ulong Index { get; set; }
+
+        new bool IsIndexDefined { get; }
+
         IEcucContainerValues SubContainers { get; }
 
         IEcucParameterValues ParameterValues { get; }
@@ -137,7 +166,7 @@ namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.ECUCDescriptio
         ORTargetAccessErrorKind ValueRefState { get; }
 
         /// <summary>Sets the target by its path, for targets outside the model or defined by a blueprint.</summary>
-        void SetValueRefByPath(string path, string dest, string @base, int index, string blueprintValue);
+        void SetValueRefByPath(string path, string dest, string baseName, int index, string blueprintValue);
     }
 
     public interface IEcucInstanceReferenceValue : IEcucAbstractReferenceValue
