@@ -317,7 +317,9 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
             var includedAssemblies = new[]
                 {Assembly.LoadFrom(sdAutomationExportedTypes).Location, 
                     Assembly.LoadFrom(sdBswAutomationBase).Location, 
-                    Assembly.LoadFrom(bswAutomationBaseExportedTypesPath).Location,
+                    // In this build the exported base types are part of the base library itself;
+                    // a separate companion library is referenced where one lies beside it.
+                    Assembly.LoadFrom(File.Exists(bswAutomationBaseExportedTypesPath) ? bswAutomationBaseExportedTypesPath : sdBswAutomationBase).Location,
                     bswAutomationExportedTypes};
             return CompileSourceCode(includedAssemblies,
                 sourceCode,
