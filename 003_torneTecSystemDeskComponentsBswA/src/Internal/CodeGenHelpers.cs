@@ -119,6 +119,8 @@ public static class CodeGenHelpers
         {
             filename = filename.Remove(0, 6);
         }
+        // Paths are written with backslashes (options, joins); this gives them the separator of the running system.
+        filename = filename.Replace('\\', Path.DirectorySeparatorChar);
         return filename;
     }
 

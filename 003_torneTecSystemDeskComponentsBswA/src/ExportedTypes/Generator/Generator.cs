@@ -379,6 +379,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
                     OutputKind.DynamicallyLinkedLibrary,
                     reportSuppressedDiagnostics: false)
                 .WithOverflowChecks(true).WithOptimizationLevel(OptimizationLevel.Debug).
+                WithCryptoKeyFile(tempKeyFileName).
                 WithStrongNameProvider(
                     new DesktopStrongNameProvider(ImmutableArray.ToImmutableArray(
                         new[] { tempKeyFileName })));
@@ -581,11 +582,11 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
 
             var bswAutomationBaseDir = Path.GetDirectoryName(typeof(CodeGenHelpers).Assembly.Location);
             outputDir = CodeGenHelpers.EvaluateAbsolutePath(bswAutomationBaseDir, outputDir);
-            var pathGeneratedSCC = outputDir + @"\" + outputFilenameSCC;
+            var pathGeneratedSCC = Path.Combine(outputDir, outputFilenameSCC);
             // Both old files are deleted even when only the exported-types file will be written
             // again, so a stale automation file cannot remain.
             if (File.Exists(pathGeneratedSCC)) File.Delete(pathGeneratedSCC);
-            var pathGeneratedInterfaces = outputDir + @"\" + outputFilenameInterfaces;
+            var pathGeneratedInterfaces = Path.Combine(outputDir, outputFilenameInterfaces);
             if (File.Exists(pathGeneratedInterfaces)) File.Delete(pathGeneratedInterfaces);
 
             // create directory if not existent
