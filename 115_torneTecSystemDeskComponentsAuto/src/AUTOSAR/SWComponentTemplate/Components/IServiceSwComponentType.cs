@@ -1,5 +1,6 @@
 namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.SWComponentTemplate.Components
 {
+    /// <summary>A service software component type.</summary>
     public interface IServiceSwComponentType
     {
     }

@@ -1,5 +1,6 @@
 namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.SWComponentTemplate.SwcInternalBehavior
 {
+    /// <summary>A runnable entity of an internal behavior.</summary>
     public interface IRunnableEntity
     {
     }
