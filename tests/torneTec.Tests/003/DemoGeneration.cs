@@ -14,6 +14,7 @@ namespace torneTec.Tests.P003
     {
         public static readonly string BinDir = Path.GetDirectoryName(new Uri(typeof(Generator).Assembly.CodeBase).LocalPath);
         public static readonly string Arxml = FindArxml();
+        private static readonly string TempRoot = NewTempRoot();
 
         private static Assembly compiled;
 
@@ -24,10 +25,17 @@ namespace torneTec.Tests.P003
             return d + "/examples/003/Demo_bswmd.arxml";
         }
 
+        static string NewTempRoot()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "p003");
+            if (Directory.Exists(root)) Directory.Delete(root, true); // folders of an earlier run
+            return root;
+        }
+
         /// <summary>Options as the host sets them: everything into one new temporary folder.</summary>
         public static GenerationOptions Options(bool assembly, string module = "/Demo/Demo")
         {
-            var dir = Path.Combine(Path.GetTempPath(), "p003_" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(TempRoot, Guid.NewGuid().ToString("N"));
             return new GenerationOptions
             {
                 DefinitionFile = Arxml,
