@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
-using torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes;
 using torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes;
 using torneTec.SystemDesk.Components.BswAutomationBase.Internal;
 using torneTec.SystemDesk.Components.BswAutomationBase.Properties;
@@ -19,6 +18,7 @@ using Microsoft.CodeAnalysis.Emit;
 using torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Exceptions;
 using FileNotFoundException = torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Exceptions.FileNotFoundException;
 using System.Windows;
+using Module = torneTec.SystemDesk.Components.BswAutomationBase.Internal.Module;
 
 namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generator
 {
@@ -317,7 +317,9 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
             var includedAssemblies = new[]
                 {Assembly.LoadFrom(sdAutomationExportedTypes).Location, 
                     Assembly.LoadFrom(sdBswAutomationBase).Location, 
-                    Assembly.LoadFrom(bswAutomationBaseExportedTypesPath).Location,
+                    // In this build the exported base types are part of the base library itself;
+                    // a separate companion library is referenced where one lies beside it.
+                    Assembly.LoadFrom(File.Exists(bswAutomationBaseExportedTypesPath) ? bswAutomationBaseExportedTypesPath : sdBswAutomationBase).Location,
                     bswAutomationExportedTypes};
             return CompileSourceCode(includedAssemblies,
                 sourceCode,
@@ -377,6 +379,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
                     OutputKind.DynamicallyLinkedLibrary,
                     reportSuppressedDiagnostics: false)
                 .WithOverflowChecks(true).WithOptimizationLevel(OptimizationLevel.Debug).
+                WithCryptoKeyFile(tempKeyFileName).
                 WithStrongNameProvider(
                     new DesktopStrongNameProvider(ImmutableArray.ToImmutableArray(
                         new[] { tempKeyFileName })));
@@ -401,7 +404,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
                     var assemblyXml = Path.Combine(outputDir, assemblyName + ".xml");
                     using (FileStream fileStreamXml = File.Create(assemblyXml))
                     {
-                        result = compilation.Emit(fileStreamDll, documentationStream: fileStreamXml);
+                        result = compilation.Emit(fileStreamDll, xmlDocumentationStream: fileStreamXml);
                     }
                 }
                 else
@@ -579,11 +582,11 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Generat
 
             var bswAutomationBaseDir = Path.GetDirectoryName(typeof(CodeGenHelpers).Assembly.Location);
             outputDir = CodeGenHelpers.EvaluateAbsolutePath(bswAutomationBaseDir, outputDir);
-            var pathGeneratedSCC = outputDir + @"\" + outputFilenameSCC;
+            var pathGeneratedSCC = Path.Combine(outputDir, outputFilenameSCC);
             // Both old files are deleted even when only the exported-types file will be written
             // again, so a stale automation file cannot remain.
             if (File.Exists(pathGeneratedSCC)) File.Delete(pathGeneratedSCC);
-            var pathGeneratedInterfaces = outputDir + @"\" + outputFilenameInterfaces;
+            var pathGeneratedInterfaces = Path.Combine(outputDir, outputFilenameInterfaces);
             if (File.Exists(pathGeneratedInterfaces)) File.Delete(pathGeneratedInterfaces);
 
             // create directory if not existent

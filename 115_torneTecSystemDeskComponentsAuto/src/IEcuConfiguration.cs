@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade
+{
+    /// <summary>The ECU configuration of a project.</summary>
+    public interface IEcuConfiguration
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.VEcu
+{
+    /// <summary>A classic (code-based) virtual ECU.</summary>
+    public interface IClassicVEcu
+    {
+    }
+}
