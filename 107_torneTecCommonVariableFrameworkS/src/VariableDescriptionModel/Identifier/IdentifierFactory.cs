@@ -1,0 +1,10 @@
+namespace torneTec.Common.VariableFramework.VariableDescriptionModel.Identifier
+{
+    public interface IIdentifierFactory
+    {
+    }
+
+    public class IdentifierFactory : IIdentifierFactory
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.Common.VariableFramework.VariableDescriptionModel.Identifier
+{
+    public interface IIdentifierFormatter
+    {
+    }
+
+    public class IdentifierFormatter : IIdentifierFormatter
+    {
+    }
+}
