@@ -144,7 +144,7 @@ namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
             CheckPointer(mxArray);
 
             var cStringPointer = LibmxDllAccess.mxArrayToUTF8String(mxArray);
-            var result = Marshal.PtrToStringUTF8(cStringPointer);
+            var result = MarshalUtf8.PtrToStringUTF8(cStringPointer);
             LibmxDllAccess.mxFree(cStringPointer);
 
             return result;
@@ -278,7 +278,7 @@ namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
                 platformName = Naming.MakePlatformNameCompatible(platformName);
                 string displayIdentifier = ReadString(LibmxDllAccess.mxGetField(constYAxisInfos, signalIndex, "DisplayIdentifier"), string.Empty);
                 string[] variablePath = ReadString(LibmxDllAccess.mxGetField(constYAxisInfos, signalIndex, "Path"), string.Empty)
-                    .Split('/', StringSplitOptions.RemoveEmptyEntries);
+                    .Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
 
                 var adrFlags = LibmxDllAccess.mxGetField(constYAxisInfos, signalIndex, "Flags");
                 int flags = adrFlags != IntPtr.Zero ? ReadInt32(adrFlags) : 0;
@@ -411,7 +411,7 @@ namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
 
                 for (int i = 0; i < descriptionCategoryCount; i++)
                 {
-                    var fieldName = Marshal.PtrToStringUTF8(LibmxDllAccess.mxGetFieldNameByNumber(constAdrDescription, i));
+                    var fieldName = MarshalUtf8.PtrToStringUTF8(LibmxDllAccess.mxGetFieldNameByNumber(constAdrDescription, i));
 
                     IntPtr mxArrayCategory = LibmxDllAccess.mxGetField(constAdrDescription, 0, fieldName);
 

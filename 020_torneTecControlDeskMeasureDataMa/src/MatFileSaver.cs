@@ -9,7 +9,6 @@ using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices.Interfa
 using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices.PropertyClasses;
 using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices.Utils;
 using torneTec.SignalStream;
-using torneTec.SignalStream.Interfaces;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices.Interfaces;
 using torneTec.Common.Configuration;
 using torneTec.Common.ServiceProvider;
-using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices.Events;
 
 namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
 {

@@ -73,6 +73,8 @@ namespace torneTec.Common.Configuration
     [Guid("39B0DF4F-456D-5D5E-A3E6-14D431BB7D46")]
     public interface IEnvironmentAccessor
     {
+        /// <summary>Folder of the host's installation set (where its native libraries lie).</summary>
+        string InstallationSetPath { get; }
     }
 
     [Guid("319391DA-65B0-5089-8ED9-6C945AF7A888")]

@@ -25,6 +25,7 @@ namespace torneTec.Examples
         {
             public IReadSettings ReadSettings => this;
             public IWriteSettings WriteSettings => this;
+            public string InstallationSetPath => AppDomain.CurrentDomain.BaseDirectory;
         }
 
         public class Activity : IProgressActivity
