@@ -1,12 +1,6 @@
 using System.Runtime.InteropServices;
 
-using torneTec.Common.MessageHandlerInterfaces;
-using torneTec.Common.XGridTypes;
 using torneTec.Common.VariableServicesInterfaces;
-using torneTec.Common.VDConverterManagerInterfaces;
-using torneTec.Common.BasicVarDescInterfaces;
-using torneTec.CmnDS.Base;
-using torneTec.Common.VDFilterServices.Filter;
 
 namespace torneTec.Common.VariableServices
 {

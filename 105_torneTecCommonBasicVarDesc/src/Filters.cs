@@ -32,3 +32,11 @@ namespace torneTec.Common.BasicVarDesc
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }
+
+namespace torneTec.Common.BasicVarDesc
+{
+    public enum VDBlockGroupTypeConstants
+    {
+        VD_BG_NONE,
+    }
+}

@@ -20,6 +20,12 @@ namespace torneTec.Common.BasicVarDesc
     public interface IVDVariableDescription
     {
         IVDInformation Information { get; }
+        /// <summary>The database holding the description.</summary>
+        IVDDatabase Database { get; }
+        /// <summary>The files the description was imported from.</summary>
+        IList<RelatedFile> RelatedFiles { get; }
+        /// <summary>The rasters (tasks) of the description.</summary>
+        RasterInfos RasterInfos { get; }
         /// <summary>The variables of this description, in import order.</summary>
         IList<IVDVariable> Variables { get; }
         /// <summary>The collection holding this description, null once deleted.</summary>
@@ -48,6 +54,28 @@ namespace torneTec.Common.BasicVarDesc
         string Name { get; set; }
         string Description { get; set; }
         IVDVariableDescription VariableDescription { get; }
+        VDVariableTypeConstants Type { get; }
+        /// <summary>The rasters the variable may be sampled in; empty when any raster of the description fits.</summary>
+        RasterInfos Rasters { get; }
+    }
+
+    /// <summary>A reference to a variable defined elsewhere.</summary>
+    public interface IVDVariableReference : IVDVariable
+    {
+        IVDVariable Origin { get; }
+    }
+
+    /// <summary>One input of a calculated variable: the identifier of the input variable and its description.</summary>
+    public interface IVDDependentSignal
+    {
+        object Value { get; }
+        object VariableDescription { get; }
+    }
+
+    /// <summary>A calculated (virtual) variable.</summary>
+    public interface IVDVirtualVariable : IVDVariable
+    {
+        IList<IVDDependentSignal> InputSignals { get; }
     }
 
     [CoClass(typeof(VariableDescriptionClass))]
@@ -72,6 +100,9 @@ namespace torneTec.Common.BasicVarDesc
         private readonly List<IVDVariable> variables = new List<IVDVariable>();
 
         public IVDInformation Information => information;
+        public IVDDatabase Database => DatabaseManagerClass.Databases.Find(db => db.VariableDescriptions == Parent);
+        public IList<RelatedFile> RelatedFiles { get; } = new List<RelatedFile>();
+        public RasterInfos RasterInfos { get; } = new RasterInfosClass();
         public IList<IVDVariable> Variables => variables;
         public IVDVariableDescriptions Parent { get; internal set; }
 
@@ -137,10 +168,19 @@ namespace torneTec.Common.BasicVarDesc
     public class VariableClass : IVDVariable
     {
         public VariableClass(IVDVariableDescription variableDescription, string name)
+            : this(variableDescription, name, VDVariableTypeConstants.VDVariableTypeConstants_Scalar)
+        {
+        }
+
+        public VariableClass(IVDVariableDescription variableDescription, string name, VDVariableTypeConstants type)
         {
             VariableDescription = variableDescription;
             Name = name;
+            Type = type;
         }
+
+        public VDVariableTypeConstants Type { get; }
+        public RasterInfos Rasters { get; } = new RasterInfosClass();
 
         public string Name { get; set; }
         public string Description { get; set; }

@@ -62,13 +62,13 @@ namespace torneTec.Common.VDConverterManager
             Write(VariableDescription, FileName);
         }
 
-        public void Export(VariableDescription variableDescription, string fileName, IVDImportExportOptions options)
+        public void Export(IVDVariableDescription variableDescription, string fileName, IVDImportExportOptions options)
         {
             FindConverter(fileName, CMParserTypeConstants.cmptcExport);
             Write(variableDescription, fileName);
         }
 
-        private void Write(VariableDescription variableDescription, string fileName)
+        private void Write(IVDVariableDescription variableDescription, string fileName)
         {
             TrcDocument document = new TrcDocument();
             TrcGroup group = document.AddGroup(variableDescription.Information.Name);
@@ -108,11 +108,11 @@ namespace torneTec.Common.VDConverterManager
             private readonly Dictionary<int, _IVDImportExportEvents> sinks = new Dictionary<int, _IVDImportExportEvents>();
             private int nextCookie = 1;
 
-            public void RaiseProgress(VariableDescription vd, uint value, string description)
+            public void RaiseProgress(IVDVariableDescription vd, uint value, string description)
             {
                 foreach (_IVDImportExportEvents sink in sinks.Values.ToList())
                 {
-                    sink.OnProgress(vd, value, description);
+                    sink.OnProgress(vd as VariableDescription, value, description);
                 }
             }
 

@@ -127,7 +127,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement
             // the target file name with an empty extra argument.
             VDConverterManagerClass converterManager = new VDConverterManagerClass();
             IVDImportExportOptions converterOptions = converterManager.GetConverterOptions(targetFile,
-                CMParserTypeConstants.CM_PARSER_TYPE_EXPORT, "");
+                CMParserTypeConstants.cmptcExport, "");
             converterManager.Export(this.VariableDescription, targetFile, converterOptions);
         }
 
@@ -248,7 +248,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement
             {
                 VDConverterManagerClass converterManager = new VDConverterManagerClass();
                 IVDImportExportOptions converterOptions = converterManager.GetConverterOptions(fileName,
-                    CMParserTypeConstants.CM_PARSER_TYPE_IMPORT_INTERNAL, "");
+                    CMParserTypeConstants.cmptcImport, "");
                 // The new file is imported into the same database collection that holds the
                 // current description.
                 VariableDescriptions variableDescriptions = this.VariableDescription.Database.VariableDescriptions;

@@ -79,7 +79,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement
         {
             // The root message argument is not passed on; a plain import uses no global options
             // and writes into the database.
-            return this.Import(fileName, CMGlobalOptionsConstants.CM_GO_NONE, selectedVariableDescriptionIdentifier);
+            return this.Import(fileName, CMGlobalOptionsConstants.cmgocNone, selectedVariableDescriptionIdentifier);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement
         public virtual IVsVariableDescriptions Preview(string fileName, object selectedVariableDescriptionIdentifier)
         {
             // Preview imports into a separate in-memory collection rather than the database.
-            return this.Import(fileName, CMGlobalOptionsConstants.CM_GO_IMPORT_NOT_IN_DATABASE, selectedVariableDescriptionIdentifier);
+            return this.Import(fileName, CMGlobalOptionsConstants.cmgocPreview, selectedVariableDescriptionIdentifier);
         }
 
         /// <summary>
@@ -137,13 +137,13 @@ namespace torneTec.Common.VariableServices.VariablesManagement
 
             VDConverterManagerClass converterManager = new VDConverterManagerClass();
             IVDImportExportOptions converterOptions = converterManager.GetConverterOptions(fileName,
-                CMParserTypeConstants.CM_PARSER_TYPE_IMPORT_INTERNAL, "");
+                CMParserTypeConstants.cmptcImport, "");
             // The enum is cast to uint because the converter options store the global options as a
             // raw uint.
             converterOptions.GlobalOptions = (uint)globalOptions;
 
             VariableDescriptions varDesc = this.VariableDescriptions;
-            if (globalOptions == CMGlobalOptionsConstants.CM_GO_IMPORT_NOT_IN_DATABASE)
+            if (globalOptions == CMGlobalOptionsConstants.cmgocPreview)
             {
                 // For an in-memory import a fresh empty collection receives the result, so the
                 // database's description list stays unchanged.

@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace torneTec.Common.BasicVarDesc
+{
+    /// <summary>A variable database: the variable descriptions it holds.</summary>
+    public interface IVDDatabase
+    {
+        IVDInformation Information { get; }
+        VariableDescriptions VariableDescriptions { get; }
+    }
+
+    /// <summary>Hands out the current variable database of the process.</summary>
+    public interface DatabaseManager
+    {
+        IVDDatabase CurrentDatabase { get; }
+    }
+
+    internal class Database : IVDDatabase
+    {
+        public IVDInformation Information { get; } = new VDInformation { Name = "Database" };
+        public VariableDescriptions VariableDescriptions { get; } = new VariableDescriptionsClass();
+    }
+
+    /// <summary>
+    /// The database manager: one current database per process, shared by every manager object.
+    /// </summary>
+    public class DatabaseManagerClass : DatabaseManager
+    {
+        internal static readonly List<IVDDatabase> Databases = new List<IVDDatabase> { new Database() };
+
+        public IVDDatabase CurrentDatabase => Databases[0];
+    }
+
+    /// <summary>A file a description was imported from; flag 1 marks the main file.</summary>
+    public class RelatedFile
+    {
+        public RelatedFile(string filePathName, object fileFlagsBitfieldSafe)
+        {
+            FilePathName = filePathName;
+            FileFlagsBitfieldSafe = fileFlagsBitfieldSafe;
+        }
+
+        public string FilePathName { get; }
+        public object FileFlagsBitfieldSafe { get; }
+    }
+
+    public enum VDRasterTypeConstants
+    {
+        VdRASTER_SAMPLE,
+        VdRASTER_BOUNDARY_BC,
+        VdRASTER_GLOBAL_BC,
+        VdRASTER_PARAMETER,
+        VDRasterTypeConstants_Event,
+        VDRasterTypeConstants_Tactical,
+        VDRasterTypeConstants_Conversion,
+        VDRasterTypeConstants_SlowConversion,
+        VDRasterTypeConstants_Idle,
+        VDRasterTypeConstants_Sticky,
+    }
+
+    public enum VDVariableTypeConstants
+    {
+        VDVariableTypeConstants_Unknown,
+        VDVariableTypeConstants_Scalar,
+        VDVariableTypeConstants_Vector,
+        VDVariableTypeConstants_Matrix,
+        VDVariableTypeConstants_Array,
+        VDVariableTypeConstants_Curve,
+        VDVariableTypeConstants_Map,
+        VDVariableTypeConstants_Axis,
+        VDVariableTypeConstants_Text,
+        VDVariableTypeConstants_Record,
+        VDVariableTypeConstants_Instance,
+        VDVariableTypeConstants_IOInstance,
+        VDVariableTypeConstants_Check,
+        VDVariableTypeConstants_LUT,
+        VDVariableTypeConstants_LUTn,
+        VDVariableTypeConstants_LUTData,
+        VDVariableTypeConstants_RawData,
+        VDVariableTypeConstants_VirtualRawData,
+        VDVariableTypeConstants_CalculatedVariable,
+    }
+
+    /// <summary>A raster (task) of a variable description.</summary>
+    public interface IVDRasterInfo
+    {
+        int RasterID { get; }
+        VDRasterTypeConstants RasterType { get; }
+        string Name { get; }
+        object VariableDescription { get; }
+    }
+
+    [CoClass(typeof(RasterInfoClass))]
+    public interface RasterInfo : IVDRasterInfo
+    {
+    }
+
+    public class RasterInfoClass : RasterInfo
+    {
+        public RasterInfoClass(int rasterId, VDRasterTypeConstants rasterType, string name, object variableDescription)
+        {
+            RasterID = rasterId;
+            RasterType = rasterType;
+            Name = name;
+            VariableDescription = variableDescription;
+        }
+
+        public int RasterID { get; }
+        public VDRasterTypeConstants RasterType { get; }
+        public string Name { get; }
+        public object VariableDescription { get; }
+    }
+
+    public interface IVDRasterInfos : IEnumerable
+    {
+        int Count { get; }
+        void Add(RasterInfo rasterInfo);
+    }
+
+    [CoClass(typeof(RasterInfosClass))]
+    public interface RasterInfos : IVDRasterInfos
+    {
+    }
+
+    public class RasterInfosClass : RasterInfos
+    {
+        private readonly List<RasterInfo> items = new List<RasterInfo>();
+
+        public int Count => items.Count;
+
+        public void Add(RasterInfo rasterInfo) => items.Add(rasterInfo);
+
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>Conditions variables are filtered by.</summary>
+    public interface IVDFilters : IEnumerable
+    {
+    }
+}
