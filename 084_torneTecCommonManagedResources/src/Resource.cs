@@ -10,6 +10,14 @@ namespace torneTec.Common.ManagedResources
     {
         public static Bitmap Folder_Blue => GetBitmap("Folder_Blue");
 
+        public static Bitmap VariableTypeFilter => GetBitmap("VariableTypeFilter");
+
+        public static Bitmap VariableStateFilter => GetBitmap("VariableStateFilter");
+
+        public static Bitmap VariableMemorySegmentFilter => GetBitmap("VariableMemorySegmentFilter");
+
+        public static Bitmap WildcardFilter => GetBitmap("WildcardFilter");
+
         private static Bitmap GetBitmap(string name)
         {
             using (var stream = typeof(Resource).Assembly.GetManifestResourceStream("torneTec.Common.ManagedResources.Images." + name + ".png"))

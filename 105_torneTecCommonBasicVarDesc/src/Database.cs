@@ -82,6 +82,19 @@ namespace torneTec.Common.BasicVarDesc
         VDVariableTypeConstants_RawData,
         VDVariableTypeConstants_VirtualRawData,
         VDVariableTypeConstants_CalculatedVariable,
+        // the kinds the variable filters select by
+        VDVariableTypeUnknown,
+        VDVariableTypeAll,
+        VDVariableTypeParameter,
+        VDVariableTypeParameterReference,
+        VDVariableTypeConstant,
+        VDVariableTypeMeasurement,
+        VDVariableTypeVariable,
+        VDVariableTypeArray,
+        VDVariableTypeAnalogInOut,
+        VDVariableTypeDigitalInOut,
+        VDVariableTypePWMIn,
+        VDVariableTypePWMOut,
     }
 
     /// <summary>A raster (task) of a variable description.</summary>
@@ -139,5 +152,7 @@ namespace torneTec.Common.BasicVarDesc
     /// <summary>Conditions variables are filtered by.</summary>
     public interface IVDFilters : IEnumerable
     {
+        int Count { get; }
+        void Add(object filter);
     }
 }

@@ -14,7 +14,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// Represents a single logical condition which can be combined with 
     /// other logical conditions to a complex expression.
     /// </summary>
-    public class LogicalCondition : BaseClass, ILogicalCondition
+    public partial class LogicalCondition : BaseClass, ILogicalCondition
     {
         #region Data
         /// <summary>

@@ -8,7 +8,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// Represents a special logical condition type and is responsible for creating 
     /// new logical condition instances.
     /// </summary>
-    public class LogicalConditionType : BaseClass, ILogicalConditionType
+    public partial class LogicalConditionType : BaseClass, ILogicalConditionType
     {
         #region Constructors
 

@@ -6,7 +6,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// <summary>
     /// Represents a logical expression by means of a collection of logical conditions.
     /// </summary>
-    public class LogicalExpression : BaseClass, ILogicalExpression
+    public partial class LogicalExpression : BaseClass, ILogicalExpression
     {
         #region Data
         private bool custom;

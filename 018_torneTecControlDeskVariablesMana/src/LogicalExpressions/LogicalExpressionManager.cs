@@ -10,7 +10,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// Groups specific data together that is shared between 
     /// widget logical expressions.
     /// </summary>
-    public class LogicalExpressionManager : BaseClass, ILogicalExpressionManager
+    public partial class LogicalExpressionManager : BaseClass, ILogicalExpressionManager
     {
         #region Data
 

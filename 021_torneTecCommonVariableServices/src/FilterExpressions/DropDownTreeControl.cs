@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing;
 
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 
 namespace torneTec.Common.VariableServices.FilterExpressions
 {

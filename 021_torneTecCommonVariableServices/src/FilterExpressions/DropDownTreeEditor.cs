@@ -6,7 +6,7 @@ using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using System.Collections.Generic;
 
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 
 namespace torneTec.Common.VariableServices.FilterExpressions
 {

@@ -2,10 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using torneTec.Common.PropertyGrid;
 using System.Globalization;
 using System.Reflection;
 
-using torneTec.Common.PropertyGrid;
 
 namespace torneTec.Common.VariableServices.FilterExpressions
 {

@@ -1,11 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
 using torneTec.Common.VariableServicesInterfaces;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.VDFilterServices;
-using torneTec.Common.GlobalTypes;
 using torneTec.Common.BasicVarDesc;
 using System.Runtime.Serialization;
 

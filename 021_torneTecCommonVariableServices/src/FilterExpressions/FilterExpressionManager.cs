@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using torneTec.Common.LogicalExpressions;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using System.Runtime.Serialization;
 
 namespace torneTec.Common.VariableServices.FilterExpressions

@@ -4,8 +4,8 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using torneTec.Common.BasicVarDesc;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
 using torneTec.Common.VDFilterServices;
 

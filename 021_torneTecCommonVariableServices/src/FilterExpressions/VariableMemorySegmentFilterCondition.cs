@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Text;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.VariableServices.Properties;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
@@ -217,7 +217,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
                 var filter = new FilterVariableByVSMemorySegmentClass();
                 filter.MemorySegment = MemorySegment;
                 config = filter;
-                config.LogicalOperator = LogicalOperator;
+                config.LogicalOperator = (VDFSLogicalOperators)LogicalOperator;
             }
 
             return config;

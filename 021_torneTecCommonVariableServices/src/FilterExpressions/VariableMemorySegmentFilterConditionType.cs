@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.BasicVarDesc;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServices.Properties;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
 

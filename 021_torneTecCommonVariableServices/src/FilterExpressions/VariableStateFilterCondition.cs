@@ -5,9 +5,9 @@ using System.Drawing.Design;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.BasicVarDesc;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServices.Properties;
 using torneTec.Common.VariableServicesInterfaces;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
@@ -185,7 +185,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
                         config = group;
                     }
 
-                    config.LogicalOperator = LogicalOperator;
+                    config.LogicalOperator = (VDFSLogicalOperators)LogicalOperator;
                     if (Inverted)
                     {
                         // Inversion negates the whole filter or group, not each state.

@@ -1,5 +1,5 @@
 using torneTec.Common.BasicVarDesc;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
 using torneTec.Common.VDFilterServices;
 using torneTec.Visualization;
@@ -22,7 +22,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
     [Guid("10C6212E-F9EA-4C1B-A0C0-38180B02761F"), ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Serializable]
-    public class VariableTypeFilterCondition : LogicalCondition, IVsVariableTypeFilterCondition, ISerializable, torneTec.Common.LogicalExpressions.IHierarchicalStringList
+    public class VariableTypeFilterCondition : LogicalCondition, IVsVariableTypeFilterCondition, ISerializable, torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces.IHierarchicalStringList
     {
         /// <summary>
         /// Owned by this condition. It is replaced only by the deserialization constructor, which
@@ -33,7 +33,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
         /// Cache for the Nodes tree. It is built on the first read with an empty list and is never
         /// rebuilt afterwards.
         /// </summary>
-        private List<torneTec.Common.LogicalExpressions.IHierarchicalStringList> nodes = new List<torneTec.Common.LogicalExpressions.IHierarchicalStringList>();
+        private List<torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces.IHierarchicalStringList> nodes = new List<torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces.IHierarchicalStringList>();
 
         /// <summary>
         /// The handler is attached only when the collection is the concrete VariableTypes, because
@@ -173,7 +173,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
                     }
                     // This joins the whole condition to its neighbours. It is set only when at
                     // least one type is selected.
-                    filterObject.LogicalOperator = this.LogicalOperator;
+                    filterObject.LogicalOperator = (VDFSLogicalOperators)this.LogicalOperator;
                 }
                 else
                 {
@@ -258,7 +258,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
         /// rootNode.Nodes.Add(child2);                           
         /// </summary>
         [Browsable(false)]        
-        public List<torneTec.Common.LogicalExpressions.IHierarchicalStringList> Nodes
+        public List<torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces.IHierarchicalStringList> Nodes
         {
             get
             {

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 
 namespace torneTec.Common.VariableServices.FilterExpressions
 {

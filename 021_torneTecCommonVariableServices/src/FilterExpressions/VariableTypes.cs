@@ -5,7 +5,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
 using System.Runtime.InteropServices;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
 
 namespace torneTec.Common.VariableServices.FilterExpressions

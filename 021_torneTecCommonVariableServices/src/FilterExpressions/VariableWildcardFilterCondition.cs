@@ -1,5 +1,5 @@
 using System;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
 using torneTec.Common.VDFilterServices;
@@ -183,7 +183,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
                         throw new System.ArgumentOutOfRangeException();
                 }
                 filterObject.Wildcard = this.Wildcard;
-                filterObject.LogicalOperator = this.LogicalOperator;
+                filterObject.LogicalOperator = (VDFSLogicalOperators)this.LogicalOperator;
                 if (this.Inverted == true)
                 {
                     // Inversion is expressed by matching on a False result. When not inverted,

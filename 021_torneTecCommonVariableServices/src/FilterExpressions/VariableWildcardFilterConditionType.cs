@@ -2,11 +2,10 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
 
-using torneTec.Common.BaseLibraries;
 using torneTec.Common.VariableServices.Properties;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.ManagedResources;
 
 namespace torneTec.Common.VariableServices.FilterExpressions
