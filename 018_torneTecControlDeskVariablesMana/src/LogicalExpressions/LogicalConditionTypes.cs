@@ -9,7 +9,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// <summary>
     /// Represents a collection of logical condition types.
     /// </summary>
-    public class LogicalConditionTypes : ObservableCollection<ILogicalConditionType>, ILogicalConditionTypes, ICloneable
+    public partial class LogicalConditionTypes : ObservableCollection<ILogicalConditionType>, ILogicalConditionTypes, ICloneable
     {
         #region Data
         ILogicalConditionType[] serializationItems = null;

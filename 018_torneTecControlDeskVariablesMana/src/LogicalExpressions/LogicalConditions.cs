@@ -8,7 +8,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
     /// <summary>
     /// Represents a collection of logical conditions
     /// </summary>
-    public class LogicalConditions : ObservableCollection<ILogicalCondition>, ILogicalConditions, System.ICloneable
+    public partial class LogicalConditions : ObservableCollection<ILogicalCondition>, ILogicalConditions, System.ICloneable
     {
         #region Data
         ILogicalCondition[] serializationItems = null;

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 
@@ -5,7 +6,8 @@ using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interface
 // derived filter classes of the variable services (021) extend this with their own values.
 namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions
 {
-    public partial class LogicalCondition
+    [Serializable]
+    public partial class LogicalCondition : ISerializable
     {
         protected LogicalCondition(SerializationInfo info, StreamingContext context)
         {
@@ -24,7 +26,8 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
         }
     }
 
-    public partial class LogicalConditionType
+    [Serializable]
+    public partial class LogicalConditionType : ISerializable
     {
         protected LogicalConditionType(SerializationInfo info, StreamingContext context)
         {
@@ -39,7 +42,8 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
         }
     }
 
-    public partial class LogicalExpression
+    [Serializable]
+    public partial class LogicalExpression : ISerializable
     {
         public LogicalExpression()
         {
@@ -62,7 +66,8 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
         }
     }
 
-    public partial class LogicalExpressionManager
+    [Serializable]
+    public partial class LogicalExpressionManager : ISerializable
     {
         protected LogicalExpressionManager(SerializationInfo info, StreamingContext context)
         {
@@ -75,5 +80,18 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
             info.AddValue("logicalConditionTypes", logicalConditionTypes);
             info.AddValue("logicalExpressions", logicalExpressions);
         }
+    }
+}
+
+namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions
+{
+    [Serializable]
+    public partial class LogicalConditions
+    {
+    }
+
+    [Serializable]
+    public partial class LogicalConditionTypes
+    {
     }
 }

@@ -17,7 +17,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
   [Guid("6786E9FC-2FB4-49F4-A573-2934CC2D0A0B")]
   [ClassInterface(ClassInterfaceType.None)]
   [Serializable]
-  public class VariableWildcardFilterConditionType : LogicalConditionType, IVsVariableWildcardFilterConditionType
+  public class VariableWildcardFilterConditionType : LogicalConditionType, IVsVariableWildcardFilterConditionType, ISerializable
   {
     /// <summary>
     /// Every instance starts with its own columns set; deserialization replaces it with the stored
