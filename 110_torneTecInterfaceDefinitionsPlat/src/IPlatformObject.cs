@@ -1,3 +1,5 @@
+using torneTec.PlatformManagement.Automation;
+
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>
@@ -23,5 +25,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
         /// <summary>The object giving the platform's internal interfaces (navigator nodes, device preferences...).</summary>
         object PoInternalInterfaces { get; }
+
+        /// <summary>The kind of platform.</summary>
+        PlatformType ProvidedPlatformType { get; }
     }
 }

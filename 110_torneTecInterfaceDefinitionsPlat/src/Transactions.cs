@@ -79,3 +79,48 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         ShowRestoreButton,
     }
 }
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>A platform management transaction as others see it: what it does and where it stands.</summary>
+    public interface ITransaction
+    {
+        TransactionType Type { get; }
+
+        TransactionState State { get; }
+    }
+
+    /// <summary>The transactions the feature manager knows, found by a condition.</summary>
+    public interface ITransactionState
+    {
+        IEnumerable<ITransaction> GetTransactions(Func<ITransaction, bool> condition);
+    }
+
+    /// <summary>A transaction's state change: which transaction, from which state, to which.</summary>
+    public class TransactionStateEventArgs : EventArgs
+    {
+        public TransactionStateEventArgs(TransactionType transaction, TransactionState oldValue, TransactionState newValue)
+        {
+            Transaction = transaction;
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public TransactionType Transaction { get; }
+
+        public TransactionState OldValue { get; }
+
+        public TransactionState NewValue { get; }
+    }
+
+    /// <summary>Raised by the feature manager before and after a transaction changes its state.</summary>
+    public interface ITransactionStateEvents
+    {
+        event EventHandler<TransactionStateEventArgs> TransactionStateChanging;
+
+        event EventHandler<TransactionStateEventArgs> TransactionStateChanged;
+    }
+}

@@ -53,6 +53,9 @@ namespace PlatformStandIn
 
         public object PoInternalInterfaces => this;
 
+        /// <summary>The kind given by the description's Type (ptUnknown when it names none).</summary>
+        public torneTec.PlatformManagement.Automation.PlatformType ProvidedPlatformType { get; private set; } = torneTec.PlatformManagement.Automation.PlatformType.ptUnknown;
+
         public IPlatformTree PlatformTree => tree;
 
         public Func<IPlatformNode, IEnumerable<IPlatformNode>, IEnumerable<IPlatformNode>> ChildNodesSorter { get; set; }
@@ -80,6 +83,10 @@ namespace PlatformStandIn
             var platform = new Platform((string)e.Attribute("Name"));
             var hw = Hardware(e, (string)e.Attribute("Name"));
             var root = platform.tree.Add((string)e.Attribute("Type"), hw);
+            if (Enum.TryParse((string)e.Attribute("Type"), out torneTec.PlatformManagement.Automation.PlatformType type))
+            {
+                platform.ProvidedPlatformType = type;
+            }
             platform.Setup(root);
             platform.AddChildren(root, e);
             return platform;

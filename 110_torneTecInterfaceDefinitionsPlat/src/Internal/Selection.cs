@@ -1,6 +1,6 @@
 using System;
 
-namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
+namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>Where a selection change came from, so that a listener can ignore its own changes.</summary>
     public enum SelectionChangedOriginator
@@ -61,7 +61,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
 
         event PlatformSelectedHandler PlatformSelected;
     }
+}
 
+namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
+{
     /// <summary>A node of the navigator was selected.</summary>
     public class PlatformNodeSelectedEventArgs : EventArgs
     {
