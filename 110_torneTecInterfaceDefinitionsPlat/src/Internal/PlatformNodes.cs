@@ -104,6 +104,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
         object SystemRoot { get; }
     }
 
+    /// <summary>A platform's tree whose nodes carry items of type T.</summary>
+    public interface IPlatformTree<T> : IPlatformTree
+    {
+    }
+
     /// <summary>
     /// A platform that shows nodes in the navigator.
     /// </summary>

@@ -10,7 +10,7 @@ namespace torneTec.PlatformManagement.Foundation.PlatformNodes
     /// The tree of nodes a platform (its owner) shows in the navigator. Its forest gives the
     /// root nodes as top nodes and each node's children; the first root stands for the system.
     /// </summary>
-    public class PlatformTree<T> : IPlatformTree
+    public class PlatformTree<T> : IPlatformTree<T>
     {
         private readonly List<PlatformNode<T>> rootNodes = new List<PlatformNode<T>>();
         private readonly TreeForest forest;

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
+{
+    // Contracts by which the platform management feature providers find each other through the
+    // feature manager ("FeatureManager as I..."); each is implemented by the provider of that name.
+
+    /// <summary>Gives the icons of the platforms and their nodes.</summary>
+    public interface IPlatformIconProvider { }
+
+    /// <summary>The context menu provider: builds and shows the context menus of platform nodes.</summary>
+    public interface IContextMenuProvider { }
+
+    /// <summary>The cursor provider: shows and resets the wait cursor.</summary>
+    public interface ICursorProvider { }
+
+    /// <summary>A provider of a page of the settings dialog.</summary>
+    public interface ISettingsPageProvider { }
+
+    /// <summary>Shows the open file dialog for the other providers.</summary>
+    public interface IOpenFileDialogProvider { }
+
+    /// <summary>Shows the save file dialog for the other providers.</summary>
+    public interface ISaveFileDialogProvider { }
+
+    /// <summary>The recent hardware provider: its dialog and the recent hardware it edits.</summary>
+    public interface IManageRecentHardwareProvider
+    {
+        /// <summary>Whether the given entries may be removed (none of them is in use).</summary>
+        bool CheckItemsToRemove(IEnumerable<IPlatformRegisterInfo> items);
+
+        /// <summary>Opens a recent hardware access on an imported file, used instead of the server's.</summary>
+        void CreateTemporaryRecentHwAccess(string importPath);
+
+        void DestroyTemporaryRecentHwAccess();
+
+        IRecentHardwareAccess RecentHardwareAccess { get; }
+    }
+
+    /// <summary>The recent hardware dialog.</summary>
+    public interface IManagedRecentHardwareDialog { }
+
+    /// <summary>The recent hardware (platforms registered before) kept by the register info server.</summary>
+    public interface IRecentHardwareAccess
+    {
+        void AddItems(IEnumerable<IPlatformRegisterInfo> registerInfos);
+
+        void RemoveItems(IEnumerable<IPlatformRegisterInfo> registerInfos);
+
+        void UpdateItems(IEnumerable<IPlatformRegisterInfo> registerInfos);
+
+        void Serialize(string path);
+
+        void Deserialize(string path);
+    }
+
+    /// <summary>The recent hardware, read by platform type (type names; none for all).</summary>
+    public interface IRecentHardwareAccess3 : IRecentHardwareAccess
+    {
+        IEnumerable<IPlatformRegisterInfo> GetItems(IEnumerable<string> platformTypeFilter, bool includePeripherals);
+    }
+
+    /// <summary>The message browser provider.</summary>
+    public interface IMessageBrowserProvider { }
+
+    /// <summary>Gives the window that owns the providers' dialogs.</summary>
+    public interface IParentWindowProvider { }
+
+    /// <summary>The product settings (read and write by section and key).</summary>
+    public interface IProductSettingsProviderInternal { }
+
+    /// <summary>The platform management settings.</summary>
+    public interface IPlatformManagementSettingsInternal { }
+
+    /// <summary>The settings shown in the platform management settings page.</summary>
+    public interface IPlatformManagementSettingsPropertyObject { }
+
+    /// <summary>A progress bar with one activity.</summary>
+    public interface ISimpleProgressProvider { }
+
+    /// <summary>A progress window with several activities.</summary>
+    public interface IAdvancedProgressProvider { }
+
+    /// <summary>Refreshes the platforms' interface connections.</summary>
+    public interface IRefreshInterfaceConnectionProvider
+    {
+        event EventHandler<RefreshInterfaceConnectionEventArgs> PlatformManagementRefreshing;
+
+        event EventHandler<RefreshInterfaceConnectionEventArgs> PlatformManagementRefreshed;
+    }
+
+    /// <summary>A refresh of interface connections: the connection types refreshed.</summary>
+    public class RefreshInterfaceConnectionEventArgs : EventArgs
+    {
+        public IEnumerable<InterfaceConnectionType> ConnectionTypes { get; set; }
+    }
+
+    /// <summary>Collects the support information.</summary>
+    public interface ISupportInfoProviderInternal { }
+
+    /// <summary>Updates the firmware of platforms.</summary>
+    public interface IUpdateFirmwareProvider { }
+
+    public interface IUpdateFirmwareProvider2 { }
+
+    public interface IUpdateFirmwareProvider3 { }
+
+    /// <summary>Verifies the platforms and checks them for errors.</summary>
+    public interface IVerifyCheckErrorProvider { }
+
+    /// <summary>Shows a wait form while a long step runs.</summary>
+    public interface IWaitFormProvider { }
+
+    /// <summary>Builds the node trees of the platforms.</summary>
+    public interface IPlatformNodesProvider { }
+
+    /// <summary>Builds a platform's node tree from its description.</summary>
+    public interface IPlatformNodesBuilder { }
+
+    /// <summary>A platform's hardware as a tree.</summary>
+    public interface IHardwareTree { }
+
+    /// <summary>A platform that runs real-time applications.</summary>
+    public interface IRTApplicationSupportingPlatform { }
+
+    /// <summary>A platform whose flash memory can be managed.</summary>
+    public interface IFlashSupportingPlatform { }
+
+    /// <summary>The controller of the register platform dialog.</summary>
+    public interface IRegisterPlatformController { }
+
+    /// <summary>The platform management service's register info server.</summary>
+    public interface IPlatformRegisterInfoServer
+    {
+        IRecentHardwareAccess RecentHardware { get; }
+
+        /// <summary>The folder the recent hardware files are kept in.</summary>
+        string RecentHardwareDirectory { get; }
+
+        /// <summary>A recent hardware access on a copy (at the temporary path) of an external recent hardware file.</summary>
+        IRecentHardwareAccess CreateTemporaryRecentHardwareAccess(string tempRecentHwPath, string externalRecentHwPath);
+    }
+
+    /// <summary>The platform object access with the register info server behind it.</summary>
+    public interface IPlatformObjectAccessInternal
+    {
+        IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }
+    }
+
+    /// <summary>The firmware update manager.</summary>
+    public interface IFwUpdateManager { }
+
+    /// <summary>A firmware element of an update (a bundle or a component).</summary>
+    public interface IFwUpdateElement { }
+
+    /// <summary>The platforms' facade for the property grid.</summary>
+    public interface IPlatformFacade { }
+
+    /// <summary>The property pages of a platform.</summary>
+    public interface IPropertyPagesProvider { }
+
+    /// <summary>Advanced verification of a platform.</summary>
+    public interface IAdvancedPlatformVerification { }
+
+    /// <summary>The user manager provider.</summary>
+    public interface IUserManagerProvider { }
+
+    /// <summary>The users' data kept by the user manager.</summary>
+    public interface IUserManagerData { }
+
+    /// <summary>The owner window given by a native window handle.</summary>
+    public class NativeWindowWrapper : IWin32Window
+    {
+        public NativeWindowWrapper(IntPtr handle)
+        {
+            Handle = handle;
+        }
+
+        public IntPtr Handle { get; }
+    }
+}
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement
+{
+    /// <summary>Information items a platform may have.</summary>
+    public interface IPlatformInformation { }
+
+    /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
+    public interface IPlatformSeeker { }
+
+    /// <summary>Writes and reads the registered platforms.</summary>
+    public interface IPlatformSerialization { }
+
+    /// <summary>The property grid provider.</summary>
+    public interface IXGridProvider { }
+
+    /// <summary>The nodes of a device in the navigator.</summary>
+    public interface INavigatorNodes { }
+
+    public interface INavigatorNodes2
+    {
+        /// <summary>The attributes of a node's menu entry (as int).</summary>
+        public enum MenuItemAttributes
+        {
+            mcsMenuItemCommand,
+            mcsMenuItemEnabled,
+        }
+    }
+
+    /// <summary>Events of navigator items.</summary>
+    public interface INavigatorItemSupportEvents { }
+
+    /// <summary>The project and experiment the platforms belong to.</summary>
+    public interface IProjectExperimentHelper { }
+
+    /// <summary>The preferences of a device.</summary>
+    public interface IDevicePreferences { }
+}
