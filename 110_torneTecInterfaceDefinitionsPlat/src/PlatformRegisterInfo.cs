@@ -20,6 +20,35 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         IDictionary<string, string> Configuration { get; }
 
         IEnumerable<IPlatformRegisterInfo> Children { get; }
+
+        string BoardName { get; }
+
+        PfmInterfaceConnectionType ConnectionType { get; }
+
+        string IPAddress { get; }
+
+        string MACAddress { get; }
+
+        int PortAddress { get; }
+
+        string SerialNumber { get; }
+    }
+
+    /// <summary>How a registered platform is connected (kept as int by the recent hardware service).</summary>
+    public enum PfmInterfaceConnectionType
+    {
+        Hardware,
+        Eth,
+        OfflineSimulation,
+    }
+
+    /// <summary>The platform types a recent hardware query can be filtered by (their names are the register infos' PlatformType).</summary>
+    public enum PfmPlatformType
+    {
+        SCALEXIOCLUSTER,
+        DS1202CLUSTER,
+        DS1007CLUSTER,
+        DS1403CLUSTER,
     }
 
     /// <summary>The platform type names of register infos of multiprocessor clusters.</summary>

@@ -51,15 +51,28 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
 
         void UpdateItems(IEnumerable<IPlatformRegisterInfo> registerInfos);
 
+        /// <summary>The entries of the given platform types (all when none given), with or without peripherals.</summary>
+        IEnumerable<IPlatformRegisterInfo> GetItems(IEnumerable<PfmPlatformType> platformTypeFilter, bool includePeripherals);
+
+        void Deserialize(System.IO.StreamReader stream);
+
+        void Serialze(System.IO.StreamWriter stream);
+    }
+
+    /// <summary>The recent hardware, read by platform type names and kept in files.</summary>
+    public interface IRecentHardwareAccess3 : IRecentHardwareAccess
+    {
+        IEnumerable<IPlatformRegisterInfo> GetItems(IEnumerable<string> platformTypeFilter, bool includePeripherals);
+
         void Serialize(string path);
 
         void Deserialize(string path);
     }
 
-    /// <summary>The recent hardware, read by platform type (type names; none for all).</summary>
-    public interface IRecentHardwareAccess3 : IRecentHardwareAccess
+    /// <summary>A recent hardware access whose read entries are taken over by Update.</summary>
+    public interface IManageRecentHardware
     {
-        IEnumerable<IPlatformRegisterInfo> GetItems(IEnumerable<string> platformTypeFilter, bool includePeripherals);
+        void Update();
     }
 
     /// <summary>The message browser provider.</summary>
