@@ -124,3 +124,17 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         event EventHandler<TransactionStateEventArgs> TransactionStateChanged;
     }
 }
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement
+{
+    /// <summary>A transaction of another client of the platform management service started, completed or was canceled.</summary>
+    public class PlatformManagementServiceProviderEventArgs : System.EventArgs
+    {
+        public PlatformManagementServiceProviderEventArgs(ITransaction transaction)
+        {
+            Transaction = transaction;
+        }
+
+        public ITransaction Transaction { get; }
+    }
+}

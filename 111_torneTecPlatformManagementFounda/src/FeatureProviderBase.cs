@@ -11,7 +11,7 @@ namespace torneTec.PlatformManagement.Foundation
     /// virtual steps (connect, insert GUI, started, shut down, remove GUI, disconnect), and gives a
     /// message wrapper for the provider's module.
     /// </summary>
-    public abstract class FeatureProviderBase : IFeatureProvider, IDisposable
+    public abstract class FeatureProviderBase : DisposableClass, IFeatureProvider
     {
         private IMessageWrapper messageWrapper;
 
@@ -22,8 +22,6 @@ namespace torneTec.PlatformManagement.Foundation
 
         /// <summary>The feature manager as object factory; null when it is none.</summary>
         public IObjectFactory ObjectFactory => FeatureManager as IObjectFactory;
-
-        public bool Disposed { get; private set; }
 
         /// <summary>The submodule number the provider's messages carry.</summary>
         protected virtual int SubModuleNumber => 0;
@@ -122,17 +120,6 @@ namespace torneTec.PlatformManagement.Foundation
         protected static void InvokeEvent(Delegate handlers, object sender, EventArgs e)
         {
             torneTec.Common.Foundation.Misc.DynamicDelegateInvoker.InvokeEvent(handlers, sender, e);
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-            Disposed = true;
         }
     }
 }

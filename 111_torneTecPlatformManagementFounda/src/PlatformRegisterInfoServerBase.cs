@@ -21,15 +21,13 @@ namespace torneTec.PlatformManagement.Foundation
     /// the recent hardware (the platforms registered before). A derived server decides where the
     /// recent hardware is kept; this base tells listeners of added, removed and cleared entries.
     /// </summary>
-    public abstract class PlatformRegisterInfoServerBase : IPlatformRegisterInfoServer, IDisposable
+    public abstract class PlatformRegisterInfoServerBase : DisposableClass, IPlatformRegisterInfoServer
     {
         public event EventHandler<PlatformRegisterInfoEventArgs> PlatformRegisterInfoAdded;
 
         public event EventHandler<PlatformRegisterInfoEventArgs> PlatformRegisterInfoRemoved;
 
         public event EventHandler Cleared;
-
-        public bool Disposed { get; private set; }
 
         public abstract void Initialize();
 
@@ -78,17 +76,6 @@ namespace torneTec.PlatformManagement.Foundation
         protected void OnCleared()
         {
             Cleared?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-            Disposed = true;
         }
     }
 }
