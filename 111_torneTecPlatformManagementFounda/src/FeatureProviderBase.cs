@@ -17,6 +17,9 @@ namespace torneTec.PlatformManagement.Foundation
 
         public IFeatureManager FeatureManager { get; private set; }
 
+        /// <summary>The object the feature manager hands out for this provider (the provider itself).</summary>
+        public virtual object Feature => this;
+
         /// <summary>The provider's XML configuration from the feature manager's feature file.</summary>
         public XmlNode Configuration { get; private set; }
 

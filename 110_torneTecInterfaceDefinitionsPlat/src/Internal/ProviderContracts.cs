@@ -177,12 +177,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     /// <summary>Advanced verification of a platform.</summary>
     public interface IAdvancedPlatformVerification { }
 
-    /// <summary>The user manager provider.</summary>
-    public interface IUserManagerProvider { }
-
-    /// <summary>The users' data kept by the user manager.</summary>
-    public interface IUserManagerData { }
-
     /// <summary>The owner window given by a native window handle.</summary>
     public class NativeWindowWrapper : IWin32Window
     {
@@ -227,6 +221,12 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
     /// <summary>The project and experiment the platforms belong to.</summary>
     public interface IProjectExperimentHelper { }
+
+    /// <summary>The user manager provider.</summary>
+    public interface IUserManagerProvider { }
+
+    /// <summary>The users' data kept by the user manager.</summary>
+    public interface IUserManagerData { }
 
     /// <summary>The preferences of a device.</summary>
     public interface IDevicePreferences { }
