@@ -111,7 +111,22 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>Collects the support information.</summary>
-    public interface ISupportInfoProviderInternal { }
+    public interface ISupportInfoProviderInternal
+    {
+        /// <summary>Raised when the support information document is made, so that others add their part.</summary>
+        event EventHandler<SupportInfoEventArgs> SupportInfoFileCreated;
+    }
+
+    /// <summary>The support information's node that listeners append their information to.</summary>
+    public class SupportInfoEventArgs : EventArgs
+    {
+        public SupportInfoEventArgs(System.Xml.XmlNode supportInfo)
+        {
+            SupportInfo = supportInfo;
+        }
+
+        public System.Xml.XmlNode SupportInfo { get; }
+    }
 
     /// <summary>Updates the firmware of platforms.</summary>
     public interface IUpdateFirmwareProvider { }
