@@ -4,7 +4,6 @@ using System.Linq;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.FeatureProvider.Messages;
 using torneTec.PlatformManagement.Foundation;
-using torneTec.PlatformManagement.Foundation.Interfaces;
 
 namespace torneTec.PlatformManagement.FeatureProvider
 {

@@ -10,8 +10,6 @@ namespace torneTec.PlatformManagement.FeatureProvider
    using torneTec.Common.Foundation.GUIDataStructures.Misc;
 
    using App = torneTec.Common.InterfaceDefinitions.DeviceInterfacesEnums;
-   using SdmIf = SessionManagerInterfaces;
-   using Sm = SessionManager;
 
 
    // Provider for loading real-time applications

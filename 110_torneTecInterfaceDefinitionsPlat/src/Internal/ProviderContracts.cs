@@ -11,7 +11,13 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IPlatformIconProvider { }
 
     /// <summary>The context menu provider: builds and shows the context menus of platform nodes.</summary>
-    public interface IContextMenuProvider { }
+    public interface IContextMenuProvider
+    {
+        /// <summary>The handler (an IMenuEntryCallback) gets the context menu entry of that id.</summary>
+        void RegisterForMenuEntry(int menuID, object cmdHandler);
+
+        void UnregisterFromMenuEntry(int menuID);
+    }
 
     /// <summary>The cursor provider: shows and resets the wait cursor.</summary>
     public interface ICursorProvider { }
