@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Exceptions
         /// Constructor
         /// </summary>
         public NestedGeneratedEcuConfigurationException(NestedGeneratedEcuConfigurationErrorMessage message)
-            : base(message)
+            : base(MessageForwarder.GetMessageText(message))
         { }
 
         #endregion Constructors

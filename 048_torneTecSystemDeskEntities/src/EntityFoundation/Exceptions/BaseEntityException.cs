@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Exceptions
         /// <param name="correspondingMessage">
         /// The <see cref="RawMessage" /> that describes the error.</param>
         public BaseEntityException(RawMessage correspondingMessage)
-            : this(BaseElement.GetMessageText(correspondingMessage))
+            : this(MessageForwarder.GetMessageText(correspondingMessage))
         {
         }
 
