@@ -47,7 +47,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 // can concatenate it directly.
                 if (messageDelegate != null)
                 {
-                    return BaseElement.GetMessageText(messageDelegate());
+                    return MessageForwarder.GetMessageText(messageDelegate());
                 }
                 return string.Empty;
             }

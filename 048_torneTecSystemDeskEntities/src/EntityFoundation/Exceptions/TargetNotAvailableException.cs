@@ -4,6 +4,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using System;
 using System.Runtime.Serialization;
+using IObjectReference = torneTec.SystemDesk.Entities.EntityFoundation.Core.IObjectReference;
 
 
 	namespace torneTec.SystemDesk.Entities.EntityFoundation.Exceptions
