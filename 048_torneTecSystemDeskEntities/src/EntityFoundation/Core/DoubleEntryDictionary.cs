@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-using ORMapping = WilsonORMapper;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

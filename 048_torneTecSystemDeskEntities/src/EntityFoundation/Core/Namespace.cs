@@ -12,7 +12,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-using ORMapping = WilsonORMapper;
+using ORMapping = torneTec.SystemDesk.Entities.EntityFoundation;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

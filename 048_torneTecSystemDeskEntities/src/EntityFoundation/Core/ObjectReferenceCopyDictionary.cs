@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 
-using ORMapping = WilsonORMapper;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.Properties;
