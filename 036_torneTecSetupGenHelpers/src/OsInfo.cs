@@ -44,5 +44,13 @@ namespace torneTec.SetupGen.Helpers
             }
             return "Windows10";
         }
+    
+        /// <summary>
+        /// 64 on a 64-bit operating system, else 32.
+        /// </summary>
+        public static int GetOsBitSize()
+        {
+            return Environment.Is64BitOperatingSystem ? 64 : 32;
+        }
     }
 }

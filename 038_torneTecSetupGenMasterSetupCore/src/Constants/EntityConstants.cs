@@ -1,6 +1,4 @@
 using System.IO;
-using torneTec.SetupGen.Helpers.DSInstMsiLib;
-using torneTec.SetupGen.Helpers.OsEnvCheck;
 
 namespace torneTec.SetupGen.MasterSetup.Core.Constants
 {

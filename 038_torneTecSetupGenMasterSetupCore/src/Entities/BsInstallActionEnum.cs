@@ -12,6 +12,13 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         /// <summary>
         /// Untouched is the initial state before any action is chosen.
         /// </summary>
-        Untouched //initial state
+        Untouched, //initial state
+        // Members the master setup session (037) and the dialog configuration (039) use.
+        Analyze,
+        InitialInstall,
+        NewInstall,
+        None,
+        Reference,
+        Unknown
     }
 }

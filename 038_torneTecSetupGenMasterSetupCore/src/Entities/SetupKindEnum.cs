@@ -11,6 +11,10 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         BOOTSTRAPPER,
         GR,
         NOMSI,
-        Upgradable
+        Upgradable,
+        // Members the master setup session (037) and the dialog configuration (039) use.
+        GraphicalMFInstaller,
+        MsiSetup,
+        VersionBased
     }
 }

@@ -30,7 +30,24 @@ namespace torneTec.SetupGen.MasterSetup.Core.Enums
         CancelledUser,
         CancelledError,
         Undefined,
-        Restart
+        Restart,
+        // Members the master setup session (037) and the dialog configuration (039) use.
+        Abort,
+        AbortRestart,
+        Aborted,
+        Analyze,
+        Cancel,
+        Canceled,
+        CanceledError,
+        CanceledUser,
+        CheckExtract,
+        Failed,
+        InstallationStateInit,
+        Installed,
+        Invalid,
+        Maintenance,
+        Unknown,
+        Upgrade
     }
 
     /// <summary>
@@ -49,7 +66,22 @@ namespace torneTec.SetupGen.MasterSetup.Core.Enums
         Repair, //Shall be repaired
         Disabled, //To be used in <ManualInstallProductsDialog> to show that user cannot modify this situation
         DisabledSelected, //Used in CP Xtools and Universal installer 
-        Update //Used in CP when an install is already there and a Product wants to update
+        Update, //Used in CP when an install is already there and a Product wants to update
+        // Members the master setup session (037) and the dialog configuration (039) use.
+        Add,
+        InstallAndSelect,
+        InstallDependency,
+        InstalledNoAction,
+        KeepInstalled,
+        Modify,
+        ModifyAction,
+        NoChange,
+        Postpone,
+        PreviousAbort,
+        Reinstall,
+        RemainInstalled,
+        Remove,
+        StatusQuo
     }
 
     /// <summary>
@@ -64,6 +96,20 @@ namespace torneTec.SetupGen.MasterSetup.Core.Enums
         NotInstalledAndNotSelected,
         NotInstalledAndSelected,
         InstalledAndSelected,
-        InstalledAndNotSelected
+        InstalledAndNotSelected,
+        // Members the master setup session (037) and the dialog configuration (039) use.
+        AutoSelected,
+        AvailableDeselected,
+        AvalilableSelected,
+        Closed,
+        Deselected,
+        Install,
+        IsInstalled,
+        IsSelected,
+        IsUnselected,
+        Locked,
+        Open,
+        SelectedReadOnly,
+        Update
     }
 }

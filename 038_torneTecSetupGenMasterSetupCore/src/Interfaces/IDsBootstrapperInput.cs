@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using torneTec.SetupGen.MasterSetup.Core.Entities;
 
 namespace torneTec.SetupGen.MasterSetup.Core.Interfaces
 {

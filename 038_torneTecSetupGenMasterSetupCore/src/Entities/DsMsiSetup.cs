@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.Serialization;
+using torneTec.SetupGen.MasterSetup.Core.Validation;
+
+namespace torneTec.SetupGen.MasterSetup.Core.Entities
+{
+    /// <summary>
+    /// A product setup of the DVD configuration (DVDInfo.xml &lt;MsiSetups&gt;): its folder under
+    /// Products and its main product code, given as MainProductCodeM (multi-instance) or
+    /// MainProductCodeS (single instance).
+    /// </summary>
+    [Serializable]
+    [DataContract(Namespace = "http://torneTec.SetupGen.MasterSetup.Entities")]
+    public class DsMsiSetup : DsEntityBase
+    {
+        [DataMember]
+        public string DvdFolder { get; set; } = string.Empty;
+
+        [DataMember]
+        public Guid MainProductCodeM { get; set; } = Guid.Empty;
+
+        [DataMember]
+        public Guid MainProductCodeS { get; set; } = Guid.Empty;
+
+        /// <summary>The one of MainProductCodeM and MainProductCodeS that is set.</summary>
+        public Guid MainProductCode
+        {
+            get { return MainProductCodeM.Equals(Guid.Empty) ? MainProductCodeS : MainProductCodeM; }
+        }
+    }
+}
