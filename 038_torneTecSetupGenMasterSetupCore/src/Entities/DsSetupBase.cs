@@ -334,7 +334,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
                 // product as not on media. For MSI setups it is the MSI list that decides this.
                 if (SetupInfoXml.SetupKind == SetupKindEnum.NOMSI)
                 {
-                    string searchPathBootstrapper = searchPath.TrimEnd('\\') + @"\Bootstrapper\Bootstrapper.exe";
+                    string searchPathBootstrapper = Path.Combine(searchPath.TrimEnd('\\'), "Bootstrapper", "Bootstrapper.exe");
                     if (!File.Exists(searchPathBootstrapper))
                     {
                         Logger.Instance.LogTraceMessage("No Bootstrapper.exe found in " + searchPath);
@@ -351,7 +351,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
                     // MSI files exist but the bootstrapper is missing. This is treated as broken
                     // media, so the method returns false with an error counted, rather than
                     // quietly marking the product as absent.
-                    string searchPathBootstrapper = searchPath.TrimEnd('\\') + @"\Bootstrapper\Bootstrapper.exe";
+                    string searchPathBootstrapper = Path.Combine(searchPath.TrimEnd('\\'), "Bootstrapper", "Bootstrapper.exe");
                     if (!File.Exists(searchPathBootstrapper))
                     {
                         throw new FileNotFoundException("Could not find <" + searchPathBootstrapper + ">");
