@@ -137,5 +137,93 @@ namespace torneTec.SetupGen.Helpers
             }
             return full;
         }
+    
+        /// <summary>
+        /// Deletes the directory with all its content (read-only files included); a missing directory is no error.
+        /// </summary>
+        public static void DeleteDirectoryRecursive(DirectoryInfo directory)
+        {
+            if (!directory.Exists)
+            {
+                return;
+            }
+            foreach (FileInfo file in directory.GetFiles("*", SearchOption.AllDirectories))
+            {
+                file.Attributes = FileAttributes.Normal;
+            }
+            directory.Delete(true);
+        }
+
+        /// <summary>
+        /// Copies the files of sourceDir into targetDir (created when missing), with the subfolders when copySubDirs is set.
+        /// </summary>
+        public static void DirectoryCopy(string sourceDir, string targetDir, bool copySubDirs)
+        {
+            var source = new DirectoryInfo(sourceDir);
+            if (!source.Exists)
+            {
+                throw new DirectoryNotFoundException("Source directory does not exist or could not be found: " + sourceDir);
+            }
+            Directory.CreateDirectory(targetDir);
+            foreach (FileInfo file in source.GetFiles())
+            {
+                file.CopyTo(Path.Combine(targetDir, file.Name), true);
+            }
+            if (copySubDirs)
+            {
+                foreach (DirectoryInfo sub in source.GetDirectories())
+                {
+                    DirectoryCopy(sub.FullName, Path.Combine(targetDir, sub.Name), true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes the files in directory that match the pattern (e.g. "*_config.xml").
+        /// </summary>
+        public static void DeleteFilesByExtensionName(string directory, string pattern)
+        {
+            if (!Directory.Exists(directory))
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles(directory, pattern))
+            {
+                File.SetAttributes(file, FileAttributes.Normal);
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Registers the files of the directory (and the directory itself when includeDirectory is set)
+        /// for deletion at the next start, as MoveFileEx(MOVEFILE_DELAY_UNTIL_REBOOT) does: pairs
+        /// "\??\path", "" appended to PendingFileRenameOperations.
+        /// </summary>
+        public static void DeleteDirectoryRecursiveAfterReboot(DirectoryInfo directory, bool includeDirectory)
+        {
+            var operations = new List<string>();
+            foreach (FileInfo file in directory.GetFiles("*", SearchOption.AllDirectories))
+            {
+                operations.Add(@"\??\" + file.FullName);
+                operations.Add(string.Empty);
+            }
+            var directories = new List<DirectoryInfo>(directory.GetDirectories("*", SearchOption.AllDirectories));
+            directories.Reverse();
+            if (includeDirectory)
+            {
+                directories.Add(directory);
+            }
+            foreach (DirectoryInfo dir in directories)
+            {
+                operations.Add(@"\??\" + dir.FullName);
+                operations.Add(string.Empty);
+            }
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(RebootRequired.SessionManagerKeyName))
+            {
+                var existing = new List<string>(key.GetValue(RebootRequired.PendingFileRenameOperationsValueName) as string[] ?? new string[0]);
+                existing.AddRange(operations);
+                key.SetValue(RebootRequired.PendingFileRenameOperationsValueName, existing.ToArray(), Microsoft.Win32.RegistryValueKind.MultiString);
+            }
+        }
     }
 }

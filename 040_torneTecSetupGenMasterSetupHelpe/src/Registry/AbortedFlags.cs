@@ -8,7 +8,12 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Registry
     /// <summary>
     /// Enum for Aborted packet state
     /// </summary>
-    public enum AbortState { NotAborted, SetupAborted, UserAborted}
+    /// <summary>
+    /// The master setup session's states follow the first three (None is NotAborted); from
+    /// WantsToAbort on they rank by severity, and a flag at or above WantsToAbort is never lowered.
+    /// </summary>
+    public enum AbortState { NotAborted, SetupAborted, UserAborted,
+        None = NotAborted, WantsToAbort = 3, CanceledUser, CanceledError, ErrorAborted, AbortedSetupTask, AbortedReboot, AbortedCritical, LockAbortedFlag }
 
     public static class AbortedFlags
     {

@@ -5,7 +5,6 @@ using torneTec.SetupGen.MasterSetup.Base.Properties;
 using torneTec.SetupGen.MasterSetup.Core;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.Interfaces;
-using torneTec.SetupGen.MasterSetup.Core.Setup.ArpApi;
 using torneTec.SetupGen.MasterSetup.Helper;
 using torneTec.SetupGen.MasterSetup.Helper.Dialog;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;

@@ -12,9 +12,6 @@ using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.Enums;
 #endregion
 #region Commands
-using torneTec.SetupGen.MasterSetup.Core.CommandLineParsing.BootStrapperArguments.CommandsMa;
-using torneTec.SetupGen.MasterSetup.Core.CommandLineParsing.BootStrapperArguments.CommandsOs;
-using torneTec.SetupGen.MasterSetup.Core.CommandLineParsing.BootStrapperArguments.CommandsBs;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 #endregion
 using torneTec.SetupGen.MasterSetup.Core.Interfaces;
@@ -24,16 +21,11 @@ using torneTec.SetupGen.MasterSetup.Base.Interfaces;
 #region Helpers
 using torneTec.SetupGen.MasterSetup.Helper.Errors;
 using torneTec.SetupGen.MasterSetup.Helper.ProgressHelper;
-using torneTec.SetupGen.MasterSetup.Helper.SystemFlags;
 using torneTec.SetupGen.MasterSetup.Helper.Registry;
-using torneTec.SetupGen.MasterSetup.Helper.Layout;
 #endregion
 using torneTec.SetupGen.MasterSetup.Main.Execute;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.Helper;
-using torneTec.SetupGen.MasterSetup.MsCleanup;
-using torneTec.SetupGen.MasterSetup.MsCleanup.MsCleanupActions;
-using torneTec.SetupGen.MasterSetup.Core.UI;
 using System.Windows.Media.Effects;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session

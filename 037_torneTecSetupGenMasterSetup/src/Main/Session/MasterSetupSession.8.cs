@@ -11,7 +11,6 @@ using torneTec.SetupGen.MasterSetup.Base.Interfaces;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.Enums;
-using torneTec.SetupGen.MasterSetup.Core.Exceptions;
 using torneTec.SetupGen.MasterSetup.Core.Interfaces;
 using torneTec.SetupGen.MasterSetup.Helper.Dialog;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;

@@ -4,7 +4,6 @@ using torneTec.SetupGen.MasterSetup.Base.Interfaces;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.Enums;
-using torneTec.SetupGen.MasterSetup.Core.Exceptions;
 using torneTec.SetupGen.MasterSetup.Core.Interfaces;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;
 using torneTec.SetupGen.MasterSetup.Helper.IniFile;

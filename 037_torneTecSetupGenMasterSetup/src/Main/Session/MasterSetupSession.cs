@@ -7,8 +7,6 @@ using System.Threading;
 using System.Windows;
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Helpers.Arp;
-using torneTec.SetupGen.Helpers.Processes;
-using torneTec.SetupGen.Helpers.StringHandling;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.Base.Enums;
 using torneTec.SetupGen.MasterSetup.Base.Events;
