@@ -22,6 +22,16 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         [DataMember]
         public Guid MainProductCodeS { get; set; } = Guid.Empty;
 
+        /// <summary>Place of the setup in the install order.</summary>
+        [DataMember]
+        public int SortOrder { get; set; }
+
+        /// <summary>A multi-instance setup is given by MainProductCodeM.</summary>
+        public bool IsMultiInstance
+        {
+            get { return !MainProductCodeM.Equals(Guid.Empty); }
+        }
+
         /// <summary>The one of MainProductCodeM and MainProductCodeS that is set.</summary>
         public Guid MainProductCode
         {

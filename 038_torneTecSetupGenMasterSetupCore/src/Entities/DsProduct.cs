@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using torneTec.SetupGen.Logging;
 
@@ -27,6 +28,25 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
             {
                 InitProductDvd();
             }
+        }
+    
+        /// <summary>
+        /// Sets IsOsCompatible and OsWarn from the supported operating systems of SetupInfo.xml and the
+        /// OS of this machine: no list means every OS; a listed OS may carry a warning; else incompatible.
+        /// </summary>
+        public void SetPreconditionFlags()
+        {
+            var osNames = SetupInfoXml?.DsSupportedOs?.DsOsNames;
+            if (osNames == null || osNames.Count == 0)
+            {
+                IsOsCompatible = true;
+                OsWarn = false;
+                return;
+            }
+
+            DsOsName match = osNames.FirstOrDefault(os => os.OsName.Equals(DsTargetSystemInformations.Instance.OsName, StringComparison.OrdinalIgnoreCase));
+            IsOsCompatible = match != null;
+            OsWarn = match != null && match.OsWarn;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         public string FeaturePath { get; set; } = string.Empty;
 
         [DataMember]
-        public string FixedTargetDir { get; set; }
+        public bool FixedTargetDir { get; set; }
 
         /// <summary>Instance of the product set ("0" for the standard instance).</summary>
         [DataMember]

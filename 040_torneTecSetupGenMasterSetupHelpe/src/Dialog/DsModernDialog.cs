@@ -717,7 +717,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Dialog
         /// <param name="button">The button.</param>
         /// <param name="confirm">The confirm.</param>
         /// <returns>MessageBoxResult.</returns>
-        public static MessageBoxResult ShowMessage(string content, string title, MessageBoxButton button, bool? confirm = false)
+        public static MessageBoxResult ShowMessage(string content, string title, MessageBoxButton button, bool? confirm = false, bool isWindowAligningEnabled = true)
         {
             var textBlock = new TextBlock()
             {
@@ -726,7 +726,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Dialog
                 TextWrapping = TextWrapping.Wrap
             };
 
-            return ShowMessage(textBlock, title, button, confirm);
+            return ShowMessage(textBlock, title, button, confirm, isWindowAligningEnabled: isWindowAligningEnabled);
         }
 
         /// <summary>
@@ -812,7 +812,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Dialog
         /// <param name="confirm">The confirm.</param>
         /// <param name="validation">Function used by dialog to validate</param>
         /// <returns>MessageBoxResult.</returns>
-        public static MessageBoxResult ShowMessage(UIElement content, string title, MessageBoxButton button, bool? confirm = false, Func<bool> validation = null)
+        public static MessageBoxResult ShowMessage(UIElement content, string title, MessageBoxButton button, bool? confirm = false, Func<bool> validation = null, bool isWindowAligningEnabled = true)
         {
             if (!Visible) return MessageBoxResult.Cancel;
 
@@ -890,6 +890,12 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Dialog
                     MaxWidth = 640,
                     BackgroundContent = new Grid() { Style = Application.Current.Resources["WindowBackgroundContent"] as Style }
                 };
+
+                // Without aligning the dialog opens in the middle of the screen, not over its owner.
+                if (!isWindowAligningEnabled)
+                {
+                    dialog.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+                }
 
                 _dialogs.Add(dialog);
 

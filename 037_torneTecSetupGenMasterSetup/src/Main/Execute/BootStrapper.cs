@@ -1,3 +1,4 @@
+using ProgressHelper = torneTec.SetupGen.MasterSetup.Helper.ProgressHelper;
 using torneTec.SetupGen.MasterSetup.Base.Events;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;

@@ -17,6 +17,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using Properties = torneTec.SetupGen.MasterSetup.Base.Properties;
+using torneTec.SetupGen.MasterSetup.Core;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

@@ -22,6 +22,7 @@ using System.Windows;
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Helpers.Arp;
 using MessageBox = System.Windows.MessageBox;
+using CommandParameters = torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

@@ -20,6 +20,8 @@ using torneTec.SetupGen.MasterSetup.Helper.LogFiles;
 using torneTec.SetupGen.Helpers.Arp;
 using torneTec.SetupGen.MasterSetup.Base.Interfaces;
 using SetupResources = torneTec.SetupGen.MasterSetup.Base.Properties.Resources;
+using torneTec.SetupGen.MasterSetup.Core;
+using torneTec.SetupGen.Helpers.StringHandling;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using CommandParameters = torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

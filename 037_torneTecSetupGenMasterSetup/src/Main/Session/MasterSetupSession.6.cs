@@ -27,6 +27,7 @@ using torneTec.SetupGen.MasterSetup.Main.Execute;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.Helper;
 using System.Windows.Media.Effects;
+using torneTec.SetupGen.MasterSetup.Core;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

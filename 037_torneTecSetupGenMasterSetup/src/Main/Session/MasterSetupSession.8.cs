@@ -1,3 +1,4 @@
+using torneTec.SetupGen.MasterSetup.Core.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.IO;

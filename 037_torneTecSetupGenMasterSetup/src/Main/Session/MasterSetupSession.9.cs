@@ -1,3 +1,4 @@
+using torneTec.SetupGen.MasterSetup.Core.Exceptions;
 using torneTec.SetupGen.MasterSetup.Base.Enums;
 using torneTec.SetupGen.MasterSetup.Base.Events;
 using torneTec.SetupGen.MasterSetup.Base.Interfaces;

@@ -21,6 +21,9 @@ using torneTec.SetupGen.MasterSetup.Helper;
 using torneTec.SetupGen.MasterSetup.Helper.Dialog;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;
 using torneTec.SetupGen.MasterSetup.Helper.MsiHelper;
+using CommandParameters = torneTec.SetupGen.MasterSetup.Core.CommandParameters;
+using torneTec.SetupGen.Helpers.StringHandling;
+using torneTec.SetupGen.Helpers.Processes;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

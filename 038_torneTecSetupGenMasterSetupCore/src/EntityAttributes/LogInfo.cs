@@ -7,7 +7,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.EntityAttributes
     ///.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
-    public sealed class LogInfoAttribute : Attribute
+    public sealed class LogInfo : Attribute
     {
     }
 }
