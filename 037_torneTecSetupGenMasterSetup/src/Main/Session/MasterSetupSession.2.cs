@@ -70,6 +70,11 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
             MsCmdLineStates.ProgressFile = MsCmdLineArgs.CmdParams["--progressfile"];
 
             MsCmdLineStates.Test = MsCmdLineArgs.CmdParams["--test"] != "false";
+            // The constructor chose the session data file before --test was known.
+            if (MsCmdLineStates.Test)
+            {
+                this.InstallSessionDataFile = Path.Combine(Path.GetTempPath(), "torneTecMainSetup", "InstallSessionData.xml");
+            }
 
 
             // The combination of switches is checked only after all states are cached, so the
