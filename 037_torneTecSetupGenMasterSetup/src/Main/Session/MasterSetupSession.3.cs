@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using torneTec.SetupGen.MasterSetup.Helper.Extensions;
-using torneTec.SetupGen.MasterSetup.Core.Exception;
 using torneTec.SetupGen.MasterSetup.Helper.Registry;
 using System.Globalization;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Base.Enums;
 using torneTec.SetupGen.Logging;
-using torneTec.SetupGen.Helpers.StringHandling;
 using torneTec.SetupGen.MasterSetup.Core.Enums;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;
 using torneTec.SetupGen.MasterSetup.Helper.FileSystem;
@@ -22,6 +20,8 @@ using torneTec.SetupGen.MasterSetup.Helper.LogFiles;
 using torneTec.SetupGen.Helpers.Arp;
 using torneTec.SetupGen.MasterSetup.Base.Interfaces;
 using SetupResources = torneTec.SetupGen.MasterSetup.Base.Properties.Resources;
+using torneTec.SetupGen.MasterSetup.Core;
+using torneTec.SetupGen.Helpers.StringHandling;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {

@@ -1,3 +1,4 @@
+using torneTec.SetupGen.MasterSetup.Core.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +12,6 @@ using torneTec.SetupGen.MasterSetup.Base.Interfaces;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.Enums;
-using torneTec.SetupGen.MasterSetup.Core.Exceptions;
 using torneTec.SetupGen.MasterSetup.Core.Interfaces;
 using torneTec.SetupGen.MasterSetup.Helper.Dialog;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;

@@ -7,8 +7,6 @@ using System.Threading;
 using System.Windows;
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Helpers.Arp;
-using torneTec.SetupGen.Helpers.Processes;
-using torneTec.SetupGen.Helpers.StringHandling;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.Base.Enums;
 using torneTec.SetupGen.MasterSetup.Base.Events;
@@ -23,6 +21,9 @@ using torneTec.SetupGen.MasterSetup.Helper;
 using torneTec.SetupGen.MasterSetup.Helper.Dialog;
 using torneTec.SetupGen.MasterSetup.Helper.Errors;
 using torneTec.SetupGen.MasterSetup.Helper.MsiHelper;
+using CommandParameters = torneTec.SetupGen.MasterSetup.Core.CommandParameters;
+using torneTec.SetupGen.Helpers.StringHandling;
+using torneTec.SetupGen.Helpers.Processes;
 
 namespace torneTec.SetupGen.MasterSetup.Main.Session
 {
