@@ -111,6 +111,13 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
             Name = name;
         }
 
+        /// <summary>
+        /// A parameter naming a model object; its GUID is the link type.
+        /// </summary>
+        public OffSimMessageParameter(Guid objectId, string name) : this(objectId.ToString(), name)
+        {
+        }
+
         [DataMember]
         public string LinkType { get; private set; }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using torneTec.Veos.Libraries.VeosCore.Exceptions;
+using torneTec.Veos.Common.Libraries.VeosCore.Exceptions;
 
 namespace torneTec.Veos.Components.BackplaneManager.Exceptions
 {
@@ -8,7 +8,7 @@ namespace torneTec.Veos.Components.BackplaneManager.Exceptions
     /// Exception signaling wrong usage of the BackplaneManager and its components.
     /// </summary>
     [Serializable]
-    public class BackplaneManagerException : VeosCoreException
+    public class BackplaneManagerException : SimulatorBaseException
     {
         #region Constructors and Destructor
         /// <summary>Initializes a new instance of the <see cref="BackplaneManagerException"/> class.</summary>

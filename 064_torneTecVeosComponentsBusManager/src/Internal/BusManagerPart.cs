@@ -109,7 +109,7 @@ namespace torneTec.Veos.Components.BusManager.Internal
         public void PrepareToStart()
         {
             // Activate the log
-            TransferLogger.IsEnabled = Preferences.SimulatorPreferences.GenerateBusMessageLog;
+            TransferLogger.IsEnabled = Common.Libraries.VeosCore.Preferences.SimulatorPreferences.GenerateBusMessageLog;
             TransferLogger.StartUp(transferLogFolder); // Prepares the folder for the transfer log files 
         }
 
