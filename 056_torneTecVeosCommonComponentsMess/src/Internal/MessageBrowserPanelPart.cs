@@ -5,6 +5,8 @@ namespace torneTec.Veos.Common.Components.MessageBrowserPanel.Internal {
     using torneTec.Common.MessageHandler.MessageClient;
     using torneTec.Veos.Common.Components.MessageBrowserPanel.Internal.Controls;
     using torneTec.Veos.Common.Libraries.VeosTypes;
+    using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
+    using Severity = torneTec.Veos.Common.Libraries.VeosTypes.Severity;
     using System;
     using System.Collections.Generic;
     using System.Globalization;

@@ -1,6 +1,8 @@
 namespace torneTec.Veos.Common.Components.MessageBrowserPanel.Internal {
     using torneTec.Common.MessageHandler;
     using torneTec.Veos.Common.Libraries.VeosTypes;
+    using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
+    using Severity = torneTec.Common.MessageHandler.Severity;
     /// <summary>
     /// Converts a raw message into the message handler's base message by casting the enum values.
     /// </summary>
