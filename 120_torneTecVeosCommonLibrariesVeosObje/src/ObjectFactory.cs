@@ -17,5 +17,13 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
             }
             throw new NotSupportedException($"{typeof(T).Name} is not a root object of the object model.");
         }
+
+        /// <summary>A root object with its name set.</summary>
+        public static T CreateNew<T>(Guid id, string name) where T : class, IVeosObject
+        {
+            T item = CreateNew<T>(id);
+            item.Name = name;
+            return item;
+        }
     }
 }

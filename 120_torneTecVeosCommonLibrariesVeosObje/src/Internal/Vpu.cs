@@ -1,10 +1,12 @@
 using System;
+using torneTec.Veos.Common.Libraries.VeosObjectModel.Enums;
 
 namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
 {
     internal class Vpu : VeosObject, IVpu
     {
         private readonly ReferenceCollection<IBusController> busControllers = new ReferenceCollection<IBusController>();
+        private readonly ReferenceCollection<IVpuPortBase> vpuPorts = new ReferenceCollection<IVpuPortBase>();
 
         internal Vpu(Guid id, ISimulationSystem owner) : base(id)
         {
@@ -13,7 +15,27 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
 
         public ISimulationSystem Owner { get; }
 
+        public VpuKind VpuKind { get; set; }
+
+        public bool CodeCoverageSupported { get; set; }
+
+        public IMetaDataInfo MetaData { get; } = new MetaDataInfo();
+
+        public ITargetSimulationModule TargetSimulationModule { get; } = new TargetSimulationModule();
+
+        public ITargetSoftware TargetSoftware { get; } = new TargetSoftware();
+
+        public IVpuFileReferences VpuFileReferences { get; } = new VpuFileReferences();
+
+        public string DownloadedFileIdentificationHash { get; set; }
+
+        public string VpuSimulationDenialReason { get; set; }
+
+        public SerialBaudRate PreBuildSerialCommunicationBaudRate { get; set; }
+
         public IReadOnlyReferenceCollection<IBusController> BusControllers => busControllers;
+
+        public IReadOnlyReferenceCollection<IVpuPortBase> VpuPorts => vpuPorts;
 
         public IBusController AddNewBusController(Guid id, BusProtocolType controllerType)
         {
@@ -22,5 +44,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
                 : new BusController(id, controllerType, this);
             return busControllers.Add(controller);
         }
+
+        public IScalarVpuPort AddNewScalarVpuPort(Guid id) => vpuPorts.Add(new ScalarVpuPort(id, this));
+
+        public IVectorialVpuPort AddNewVectorialVpuPort(Guid id) => vpuPorts.Add(new VectorialVpuPort(id, this));
     }
 }
