@@ -15,7 +15,6 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
     using torneTec.Veos.Common.Libraries.VeosCore;
     using torneTec.Veos.Common.Libraries.VeosCore.Tools;
     using torneTec.Veos.Common.Libraries.VeosObjectModel;
-    using torneTec.Veos.Common.Libraries.VeosObjectModel.Communication;
     using torneTec.Veos.Common.Libraries.VeosTypes;
 
     /// <summary>

@@ -40,7 +40,15 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         /// <summary>Number of elements; setting it keeps the initial values of the elements that remain.</summary>
         uint ArraySize { get; set; }
 
-        IList<IVpuPortDataElement> Elements { get; }
+        IVpuPortDataElementList Elements { get; }
+    }
+
+    /// <summary>The elements of a vectorial port by index.</summary>
+    public interface IVpuPortDataElementList : IEnumerable<IVpuPortDataElement>
+    {
+        int Count { get; }
+
+        IVpuPortDataElement this[uint index] { get; }
     }
 
     /// <summary>One source element of a connection and the elements it feeds.</summary>

@@ -23,6 +23,12 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 
         FileType FileType { get; }
 
+        /// <summary>Name of the file; empty until a file name is set.</summary>
+        string Name { get; }
+
+        /// <summary>A file name is set and the file exists.</summary>
+        bool IsValid { get; }
+
         /// <summary>Folder below the VPU folder the file is kept in inside an archive.</summary>
         string PreferredRelativePath { get; set; }
 
@@ -56,6 +62,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         string TargetBoard { get; }
 
         string Compiler { get; }
+
+        /// <summary>Extension of the map files the compiler writes.</summary>
+        string MapFileExtension { get; }
     }
 
     /// <summary>The target simulation module a VPU is built for ("board\compiler").</summary>

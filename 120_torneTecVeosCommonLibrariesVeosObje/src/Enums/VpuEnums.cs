@@ -62,7 +62,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     /// <summary>What a file referenced by a VPU holds.</summary>
     public enum FileType
     {
-        Unknown = 0,
+        None = 0,
+        ExternalMapFileFormat,
+        VariableNameFileFormat,
         Executable,
         Download,
         SymbolTable,

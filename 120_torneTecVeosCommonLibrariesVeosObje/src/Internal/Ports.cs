@@ -75,7 +75,25 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             }
         }
 
-        public IList<IVpuPortDataElement> Elements => elements.AsReadOnly();
+        public IVpuPortDataElementList Elements => new ElementList(elements);
+
+        private class ElementList : IVpuPortDataElementList
+        {
+            private readonly List<IVpuPortDataElement> items;
+
+            internal ElementList(List<IVpuPortDataElement> items)
+            {
+                this.items = items;
+            }
+
+            public int Count => items.Count;
+
+            public IVpuPortDataElement this[uint index] => items[(int)index];
+
+            public IEnumerator<IVpuPortDataElement> GetEnumerator() => items.GetEnumerator();
+
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => items.GetEnumerator();
+        }
     }
 
     internal class VpuPortConnectionElement : IVpuPortConnectionElement
@@ -126,13 +144,13 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             {
                 throw new ArgumentException("Only a connection from a single element can feed a single element.");
             }
-            sourceElements[0].DestinationList.Add(destinationPort.Elements[(int)index]);
+            sourceElements[0].DestinationList.Add(destinationPort.Elements[index]);
         }
 
         internal static IList<IVpuPortDataElement> Elements(IVpuPortBase port)
         {
             var scalar = port as IScalarVpuPort;
-            return scalar != null ? new[] { scalar.Element } : ((IVectorialVpuPort)port).Elements;
+            return scalar != null ? new[] { scalar.Element } : ((IVectorialVpuPort)port).Elements.ToList();
         }
     }
 }

@@ -56,7 +56,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             {
                 return null;
             }
-            var connection = new VpuPortConnection(new[] { sourcePort.Elements[(int)index] });
+            var connection = new VpuPortConnection(new[] { sourcePort.Elements[index] });
             connections.Add(connection);
             return connection;
         }

@@ -19,7 +19,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
         private static readonly Dictionary<string, FileType> TypesByExtension = new Dictionary<string, FileType>(StringComparer.OrdinalIgnoreCase)
         {
             { ".trc", FileType.Trace }, { ".sdf", FileType.Sdf }, { ".a2l", FileType.A2l }, { ".vpu", FileType.MetaData },
-            { ".mdxml", FileType.VehicleModel }, { ".exe", FileType.Executable }, { ".elf", FileType.Executable },
+            { ".mdxml", FileType.VehicleModel }, { ".map", FileType.ExternalMapFileFormat }, { ".exe", FileType.Executable }, { ".elf", FileType.Executable },
         };
 
         public FileInfo Reference { get; private set; }
@@ -27,6 +27,10 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
         public FileType FileType { get; private set; }
 
         public string PreferredRelativePath { get; set; } = string.Empty;
+
+        public string Name => Reference == null ? string.Empty : Reference.Name;
+
+        public bool IsValid => Reference != null && Reference.Exists;
 
         public void SetFileName(string fileName)
         {
@@ -73,6 +77,8 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
         public string TargetBoard { get; set; }
 
         public string Compiler { get; set; }
+
+        public string MapFileExtension => ".map";
     }
 
     internal class TargetSimulationModule : ITargetSimulationModule

@@ -5,7 +5,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// <summary>
     /// The element at the top of an .ssd document (the system).
     /// </summary>
-    public interface ISsdRootElement : ISsdObjectBase
+    public interface ISsdRootElement : ISsdObject
     {
     }
 

@@ -6,7 +6,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// Interface for all Ssd collections.
     /// </summary>
     /// <typeparam name="TT">The type of the T.</typeparam>
-    public interface ISsdObjectCollection<TT> : ISsdObjectBase, IEnumerable where TT : ISsdObjectBase
+    public interface ISsdObjectCollection<TT> : ISsdObjectBase, IEnumerable, System.Collections.Generic.IEnumerable<TT> where TT : ISsdObjectBase
     {
         /// <summary>
         /// Removes all items from the collection.

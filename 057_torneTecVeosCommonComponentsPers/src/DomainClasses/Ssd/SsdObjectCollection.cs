@@ -14,6 +14,8 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     {
         private ISsdObjectBase _parentElement;
 
+        IEnumerator<TT> IEnumerable<TT>.GetEnumerator() => this.Cast<TT>().GetEnumerator();
+
         public SsdObjectCollection()
         {
         }
@@ -279,6 +281,8 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
         /// <summary>
         /// Returns an enumerator that iterates through this subcollection containing the actual elements.
         /// </summary>
+        IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator() => this.Cast<TSub>().GetEnumerator();
+
         public IEnumerator GetEnumerator()
         {
             IEnumerator enumerator = this.ChoiceCollection.GetEnumerator();

@@ -5,7 +5,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// <summary>
     /// The element at the top of a .vpu document (the VPU).
     /// </summary>
-    public interface IVpuRootElement : IVpuObjectBase
+    public interface IVpuRootElement : IVpuObject
     {
     }
 

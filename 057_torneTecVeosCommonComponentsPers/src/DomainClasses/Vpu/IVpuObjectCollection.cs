@@ -6,7 +6,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// Interface for all Vpu collections.
     /// </summary>
     /// <typeparam name="TT">The type of the T.</typeparam>
-    public interface IVpuObjectCollection<TT> : IVpuObjectBase, IEnumerable where TT : IVpuObjectBase
+    public interface IVpuObjectCollection<TT> : IVpuObjectBase, IEnumerable, System.Collections.Generic.IEnumerable<TT> where TT : IVpuObjectBase
     {
         /// <summary>
         /// Removes all items from the collection.

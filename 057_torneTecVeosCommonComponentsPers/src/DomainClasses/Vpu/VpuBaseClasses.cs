@@ -256,6 +256,8 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
 
     #endregion
 
+    IEnumerator<TT> IEnumerable<TT>.GetEnumerator() => System.Linq.Enumerable.Cast<TT>(this).GetEnumerator();
+
     #region Constructor
 
     /// <summary>
@@ -619,6 +621,8 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// Provides an enumerator that iterates through the collection.
     /// </summary>
     /// <returns>Enumarator that iterates through the collection.</returns>
+    IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator() => System.Linq.Enumerable.Cast<TSub>(this).GetEnumerator();
+
     public IEnumerator GetEnumerator()
     {
       IEnumerator enumerator = this.ChoiceCollection.GetEnumerator();
