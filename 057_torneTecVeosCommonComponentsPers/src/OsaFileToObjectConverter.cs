@@ -82,7 +82,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
         {
           // GetPart throws if the archive has no system description part.
           var ssdFilePart = this.OsaPackage.GetPart(
-            new Uri("/" + PersistenceManagerResources.SimulationSystemFileName, UriKind.RelativeOrAbsolute));
+            new Uri("/" + PersistenceManagerResources.SimulationSystemFileName, UriKind.Relative));
 
           this.SsdConverter = new SsdFileToObjectConverter(ssdFilePart.Uri, ssdFilePart.GetStream(), this);
           this.VpuConverters = new List<VpuFileToObjectConverter>();
@@ -156,7 +156,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
         return null;
       }
 
-      var uriRelative = new Uri("/" + vpuName + "/" + vpuName + extension, UriKind.RelativeOrAbsolute);
+      var uriRelative = new Uri("/" + vpuName + "/" + vpuName + extension, UriKind.Relative);
       var vpuFilePart = this.OsaPackage.GetPart(uriRelative);
       uri = vpuFilePart.Uri;
       return vpuFilePart.GetStream();
@@ -169,7 +169,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
         return null;
       }
 
-      var relativeUri = new Uri(relativePath, UriKind.RelativeOrAbsolute);
+      var relativeUri = new Uri(relativePath, UriKind.Relative);
       var vpuFilePart = this.OsaPackage.GetPart(relativeUri);
       return vpuFilePart.GetStream();
     }
@@ -243,7 +243,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
     {
       // The leading "/" makes the part name absolute inside the package, for example "Sys.ssd"
       // becomes "/Sys.ssd".
-      var partUri = new Uri("/" + partFileName, UriKind.RelativeOrAbsolute);
+      var partUri = new Uri("/" + partFileName, UriKind.Relative);
       var partStream = package.CreatePart(partUri, mimeType, CompressionOption);
 
       if (partStream == null)

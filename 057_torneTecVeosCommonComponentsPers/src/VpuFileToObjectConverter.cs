@@ -342,7 +342,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
             string hash = HashingHelper.CreateHashForFileReference(vpuFileReference.Reference.FullName);
             xVpuFileReference.Checksum = new TypeChecksum { Value = hash, AlgorithmName = TypeChecksumAlgorithm.SHA512 };
 
-            var partUri = new Uri(partDescriptor, UriKind.RelativeOrAbsolute);
+            var partUri = new Uri(partDescriptor, UriKind.Relative);
             // A part that already exists is left as it is, so a file shared by two references with
             // the same part name is stored once, and its content is not replaced on a repeated
             // save.

@@ -14,7 +14,13 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     {
         private ISsdObjectBase _parentElement;
 
-        IEnumerator<TT> IEnumerable<TT>.GetEnumerator() => this.Cast<TT>().GetEnumerator();
+        IEnumerator<TT> IEnumerable<TT>.GetEnumerator()
+        {
+            foreach (object item in (IEnumerable)this)
+            {
+                yield return (TT)item;
+            }
+        }
 
         public SsdObjectCollection()
         {
@@ -281,7 +287,13 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
         /// <summary>
         /// Returns an enumerator that iterates through this subcollection containing the actual elements.
         /// </summary>
-        IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator() => this.Cast<TSub>().GetEnumerator();
+        IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator()
+        {
+            foreach (object item in (IEnumerable)this)
+            {
+                yield return (TSub)item;
+            }
+        }
 
         public IEnumerator GetEnumerator()
         {

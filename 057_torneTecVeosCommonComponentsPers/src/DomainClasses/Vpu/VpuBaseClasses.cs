@@ -256,7 +256,13 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
 
     #endregion
 
-    IEnumerator<TT> IEnumerable<TT>.GetEnumerator() => System.Linq.Enumerable.Cast<TT>(this).GetEnumerator();
+    IEnumerator<TT> IEnumerable<TT>.GetEnumerator()
+    {
+      foreach (object item in (IEnumerable)this)
+      {
+        yield return (TT)item;
+      }
+    }
 
     #region Constructor
 
@@ -621,7 +627,13 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// Provides an enumerator that iterates through the collection.
     /// </summary>
     /// <returns>Enumarator that iterates through the collection.</returns>
-    IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator() => System.Linq.Enumerable.Cast<TSub>(this).GetEnumerator();
+    IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator()
+    {
+      foreach (object item in (IEnumerable)this)
+      {
+        yield return (TSub)item;
+      }
+    }
 
     public IEnumerator GetEnumerator()
     {
