@@ -14,6 +14,14 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     {
         private ISsdObjectBase _parentElement;
 
+        IEnumerator<TT> IEnumerable<TT>.GetEnumerator()
+        {
+            foreach (object item in (IEnumerable)this)
+            {
+                yield return (TT)item;
+            }
+        }
+
         public SsdObjectCollection()
         {
         }
@@ -279,6 +287,14 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
         /// <summary>
         /// Returns an enumerator that iterates through this subcollection containing the actual elements.
         /// </summary>
+        IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator()
+        {
+            foreach (object item in (IEnumerable)this)
+            {
+                yield return (TSub)item;
+            }
+        }
+
         public IEnumerator GetEnumerator()
         {
             IEnumerator enumerator = this.ChoiceCollection.GetEnumerator();

@@ -256,6 +256,14 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
 
     #endregion
 
+    IEnumerator<TT> IEnumerable<TT>.GetEnumerator()
+    {
+      foreach (object item in (IEnumerable)this)
+      {
+        yield return (TT)item;
+      }
+    }
+
     #region Constructor
 
     /// <summary>
@@ -619,6 +627,14 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
     /// Provides an enumerator that iterates through the collection.
     /// </summary>
     /// <returns>Enumarator that iterates through the collection.</returns>
+    IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator()
+    {
+      foreach (object item in (IEnumerable)this)
+      {
+        yield return (TSub)item;
+      }
+    }
+
     public IEnumerator GetEnumerator()
     {
       IEnumerator enumerator = this.ChoiceCollection.GetEnumerator();
