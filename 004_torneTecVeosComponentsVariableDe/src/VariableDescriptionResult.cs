@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler
 {
-    using Libraries.BuilderTypes.IO;
+    using Common.Libraries.BuilderTypes.IO;
 
     /// <summary>
     /// Result of a variable description run: produced files plus memory sections keyed by name.

@@ -1,7 +1,7 @@
-using torneTec.Veos.Libraries.BuilderCore;
-using torneTec.Veos.Libraries.BuilderTypes;
-using torneTec.Veos.Libraries.BuilderTypes.IO;
-using torneTec.Veos.Libraries.BuilderTypes.Output;
+using torneTec.Veos.Common.Libraries.BuilderCore;
+using torneTec.Veos.Common.Libraries.BuilderTypes;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.Output;
 using torneTec.Veos.Libraries.VeosCore.FileSystem;
 using torneTec.Veos.Libraries.VeosCore.NetFx.Tools;
 

@@ -4,14 +4,14 @@ using System.Runtime.InteropServices;
 using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderCore;
-using torneTec.Veos.Libraries.BuilderCore.IO;
-using torneTec.Veos.Libraries.BuilderTypes.Execution.ExternalProcess;
-using torneTec.Veos.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderCore;
+using torneTec.Veos.Common.Libraries.BuilderCore.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.Execution.ExternalProcess;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Libraries.VeosCore;
 using torneTec.Veos.Libraries.VeosCore.FileSystem;
 using torneTec.Veos.Libraries.VeosCore.MessageHandling;
-using ExternalProcessExecutable = torneTec.Veos.Libraries.BuilderTypes.IO.IExecutableFileDescriptor;
+using ExternalProcessExecutable = torneTec.Veos.Common.Libraries.BuilderTypes.IO.IExecutableFileDescriptor;
 using File = System.IO.File;
 
 /// <summary>

@@ -3,8 +3,8 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal;
 using System;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Handlers;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderTypes.IO;
-using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 internal sealed class VariableDescriptionWriter : IVariableDescriptionWriter

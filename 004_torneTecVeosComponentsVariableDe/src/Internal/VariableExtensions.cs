@@ -2,8 +2,8 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal;
 
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.Veos.Libraries.BuilderTypes.SimulationTargets;
-using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 using torneTec.Veos.Libraries.CodeGenerationBase.VariableDescription;
 
 internal static class VariableExtensions

@@ -2,7 +2,7 @@ using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
 {
-    using Libraries.BuilderCore.Messages;
+    using Common.Libraries.BuilderCore.Messages;
 
     /// <summary>
     /// Debug-severity variant that relays process output under this component's own module name.

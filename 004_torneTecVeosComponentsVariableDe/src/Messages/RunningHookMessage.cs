@@ -2,7 +2,7 @@ using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
 {
-    using Libraries.BuilderCore.Messages;
+    using Common.Libraries.BuilderCore.Messages;
 
     /// <summary>
     /// Informational message code 23; the parameter is the full command line of the hook being run.

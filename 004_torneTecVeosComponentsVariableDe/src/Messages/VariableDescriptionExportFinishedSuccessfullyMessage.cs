@@ -2,7 +2,7 @@ using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
 {
-    using Libraries.BuilderCore.Messages;
+    using Common.Libraries.BuilderCore.Messages;
 
     /// <summary>
     /// Informational message code 21 closing an export that ran without errors; the alternative

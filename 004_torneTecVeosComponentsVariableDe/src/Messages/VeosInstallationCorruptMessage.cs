@@ -2,7 +2,7 @@ using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
 {
-    using Libraries.BuilderCore.Messages;
+    using Common.Libraries.BuilderCore.Messages;
 
     /// <summary>
     /// Error message code 8; the parameter names the installation file that is missing.

@@ -2,8 +2,8 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
     using System.IO;
 
-    using Veos.Libraries.BuilderTypes.IO;
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// An A2L description file, opened either by name in a directory or from an existing

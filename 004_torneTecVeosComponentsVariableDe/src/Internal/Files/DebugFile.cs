@@ -1,6 +1,6 @@
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
-    using Veos.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.IO;
 
     /// <summary>
     /// Wraps the optional debug symbol file passed to the hooks.

@@ -1,6 +1,6 @@
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
-    using Veos.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.IO;
 
     /// <summary>
     /// Wraps the address information file, preferred over the map when building the address map.

@@ -1,6 +1,6 @@
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
-    using Veos.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.IO;
 
     /// <summary>
     /// Base wrapper that exposes a descriptor's path and existence; ToString returns the full path.

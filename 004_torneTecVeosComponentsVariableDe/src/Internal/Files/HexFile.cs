@@ -2,7 +2,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
     using System.IO;
 
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// A HEX variable file created by name inside a directory.

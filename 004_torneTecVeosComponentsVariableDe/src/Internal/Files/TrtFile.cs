@@ -2,8 +2,8 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
     using System.IO;
 
-    using Veos.Libraries.BuilderTypes.IO;
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// A trace template, read from the source descriptor or written as an intermediate step.

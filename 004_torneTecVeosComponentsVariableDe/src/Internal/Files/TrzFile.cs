@@ -2,7 +2,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
     using System.IO;
 
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// The optional trace archive for real-time testing, created by name in the output directory.

@@ -2,8 +2,8 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files
 {
     using System.IO;
 
-    using Veos.Libraries.BuilderCore.IO;
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderCore.IO;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// Base for files described by a variable description descriptor, built from a name and

@@ -6,11 +6,11 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Handlers
 
     using Veos.Components.VariableDescriptionHandler.Internal.Files;
     using Veos.Components.VariableDescriptionHandler.Internal.Writers.Map;
-    using Veos.Libraries.BuilderTypes;
-    using Veos.Libraries.BuilderTypes.Build;
-    using Veos.Libraries.BuilderTypes.IO;
-    using Veos.Libraries.BuilderTypes.SimulationTargets;
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderTypes;
+    using Veos.Common.Libraries.BuilderTypes.Build;
+    using Veos.Common.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
     using Veos.Libraries.VeosCore.FileSystem;
 
     /// <summary>

@@ -6,9 +6,9 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Handlers
 
     using Veos.Components.VariableDescriptionHandler.Internal.Files;
     using Veos.Components.VariableDescriptionHandler.Internal.Writers.A2L;
-    using Veos.Libraries.BuilderCore.IO;
-    using Veos.Libraries.BuilderTypes.IO;
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderCore.IO;
+    using Veos.Common.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// Handles an A2L or A2LT source: runs the text updaters, then replaces addresses only for the

@@ -9,9 +9,9 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Handlers
     using Veos.Components.VariableDescriptionHandler.Internal.Writers.Map;
     using Veos.Components.VariableDescriptionHandler.Internal.Writers.Trc;
     using Veos.Components.VariableDescriptionHandler.Internal.Writers.Trz;
-    using Veos.Libraries.BuilderCore.IO;
-    using Veos.Libraries.BuilderTypes.IO;
-    using Veos.Libraries.BuilderTypes.VariableDescription;
+    using Veos.Common.Libraries.BuilderCore.IO;
+    using Veos.Common.Libraries.BuilderTypes.IO;
+    using Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     /// <summary>
     /// Handles a trace template: extends it, runs hooks, and writes the trace description with real

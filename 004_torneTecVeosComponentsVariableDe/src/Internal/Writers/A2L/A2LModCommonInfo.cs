@@ -1,4 +1,4 @@
-using torneTec.Veos.Libraries.BuilderTypes.SimulationTargets;
+using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
 
 using System;
 

@@ -9,7 +9,7 @@ using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.A2L.A2lParser;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.A2L.Templates;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
 /// <summary>
 /// This class is an A2L file extender for VEOS.

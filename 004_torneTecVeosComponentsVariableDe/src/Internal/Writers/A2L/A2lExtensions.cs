@@ -4,8 +4,8 @@ using System.Globalization;
 
 using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderTypes.SimulationTargets;
-using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
 /// <summary>
 /// This class is an A2L file extensions for extending the variable description handler.

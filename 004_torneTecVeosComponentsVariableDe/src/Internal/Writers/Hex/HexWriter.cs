@@ -7,7 +7,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.H
     using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
     using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
     using torneTec.Veos.Components.VariableDescriptionHandler.SystemSpecific;
-    using torneTec.Veos.Libraries.BuilderTypes.TargetSoftware;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.TargetSoftware;
 
     /// <summary>
     /// Turns chosen memory sections of a program image into one Intel HEX file, extracting each

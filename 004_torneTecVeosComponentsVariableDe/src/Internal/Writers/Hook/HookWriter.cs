@@ -4,9 +4,9 @@ using System.Text.RegularExpressions;
 using torneTec.Veos.Components.ApplicationCoreServices.ExtensionService;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderCore;
-using torneTec.Veos.Libraries.BuilderCore.IO;
-using torneTec.Veos.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderCore;
+using torneTec.Veos.Common.Libraries.BuilderCore.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Hook

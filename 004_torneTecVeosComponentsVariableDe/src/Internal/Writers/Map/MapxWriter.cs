@@ -3,7 +3,7 @@ using System.Text;
 using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Libraries.VeosCore.MessageHandling;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Map

@@ -5,7 +5,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
     using torneTec.Veos.Components.VariableDescriptionHandler.Internal;
     using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
     using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-    using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 

@@ -5,9 +5,9 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
     using System.Text.RegularExpressions;
 
     using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
-    using torneTec.Veos.Libraries.BuilderTypes;
-    using torneTec.Veos.Libraries.BuilderTypes.SimulationTargets;
-    using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+    using torneTec.Veos.Common.Libraries.BuilderTypes;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     internal static class TrcExtensions
     {

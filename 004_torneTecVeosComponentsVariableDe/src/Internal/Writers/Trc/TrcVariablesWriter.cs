@@ -4,7 +4,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
     using System.Linq;
 
     using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
-    using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     internal sealed class TrcVariablesWriter
     {

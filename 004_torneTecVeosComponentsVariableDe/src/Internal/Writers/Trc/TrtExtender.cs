@@ -10,9 +10,9 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
     using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
     using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Trc.Templates;
     using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-    using torneTec.Veos.Libraries.BuilderTypes;
-    using torneTec.Veos.Libraries.BuilderTypes.SimulationTargets;
-    using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+    using torneTec.Veos.Common.Libraries.BuilderTypes;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     internal sealed class TrtExtender
     {

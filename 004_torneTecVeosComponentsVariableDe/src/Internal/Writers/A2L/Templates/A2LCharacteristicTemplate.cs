@@ -1,4 +1,4 @@
-using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
 using System.CodeDom.Compiler;
 

@@ -3,7 +3,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
     using System;
     using System.Collections.Generic;
 
-    using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
+    using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.TextTemplating", "17.0.0.0")]
     internal class TrcFileHeaderTemplate : TrcFileHeaderTemplateBase

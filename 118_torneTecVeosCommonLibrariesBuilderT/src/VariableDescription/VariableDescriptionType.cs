@@ -1,0 +1,22 @@
+namespace torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription
+{
+    /// <summary>
+    /// The kind of a variable description file; the value's name, lower case, is the file extension
+    /// (Trc, Trz and Hex are the same kinds as TRC, TRZ and HEX).
+    /// </summary>
+    public enum VariableDescriptionType
+    {
+        A2L,
+        A2LT,
+        TRC,
+        TRT,
+        TRZ,
+        HEX,
+        Mot,
+        MAP,
+        MAPX,
+        Trc = TRC,
+        Trz = TRZ,
+        Hex = HEX,
+    }
+}
