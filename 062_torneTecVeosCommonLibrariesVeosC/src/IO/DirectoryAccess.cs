@@ -8,7 +8,7 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
     /// <summary>
     /// Provides a wrapper class to <see cref="DirectoryInfo" /> that provides easily sharable path retrievals.
     /// </summary>
-    public class DirectoryAccess : FileSystemAccess<DirectoryInfo>
+    public class DirectoryAccess : FileSystemAccess<DirectoryInfo>, IDirectoryAccess
     {
         #region Static and Constant Fields
 
@@ -58,6 +58,14 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// The directory at the given path.
+        /// </summary>
+        public static DirectoryAccess GetDirectoryAccess(string path)
+        {
+            return new DirectoryAccess(path);
+        }
 
         /// <summary>
         /// Create directory.

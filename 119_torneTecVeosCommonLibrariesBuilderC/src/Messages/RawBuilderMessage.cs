@@ -15,12 +15,20 @@ namespace torneTec.Veos.Common.Libraries.BuilderCore.Messages
         }
 
         /// <summary>
-        /// Submits this message; returns the forwarder's answer (the message id, or an empty
-        /// string when nobody listens).
+        /// Submits this message; returns the message, whose MessageText holds its text.
         /// </summary>
-        public string Submit()
+        public RawBuilderMessage Submit()
         {
-            return OffSimMessageForwarder.Submit(this);
+            OffSimMessageForwarder.Submit(this);
+            return this;
+        }
+
+        /// <summary>
+        /// The text of the message: its code, then its parameters.
+        /// </summary>
+        public string MessageText
+        {
+            get { return ToString() + ": " + string.Join(", ", System.Linq.Enumerable.Select(Parameters, p => p.Value)); }
         }
 
         /// <summary>

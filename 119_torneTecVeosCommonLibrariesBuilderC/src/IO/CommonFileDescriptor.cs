@@ -1,0 +1,55 @@
+using System.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
+
+namespace torneTec.Veos.Common.Libraries.BuilderCore.IO
+{
+    /// <summary>
+    /// A file given by its full path.
+    /// </summary>
+    public class CommonFileDescriptor : FileDescriptorBase
+    {
+        public CommonFileDescriptor(string fullPath)
+            : base(System.IO.Path.GetFileName(fullPath), System.IO.Path.GetDirectoryName(fullPath))
+        {
+        }
+    }
+
+    /// <summary>
+    /// A variable description file; made from a name and directory it gets the extension of its kind,
+    /// made from a full path the kind is read from the extension.
+    /// </summary>
+    public class VariableDescriptionFileDescriptor : FileDescriptorBase, IVariableDescriptionFileDescriptor
+    {
+        public VariableDescriptionFileDescriptor(VariableDescriptionType type, string name, string path)
+            : base(name + "." + type.ToString().ToLowerInvariant(), path)
+        {
+            VariableFilesType = type;
+        }
+
+        public VariableDescriptionFileDescriptor(string fullPath, bool exists)
+            : base(System.IO.Path.GetFileName(fullPath), System.IO.Path.GetDirectoryName(fullPath))
+        {
+            VariableFilesType = TypeOf(fullPath);
+        }
+
+        public VariableDescriptionType VariableFilesType { get; }
+
+        private static VariableDescriptionType TypeOf(string fullPath)
+        {
+            System.Enum.TryParse(System.IO.Path.GetExtension(fullPath).TrimStart('.'), true, out VariableDescriptionType type);
+            return type;
+        }
+    }
+
+    /// <summary>
+    /// File system views of file descriptors.
+    /// </summary>
+    public static class FileDescriptorExtensions
+    {
+        public static FileInfo ToFileInfo(this IFileDescriptor file)
+        {
+            return new FileInfo(file.FullPath);
+        }
+    }
+}
