@@ -2,8 +2,8 @@ using torneTec.Veos.Common.Libraries.BuilderCore;
 using torneTec.Veos.Common.Libraries.BuilderTypes;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Output;
-using torneTec.Veos.Libraries.VeosCore.FileSystem;
-using torneTec.Veos.Libraries.VeosCore.NetFx.Tools;
+using torneTec.Veos.Common.Libraries.VeosCore.IO;
+using torneTec.Veos.Common.Libraries.VeosCore;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal
 {

@@ -8,9 +8,9 @@ using torneTec.Veos.Common.Libraries.BuilderCore;
 using torneTec.Veos.Common.Libraries.BuilderCore.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Execution.ExternalProcess;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
-using torneTec.Veos.Libraries.VeosCore;
-using torneTec.Veos.Libraries.VeosCore.FileSystem;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.VeosCore;
+using torneTec.Veos.Common.Libraries.VeosCore.IO;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 using ExternalProcessExecutable = torneTec.Veos.Common.Libraries.BuilderTypes.IO.IExecutableFileDescriptor;
 using File = System.IO.File;
 

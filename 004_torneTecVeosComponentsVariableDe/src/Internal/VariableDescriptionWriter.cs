@@ -5,7 +5,7 @@ using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Handlers;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 
 internal sealed class VariableDescriptionWriter : IVariableDescriptionWriter
 {

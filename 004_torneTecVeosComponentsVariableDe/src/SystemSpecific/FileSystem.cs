@@ -3,7 +3,7 @@ using System.IO;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.SystemSpecific
 {
-    using Libraries.VeosCore.NetFx.Tools;
+    using Common.Libraries.VeosCore;
 
     #region Public Methods
 

@@ -11,7 +11,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Handlers
     using Veos.Common.Libraries.BuilderTypes.IO;
     using Veos.Common.Libraries.BuilderTypes.SimulationTargets;
     using Veos.Common.Libraries.BuilderTypes.VariableDescription;
-    using Veos.Libraries.VeosCore.FileSystem;
+    using Veos.Common.Libraries.VeosCore.IO;
 
     /// <summary>
     /// Shared setup for the variable description handlers: validates the input data once and

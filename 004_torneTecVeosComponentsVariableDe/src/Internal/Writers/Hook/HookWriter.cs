@@ -7,7 +7,7 @@ using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
 using torneTec.Veos.Common.Libraries.BuilderCore;
 using torneTec.Veos.Common.Libraries.BuilderCore.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Hook
 {

@@ -6,8 +6,8 @@ using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
 using torneTec.Veos.Components.VariableDescriptionHandler.Properties;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
-using torneTec.Veos.Libraries.VeosCore.XmlValidation;
+using torneTec.Veos.Common.Libraries.VeosTypes;
+using torneTec.Veos.Common.Libraries.VeosCore.XmlValidation;
 using System.IO;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Map

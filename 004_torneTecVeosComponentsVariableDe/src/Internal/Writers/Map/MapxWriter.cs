@@ -4,7 +4,7 @@ using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Map
 {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 
 /// <summary>
 /// Runs the variable manager to pack a variable file into a Trz file in the output directory.

@@ -1,6 +1,6 @@
 using System.IO;
 
-using torneTec.Veos.Libraries.VeosCore.FileSystem;
+using torneTec.Veos.Common.Libraries.VeosCore.IO;
 
 namespace torneTec.Veos.Components
 {
