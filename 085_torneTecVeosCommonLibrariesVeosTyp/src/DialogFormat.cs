@@ -24,5 +24,8 @@ namespace torneTec.Veos.Common.Libraries.VeosTypes
         Extended = Format3,
         ExtendedWithBrowser = 18,
         MessageBoxWithHelp = 19,
+        // Names the newer components use: a plain message, and one only written to the log.
+        Standard = MSG,
+        Debug = NoDialog,
     }
 }

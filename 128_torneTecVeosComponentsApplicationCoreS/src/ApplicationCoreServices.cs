@@ -1,7 +1,6 @@
-using torneTec.Veos.Components.ApplicationCoreServices.Environment;
 using torneTec.Veos.Components.ApplicationCoreServices.ExtensionService;
 
-namespace torneTec.Veos.Components.ApplicationCoreServices
+namespace torneTec.Veos.Components.ApplicationCoreServices.Environment
 {
     /// <summary>
     /// The services the application offers its components: where the application lies and its shared services.

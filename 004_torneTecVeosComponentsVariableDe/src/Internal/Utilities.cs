@@ -9,7 +9,7 @@ using torneTec.Veos.Common.Libraries.BuilderCore.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Execution.ExternalProcess;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.VeosCore;
-using torneTec.Veos.Common.Libraries.VeosCore.IO;
+using DirectoryAccess = torneTec.Veos.Common.Libraries.VeosCore.IO.DirectoryAccess;
 using torneTec.Veos.Common.Libraries.VeosTypes;
 using ExternalProcessExecutable = torneTec.Veos.Common.Libraries.BuilderTypes.IO.IExecutableFileDescriptor;
 using File = System.IO.File;
@@ -200,7 +200,7 @@ internal static class Utilities
             foreach (var information in allFiles)
             {
                 var file = new CommonFileDescriptor(information.FullName);
-                _ = tracer.AppendLogFile(file);
+                tracer.AppendLogFile(file);
             }
         }
 

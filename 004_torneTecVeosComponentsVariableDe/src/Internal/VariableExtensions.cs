@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
 using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
-using torneTec.Veos.Libraries.CodeGenerationBase.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderCore.VariableDescription;
 
 internal static class VariableExtensions
 {

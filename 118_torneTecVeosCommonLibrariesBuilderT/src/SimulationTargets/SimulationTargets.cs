@@ -19,6 +19,19 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets
         Int64U,
         Single,
         Double,
+
+        // The same types under the names the A2L writer uses.
+        Boolean = Bool,
+        Int8 = Int8S,
+        UInt8 = Int8U,
+        Int16 = Int16S,
+        UInt16 = Int16U,
+        Int32 = Int32S,
+        UInt32 = Int32U,
+        Int64 = Int64S,
+        UInt64 = Int64U,
+        Float32 = Single,
+        Float64 = Double,
     }
 
     /// <summary>
@@ -40,6 +53,8 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets
         DataType DataType { get; }
 
         TargetByteOrder ByteOrder { get; }
+
+        uint Alignment { get; }
     }
 
     /// <summary>
@@ -47,6 +62,10 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets
     /// </summary>
     public interface ITargetDataTypeCollection : IEnumerable<ITargetDataType>
     {
+        /// <summary>
+        /// The target's form of the data type, or null where the target has none.
+        /// </summary>
+        ITargetDataType this[DataType dataType] { get; }
     }
 
     /// <summary>

@@ -185,4 +185,18 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription
     {
         string ProcessFileContent(string fileContent);
     }
+
+    /// <summary>
+    /// Adds target specific blocks (A2ML definitions, IF_DATA, memory segments) to an A2L file.
+    /// </summary>
+    public interface IAsamMcd2McUpdater : IVariableDescriptionUpdater
+    {
+        string CreateA2MlDataDefinition();
+
+        string CreateA2MlBlockDefinition();
+
+        string CreateIfDataSection();
+
+        string CreateMemorySegments();
+    }
 }

@@ -32,6 +32,14 @@ namespace torneTec.Veos.Common.Libraries.BuilderCore.Messages
         }
 
         /// <summary>
+        /// Adds a parameter naming a file, shown as a link to it.
+        /// </summary>
+        protected void AddParameterFileLink(string filePath)
+        {
+            AddParameter(filePath, "url");
+        }
+
+        /// <summary>
         /// Ends the message context the builder opened.
         /// </summary>
         public static void RemoveContext()

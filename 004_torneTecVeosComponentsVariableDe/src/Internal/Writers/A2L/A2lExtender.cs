@@ -54,7 +54,7 @@ internal sealed class A2LExtender
     /// Loads an existing ASAM MCD-2 MC file. This file will be extended with VEOS related data and then written to a file.
     /// </summary>
     /// <returns>Returns an A2L file representing the output A2L file.</returns>
-    public A2LFile Write(A2LFile a2LInputFile, IReadOnlyCollection<IAsamMcd2McUpdater> updaters, Libraries.BuilderTypes.SimulationTargets.ITargetDataTypeCollection targetDataTypes, IVariableDescription variableDescription)
+    public A2LFile Write(A2LFile a2LInputFile, IReadOnlyCollection<IAsamMcd2McUpdater> updaters, Common.Libraries.BuilderTypes.SimulationTargets.ITargetDataTypeCollection targetDataTypes, IVariableDescription variableDescription)
     {
         new ExtendingA2LFileMessage().Submit();
 
@@ -62,7 +62,7 @@ internal sealed class A2LExtender
 
         // Builds the whole insertion text before the input is parsed, so a failing updater or an
         // unsupported type throws before any output file is created.
-        this.AddCommonData(sb, updaters, targetDataTypes);
+        AddCommonData(sb, updaters, targetDataTypes);
 
         this.AddVariables(sb, variableDescription);
 
@@ -356,7 +356,7 @@ internal sealed class A2LExtender
     /// <summary>
     /// Section order is A2ML, IF_DATA, MOD_COMMON, then MOD_PAR.
     /// </summary>
-    private static void AddCommonData(StringBuilder sb, IEnumerable<IAsamMcd2McUpdater> updaters, Libraries.BuilderTypes.SimulationTargets.ITargetDataTypeCollection targetDataTypes)
+    private static void AddCommonData(StringBuilder sb, IEnumerable<IAsamMcd2McUpdater> updaters, Common.Libraries.BuilderTypes.SimulationTargets.ITargetDataTypeCollection targetDataTypes)
     {
         AddA2MlSection(sb, updaters);
         AddIfDataSections(sb, updaters);
@@ -416,7 +416,7 @@ internal sealed class A2LExtender
         }
     }
 
-    private static void AddModCommonSection(StringBuilder sb, Libraries.BuilderTypes.SimulationTargets.ITargetDataTypeCollection targetDataTypes)
+    private static void AddModCommonSection(StringBuilder sb, Common.Libraries.BuilderTypes.SimulationTargets.ITargetDataTypeCollection targetDataTypes)
     {
         A2LModCommonInfo a2lModCommonInfo = new(targetDataTypes);
         sb.Append(new A2LModCommonTemplate(a2lModCommonInfo).TransformText());

@@ -4,7 +4,6 @@ using torneTec.Veos.Common.Libraries.VeosCore.IO;
 
 namespace torneTec.Veos.Components
 {
-    using Foundation.Attributes;
     using Foundation.Contracts;
     using Foundation.DependencyDeclaration.Attributes;
     using ApplicationCoreServices.Environment;

@@ -1,6 +1,6 @@
-using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 
-namespace torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription
+namespace torneTec.Veos.Common.Libraries.BuilderTypes.IO
 {
     /// <summary>
     /// A variable description file with its kind.
