@@ -107,9 +107,12 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.M
                 return false;
             }
 
-            // NumberStyles.HexNumber rejects a 0x prefix, so it is removed first. Every occurrence
-            // is removed, not only a leading one.
-            input = input.Replace("0x", string.Empty);
+            // NumberStyles.HexNumber rejects a 0x prefix, so a leading one is removed first.
+            if (input.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+            {
+                input = input.Substring(2);
+            }
+
             return uint.TryParse(input,
                                  NumberStyles.HexNumber,
                                  CultureInfo.InvariantCulture,

@@ -40,6 +40,12 @@ namespace torneTec.Veos.Components
         internal static IExtensionAccessor ExtensionAccessor { get; private set; }
 
         /// <summary>
+        /// The part the component offers: it hands out the writers.
+        /// </summary>
+        [ProvidingPort]
+        public static VariableDescriptionHandler.IVariableDescriptionHandler VariableDescriptionHandler { get; } = new VariableDescriptionHandler.Internal.VariableDescriptionHandlerPart();
+
+        /// <summary>
         /// Throws if the parser directory or the extension accessor cannot be found, so the
         /// component never starts half configured.
         /// </summary>
