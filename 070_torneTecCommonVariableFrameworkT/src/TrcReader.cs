@@ -72,17 +72,24 @@ namespace torneTec.Common.VariableFramework.TrcParser
             {
                 object header = this.pending;
                 this.pending = null;
-                if (line != "{")
+                this.blocks.Push(header);
+                if (line == "{")
                 {
+                    return;
+                }
+
+                // A group may also stand without braces, up to its "endgroup" line.
+                if (header is not TrcGroup)
+                {
+                    this.blocks.Pop();
                     throw new FormatException("'{' expected.");
                 }
 
-                this.blocks.Push(header);
-                return;
+                this.openGroups.Add(header);
             }
 
             object block = this.blocks.Peek();
-            if (line == "}")
+            if (line == "}" || (line == "endgroup" && this.openGroups.Remove(block)))
             {
                 CloseBlock(block);
                 return;
@@ -365,6 +372,7 @@ namespace torneTec.Common.VariableFramework.TrcParser
         /// The open blocks: the document's root group, groups, a struct or enum typedef, a variable.
         /// </summary>
         private readonly Stack<object> blocks = new();
+        private readonly HashSet<object> openGroups = new();
 
         /// <summary>
         /// A block whose header was read and whose '{' comes on the next line.
