@@ -118,7 +118,7 @@ namespace torneTec.Tests.P004
         {
             var result = Create(Input("model.trc", Template, new SamplingTimes()));
 
-            Assert.Equal(new[] { VariableDescriptionType.MAP, VariableDescriptionType.TRC }, result.VariableFiles.Select(f => f.VariableFilesType));
+            Assert.Equal(new[] { VariableDescriptionType.MAP, VariableDescriptionType.TRC }, result.VariableFiles.Select(f => f.VariableFilesType).ToArray());
             string trc = File.ReadAllText(result.VariableFiles.Last().FullPath);
             Assert.Contains("addr: 0x20000010", trc);   // from the template
             Assert.Contains("addr: 0x20000018", trc);   // from the variable description, in its group
