@@ -8,6 +8,7 @@ using torneTec.Veos.Common.Libraries.BuilderCore.VariableDescription;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+using torneTec.Veos.Common.Libraries.BuilderTypes.TargetSoftware;
 using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 using torneTec.Veos.Common.Libraries.VeosCore;
 using torneTec.Veos.Common.Libraries.VeosCore.IO;
@@ -62,13 +63,15 @@ namespace torneTec.Examples
 
             var platform = new TargetPlatform();
             var variables = new VariableDescription(platform, active: true);
+            variables.MemorySections = new[] { new MemorySection(".data") };
+            var identity = new IdentityScaling();
             var parameters = variables.Groups.AddNew("Parameters");
             parameters.AddVariableDescriptor(new VariableDescriptor(parameters, "limit", DataType.Double)
             {
-                SymbolName = "Model_P.limit", WriteAccess = VariableWriteAccess.Tunable, Description = "Upper limit",
+                SymbolName = "limit", WriteAccess = VariableWriteAccess.Tunable, Description = "Upper limit", Scaling = identity,
             });
             var signals = variables.Groups.AddNew("Signals");
-            signals.AddVariableDescriptor(new VariableDescriptor(signals, "speed", DataType.Single) { SymbolName = "Model_B.speed" });
+            signals.AddVariableDescriptor(new VariableDescriptor(signals, "counter", DataType.Int32S) { SymbolName = "counter", Scaling = identity });
 
             string outputDirectory = Path.GetFullPath(args.Length > 4 ? args[4] : Path.Combine(Path.GetTempPath(), "torneTec004", "Output"));
             var inputData = new VariableDescriptionInputData
@@ -79,7 +82,7 @@ namespace torneTec.Examples
                 OutputDirectory = new DirectoryAccess(outputDirectory),
                 SimulationTargetPlatform = platform,
                 VariableDescription = variables,
-                Updaters = new IVariableDescriptionUpdater[] { new SamplingTimesUpdater() },
+                Updaters = new IVariableDescriptionUpdater[] { new SamplingTimesUpdater(), new PlatformUpdater() },
             };
 
             IVariableDescriptionWriter writer = VariableDescriptionHandlerComponent.VariableDescriptionHandler.CreateWriter();
@@ -106,6 +109,39 @@ namespace torneTec.Examples
         private sealed class SamplingTimesUpdater : ITraceUpdater
         {
             public string CreateSamplingTimes() => "-- sampling period: 0.001 s";
+        }
+
+        private sealed class PlatformUpdater : IAsamMcd2McUpdater
+        {
+            public string CreateA2MlDataDefinition() => string.Empty;
+
+            public string CreateA2MlBlockDefinition() => string.Empty;
+
+            public string CreateIfDataSection() => string.Empty;
+
+            public string CreateMemorySegments() => "/begin MEMORY_SEGMENT data \"\" DATA RAM INTERN 0x20000000 0x10 -1 -1 -1 -1 -1 /end MEMORY_SEGMENT";
+        }
+
+        private sealed class IdentityScaling : IScaling
+        {
+            public string Name => "VEOS_Identity";
+
+            public string ToString(VariableTargetFormat targetFormat, DataType dataType) =>
+                "/begin COMPU_METHOD VEOS_Identity \"\" IDENTICAL \"%g\" \"\" /end COMPU_METHOD";
+        }
+
+        private sealed class MemorySection : IMemorySection
+        {
+            public MemorySection(string name)
+            {
+                Name = name;
+            }
+
+            public string Name { get; }
+
+            public MemoryType MemoryType => MemoryType.RAM;
+
+            public PrgType PrgType => PrgType.DATA;
         }
 
         private sealed class BuildResult : IBuildResult, IBuildTargetPlatform
