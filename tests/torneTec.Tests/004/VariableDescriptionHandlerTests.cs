@@ -8,6 +8,7 @@ using torneTec.Veos.Common.Libraries.BuilderCore.VariableDescription;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+using torneTec.Veos.Common.Libraries.BuilderTypes.TargetSoftware;
 using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 using torneTec.Veos.Common.Libraries.VeosCore;
 using torneTec.Veos.Common.Libraries.VeosCore.IO;
@@ -47,7 +48,7 @@ namespace torneTec.Tests.P004
         {
             string parserBin = Path.Combine(work, "App", "Build", "VariableFileParser", "bin");
             Directory.CreateDirectory(parserBin);
-            foreach (var file in new[] { "TrcAddressUpdater.exe", "torneTec.Common.TrcAddressUpdater.dll", "torneTec.Common.VariableFramework.TrcParser.dll", "torneTec.Common.AddressOffsetCalculator.dll", "PlatformToNormalizedMapFile.exe" })
+            foreach (var file in new[] { "TrcAddressUpdater.exe", "torneTec.Common.TrcAddressUpdater.dll", "torneTec.Common.VariableFramework.TrcParser.dll", "torneTec.Common.AddressOffsetCalculator.dll", "PlatformToNormalizedMapFile.exe", "A2LAddressUpdater.exe", "objcopy.exe" })
             {
                 File.Copy(Path.Combine(BinDirectory, file), Path.Combine(parserBin, file));
             }
@@ -83,7 +84,8 @@ namespace torneTec.Tests.P004
             var platform = new Platform();
             var variables = new VariableDescription(platform, active: true);
             var group = variables.Groups.AddNew("Parameters");
-            group.AddVariableDescriptor(new VariableDescriptor(group, "limit", DataType.Double) { SymbolName = "Model_P.limit", WriteAccess = VariableWriteAccess.Tunable });
+            group.AddVariableDescriptor(new VariableDescriptor(group, "limit", DataType.Double) { SymbolName = "Model_P.limit", WriteAccess = VariableWriteAccess.Tunable, Scaling = new Identity() });
+            variables.MemorySections = new[] { new Section() };
             return new VariableDescriptionInputData
             {
                 SourceFile = new VariableDescriptionFileDescriptor(source, true),
@@ -144,6 +146,21 @@ namespace torneTec.Tests.P004
         public void TraceExport_WithoutTraceUpdater_Throws()
         {
             Assert.Throws<ArgumentException>(() => Create(Input("model.trc", Template)));
+        }
+
+        [Fact]
+        public void A2lExport_ExtendsModuleFillsAddressesAndWritesHex()
+        {
+            // The download file: the ELF object of the example, whose .data holds 16 bytes.
+            File.Copy(Path.Combine(BinDirectory, "..", "..", "..", "..", "..", "examples", "004", "model.o"), Path.Combine(work, "model.elf"), true);
+
+            var result = Create(Input("model.a2l", "/begin PROJECT P \"\"\n  /begin MODULE M \"m\"\n    /begin IF_DATA OLD /end IF_DATA\n  /end MODULE\n/end PROJECT\n", new NoA2lBlocks()));
+
+            Assert.Equal(new[] { VariableDescriptionType.MAP, VariableDescriptionType.A2L, VariableDescriptionType.HEX }, result.VariableFiles.Select(f => f.VariableFilesType).ToArray());
+            string a2l = File.ReadAllText(result.VariableFiles.ElementAt(1).FullPath);
+            Assert.Contains("ECU_ADDRESS 0x20000018", a2l);
+            Assert.DoesNotContain("IF_DATA OLD", a2l);
+            Assert.StartsWith(":020000042000DA", File.ReadAllText(result.VariableFiles.Last().FullPath));
         }
 
         [Fact]
@@ -209,6 +226,44 @@ namespace torneTec.Tests.P004
             public string CreateSamplingTimes() => "-- sampling period: 0.001 s";
         }
 
+        private sealed class NoA2lBlocks : IAsamMcd2McUpdater
+        {
+            public string CreateA2MlDataDefinition() => string.Empty;
+
+            public string CreateA2MlBlockDefinition() => string.Empty;
+
+            public string CreateIfDataSection() => string.Empty;
+
+            public string CreateMemorySegments() => string.Empty;
+        }
+
+        private sealed class Identity : IScaling
+        {
+            public string Name => "Identity";
+
+            public string ToString(VariableTargetFormat targetFormat, DataType dataType) => "/begin COMPU_METHOD Identity \"\" IDENTICAL \"%g\" \"\" /end COMPU_METHOD";
+        }
+
+        private sealed class Section : IMemorySection
+        {
+            public string Name => ".data";
+
+            public MemoryType MemoryType => MemoryType.RAM;
+
+            public PrgType PrgType => PrgType.DATA;
+        }
+
+        private sealed class DataTypeLayout : ITargetDataType
+        {
+            public DataTypeLayout(DataType dataType) => DataType = dataType;
+
+            public DataType DataType { get; }
+
+            public TargetByteOrder ByteOrder => TargetByteOrder.LittleEndian;
+
+            public uint Alignment => 4;
+        }
+
         private sealed class Suffix : IAsamMcd2McModifier
         {
             private readonly string suffix;
@@ -244,7 +299,7 @@ namespace torneTec.Tests.P004
         {
             public ITargetDataTypeCollection TargetTypes => this;
 
-            public ITargetDataType this[DataType dataType] => null;
+            public ITargetDataType this[DataType dataType] => new DataTypeLayout(dataType);
 
             public IEnumerator<ITargetDataType> GetEnumerator() => Enumerable.Empty<ITargetDataType>().GetEnumerator();
 
