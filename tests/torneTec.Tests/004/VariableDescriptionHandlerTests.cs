@@ -137,6 +137,22 @@ namespace torneTec.Tests.P004
         }
 
         [Fact]
+        public void TraceExport_HooksRunInChain_FailedHookPassesInputOn()
+        {
+            Start(Path.Combine(work, "App"), new ExtensionAccessor(new[]
+            {
+                new HookInformation { Function = HookFunction.VdhCreateTrtHook, ExecutableFile = "/bin/cp", ProcessArguments = "%InputFile% %OutputFile%", MaxDurationInSeconds = 30 },
+                new HookInformation { Function = HookFunction.VdhCreateTrtHook, ExecutableFile = "/bin/false", ProcessArguments = "%InputFile%", MaxDurationInSeconds = 30 },
+            }));
+
+            var result = Create(Input("model.trc", Template, new SamplingTimes()));
+
+            Assert.True(File.Exists(Path.Combine(work, "out", "model.Hook1.trt")));
+            Assert.Contains(messages, m => m is HookFailedWrongExitCodeMessage);
+            Assert.Contains("addr: 0x20000010", File.ReadAllText(result.VariableFiles.Last().FullPath));
+        }
+
+        [Fact]
         public void TraceExport_BadTemplate_Throws()
         {
             Assert.Throws<VariableDescriptionHandlerException>(() => Create(Input("model.trc", "group \"G\"\n{\n  x\n", new SamplingTimes())));
