@@ -2,9 +2,9 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal;
 
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.Veos.Libraries.BuilderTypes.SimulationTargets;
-using torneTec.Veos.Libraries.BuilderTypes.VariableDescription;
-using torneTec.Veos.Libraries.CodeGenerationBase.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderTypes.SimulationTargets;
+using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.BuilderCore.VariableDescription;
 
 internal static class VariableExtensions
 {

@@ -1,8 +1,8 @@
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Messages
 {
-    using Libraries.BuilderCore.Messages;
+    using Common.Libraries.BuilderCore.Messages;
 
     /// <summary>
     /// Warning code 24; a failing hook does not stop the build, and the parameter is the exit code

@@ -3,8 +3,8 @@ using System.Text;
 using torneTec.Veos.Components.VariableDescriptionHandler.Exceptions;
 using torneTec.Veos.Components.VariableDescriptionHandler.Internal.Files;
 using torneTec.Veos.Components.VariableDescriptionHandler.Messages;
-using torneTec.Veos.Libraries.BuilderTypes.IO;
-using torneTec.Veos.Libraries.VeosCore.MessageHandling;
+using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 
 namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.Map
 {

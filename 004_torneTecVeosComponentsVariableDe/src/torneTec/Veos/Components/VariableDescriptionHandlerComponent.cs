@@ -1,10 +1,9 @@
 using System.IO;
 
-using torneTec.Veos.Libraries.VeosCore.FileSystem;
+using torneTec.Veos.Common.Libraries.VeosCore.IO;
 
 namespace torneTec.Veos.Components
 {
-    using Foundation.Attributes;
     using Foundation.Contracts;
     using Foundation.DependencyDeclaration.Attributes;
     using ApplicationCoreServices.Environment;
@@ -39,6 +38,12 @@ namespace torneTec.Veos.Components
         internal static DirectoryAccess VariableFileParserBinDirectory { get; private set; }
 
         internal static IExtensionAccessor ExtensionAccessor { get; private set; }
+
+        /// <summary>
+        /// The part the component offers: it hands out the writers.
+        /// </summary>
+        [ProvidingPort]
+        public static VariableDescriptionHandler.IVariableDescriptionHandler VariableDescriptionHandler { get; } = new VariableDescriptionHandler.Internal.VariableDescriptionHandlerPart();
 
         /// <summary>
         /// Throws if the parser directory or the extension accessor cannot be found, so the
