@@ -2,11 +2,10 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
 
-using torneTec.Common.BaseLibraries;
 using torneTec.Common.VariableServices.Properties;
-using torneTec.Common.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Interfaces;
 using torneTec.Common.VariableServicesInterfaces.FilterExpressions;
-using torneTec.Common.BaseLibraries.LogicalExpressions;
+using torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.LogicalExpressions;
 using torneTec.Common.ManagedResources;
 
 namespace torneTec.Common.VariableServices.FilterExpressions
@@ -18,7 +17,7 @@ namespace torneTec.Common.VariableServices.FilterExpressions
   [Guid("6786E9FC-2FB4-49F4-A573-2934CC2D0A0B")]
   [ClassInterface(ClassInterfaceType.None)]
   [Serializable]
-  public class VariableWildcardFilterConditionType : LogicalConditionType, IVsVariableWildcardFilterConditionType
+  public class VariableWildcardFilterConditionType : LogicalConditionType, IVsVariableWildcardFilterConditionType, ISerializable
   {
     /// <summary>
     /// Every instance starts with its own columns set; deserialization replaces it with the stored

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using torneTec.Common.MessageHandler.MessageService.Export;
 
 // --------------------------------------
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
@@ -10,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 	/// This is an implementation of IHierarchicallyEntity.
 	/// </summary>
 	[Serializable()]
-	public abstract class HierarchicallyEntity : EntityBase, IHierarchicallyEntity, IHierarchicallyEntityOwnerId
+	public abstract class HierarchicallyEntity : BaseElement, IHierarchicallyEntity, IHierarchicallyEntityOwnerId
 	{
 		private Collections.UnionEntityList<HierarchicallyEntity> ownedEntities; 
 

@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.AutomationFacade.AUTOSAR.SWComponentTemplate.SwcInternalBehavior
+{
+    /// <summary>A runnable entity of an internal behavior.</summary>
+    public interface IRunnableEntity
+    {
+    }
+}
