@@ -4,6 +4,8 @@ using torneTec.Veos.Common.Libraries.VeosTypes;
 using System.Runtime.InteropServices;
 using torneTec.Veos.Common.Libraries.WcfTypes;
 
+using static DsCnNative;
+
 namespace torneTec.Veos.Libraries.DsCnServicesSp
 {
     public partial class ARSNativeWrapper

@@ -9,6 +9,8 @@ using torneTec.Veos.Common.Components.SimulatorKernel;
 using torneTec.Veos.Common.Components.SimulatorKernel.ET;
 using torneTec.Veos.Common.Libraries.VeosTypes;
 
+using static DsCnNative;
+
 namespace torneTec.Veos.Libraries.DsCnServicesSp
 {
     internal partial class ApplicationManagerHelper

@@ -2,6 +2,8 @@ using System.Runtime.CompilerServices;
 using torneTec.Veos.Common.Components.SimulatorKernel;
 using torneTec.Veos.Common.Components.SimulatorKernel.ET;
 
+using static DsCnNative;
+
 namespace torneTec.Veos.Libraries.DsCnServicesSp
 {
     public partial class Services
