@@ -22,6 +22,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 
         IVpuFileReferences VpuFileReferences { get; }
 
+        /// <summary>How this VPU is run: its entry in the project configuration.</summary>
+        IVpuConfiguration Configuration { get; }
+
         /// <summary>Hash of the download file as last written to an archive.</summary>
         string DownloadedFileIdentificationHash { get; set; }
 

@@ -29,6 +29,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         /// <summary>A file name is set and the file exists.</summary>
         bool IsValid { get; }
 
+        /// <summary>SHA1 of the file's content in hex; empty while the file is missing.</summary>
+        string Checksum { get; }
+
         /// <summary>Folder below the VPU folder the file is kept in inside an archive.</summary>
         string PreferredRelativePath { get; set; }
 

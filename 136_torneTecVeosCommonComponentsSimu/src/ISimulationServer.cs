@@ -66,6 +66,12 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel
 
         IClientInfo GetClientInfo(string sessionId);
     }
+}
+
+namespace torneTec.Veos.Common.Components
+{
+    using System;
+    using torneTec.Veos.Common.Components.SimulatorKernel;
 
     /// <summary>
     /// Provided port of the simulator kernel component.

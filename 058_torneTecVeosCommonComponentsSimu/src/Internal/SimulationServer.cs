@@ -13,7 +13,6 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel.Internal
   using torneTec.Veos.Common.Libraries.VeosObjectModel;
   using torneTec.Veos.Common.Libraries.VeosTypes;
   using torneTec.Veos.Common.Libraries.WcfTypes;
-  using torneTec.Veos.Common.Libraries.WcfTypes.Exceptions;
 
   /// <summary>
   /// WCF service that supports managing a simulation.
@@ -632,9 +631,9 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel.Internal
       // Change the COM port of a PIL VPU if a port is given for it and make sure no two PIL VPUs use the same COM port.
       foreach (var vpu1 in simulationSystem.Vpus)
       {
-        // Only PIL VPUs, meaning any mode other than Normal, take part; Normal VPUs keep their
+        // Only PIL VPUs, meaning any mode other than SIL, take part; SIL VPUs keep their
         // configured port and are never compared.
-        if (vpu1.TargetSimulationModule.VpuMode != VpuMode.Normal)
+        if (vpu1.TargetSimulationModule.VpuMode != VpuMode.SIL)
         {
           if (comPorts.ContainsKey(vpu1.Id))
           {
@@ -648,7 +647,7 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel.Internal
           // SimulatorKernelException.
           foreach (var vpu2 in simulationSystem.Vpus)
           {
-            if (vpu1.Id != vpu2.Id && vpu2.TargetSimulationModule.VpuMode != VpuMode.Normal)
+            if (vpu1.Id != vpu2.Id && vpu2.TargetSimulationModule.VpuMode != VpuMode.SIL)
             {
               if (vpu1.Configuration.ComPort == vpu2.Configuration.ComPort)
               {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using torneTec.Veos.Common.Libraries.VeosObjectModel.Enums;
 
 namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
@@ -26,6 +27,8 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
         public ITargetSoftware TargetSoftware { get; } = new TargetSoftware();
 
         public IVpuFileReferences VpuFileReferences { get; } = new VpuFileReferences();
+
+        public IVpuConfiguration Configuration => Owner.ProjectConfiguration.VpuConfigurations.First(c => c.ReferencedVpu == this);
 
         public string DownloadedFileIdentificationHash { get; set; }
 

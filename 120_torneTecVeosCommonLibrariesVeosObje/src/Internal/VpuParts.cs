@@ -32,6 +32,22 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
 
         public bool IsValid => Reference != null && Reference.Exists;
 
+        public string Checksum
+        {
+            get
+            {
+                if (!IsValid)
+                {
+                    return string.Empty;
+                }
+                using (var sha1 = System.Security.Cryptography.SHA1.Create())
+                using (var stream = Reference.OpenRead())
+                {
+                    return BitConverter.ToString(sha1.ComputeHash(stream)).Replace("-", string.Empty);
+                }
+            }
+        }
+
         public void SetFileName(string fileName)
         {
             Reference = new FileInfo(fileName);
