@@ -17,5 +17,7 @@ namespace torneTec.Veos.Common.Libraries.VeosTypes
     public enum SimulationCompletionReason
     {
         ErrorInKernel,
+        StoppedByUser,
+        StopTimeReached,
     }
 }
