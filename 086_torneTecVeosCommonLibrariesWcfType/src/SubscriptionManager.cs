@@ -20,6 +20,11 @@ namespace torneTec.Veos.Common.Libraries.WcfTypes
             var context = OperationContext.Current;
             var sessionId = context.SessionId;
             var callback = context.GetCallbackChannel<T>();
+            if (callback == null)
+            {
+                return;
+            }
+
             lock (subscribers)
             {
                 subscribers[sessionId] = callback;
