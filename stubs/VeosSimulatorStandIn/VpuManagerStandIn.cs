@@ -17,16 +17,16 @@ namespace VeosSimulatorStandIn
     [MultiPortProvider(typeof(IVpuManager))]
     public class VpuManagerStandInComponent : ComponentBase
     {
-        internal static IBackplaneManager Backplane { get; private set; }
+        private VpuManagerStandIn part;
 
         protected override void ConnectRequiredInternal()
         {
-            Backplane = ComponentContainer.Default.InitiateLifeCycleForComponent<IBackplaneManager>(null, false);
+            part.Connect(ComponentContainer.Default.InitiateLifeCycleForComponent<IBackplaneManager>(null, false));
         }
 
         protected override void CreateParts()
         {
-            this.CreateIncludedComponentPart<VpuManagerStandIn>();
+            part = this.CreateIncludedComponentPart<VpuManagerStandIn>();
         }
     }
 
@@ -34,23 +34,15 @@ namespace VeosSimulatorStandIn
     {
         private readonly List<SilPilVpu> vpus = new List<SilPilVpu>();
         private uint nextApplicationId = 1;
-        private bool connected;
 
-        public IVpuCollection Vpus
+        internal void Connect(IBackplaneManager backplane)
         {
-            get
-            {
-                if (!connected)
-                {
-                    // The backplane creates the VPUs before it reports a download.
-                    VpuManagerStandInComponent.Backplane.PrepareToInitialize += () => Create(VpuManagerStandInComponent.Backplane.SimulationSystem);
-                    VpuManagerStandInComponent.Backplane.SimulationReset += () => vpus.Clear();
-                    connected = true;
-                }
-
-                return this;
-            }
+            // The backplane creates the VPUs before it reports a download.
+            backplane.PrepareToInitialize += () => Create(backplane.SimulationSystem);
+            backplane.SimulationReset += () => vpus.Clear();
         }
+
+        public IVpuCollection Vpus => this;
 
         public ISilPilVpu this[Guid vpuId] => vpus.FirstOrDefault(v => v.Id == vpuId);
 
