@@ -256,6 +256,9 @@ namespace torneTec.Veos.Libraries.DsCnServicesRp
                 // This overload takes only the pool argument, unlike the other call sites.
                 IntPtr errorListLocal = DsCnServicesRPWrapper.ExportedMethods.AcquireErrorList(DsCnServicesRPWrapper.ExportedMethods.GetErrorListPool(0, 32U));
                 DsCnServicesRPWrapper.ExportedMethods.ReleaseErrorList(DsCnServicesRPWrapper.ExportedMethods.GetErrorListPool(0, 32U), errorListLocal);
+                // Ends the poll task, so a later InitDAQ starts a new one.
+                DsCnServicesRPWrapper.ExportedMethods.terminate = 1;
+                if (daqService0 != null) { daqService0.Wait(); daqService0 = null; }
             }
             catch
             {
@@ -326,8 +329,7 @@ namespace torneTec.Veos.Libraries.DsCnServicesRp
             // One error list is held for the whole life of the loop.
             IntPtr errorListLocal = DsCnServicesRPWrapper.ExportedMethods.AcquireErrorList(DsCnServicesRPWrapper.ExportedMethods.GetErrorListPool(0, 32U), 0U, 3U, 20U, 5U, 300U);
 
-            // The loop runs until native code or another caller sets terminate to non-zero.
-            // Nothing in this class sets it.
+            // The loop runs until StopDAQ (or native code) sets terminate to non-zero.
             while (DsCnServicesRPWrapper.ExportedMethods.terminate == 0)
             {
                 // A foreach over a list that InitDAQ adds to at the same time can throw
