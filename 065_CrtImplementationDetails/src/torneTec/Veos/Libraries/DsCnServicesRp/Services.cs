@@ -258,7 +258,7 @@ namespace torneTec.Veos.Libraries.DsCnServicesRp
                 DsCnServicesRPWrapper.ExportedMethods.ReleaseErrorList(DsCnServicesRPWrapper.ExportedMethods.GetErrorListPool(0, 32U), errorListLocal);
                 // Ends the poll task, so a later InitDAQ starts a new one.
                 DsCnServicesRPWrapper.ExportedMethods.terminate = 1;
-                if (daqService0 != null) { daqService0.Wait(); daqService0 = null; }
+                if (daqService0 != null) { daqService0.ContinueWith(task => { }).Wait(); daqService0 = null; }
             }
             catch
             {
