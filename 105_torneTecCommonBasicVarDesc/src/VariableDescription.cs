@@ -12,6 +12,10 @@ namespace torneTec.Common.BasicVarDesc
     {
         string Name { get; set; }
         string Description { get; set; }
+        /// <summary>The byte order of variables that set none.</summary>
+        VDByteOrderConstants GlobalByteOrder { get; set; }
+        /// <summary>The kind of a database.</summary>
+        VDDatabaseTypeConstants Type { get; set; }
     }
 
     /// <summary>
@@ -49,7 +53,7 @@ namespace torneTec.Common.BasicVarDesc
     /// <summary>
     /// A variable of a description.
     /// </summary>
-    public interface IVDVariable
+    public interface IVDVariable : IVDBase
     {
         string Name { get; set; }
         string Description { get; set; }
@@ -57,6 +61,22 @@ namespace torneTec.Common.BasicVarDesc
         VDVariableTypeConstants Type { get; }
         /// <summary>The rasters the variable may be sampled in; empty when any raster of the description fits.</summary>
         RasterInfos Rasters { get; }
+        /// <summary>The name that identifies the variable across descriptions.</summary>
+        string UniqueName { get; }
+        /// <summary>The struct, array or block holding the variable; null at the top level.</summary>
+        object Parent { get; }
+        IVDDatabase Database { get; }
+        IVDTypedef Typedef { get; }
+        IVDDisplayInfo DisplayInfo { get; }
+        IVDAddressInfo AddressInfo { get; }
+        IVDVariableLimitInfo LimitInfo { get; }
+        IVDScaling Scaling { get; }
+        VDAccessibilityConstants Accessibility { get; }
+        VDByteOrderConstants ByteOrder { get; }
+        int? BitOffsetSafe { get; }
+        int? BitCountSafe { get; }
+        /// <summary>The bits of <paramref name="selection"/> (see <see cref="VDInfoSelection"/>) that are set for the variable.</summary>
+        uint GetVariableInfoBitfield(uint selection);
     }
 
     /// <summary>A reference to a variable defined elsewhere.</summary>
@@ -70,12 +90,19 @@ namespace torneTec.Common.BasicVarDesc
     {
         object Value { get; }
         object VariableDescription { get; }
+        /// <summary>The name of the signal in the formula.</summary>
+        string Name { get; }
+        VDDependentSignalTypes Type { get; }
+        VDDependentSignalConversionModes ConversionMode { get; }
     }
 
     /// <summary>A calculated (virtual) variable.</summary>
     public interface IVDVirtualVariable : IVDVariable
     {
-        IList<IVDDependentSignal> InputSignals { get; }
+        IVDDependentSignals InputSignals { get; }
+        IVDDependentSignals OutputSignals { get; }
+        /// <summary>The formula (an <see cref="IVDFormula"/>).</summary>
+        object Formula { get; }
     }
 
     [CoClass(typeof(VariableDescriptionClass))]
@@ -92,6 +119,8 @@ namespace torneTec.Common.BasicVarDesc
     {
         public string Name { get; set; }
         public string Description { get; set; }
+        public VDByteOrderConstants GlobalByteOrder { get; set; }
+        public VDDatabaseTypeConstants Type { get; set; }
     }
 
     public class VariableDescriptionClass : VariableDescription
@@ -185,5 +214,24 @@ namespace torneTec.Common.BasicVarDesc
         public string Name { get; set; }
         public string Description { get; set; }
         public IVDVariableDescription VariableDescription { get; }
+
+        public string UniqueName { get; set; }
+        public object Parent { get; set; }
+        public IVDDatabase Database => VariableDescription?.Database;
+        public IVDTypedef Typedef { get; set; }
+        public IVDDisplayInfo DisplayInfo { get; set; } = new DisplayInfoClass();
+        public IVDAddressInfo AddressInfo { get; set; } = new AddressInfoClass();
+        public IVDVariableLimitInfo LimitInfo { get; set; } = new LimitInfoClass();
+        public IVDScaling Scaling { get; set; } = new ScalingClass();
+        public VDAccessibilityConstants Accessibility { get; set; }
+        public VDByteOrderConstants ByteOrder { get; set; }
+        public int? BitOffsetSafe { get; set; }
+        public int? BitCountSafe { get; set; }
+        /// <summary>The variable's info bits (see <see cref="VDInfoSelection"/>).</summary>
+        public uint InfoBitfield { get; set; }
+        public uint GetVariableInfoBitfield(uint selection) => InfoBitfield & selection;
+        public DataTypes.BaseType BaseType => Typedef?.BaseType ?? DataTypes.BaseType.t_invalid;
+        public IFDataObjects IFDataObjects { get; set; }
+        public IVDFSDataObject FormatSpecificObject { get; set; }
     }
 }

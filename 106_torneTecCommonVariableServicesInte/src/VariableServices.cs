@@ -78,6 +78,11 @@ namespace torneTec.Common.VariableServicesInterfaces
     public interface IVsVariableIdentifierService
     {
         IVDVariable GetVariable(string variableIdentifier, IVDVariableDescription variableDescription);
+        /// <summary>The identifier of a variable, with its platform and database name where asked for.</summary>
+        string GetIdentifier(IVDVariable variable, string platformName, string databaseName, bool usePlatformName, bool useShortName);
+        /// <summary>The full identifier for an identifier string, with its platform name where asked for.</summary>
+        string GetIdentifier1(string variableIdentifier, string platformName, string databaseName, bool usePlatformName, bool useShortName);
+        bool IsValidIdentifier(string variableIdentifier);
     }
 
     /// <summary>Bits of what a variable is used for; a variable can have several.</summary>

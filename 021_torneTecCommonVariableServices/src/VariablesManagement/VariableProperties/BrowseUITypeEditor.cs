@@ -4,13 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using XGrid;
-using XGridSystemTypes;
-using CmnDSTypes;
-using CmnDSGlobalTypes.CmnDSAxes;
-using CmnDSGlobalTypes.CmnDSValues;
-using CmnDSGlobalTypes.CmnDSMaps;
-using CmnDSGlobalTypes.CmnDSCurves;
 using torneTec.Common.BasicVarDesc;
 
 namespace torneTec.Common.VariableServices.VariablesManagement.VariableProperties

@@ -6,7 +6,6 @@ using torneTec.Common.DataTypes;
 using torneTec.Common.VariableServicesInterfaces;
 using System.Text.RegularExpressions;
 using System.Globalization;
-using torneTec.Common.MessageHandlerInterfaces;
 using torneTec.Common.Types.Utilities;
 
 namespace torneTec.Common.VariableServices.VariablesManagement.VariableProperties

@@ -1,4 +1,3 @@
-using torneTec.Common.AddressCalculatorLib;
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.DataTypes;
 using torneTec.Common.VariableServices.Properties;

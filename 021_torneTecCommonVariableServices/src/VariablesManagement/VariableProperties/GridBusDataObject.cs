@@ -5,8 +5,6 @@ using System.ComponentModel.Design;
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.VDConverterManager;
 using torneTec.Common.VariableServices.Properties;
-using torneTec.Visualization.Controls.GridViewCtrlGlobal;
-using torneTec.Common.AddressCalculatorLib;
 using torneTec.Common.DataTypes;
 
 namespace torneTec.Common.VariableServices.VariablesManagement.VariableProperties

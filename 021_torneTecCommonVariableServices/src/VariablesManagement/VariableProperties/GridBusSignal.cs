@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.VDConverterManager;
-using torneTec.Visualization.Controls.GridViewCtrlGlobal;
 
 namespace torneTec.Common.VariableServices.VariablesManagement.VariableProperties
 {

@@ -1,6 +1,4 @@
-using torneTec.Common.VariableServices.VariablesManagement.VariableProperties.Appearance;
 using torneTec.Common.BasicVarDesc;
-using torneTec.Common.VariableServices.VariablesManagement.Descriptions.Standard;
 using torneTec.Visualization;
 using torneTec.Visualization.PropertyGrid;
 

@@ -1,6 +1,5 @@
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.DataTypes;
-using torneTec.Common.VariableServices.VariablesManagement.VariableProperties.Appearance;
 using torneTec.Visualization;
 using torneTec.Visualization.PropertyGrid;
 using torneTec.Visualization.PropertyGrid.Appearance;

@@ -4,12 +4,10 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
     using System.ComponentModel;
 
     using torneTec.Common.BasicVarDesc;
-    using torneTec.Common.VariableServices.VariablesManagement.Accessors;
     using torneTec.Common.VariableServices.VariablesManagement.VariableProperties;
     using torneTec.Visualization;
     using torneTec.Visualization.PropertyGrid;
     using torneTec.Visualization.PropertyGrid.Appearance;
-    using torneTec.Common.VariableServices.VariablesManagement.VariableProperties.Accessibility;
     using System.Windows.Forms;
 
     /// <summary>

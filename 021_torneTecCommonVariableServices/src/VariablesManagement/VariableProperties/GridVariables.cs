@@ -1,6 +1,5 @@
 using torneTec.Common.BasicVarDesc;
 using torneTec.Common.DataTypes;
-using torneTec.Common.MessageHandling;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
