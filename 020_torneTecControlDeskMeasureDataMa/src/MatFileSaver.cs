@@ -3,6 +3,7 @@ using torneTec.Common.DataTypes;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.ServiceProvider;
 using torneTec.Common.VariableFramework.VariableDescriptionModel;
+using BaseType = torneTec.Common.VariableFramework.VariableDescriptionModel.BaseType;
 using torneTec.ControlDesk.MeasureDataManagement.MatFileType.Messages;
 using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices;
 using torneTec.ControlDesk.MeasureDataManagement.MeasurementFileServices.Interfaces;
