@@ -125,24 +125,4 @@ namespace torneTec.Common.BasicVarDesc
             value = Factor * System.Convert.ToDouble(value) + Offset;
         }
     }
-
-    /// <summary>Source values named by texts.</summary>
-    public class VerbalTableScalingClass : ScalingClass, IVDVerbalTableScaling
-    {
-        private readonly List<IVDVerbalTableEntry> table = new List<IVDVerbalTableEntry>();
-
-        public override VDConversionTypeConstants ConversionType => VDConversionTypeConstants.VTC_Verbal;
-        public IEnumerable Table => table;
-
-        public override int IsConvertedToSourcePossible() => 0;
-        public override int IsSourceToConvertedPossible() => 0;
-
-        public void Add(double inValue, string outValue) => table.Add(new Entry { InValue = inValue, OutValue = outValue });
-
-        private sealed class Entry : IVDVerbalTableEntry
-        {
-            public double InValue { get; set; }
-            public string OutValue { get; set; }
-        }
-    }
 }

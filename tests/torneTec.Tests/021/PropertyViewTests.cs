@@ -44,6 +44,21 @@ namespace torneTec.Tests.P021
         }
 
         [Fact]
+        public void HardLimits_AreShownOnlyWhenGiven()
+        {
+            var parameter = Variable(new ScalarClass(new VariableDescriptionClass(), "gain"), BaseType.t_float64, 8);
+            var accessor = new GridVariableAccessor();
+            Assert.DoesNotContain("Max", Rows(accessor.GetGridObject(parameter)).Keys);
+
+            ((LimitInfoClass)parameter.LimitInfo).MinSafe = -5;
+            ((LimitInfoClass)parameter.LimitInfo).MaxSafe = 5;
+            Dictionary<string, object> rows = Rows(accessor.GetGridObject(parameter));
+
+            Assert.Equal("5", rows["Max"]);
+            Assert.Equal("-5", rows["Min"]);
+        }
+
+        [Fact]
         public void Address_OfPointeredVariable_ShowsPointerAndOffset()
         {
             var parameter = Variable(new ScalarClass(new VariableDescriptionClass(), "p"), BaseType.t_float64, 8);
