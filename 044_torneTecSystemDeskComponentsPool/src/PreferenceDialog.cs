@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using torneTec.Common.MessageHandler.MandatoryError;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Components.Pool.Properties;
 using torneTec.SystemDesk.Components.Pool.Internal;

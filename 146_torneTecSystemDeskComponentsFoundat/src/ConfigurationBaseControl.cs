@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace torneTec.SystemDesk.Components.Foundation
+namespace torneTec.SystemDesk.Components
 {
     /// <summary>
     /// Base of a preference page that a component hands to the host's preference dialog. The

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using torneTec.SystemDesk.Components.Foundation;
 
 namespace torneTec.SystemDesk.Components
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using torneTec.Common.MessageHandler.MandatoryError;
 using torneTec.SystemDesk.Core;
 using System.IO;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using torneTec.SystemDesk.Core.Xml;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Components;
 using System.Data.SqlClient;

@@ -1,13 +1,9 @@
-using torneTec.Common.MessageHandler.MandatoryError;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Components.Pool.Internal;
-using torneTec.SystemDesk.Entities.EntityFoundation.Mapping;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Components.Internal;
 using System.Data.SqlClient;
-using torneTec.SystemDesk.Components.BarKeeper;
 using torneTec.SystemDesk.Components.Foundation;
 
 namespace torneTec.SystemDesk.Components
