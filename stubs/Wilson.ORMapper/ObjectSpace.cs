@@ -1,14 +1,20 @@
-// Stand-in for the Wilson ORMapper's object space as the pool component (part 044) uses it: it tracks
-// entity objects (by their Guid property Id), keeps them between transactions in a database held in this
-// process (one per connection string), answers the pool's simple where clauses (name = 'x',
-// name like '%x%', ownerId == {guid}) and runs the hooks the pool reads through GetInstances.
+// Stand-in for the Wilson ORMapper's object space as the pool component (part 044) uses it: it maps objects
+// (their fields: simple values, references to and lists of other mapped objects; key: the Id property) to
+// rows of the database that the connection string names on the SQL Server stand-in, tracks them (identity
+// map, states, change detection on commit), and answers the pool's where clauses (name = 'x',
+// name like '%x%', ownerId == {guid}).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
+using SqlServer.StandIn;
 using Wilson.ORMapper.Internals;
 
 namespace Wilson.ORMapper
@@ -56,47 +62,30 @@ namespace Wilson.ORMapper
 
     public class ObjectSpace
     {
-        // The databases of this process, by connection string; a database lives as long as the process.
-        private static readonly Dictionary<string, Dictionary<object, object>> databases = new Dictionary<string, Dictionary<object, object>>();
+        private static readonly ConditionalWeakTable<object, string> generatedKeys = new ConditionalWeakTable<object, string>();
+        private static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
         private readonly string connectionString;
-        private readonly Dictionary<object, object> database;
         private readonly Hashtable instances = new Hashtable();
 
         public ObjectSpace(string mappingFile, string connectionString, Provider provider)
         {
             MappingFile = mappingFile;
             this.connectionString = connectionString;
-            lock (databases)
-            {
-                if (!databases.TryGetValue(connectionString, out database))
-                {
-                    database = new Dictionary<object, object>();
-                    databases[connectionString] = database;
-                }
-            }
         }
 
         public string MappingFile { get; private set; }
+
+        /// <summary>The database the connection string names, as attached now.</summary>
+        internal Database Database
+        {
+            get { return Server.GetDatabaseOfConnection(connectionString); }
+        }
 
         /// <summary>Readies the space for a newly attached database: nothing is tracked yet.</summary>
         public void Init()
         {
             ClearTracking();
-        }
-
-        /// <summary>Drops the database of a connection string (its file was detached or deleted).</summary>
-        public static void DropDatabase(string connectionString)
-        {
-            lock (databases)
-            {
-                databases.Remove(connectionString);
-            }
-        }
-
-        internal Dictionary<object, object> Database
-        {
-            get { return database; }
         }
 
         public void StartTracking(object entity, InitialState state)
@@ -105,13 +94,13 @@ namespace Wilson.ORMapper
             Instance instance = instances[key] as Instance;
             if (instance == null)
             {
-                instance = new Instance(entity);
+                instance = new Instance(entity, key);
                 instances[key] = instance;
             }
             instance.Target = entity;
             instance.State = state == InitialState.New || state == InitialState.Inserted ? ObjectState.New
                 : state == InitialState.Unchanged ? ObjectState.None
-                : database.ContainsKey(key) ? ObjectState.Updated : ObjectState.New;
+                : Database.GetRow(key.ToString()) != null ? ObjectState.Updated : ObjectState.New;
         }
 
         public void EndTracking(object entity)
@@ -157,7 +146,7 @@ namespace Wilson.ORMapper
             Instance instance = instances[KeyOf(entity)] as Instance;
             if (instance != null && instance.State == ObjectState.Deleted)
             {
-                instance.State = database.ContainsKey(instance.Key) ? ObjectState.Updated : ObjectState.New;
+                instance.State = Database.GetRow(instance.Key.ToString()) != null ? ObjectState.Updated : ObjectState.New;
             }
         }
 
@@ -167,13 +156,13 @@ namespace Wilson.ORMapper
             return instance != null && instance.State == ObjectState.Deleted;
         }
 
-        /// <summary>The tracked objects: key → Instance.</summary>
+        /// <summary>The tracked objects (new, changed and read ones): key → Instance.</summary>
         public Hashtable GetInstances()
         {
             return instances;
         }
 
-        /// <summary>The objects held in memory (tracked or read from the database): key → object.</summary>
+        /// <summary>The objects held in memory: key → object.</summary>
         public Hashtable GetCachedObjects()
         {
             Hashtable cached = new Hashtable();
@@ -195,7 +184,7 @@ namespace Wilson.ORMapper
             instances.Clear();
         }
 
-        /// <summary>Clears the cache of read objects; the tracked objects are the only cache here.</summary>
+        /// <summary>Clears the cache of read objects; read objects are kept with the tracked ones only.</summary>
         public void ClearDCache()
         {
         }
@@ -218,7 +207,8 @@ namespace Wilson.ORMapper
             object entity = GetCachedObject(key);
             if (entity == null)
             {
-                database.TryGetValue(key, out entity);
+                Row row = Database.GetRow(key.ToString());
+                entity = row == null ? null : Materialize(row, Database);
             }
             return entity != null && (type == null || type.IsInstanceOfType(entity)) ? entity : null;
         }
@@ -276,81 +266,284 @@ namespace Wilson.ORMapper
         }
 
         /// <summary>
-        /// Runs a stored command of the database; the one the pool calls, UpdateEntityInfo, has
-        /// nothing to do in a database without stored procedures.
+        /// Runs a stored procedure of the database. The stand-in database keeps no stored procedures
+        /// (the tool's UpdateEntityInfo refreshes search data that the pool reads from the objects
+        /// themselves here), so nothing runs and no row is touched.
         /// </summary>
         public int ExecuteCommand(string command)
         {
             return 0;
         }
 
-        // The committed objects of the type (tracked instances win), less those marked for deletion.
+        /// <summary>Writes the changes of the tracked objects into the database and its file.</summary>
+        internal void PersistChanges()
+        {
+            Database database = Database;
+            foreach (Instance instance in instances.Values.Cast<Instance>().ToList())
+            {
+                string key = instance.Key.ToString();
+                if (instance.State == ObjectState.Deleted)
+                {
+                    database.Remove(key);
+                    instances.Remove(instance.Key);
+                    continue;
+                }
+                Row row = ToRow(instance.Target, key);
+                Row stored = database.GetRow(key);
+                if (stored == null || stored.Type != row.Type || !stored.Fields.OrderBy(f => f.Key).SequenceEqual(row.Fields.OrderBy(f => f.Key)))
+                {
+                    database.Put(row);
+                }
+                instance.State = ObjectState.None;
+            }
+            database.Save();
+        }
+
+        // The objects of the type in the database (tracked instances win), less those marked for deletion.
         private IEnumerable<object> Select(Type type, string where)
         {
             Func<object, bool> match = Where.Parse(where);
-            foreach (KeyValuePair<object, object> row in database.ToList())
+            Database database = Database;
+            foreach (Row row in database.Rows.ToList())
             {
-                object entity = GetCachedObject(row.Key) ?? row.Value;
-                Instance instance = instances[row.Key] as Instance;
-                if (type.IsInstanceOfType(entity) && (instance == null || instance.State != ObjectState.Deleted) && match(entity))
+                Type rowType = TypeOf(row.Type);
+                if (rowType == null || !type.IsAssignableFrom(rowType))
+                {
+                    continue;
+                }
+                object entity = Materialize(row, database);
+                Instance instance = instances[KeyOf(entity)] as Instance;
+                if ((instance == null || instance.State != ObjectState.Deleted) && match(entity))
                 {
                     yield return entity;
                 }
             }
         }
 
-        internal static object KeyOf(object entity)
+        // The object of a row: the tracked one, or one built from the row and tracked as read.
+        private object Materialize(Row row, Database database)
         {
-            var property = entity.GetType().GetProperty("Id");
-            if (property == null)
+            foreach (Instance tracked in instances.Values)
             {
-                throw new ORMapperException(string.Format("Type {0} has no key member Id.", entity.GetType().FullName));
+                if (tracked.Key.ToString() == row.Key)
+                {
+                    return tracked.Target;
+                }
             }
-            return property.GetValue(entity, null);
+            Type type = TypeOf(row.Type);
+            object entity = Create(type);
+            List<KeyValuePair<FieldInfo, string>> relations = new List<KeyValuePair<FieldInfo, string>>();
+            foreach (FieldInfo field in MappedFields(type))
+            {
+                string value;
+                if (!row.Fields.TryGetValue(field.DeclaringType.Name + "." + field.Name, out value))
+                {
+                    continue;
+                }
+                if (value.StartsWith("v:"))
+                {
+                    field.SetValue(entity, FromText(field.FieldType, value.Substring(2)));
+                }
+                else
+                {
+                    relations.Add(new KeyValuePair<FieldInfo, string>(field, value));
+                }
+            }
+            object key = KeyOf(entity, row.Key);
+            foreach (object stray in instances.Values.Cast<Instance>().Where(i => ReferenceEquals(i.Target, entity)).Select(i => i.Key).ToList())
+            {
+                instances.Remove(stray);
+            }
+            instances[key] = new Instance(entity, key) { State = ObjectState.None };
+            foreach (KeyValuePair<FieldInfo, string> relation in relations)
+            {
+                if (relation.Value.StartsWith("r:"))
+                {
+                    Row target = database.GetRow(relation.Value.Substring(2));
+                    relation.Key.SetValue(entity, target == null ? null : Materialize(target, database));
+                    continue;
+                }
+                IList list = relation.Key.GetValue(entity) as IList;
+                if (list == null)
+                {
+                    list = (IList)Activator.CreateInstance(relation.Key.FieldType, true);
+                    relation.Key.SetValue(entity, list);
+                }
+                list.Clear();
+                foreach (string itemKey in relation.Value.Substring(2).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Row target = database.GetRow(itemKey);
+                    if (target != null)
+                    {
+                        list.Add(Materialize(target, database));
+                    }
+                }
+            }
+            return entity;
+        }
+
+        // Objects are built the way the entity model builds them for the mapper: through a constructor
+        // taking its ORInitialize marker, else the parameterless one, else without a constructor.
+        private static object Create(Type type)
+        {
+            ConstructorInfo mapperConstructor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .FirstOrDefault(c => c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType.Name == "ORInitialize");
+            if (mapperConstructor != null)
+            {
+                Type marker = mapperConstructor.GetParameters()[0].ParameterType;
+                return mapperConstructor.Invoke(new[] { marker.IsValueType ? Activator.CreateInstance(marker) : null });
+            }
+            if (type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+            {
+                return Activator.CreateInstance(type, true);
+            }
+            return FormatterServices.GetUninitializedObject(type);
+        }
+
+        private Row ToRow(object entity, string key)
+        {
+            Row row = new Row(key, entity.GetType().FullName);
+            foreach (FieldInfo field in MappedFields(entity.GetType()))
+            {
+                object value = field.GetValue(entity);
+                if (value == null)
+                {
+                    continue;
+                }
+                string name = field.DeclaringType.Name + "." + field.Name;
+                if (IsSimple(field.FieldType))
+                {
+                    row.Fields[name] = "v:" + ToText(value);
+                }
+                else if (IsMapped(value))
+                {
+                    row.Fields[name] = "r:" + KeyOf(value);
+                }
+                else if (value is IList && !(value is Array) && ((IList)value).Cast<object>().All(IsMapped))
+                {
+                    row.Fields[name] = "l:" + string.Join(",", ((IList)value).Cast<object>().Select(v => KeyOf(v).ToString()).ToArray());
+                }
+            }
+            return row;
+        }
+
+        // A mapped object: one with a key of its own or one tracked here.
+        private bool IsMapped(object value)
+        {
+            return value != null && !IsSimple(value.GetType()) && (value.GetType().GetProperty("Id") != null || instances.Values.Cast<Instance>().Any(i => ReferenceEquals(i.Target, value)));
+        }
+
+        private static IEnumerable<FieldInfo> MappedFields(Type type)
+        {
+            for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!field.IsNotSerialized && !field.IsInitOnly && !typeof(Delegate).IsAssignableFrom(field.FieldType)
+                        && (IsSimple(field.FieldType) || !field.FieldType.IsValueType))
+                    {
+                        yield return field;
+                    }
+                }
+            }
+        }
+
+        private static bool IsSimple(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(Guid) || type == typeof(DateTime)
+                || type == typeof(decimal) || type == typeof(TimeSpan);
+        }
+
+        private static string ToText(object value)
+        {
+            if (value is DateTime)
+            {
+                return ((DateTime)value).ToString("o", CultureInfo.InvariantCulture);
+            }
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        private static object FromText(Type type, string text)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string))
+            {
+                return text;
+            }
+            if (type.IsEnum)
+            {
+                return Enum.Parse(type, text);
+            }
+            if (type == typeof(Guid))
+            {
+                return new Guid(text);
+            }
+            if (type == typeof(DateTime))
+            {
+                return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+            }
+            if (type == typeof(TimeSpan))
+            {
+                return TimeSpan.Parse(text, CultureInfo.InvariantCulture);
+            }
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        private static Type TypeOf(string name)
+        {
+            lock (types)
+            {
+                Type type;
+                if (!types.TryGetValue(name, out type))
+                {
+                    type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name, false)).FirstOrDefault(t => t != null);
+                    types[name] = type;
+                }
+                return type;
+            }
+        }
+
+        /// <summary>The key of an object: its Id, else the key it was read with or was given when first mapped.</summary>
+        internal static object KeyOf(object entity, string readKey = null)
+        {
+            PropertyInfo property = entity.GetType().GetProperty("Id");
+            if (property != null)
+            {
+                return property.GetValue(entity, null);
+            }
+            string key;
+            if (!generatedKeys.TryGetValue(entity, out key))
+            {
+                key = readKey ?? Guid.NewGuid().ToString();
+                generatedKeys.Add(entity, key);
+            }
+            return key;
         }
     }
 
-    /// <summary>A transaction: PersistChanges writes the tracked changes, Commit ends it.</summary>
+    /// <summary>A transaction: PersistChanges writes the tracked changes, Commit ends it, Rollback rereads the database.</summary>
     public class Transaction
     {
         private readonly ObjectSpace space;
-        private readonly Dictionary<object, object> before;
 
         internal Transaction(ObjectSpace space)
         {
             this.space = space;
-            before = new Dictionary<object, object>(space.Database);
         }
 
         public void PersistChanges()
         {
-            foreach (Instance instance in space.GetInstances().Values.Cast<Instance>().ToList())
-            {
-                if (instance.State == ObjectState.Deleted)
-                {
-                    space.Database.Remove(instance.Key);
-                    space.GetInstances().Remove(instance.Key);
-                }
-                else if (instance.State != ObjectState.Unchanged)
-                {
-                    space.Database[instance.Key] = instance.Target;
-                    instance.State = ObjectState.None;
-                }
-            }
+            space.PersistChanges();
         }
 
         public void Commit()
         {
         }
 
-        /// <summary>Takes the database back to its contents at the start of the transaction.</summary>
         public void Rollback()
         {
-            space.Database.Clear();
-            foreach (KeyValuePair<object, object> row in before)
-            {
-                space.Database[row.Key] = row.Value;
-            }
+            space.Database.Load();
         }
     }
 
@@ -405,10 +598,10 @@ namespace Wilson.ORMapper.Internals
     /// <summary>A tracked object with its state.</summary>
     public class Instance
     {
-        internal Instance(object target)
+        internal Instance(object target, object key)
         {
             Target = target;
-            Key = ObjectSpace.KeyOf(target);
+            Key = key;
         }
 
         public object Target { get; internal set; }

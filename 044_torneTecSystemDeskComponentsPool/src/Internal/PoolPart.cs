@@ -268,7 +268,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
         {
           // Tracking and lookup updates happen only while a project is open; otherwise the call
           // does nothing, although the finally block still releases autosave.
-          if (Manager != null && projectState == ProjectState.Opened)
+          if (Manager != null && projectState == ProjectState.Open)
           {
             BlockAutosave();
             Manager.StartTracking(objectToTrack, InitialState.UpdatedNonPersistent);
@@ -761,7 +761,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
           Project openedProject = projectHandler.OpenProject(projectPath);
           if (openedProject == null)
           {
-            throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException(torneTec.SystemDesk.Components.Pool.Exceptions.OpenProjectFailedReasonEnum.noValidProject);
+            throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException(torneTec.SystemDesk.Components.Pool.Exceptions.OpenProjectFailedReasonEnum.FileIsInvalid);
           }
           // The root package and the reference lookup need the database just opened, so they come
           // after ProjectHandler.OpenProject.
@@ -776,7 +776,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
           if (e is torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException)
             throw;
           WilsonExceptionHandler.handleExceptionWithOk(e);
-          throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException(torneTec.SystemDesk.Components.Pool.Exceptions.OpenProjectFailedReasonEnum.undefined);
+          throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException(torneTec.SystemDesk.Components.Pool.Exceptions.OpenProjectFailedReasonEnum.Unspecified);
         }
         finally
         {
@@ -1013,7 +1013,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
         bool result = IsValidRevision();
         if (!result)
         {
-          throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException(torneTec.SystemDesk.Components.Pool.Exceptions.OpenProjectFailedReasonEnum.dbVersionConflict);
+          throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolOpenProjectFailedException(torneTec.SystemDesk.Components.Pool.Exceptions.OpenProjectFailedReasonEnum.FileHasOldRevision);
         }
         return result;
       }
@@ -1042,7 +1042,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
       public IList
         GetEntityInfoByName(string criteria, bool cased, bool matchWholeWord)
       {
-        if (this.projectState == ProjectState.Opened)
+        if (this.projectState == ProjectState.Open)
         {
           BlockAutosave();
           IList returnValue =
@@ -1058,7 +1058,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
       public void CreateEntityInfo(object entity, string name, string description)
       {
         BlockAutosave();
-        if ((entity is torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity) && (this.projectState == ProjectState.Opened))
+        if ((entity is torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity) && (this.projectState == ProjectState.Open))
           this.entityInfoHandler.CreateEntityInfo((torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity)entity, name, description);
         ReleaseAutosave();
       }
@@ -1066,7 +1066,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
       {
         try
         {
-          if ((entity is torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity) && (this.projectState == ProjectState.Opened))
+          if ((entity is torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity) && (this.projectState == ProjectState.Open))
             this.entityInfoHandler.UpdateEntityInfo((torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity)entity, parameterName, value);
 
         }
@@ -1076,7 +1076,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
       }
       public void DeleteEntityInfo(Guid ownerId)
       {
-        if (this.projectState == ProjectState.Opened)
+        if (this.projectState == ProjectState.Open)
         {
           BlockAutosave();
           this.entityInfoHandler.DeleteEntityInfo(ownerId);
@@ -1086,7 +1086,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 
       public object GetEntityInfo(torneTec.SystemDesk.Entities.EntityFoundation.IEntityId entity)
       {
-        if (this.projectState == ProjectState.Opened)
+        if (this.projectState == ProjectState.Open)
         {
           BlockAutosave();
           object o = this.entityInfoHandler.GetEntityInfo(entity as torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity);
@@ -1107,7 +1107,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 
       public object GetEntityInfo(Guid ownerId)
       {
-        if (this.projectState == ProjectState.Opened)
+        if (this.projectState == ProjectState.Open)
         {
           BlockAutosave();
           object o = this.entityInfoHandler.GetEntityInfo(ownerId);
@@ -1190,7 +1190,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 
       public void UpdateSearchInfo()
       {
-        if ((Manager != null) && (this.projectState == ProjectState.Opened))
+        if ((Manager != null) && (this.projectState == ProjectState.Open))
           Manager.ExecuteCommand("UpdateEntityInfo");
       }
 

@@ -148,7 +148,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 				string message;
 				if (SDVersion.CheckVersion(pool, out message) == false)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.WrongSDProjectVersion);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsInvalid);
 					throw exc;
 				}
 
@@ -156,7 +156,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 				
 				if (SDVersion.UpdateProject() == false)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.UpdateSDProjectFailed);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.UpdateToCurrentVersionFailed);
 					throw exc;
 				}
 				pool.Manager.Init();
@@ -397,7 +397,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 		{
 			if (string.IsNullOrEmpty(projectPath))
 			{
-				throw new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.PathIsNullOrEmpty);
+				throw new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.NoPathSpecified);
 			}
 
 			// A database of the same name already attached from the same file is reused as it is.
@@ -424,12 +424,12 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 				attributeFlag = File.GetAttributes(projectPath);
 				if (attributeFlag == FileAttributes.ReadOnly)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFileIsReadOnly);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsReadOnly);
 					throw exc;
 				}
 				else if (attributeFlag == FileAttributes.Compressed)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFileIsCompressed);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsCompressed);
 					throw exc;
 				}
 			}
@@ -437,17 +437,17 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 			{
 				if (e is FileNotFoundException)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFileNotFound);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileNotFound);
 					throw exc;
 				}
 				else if (e is PathTooLongException)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFilePathTooLong);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.PathTooLong);
 					throw exc;
 				}
 				else if (e is System.IO.DirectoryNotFoundException)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFileDriveNotFound);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.DirectoryNotFound);
 					throw exc;
 				}
 			}
@@ -462,7 +462,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 			{
 				if (exc is System.UnauthorizedAccessException)
 				{
-					PoolOpenProjectFailedException poexc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFileLocked);
+					PoolOpenProjectFailedException poexc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsLockedByAnotherProcess);
 					throw poexc;
 				}
 			}
@@ -525,7 +525,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 				{
 					if (ex.Number != 5120)
 					{
-						PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.ProjectFileLocked);
+						PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsLockedByAnotherProcess);
 						throw exc;
 					}
 				}
@@ -540,7 +540,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 			{
 				if (ex.Number == 5105 || ex.Number == 5110)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.DatabaseCorrupted);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsInvalid);
 					throw exc;
 				}
 			}
@@ -683,7 +683,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 			pool.Manager =
 			   new ObjectSpace(
 				Resources.MappingFile,
-				getConnectionString(DBProvider.SQL2005),
+				getConnectionString(DBProvider.SQLServer),
 				dbProvider);
 		}
 
@@ -949,7 +949,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 			{
 				if (ex is SqlException && (ex as SqlException).Number == 5133)
 				{
-					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.DatabaseCorrupted);
+					PoolOpenProjectFailedException exc = new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.FileIsInvalid);
 					throw exc;
 				}
 				else
@@ -964,7 +964,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 		{
 			switch (database)
 			{
-				case DBProvider.SQL2005:
+				case DBProvider.SQLServer:
 					return string.Format("{1}; Initial Catalog={0}; User={2}; Password={3}; Integrated Security=false;", 									
 										 SDDBName, SQLServerInstance, CConst, DConst);
 
