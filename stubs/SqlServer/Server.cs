@@ -32,7 +32,7 @@ namespace SqlServer.StandIn
                 {
                     throw new InvalidOperationException(string.Format("Database '{0}' already exists.", name));
                 }
-                attached[name] = new Database(name, Path.GetFullPath(file));
+                attached[name] = new Database(name, file);
             }
         }
 

@@ -6,7 +6,7 @@ using SqlServer.StandIn;
 
 namespace System.ServiceProcess
 {
-    public enum ServiceControllerStatus
+    internal enum ServiceControllerStatus
     {
         Stopped = 1,
         StartPending = 2,
@@ -17,7 +17,7 @@ namespace System.ServiceProcess
         Paused = 7
     }
 
-    public class ServiceController : IDisposable
+    internal class ServiceController : IDisposable
     {
         private ServiceControllerStatus status;
 

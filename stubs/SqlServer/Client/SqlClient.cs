@@ -12,7 +12,7 @@ using SqlServer.StandIn;
 
 namespace System.Data.SqlClient
 {
-    public sealed class SqlConnection : DbConnection
+    internal sealed class SqlConnection : DbConnection
     {
         private ConnectionState state = ConnectionState.Closed;
         private string database = "master";
@@ -84,7 +84,7 @@ namespace System.Data.SqlClient
         }
     }
 
-    public sealed class SqlException : DbException
+    internal sealed class SqlException : DbException
     {
         // The HRESULT of every SqlException.
         private const int SqlExceptionHResult = -2146232060;
@@ -99,7 +99,7 @@ namespace System.Data.SqlClient
         public int Number { get; private set; }
     }
 
-    public sealed class SqlCommand : DbCommand
+    internal sealed class SqlCommand : DbCommand
     {
         private static readonly HashSet<string> logins = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private static readonly HashSet<string> users = new HashSet<string>(StringComparer.OrdinalIgnoreCase);

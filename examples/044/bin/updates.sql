@@ -1,0 +1,3 @@
+--#3eac040e00a8e88612f6be7cae3ef49c
+-- Rev. 1.29
+-- The project database is at revision 1.29: no schema changes to run.
