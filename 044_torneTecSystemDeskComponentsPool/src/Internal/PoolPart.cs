@@ -938,8 +938,8 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 
       public string GetVisibleQualifiedName(Guid ObjectType, Guid id)
       {
-        torneTec.SystemDesk.Entities.EntityFoundation.Core.INamedEntity toFind
-          = GetObject(ObjectType, id) as torneTec.SystemDesk.Entities.EntityFoundation.Core.INamedEntity;
+        torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity toFind
+          = GetObject(ObjectType, id) as torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity;
 
         if (toFind != null)
           return toFind.VisibleQualifiedName;
