@@ -50,6 +50,7 @@ namespace torneTec.SystemDesk.Components
       ppPool = CreateMultiPort("ppPool", GetType().Name, typeof(IPool));
       rpGuiServices = CreateMultiPort("rpGuiServices", GetType().Name, "IGuiServices");
       rpBasicServices = CreateMultiPort("rpBasicServices", GetType().Name, "IBasicServices");
+      rpQueryFactory = CreateMultiPort("rpQueryFactory", GetType().Name, "IQueryFactory");
     }
 
     /// <summary>
