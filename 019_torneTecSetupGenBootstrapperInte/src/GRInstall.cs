@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using Microsoft.Win32;
-using Tornetec.SetupGen.Logging;
+using torneTec.SetupGen.Logging;
 
 namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
 {

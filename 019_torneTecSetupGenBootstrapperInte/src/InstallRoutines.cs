@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Resources;
-using System.Txd.V1_0;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using torneTec.SetupGen.Bootstrapper.DataStores;

@@ -9,12 +9,10 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 
-using Microsoft.Deployment.Compression;
-using Microsoft.Deployment.Compression.Cab;
 using System.IO.Compression;
 
 using WindowsInstaller;
-using torneTec.SetupGen.Bootstrapper.DataStores.PropertyStore;
+using static torneTec.SetupGen.Bootstrapper.DataStores.PropertyStore;
 using torneTec.SetupGen.Bootstrapper;
 using Microsoft.Win32;
 using torneTec.SetupGen.Logging;

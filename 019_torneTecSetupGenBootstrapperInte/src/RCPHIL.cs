@@ -5,7 +5,6 @@ using torneTec.SetupGen.Bootstrapper;
 using torneTec.SetupGen.Bootstrapper.DataStores;
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Logging;
-using torneTec.SetupGen.Logging.Messages;
 using Single = System.Single;
 using System.IO;
 using System.Text;

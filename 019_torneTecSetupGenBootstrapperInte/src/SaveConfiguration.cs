@@ -21,12 +21,12 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
             }
             catch (Exception ex)
             {
-                Tornetec.SetupGen.Logging.Logger.Instance.LogErrorMessage($"SessionManager initialization error! Reason: {ex.Message}");
+                torneTec.SetupGen.Logging.Logger.Instance.LogErrorMessage($"SessionManager initialization error! Reason: {ex.Message}");
 
                 if (ex.InnerException != null)
-                    Tornetec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.InnerException.Message);
+                    torneTec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.InnerException.Message);
 
-                Tornetec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.StackTrace);
+                torneTec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.StackTrace);
             }
         }
 
@@ -39,17 +39,17 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
                 access.ForceAccess = true;
                 torneTec.InstallationManager.API.Internal.Configuration config = new torneTec.InstallationManager.API.ConfigurationInfo();
                 config.ExportConfiguration(name, description, target, true);
-                Tornetec.SetupGen.Logging.Logger.Instance.LogTraceMessage($"Current configuration saved: \"{target}\n");
+                torneTec.SetupGen.Logging.Logger.Instance.LogTraceMessage($"Current configuration saved: \"{target}\n");
             }
             catch (Exception ex)
             {
                 // Inner message and stack trace follow as separate log entries.
-                Tornetec.SetupGen.Logging.Logger.Instance.LogErrorMessage($"SessionManager ExportConfiguration error! Reason: {ex.Message}");
+                torneTec.SetupGen.Logging.Logger.Instance.LogErrorMessage($"SessionManager ExportConfiguration error! Reason: {ex.Message}");
 
                 if (ex.InnerException != null)
-                    Tornetec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.InnerException.Message);
+                    torneTec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.InnerException.Message);
 
-                Tornetec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.StackTrace);
+                torneTec.SetupGen.Logging.Logger.Instance.LogErrorMessage(ex.StackTrace);
             }
         }
 

@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Txd.V1_0;
 using NetFwTypeLib;
 using System.Runtime.InteropServices;
 

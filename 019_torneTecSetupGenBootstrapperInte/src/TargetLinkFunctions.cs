@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using torneTec.SetupGen.Bootstrapper.DataStores;
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Logging;
-using SessionManager.Initialization;
 
 
 

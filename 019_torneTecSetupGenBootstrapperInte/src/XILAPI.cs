@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml;
 using torneTec.SetupGen.Logging;
 using Microsoft.Win32;
-using SessionManager.Initialization;
 
 namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
 {

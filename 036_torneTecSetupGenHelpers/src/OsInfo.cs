@@ -52,5 +52,17 @@ namespace torneTec.SetupGen.Helpers
         {
             return Environment.Is64BitOperatingSystem ? 64 : 32;
         }
+        /// <summary>
+        /// True on a Windows Server edition: the installation type the system records under
+        /// HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion is "Server" (or "Server Core").
+        /// </summary>
+        public static bool IsServerOs()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion"))
+            {
+                string type = key?.GetValue("InstallationType") as string;
+                return type != null && type.StartsWith("Server", StringComparison.OrdinalIgnoreCase);
+            }
+        }
     }
 }

@@ -25,6 +25,16 @@ namespace WindowsInstaller
         {
             return new RecordClass(Count);
         }
+
+        public RelatedProductsAccessor RelatedProducts
+        {
+            get { return new RelatedProductsAccessor(this); }
+        }
+
+        public ProductInfoAccessor ProductInfo
+        {
+            get { return new ProductInfoAccessor(); }
+        }
     }
 
     internal sealed class Table

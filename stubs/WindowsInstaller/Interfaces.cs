@@ -56,6 +56,8 @@ namespace WindowsInstaller
         MsiUILevel UILevel { get; set; }
         Database OpenDatabase(string DatabasePath, object OpenMode);
         Record CreateRecord(int Count);
+        RelatedProductsAccessor RelatedProducts { get; }
+        ProductInfoAccessor ProductInfo { get; }
     }
 
     public interface Database

@@ -149,5 +149,13 @@ namespace torneTec.SetupGen.Helpers.Arp
                 }
             }
         }
+        /// <summary>
+        /// Deletes the entry's key with its subkeys (reference counts) from the Uninstall key.
+        /// </summary>
+        public void RemoveArpEntryFromRegistry()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(KeyPath, false);
+            RegKeyExists = false;
+        }
     }
 }

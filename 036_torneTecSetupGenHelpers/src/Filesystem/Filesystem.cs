@@ -225,5 +225,48 @@ namespace torneTec.SetupGen.Helpers
                 key.SetValue(RebootRequired.PendingFileRenameOperationsValueName, existing.ToArray(), Microsoft.Win32.RegistryValueKind.MultiString);
             }
         }
+        /// <summary>
+        /// True when the directory does not exist or holds neither files nor folders.
+        /// </summary>
+        public static bool DirectoryIsEmpty(DirectoryInfo directory)
+        {
+            directory.Refresh();
+            return !directory.Exists || directory.GetFileSystemInfos().Length == 0;
+        }
+
+        /// <summary>
+        /// Creates the directory when it is missing and lets every user modify it.
+        /// </summary>
+        public static void EnsureWritableDirectory(string path)
+        {
+            Directory.CreateDirectory(path);
+            SetFolderPermissionsEveryoneModify(path);
+        }
+
+        /// <summary>
+        /// Grants Everyone (the world SID) modify rights on the folder, inherited by its files and
+        /// subfolders. Where the file system keeps no access lists (not Windows) the folder is left
+        /// as it is.
+        /// </summary>
+        public static void SetFolderPermissionsEveryoneModify(string path)
+        {
+            var everyone = new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.WorldSid, null);
+            var rule = new System.Security.AccessControl.FileSystemAccessRule(everyone,
+                System.Security.AccessControl.FileSystemRights.Modify,
+                System.Security.AccessControl.InheritanceFlags.ContainerInherit | System.Security.AccessControl.InheritanceFlags.ObjectInherit,
+                System.Security.AccessControl.PropagationFlags.None,
+                System.Security.AccessControl.AccessControlType.Allow);
+            try
+            {
+                var directory = new DirectoryInfo(path);
+                System.Security.AccessControl.DirectorySecurity security = directory.GetAccessControl();
+                security.AddAccessRule(rule);
+                directory.SetAccessControl(security);
+            }
+            catch (Exception ex) when (ex is PlatformNotSupportedException || ex is NotImplementedException)
+            {
+                Logger.Instance.LogTraceMessage("No access list set on \"{0}\": {1}", path, ex.Message);
+            }
+        }
     }
 }
