@@ -203,9 +203,7 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
                 {                    
                     productVersionStr = "";                    
                     FileInfo fiPython = new System.IO.FileInfo(Path.Combine(PythonPath, "python.exe"));
-                    // A FileInfo constructor never returns null, so this block always runs, even
-                    // when python.exe is absent.
-                    if (fiPython != null)
+                    if (fiPython.Exists)
                     { 
                         //Install base packages
                         str = "-m pip install --no-index --no-deps --find-links \"" + dlldir + "\" -r \"" + Path.Combine(dlldir, "DSBaseRequirements.txt") + "\" --log \"" + System.IO.Path.Combine(loggingDir, "BasePythonPackages" + timeForLog + ".log") + "\"";
