@@ -24,7 +24,7 @@ namespace torneTec.Examples
         {
             if (args.Length == 0)
             {
-                Console.WriteLine("019 args <arg>... | cascaded <Bootstrapper.exe> <args> <searchPath> | msi install|update <msi> <destDir> | msi repair <msi>"
+                Console.WriteLine("019 args <arg>... | cascaded <Bootstrapper.exe> <args> <searchPath> | msi install|update <msi> <destDir> [PROPERTY=value]... | msi repair <msi>"
                     + " | msi version <productCode> | set <machineDir> <setRoot> <setGuid> <isi.xml> <product> | matlab <machineDir> <setRoot> <setGuid> <release> <matlabRoot>=<version>..."
                     + " | python <machineDir> <requirementsDir> | system <machineDir> <mainProductCode> <bootstrapperDir> <configFile>");
                 return 1;
@@ -137,8 +137,14 @@ namespace torneTec.Examples
 
         private static int Msi(string[] a)
         {
-            string file = a.Length > 1 ? Path.GetFullPath(a[1]) : null;
-            string dest = a.Length > 2 ? Path.GetFullPath(a[2]) : null;
+            string file = a.Length > 1 && a[0] != "version" ? Path.GetFullPath(a[1]) : null;
+            string dest = a.Length > 2 && !a[2].Contains("=") ? Path.GetFullPath(a[2]) : null;
+            // The bootstrapper's properties for the run (MAINPRODUCTCODE, CommonFilesFolder, _BsCascadedBootStrapper...).
+            foreach (string property in a.Skip(2).Where(p => p.Contains("=")))
+            {
+                int split = property.IndexOf('=');
+                PropertyStore.GlobalProperties.AddProperty(property.Substring(0, split), property.Substring(split + 1));
+            }
             // msiexec is looked up in the system directory, which under Mono is the current one: the
             // stand-in lies beside this program.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -150,6 +156,7 @@ namespace torneTec.Examples
                     break;
                 case "update":
                     Console.WriteLine("update result {0}", helper.PrepareUpdateBsMsi(file, dest));
+                    helper.InstallSingleMSIFile(file, dest, false);
                     break;
                 case "repair":
                     Console.WriteLine("repair result {0}", helper.RepairMsiFile(file));

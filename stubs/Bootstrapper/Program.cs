@@ -1,8 +1,9 @@
 // Stand-in for a product's Bootstrapper.exe, the setup engine of one product that a bootstrapper
 // custom action starts as a cascaded setup. It checks its command line (one mode of --install,
-// --modify, --repair, --uninstall; --searchpath=<dir>, which must exist; the flags --all, --cascaded,
+// --modify, --repair, --uninstall, each optionally followed by a main product code; --searchpath=<dir>
+// and --msisearchpath=<dir>, which must exist; the flags --all, --cascaded, --deletefolder,
 // --ignorependingreboot, --nogui, --verbose), appends the run to Bootstrapper.log beside itself and
-// returns 0, 1603 when the search path is missing, or 87 for an invalid command line.
+// returns 0, 1603 when a search path is missing, or 87 for an invalid command line.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,17 +17,23 @@ namespace BootstrapperStandIn
         private const int ErrorInstallFailure = 1603;
 
         private static readonly string[] Modes = { "--install", "--modify", "--repair", "--uninstall" };
-        private static readonly string[] Flags = { "--all", "--cascaded", "--ignorependingreboot", "--nogui", "--verbose" };
+        private static readonly string[] Flags = { "--all", "--cascaded", "--deletefolder", "--ignorependingreboot", "--nogui", "--verbose" };
+        private static readonly string[] PathSwitches = { "--searchpath=", "--msisearchpath=" };
 
         public static int Main(string[] args)
         {
-            string searchPath = null;
+            var searchPaths = new List<string>();
             var given = new List<string>();
             foreach (string arg in args)
             {
-                if (arg.StartsWith("--searchpath=", StringComparison.Ordinal))
+                string pathSwitch = PathSwitches.FirstOrDefault(p => arg.StartsWith(p, StringComparison.Ordinal));
+                if (pathSwitch != null)
                 {
-                    searchPath = arg.Substring("--searchpath=".Length);
+                    searchPaths.Add(arg.Substring(pathSwitch.Length));
+                }
+                else if (arg.StartsWith("{", StringComparison.Ordinal) && given.Count > 0 && Modes.Contains(given[given.Count - 1]))
+                {
+                    // the main product code of the mode
                 }
                 else if (!Modes.Contains(arg) && !Flags.Contains(arg))
                 {
@@ -39,7 +46,7 @@ namespace BootstrapperStandIn
             {
                 return Finish(ErrorInvalidParameter, "exactly one of " + string.Join(", ", Modes) + " is needed");
             }
-            if (searchPath != null && !Directory.Exists(searchPath))
+            foreach (string searchPath in searchPaths.Where(p => !Directory.Exists(p)))
             {
                 return Finish(ErrorInstallFailure, "search path <" + searchPath + "> not found");
             }
