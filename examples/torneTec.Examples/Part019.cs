@@ -26,7 +26,7 @@ namespace torneTec.Examples
             {
                 Console.WriteLine("019 args <arg>... | cascaded <Bootstrapper.exe> <args> <searchPath> | msi install|update <msi> <destDir> [PROPERTY=value]... | msi repair <msi>"
                     + " | msi version <productCode> | set <machineDir> <setRoot> <setGuid> <isi.xml> <product> | matlab <machineDir> <setRoot> <setGuid> <release> <matlabRoot>=<version>..."
-                    + " | python <machineDir> <requirementsDir> | system <machineDir> <mainProductCode> <bootstrapperDir> <configFile>");
+                    + " | python <machineDir> <requirementsDir> | system <machineDir> <mainProductCode> <configFile>");
                 return 1;
             }
             Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_Bootstrapper", null, Encoding.UTF8, null,
@@ -49,19 +49,22 @@ namespace torneTec.Examples
                     return Msi(a);
                 case "set":
                     {
+                        string root = Path.GetFullPath(a[1]);
+                        string isi = Path.GetFullPath(a[3]);
                         Machine(a[0]);
-                        PropertyStore.GlobalProperties.AddProperty("DSTARGETDIR", Path.GetFullPath(a[1]));
+                        PropertyStore.GlobalProperties.AddProperty("DSTARGETDIR", root);
                         PropertyStore.GlobalProperties.AddProperty("MAINPRODUCTCODE", a[2]);
                         RegistryManipulator.CreateInstallationSetRegistryInfo();
-                        Console.WriteLine("activated: {0}", new InstallationSetHandler().ActivateInstallationSet(Path.GetFullPath(a[1])));
-                        Console.WriteLine("product flag written: {0}", new InstallationSetInstance().SetProductInstalledFlagISIxml(Path.GetFullPath(a[3]), a[4], true));
-                        Console.WriteLine(File.ReadAllText(a[3]));
+                        Console.WriteLine("activated: {0}", new InstallationSetHandler().ActivateInstallationSet(root));
+                        Console.WriteLine("product flag written: {0}", new InstallationSetInstance().SetProductInstalledFlagISIxml(isi, a[4], true));
+                        Console.WriteLine(File.ReadAllText(isi));
                         return 0;
                     }
                 case "matlab":
                     {
-                        Machine(a[0]);
                         string root = Path.GetFullPath(a[1]);
+                        string[] matlabs = a.Skip(4).Select(m => Path.GetFullPath(m.Split('=')[0]) + "=" + m.Split('=')[1]).ToArray();
+                        Machine(a[0]);
                         PropertyStore.GlobalProperties.AddProperty("DSTARGETDIR", root);
                         PropertyStore.GlobalProperties.AddProperty("MAINPRODUCTCODE", a[2]);
                         RegistryManipulator.CreateInstallationSetRegistryInfo();
@@ -69,12 +72,12 @@ namespace torneTec.Examples
                         {
                             set.SetValue("SupportedMatlabReleases", new[] { a[3] }, RegistryValueKind.MultiString);
                         }
-                        foreach (string matlab in a.Skip(4))
+                        foreach (string matlab in matlabs)
                         {
                             string[] pair = matlab.Split('=');
                             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MathWorks\MATLAB\" + pair[1]))
                             {
-                                key.SetValue("MATLABROOT", Path.GetFullPath(pair[0]));
+                                key.SetValue("MATLABROOT", pair[0]);
                             }
                         }
                         Console.WriteLine("configured: {0}", new MatlabConfiguration().AddAllCompatibleMatlabConnectionsForProduct(root));
@@ -106,15 +109,20 @@ namespace torneTec.Examples
                     }
                 case "system":
                     {
+                        string config = Path.GetFullPath(a[2]);
                         Machine(a[0]);
                         PropertyStore.GlobalProperties.AddProperty("MAINPRODUCTCODE", a[1]);
                         PropertyStore.GlobalProperties.AddProperty("DSDOKUTARGET", Path.GetFullPath("Doc"));
-                        PropertyStore.GlobalProperties.AddProperty("InstalledBootstrapperPath", Path.GetFullPath(a[2]));
+                        // The product's bootstrapper as the setup installed it (file name as the shortcut names it).
+                        string bootstrapper = Path.GetFullPath(Path.Combine("C:/Program Files/Common Files/torneTec/Setup", a[1], "Bootstrapper"));
+                        Directory.CreateDirectory(bootstrapper);
+                        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bootstrapper.exe"), Path.Combine(bootstrapper, "bootstrapper.exe"), true);
+                        PropertyStore.GlobalProperties.AddProperty("InstalledBootstrapperPath", bootstrapper);
                         new DSEventLogCreator();
                         RegistryManipulator.CreateLocalLicenseStorage();
                         RegistryManipulator.CreateLocalHelpDeskStorage();
                         ShortcutFunctions.CreateMaintenanceSetupSC("ControlDeskNG", "7.1");
-                        SaveConfiguration.Save("Current", "Configuration after setup", Path.GetFullPath(a[3]));
+                        SaveConfiguration.Save("Current", "Configuration after setup", config);
                         string code = a[1].Trim('{', '}');
                         using (RegistryKey lic = Registry.LocalMachine.OpenSubKey(@"Software\torneTec\LicenseMap\" + code))
                         using (RegistryKey help = Registry.LocalMachine.OpenSubKey(@"Software\torneTec\HelpDesk"))
@@ -127,7 +135,9 @@ namespace torneTec.Examples
                         {
                             Console.WriteLine("shortcut: {0}", link.Substring(Environment.CurrentDirectory.Length + 1));
                         }
-                        Console.WriteLine(File.ReadAllText(a[3]));
+                        // The saved configuration holds every installation set of the machine; this one's entry:
+                        Console.WriteLine(System.Xml.Linq.XDocument.Load(config).Root.Elements("Installation")
+                            .First(i => string.Equals((string)i.Attribute("Guid"), code, StringComparison.OrdinalIgnoreCase)));
                         return 0;
                     }
             }

@@ -188,7 +188,7 @@ namespace torneTec.Tests.P019
 
                 Assert.NotNull(Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\EventLog\torneTec"));
                 Assert.Single(Directory.GetFiles(machine, "torneTec ControlDesk 7.1 Maintenance Setup.lnk", SearchOption.AllDirectories));
-                XElement installation = XDocument.Load(target).Root.Elements("Installation").Single(i => (string)i.Attribute("Guid") == code.Trim('{', '}'));
+                XElement installation = XDocument.Load(target).Root.Elements("Installation").Single(i => string.Equals((string)i.Attribute("Guid"), code.Trim('{', '}'), StringComparison.OrdinalIgnoreCase));
                 Assert.Equal(Path.Combine(machine, "Release"), (string)installation.Attribute("RootPath"));
             });
         }
