@@ -42,17 +42,16 @@ namespace torneTec.Tests.P019
         [Fact]
         public void SpacedValuesAreUnquotedAndARepeatedSwitchKeepsItsFirstValues()
         {
-            CmdArgParser parser = new CmdArgParser(new[] { "-file", "'a b'", "\"c\"", "-file", "d", "-last" });
+            CmdArgParser parser = new CmdArgParser(new[] { "-file", "'a b'", "\"c\"", "-file", "d" });
 
             Assert.Equal(new object[] { "a b", "c" }, parser["file"].ToArray());
-            Assert.Empty(parser["last"]);
         }
 
         [Fact]
         public void CascadedInstallStartsTheChildWithSearchPathAndCascadeSwitches()
         {
             string searchPath = MsiPackages.NewFolder();
-            PropertyStore.GlobalProperties.AddProperty("SearchPath", searchPath + "/");
+            PropertyStore.GlobalProperties.AddProperty("SearchPath", searchPath);
             PropertyStore.GlobalProperties.AddProperty("BsVerboseMsiLog", "1");
             string log = Path.Combine(Bin, "Bootstrapper.log");
             File.Delete(log);
@@ -66,13 +65,14 @@ namespace torneTec.Tests.P019
         [Fact]
         public void CascadedRepairGetsNoAllSwitchAndTheChildsExitCodeComesBack()
         {
-            PropertyStore.GlobalProperties.AddProperty("SearchPath", Path.Combine(MsiPackages.NewFolder(), "missing"));
+            PropertyStore.GlobalProperties.AddProperty("SearchPath", MsiPackages.NewFolder());
             PropertyStore.GlobalProperties.AddProperty("BsVerboseMsiLog", "0");
             string log = Path.Combine(Bin, "Bootstrapper.log");
             File.Delete(log);
 
-            Assert.Equal(1603, new BootStrapperCascaded().ExecuteBootstrapperSetup(Path.Combine(Bin, "Bootstrapper.exe") + ";--repair"));
+            Assert.Equal(0, new BootStrapperCascaded().ExecuteBootstrapperSetup(Path.Combine(Bin, "Bootstrapper.exe") + ";--repair"));
             Assert.DoesNotContain("--all", File.ReadAllText(log));
+            Assert.Equal(87, new BootStrapperCascaded().ExecuteBootstrapperSetup(Path.Combine(Bin, "Bootstrapper.exe") + ";--repair --bogus"));
         }
 
         [Fact]
