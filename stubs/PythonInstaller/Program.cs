@@ -1,6 +1,7 @@
 // Stand-in for the CPython 3.12 Windows installer (python-3.12.x-amd64.exe; its file version is the
 // Python version). "/quiet InstallAllUsers=1 PrependPath=1 TargetDir=<dir> /log <file>" installs a
-// Python environment made from this machine's /usr/bin/python3 (python3 -m venv) into TargetDir, with
+// Python environment made from this machine's /usr/bin/python3 (python3 -m venv, without pip where
+// this Python has no ensurepip) into TargetDir, with
 // TargetDir/python.exe starting its interpreter, and registers it as the installer does:
 // HKLM\SOFTWARE\Python\PythonCore\3.12\InstallPath (default value = TargetDir) and
 // ...\InstalledFeatures (exe = version). Exit codes 0, or 1603 when the install fails.
@@ -43,6 +44,11 @@ namespace PythonInstallerStandIn
             {
                 Directory.CreateDirectory(targetDir);
                 int venv = Run(Interpreter, "-m venv \"" + targetDir + "\"");
+                if (venv != 0)
+                {
+                    // A Python without ensurepip makes its environment without pip.
+                    venv = Run(Interpreter, "-m venv --without-pip \"" + targetDir + "\"");
+                }
                 if (venv != 0)
                 {
                     return Log(logFile, 1603, "python3 -m venv failed with " + venv + ".");
