@@ -25,8 +25,8 @@ namespace torneTec.Examples
             if (args.Length == 0)
             {
                 Console.WriteLine("019 args <arg>... | cascaded <Bootstrapper.exe> <args> <searchPath> | msi install|update <msi> <destDir> [PROPERTY=value]... | msi repair <msi>"
-                    + " | msi version <productCode> | set <machineDir> <setRoot> <setGuid> <isi.xml> <product> | matlab <machineDir> <setRoot> <setGuid> <release> <matlabRoot>=<version>..."
-                    + " | python <machineDir> <requirementsDir> | system <machineDir> <mainProductCode> <configFile>");
+                    + " | msi version <productCode> | set <machineDir> <setRoot> <setGuid> <isi.xml> <product> | matlab <machineDir> <setRoot> <setGuid> <release> <matlabRoot>=<version>... | systemdesk <version>"
+                    + " | python <programsDir> <requirementsDir> | system <machineDir> <mainProductCode> <configFile>");
                 return 1;
             }
             Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_Bootstrapper", null, Encoding.UTF8, null,
@@ -85,6 +85,13 @@ namespace torneTec.Examples
                         {
                             Console.WriteLine("MATLAB integrations: " + string.Join(", ", set.GetValue("MatlabIntegrations") as string[] ?? new string[0]));
                         }
+                        return 0;
+                    }
+                case "systemdesk":
+                    {
+                        new SystemDeskFunctions().ConfigureSystemDeskStandard(true, a[0]);
+                        string shared = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "torneTec", "SystemDesk", a[0]);
+                        Console.WriteLine("shared folder {0}: {1}", shared, Directory.Exists(shared));
                         return 0;
                     }
                 case "python":
