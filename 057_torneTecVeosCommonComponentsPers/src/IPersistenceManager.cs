@@ -43,7 +43,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager
     /// <summary>
     /// A loaded archive: its simulation system, its files unpacked while it is open.
     /// </summary>
-    public interface ISimulationApplication
+    public interface ISimulationApplication : IDisposable
     {
         ISimulationSystem SimulationSystem { get; }
 

@@ -1,5 +1,4 @@
 using System.Security.AccessControl;
-using torneTec.Veos.Common.Libraries.BuilderCore.Utils;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build;
 using torneTec.Veos.Common.Libraries.VeosCore;
 

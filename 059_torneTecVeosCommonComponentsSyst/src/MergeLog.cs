@@ -1,9 +1,6 @@
 using System;
 using torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInformation;
 using torneTec.Veos.Common.Libraries.BuilderCore.Output;
-using torneTec.Veos.Common.Libraries.BuilderTypes.Components;
-using torneTec.Veos.Common.Libraries.BuilderTypes.Components.IoSettings;
-using torneTec.Veos.Common.Libraries.BuilderTypes.Functions;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Output;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Preferences;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Topology;

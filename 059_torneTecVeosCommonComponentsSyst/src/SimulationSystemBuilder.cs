@@ -4,7 +4,6 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal
     using torneTec.Veos.Common.Components.PersistenceManager.Exceptions;
     using torneTec.Veos.Common.Components.SystemBuilder.Delegates;
     using torneTec.Veos.Common.Components.SystemBuilder.Exceptions;
-    using torneTec.Veos.Common.Components.SystemBuilder.Internal.PersistenceAccess;
     using torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers;
     using torneTec.Veos.Common.Components.SystemBuilder.Messages;
     using torneTec.Veos.Common.Libraries.BuilderCore;

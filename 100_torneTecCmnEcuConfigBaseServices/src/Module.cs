@@ -8,7 +8,7 @@ namespace torneTec.CmnEcuConfigBaseServices
     /// Base of the generated module classes: the root of one module configuration, registered with the
     /// module manager that created it.
     /// </summary>
-    public abstract class Module : IModule, IContainerSource, IApplyCancel, IUserAttributeProvider
+    public abstract partial class Module : IModule, IContainerSource, IApplyCancel, IUserAttributeProvider
     {
         protected string parameterDefinitionVersion;
 

@@ -3,7 +3,7 @@ using System;
 namespace torneTec.CmnEcuConfigBaseServices
 {
     /// <summary>Creates module wrappers (generated module classes) for a module manager.</summary>
-    public static class WrapperGenerator
+    public static partial class WrapperGenerator
     {
         /// <summary>Creates an instance of a module class, which registers itself with the manager.</summary>
         public static IModule CreateNewModuleInstanceFromType(Type moduleType, ModuleManager moduleManager)

@@ -8,7 +8,7 @@ namespace torneTec.Veos.Common.Libraries.BuilderCore
     /// <summary>
     /// The running builder core of the process: the factories and services the builder components share.
     /// </summary>
-    public sealed class BuilderCore
+    public sealed partial class BuilderCore
     {
         private static readonly object SyncRoot = new object();
         private static BuilderCore instance;

@@ -13,5 +13,6 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         Lin = LIN,
         FlexRay = 3,
         CanFd = 4,
+        Ethernet = 5,
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     /// <summary>
     /// A bus of the simulation system: its messages and the VPU bus controllers connected to it.
     /// </summary>
-    public interface IBus : IVeosObject
+    public interface IBus : IVeosObject, IOwnedSimulationObject<ISimulationSystem>
     {
         ISimulationSystem Owner { get; }
 
@@ -22,12 +22,14 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 
         /// <summary>Connects a controller of a VPU to this bus.</summary>
         void AddBusControllerReference(IBusController busController);
+
+        void RemoveBusControllerReference(IBusController busController);
     }
 
     /// <summary>
     /// A message (frame) defined on a bus.
     /// </summary>
-    public interface IBusMessage : IVeosObject
+    public interface IBusMessage : IVeosObject, IOwnedSimulationObject<IBus>
     {
         IBus Owner { get; }
 

@@ -5,7 +5,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     /// <summary>
     /// A bus controller of a VPU: the bus it is connected to and the messages it receives and sends.
     /// </summary>
-    public interface IBusController : IVeosObject
+    public interface IBusController : IVeosObject, IOwnedSimulationObject<IVpu>
     {
         IVpu Owner { get; }
 
@@ -22,6 +22,8 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 
         /// <summary>Connects the controller to a bus and registers it there.</summary>
         void ConnectToBus(IBus bus);
+
+        void DisconnectFromBus();
 
         void AddRxMessageReference(IBusMessage busMessage);
 
@@ -42,7 +44,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     /// A message a controller sends, with the PDU identifier it sends it under. Id and name are those
     /// of the message.
     /// </summary>
-    public interface ITransmittedBusMessage : IVeosObject
+    public interface ITransmittedBusMessage : IVeosObject, IOwnedSimulationObject<IBusController>
     {
         IBusMessage BusMessageToTransmit { get; }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 {
     /// <summary>A port of a VPU; scalar or vectorial.</summary>
-    public interface IVpuPortBase : IVeosObject
+    public interface IVpuPortBase : IVeosObject, IOwnedSimulationObject<IVpu>
     {
         IVpu Owner { get; }
 

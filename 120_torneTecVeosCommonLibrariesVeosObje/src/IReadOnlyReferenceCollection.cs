@@ -6,7 +6,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     /// <summary>
     /// The elements an object owns or refers to, in the order they were added, looked up by GUID.
     /// </summary>
-    public interface IReadOnlyReferenceCollection<T> : IEnumerable<T> where T : IVeosObject
+    public interface IReadOnlyReferenceCollection<T> : IReadOnlyElementCollection<T> where T : IVeosObject
     {
         int Count { get; }
 
@@ -14,5 +14,12 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         T this[Guid id] { get; }
 
         bool Contains(Guid id);
+    }
+
+    /// <summary>
+    /// Elements of the model that can be enumerated but not changed through the collection.
+    /// </summary>
+    public interface IReadOnlyElementCollection<out T> : IEnumerable<T>
+    {
     }
 }

@@ -28,5 +28,13 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
 
         /// <summary>A connection from one element of a vectorial port; null for an index out of range.</summary>
         IVpuPortConnection AddNewVpuPortConnection(IVectorialVpuPort sourcePort, uint index);
+
+        void RemoveBus(IBus bus);
+
+        /// <summary>
+        /// Connects each sending port that is no connection's source to the receiving ports of the
+        /// same name on the other VPUs that no connection reaches yet.
+        /// </summary>
+        void ConnectUnconnectedPortsByName();
     }
 }

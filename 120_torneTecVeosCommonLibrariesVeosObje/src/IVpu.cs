@@ -6,7 +6,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     /// <summary>
     /// A virtual processing unit of a simulation system.
     /// </summary>
-    public interface IVpu : IVeosObject
+    public interface IVpu : IVeosObject, IOwnedSimulationObject<ISimulationSystem>
     {
         ISimulationSystem Owner { get; }
 
@@ -44,5 +44,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         IScalarVpuPort AddNewScalarVpuPort(Guid id);
 
         IVectorialVpuPort AddNewVectorialVpuPort(Guid id);
+
+        void RemoveVpuPort(IVpuPortBase vpuPort);
     }
 }

@@ -57,6 +57,10 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         IFileReference AddNewVariableDescription();
 
         IFileReference AddNewCustomFile();
+
+        void RemoveVariableDescription(IFileReference fileReference);
+
+        void RemoveCustomFile(IFileReference fileReference);
     }
 
     /// <summary>Board and compiler of a target simulation module.</summary>
@@ -118,7 +122,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     }
 
     /// <summary>A DAQ raster of the VPU operating system.</summary>
-    public interface IOperatingSystemDaqRaster
+    public interface IOperatingSystemDaqRaster : INamedSimulationObject
     {
         uint RasterIndex { get; set; }
 
@@ -141,5 +145,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         IEnumerable<IOperatingSystemDaqRaster> OperatingSystemDaqRasters { get; }
 
         IOperatingSystemDaqRaster AddNewOperatingSystemDaqRaster();
+
+        void RemoveOperatingSystemDaqRaster(IOperatingSystemDaqRaster raster);
     }
 }

@@ -161,6 +161,12 @@ namespace torneTec.Examples
 
             public IFileDescriptor AddressInformationFile => null;
 
+            public IFileDescriptor ExecutableFile => DownloadFile;
+
+            public IFileDescriptor SymbolTableFile => MapFile;
+
+            public IList<IFileDescriptor> CustomFiles { get; } = new List<IFileDescriptor>();
+
             public IBuildTargetPlatform TargetPlatform => this;
 
             public IFileDescriptor TargetConfiguration { get; }

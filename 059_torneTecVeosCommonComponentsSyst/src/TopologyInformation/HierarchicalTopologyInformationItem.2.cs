@@ -17,7 +17,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
   /// <typeparam name="TInformationObjectOwner">The type of the owner of this class. Each subclass should only use its very own section of the topology information tree. This needs to be taken into account when implementing your own derived classes.</typeparam>
   internal abstract class HierarchicalTopologyInformationItem<TWrappedObjectType, TInformationObjectOwner> : TopologyInformationObject<TWrappedObjectType, TInformationObjectOwner>, IHierarchicalTopologyItem<TInformationObjectOwner>
     where TWrappedObjectType : INamedSimulationObject
-    where TInformationObjectOwner : ITopologyInformationObject
+    where TInformationObjectOwner : TopologyInformationObjectBase, ITopologyInformationObject
   {
     #region Implementation of IHierarchicalTopologyItem{TOwningElement}
 

@@ -292,13 +292,13 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
 			// could no longer be reached to unregister them.
 			foreach (var busMessage in ReceivedMessages.OfType<Internal.TopologyInformation.ShadowItems.ShadowBusMessageTopology>())
 			{
-				TopologyInformationObjectFactory.UnregisterShadowCopy(busMessage.GetTarget(), busMessage, TopologyInformationObjectFactory.GetSimulationSystem(this));
+				TopologyInformationObjectFactory.UnregisterShadowCopy<IBusMessageTopology>(busMessage.GetTarget(), busMessage, TopologyInformationObjectFactory.GetSimulationSystem(this));
 			}
 
 			if (ConnectedBus is Internal.TopologyInformation.ShadowItems.ShadowBusTopology)
 			{
 				var busInformation = (Internal.TopologyInformation.ShadowItems.ShadowBusTopology)ConnectedBus;
-				TopologyInformationObjectFactory.UnregisterShadowCopy(busInformation.GetTarget(), busInformation, TopologyInformationObjectFactory.GetSimulationSystem(this));
+				TopologyInformationObjectFactory.UnregisterShadowCopy<IBusTopology>(busInformation.GetTarget(), busInformation, TopologyInformationObjectFactory.GetSimulationSystem(this));
 			}
 
 			// Transmitted messages are dropped too: they belong to the old bus connection.
@@ -391,6 +391,36 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
 						throw new SystemBuilderException(string.Format(Resources.BusConnectorTopology_UpdateWrappedObject_BusReferenceNotFound, ConnectedBus.Name));
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		///   Writes the message references of the controller: each received message is written to its
+		///   bus and referenced as received, each transmitted message writes its own reference.
+		/// </summary>
+		private void UpdateReferences()
+		{
+			foreach (var receivedMessage in ReceivedMessages)
+			{
+				var shadowMessage = receivedMessage as Internal.TopologyInformation.ShadowItems.ShadowBusMessageTopology;
+				var target = shadowMessage != null ? shadowMessage.GetTarget() : receivedMessage as TopologyInformationObjectBase;
+				var busMessageTopology = target as BusMessageTopology;
+				if (busMessageTopology != null)
+				{
+					busMessageTopology.WriteInformation();
+				}
+
+				var busMessage = target == null ? null : TopologyInformationObjectFactory.GetExistingTargetItem<IBusMessage>(target);
+				if (busMessage != null && !WrappedObject.RxMessages.Contains(busMessage.Id))
+				{
+					MergeLog.Instance.LogRegular("Bus controller {0} receives message {1}.", Name, busMessage.Name);
+					WrappedObject.AddRxMessageReference(busMessage);
+				}
+			}
+
+			foreach (var transmittedMessage in TransmittedMessages.OfType<TransmittedBusMessageTopology>())
+			{
+				transmittedMessage.WriteInformation();
 			}
 		}
 

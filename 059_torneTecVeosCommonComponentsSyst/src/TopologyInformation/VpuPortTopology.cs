@@ -2,6 +2,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
 {
     using torneTec.Veos.Common.Libraries.BuilderTypes.Topology;
     using torneTec.Veos.Common.Libraries.VeosObjectModel;
+    using VpuPortTransmissionFunction = torneTec.Veos.Common.Libraries.BuilderTypes.Topology.VpuPortTransmissionFunction;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -395,7 +395,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
                 id = this.VpuBuilder.BuildSettings.TargetSimulationModuleIdentifier;
                 // Any failure here, including unknown identifiers, is reported as an unknown
                 // module identifier and then rethrown.
-                var config = Extensions.TsmConfigurationReader.GetConfiguration(id, readTsmExtensions: true);
+                var config = Extensions.TsmConfigurationReader.GetConfiguration(id, true);
 
                 this.currentTargetBuilder.TsmConfiguration = config;
                 // ModuleDir ends up as the working directory path, which matches TargetDirectory

@@ -14,6 +14,7 @@ using torneTec.Veos.Common.Libraries.VeosCore;
 using torneTec.Veos.Common.Libraries.VeosObjectModel;
 using torneTec.Veos.Common.Libraries.VeosTypes;
 using Path = System.IO.Path;
+using ITsmConfiguration = torneTec.Veos.Common.Libraries.VeosCore.ITsmConfiguration;
 using VariableDescriptionHandler = torneTec.Veos.Common.Components.VariableDescriptionHandler;
 
 namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers

@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using torneTec.Veos.Common.Components.BuildDataImporter;
-using torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers.DataApplier;
-using torneTec.Veos.Common.Libraries.BuilderCore.Extensions;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build;
 
 namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers

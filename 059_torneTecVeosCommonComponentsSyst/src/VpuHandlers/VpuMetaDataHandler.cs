@@ -5,15 +5,12 @@ using System.Linq;
 using torneTec.Veos.Common.Components.BuildDataImporter;
 using torneTec.Veos.Common.Components.SystemBuilder.Exceptions;
 using torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInformation;
-using torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers.DataApplier;
 using torneTec.Veos.Common.Components.SystemBuilder.Properties;
-using torneTec.Veos.Common.Libraries.BuilderCore.Extensions;
 using torneTec.Veos.Common.Libraries.BuilderTypes;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Topology;
 using torneTec.Veos.Common.Libraries.VeosObjectModel;
-using torneTec.Veos.Common.Libraries.VeosObjectModel.SimulationModules;
 
 namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
 {

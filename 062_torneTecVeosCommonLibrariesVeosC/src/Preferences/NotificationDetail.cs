@@ -25,6 +25,8 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.Preferences
 		/// <summary>
 		/// Normal output information is returned. Used from the build server to connected clients.
 		/// </summary>
-		NormalOutput
+		NormalOutput,
+		NoNotifications = Silent,
+		DebugMessage = Debug
 	}
 }

@@ -23,6 +23,12 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.Build
 
         IFileDescriptor AddressInformationFile { get; }
 
+        IFileDescriptor ExecutableFile { get; }
+
+        IFileDescriptor SymbolTableFile { get; }
+
+        System.Collections.Generic.IList<IFileDescriptor> CustomFiles { get; }
+
         IBuildTargetPlatform TargetPlatform { get; }
     }
 }

@@ -144,6 +144,8 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription
         IVariableDescriptionFragment AddFragment(IVariableDescriptionFragment fragment);
 
         IVariableDescriptor AddVariableDescriptor(IVariableDescriptor variable);
+
+        IVariableDescriptorGroup AddVariableDescriptorGroup(IVariableDescriptorGroup group);
     }
 
     /// <summary>

@@ -18,5 +18,9 @@ namespace torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription
         Trc = TRC,
         Trz = TRZ,
         Hex = HEX,
+        A2l = A2L,
+        Unknown = 100,
+        Csv = 101,
+        Dsdes = 102,
     }
 }

@@ -27,7 +27,7 @@ namespace torneTec.Veos.Common.Libraries.BuilderCore.IO
             VariableFilesType = type;
         }
 
-        public VariableDescriptionFileDescriptor(string fullPath, bool exists)
+        public VariableDescriptionFileDescriptor(string fullPath, bool exists = true)
             : base(System.IO.Path.GetFileName(fullPath), System.IO.Path.GetDirectoryName(fullPath))
         {
             VariableFilesType = TypeOf(fullPath);

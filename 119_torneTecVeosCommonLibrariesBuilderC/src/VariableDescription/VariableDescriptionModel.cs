@@ -43,6 +43,27 @@ namespace torneTec.Veos.Common.Libraries.BuilderCore.VariableDescription
             variables.Add(variable);
             return variable;
         }
+
+        /// <summary>
+        /// Adds a copy of the group, with its variables, fragments and subgroups, below this level.
+        /// </summary>
+        public IVariableDescriptorGroup AddVariableDescriptorGroup(IVariableDescriptorGroup group)
+        {
+            var copy = Groups.AddNew(group.Name);
+            foreach (var variable in group.Variables)
+            {
+                copy.AddVariableDescriptor(variable);
+            }
+            foreach (var fragment in group.Fragments)
+            {
+                copy.AddFragment(fragment);
+            }
+            foreach (var subGroup in group.Groups)
+            {
+                copy.AddVariableDescriptorGroup(subGroup);
+            }
+            return copy;
+        }
     }
 
     /// <summary>

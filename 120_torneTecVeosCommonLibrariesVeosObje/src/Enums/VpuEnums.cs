@@ -4,11 +4,17 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Enums
     public enum SerialBaudRate
     {
         Unknown = 0,
+        _unset = Unknown,
         b9600,
         b19200,
         b38400,
         b57600,
         b115200,
+        B9600 = b9600,
+        B19200 = b19200,
+        B38400 = b38400,
+        B57600 = b57600,
+        B115200 = b115200,
     }
 }
 
@@ -22,6 +28,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         AutosarVecuVpu,
         DsOffSimVpu,
         TargetLinkVpu,
+        PPC,
+        SimulinkLibrary,
+        TIC2XXX,
     }
 
     /// <summary>Software-in-the-loop on the host or processor-in-the-loop on a target.</summary>
@@ -29,6 +38,8 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
     {
         SIL = 0,
         PIL,
+        HostNative = SIL,
+        TornetecRealtimeTesting = PIL,
     }
 
     public enum VpuPortDirection
@@ -36,6 +47,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         In = 0,
         Out,
         InOut,
+        Sends = Out,
+        Receives = In,
+        Both = InOut,
     }
 
     public enum VpuPortTransmissionFunction
@@ -43,6 +57,9 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         IO = 0,
         Raw,
         Testing,
+        Linear,
+        Quadratic,
+        Cubic,
     }
 
     /// <summary>Serial port a PIL VPU is attached to.</summary>
@@ -57,6 +74,14 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel
         COM6,
         COM7,
         COM8,
+        SerialPort1 = COM1,
+        SerialPort2 = COM2,
+        SerialPort3 = COM3,
+        SerialPort4 = COM4,
+        SerialPort5 = COM5,
+        SerialPort6 = COM6,
+        SerialPort7 = COM7,
+        SerialPort8 = COM8,
     }
 
     /// <summary>What a file referenced by a VPU holds.</summary>

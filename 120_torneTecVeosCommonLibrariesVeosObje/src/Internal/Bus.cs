@@ -42,7 +42,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             }
         }
 
-        internal void RemoveBusControllerReference(IBusController busController) => busControllers.Remove(busController);
+        public void RemoveBusControllerReference(IBusController busController) => busControllers.Remove(busController);
     }
 
     internal class BusMessage : VeosObject, IBusMessage

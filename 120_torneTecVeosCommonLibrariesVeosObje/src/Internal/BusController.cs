@@ -37,10 +37,12 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             bus?.AddBusControllerReference(this);
         }
 
+        public void DisconnectFromBus() => ConnectToBus(null);
+
         public void AddRxMessageReference(IBusMessage busMessage) => rxMessages.Add(busMessage);
 
         public ITransmittedBusMessage AddTxMessageReference(IBusMessage busMessage, uint pduIdentifier) =>
-            txMessages.Add(new TransmittedBusMessage(busMessage) { PduIdentifier = pduIdentifier });
+            txMessages.Add(new TransmittedBusMessage(busMessage, this) { PduIdentifier = pduIdentifier });
     }
 
     internal class CanBusController : BusController, ICanBusController
@@ -56,10 +58,13 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
 
     internal class TransmittedBusMessage : ITransmittedBusMessage
     {
-        internal TransmittedBusMessage(IBusMessage busMessage)
+        internal TransmittedBusMessage(IBusMessage busMessage, IBusController owner)
         {
             BusMessageToTransmit = busMessage;
+            Owner = owner;
         }
+
+        public IBusController Owner { get; }
 
         public Guid Id => BusMessageToTransmit.Id;
 

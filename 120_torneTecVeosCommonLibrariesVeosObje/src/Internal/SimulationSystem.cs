@@ -66,6 +66,41 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
         /// every connected bus controller sits on a bus of this system with its protocol, and every
         /// connection feeds an input from an output of another VPU.
         /// </summary>
+        public void RemoveBus(IBus bus)
+        {
+            if (bus == null)
+            {
+                return;
+            }
+            foreach (IBusController controller in bus.BusControllers.ToArray())
+            {
+                controller.DisconnectFromBus();
+            }
+            buses.Remove(bus);
+        }
+
+        public void ConnectUnconnectedPortsByName()
+        {
+            var sources = new HashSet<IVpuPortBase>(connections.SelectMany(c => c.SourceElements).Select(e => e.Source.Owner));
+            var reached = new HashSet<IVpuPortBase>(connections.SelectMany(c => c.SourceElements).SelectMany(e => e.Destinations).Select(d => d.Owner));
+            var ports = vpus.SelectMany(v => v.VpuPorts).ToArray();
+            foreach (IVpuPortBase source in ports.Where(p => p.Direction != VpuPortDirection.In && !sources.Contains(p)))
+            {
+                var destinations = ports.Where(p => p.Direction != VpuPortDirection.Out && p.Owner != source.Owner && !reached.Contains(p)
+                    && string.Equals(p.Name, source.Name, StringComparison.InvariantCulture)).ToArray();
+                if (destinations.Length == 0)
+                {
+                    continue;
+                }
+                var connection = AddNewVpuPortConnection(source);
+                foreach (var destination in destinations)
+                {
+                    connection.ConnectToVpuPort(destination);
+                    reached.Add(destination);
+                }
+            }
+        }
+
         public bool PerformValidation(ValidationPhase phase)
         {
             if (string.IsNullOrWhiteSpace(Name) || vpus.Any(v => string.IsNullOrWhiteSpace(v.Name)))

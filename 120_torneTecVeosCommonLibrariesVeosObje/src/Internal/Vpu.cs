@@ -51,5 +51,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
         public IScalarVpuPort AddNewScalarVpuPort(Guid id) => vpuPorts.Add(new ScalarVpuPort(id, this));
 
         public IVectorialVpuPort AddNewVectorialVpuPort(Guid id) => vpuPorts.Add(new VectorialVpuPort(id, this));
+
+        public void RemoveVpuPort(IVpuPortBase vpuPort) => vpuPorts.Remove(vpuPort);
     }
 }

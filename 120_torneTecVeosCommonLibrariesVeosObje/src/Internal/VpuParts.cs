@@ -86,6 +86,10 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             customFiles.Add(reference);
             return reference;
         }
+
+        public void RemoveVariableDescription(IFileReference fileReference) => variableDescriptions.Remove(fileReference);
+
+        public void RemoveCustomFile(IFileReference fileReference) => customFiles.Remove(fileReference);
     }
 
     internal class TsmConfiguration : ITsmConfiguration
@@ -151,6 +155,8 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
 
     internal class OperatingSystemDaqRaster : IOperatingSystemDaqRaster
     {
+        public Guid Id { get; } = Guid.NewGuid();
+
         public uint RasterIndex { get; set; }
 
         public double Rate { get; set; }
@@ -178,6 +184,8 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             rasters.Add(raster);
             return raster;
         }
+
+        public void RemoveOperatingSystemDaqRaster(IOperatingSystemDaqRaster raster) => rasters.Remove(raster);
     }
 
     internal class ProjectConfiguration : IProjectConfiguration

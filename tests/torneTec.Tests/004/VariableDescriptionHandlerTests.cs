@@ -306,6 +306,12 @@ namespace torneTec.Tests.P004
 
             public IFileDescriptor AddressInformationFile => null;
 
+            public IFileDescriptor ExecutableFile => DownloadFile;
+
+            public IFileDescriptor SymbolTableFile => MapFile;
+
+            public IList<IFileDescriptor> CustomFiles { get; } = new List<IFileDescriptor>();
+
             public IBuildTargetPlatform TargetPlatform => this;
 
             public IFileDescriptor TargetConfiguration { get; }
