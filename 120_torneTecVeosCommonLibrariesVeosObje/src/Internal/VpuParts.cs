@@ -229,7 +229,7 @@ namespace torneTec.Veos.Common.Libraries.VeosObjectModel.Internal
             get { return codeCoverageTargetDirectory; }
             set
             {
-                if (!ReferencedVpu.CodeCoverageSupported)
+                if (!string.IsNullOrEmpty(value) && !ReferencedVpu.CodeCoverageSupported)
                 {
                     throw new InvalidOperationException($"VPU {ReferencedVpu.Name} does not support code coverage.");
                 }

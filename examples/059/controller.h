@@ -1,0 +1,1 @@
+double controller_step(double measured);
