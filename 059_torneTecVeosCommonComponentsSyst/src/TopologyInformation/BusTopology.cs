@@ -15,7 +15,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
     /// </summary>
     /// <seealso cref="ITopologyInformationObject" />
     /// <seealso cref="IBusTopology" />
-    internal sealed class BusTopology : TopologyInformationObject<IBus, SimulationSystemTopology>, IBusTopology
+    internal sealed partial class BusTopology : TopologyInformationObject<IBus, SimulationSystemTopology>, IBusTopology
     {
         #region Fields
         /// <summary>

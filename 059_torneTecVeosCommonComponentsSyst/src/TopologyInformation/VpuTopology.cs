@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInformation
 {
-    internal sealed class VpuTopology : TopologyInformationObject<IVpu, SimulationSystemTopology>, ICodeConfiguredVpuTopology
+    internal sealed partial class VpuTopology : TopologyInformationObject<IVpu, SimulationSystemTopology>, ICodeConfiguredVpuTopology
     {
         private BusTopologyInformationObjectCollection<IBusConnectorTopology, IVpuTopology> connectors;
         private TopologyInformationCollection<IVpuPortTopology, IVpuTopology> vpuPorts;
