@@ -155,6 +155,7 @@ namespace torneTec.Tests.P059
             string archive = Path.Combine(Path.GetDirectoryName(description), "Plant.osa");
             var system = fixture.Builder.CreateSimulationSystemBuilder(archive);
             var vpu = system.AddNewVpuBuilder(description);
+            vpu.Description = "P controller";
             vpu.AddAdditionalImport(vpu.CreateNewMakePackage<IOperatingSystemMakePackage>());
 
             Assert.Equal(BuildState.Normal, BuildWithin(system, out var result));
@@ -168,6 +169,7 @@ namespace torneTec.Tests.P059
                 Assert.Equal("Controller", saved.Name);
                 Assert.EndsWith("gcc_9.0", saved.TargetSimulationModule.TsmIdentifier);
                 Assert.Single(saved.VpuFileReferences.VariableDescriptions);
+                Assert.Contains("P controller", saved.MetaData.Description);
             }
         }
 
