@@ -10,7 +10,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Simulations;
-using WO = torneTec.Wilson.ObjectMapping;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

@@ -1087,9 +1087,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
          return result;
       }
 
-      public abstract object ShallowCopy();
 
-      internal abstract object DeepCopy(ICopyProtocol copyProtocol);
 
       private void InitializeForDeepCopy(EntityBase source, System.Collections.IDictionary copyProtocol)
       {

@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.Properties;
-using WO = torneTec.Wilson.ObjectMapping;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 	/// This is an implementation of IHierarchicallyEntity.
 	/// </summary>
 	[Serializable()]
-	public abstract class HierarchicallyEntity : BaseElement, IHierarchicallyEntity, IHierarchicallyEntityOwnerId
+	public abstract class HierarchicallyEntity : EntityBase, IHierarchicallyEntity, IHierarchicallyEntityOwnerId
 	{
 		private Collections.UnionEntityList<HierarchicallyEntity> ownedEntities; 
 

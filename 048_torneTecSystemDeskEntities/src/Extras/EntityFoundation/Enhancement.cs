@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// attached object, its flags, and the slot-wise field access. The root's own fields are
     /// read directly, so the root manages no slots.
     /// </summary>
-    public abstract partial class EntityBase : PersistenceCapable
+    public abstract partial class EntityBase : BaseElement
     {
         [NonSerialized]
         protected StateManager OpenAccessEnhancedStateManager;

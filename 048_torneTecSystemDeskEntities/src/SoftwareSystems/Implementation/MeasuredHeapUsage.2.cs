@@ -9,7 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
-using ORDotNet=torneTec.Wilson.ORMapper;
 using Properties=torneTec.SystemDesk.Entities.Properties;
 
 #endregion

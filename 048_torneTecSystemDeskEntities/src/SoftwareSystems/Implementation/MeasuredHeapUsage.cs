@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Simulations;
-using ORDotNet=torneTec.Wilson.ORMapper;
 using Properties=torneTec.SystemDesk.Entities.Properties;
 
 #endregion

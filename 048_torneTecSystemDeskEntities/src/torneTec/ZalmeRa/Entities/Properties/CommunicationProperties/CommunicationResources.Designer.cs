@@ -1,4 +1,4 @@
-namespace torneTec.ZalmeRa.Entities.Properties.CommunicationProperties
+namespace torneTec.SystemDesk.Entities.Properties.CommunicationProperties
 {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
@@ -29,7 +29,7 @@ namespace torneTec.ZalmeRa.Entities.Properties.CommunicationProperties
             get {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("torneTec.ZalmeRa.Entities.Properties.CommunicationProperties.CommunicationResou" +
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("torneTec.SystemDesk.Entities.Properties.CommunicationProperties.CommunicationResou" +
                             "rces", typeof(CommunicationResources).Assembly);
                     resourceMan = temp;
                 }
