@@ -8,6 +8,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

@@ -9,6 +9,8 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.Systems;
     using Telerik.OpenAccess;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
+    using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
     /// <summary>
     /// A createable <see cref="CommunicationValue"/> encapsulates the communication data as port data, frames, pdus, ...

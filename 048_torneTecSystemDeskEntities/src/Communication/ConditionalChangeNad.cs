@@ -6,6 +6,7 @@ using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
+using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
 #pragma warning disable 1591
 

@@ -6,6 +6,7 @@ namespace torneTec.SystemDesk.Entities.Communication
   using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+  using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 	[Serializable]
 	[StandardIcon(typeof(CommunicationResources), "_033626_16")]

@@ -6,6 +6,7 @@ using Telerik.OpenAccess;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Communication.Exceptions;
 using torneTec.SystemDesk.Entities.Communication.Messages;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

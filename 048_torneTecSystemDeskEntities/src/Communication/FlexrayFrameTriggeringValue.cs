@@ -15,6 +15,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     using System.Diagnostics.CodeAnalysis;
     using System.Linq;
     using System.Reflection;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
     using DomainClassInfo = torneTec.SystemDesk.Entities.EntityFoundation.Core.DomainClassInfo;
 
     [EntityFoundation.FoundationAttributes.DomainClassInfo]

@@ -22,6 +22,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     using Telerik.OpenAccess;
     using Telerik.OpenAccess.RT;
     using Telerik.OpenAccess.SPI.dataobjects;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     /// <summary>
     /// The value of a Frame Port.

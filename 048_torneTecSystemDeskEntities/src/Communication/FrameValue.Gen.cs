@@ -14,6 +14,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

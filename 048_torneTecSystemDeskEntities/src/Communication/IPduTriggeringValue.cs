@@ -12,6 +12,7 @@ using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 // override attributes
 #pragma warning disable 436
 namespace torneTec.SystemDesk.Entities.Communication

@@ -4,6 +4,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using Telerik.OpenAccess;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

@@ -18,6 +18,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.Topology;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 
     /// <summary>

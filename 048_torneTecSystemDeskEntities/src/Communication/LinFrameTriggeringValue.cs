@@ -11,6 +11,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 	using torneTec.SystemDesk.Entities.Topology;
 	using torneTec.SystemDesk.Entities.Communication.Exceptions;
 	using torneTec.SystemDesk.Entities.Communication.Messages;
+	using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 	/// <summary>
 	/// Class containing a LIN frame triggering. Please see the ASAM FIBEX specification for a semantic description of the properties.

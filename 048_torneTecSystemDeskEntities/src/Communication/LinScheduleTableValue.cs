@@ -16,6 +16,7 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 using torneTec.SystemDesk.Entities.Topology;
 using Telerik.OpenAccess;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

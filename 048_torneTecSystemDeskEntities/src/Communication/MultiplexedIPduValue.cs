@@ -14,6 +14,7 @@ namespace torneTec.SystemDesk.Entities.Communication {
   using System.Security;
   using Telerik.OpenAccess;
   using Telerik.OpenAccess.SPI.dataobjects;
+  using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
   
   [Persistent]
   [EntityFoundation.FoundationAttributes.DomainClassInfo]

@@ -18,6 +18,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Components.Pool;
     using torneTec.SystemDesk.Entities.Communication.Messages;
     using torneTec.SystemDesk.Entities.Communication.Exceptions;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     
 

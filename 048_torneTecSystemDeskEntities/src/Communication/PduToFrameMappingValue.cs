@@ -14,6 +14,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.Properties;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     #endregion Using Directives
 

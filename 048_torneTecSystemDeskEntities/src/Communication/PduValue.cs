@@ -4,6 +4,8 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.Systems;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
+    using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
     /// <summary>
     /// A PDU represents collected data that have to be send over a bus in a certain time interval.

@@ -6,11 +6,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using _dSEntities = torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using _p169 = System.Drawing;
-using _p522 = torneTec.SystemDesk.Components.Pool.ExportedTypes;
 using _p71 = torneTec.SystemDesk.Entities;
 using _p82 = torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using _p69 = torneTec.SystemDesk.Entities.EntityFoundation.DataDescriptions;
-using _p72 = torneTec.SystemDesk.Entities.EntityFoundation.Core.Collections;
 using _p337 = torneTec.SystemDesk.Entities.EntityFoundation;
 using IdType = System.Int64;
 namespace torneTec.SystemDesk.Entities.Communication

@@ -12,6 +12,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Communication.Messages;
 using torneTec.SystemDesk.Entities.Communication.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {

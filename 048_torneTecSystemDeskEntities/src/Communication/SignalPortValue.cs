@@ -14,6 +14,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Linq;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
 
 namespace torneTec.SystemDesk.Entities.Communication

@@ -5,6 +5,7 @@ namespace torneTec.SystemDesk.Entities.Communication {
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using Telerik.OpenAccess;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     /// <summary>
     /// <p>This value of an MultiplexedIPdu describes a global part in the PDU, including 

@@ -11,6 +11,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
     using Telerik.OpenAccess;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 
     #endregion
 

@@ -7,6 +7,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 	using torneTec.SystemDesk.Core;
 	using Core = torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
+	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	
 	
 	/// <summary>

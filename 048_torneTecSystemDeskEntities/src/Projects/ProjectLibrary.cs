@@ -13,7 +13,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Properties;
-using AEM = torneTec.SystemDesk.Entities.EntityFoundation.Activities.ActivitiesEventManager;
 using torneTec.SystemDesk.Entities.Projects.Messages;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.Common.MessageHandler;

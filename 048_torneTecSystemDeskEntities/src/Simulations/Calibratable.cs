@@ -9,6 +9,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
     using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
     using torneTec.SystemDesk.Entities.Simulations.Utilities;
     using torneTec.SystemDesk.Entities.Properties;
+    using SimulationsProperties = torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
 
    /// <summary>
    /// Persistent entity; the private field proposedType is registered in CreateDomainClassInfo so

@@ -11,7 +11,6 @@ using torneTec.SystemDesk.Entities.Simulations.Exceptions;
 using torneTec.SystemDesk.Entities.Simulations.Messages;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.SPI.dataobjects;
-using CatUtil = torneTec.SystemDesk.Entities.Utilities.Utility.CatUtil;
 using System.Reflection;
 
 

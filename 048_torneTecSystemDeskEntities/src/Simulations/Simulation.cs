@@ -4,7 +4,6 @@ using System.Reflection;
 using Telerik.OpenAccess;
 using global::System.Collections.ObjectModel;
 using global::torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using OAPlatform=torneTec.OpenAccess;
 namespace torneTec.SystemDesk.Entities.Simulations
 {
   /// <summary>

@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using Telerik.OpenAccess;
-using IEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.IEntity;
 
 namespace torneTec.SystemDesk.Entities.Simulations
 {

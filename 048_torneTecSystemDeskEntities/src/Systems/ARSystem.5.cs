@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using EntityDiagram = torneTec.SystemDesk.Entities.Systems.Diagrams.SystemRootDiagram;
-using EntityFolder = torneTec.SystemDesk.Entities.Folders.Folder;
 using EntityCoreNamespace = torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 using CoreNamedEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity;
 using CoreUndoRedoWrapper = torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityBase.UndoRedoWrapper;
@@ -17,7 +15,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.CommunicationSystems;
-using EcuCommunicationPortSystemMapping = torneTec.SystemDesk.Entities.HardwareSystems.SystemPackage.EcuCommunicationPortMapping;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 

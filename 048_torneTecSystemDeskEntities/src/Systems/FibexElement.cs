@@ -8,6 +8,8 @@ namespace torneTec.SystemDesk.Entities.Systems
     using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using Telerik.OpenAccess;
+    using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
+    using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
     /// <summary>
     /// This class offers basic functionality for all Fibex elements, those are elements defined in 

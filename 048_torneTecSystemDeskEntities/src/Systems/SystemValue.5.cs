@@ -34,7 +34,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 using InterfaceElementConnectionValue=torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis.InterfaceElementConnectionValue;
-using SignalMappingValue=torneTec.SystemDesk.Entities.Systems.SignalMappings.SenderReceiverToSignalMappingValue;
 using SystemResources=torneTec.SystemDesk.Entities.Properties.SystemsProperties.SystemsResources;
 
 using EcuIsoInstance=torneTec.SystemDesk.Entities.Topology.EcuInstanceValue;

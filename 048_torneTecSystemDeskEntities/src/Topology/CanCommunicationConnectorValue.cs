@@ -3,6 +3,7 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
+using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

@@ -6,6 +6,7 @@ using torneTec.SystemDesk.Entities.Topology.Exceptions;
 using torneTec.SystemDesk.Entities.Topology.Messages;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
+using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

@@ -13,7 +13,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 using torneTec.SystemDesk.Entities.Topology;
-using OA = torneTec.SystemDesk.Entities.EntityFoundation.OpenAccess.ModelEnhancementsProvider;
 
 #pragma warning disable 169, 1591
 namespace torneTec.SystemDesk.Entities.Topology

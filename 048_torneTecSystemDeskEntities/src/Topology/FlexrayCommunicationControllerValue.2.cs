@@ -3,7 +3,6 @@ using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
-using FoundationProperties = torneTec.SystemDesk.Entities.Properties.FoundationEntityProperties;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {

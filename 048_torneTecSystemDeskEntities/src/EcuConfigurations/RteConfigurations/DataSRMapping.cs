@@ -9,7 +9,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-  using NotificationState = torneTec.SystemDesk.Entities.EntityFoundation.ModelingConstructs.NotificationState;
 
   ///<summary>
   /// 

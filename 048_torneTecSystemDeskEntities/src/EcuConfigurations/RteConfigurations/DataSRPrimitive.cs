@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations;
-  using NotificationState = torneTec.SystemDesk.Entities.EntityFoundation.ModelingConstructs.NotificationState;
 
   ///<summary>
   /// 

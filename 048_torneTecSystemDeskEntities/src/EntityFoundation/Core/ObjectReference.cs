@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     [SuppressMessage("Microsoft.Design", "CA1063", Justification = "The standard patter cannot be fulfilled because nHibernate needs a default constructor")]
     [Serializable]
     [TypeConverter(typeof(GlobalizedExpandableObjectConverter))]
-    public class ObjectReference : Identifiable, IObjectReference, IORObjectReference, ISortable, IComparable
+    public partial class ObjectReference : Identifiable, IObjectReference, IORObjectReference, ISortable, IComparable
     {
         #region propery change eventing
 
@@ -628,6 +628,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 if (targetDeleted != null)
                 {
                     targetDeleted(sender, EventArgs.Empty);
+                }
+                if (Owner is ITargetDeletionObserver)
+                {
+                    ((ITargetDeletionObserver)Owner).OnTargetDeletion(this);
                 }
             }
         }

@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 	/// Decorates properties which should be placed in the UnchangedGetter section by the merger
 	/// instead of the BaseElement.ANYPROPERTY section.
 	/// </summary>
-	[AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Method | AttributeTargets.Field, AllowMultiple = false)]
 	public sealed class UncheckedGetterAttribute : Attribute
 	{
 		/// <summary>

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes
 	/// It works only for properties and not for elements of a list. The name of the selected property
 	/// is set as default pathExpression for the delegated attribute.
 	/// </summary>
-	[AttributeUsage( AttributeTargets.Property, Inherited = false, AllowMultiple = false )]
+	[AttributeUsage( AttributeTargets.Property | AttributeTargets.Method, Inherited = false, AllowMultiple = false )]
 	public sealed class PropertyChangedEventAttribute : Attribute
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Signals
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Security.Permissions;
-    using PropertyChangedEvent = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.PropertyChangedEvent;
+    using PropertyChangedEvent = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.PropertyChangedEventAttribute;
 
     /// <summary>
     ///     Represents a Ramp signal used as a result of a simulation container. 

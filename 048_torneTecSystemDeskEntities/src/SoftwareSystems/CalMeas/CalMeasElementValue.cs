@@ -10,6 +10,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using Telerik.OpenAccess;
+using FoundationAttributes = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
 {

@@ -4,6 +4,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
+    using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
     using OldDataTypes = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 
     /// <content>

@@ -17,7 +17,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
-using FoundationResources = torneTec.SystemDesk.Entities.EntityFoundation.Properties.FoundationProperties.FoundationResources;
 using SoftwareSystemsResources = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties.SoftwareSystemsResources;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype

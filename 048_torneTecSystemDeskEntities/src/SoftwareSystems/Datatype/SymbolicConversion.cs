@@ -4,7 +4,6 @@ using System.Diagnostics;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using CS = torneTec.SystemDesk.Entities.EntityFoundation.CoreServices;
 
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
    using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
    using ContextID = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ContextID;
    using ElementTypeName = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ElementTypeName;
-   using PropertyChangedEvent = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.PropertyChangedEvent;
+   using PropertyChangedEvent = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.PropertyChangedEventAttribute;
    using Telerik.OpenAccess;
    using Telerik.OpenAccess.SPI.dataobjects;
 

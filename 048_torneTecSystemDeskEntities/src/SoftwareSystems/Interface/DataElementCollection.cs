@@ -6,8 +6,6 @@ using System.Drawing.Design;
 using System.Globalization;
 using System.Linq;
 
-using DSAlgorithms = torneTec.SystemDesk.Algorithms;
-using DSCommands = torneTec.SystemDesk.Entities.EntityFoundation.Command;
 using DSCore = torneTec.SystemDesk.Core;
 using DSEntityFoundation = torneTec.SystemDesk.Entities.EntityFoundation;
 

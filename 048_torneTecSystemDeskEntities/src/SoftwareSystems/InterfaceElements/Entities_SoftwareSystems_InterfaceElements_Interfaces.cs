@@ -1,4 +1,5 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core.EnumDescriptions;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {

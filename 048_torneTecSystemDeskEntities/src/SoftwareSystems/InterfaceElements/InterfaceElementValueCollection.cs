@@ -7,9 +7,7 @@ using System.Globalization;
 using System.Xml.Serialization;
 
 using DSCore = torneTec.SystemDesk.Core;
-using DSCommand = torneTec.SystemDesk.Entities.EntityFoundation.Command;
 using DSEntityFoundation = torneTec.SystemDesk.Entities.EntityFoundation;
-using DSSIAlgorithms = torneTec.SystemDesk.Algorithms;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 

@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {
 	using System;
 	using System.Collections.Generic;
-	using LM = torneTec.SystemDesk.LMCouple;
 	using torneTecFoundation = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 

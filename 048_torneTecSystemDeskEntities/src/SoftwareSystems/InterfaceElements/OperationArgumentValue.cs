@@ -10,7 +10,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using SDILib = torneTec.SystemDesk.Components.Pool.ExportedTypes;
 using Telerik.OpenAccess;
 
 #region Namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements

@@ -7,6 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Properties;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {

@@ -9,6 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+    using Telerik.OpenAccess;
 
     /// <summary>
     /// Role based port assignment class.

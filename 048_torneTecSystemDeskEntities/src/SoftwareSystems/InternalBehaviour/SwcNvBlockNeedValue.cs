@@ -9,8 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using MC = torneTec.SystemDesk.Entities.SoftwareSystems.Mcd;
-using mcvt = torneTec.SystemDesk.Entities.SoftwareSystems.Mcd.ValueText;
 using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Telerik.OpenAccess;
 using System.Drawing;
 using torneTec.SystemDesk.Core;
-using Planar = torneTec.SystemDesk.Entities.EntityFoundation.SWArchitecture.Planar;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {

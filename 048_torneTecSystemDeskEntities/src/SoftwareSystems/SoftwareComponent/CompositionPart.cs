@@ -16,9 +16,7 @@ using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using ErrorHandlingEnum = torneTec.SystemDesk.Entities.EntityFoundation.ErrorHandlingEnum;
-using NewUndoLevel = torneTec.SystemDesk.Entities.EntityFoundation.UndoLevelEnum;
 using KindOfCopy = torneTec.SystemDesk.Entities.EntityFoundation.Core.CopyKind;
-using IndependentLicensePolicies = torneTec.SystemDesk.Entities.Simulations.LicensePolicy;
 using torneTec.SystemDesk.Entities.Properties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent

@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
-using DataModel = torneTec.SystemDesk.DataModelSubsystem.DataModel;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
   /// <summary>Specifies a complex constant value.</summary>

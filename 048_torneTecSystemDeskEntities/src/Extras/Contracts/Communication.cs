@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Entities.Communication
+{
+    public interface ISignalTriggeringValue
+    {
+    }
+}

@@ -1,0 +1,22 @@
+namespace torneTec.SystemDesk.Entities.Diagrams.Interfaces
+{
+    public interface IInterfaceInDiagram
+    {
+    }
+
+    public interface IAssemblyConnectionInDiagram
+    {
+    }
+
+    public interface ICalibrationInterfaceInDiagram
+    {
+    }
+
+    public interface IPortInDiagram
+    {
+    }
+
+    public interface ISoftwareComponentInDiagram
+    {
+    }
+}

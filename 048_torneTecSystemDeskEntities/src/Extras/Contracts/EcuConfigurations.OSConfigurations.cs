@@ -1,0 +1,10 @@
+namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
+{
+    public interface IOSAlarmAction
+    {
+    }
+
+    public interface IOSMsgNotification
+    {
+    }
+}

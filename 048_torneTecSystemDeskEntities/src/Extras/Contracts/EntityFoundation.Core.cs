@@ -1,0 +1,10 @@
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
+{
+    public interface IVersionControleable
+    {
+    }
+
+    public interface IARElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Entities.EntityFoundation
+{
+    public interface IPropertyDialogElement
+    {
+    }
+}

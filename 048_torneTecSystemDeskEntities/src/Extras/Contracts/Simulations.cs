@@ -1,0 +1,64 @@
+namespace torneTec.SystemDesk.Entities.Simulations
+{
+    /// <summary>PlotterArrayTypeEnum (values as the model uses them).</summary>
+    public enum PlotterArrayTypeEnum
+    {
+        OneTwo,
+        TwoOne,
+        TwoTwo,
+        OneOne,
+    }
+
+    /// <summary>SDVpuKind (values as the model uses them).</summary>
+    public enum SDVpuKind
+    {
+        VecuVpu,
+        TargetLinkVpu,
+        DsOffSimVpu,
+    }
+
+    /// <summary>PilCommunicationPortEnum (values as the model uses them).</summary>
+    public enum PilCommunicationPortEnum
+    {
+    }
+
+    /// <summary>MathQuantity (values as the model uses them).</summary>
+    public enum MathQuantity
+    {
+        Vector,
+    }
+
+    /// <summary>SDVpuPortKind (values as the model uses them).</summary>
+    public enum SDVpuPortKind
+    {
+    }
+
+    /// <summary>SDSignalForm (values as the model uses them).</summary>
+    public enum SDSignalForm
+    {
+    }
+
+    /// <summary>SDSignalType (values as the model uses them).</summary>
+    public enum SDSignalType
+    {
+        Continuous,
+    }
+
+    /// <summary>PilSerialBaudRateEnum (values as the model uses them).</summary>
+    public enum PilSerialBaudRateEnum
+    {
+        b38400,
+    }
+
+    /// <summary>VpuPortType (values as the model uses them).</summary>
+    public enum VpuPortType
+    {
+        Raw,
+        DataElementValue,
+        OperationArgumentValue,
+    }
+
+    public interface IExperiment
+    {
+    }
+}

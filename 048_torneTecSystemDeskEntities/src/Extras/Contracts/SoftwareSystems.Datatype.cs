@@ -1,0 +1,10 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
+{
+    public interface IDataType
+    {
+    }
+
+    public interface IScaling
+    {
+    }
+}

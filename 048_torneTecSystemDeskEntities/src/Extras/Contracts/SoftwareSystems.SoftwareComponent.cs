@@ -1,0 +1,114 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
+{
+    public interface IDelegationConnection
+    {
+    }
+
+    public interface IAdapterSoftwareComponentPart
+    {
+    }
+
+    public interface IAtomicSoftwareComponentType
+    {
+    }
+
+    public interface ISoftwareComponentType
+    {
+    }
+
+    public interface IAdapterSoftwareComponent
+    {
+    }
+
+    public interface IAdapterSoftwareComponentInformation
+    {
+    }
+
+    public interface IAtomicSoftwareComponentInformation
+    {
+    }
+
+    public interface IAdapterSoftwareComponentType
+    {
+    }
+
+    public interface IAdapterSoftwareComponentValue
+    {
+    }
+
+    public interface IAtomicSoftwareComponentPart
+    {
+    }
+
+    public interface ISoftwareComponentValue
+    {
+    }
+
+    public interface IAtomicSoftwareComponentValue
+    {
+    }
+
+    public interface IBasicSoftwareComponentPart
+    {
+    }
+
+    public interface IBasicSoftwareComponentType
+    {
+    }
+
+    public interface IBasicSoftwareComponentValue
+    {
+    }
+
+    public interface ICalibrationComponentInDiagram
+    {
+    }
+
+    public interface ICompositionPart
+    {
+    }
+
+    public interface ICompositionType
+    {
+    }
+
+    public interface IReadOnlySelectorValueCollection
+    {
+    }
+
+    public interface IReadOnlyAdapterValueCollection
+    {
+    }
+
+    public interface IReadOnlyAtomicSoftwareComponentValueCollection
+    {
+    }
+
+    public interface IReadOnlyCompositionValueCollection
+    {
+    }
+
+    public interface ICompositionValue
+    {
+    }
+
+    public interface ISelectorSoftwareComponentInformation
+    {
+    }
+
+    public interface ISelectorSoftwareComponentPart
+    {
+    }
+
+    public interface ISelectorSoftwareComponentType
+    {
+    }
+
+    public interface ISelectorSoftwareComponentValue
+    {
+    }
+
+    public interface ISoftwareComponentPart
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Entities.Systems
+{
+    public interface IARPathElement
+    {
+    }
+}
