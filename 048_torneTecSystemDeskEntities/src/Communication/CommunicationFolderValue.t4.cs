@@ -20,13 +20,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     /// </summary>
 	#line hidden
 	#line 1 "CommunicationFolderValue.t4.cs"
-[Serializable]
-[IsSearchable()]
-[ElementTypeName("Communication Folder")]
-[PersistentAttribute]
-[DomainClassInfo()]
 [StandardIcon(typeof(CommunicationResources), "_031603_16")]
-[ContextID(101, 820, 4)]
 public partial class CommunicationFolderValue : ValueElement, IChildSortableEntity {
 #line default
 #line hidden

@@ -7,6 +7,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     using torneTec.SystemDesk.Entities.Properties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
     using System.Drawing;
+    using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
     #endregion
 

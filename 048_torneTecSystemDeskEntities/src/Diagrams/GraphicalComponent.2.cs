@@ -106,7 +106,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
             if (this.CheckPasteSelection(selectedPorts, offset, torneTec.SystemDesk.Entities.EntityFoundation.ErrorHandlingEnum.Error)) {
                 // Order matters: graphical copies come first, their technical parts are copied and
                 // rebound next, and only then are they attached to this element and laid out.
-                result = this.CopyGraphicalEntities(selectedPorts, offset, true);
+                result = CopyGraphicalEntities(selectedPorts, offset, true);
                 this.CopyAndAddTechnicalEntities(result);
                 this.AddCopy(result);
             }
@@ -177,17 +177,17 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
                             // These checks run in order and each only if the previous passed:
                             // faulty assembly ports, faulty sub-elements, then technical entities
                             // with a missing library type.
-                            if ((this.SelectionContainsFaultyAssemblyPorts(selection) != false)) {
+                            if ((SelectionContainsFaultyAssemblyPorts(selection) != false)) {
                                 check &= EntityBase.DoErrorHandlingMethodCheck(null, DiagramsResources.SelectionContainsDeadTechnicalInterfacesErrorProviderString, errorHandling, messages);
                             }
                             
                             if (check) {
-                                if ((this.SelectionContainsFaultySubElements(selection) != false)) {
+                                if ((SelectionContainsFaultySubElements(selection) != false)) {
                                     check &= EntityBase.DoErrorHandlingMethodCheck(null, DiagramsResources.SelectionContainsDeadTechnicalSubElementsErrorProviderString, errorHandling, messages);
                                 }
                                 
                                 if (check) {
-                                    if ((this.SelectionsContainsTechnicalEntitiesWithMissingLibraryType(selection) != false)) {
+                                    if ((SelectionsContainsTechnicalEntitiesWithMissingLibraryType(selection) != false)) {
                                         check &= EntityBase.DoErrorHandlingMethodCheck(null, DiagramsResources.SelectionContainsTechnicalEntitiesWithMissingLibraryTypeErrorProviderString, errorHandling, messages);
                                     }
                                 }

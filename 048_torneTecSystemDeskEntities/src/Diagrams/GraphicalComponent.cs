@@ -17,7 +17,6 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     [NotificationDelegation("SoftwareComponentType", "TechnicalEntity")]
     [NotificationDelegation("ComponentDiagram", "Owner")]
     [NotificationDelegation("SoftwareComponentPart", "TechnicalEntity")]
-    [Serializable]
     public abstract partial class GraphicalComponent : GraphicalNodeElement, IBoundaryElementInternal
     {
         private const string AssemblyPortsPropertyName = "AssemblyPortsGui";

@@ -13,6 +13,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
   using torneTec.SystemDesk.Entities.Properties;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
   using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+  using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
   /// <summary>Refers a graphical component type diagram.</summary>
   [Serializable]

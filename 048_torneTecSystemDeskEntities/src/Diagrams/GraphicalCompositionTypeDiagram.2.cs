@@ -10,6 +10,7 @@ using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {

@@ -559,22 +559,22 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     if (isConvertable)
                     {
                         // check selection-ContentType
-                        if (!this.CheckSelectionContentForConvert(elementSet))
+                        if (!CheckSelectionContentForConvert(elementSet))
                             isConvertable &= EntityBase.DoErrorHandlingMethodCheck((EntityBase)null, DiagramsResources.SelectionCantBeConvertedToCompositionErrorProviderString, errorHandling, messages);
 
                         if (isConvertable)
                         {
                             // Components with dead technical targets are reported before
                             // sub-elements, because the sub-element check reads those targets.
-                            if (this.SelectionContainsFaultySoftwareComponents(graphicalSubset))
+                            if (SelectionContainsFaultySoftwareComponents(graphicalSubset))
                                 isConvertable &= EntityBase.DoErrorHandlingMethodCheck((EntityBase)null, DiagramsResources.SelectionContainsDeadTechnicalSoftwareComponentsErrorProviderString, errorHandling, messages);
                             if (isConvertable)
                             {
-                                if (this.SelectionContainsFaultySubElements(graphicalSubset))
+                                if (SelectionContainsFaultySubElements(graphicalSubset))
                                     isConvertable &= EntityBase.DoErrorHandlingMethodCheck((EntityBase)null, DiagramsResources.SelectionContainsDeadTechnicalSubElementsErrorProviderString, errorHandling, messages);
                                 if (isConvertable)
                                 {
-                                    if (this.SelectionsContainsTechnicalEntitiesWithMissingLibraryType(graphicalSubset))
+                                    if (SelectionsContainsTechnicalEntitiesWithMissingLibraryType(graphicalSubset))
                                         isConvertable &= EntityBase.DoErrorHandlingMethodCheck((EntityBase)null, DiagramsResources.SelectionContainsTechnicalEntitiesWithMissingLibraryTypeErrorProviderString, errorHandling, messages);
                                     // Mode declaration groups are checked last, only while the
                                     // result is still true.

@@ -10,6 +10,7 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {

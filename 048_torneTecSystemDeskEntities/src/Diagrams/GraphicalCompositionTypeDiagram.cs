@@ -12,7 +12,6 @@ using System.Drawing;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {
-    [Serializable]
     [NotificationDelegation("CompositionType", "Owner")]
     public partial class GraphicalCompositionTypeDiagram : GraphicalDiagram, IGraphicalCompositionDiagram
     {

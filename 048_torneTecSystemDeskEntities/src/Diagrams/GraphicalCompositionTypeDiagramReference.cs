@@ -11,6 +11,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Entities.Diagrams;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
+using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 namespace torneTec.SystemDesk.Entities.Diagrams
 {
 	/// <summary>

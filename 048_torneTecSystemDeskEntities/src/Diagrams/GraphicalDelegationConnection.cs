@@ -12,6 +12,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+    using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
     /// <summary>
     /// Represents a delegation connection between an assembly port of an instance of

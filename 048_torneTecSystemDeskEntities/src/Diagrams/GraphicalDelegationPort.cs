@@ -12,6 +12,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
+using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
 
 namespace torneTec.SystemDesk.Entities.Diagrams

@@ -15,6 +15,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
   using torneTec.SystemDesk.Entities.SoftwareSystems;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
+  using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
   /// <summary>
   /// See <see cref="GraphicalInterface"/>

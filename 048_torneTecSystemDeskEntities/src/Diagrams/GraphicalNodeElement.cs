@@ -13,6 +13,7 @@ using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 using torneTec.SystemDesk.Entities.Diagrams.Exceptions;
 using Assert = torneTec.SystemDesk.Core.DoAssert;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 #endregion // Using directives
 

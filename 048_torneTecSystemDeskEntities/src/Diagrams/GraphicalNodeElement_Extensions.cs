@@ -13,6 +13,7 @@ using torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
 namespace torneTec.SystemDesk.Entities.Diagrams
 {

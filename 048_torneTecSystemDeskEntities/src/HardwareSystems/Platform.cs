@@ -8,6 +8,7 @@ using torneTec.SystemDesk.Entities.Properties;
 using entityError = torneTec.SystemDesk.Entities.EntityFoundation.EntityMessageContainer;
 using torneTec.SystemDesk.Entities.Simulations;
 using System.IO;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 #endregion
 
 namespace torneTec.SystemDesk.Entities.HardwareSystems {

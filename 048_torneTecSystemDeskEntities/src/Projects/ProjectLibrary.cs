@@ -16,6 +16,7 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Projects.Messages;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.Common.MessageHandler;
+using ProjectsProperties = torneTec.SystemDesk.Entities.Properties.ProjectsProperties;
 using ORI = torneTec.SystemDesk.Entities.EntityFoundation.ORInitialize;
 
 namespace torneTec.SystemDesk.Entities.Projects

@@ -12,6 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
   using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
   using torneTec.SystemDesk.Entities.Properties;
+  using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
   using EntityFoundationResources = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources;
   
   

@@ -904,9 +904,5 @@ namespace torneTec.SystemDesk.Entities.Systems
     public static readonly KeyValuePair<string, Image> DefaultIcon = new KeyValuePair<string, Image>("Entities.Systems.ARSystemDefault", torneTec.SystemDesk.Entities.Properties.SystemsProperties.SystemsResources.ARSystemDefault);
 
     public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { DefaultIcon };
-
-    public delegate void SoftwareComponentValueInternalElementAddedDelegate(object sender, Identifiable parent, Identifiable changedElement);
-
-    public delegate void SoftwareComponentValueInternalElementRemovedDelegate(object sender, Identifiable parent, Identifiable changedElement);
   }
 }

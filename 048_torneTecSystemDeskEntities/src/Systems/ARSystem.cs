@@ -22,7 +22,6 @@ namespace torneTec.SystemDesk.Entities.Systems
     /// <summary>
     /// AR system entity
     /// </summary>
-    [Serializable()]
     [NotificationDelegation("OwningFolder", "Namespace")]
     public partial class ARSystem : Namespace, IBrowsableEntity
     {

@@ -20,19 +20,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using SystemsProperties = torneTec.SystemDesk.Entities.Properties.SystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.Systems
 {
     /// <summary>
     /// Represents the root element of a SystemDesk document.
     /// </summary>
-    [ContextID(101, 520, 137)]
-    [IsSearchable]
     [StandardIcon(typeof(SystemsProperties.SystemsResources), "_031600_16")]
-    [DomainClassInfo]
-    [ElementTypeName("System")]
-    [Serializable]
-    [Persistent]
     public sealed partial class SystemValue : ValueElement, ISystemValue, IStorePlainImportData, IAffectsSignalMapping, IAffectsSwcToEcuMapping, IIdeProjectConfig
     {
         #region Fields

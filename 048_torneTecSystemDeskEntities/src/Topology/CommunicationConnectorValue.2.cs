@@ -88,12 +88,12 @@ namespace torneTec.SystemDesk.Entities.Topology
     {
       // Equal indices are treated as no move, so no event is raised and false is returned; false
       // is also returned when InternalMove refuses the indices.
-      if ((from != to) && this.OpenAccessEnhancedGetincomingSignalPorts(this).InternalMove(from, to))
+      if ((from != to) && OpenAccessEnhancedGetincomingSignalPorts(this).InternalMove(from, to))
       {
         // The item is read back at the target index after the move, so the event carries the
         // element that now sits at "to".
-        SignalPortValue movedItem = this.OpenAccessEnhancedGetincomingSignalPorts(this)[to];
-        var eventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetincomingSignalPorts(this), from, to, movedItem);
+        SignalPortValue movedItem = OpenAccessEnhancedGetincomingSignalPorts(this)[to];
+        var eventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetincomingSignalPorts(this), from, to, movedItem);
         // Both item arguments are null because a move inside the list neither adds nor removes an
         // element from this connector.
         UpdateAfterListChange<SignalPortValue>((SignalPortValue)null, (SignalPortValue)null, OpenAccessEnhancedGetincomingSignalPorts(this), eventArgs);
@@ -117,14 +117,14 @@ namespace torneTec.SystemDesk.Entities.Topology
       {
         // If the item is not in this list, nothing is inserted into the destination and the method
         // falls through to the exception evaluation below with a passing result.
-        if (this.OpenAccessEnhancedGetincomingSignalPorts(this).InternalRemove(item))
+        if (OpenAccessEnhancedGetincomingSignalPorts(this).InternalRemove(item))
         {
           // The insert into the destination goes through its public IList.Insert, so the
           // destination list applies its own handling for the new item.
           destinationList.Insert(newIndex, item);
           // The old index is passed as -1 because InternalRemove does not report where the item
           // was.
-          var eventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetincomingSignalPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+          var eventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetincomingSignalPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
           UpdateAfterListChange<SignalPortValue>((SignalPortValue)null, (SignalPortValue)null, OpenAccessEnhancedGetincomingSignalPorts(this), eventArgs);
           // Returning here skips the exception evaluation that handles the refused or not-found
           // case below.
@@ -478,7 +478,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       if ((bool)result)
       {
         // The list decides the position; the returned index is where the port actually landed.
-        index = this.OpenAccessEnhancedGetincomingIPduPorts(this).InternalAdd(item);
+        index = OpenAccessEnhancedGetincomingIPduPorts(this).InternalAdd(item);
         var eventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetincomingIPduPorts(this), index, item);
         UpdateAfterListChange<IPduPortValue>((IPduPortValue)null, item, OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
       }
@@ -516,7 +516,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       if ((bool)result)
       {
         // The position is not part of the check, only the item is.
-        this.OpenAccessEnhancedGetincomingIPduPorts(this).InternalInsert(index, item);
+        OpenAccessEnhancedGetincomingIPduPorts(this).InternalInsert(index, item);
         var eventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetincomingIPduPorts(this), index, item);
         UpdateAfterListChange<IPduPortValue>((IPduPortValue)null, item, OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
       }
@@ -600,7 +600,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       if ((bool)result)
       {
         // A port not found in the list is not reported, but the passing result is still returned.
-        if (this.OpenAccessEnhancedGetincomingIPduPorts(this).InternalRemove(item))
+        if (OpenAccessEnhancedGetincomingIPduPorts(this).InternalRemove(item))
         {
           var eventArgs = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetincomingIPduPorts(this), -1, item);
           UpdateAfterListChange((IPduPortValue)item, null, OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
@@ -661,10 +661,10 @@ namespace torneTec.SystemDesk.Entities.Topology
     public bool MoveIncomingIPduPort(int from, int to)
     {
       // Moving to the same index is a no-op and returns false without raising an event.
-      if ((from != to) && this.OpenAccessEnhancedGetincomingIPduPorts(this).InternalMove(from, to))
+      if ((from != to) && OpenAccessEnhancedGetincomingIPduPorts(this).InternalMove(from, to))
       {
-        IPduPortValue movedItem = this.OpenAccessEnhancedGetincomingIPduPorts(this)[to];
-        var eventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetincomingIPduPorts(this), from, to, movedItem);
+        IPduPortValue movedItem = OpenAccessEnhancedGetincomingIPduPorts(this)[to];
+        var eventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetincomingIPduPorts(this), from, to, movedItem);
         UpdateAfterListChange<IPduPortValue>((IPduPortValue)null, (IPduPortValue)null, OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
 
         return true;

@@ -64,15 +64,15 @@ namespace torneTec.SystemDesk.Entities.Topology
             {
 				// The item leaves this list before it is inserted at the destination, so the
 				// destination never holds it while this list still does.
-				if (this.OpenAccessEnhancedGetincomingIPduPorts(this).InternalRemove(item))
+				if (OpenAccessEnhancedGetincomingIPduPorts(this).InternalRemove(item))
 				{
 					destinationList.Insert(newIndex, item);
 					// The old index is given as -1 because the item's former position is no longer
 					// known once it has been removed.
-					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetincomingIPduPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetincomingIPduPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
 					// Both item arguments are null because the item changes lists without being
 					// added to or removed from the model.
-					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, this.OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
+					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
 					    return (bool)moveValid;
 				}
             }
@@ -96,7 +96,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			List<IPduPortValue> withdrawn = new List<IPduPortValue>(OpenAccessEnhancedGetincomingIPduPorts(this));
 			OpenAccessEnhancedGetincomingIPduPorts(this).InternalClear();
 			EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetincomingIPduPorts(this), withdrawn);
-			UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, this.OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
+			UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, OpenAccessEnhancedGetincomingIPduPorts(this), eventArgs);
 			// Deletion comes after the change notification, so handlers still see the withdrawn
 			// items as live elements.
 			DeleteChildren(withdrawn);
@@ -115,7 +115,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetoutgoingIPduPorts(this);
+				return OpenAccessEnhancedGetoutgoingIPduPorts(this);
 			}
 		}
 		/// <summary>
@@ -178,11 +178,11 @@ namespace torneTec.SystemDesk.Entities.Topology
 			{
 				// The list reports the position where the item landed, and that same index is
 				// passed to the event.
-				index = this.OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalAdd(item);
-				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetoutgoingIPduPorts(this), index, item);
+				index = OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalAdd(item);
+				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetoutgoingIPduPorts(this), index, item);
 				// The added item is given as the new item so list-change handling can register it.
 				// No item is removed.
-				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, item, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
+				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, item, OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
 			}
 			else
 			{
@@ -230,9 +230,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 			ElementCheckResult modifyingValid = CheckAddOutgoingIPduPort(item);
 			if ((bool)modifyingValid)
 			{
-				this.OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalInsert(index, item);
-				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetoutgoingIPduPorts(this), index, item);
-				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, item, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
+				OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalInsert(index, item);
+				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetoutgoingIPduPorts(this), index, item);
+				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, item, OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
 			}
 			else
 			{
@@ -321,12 +321,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 			{
 				// If the item is not in the list, no event is raised, yet the valid check result
 				// is still returned.
-				if (this.OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalRemove(item))
+				if (OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalRemove(item))
 				{
-					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetoutgoingIPduPorts(this), -1, item);
+					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetoutgoingIPduPorts(this), -1, item);
 					// The removed item is given as the old item so list-change handling can
 					// unregister it.
-					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(item, null, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
+					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(item, null, OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
 				}
 			}
 			return modifyingValid;
@@ -395,12 +395,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// A move to the same index is reported as false, and no event is raised. Out-of-range
 			// indices are left to InternalMove, which returns false if it refuses the move.
-			if (from != to && this.OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalMove(from, to))
+			if (from != to && OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalMove(from, to))
 			{
 				// The item is read at the target index because the move has already happened.
-				torneTec.SystemDesk.Entities.Communication.IPduPortValue item = this.OpenAccessEnhancedGetoutgoingIPduPorts(this)[to];
-				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetoutgoingIPduPorts(this), from, to, item);
-				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
+				torneTec.SystemDesk.Entities.Communication.IPduPortValue item = OpenAccessEnhancedGetoutgoingIPduPorts(this)[to];
+				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetoutgoingIPduPorts(this), from, to, item);
+				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
 				    return true;
 			}
 			return false;
@@ -426,13 +426,13 @@ namespace torneTec.SystemDesk.Entities.Topology
 			if ((bool)moveValid)
             {
 				// Removal comes before insertion, as in MoveIncomingIPduPortTo.
-				if (this.OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalRemove(item))
+				if (OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalRemove(item))
 				{
 					destinationList.Insert(newIndex, item);
 					// The cast requires the destination to be an entity list, which the preceding
 					// check already ensured.
-					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetoutgoingIPduPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
-					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
+					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetoutgoingIPduPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
 					    return (bool)moveValid;
 				}
             }
@@ -453,7 +453,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			List<IPduPortValue> withdrawn = new List<IPduPortValue>(OpenAccessEnhancedGetoutgoingIPduPorts(this));
 			OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalClear();
 			EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetoutgoingIPduPorts(this), withdrawn);
-			UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
+			UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.IPduPortValue>(null, null, OpenAccessEnhancedGetoutgoingIPduPorts(this), eventArgs);
 			// The children are deleted only after listeners have seen the Cleared event.
 			DeleteChildren(withdrawn);
 		}
@@ -474,7 +474,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetincomingFramePorts(this);
+				return OpenAccessEnhancedGetincomingFramePorts(this);
 			}
 		}
 		/// <summary>
@@ -532,9 +532,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 			if ((bool)modifyingValid)
 			{
 				// This index is the position reported in the AddItem event.
-				index = this.OpenAccessEnhancedGetincomingFramePorts(this).InternalAdd(item);
-				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetincomingFramePorts(this), index, item);
-				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, item, this.OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
+				index = OpenAccessEnhancedGetincomingFramePorts(this).InternalAdd(item);
+				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetincomingFramePorts(this), index, item);
+				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, item, OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
 			}
 			else
 			{
@@ -581,9 +581,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 			ElementCheckResult modifyingValid = CheckAddIncomingFramePort(item);
 			if ((bool)modifyingValid)
 			{
-				this.OpenAccessEnhancedGetincomingFramePorts(this).InternalInsert(index, item);
-				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetincomingFramePorts(this), index, item);
-				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, item, this.OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
+				OpenAccessEnhancedGetincomingFramePorts(this).InternalInsert(index, item);
+				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetincomingFramePorts(this), index, item);
+				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, item, OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
 			}
 			else
 			{
@@ -668,10 +668,10 @@ namespace torneTec.SystemDesk.Entities.Topology
 			if ((bool)modifyingValid)
 			{
 				// An item not in the list causes no event, but the result still reports success.
-				if (this.OpenAccessEnhancedGetincomingFramePorts(this).InternalRemove(item))
+				if (OpenAccessEnhancedGetincomingFramePorts(this).InternalRemove(item))
 				{
-					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetincomingFramePorts(this), -1, item);
-					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(item, null, this.OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
+					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetincomingFramePorts(this), -1, item);
+					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(item, null, OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
 				}
 			}
 			return modifyingValid;
@@ -733,12 +733,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public bool MoveIncomingFramePort(int from, int to) 
 		{
 			// Equal indices return false without raising an event.
-			if (from != to && this.OpenAccessEnhancedGetincomingFramePorts(this).InternalMove(from, to))
+			if (from != to && OpenAccessEnhancedGetincomingFramePorts(this).InternalMove(from, to))
 			{
 				// The item is read after the move, at its new position.
-				torneTec.SystemDesk.Entities.Communication.FramePortValue item = this.OpenAccessEnhancedGetincomingFramePorts(this)[to];
-				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetincomingFramePorts(this), from, to, item);
-				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, null, this.OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
+				torneTec.SystemDesk.Entities.Communication.FramePortValue item = OpenAccessEnhancedGetincomingFramePorts(this)[to];
+				EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetincomingFramePorts(this), from, to, item);
+				UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, null, OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
 				    return true;
 			}
 			return false;
@@ -764,12 +764,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 			if ((bool)moveValid)
             {
 				// The item is removed here first; the insert into the destination follows.
-				if (this.OpenAccessEnhancedGetincomingFramePorts(this).InternalRemove(item))
+				if (OpenAccessEnhancedGetincomingFramePorts(this).InternalRemove(item))
 				{
 					destinationList.Insert(newIndex, item);
 					// -1 is used because the item's former index is no longer known after removal.
-					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetincomingFramePorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
-					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, null, this.OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
+					EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetincomingFramePorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+					UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, null, OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
 					    return (bool)moveValid;
 				}
             }
@@ -789,7 +789,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			List<FramePortValue> withdrawn = new List<FramePortValue>(OpenAccessEnhancedGetincomingFramePorts(this));
 			OpenAccessEnhancedGetincomingFramePorts(this).InternalClear();
 			EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetincomingFramePorts(this), withdrawn);
-			UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, null, this.OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
+			UpdateAfterListChange<torneTec.SystemDesk.Entities.Communication.FramePortValue>(null, null, OpenAccessEnhancedGetincomingFramePorts(this), eventArgs);
 			// Deleting last lets change handlers run while the items still exist.
 			DeleteChildren(withdrawn);
 		}
@@ -807,7 +807,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetoutgoingFramePorts(this);
+				return OpenAccessEnhancedGetoutgoingFramePorts(this);
 			}
 		}
 		#endregion

@@ -82,9 +82,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult	toReturn = this.CheckAddOutgoingFramePort(item);
 			if (toReturn)
 			{
-				index = this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalAdd(item);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetoutgoingFramePorts(this), index, item);
-				this.UpdateAfterListChange(null, item, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
+				index = OpenAccessEnhancedGetoutgoingFramePorts(this).InternalAdd(item);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetoutgoingFramePorts(this), index, item);
+				this.UpdateAfterListChange(null, item, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
 			}
 			else
 			{
@@ -126,9 +126,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 			{
 				// Insert uses the same add check as Add. The index is passed straight to
 				// InternalInsert.
-				this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalInsert(index, item);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetoutgoingFramePorts(this), index, item);
-				this.UpdateAfterListChange(null, item, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);				
+				OpenAccessEnhancedGetoutgoingFramePorts(this).InternalInsert(index, item);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetoutgoingFramePorts(this), index, item);
+				this.UpdateAfterListChange(null, item, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);				
 			}
 			else
 			{
@@ -210,11 +210,11 @@ namespace torneTec.SystemDesk.Entities.Topology
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult	toReturn = this.CheckRemoveOutgoingFramePort(item);
 			// Only the check result is returned. If the item is not in the list, InternalRemove
 			// yields false, no change event is raised, and the result can still report success.
-			if (toReturn && this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalRemove(item))
+			if (toReturn && OpenAccessEnhancedGetoutgoingFramePorts(this).InternalRemove(item))
 			{
 				// The removed position is not tracked, so -1 is passed instead of an index.
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetoutgoingFramePorts(this), -1, item);
-				this.UpdateAfterListChange(item, null, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetoutgoingFramePorts(this), -1, item);
+				this.UpdateAfterListChange(item, null, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
 			}
 			return toReturn;
 		}
@@ -285,13 +285,13 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// Moving to the same index returns false without raising an event, the same as a move
 			// InternalMove rejects.
-			if(from != to && this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalMove(from, to))
+			if(from != to && OpenAccessEnhancedGetoutgoingFramePorts(this).InternalMove(from, to))
 			{
 				//The same object still exists at the new position. That is why we can use it in the event after move.
 				//This saves us from copying the item in the moving operation.
-				FramePortValue toMove = this.OpenAccessEnhancedGetoutgoingFramePorts(this)[to];
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetoutgoingFramePorts(this), from, to, toMove);
-				this.UpdateAfterListChange(null, null, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
+				FramePortValue toMove = OpenAccessEnhancedGetoutgoingFramePorts(this)[to];
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetoutgoingFramePorts(this), from, to, toMove);
+				this.UpdateAfterListChange(null, null, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
 				return true;
 			}
 			return false;
@@ -309,15 +309,15 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public bool MoveOutgoingFramePortTo(FramePortValue item, IList destinationList, int newIndex)
 		{
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult toReturn = this.CheckMoveOutgoingFramePortTo(item, destinationList, newIndex);        
-			if(toReturn && this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalRemove(item))
+			if(toReturn && OpenAccessEnhancedGetoutgoingFramePorts(this).InternalRemove(item))
 			{
 				// The item is inserted through the plain IList interface, after the checks in
 				// CheckMoveOutgoingFramePortTo have passed.
 				destinationList.Insert(newIndex, item);
 				// The source index is not known after InternalRemove, so -1 is passed. The
 				// destination keeps newIndex.
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetoutgoingFramePorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
-				this.UpdateAfterListChange(null, null, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetoutgoingFramePorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+				this.UpdateAfterListChange(null, null, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
 			}
 			else
 			{
@@ -334,12 +334,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// The items are copied before clearing, because the clear event and DeleteChildren
 			// both need them afterwards.
-			List<FramePortValue> oldItems = new List<FramePortValue>(this.OpenAccessEnhancedGetoutgoingFramePorts(this));            
+			List<FramePortValue> oldItems = new List<FramePortValue>(OpenAccessEnhancedGetoutgoingFramePorts(this));            
 			// The order is clear, then notify, then delete. Listeners see the list empty before
 			// its former items are removed from the model.
-			this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalClear();
-			EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.Cleared(this.OpenAccessEnhancedGetoutgoingFramePorts(this), oldItems);
-			this.UpdateAfterListChange(null, null, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);            
+			OpenAccessEnhancedGetoutgoingFramePorts(this).InternalClear();
+			EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetoutgoingFramePorts(this), oldItems);
+			this.UpdateAfterListChange(null, null, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);            
 			// Unlike Remove, clearing deletes the ports from the model instead of only detaching
 			// them.
 			this.DeleteChildren(oldItems);        
@@ -373,18 +373,18 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// Null is returned both when no reference exists and when its target cannot be
 			// resolved.
-			if (this.OpenAccessEnhancedGetcommunicationController(this) == null || !this.OpenAccessEnhancedGetcommunicationController(this).CheckGetTarget())
+			if (OpenAccessEnhancedGetcommunicationController(this) == null || !OpenAccessEnhancedGetcommunicationController(this).CheckGetTarget())
 			{
 				return null;
 			}
-			return (torneTec.SystemDesk.Entities.Topology.CommunicationControllerValue)this.OpenAccessEnhancedGetcommunicationController(this).Target;
+			return (torneTec.SystemDesk.Entities.Topology.CommunicationControllerValue)OpenAccessEnhancedGetcommunicationController(this).Target;
 		}
 
 		internal void InternalSetCommunicationControllerReferenceToNull()
 		{
 			// This clears only the reference target. It does not tell the controller or raise a
 			// change event.
-			this.OpenAccessEnhancedGetcommunicationController(this).Target = null;
+			OpenAccessEnhancedGetcommunicationController(this).Target = null;
 		}
 
 		private void SetCommunicationController(torneTec.SystemDesk.Entities.Topology.CommunicationControllerValue value)
@@ -399,7 +399,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			}
 			// The reference is written with onlySettingOwnerReference false, under the property
 			// name "CommunicationController".
-			BaseElement.SetORProperty(this.OpenAccessEnhancedGetcommunicationController(this), (newOr) => this.OpenAccessEnhancedSetcommunicationController(this, newOr), value, onlySettingOwnerReference, this, "CommunicationController", default(SynchronizationRelevanceKind));
+			BaseElement.SetORProperty(OpenAccessEnhancedGetcommunicationController(this), (newOr) => OpenAccessEnhancedSetcommunicationController(this, newOr), value, onlySettingOwnerReference, this, "CommunicationController", default(SynchronizationRelevanceKind));
 			if(value != null)
 			{
 				// The new controller receives the connector only after the reference is set. A
@@ -522,7 +522,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetimportedName(this);
+				return OpenAccessEnhancedGetimportedName(this);
 			}
 			set
 			{
@@ -536,7 +536,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			// An unchanged value causes no write and no change notification.
 			if (this.ImportedName != value)
 			{
-				this.OpenAccessEnhancedSetimportedName(this, value);
+				OpenAccessEnhancedSetimportedName(this, value);
 				// DontUpdateCounter is passed, so this change is reported without counting toward
 				// synchronization.
 				this.UpdateAfterPrimitiveChange("ImportedName", SynchronizationRelevanceKind.DontUpdateCounter);
@@ -583,13 +583,13 @@ namespace torneTec.SystemDesk.Entities.Topology
 		internal override void AddWithoutTests(IList list, object newObject)
 		{
 		
-			if (list == this.OpenAccessEnhancedGetincomingSignalPorts(this))
+			if (list == OpenAccessEnhancedGetincomingSignalPorts(this))
 			{
 				// newObject is cast to the port type of the matched list, so passing the wrong
 				// type throws InvalidCastException.
-				int index = this.OpenAccessEnhancedGetincomingSignalPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.SignalPortValue)newObject);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetincomingSignalPorts(this), index, newObject);
-				this.UpdateAfterListChange(null, (SignalPortValue)newObject, this.OpenAccessEnhancedGetincomingSignalPorts(this), toUpdate);
+				int index = OpenAccessEnhancedGetincomingSignalPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.SignalPortValue)newObject);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetincomingSignalPorts(this), index, newObject);
+				this.UpdateAfterListChange(null, (SignalPortValue)newObject, OpenAccessEnhancedGetincomingSignalPorts(this), toUpdate);
 			}
 			else if (list == this.OpenAccessEnhancedGetoutgoingSignalPorts(this))
 			{
@@ -597,31 +597,31 @@ namespace torneTec.SystemDesk.Entities.Topology
 				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetoutgoingSignalPorts(this), index, newObject);
 				this.UpdateAfterListChange(null, (SignalPortValue)newObject, this.OpenAccessEnhancedGetoutgoingSignalPorts(this), toUpdate);
 			}
-			else if (list == this.OpenAccessEnhancedGetincomingIPduPorts(this))
+			else if (list == OpenAccessEnhancedGetincomingIPduPorts(this))
 			{
-				int index = this.OpenAccessEnhancedGetincomingIPduPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.IPduPortValue)newObject);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetincomingIPduPorts(this), index, newObject);
-				this.UpdateAfterListChange(null, (IPduPortValue)newObject, this.OpenAccessEnhancedGetincomingIPduPorts(this), toUpdate);
+				int index = OpenAccessEnhancedGetincomingIPduPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.IPduPortValue)newObject);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetincomingIPduPorts(this), index, newObject);
+				this.UpdateAfterListChange(null, (IPduPortValue)newObject, OpenAccessEnhancedGetincomingIPduPorts(this), toUpdate);
 			}
-			else if (list == this.OpenAccessEnhancedGetoutgoingIPduPorts(this))
+			else if (list == OpenAccessEnhancedGetoutgoingIPduPorts(this))
 			{
-				int index = this.OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.IPduPortValue)newObject);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetoutgoingIPduPorts(this), index, newObject);
-				this.UpdateAfterListChange(null, (IPduPortValue)newObject, this.OpenAccessEnhancedGetoutgoingIPduPorts(this), toUpdate);
+				int index = OpenAccessEnhancedGetoutgoingIPduPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.IPduPortValue)newObject);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetoutgoingIPduPorts(this), index, newObject);
+				this.UpdateAfterListChange(null, (IPduPortValue)newObject, OpenAccessEnhancedGetoutgoingIPduPorts(this), toUpdate);
 			}
-			else if (list == this.OpenAccessEnhancedGetincomingFramePorts(this))
+			else if (list == OpenAccessEnhancedGetincomingFramePorts(this))
 			{
-				int index = this.OpenAccessEnhancedGetincomingFramePorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.FramePortValue)newObject);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetincomingFramePorts(this), index, newObject);
-				this.UpdateAfterListChange(null, (FramePortValue)newObject, this.OpenAccessEnhancedGetincomingFramePorts(this), toUpdate);
+				int index = OpenAccessEnhancedGetincomingFramePorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.FramePortValue)newObject);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetincomingFramePorts(this), index, newObject);
+				this.UpdateAfterListChange(null, (FramePortValue)newObject, OpenAccessEnhancedGetincomingFramePorts(this), toUpdate);
 			}
-			else if (list == this.OpenAccessEnhancedGetoutgoingFramePorts(this))
+			else if (list == OpenAccessEnhancedGetoutgoingFramePorts(this))
 			{
 				// This outgoing frame list path skips the direction check that
 				// CheckAddOutgoingFramePort applies.
-				int index = this.OpenAccessEnhancedGetoutgoingFramePorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.FramePortValue)newObject);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetoutgoingFramePorts(this), index, newObject);
-				this.UpdateAfterListChange(null, (FramePortValue)newObject, this.OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
+				int index = OpenAccessEnhancedGetoutgoingFramePorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.FramePortValue)newObject);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetoutgoingFramePorts(this), index, newObject);
+				this.UpdateAfterListChange(null, (FramePortValue)newObject, OpenAccessEnhancedGetoutgoingFramePorts(this), toUpdate);
 			}
 			
 			else

@@ -17,7 +17,6 @@ using torneTec.SystemDesk.Entities.Topology.Messages;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {
-    [Serializable, EntityFoundation.FoundationAttributes.DomainClassInfo, ElementTypeName("Connector"), ContextID(101, 920, 80), StandardIcon(typeof(TopologyResources), "_033605_16"), Telerik.OpenAccess.Persistent, IsSearchable]
     public partial class CommunicationConnectorValue : ValueElement, IAffectsTopology, IAffectsSignalMapping, IStorePlainImportData, IChildSortableEntity
     {
         private static EntityFoundation.Core.DomainClassInfo staticClassInfo;

@@ -19,13 +19,7 @@ using System.ComponentModel;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {
-    [Serializable]
-    [DomainClassInfo]
-    [Telerik.OpenAccess.Persistent]
-    [IsSearchable]
-    [ElementTypeName("ECU")]
     [StandardIcon(typeof(TopologyResources), "_033601_16")]
-    [ContextID(101, 920, 110)]
     public sealed partial class EcuInstanceValue: torneTec.SystemDesk.Entities.Systems.FibexElement, IChildSortableEntity, IAffectsImplementationSelection, IAffectsBswConnections, IAffectsComSignalMapping, IAffectsSwcToEcuMapping, IAffectsSignalMapping, IAffectsTopology, IAffectsRunnableMapping, IStorePlainImportData
     {
         #region Referenced target MappedSoftwareComponents

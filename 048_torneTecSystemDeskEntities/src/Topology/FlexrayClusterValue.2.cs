@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             {
                 // The getter performs no writeability or range check, matching the UncheckedGetter
                 // attribute.
-                return this.OpenAccessEnhancedGetmacroPerCycle(this);
+                return OpenAccessEnhancedGetmacroPerCycle(this);
             }
             set
             {
@@ -43,9 +43,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // Storing an equal value is skipped. Setting MacroPerCycle to its current value raises
             // no change notification and does not touch the persisted field.
-            if (this.OpenAccessEnhancedGetmacroPerCycle(this) != value)
+            if (OpenAccessEnhancedGetmacroPerCycle(this) != value)
             {
-                this.OpenAccessEnhancedSetmacroPerCycle(this, value);
+                OpenAccessEnhancedSetmacroPerCycle(this, value);
                 // The notification goes out only after the new value is stored, so listeners that
                 // read the property see the new value. DontUpdateCounter is passed as it is for
                 // every property in this class.
@@ -95,7 +95,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             get
             {
                 // The stored field is held as ORDouble and converted back to double on read.
-                return (double) ((double) this.OpenAccessEnhancedGetmacroTickDuration(this));
+                return (double) ((double) OpenAccessEnhancedGetmacroTickDuration(this));
             }
             set
             {
@@ -109,11 +109,11 @@ namespace torneTec.SystemDesk.Entities.Topology
             // Both sides are compared as ORDouble, so the comparison uses the same form that is
             // stored. The check methods refuse NaN before this point, which matters because NaN
             // would compare unequal to itself and would raise a notification on every set.
-            if (this.OpenAccessEnhancedGetmacroTickDuration(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
+            if (OpenAccessEnhancedGetmacroTickDuration(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
             {
                 // The value is converted to ORDouble in the same way as in the comparison above.
                 // This keeps the stored value and the equality test consistent.
-                this.OpenAccessEnhancedSetmacroTickDuration(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
+                OpenAccessEnhancedSetmacroTickDuration(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
                 this.UpdateAfterPrimitiveChange("MacroTickDuration", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -149,7 +149,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return (double) ((double) this.OpenAccessEnhancedGetmaxInitialisationError(this));
+                return (double) ((double) OpenAccessEnhancedGetmaxInitialisationError(this));
             }
             set
             {
@@ -162,9 +162,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // As with MacroTickDuration, the comparison is done on ORDouble, so an unchanged value
             // causes no store and no notification.
-            if (this.OpenAccessEnhancedGetmaxInitialisationError(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
+            if (OpenAccessEnhancedGetmaxInitialisationError(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
             {
-                this.OpenAccessEnhancedSetmaxInitialisationError(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
+                OpenAccessEnhancedSetmaxInitialisationError(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
                 this.UpdateAfterPrimitiveChange("MaxInitialisationError", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -197,7 +197,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return (double) ((double) this.OpenAccessEnhancedGetmaxPropagationDelay(this));
+                return (double) ((double) OpenAccessEnhancedGetmaxPropagationDelay(this));
             }
             set
             {
@@ -209,9 +209,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetMaxPropagationDelay(double value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetmaxPropagationDelay(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
+            if (OpenAccessEnhancedGetmaxPropagationDelay(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
             {
-                this.OpenAccessEnhancedSetmaxPropagationDelay(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
+                OpenAccessEnhancedSetmaxPropagationDelay(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
                 this.UpdateAfterPrimitiveChange("MaxPropagationDelay", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -244,7 +244,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmaxWithoutClockCorrectionFatal(this);
+                return OpenAccessEnhancedGetmaxWithoutClockCorrectionFatal(this);
             }
             set
             {
@@ -256,9 +256,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetMaxWithoutClockCorrectionFatal(int value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetmaxWithoutClockCorrectionFatal(this) != value)
+            if (OpenAccessEnhancedGetmaxWithoutClockCorrectionFatal(this) != value)
             {
-                this.OpenAccessEnhancedSetmaxWithoutClockCorrectionFatal(this, value);
+                OpenAccessEnhancedSetmaxWithoutClockCorrectionFatal(this, value);
                 this.UpdateAfterPrimitiveChange("MaxWithoutClockCorrectionFatal", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -290,7 +290,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmaxWithoutClockCorrectionPassive(this);
+                return OpenAccessEnhancedGetmaxWithoutClockCorrectionPassive(this);
             }
             set
             {
@@ -301,9 +301,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMaxWithoutClockCorrectionPassive(int value)
         {
-            if (this.OpenAccessEnhancedGetmaxWithoutClockCorrectionPassive(this) != value)
+            if (OpenAccessEnhancedGetmaxWithoutClockCorrectionPassive(this) != value)
             {
-                this.OpenAccessEnhancedSetmaxWithoutClockCorrectionPassive(this, value);
+                OpenAccessEnhancedSetmaxWithoutClockCorrectionPassive(this, value);
                 this.UpdateAfterPrimitiveChange("MaxWithoutClockCorrectionPassive", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -335,7 +335,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetminislotActionPointOffset(this);
+                return OpenAccessEnhancedGetminislotActionPointOffset(this);
             }
             set
             {
@@ -347,9 +347,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetMinislotActionPointOffset(int value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetminislotActionPointOffset(this) != value)
+            if (OpenAccessEnhancedGetminislotActionPointOffset(this) != value)
             {
-                this.OpenAccessEnhancedSetminislotActionPointOffset(this, value);
+                OpenAccessEnhancedSetminislotActionPointOffset(this, value);
                 this.UpdateAfterPrimitiveChange("MinislotActionPointOffset", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -381,7 +381,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetminislotDuration(this);
+                return OpenAccessEnhancedGetminislotDuration(this);
             }
             set
             {
@@ -393,9 +393,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetMinislotDuration(int value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetminislotDuration(this) != value)
+            if (OpenAccessEnhancedGetminislotDuration(this) != value)
             {
-                this.OpenAccessEnhancedSetminislotDuration(this, value);
+                OpenAccessEnhancedSetminislotDuration(this, value);
                 this.UpdateAfterPrimitiveChange("MinislotDuration", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -427,7 +427,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return (double) ((double) this.OpenAccessEnhancedGetminPropagationDelay(this));
+                return (double) ((double) OpenAccessEnhancedGetminPropagationDelay(this));
             }
             set
             {
@@ -439,9 +439,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetMinPropagationDelay(double value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetminPropagationDelay(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
+            if (OpenAccessEnhancedGetminPropagationDelay(this) != (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value)
             {
-                this.OpenAccessEnhancedSetminPropagationDelay(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
+                OpenAccessEnhancedSetminPropagationDelay(this, (torneTec.SystemDesk.Entities.EntityFoundation.Core.ORDouble) value);
                 this.UpdateAfterPrimitiveChange("MinPropagationDelay", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -474,7 +474,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetnetworkIdleTime(this);
+                return OpenAccessEnhancedGetnetworkIdleTime(this);
             }
             set
             {
@@ -486,9 +486,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetNetworkIdleTime(int value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetnetworkIdleTime(this) != value)
+            if (OpenAccessEnhancedGetnetworkIdleTime(this) != value)
             {
-                this.OpenAccessEnhancedSetnetworkIdleTime(this, value);
+                OpenAccessEnhancedSetnetworkIdleTime(this, value);
                 this.UpdateAfterPrimitiveChange("NetworkIdleTime", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -519,7 +519,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetnumberOfCycles(this);
+                return OpenAccessEnhancedGetnumberOfCycles(this);
             }
             set
             {
@@ -531,9 +531,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetNumberOfCycles(int value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetnumberOfCycles(this) != value)
+            if (OpenAccessEnhancedGetnumberOfCycles(this) != value)
             {
-                this.OpenAccessEnhancedSetnumberOfCycles(this, value);
+                OpenAccessEnhancedSetnumberOfCycles(this, value);
                 this.UpdateAfterPrimitiveChange("NumberOfCycles", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -564,7 +564,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetnumberOfMinislots(this);
+                return OpenAccessEnhancedGetnumberOfMinislots(this);
             }
             set
             {
@@ -578,9 +578,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetNumberOfMinislots(int value)
         {
             // An unchanged value is not stored again and raises no notification.
-            if (this.OpenAccessEnhancedGetnumberOfMinislots(this) != value)
+            if (OpenAccessEnhancedGetnumberOfMinislots(this) != value)
             {
-                this.OpenAccessEnhancedSetnumberOfMinislots(this, value);
+                OpenAccessEnhancedSetnumberOfMinislots(this, value);
                 this.UpdateAfterPrimitiveChange("NumberOfMinislots", torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }

@@ -8,13 +8,7 @@ using torneTec.SystemDesk.Entities.Properties.TopologyProperties;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {
-    [DomainClassInfo]
     [StandardIcon(typeof(TopologyResources), "_021829_16")]
-    [ContextID(101, 920, 0x48)]
-    [IsSearchable]
-    [ElementTypeName("FlexRay Cluster")]
-    [Persistent]
-    [Serializable]
     public sealed partial class FlexrayClusterValue : CommunicationClusterValue, PersistenceCapable
     {
         /// <summary>

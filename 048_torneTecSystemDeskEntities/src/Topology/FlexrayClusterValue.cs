@@ -9,13 +9,7 @@ using Telerik.OpenAccess;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {
-    [Serializable]
-    [Persistent]
-    [ContextID(101, 920, 72)]
-    [IsSearchable]
     [StandardIcon(typeof(TopologyResources), "_021829_16")]
-    [ElementTypeName("FlexRay Cluster")]
-    [EntityFoundation.FoundationAttributes.DomainClassInfo]
     public sealed partial class FlexrayClusterValue
         : CommunicationClusterValue
     {

@@ -10,13 +10,7 @@ namespace torneTec.SystemDesk.Entities.Topology
     /// <summary>
     /// A <c>FlexRay</c> communication controller that contains FlexRay specific properties.
     /// </summary>
-	[System.Serializable()]
-	[Telerik.OpenAccess.PersistentAttribute()]
-	[DomainClassInfo()]
-	[ElementTypeName("FlexRay Controller")]
-	[IsSearchable()]
 	[StandardIcon(typeof(TopologyResources), "_033612_16")]
-	[ContextID(101, 920, 92)]
 	public sealed partial class FlexrayCommunicationControllerValue : CommunicationControllerValue, global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
 	{
 		#region Fields
@@ -115,7 +109,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			{
 				// The getter reads through the enhanced accessor so a value not yet loaded is
 				// fetched by the persistence layer before it is returned.
-				return this.OpenAccessEnhancedGetacceptedStartupRange(this);
+				return OpenAccessEnhancedGetacceptedStartupRange(this);
 			}
 			set
 			{
@@ -132,11 +126,11 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// An equal value is skipped so that setting the same number twice writes nothing and
 			// records no change.
-			if (this.OpenAccessEnhancedGetacceptedStartupRange(this) != value)
+			if (OpenAccessEnhancedGetacceptedStartupRange(this) != value)
 			{
 				// The value is read and written through the OpenAccessEnhanced accessors, not the
 				// field, so the persistence layer sees every access to this persistent member.
-				this.OpenAccessEnhancedSetacceptedStartupRange(this, value);
+				OpenAccessEnhancedSetacceptedStartupRange(this, value);
 				// The change is recorded under the public property name, not the field name, and
 				// only after the new value is stored. DontUpdateCounter marks this edit as not
 				// counting toward synchronization.
@@ -180,7 +174,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetallowHaltDueToClock(this);
+				return OpenAccessEnhancedGetallowHaltDueToClock(this);
 			}
 			set
 			{
@@ -194,9 +188,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		private void SetAllowHaltDueToClock(bool value)
 		{
 			// An unchanged flag records no change.
-			if (this.OpenAccessEnhancedGetallowHaltDueToClock(this) != value)
+			if (OpenAccessEnhancedGetallowHaltDueToClock(this) != value)
 			{
-				this.OpenAccessEnhancedSetallowHaltDueToClock(this, value);
+				OpenAccessEnhancedSetallowHaltDueToClock(this, value);
 				this.UpdateAfterPrimitiveChange("AllowHaltDueToClock", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -234,7 +228,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetallowPassiveToActive(this);
+				return OpenAccessEnhancedGetallowPassiveToActive(this);
 			}
 			set
 			{
@@ -245,9 +239,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field allowPassiveToActive.
 		private void SetAllowPassiveToActive(int value)
 		{
-			if (this.OpenAccessEnhancedGetallowPassiveToActive(this) != value)
+			if (OpenAccessEnhancedGetallowPassiveToActive(this) != value)
 			{
-				this.OpenAccessEnhancedSetallowPassiveToActive(this, value);
+				OpenAccessEnhancedSetallowPassiveToActive(this, value);
 				this.UpdateAfterPrimitiveChange("AllowPassiveToActive", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -285,7 +279,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetclusterDriftDamping(this);
+				return OpenAccessEnhancedGetclusterDriftDamping(this);
 			}
 			set
 			{
@@ -297,9 +291,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		private void SetClusterDriftDamping(int value)
 		{
 			// An unchanged value is not rewritten and no change is recorded.
-			if (this.OpenAccessEnhancedGetclusterDriftDamping(this) != value)
+			if (OpenAccessEnhancedGetclusterDriftDamping(this) != value)
 			{
-				this.OpenAccessEnhancedSetclusterDriftDamping(this, value);
+				OpenAccessEnhancedSetclusterDriftDamping(this, value);
 				this.UpdateAfterPrimitiveChange("ClusterDriftDamping", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -335,7 +329,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetdecodingCorrection(this);
+				return OpenAccessEnhancedGetdecodingCorrection(this);
 			}
 			set
 			{
@@ -346,9 +340,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field decodingCorrection.
 		private void SetDecodingCorrection(int value)
 		{
-			if (this.OpenAccessEnhancedGetdecodingCorrection(this) != value)
+			if (OpenAccessEnhancedGetdecodingCorrection(this) != value)
 			{
-				this.OpenAccessEnhancedSetdecodingCorrection(this, value);
+				OpenAccessEnhancedSetdecodingCorrection(this, value);
 				this.UpdateAfterPrimitiveChange("DecodingCorrection", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -384,7 +378,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetdelayCompensationA(this);
+				return OpenAccessEnhancedGetdelayCompensationA(this);
 			}
 			set
 			{
@@ -395,9 +389,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field delayCompensationA.
 		private void SetDelayCompensationA(int value)
 		{
-			if (this.OpenAccessEnhancedGetdelayCompensationA(this) != value)
+			if (OpenAccessEnhancedGetdelayCompensationA(this) != value)
 			{
-				this.OpenAccessEnhancedSetdelayCompensationA(this, value);
+				OpenAccessEnhancedSetdelayCompensationA(this, value);
 				this.UpdateAfterPrimitiveChange("DelayCompensationA", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -434,7 +428,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetdelayCompensationB(this);
+				return OpenAccessEnhancedGetdelayCompensationB(this);
 			}
 			set
 			{
@@ -445,9 +439,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field delayCompensationB.
 		private void SetDelayCompensationB(int value)
 		{
-			if (this.OpenAccessEnhancedGetdelayCompensationB(this) != value)
+			if (OpenAccessEnhancedGetdelayCompensationB(this) != value)
 			{
-				this.OpenAccessEnhancedSetdelayCompensationB(this, value);
+				OpenAccessEnhancedSetdelayCompensationB(this, value);
 				this.UpdateAfterPrimitiveChange("DelayCompensationB", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -483,7 +477,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetdynamicSegmentEnable(this);
+				return OpenAccessEnhancedGetdynamicSegmentEnable(this);
 			}
 			set
 			{
@@ -494,9 +488,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field dynamicSegmentEnable.
 		private void SetDynamicSegmentEnable(bool value)
 		{
-			if (this.OpenAccessEnhancedGetdynamicSegmentEnable(this) != value)
+			if (OpenAccessEnhancedGetdynamicSegmentEnable(this) != value)
 			{
-				this.OpenAccessEnhancedSetdynamicSegmentEnable(this, value);
+				OpenAccessEnhancedSetdynamicSegmentEnable(this, value);
 				this.UpdateAfterPrimitiveChange("DynamicSegmentEnable", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -533,7 +527,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetexternOffsetCorrection(this);
+				return OpenAccessEnhancedGetexternOffsetCorrection(this);
 			}
 			set
 			{
@@ -544,9 +538,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field externOffsetCorrection.
 		private void SetExternOffsetCorrection(int value)
 		{
-			if (this.OpenAccessEnhancedGetexternOffsetCorrection(this) != value)
+			if (OpenAccessEnhancedGetexternOffsetCorrection(this) != value)
 			{
-				this.OpenAccessEnhancedSetexternOffsetCorrection(this, value);
+				OpenAccessEnhancedSetexternOffsetCorrection(this, value);
 				this.UpdateAfterPrimitiveChange("ExternOffsetCorrection", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -583,7 +577,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetexternRateCorrection(this);
+				return OpenAccessEnhancedGetexternRateCorrection(this);
 			}
 			set
 			{
@@ -594,9 +588,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field externRateCorrection.
 		private void SetExternRateCorrection(int value)
 		{
-			if (this.OpenAccessEnhancedGetexternRateCorrection(this) != value)
+			if (OpenAccessEnhancedGetexternRateCorrection(this) != value)
 			{
-				this.OpenAccessEnhancedSetexternRateCorrection(this, value);
+				OpenAccessEnhancedSetexternRateCorrection(this, value);
 				this.UpdateAfterPrimitiveChange("ExternRateCorrection", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -632,7 +626,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetkeySlotID(this);
+				return OpenAccessEnhancedGetkeySlotID(this);
 			}
 			set
 			{
@@ -643,9 +637,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		// Sets the private field keySlotID.
 		private void SetKeySlotID(int value)
 		{
-			if (this.OpenAccessEnhancedGetkeySlotID(this) != value)
+			if (OpenAccessEnhancedGetkeySlotID(this) != value)
 			{
-				this.OpenAccessEnhancedSetkeySlotID(this, value);
+				OpenAccessEnhancedSetkeySlotID(this, value);
 				this.UpdateAfterPrimitiveChange("KeySlotID", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -683,7 +677,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetkeySlotUsedForStartUp(this);
+				return OpenAccessEnhancedGetkeySlotUsedForStartUp(this);
 			}
 			set
 			{
@@ -695,9 +689,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		private void SetKeySlotUsedForStartUp(bool value)
 		{
 			// An unchanged flag records no change.
-			if (this.OpenAccessEnhancedGetkeySlotUsedForStartUp(this) != value)
+			if (OpenAccessEnhancedGetkeySlotUsedForStartUp(this) != value)
 			{
-				this.OpenAccessEnhancedSetkeySlotUsedForStartUp(this, value);
+				OpenAccessEnhancedSetkeySlotUsedForStartUp(this, value);
 				this.UpdateAfterPrimitiveChange("KeySlotUsedForStartUp", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}
@@ -729,7 +723,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			get
 			{
-				return this.OpenAccessEnhancedGetkeySlotUsedForSync(this);
+				return OpenAccessEnhancedGetkeySlotUsedForSync(this);
 			}
 			set
 			{
@@ -744,9 +738,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// An unchanged flag records no change. The change is recorded under
 			// "KeySlotUsedForSync", the property name.
-			if (this.OpenAccessEnhancedGetkeySlotUsedForSync(this) != value)
+			if (OpenAccessEnhancedGetkeySlotUsedForSync(this) != value)
 			{
-				this.OpenAccessEnhancedSetkeySlotUsedForSync(this, value);
+				OpenAccessEnhancedSetkeySlotUsedForSync(this, value);
 				this.UpdateAfterPrimitiveChange("KeySlotUsedForSync", SynchronizationRelevanceKind.DontUpdateCounter);
 			}
 		}

@@ -36,7 +36,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             {
                 // The getter goes straight to the enhanced persistent field and performs no
                 // writeability or validity check.
-                return this.OpenAccessEnhancedGetlatestTX(this);
+                return OpenAccessEnhancedGetlatestTX(this);
             }
             set
             {
@@ -52,9 +52,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // Writing only on a real change means setting the current value again does not touch
             // the persisted field and raises no change update.
-            if (this.OpenAccessEnhancedGetlatestTX(this) != value)
+            if (OpenAccessEnhancedGetlatestTX(this) != value)
             {
-                this.OpenAccessEnhancedSetlatestTX(this, value);
+                OpenAccessEnhancedSetlatestTX(this, value);
                 // The update is raised only after the stored field holds the new value, so
                 // anything reacting to "LatestTX" reads the new value. DontUpdateCounter marks the
                 // change as not counting for synchronization.
@@ -96,7 +96,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetlistenTimeout(this);
+                return OpenAccessEnhancedGetlistenTimeout(this);
             }
             set
             {
@@ -111,9 +111,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         private void SetListenTimeout(int value)
         {
             // An unchanged timeout is not rewritten and raises no "ListenTimeout" update.
-            if (this.OpenAccessEnhancedGetlistenTimeout(this) != value)
+            if (OpenAccessEnhancedGetlistenTimeout(this) != value)
             {
-                this.OpenAccessEnhancedSetlistenTimeout(this, value);
+                OpenAccessEnhancedSetlistenTimeout(this, value);
                 this.UpdateAfterPrimitiveChange("ListenTimeout", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -144,7 +144,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmacroInitialOffsetA(this);
+                return OpenAccessEnhancedGetmacroInitialOffsetA(this);
             }
             set
             {
@@ -157,9 +157,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMacroInitialOffsetA(int value)
         {
-            if (this.OpenAccessEnhancedGetmacroInitialOffsetA(this) != value)
+            if (OpenAccessEnhancedGetmacroInitialOffsetA(this) != value)
             {
-                this.OpenAccessEnhancedSetmacroInitialOffsetA(this, value);
+                OpenAccessEnhancedSetmacroInitialOffsetA(this, value);
                 this.UpdateAfterPrimitiveChange("MacroInitialOffsetA", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -190,7 +190,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmacroInitialOffsetB(this);
+                return OpenAccessEnhancedGetmacroInitialOffsetB(this);
             }
             set
             {
@@ -201,9 +201,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMacroInitialOffsetB(int value)
         {
-            if (this.OpenAccessEnhancedGetmacroInitialOffsetB(this) != value)
+            if (OpenAccessEnhancedGetmacroInitialOffsetB(this) != value)
             {
-                this.OpenAccessEnhancedSetmacroInitialOffsetB(this, value);
+                OpenAccessEnhancedSetmacroInitialOffsetB(this, value);
                 this.UpdateAfterPrimitiveChange("MacroInitialOffsetB", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -234,7 +234,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmaxDrift(this);
+                return OpenAccessEnhancedGetmaxDrift(this);
             }
             set
             {
@@ -245,9 +245,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMaxDrift(int value)
         {
-            if (this.OpenAccessEnhancedGetmaxDrift(this) != value)
+            if (OpenAccessEnhancedGetmaxDrift(this) != value)
             {
-                this.OpenAccessEnhancedSetmaxDrift(this, value);
+                OpenAccessEnhancedSetmaxDrift(this, value);
                 this.UpdateAfterPrimitiveChange("MaxDrift", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -278,7 +278,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmaximumDynamicPayloadLength(this);
+                return OpenAccessEnhancedGetmaximumDynamicPayloadLength(this);
             }
             set
             {
@@ -289,9 +289,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMaximumDynamicPayloadLength(int value)
         {
-            if (this.OpenAccessEnhancedGetmaximumDynamicPayloadLength(this) != value)
+            if (OpenAccessEnhancedGetmaximumDynamicPayloadLength(this) != value)
             {
-                this.OpenAccessEnhancedSetmaximumDynamicPayloadLength(this, value);
+                OpenAccessEnhancedSetmaximumDynamicPayloadLength(this, value);
                 // The property name passed here matches the public property, not the FieldAlias,
                 // so listeners see the name "MaximumDynamicPayloadLength".
                 this.UpdateAfterPrimitiveChange("MaximumDynamicPayloadLength", SynchronizationRelevanceKind.DontUpdateCounter);
@@ -324,7 +324,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmicroInitialOffsetA(this);
+                return OpenAccessEnhancedGetmicroInitialOffsetA(this);
             }
             set
             {
@@ -335,9 +335,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMicroInitialOffsetA(int value)
         {
-            if (this.OpenAccessEnhancedGetmicroInitialOffsetA(this) != value)
+            if (OpenAccessEnhancedGetmicroInitialOffsetA(this) != value)
             {
-                this.OpenAccessEnhancedSetmicroInitialOffsetA(this, value);
+                OpenAccessEnhancedSetmicroInitialOffsetA(this, value);
                 this.UpdateAfterPrimitiveChange("MicroInitialOffsetA", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -368,7 +368,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmicroInitialOffsetB(this);
+                return OpenAccessEnhancedGetmicroInitialOffsetB(this);
             }
             set
             {
@@ -379,9 +379,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMicroInitialOffsetB(int value)
         {
-            if (this.OpenAccessEnhancedGetmicroInitialOffsetB(this) != value)
+            if (OpenAccessEnhancedGetmicroInitialOffsetB(this) != value)
             {
-                this.OpenAccessEnhancedSetmicroInitialOffsetB(this, value);
+                OpenAccessEnhancedSetmicroInitialOffsetB(this, value);
                 this.UpdateAfterPrimitiveChange("MicroInitialOffsetB", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -412,7 +412,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetmicroPerCycle(this);
+                return OpenAccessEnhancedGetmicroPerCycle(this);
             }
             set
             {
@@ -423,9 +423,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetMicroPerCycle(int value)
         {
-            if (this.OpenAccessEnhancedGetmicroPerCycle(this) != value)
+            if (OpenAccessEnhancedGetmicroPerCycle(this) != value)
             {
-                this.OpenAccessEnhancedSetmicroPerCycle(this, value);
+                OpenAccessEnhancedSetmicroPerCycle(this, value);
                 this.UpdateAfterPrimitiveChange("MicroPerCycle", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -457,7 +457,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             get
             {
                 // The stored value is an ORDouble and is converted back to double on every read.
-                return (double) this.OpenAccessEnhancedGetmicroPerMacroNom(this);
+                return (double) OpenAccessEnhancedGetmicroPerMacroNom(this);
             }
             set
             {
@@ -471,11 +471,11 @@ namespace torneTec.SystemDesk.Entities.Topology
             // A NaN could never compare equal and would always count as a change, but
             // IsMicroPerMacroNomValid rejects NaN before this setter runs, so the comparison only
             // sees finite values.
-            if (this.OpenAccessEnhancedGetmicroPerMacroNom(this) != (ORDouble) value)
+            if (OpenAccessEnhancedGetmicroPerMacroNom(this) != (ORDouble) value)
             {
                 // The value is stored through the ORDouble conversion, and the same conversion is
                 // used for the equality test above, so both compare in the same representation.
-                this.OpenAccessEnhancedSetmicroPerMacroNom(this, (ORDouble) value);
+                OpenAccessEnhancedSetmicroPerMacroNom(this, (ORDouble) value);
                 this.UpdateAfterPrimitiveChange("MicroPerMacroNom", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -509,7 +509,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return (double) this.OpenAccessEnhancedGetmicrotickDuration(this);
+                return (double) OpenAccessEnhancedGetmicrotickDuration(this);
             }
             set
             {
@@ -522,9 +522,9 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // Like MicroPerMacroNom, the comparison and the store both go through ORDouble, so an
             // unchanged value raises no update.
-            if (this.OpenAccessEnhancedGetmicrotickDuration(this) != (ORDouble) value)
+            if (OpenAccessEnhancedGetmicrotickDuration(this) != (ORDouble) value)
             {
-                this.OpenAccessEnhancedSetmicrotickDuration(this, (ORDouble) value);
+                OpenAccessEnhancedSetmicrotickDuration(this, (ORDouble) value);
                 this.UpdateAfterPrimitiveChange("MicrotickDuration", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }
@@ -558,7 +558,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             get
             {
-                return this.OpenAccessEnhancedGetoffsetCorrectionOut(this);
+                return OpenAccessEnhancedGetoffsetCorrectionOut(this);
             }
             set
             {
@@ -569,11 +569,11 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         private void SetOffsetCorrectionOut(int value)
         {
-            if (this.OpenAccessEnhancedGetoffsetCorrectionOut(this) != value)
+            if (OpenAccessEnhancedGetoffsetCorrectionOut(this) != value)
             {
                 // Written only when it differs from the stored value, and the
                 // "OffsetCorrectionOut" update follows the write.
-                this.OpenAccessEnhancedSetoffsetCorrectionOut(this, value);
+                OpenAccessEnhancedSetoffsetCorrectionOut(this, value);
                 this.UpdateAfterPrimitiveChange("OffsetCorrectionOut", SynchronizationRelevanceKind.DontUpdateCounter);
             }
         }

@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       { 
         get
         {
-          return this.OpenAccessEnhancedGetecuInstances(this);
+          return OpenAccessEnhancedGetecuInstances(this);
         }
       }
     /// <summary>
@@ -93,10 +93,10 @@ namespace torneTec.SystemDesk.Entities.Topology
         // InternalAdd reports the position the item actually took. That position goes into both
         // the out parameter and the change event.
         index = OpenAccessEnhancedGetecuInstances(this).InternalAdd(item);
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetecuInstances(this), index, item);
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetecuInstances(this), index, item);
         // The null old value and the added item as new value mark this as an addition for the
         // list-change handling.
-        this.UpdateAfterListChange<EcuInstanceValue>(null, item, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+        this.UpdateAfterListChange<EcuInstanceValue>(null, item, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
         #endregion " Properties "
       }
       else
@@ -185,8 +185,8 @@ namespace torneTec.SystemDesk.Entities.Topology
         // The index is passed to the list unchanged. Its range handling decides what happens with
         // an out-of-range index before any event is raised.
         OpenAccessEnhancedGetecuInstances(this).InternalInsert(index, item);
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetecuInstances(this), index, item);
-        this.UpdateAfterListChange<EcuInstanceValue>(null, item, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetecuInstances(this), index, item);
+        this.UpdateAfterListChange<EcuInstanceValue>(null, item, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
         #endregion " Properties "
       }
       else
@@ -298,8 +298,8 @@ namespace torneTec.SystemDesk.Entities.Topology
         if (OpenAccessEnhancedGetecuInstances(this).InternalRemove(item))
         {
           // -1 is passed as the position because the item has already left the list.
-          EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetecuInstances(this), -1, item);
-          this.UpdateAfterListChange<EcuInstanceValue>(item, null, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+          EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetecuInstances(this), -1, item);
+          this.UpdateAfterListChange<EcuInstanceValue>(item, null, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
         }
         #endregion " Properties "
       }
@@ -353,12 +353,12 @@ namespace torneTec.SystemDesk.Entities.Topology
     {
       // Equal indices count as no move: false is returned and no event is raised. If InternalMove
       // fails, nothing is notified either.
-      if (((from != to) && this.OpenAccessEnhancedGetecuInstances(this).InternalMove(from, to)))
+      if (((from != to) && OpenAccessEnhancedGetecuInstances(this).InternalMove(from, to)))
       {
         // Read at the destination index, because after the move the item sits there.
-        EcuInstanceValue item = this.OpenAccessEnhancedGetecuInstances(this)[to];
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetecuInstances(this), from, to, item);
-        this.UpdateAfterListChange<EcuInstanceValue>(null, null, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+        EcuInstanceValue item = OpenAccessEnhancedGetecuInstances(this)[to];
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetecuInstances(this), from, to, item);
+        this.UpdateAfterListChange<EcuInstanceValue>(null, null, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
         return true;
       }
       return false;
@@ -377,7 +377,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       ElementCheckResult result = CheckMoveEcuTo(item, destinationList, newIndex);
       // Because && short-circuits, the item is only taken out of this list when the move check
       // passed. The destination insert only happens if that removal succeeded.
-      if (result && this.OpenAccessEnhancedGetecuInstances(this).InternalRemove(item))
+      if (result && OpenAccessEnhancedGetecuInstances(this).InternalRemove(item))
       {
         // The destination list's own Insert is used, so any behaviour of that list on insert
         // applies there.
@@ -385,8 +385,8 @@ namespace torneTec.SystemDesk.Entities.Topology
         // The check has already ensured the destination is an entity list; this cast relies on it
         // also being an IReadOnlyBaseEntityList. The source position is -1 because the item is
         // already removed.
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetecuInstances(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
-        this.UpdateAfterListChange(null, null, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetecuInstances(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+        this.UpdateAfterListChange(null, null, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
         return result;
       }
       BaseElement.EvaluateResultForException(result);
@@ -406,10 +406,10 @@ namespace torneTec.SystemDesk.Entities.Topology
     {
       // A snapshot is needed because InternalClear empties the live list. The snapshot feeds both
       // the Cleared event and the deletion.
-      System.Collections.Generic.List<EcuInstanceValue> removedItems = new System.Collections.Generic.List<EcuInstanceValue>(this.OpenAccessEnhancedGetecuInstances(this));
-      this.OpenAccessEnhancedGetecuInstances(this).InternalClear();
-      EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Cleared(this.OpenAccessEnhancedGetecuInstances(this), removedItems);
-      this.UpdateAfterListChange<EcuInstanceValue>(null, null, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+      System.Collections.Generic.List<EcuInstanceValue> removedItems = new System.Collections.Generic.List<EcuInstanceValue>(OpenAccessEnhancedGetecuInstances(this));
+      OpenAccessEnhancedGetecuInstances(this).InternalClear();
+      EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetecuInstances(this), removedItems);
+      this.UpdateAfterListChange<EcuInstanceValue>(null, null, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
       // Deletion comes last, after the list is empty and listeners have been notified. This lets
       // listeners drop references to the items before those items are deleted.
       DeleteChildren(removedItems);
@@ -428,7 +428,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       { 
         get
         {
-          return this.OpenAccessEnhancedGetclusters(this);
+          return OpenAccessEnhancedGetclusters(this);
         }
       }
     /// <summary>
@@ -474,8 +474,8 @@ namespace torneTec.SystemDesk.Entities.Topology
       {
         #region " Properties "
         index = OpenAccessEnhancedGetclusters(this).InternalAdd(item);
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetclusters(this), index, item);
-        this.UpdateAfterListChange<CommunicationClusterValue>(null, item, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetclusters(this), index, item);
+        this.UpdateAfterListChange<CommunicationClusterValue>(null, item, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
         #endregion " Properties "
       }
       else
@@ -512,8 +512,8 @@ namespace torneTec.SystemDesk.Entities.Topology
       {
         #region " Properties "
         OpenAccessEnhancedGetclusters(this).InternalInsert(index, item);
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetclusters(this), index, item);
-        this.UpdateAfterListChange<CommunicationClusterValue>(null, item, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetclusters(this), index, item);
+        this.UpdateAfterListChange<CommunicationClusterValue>(null, item, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
         #endregion " Properties "
       }
       else
@@ -593,8 +593,8 @@ namespace torneTec.SystemDesk.Entities.Topology
         // position is reported as -1.
         if (OpenAccessEnhancedGetclusters(this).InternalRemove(item))
         {
-          EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetclusters(this), -1, item);
-          this.UpdateAfterListChange<CommunicationClusterValue>(item, null, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+          EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetclusters(this), -1, item);
+          this.UpdateAfterListChange<CommunicationClusterValue>(item, null, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
         }
         #endregion " Properties "
       }
@@ -647,11 +647,11 @@ namespace torneTec.SystemDesk.Entities.Topology
     public  Boolean MoveCluster(int from, int to)
     {
       // As for ECUs: equal indices or a failed InternalMove give false and no event.
-      if (((from != to) && this.OpenAccessEnhancedGetclusters(this).InternalMove(from, to)))
+      if (((from != to) && OpenAccessEnhancedGetclusters(this).InternalMove(from, to)))
       {
-        CommunicationClusterValue item = this.OpenAccessEnhancedGetclusters(this)[to];
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetclusters(this), from, to, item);
-        this.UpdateAfterListChange<CommunicationClusterValue>(null, null, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+        CommunicationClusterValue item = OpenAccessEnhancedGetclusters(this)[to];
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetclusters(this), from, to, item);
+        this.UpdateAfterListChange<CommunicationClusterValue>(null, null, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
         return true;
       }
       return false;
@@ -670,11 +670,11 @@ namespace torneTec.SystemDesk.Entities.Topology
       ElementCheckResult result = CheckMoveClusterTo(item, destinationList, newIndex);
       // Same sequence as MoveEcuTo: check, remove from this list, then insert into the destination
       // and notify.
-      if (result && this.OpenAccessEnhancedGetclusters(this).InternalRemove(item))
+      if (result && OpenAccessEnhancedGetclusters(this).InternalRemove(item))
       {
         destinationList.Insert(newIndex, item);
-        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetclusters(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
-        this.UpdateAfterListChange(null, null, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+        EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetclusters(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+        this.UpdateAfterListChange(null, null, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
         return result;
       }
       BaseElement.EvaluateResultForException(result);
@@ -693,10 +693,10 @@ namespace torneTec.SystemDesk.Entities.Topology
     public  void ClearClusters()
     {
       // Snapshot before clearing, for the same reason as in ClearEcus.
-      System.Collections.Generic.List<CommunicationClusterValue> removedItems = new System.Collections.Generic.List<CommunicationClusterValue>(this.OpenAccessEnhancedGetclusters(this));
-      this.OpenAccessEnhancedGetclusters(this).InternalClear();
-      EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Cleared(this.OpenAccessEnhancedGetclusters(this), removedItems);
-      this.UpdateAfterListChange<CommunicationClusterValue>(null, null, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+      System.Collections.Generic.List<CommunicationClusterValue> removedItems = new System.Collections.Generic.List<CommunicationClusterValue>(OpenAccessEnhancedGetclusters(this));
+      OpenAccessEnhancedGetclusters(this).InternalClear();
+      EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetclusters(this), removedItems);
+      this.UpdateAfterListChange<CommunicationClusterValue>(null, null, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
       // Clusters are deleted only after the clear has been announced.
       DeleteChildren(removedItems);
     }
@@ -714,7 +714,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       { 
         get
         {
-              return this.OpenAccessEnhancedGettopologyAffectorChange(this);
+              return OpenAccessEnhancedGettopologyAffectorChange(this);
         }
         internal set
         {
@@ -728,9 +728,9 @@ namespace torneTec.SystemDesk.Entities.Topology
     private void SetTopologyAffectorChange(ulong value)
     {
       // Unchanged values cause neither a write nor a change notification.
-      if (this.OpenAccessEnhancedGettopologyAffectorChange(this) != value)
+      if (OpenAccessEnhancedGettopologyAffectorChange(this) != value)
       {
-        this.OpenAccessEnhancedSettopologyAffectorChange(this, value);
+        OpenAccessEnhancedSettopologyAffectorChange(this, value);
         NotifyPropertyChanged(@"TopologyAffectorChange");
       }
     }
@@ -763,18 +763,18 @@ namespace torneTec.SystemDesk.Entities.Topology
             // The target list is chosen by reference identity with the stored list instances. A
             // list that is neither of them goes to the base class. This path runs no add check and
             // no license check.
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
-                int index = this.OpenAccessEnhancedGetecuInstances(this).InternalAdd((EcuInstanceValue)newObject);
-                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetecuInstances(this), index, newObject);
-                this.UpdateAfterListChange<EcuInstanceValue>(null, ((EcuInstanceValue)(newObject)), this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+                int index = OpenAccessEnhancedGetecuInstances(this).InternalAdd((EcuInstanceValue)newObject);
+                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetecuInstances(this), index, newObject);
+                this.UpdateAfterListChange<EcuInstanceValue>(null, ((EcuInstanceValue)(newObject)), OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
                 return;
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
-                int index = this.OpenAccessEnhancedGetclusters(this).InternalAdd((CommunicationClusterValue)newObject);
-                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetclusters(this), index, newObject);
-                this.UpdateAfterListChange<CommunicationClusterValue>(null, ((CommunicationClusterValue)(newObject)), this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+                int index = OpenAccessEnhancedGetclusters(this).InternalAdd((CommunicationClusterValue)newObject);
+                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetclusters(this), index, newObject);
+                this.UpdateAfterListChange<CommunicationClusterValue>(null, ((CommunicationClusterValue)(newObject)), OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
                 return;
             }
             base.AddWithoutTests(list, newObject);
@@ -789,11 +789,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // This dispatch uses the checked add paths, so adding an ECU here goes through the
             // license check and can return -1.
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.AddEcu((EcuInstanceValue)(newObject));
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 return this.AddCluster((CommunicationClusterValue)(newObject));
             }
@@ -808,12 +808,12 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// <param name="newObject">The new object to be inserted.</param>
         internal override void Insert(IList list, int index, object newObject)
         {
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 this.InsertEcu(index, ((EcuInstanceValue)(newObject)));
                 return;
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 this.InsertCluster(index, ((CommunicationClusterValue)(newObject)));
                 return;
@@ -830,11 +830,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         internal override ElementCheckResult CheckAdd(IList list, object newObject)
         {
             // The cast throws if newObject does not match the element type of the matched list.
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.CheckAddEcu((EcuInstanceValue)(newObject));
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 return this.CheckAddCluster((CommunicationClusterValue)(newObject));
             }
@@ -848,11 +848,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// <param name="oldObject">The object that should be removed.</param>
         internal override bool Remove(IList list, object oldObject)
         {
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.RemoveEcu((EcuInstanceValue)(oldObject));
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 return this.RemoveCluster((CommunicationClusterValue)(oldObject));
             }
@@ -867,11 +867,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// <returns>The result of the condition check.</returns>
         internal override ElementCheckResult CheckRemove(IList list, object oldObject)
         {
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.CheckRemoveEcu((EcuInstanceValue)(oldObject));
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 return this.CheckRemoveCluster((CommunicationClusterValue)(oldObject));
             }
@@ -886,11 +886,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// <param name="to">The new index of the item.</param>
         internal override bool Move(IList list, int from, int to)
         {
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.MoveEcu(from, to);
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 return this.MoveCluster(from, to);
             }
@@ -910,11 +910,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // The source list is matched by reference. The destination list can belong to any
             // owner.
-            if (sourceList == this.OpenAccessEnhancedGetecuInstances(this))
+            if (sourceList == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.MoveEcuTo(((EcuInstanceValue)(entity)), destinationList, newIndex);
             }
-            if (sourceList == this.OpenAccessEnhancedGetclusters(this))
+            if (sourceList == OpenAccessEnhancedGetclusters(this))
             {
                 return this.MoveClusterTo(((CommunicationClusterValue)(entity)), destinationList, newIndex);
             }
@@ -932,11 +932,11 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// <returns>The result of the condition check.</returns>
         internal override ElementCheckResult CheckMoveTo(IList sourceList, object entity, IList destinationList, int newIndex)
         {
-            if (sourceList == this.OpenAccessEnhancedGetecuInstances(this))
+            if (sourceList == OpenAccessEnhancedGetecuInstances(this))
             {
                 return this.CheckMoveEcuTo(((EcuInstanceValue)(entity)), destinationList, newIndex);
             }
-            if (sourceList == this.OpenAccessEnhancedGetclusters(this))
+            if (sourceList == OpenAccessEnhancedGetclusters(this))
             {
                 return this.CheckMoveClusterTo(((CommunicationClusterValue)(entity)), destinationList, newIndex);
             }
@@ -950,18 +950,18 @@ namespace torneTec.SystemDesk.Entities.Topology
         internal override void Sort(IList list)
         {
             // After sorting, listeners get a Reorganized event instead of events for each item.
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
-                this.OpenAccessEnhancedGetecuInstances(this).InternalSort();
-                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Reorganized(this.OpenAccessEnhancedGetecuInstances(this));
-                this.UpdateAfterListChange<EcuInstanceValue>(null, null, this.OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
+                OpenAccessEnhancedGetecuInstances(this).InternalSort();
+                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Reorganized(OpenAccessEnhancedGetecuInstances(this));
+                this.UpdateAfterListChange<EcuInstanceValue>(null, null, OpenAccessEnhancedGetecuInstances(this), entityListChangedEventArgs);
                 return;
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
-                this.OpenAccessEnhancedGetclusters(this).InternalSort();
-                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Reorganized(this.OpenAccessEnhancedGetclusters(this));
-                this.UpdateAfterListChange<CommunicationClusterValue>(null, null, this.OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
+                OpenAccessEnhancedGetclusters(this).InternalSort();
+                EntityListChangedEventArgs entityListChangedEventArgs = EntityListChangedEventArgs.Reorganized(OpenAccessEnhancedGetclusters(this));
+                this.UpdateAfterListChange<CommunicationClusterValue>(null, null, OpenAccessEnhancedGetclusters(this), entityListChangedEventArgs);
                 return;
             }
             base.Sort(list);
@@ -973,12 +973,12 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// <param name="list">The list to clear.</param>
         internal override void Clear(IList list)
         {
-            if (list == this.OpenAccessEnhancedGetecuInstances(this))
+            if (list == OpenAccessEnhancedGetecuInstances(this))
             {
                 this.ClearEcus();
                 return;
             }
-            if (list == this.OpenAccessEnhancedGetclusters(this))
+            if (list == OpenAccessEnhancedGetclusters(this))
             {
                 this.ClearClusters();
                 return;
@@ -1031,8 +1031,8 @@ namespace torneTec.SystemDesk.Entities.Topology
             this.OpenAccessEnhancedSetecuInstances(this, source.OpenAccessEnhancedGetecuInstances(source).DeepCopy(copyProtocol) as OrderedEntityList<EcuInstanceValue>);
             // The copied lists still name the source as their owner until this call moves them to
             // the new topology.
-            this.OpenAccessEnhancedGetclusters(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetecuInstances(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetclusters(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetecuInstances(this).UpdateEntityListOwnerAfterCopy(this);
         }
         #endregion " Constructors "
 

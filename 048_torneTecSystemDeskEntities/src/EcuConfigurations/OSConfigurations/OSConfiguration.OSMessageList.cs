@@ -3,6 +3,7 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation;
+using EcuConfigurationsProperties = torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 {

@@ -7,6 +7,8 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
+using EcuConfigurationsProperties = torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 {

@@ -16,6 +16,7 @@ using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.Simulations;
+using EcuConfigurationsProperties = torneTec.SystemDesk.Entities.Properties.EcuConfigurationsProperties;
 
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations

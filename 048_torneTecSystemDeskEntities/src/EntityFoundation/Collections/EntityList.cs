@@ -8,6 +8,7 @@ using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Projects;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 {

@@ -15,6 +15,7 @@ using torneTec.SystemDesk.Entities.Properties;
 
 using System.Resources;
 using torneTec.Common.MessageHandler;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {

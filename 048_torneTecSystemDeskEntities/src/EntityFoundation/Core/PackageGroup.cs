@@ -34,6 +34,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+  using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
   /// <summary>
   /// Represents a group of package elements that is handled as one unit by the version control system.

@@ -8,6 +8,7 @@ using System.Drawing;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.Simulations;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
 {

@@ -14,6 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     using torneTec.SystemDesk.Entities.Projects;
     using torneTec.SystemDesk.Entities.Properties;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
+    using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
     using Core = System.Collections.Generic;
 
     /// <summary>

@@ -12,6 +12,8 @@ using torneTec.SystemDesk.Entities.Properties;
 using System.Drawing;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 #endregion
 

@@ -13,6 +13,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.Properties;
 using System.Drawing;
+using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface

@@ -14,6 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 	using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 
 	using torneTec.SystemDesk.Entities.Properties;
+	using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 	/// <summary>Represents a mode switch interface type element (<see cref="NamedEntity" />)</summary>
 	[Serializable]

@@ -9,6 +9,7 @@ using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.Properties;
 using System;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 {

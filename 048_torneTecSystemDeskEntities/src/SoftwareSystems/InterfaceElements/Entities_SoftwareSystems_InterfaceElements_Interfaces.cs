@@ -70,7 +70,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         ElementCheckResult CheckSetReceiverResyncTime(System.Nullable<float> value);
     }
 
-	[GenerateBase(GenerateBaseInterface = true)]
 	public partial interface IARUnqueuedReceiverComSpec : IARReceiverComSpec, IARUnqueuedComSpec
 	{
 		/// <summary>

@@ -16,6 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
   using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
+  using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
   
   /// <summary>
   /// Abstract entity for a data element of a sender-receiver interface. Array width, data type,

@@ -14,6 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
+    using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 
     /// <summary>

@@ -6,6 +6,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
+    using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
     /// <summary>
     /// Represents an in port processing termination event for the usage with the transmit and receive primitives of the AUTOSAR RTE interface.

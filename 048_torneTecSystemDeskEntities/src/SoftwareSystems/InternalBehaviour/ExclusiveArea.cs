@@ -6,6 +6,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
+    using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
     /// <summary>
     /// Represents an ExclusiveArea.

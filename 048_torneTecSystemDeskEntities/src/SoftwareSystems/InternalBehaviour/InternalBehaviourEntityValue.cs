@@ -24,13 +24,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 	/// An internal behaviour entity implements a value set that is based on an internal behaviour entity of the library
 	/// The internal behaviour entity is part of a software system entity
 	/// </summary>
-	[ElementTypeName("Internal Behavior")]
-	[ContextID(101, 720, 301)]
 	[StandardIcon(typeof(SoftwareSystemsResources), "InternalBehaviourIcon")]
-	[Serializable]
-	[PersistentAttribute()]
-	[DomainClassInfo]
-	[IsSearchable]
 	public partial class InternalBehaviourEntityValue : SynchronizableValueElement, IChildSortableEntity, IAffectsImplementationSelection, IAffectsRunnableMapping, IIdeProjectConfig, Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
 	{
 		#region FIELDS

@@ -9,6 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     
     [SerializableAttribute()]
     public class ModeSwitchEvent : RteEvent {

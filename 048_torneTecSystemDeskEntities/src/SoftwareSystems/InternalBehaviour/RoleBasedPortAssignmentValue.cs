@@ -10,7 +10,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// Role based port assignment value class.
     /// </summary>
     [Summary(@"The <see cref=""RoleBasedPortAssignmentValue""/> represents a <see cref=""RoleBasedPortAssignment""/> within a <see cref=""ComponentValue""/>")]
-    [Persistent(SchemaModifier = global::Telerik.OpenAccess.SchemaModifierType.Create)]
     [DispatchInterface(true)]
     public abstract partial class RoleBasedPortAssignmentValue : LibraryElementValue
     {

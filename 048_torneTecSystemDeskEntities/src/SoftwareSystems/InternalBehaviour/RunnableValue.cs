@@ -81,36 +81,36 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // The copy constructor does not call Initialize. Each list is replaced by a deep copy
             // of the source's list, made through the same protocol so that cross-references
             // between copied children stay consistent.
-            this.OpenAccessEnhancedSetusedExclusiveAreasDetails(this, this.OpenAccessEnhancedGetusedExclusiveAreasDetails(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>);
-            this.OpenAccessEnhancedSetusedInterRunnableVariablesDetail(this, this.OpenAccessEnhancedGetusedInterRunnableVariablesDetail(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedInterRunnableVariableDetailValue>);
-            this.OpenAccessEnhancedSetdataAccess(this, this.OpenAccessEnhancedGetdataAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<DataAccessDetailValue>);
-            this.OpenAccessEnhancedSetmodeDeclarationGroupAccess(this, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<ModeDeclarationGroupAccessDetailValue>);
-            this.OpenAccessEnhancedSetcalibrationAccess(this, this.OpenAccessEnhancedGetcalibrationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>);
-            this.OpenAccessEnhancedSetwaitPoints(this, this.OpenAccessEnhancedGetwaitPoints(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>);
-            this.OpenAccessEnhancedSetoperationAccess(this, this.OpenAccessEnhancedGetoperationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>);
-            this.OpenAccessEnhancedSettriggerEvents(this, this.OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
-            this.OpenAccessEnhancedSettriggerEvents(this, this.OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
+            this.OpenAccessEnhancedSetusedExclusiveAreasDetails(this, OpenAccessEnhancedGetusedExclusiveAreasDetails(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>);
+            this.OpenAccessEnhancedSetusedInterRunnableVariablesDetail(this, OpenAccessEnhancedGetusedInterRunnableVariablesDetail(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedInterRunnableVariableDetailValue>);
+            this.OpenAccessEnhancedSetdataAccess(this, OpenAccessEnhancedGetdataAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<DataAccessDetailValue>);
+            this.OpenAccessEnhancedSetmodeDeclarationGroupAccess(this, OpenAccessEnhancedGetmodeDeclarationGroupAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<ModeDeclarationGroupAccessDetailValue>);
+            this.OpenAccessEnhancedSetcalibrationAccess(this, OpenAccessEnhancedGetcalibrationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>);
+            this.OpenAccessEnhancedSetwaitPoints(this, OpenAccessEnhancedGetwaitPoints(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>);
+            this.OpenAccessEnhancedSetoperationAccess(this, OpenAccessEnhancedGetoperationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>);
+            this.OpenAccessEnhancedSettriggerEvents(this, OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
+            this.OpenAccessEnhancedSettriggerEvents(this, OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
             // Primitive fields are copied by value. They need no protocol because they hold no
             // entity references.
             this.InitializePrimitivesForCopy(source);
             // swAddrMethod is optional. It is copied only when the source has one, and stays unset
             // otherwise.
-            if ((this.OpenAccessEnhancedGetswAddrMethod(source) != null))
+            if ((OpenAccessEnhancedGetswAddrMethod(source) != null))
             {
-                this.OpenAccessEnhancedSetswAddrMethod(this, ((SwAddrMethodValue)(this.OpenAccessEnhancedGetswAddrMethod(source).DeepCopy(copyProtocol))));
+                this.OpenAccessEnhancedSetswAddrMethod(this, ((SwAddrMethodValue)(OpenAccessEnhancedGetswAddrMethod(source).DeepCopy(copyProtocol))));
                 // The copied child is attached to this object rather than to the source's owner.
-                this.UpdateOwnerAfterCopy(this.OpenAccessEnhancedGetswAddrMethod(this));
+                this.UpdateOwnerAfterCopy(OpenAccessEnhancedGetswAddrMethod(this));
             }
             // The owner fix-up runs only after every list has been copied. Until then the copied
             // entries may still point at the source as their owner.
-            this.OpenAccessEnhancedGetusedExclusiveAreasDetails(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetdataAccess(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetwaitPoints(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetoperationAccess(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGettriggerEvents(this).UpdateEntityListOwnerAfterCopy(this);
-            this.OpenAccessEnhancedGetcalibrationAccess(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetusedExclusiveAreasDetails(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetdataAccess(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetwaitPoints(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetoperationAccess(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGettriggerEvents(this).UpdateEntityListOwnerAfterCopy(this);
+            OpenAccessEnhancedGetcalibrationAccess(this).UpdateEntityListOwnerAfterCopy(this);
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetcanBeInvokedConcurrently(this);
+                return OpenAccessEnhancedGetcanBeInvokedConcurrently(this);
             }
             set
             {
@@ -184,7 +184,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetdataAccess(this);
+                return OpenAccessEnhancedGetdataAccess(this);
             }
         }
 
@@ -198,7 +198,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this);
+                return OpenAccessEnhancedGetmodeDeclarationGroupAccess(this);
             }
         }
 
@@ -211,7 +211,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetcalibrationAccess(this);
+                return OpenAccessEnhancedGetcalibrationAccess(this);
             }
         }
 
@@ -225,7 +225,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetoperationAccess(this);
+                return OpenAccessEnhancedGetoperationAccess(this);
             }
         }
 
@@ -243,7 +243,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // A null or empty stored symbol means "derive it". The derived value is returned
                 // on every read and is never written back, so it follows later renames of the
                 // Runnable or its owner.
-                if (string.IsNullOrEmpty(this.OpenAccessEnhancedGetsymbol(this)))
+                if (string.IsNullOrEmpty(OpenAccessEnhancedGetsymbol(this)))
                 {
                     if ((this.Namespace.Owner != null))
                     {
@@ -254,7 +254,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     // Without an owner, the Runnable's own name is used as the symbol.
                     return this.Name;
                 }
-                return this.OpenAccessEnhancedGetsymbol(this);
+                return OpenAccessEnhancedGetsymbol(this);
             }
             set
             {
@@ -276,7 +276,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             {
                 // Returns the stored value, which may be null or empty. Callers that need to know
                 // whether a symbol was set explicitly must use this instead of Symbol.
-                return this.OpenAccessEnhancedGetsymbol(this);
+                return OpenAccessEnhancedGetsymbol(this);
             }
         }
 
@@ -289,7 +289,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             get
             {
                 global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.IObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference> result;
-                result = this.OpenAccessEnhancedGettriggerEvents(this);
+                result = OpenAccessEnhancedGettriggerEvents(this);
                 return result;
             }
         }
@@ -303,7 +303,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetusedExclusiveAreasDetails(this);
+                return OpenAccessEnhancedGetusedExclusiveAreasDetails(this);
             }
         }
 
@@ -316,7 +316,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             get
             {
-                return this.OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this);
+                return OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this);
             }
         }
 
@@ -331,7 +331,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             get
             {
                 global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue> result;
-                result = this.OpenAccessEnhancedGetwaitPoints(this);
+                result = OpenAccessEnhancedGetwaitPoints(this);
                 return result;
             }
         }
@@ -517,7 +517,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             this.OpenAccessEnhancedSetwaitPoints(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>(this));
             this.OpenAccessEnhancedSetoperationAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>(this));
             this.OpenAccessEnhancedSetusedExclusiveAreasDetails(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>(this));
-            this.OpenAccessEnhancedSettriggerEvents(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>(this));
+            OpenAccessEnhancedSettriggerEvents(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>(this));
             this.OpenAccessEnhancedSetcalibrationAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>(this));
         }
 
@@ -535,8 +535,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <param name="source">Copy-Source.</param>
         private void InitializePrimitivesForCopy(RunnableValue source)
         {
-            this.OpenAccessEnhancedSetcanBeInvokedConcurrently(this, this.OpenAccessEnhancedGetcanBeInvokedConcurrently(source));
-            this.OpenAccessEnhancedSetsymbol(this, this.OpenAccessEnhancedGetsymbol(source));
+            this.OpenAccessEnhancedSetcanBeInvokedConcurrently(this, OpenAccessEnhancedGetcanBeInvokedConcurrently(source));
+            this.OpenAccessEnhancedSetsymbol(this, OpenAccessEnhancedGetsymbol(source));
         }
 
         /// <summary>
@@ -678,11 +678,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         protected override bool DeletePropertyChild(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement child)
         {
             // SwAddrMethod
-            if ((child == this.OpenAccessEnhancedGetswAddrMethod(this)))
+            if ((child == OpenAccessEnhancedGetswAddrMethod(this)))
             {
                 // Only swAddrMethod is handled as a property child here. Every other child goes to
                 // the base implementation.
-                this.OpenAccessEnhancedSetswAddrMethod(this, null);
+                OpenAccessEnhancedSetswAddrMethod(this, null);
                 return true;
             }
             return base.DeletePropertyChild(child);
@@ -696,9 +696,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // Change tracking and notification happen only when the value actually differs.
             // Setting the same value again is a no-op.
-            if ((this.OpenAccessEnhancedGetcanBeInvokedConcurrently(this) != value))
+            if ((OpenAccessEnhancedGetcanBeInvokedConcurrently(this) != value))
             {
-                this.OpenAccessEnhancedSetcanBeInvokedConcurrently(this, value);
+                OpenAccessEnhancedSetcanBeInvokedConcurrently(this, value);
                 this.UpdateAfterPrimitiveChange("CanBeInvokedConcurrently", global::torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.UpdateCounter);
             }
         }
@@ -711,9 +711,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // The string != operator compares contents, so assigning an equal string does not
             // update the counter. Null and empty count as different values.
-            if ((this.OpenAccessEnhancedGetsymbol(this) != value))
+            if ((OpenAccessEnhancedGetsymbol(this) != value))
             {
-                this.OpenAccessEnhancedSetsymbol(this, value);
+                OpenAccessEnhancedSetsymbol(this, value);
                 this.UpdateAfterPrimitiveChange("Symbol", global::torneTec.SystemDesk.Entities.EntityFoundation.Core.SynchronizationRelevanceKind.UpdateCounter);
             }
         }

@@ -34,10 +34,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // notification and the deletion below both need the removed entities and the live list
             // is empty after InternalClear.
             List<UsedInterRunnableVariableDetailValue> deletedEntities = new List<UsedInterRunnableVariableDetailValue>(OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this));
-            ((IInternalEntityList<UsedInterRunnableVariableDetailValue>)(this.OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this))).InternalClear();
+            ((IInternalEntityList<UsedInterRunnableVariableDetailValue>)(OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this))).InternalClear();
             // The event is built from the live list, which is now empty, plus the snapshot of
             // removed items, so listeners can see both the new state and what was taken out.
-            EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(this.OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this), deletedEntities);
+            EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this), deletedEntities);
             // Both the old and the new item are passed as null because this change concerns many
             // items at once. The per-item details travel in the event args.
             UpdateAfterListChange<UsedInterRunnableVariableDetailValue>(null, null, OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this), args);
@@ -90,15 +90,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // InternalAdd returns the position of the new item. A value of -1 means the list did
             // not take it, and the caller receives that -1 unchanged.
-            int index = this.OpenAccessEnhancedGetdataAccess(this).InternalAdd(dataAccessDetail);
+            int index = OpenAccessEnhancedGetdataAccess(this).InternalAdd(dataAccessDetail);
             // A notification is raised only when the list actually changed, so listeners never see
             // an add event for an item that was rejected.
             if (index > -1)
             {
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetdataAccess(this), index, dataAccessDetail);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetdataAccess(this), index, dataAccessDetail);
                 // The added item is passed as the new value and the old value is null, which marks
                 // this as a pure addition for UpdateAfterListChange.
-                UpdateAfterListChange<DataAccessDetailValue>(null, dataAccessDetail, this.OpenAccessEnhancedGetdataAccess(this), args);
+                UpdateAfterListChange<DataAccessDetailValue>(null, dataAccessDetail, OpenAccessEnhancedGetdataAccess(this), args);
             }
             // The index is returned even when it is -1, so callers must test for a negative result
             // instead of assuming success.
@@ -126,11 +126,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // A result of -1 means the item was not added. In that case the method returns -1 and
             // raises no event.
-            int index = this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalAdd(dataAccessDetail);
+            int index = OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalAdd(dataAccessDetail);
             if (index > -1)
             {
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), index, dataAccessDetail);
-                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, dataAccessDetail, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), index, dataAccessDetail);
+                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, dataAccessDetail, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
             }
             return index;
         }
@@ -157,11 +157,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // Unlike the add methods, there is no success flag here. The event below is always
             // raised with the requested index.
-            this.OpenAccessEnhancedGetdataAccess(this).InternalInsert(index, dataAccessDetail);
+            OpenAccessEnhancedGetdataAccess(this).InternalInsert(index, dataAccessDetail);
             // The event carries the index that was requested, which listeners use to locate the
             // inserted item.
-            EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetdataAccess(this), index, dataAccessDetail);
-            UpdateAfterListChange<DataAccessDetailValue>(null, dataAccessDetail, this.OpenAccessEnhancedGetdataAccess(this), args);
+            EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetdataAccess(this), index, dataAccessDetail);
+            UpdateAfterListChange<DataAccessDetailValue>(null, dataAccessDetail, OpenAccessEnhancedGetdataAccess(this), args);
         }
 
         /// <summary>
@@ -183,9 +183,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // The event below is raised unconditionally after the insert, using the caller's
             // index.
-            this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalInsert(index, dataAccessDetail);
-            EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), index, dataAccessDetail);
-            UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, dataAccessDetail, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
+            OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalInsert(index, dataAccessDetail);
+            EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), index, dataAccessDetail);
+            UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, dataAccessDetail, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
         }
         #endregion
 
@@ -384,14 +384,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // InternalRemove reports whether the item was present. Only a real removal raises an
             // event.
-            if (this.OpenAccessEnhancedGetdataAccess(this).InternalRemove(dataAccessDetail))
+            if (OpenAccessEnhancedGetdataAccess(this).InternalRemove(dataAccessDetail))
             {
                 // The position is passed as -1 because the item is already gone and its former
                 // index is not kept.
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetdataAccess(this), -1, dataAccessDetail);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetdataAccess(this), -1, dataAccessDetail);
                 // The removed item is passed as the old value with no new value, which marks a
                 // pure removal.
-                UpdateAfterListChange<DataAccessDetailValue>(dataAccessDetail, null, this.OpenAccessEnhancedGetdataAccess(this), args);
+                UpdateAfterListChange<DataAccessDetailValue>(dataAccessDetail, null, OpenAccessEnhancedGetdataAccess(this), args);
                 return true;
             }
             // An item that was not contained is not an error. The list stays unchanged and no
@@ -416,11 +416,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             BaseElement.EvaluateResultForException(result);
 
             // An event is raised only if the item was actually contained and removed.
-            if (this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalRemove(dataAccessDetail))
+            if (OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalRemove(dataAccessDetail))
             {
                 // The index -1 signals that the former position of the item is not reported.
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), -1, dataAccessDetail);
-                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(dataAccessDetail, null, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), -1, dataAccessDetail);
+                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(dataAccessDetail, null, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
                 return true;
             }
             return false;
@@ -481,17 +481,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // Moving an item onto its own index does nothing and returns false, with no call to
             // InternalMove and no event. No writeability check is done here before moving.
-            if ((from != to) && this.OpenAccessEnhancedGetdataAccess(this).InternalMove(from, to))
+            if ((from != to) && OpenAccessEnhancedGetdataAccess(this).InternalMove(from, to))
             {
                 // The moved item is read back from the target index after the move, because that
                 // is where InternalMove placed it.
-                DataAccessDetailValue dataAccessDetail = this.OpenAccessEnhancedGetdataAccess(this)[to];
+                DataAccessDetailValue dataAccessDetail = OpenAccessEnhancedGetdataAccess(this)[to];
                 // The event carries both indices so listeners can reorder without rescanning the
                 // list.
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetdataAccess(this), from, to, dataAccessDetail);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetdataAccess(this), from, to, dataAccessDetail);
                 // Old and new item are null because the list membership did not change. Only the
                 // order did.
-                UpdateAfterListChange<DataAccessDetailValue>(null, null, this.OpenAccessEnhancedGetdataAccess(this), args);
+                UpdateAfterListChange<DataAccessDetailValue>(null, null, OpenAccessEnhancedGetdataAccess(this), args);
                 return true;
             }
             // False covers both from equal to to and a move that InternalMove rejected.
@@ -509,13 +509,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public bool MoveModeDeclarationGroupAccessDetail(int from, int to)
         {
             // Equal indices short-circuit, so no move and no notification take place for them.
-            if ((from != to) && this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalMove(from, to))
+            if ((from != to) && OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalMove(from, to))
             {
                 // After a successful move the item sits at the to index.
-                ModeDeclarationGroupAccessDetailValue dataAccessDetail = this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this)[to];
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), from, to, dataAccessDetail);
+                ModeDeclarationGroupAccessDetailValue dataAccessDetail = OpenAccessEnhancedGetmodeDeclarationGroupAccess(this)[to];
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), from, to, dataAccessDetail);
                 // This is a reorder only, so no item is reported as added or removed.
-                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
+                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
                 return true;
             }
             return false;
@@ -551,7 +551,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // The item is taken out of this list first and inserted into the destination only if
             // that removal succeeded, so it is never in both lists at once. An item not contained
             // here leads to false and leaves the destination untouched.
-            if (this.OpenAccessEnhancedGetdataAccess(this).InternalRemove(dataAccessDetail))
+            if (OpenAccessEnhancedGetdataAccess(this).InternalRemove(dataAccessDetail))
             {
                 // Inserting goes through the destination's own IList.Insert, so that list's rules
                 // and notifications apply to the insertion.
@@ -560,10 +560,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // that the destination is an IInternalEntityList, so this relies on entity lists
                 // also implementing IReadOnlyBaseEntityList. The source index is -1 because the
                 // old position is not kept.
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetdataAccess(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, dataAccessDetail);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetdataAccess(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, dataAccessDetail);
                 // Only this list's change is reported from here. Old and new item are null because
                 // the item moved and was not created or deleted.
-                UpdateAfterListChange<DataAccessDetailValue>(null, null, this.OpenAccessEnhancedGetdataAccess(this), args);
+                UpdateAfterListChange<DataAccessDetailValue>(null, null, OpenAccessEnhancedGetdataAccess(this), args);
                 return true;
             }
             // False means the item was not in this list. Nothing was moved in that case.
@@ -597,16 +597,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // Removal comes before insertion, and insertion happens only if the item was actually
             // found here.
-            if (this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalRemove(dataAccessDetail))
+            if (OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalRemove(dataAccessDetail))
             {
                 // The destination list performs its own insertion handling.
                 destinationList.Insert(newIndex, dataAccessDetail);
                 // The destination is cast for the event, and the source index is -1 because the
                 // item's previous position is not reported.
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, dataAccessDetail);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, dataAccessDetail);
                 // A move between parents is reported as neither an addition nor a removal of a
                 // child.
-                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
+                UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
                 return true;
             }
             return false;
@@ -687,11 +687,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // The entities are snapshotted before clearing, because the event and DeleteChildren
             // both need them after the list is emptied.
             List<DataAccessDetailValue> deletedEntities = new List<DataAccessDetailValue>(OpenAccessEnhancedGetdataAccess(this));
-            ((IInternalEntityList<DataAccessDetailValue>)(this.OpenAccessEnhancedGetdataAccess(this))).InternalClear();
+            ((IInternalEntityList<DataAccessDetailValue>)(OpenAccessEnhancedGetdataAccess(this))).InternalClear();
             // The cleared event combines the now-empty list with the removed items.
-            EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(this.OpenAccessEnhancedGetdataAccess(this), deletedEntities);
+            EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetdataAccess(this), deletedEntities);
             // No single old or new item is given, because every item was removed at once.
-            UpdateAfterListChange<DataAccessDetailValue>(null, null, this.OpenAccessEnhancedGetdataAccess(this), args);
+            UpdateAfterListChange<DataAccessDetailValue>(null, null, OpenAccessEnhancedGetdataAccess(this), args);
             // Deletion follows the notification, so handlers still see the removed entities
             // intact. Clearing an empty list raises the event with an empty snapshot and deletes
             // nothing.
@@ -705,10 +705,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // The contents are copied first, since InternalClear empties the live list.
             List<ModeDeclarationGroupAccessDetailValue> deletedEntities = new List<ModeDeclarationGroupAccessDetailValue>(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this));
-            ((IInternalEntityList<ModeDeclarationGroupAccessDetailValue>)(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this))).InternalClear();
+            ((IInternalEntityList<ModeDeclarationGroupAccessDetailValue>)(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this))).InternalClear();
             // The event pairs the emptied list with the snapshot of what was removed.
-            EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), deletedEntities);
-            UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, this.OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
+            EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), deletedEntities);
+            UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);
             // The removed details are deleted only after listeners have been notified.
             DeleteChildren(deletedEntities);
         }
@@ -796,10 +796,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             BaseElement.EvaluateResultForException(result);
 
             // No success result is checked, so the event below always follows the insert.
-            this.OpenAccessEnhancedGetoperationAccess(this).InternalInsert(index, OperationAccessDetailValue);
-            EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(this.OpenAccessEnhancedGetoperationAccess(this), index, OperationAccessDetailValue);
+            OpenAccessEnhancedGetoperationAccess(this).InternalInsert(index, OperationAccessDetailValue);
+            EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetoperationAccess(this), index, OperationAccessDetailValue);
             // The inserted item is reported as the new value.
-            UpdateAfterListChange<OperationAccessDetailValue>(null, OperationAccessDetailValue, this.OpenAccessEnhancedGetoperationAccess(this), args);
+            UpdateAfterListChange<OperationAccessDetailValue>(null, OperationAccessDetailValue, OpenAccessEnhancedGetoperationAccess(this), args);
         }
         #endregion
 
@@ -885,12 +885,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             BaseElement.EvaluateResultForException(result);
 
             // Only an item that was actually contained leads to an event and a true result.
-            if (this.OpenAccessEnhancedGetoperationAccess(this).InternalRemove(OperationAccessDetailValue))
+            if (OpenAccessEnhancedGetoperationAccess(this).InternalRemove(OperationAccessDetailValue))
             {
                 // The position is not reported, so -1 is passed.
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.RemoveItem(this.OpenAccessEnhancedGetoperationAccess(this), -1, OperationAccessDetailValue);
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetoperationAccess(this), -1, OperationAccessDetailValue);
                 // The removed item is the old value, with no new value.
-                UpdateAfterListChange<OperationAccessDetailValue>(OperationAccessDetailValue, null, this.OpenAccessEnhancedGetoperationAccess(this), args);
+                UpdateAfterListChange<OperationAccessDetailValue>(OperationAccessDetailValue, null, OpenAccessEnhancedGetoperationAccess(this), args);
                 return true;
             }
             // Removing an item that is not present leaves the list unchanged and returns false.
@@ -932,13 +932,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // Equal indices return false without moving the item or raising an event. No
             // writeability check is made before the move.
-            if ((from != to) && this.OpenAccessEnhancedGetoperationAccess(this).InternalMove(from, to))
+            if ((from != to) && OpenAccessEnhancedGetoperationAccess(this).InternalMove(from, to))
             {
                 // The item is read from its new position after the move.
-                OperationAccessDetailValue OperationAccessDetailValue = this.OpenAccessEnhancedGetoperationAccess(this)[to];
-                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetoperationAccess(this), from, to, OperationAccessDetailValue);
+                OperationAccessDetailValue OperationAccessDetailValue = OpenAccessEnhancedGetoperationAccess(this)[to];
+                EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetoperationAccess(this), from, to, OperationAccessDetailValue);
                 // This is a reorder only, so no child is reported as added or removed.
-                UpdateAfterListChange<OperationAccessDetailValue>(null, null, this.OpenAccessEnhancedGetoperationAccess(this), args);
+                UpdateAfterListChange<OperationAccessDetailValue>(null, null, OpenAccessEnhancedGetoperationAccess(this), args);
                 return true;
             }
             // False means either the indices were equal or InternalMove rejected the move.

@@ -19,13 +19,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
   /// An internal behavior (one per component type) holds a set of runnable entities (RunnableEntity), which are accessible sequences of runnable items (Runnable) and a default implementation (realization of the InternalBehavior).
   /// <para>Typical use case: The internal behavior holds a list of RunnableEntities which are executed in a specific order within the component instance. A container of the RunnableEntities can trigger the execution process. The appropriate API method is SoftwareComponentOrCompositionInstance.SoftwareRunnableContainerInstance.</para>
   /// </summary>
-  [System.SerializableAttribute]
-  [Telerik.OpenAccess.PersistentAttribute]
-  [ElementTypeName("Internal Behavior")]
-  [ContextID(101, 720, 301)]
   [StandardIcon(typeof(SoftwareSystemsResources), "InternalBehaviourIcon")]
-  [DomainClassInfo]
-  [IsSearchable]
   public partial class InternalBehaviourEntityValue : SynchronizableValueElement, IChildSortableEntity, IAffectsImplementationSelection, IAffectsRunnableMapping, IIdeProjectConfig
   {
     /// <summary>

@@ -12,6 +12,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {

@@ -223,7 +223,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             
             results.AddRange(SynchronizeListProperty(() => OpenAccessEnhancedGetsharedCalibrationParameters(this), () => libraryLink.SharedCalibrationParameters, null, item => AddNewSharedCalibrationParameterInstance(item)));
                         
-            results.AddRange(SynchronizePrimitiveProperty(() => libraryLink.SupportsMultipleInstantiation, item => this.OpenAccessEnhancedSetsupportsMultipleInstantiation(this, item)));
+            results.AddRange(SynchronizePrimitiveProperty(() => libraryLink.SupportsMultipleInstantiation, item => OpenAccessEnhancedSetsupportsMultipleInstantiation(this, item)));
             
             results.AddRange(SynchronizePrimitiveProperty(() => libraryLink.VariablePool, item => this.OpenAccessEnhancedSetvariablePool(this, item)));
             

@@ -12,6 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port {
     using torneTec.SystemDesk.Entities.Projects;
     using torneTec.SystemDesk.Entities.Properties;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+    using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
     
     
     /// <summary>

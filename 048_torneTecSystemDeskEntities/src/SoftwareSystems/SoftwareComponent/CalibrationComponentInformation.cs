@@ -4,6 +4,7 @@ using Telerik.OpenAccess;
 using System.Drawing;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
   [Serializable]

@@ -6,6 +6,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using DiagramsProperties = torneTec.SystemDesk.Entities.Properties.DiagramsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {

@@ -6,6 +6,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {

@@ -20,6 +20,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
+	using EntityFoundationProperties = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 	
 	/// <SmartDoc>A value of a software component.</SmartDoc>
 	partial class SoftwareComponentValue : SoftwareSystemEntityValue, torneTec.SystemDesk.Entities.EntityFoundation.IChildSortableEntity{	
