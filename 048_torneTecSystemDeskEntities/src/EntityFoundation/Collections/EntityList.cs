@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 	/// </remarks>
 	/// <typeparam name="T">The type of the entity objects of the collection. The type must implement <see cref="IEntityBase"/>. </typeparam>
 	[Serializable]
-	public class EntityList<T> :
+	public partial class EntityList<T> :
 		EntityBase, IEntityList<T>, IList<T>, IReadOnlyEntityList<T>, IPersistableCollection, IInternalEntityList, IEntityList, IList
 		where T : IEntityBase
 	{
@@ -291,6 +291,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		/// <param name="item">Item that should be added.</param>
 		public void Add(T item)
 		{
+			if (EntityListOwner != null) { EntityListOwner.Add(this, item); return; }
 			if (CheckAddListItem(item, ErrorHandlingEnum.ThrowExceptionIfFail))
 				InternalAdd(item, false);
 		}
@@ -558,7 +559,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		/// </summary>
 		/// <param name="index">Position at which the item should be <seealso cref="Insert">inserted</seealso></param>
 		/// <param name="item">Item which should be <seealso cref="Insert">inserted</seealso> into the list</param>
-		protected virtual void InternalInsert(int index, T item)
+		protected internal virtual void InternalInsert(int index, T item)
 		{
 			// No undo command is created for inserts, unlike InternalAdd.
 			EList.Insert(index, item);
@@ -567,7 +568,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			UpdateMembersToDirty(0);
 			NewEntityAdded(item);
 			EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(this, index, item);
-            NotifyListChanged(args);
+            if (EntityListOwner == null) NotifyListChanged(args);
 		}
 
 		/// <summary>
@@ -577,6 +578,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		/// <param name="item">Item to be inserted in the collection</param>
 		public void Insert(int index, T item)
 		{
+			if (EntityListOwner != null) { EntityListOwner.Insert(this, index, item); return; }
 			if (CheckAddListItem(item, ErrorHandlingEnum.ThrowExceptionIfFail))
 				InternalInsert(index, item);
 		}
@@ -790,8 +792,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		/// Removes an entity object from the collection. With undo support.
 		/// </summary>
 		/// <param name="item">The object to remove</param>
-		public bool Remove(T item)
+		public virtual bool Remove(T item)
 		{
+			if (EntityListOwner != null) return EntityListOwner.Remove(this, item);
 			return Remove(item, false);
 		}
 		/// <summary>
@@ -822,11 +825,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		/// <exception cref="ArgumentOutOfRangeException">The index is outside the bounds of the collection.</exception>
 		/// <exception cref="InvalidListItemException">The entity object cannot be removed from the collection because
 		/// of a dependency reason or the entity object does not exist in the collection.</exception>
-		public void RemoveAt(int index)
+		public virtual void RemoveAt(int index)
 		{
 			// The indexer throws ArgumentOutOfRangeException for an invalid index before any check
 			// runs.
 			T item = this[index];
+			if (EntityListOwner != null) { EntityListOwner.Remove(this, item); return; }
 			// we use the remove method above to get all checks.
 			if (!Remove(item, false)) 
 			{
@@ -933,7 +937,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		#endregion
 		#region Move
 
-		protected virtual bool InternalMove(int from, int to)
+		protected internal virtual bool InternalMove(int from, int to)
 		{
 			// Negative indexes are not rejected here; they reach the underlying list, which
 			// throws.
@@ -953,12 +957,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			UpdateMembersToDirty(0);
 			
 			EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(this, from, to, toBeMoved);
-			NotifyListChanged(args);
+			if (EntityListOwner == null) NotifyListChanged(args);
 			return true;
 		}
 
 		public bool Move(int from, int to)
 		{
+			if (EntityListOwner != null) return EntityListOwner.Move(this, from, to);
 			return InternalMove(from, to);
 		}
 		#endregion

@@ -154,6 +154,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         bool BareRemove(IEntityBase item);
 
         void BareAdd(IEntityBase item);
+
+        /// <summary>The element whose list this is, which adds, removes and moves its items (null for lists without one).</summary>
+        Core.BaseElement EntityListOwner { get; }
+
+        /// <summary>Tells the listeners of the list about a change its owner made.</summary>
+        void NotifyListChanged(EntityListChangedEventArgs args);
     }
 
     /// <summary>

@@ -264,7 +264,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			return InternalAdd(oRef);
 		}
 
-		internal override void InternalInsert(int index, T item)
+		protected internal override void InternalInsert(int index, T item)
 		{
 			// A duplicate is dropped without any signal here, unlike InternalAdd, which at least
 			// returns -1.

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     [Serializable()]
     public abstract class ObjectReferenceListBase<TTargetType, TReferenceType> : OrderedEntityList<TReferenceType>, IObjectReferenceListBase<TTargetType, TReferenceType>
         where TTargetType : IIdentifiable
-        where TReferenceType : class, IObjectReference, IEntityBase
+        where TReferenceType : class, IObjectReference, IEntityBase, ISortable
     {
 
         #region private fields
@@ -203,7 +203,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         /// </param>
         /// <exception cref="NullReferenceException">item is null.</exception>
         /// <exception cref="System.IndexOutOfRangeException">index is negative or greater than the current count of this collection.</exception>
-        protected override void InternalInsert(int index, TReferenceType item)
+        protected internal override void InternalInsert(int index, TReferenceType item)
         {
             base.InternalInsert(index, item);
             // Same order as for add: the guid is stamped only once the base insert has worked.

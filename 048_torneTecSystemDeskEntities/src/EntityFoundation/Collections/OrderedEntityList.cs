@@ -96,7 +96,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
       this.OrdedItemAdded(item);
     }
 
-    protected override void InternalInsert(int index, T item)
+    protected internal override void InternalInsert(int index, T item)
     {
       if (this.EnsureDefaultSorting)
       {
@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
       this.OrdedItemAdded(item);
     }
 
-    protected override bool InternalMove(int from, int to)
+    protected internal override bool InternalMove(int from, int to)
     {
       if (this.EnsureDefaultSorting)
       {
