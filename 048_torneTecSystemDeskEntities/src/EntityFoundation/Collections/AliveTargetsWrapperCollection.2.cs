@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     [Serializable()]
     public class AliveTargetsWrapperCollection<TTargetType, TReferenceType> : ICollection<TTargetType>
         where TTargetType : IIdentifiable
-        where TReferenceType : class, IObjectReference, IEntityBase
+        where TReferenceType : class, IObjectReference, IEntityBase, ISortable
     {
         #region private fields
 

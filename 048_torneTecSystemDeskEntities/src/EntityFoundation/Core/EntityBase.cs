@@ -254,7 +254,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// Drops every subscriber of the delete, GUI and internal change events. Listener lists and
       /// wrapped entities are left untouched.
       /// </summary>
-      internal virtual void UnregisterEvents()
+      internal override void UnregisterEvents()
       {
          deleteHandler = null;
          propertyChangedHandlers = null;
@@ -619,7 +619,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// Inherited from <see cref="IPropertyChangedListener"/>
       /// Must be public since interface methods are consider public
       /// </summary>
-      public virtual void EntityPropertyChanged(object sender, PropertyChangedEventArgs e)
+      public override void EntityPropertyChanged(object sender, PropertyChangedEventArgs e)
       {
 
       }
@@ -772,7 +772,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// <summary>
       ///   Unmarks an entity for deletion.
       /// </summary>
-      public virtual void UnDelete()
+      public override void UnDelete()
       {
          // Only the flags are reset here. The pool deletion mark is cleared separately by
          // UnmarkForDeletion, and no undo command is recorded.
@@ -793,7 +793,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
          set { torneTec.SystemDesk.Entities.Projects.Project.IsProjectDirty = value; }
       }
 
-      public virtual bool IsDirty
+      public override bool IsDirty
       {
          get
          {
@@ -914,7 +914,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// <summary>
       ///   Checks whether a value to the entity can be accepted.
       /// </summary>
-      public bool CheckIsWriteable(params EntityMessageContainer[] messages)
+      public bool CheckIsWriteable(EntityMessageContainer[] messages)
       {
          return this.CheckIsWriteable(ErrorHandlingEnum.CollectMsgReturn, messages);
       }
@@ -1042,7 +1042,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
          return identically;
       }
 
-      internal virtual void CheckAfterDeepCopy(ICopyProtocol protocol)
+      internal override void CheckAfterDeepCopy(ICopyProtocol protocol)
       {
 
       }
@@ -1212,7 +1212,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// <summary>
       /// Default implementation to get the <see cref="EntityImageDictionary"/> for this entity.
       /// </summary>
-      public virtual EntityImageDictionary EntityImages
+      public override EntityImageDictionary EntityImages
       {
          get
          {
@@ -1299,7 +1299,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
          return this.ElementType;
       }
 
-      public virtual bool IsFaulty
+      public override bool IsFaulty
       {
          get
          {
@@ -1354,7 +1354,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// <summary>
       /// Get the type of the entity as string
       /// </summary>
-      public virtual string ElementType
+      public override string ElementType
       {
          get
          {
@@ -1381,7 +1381,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       }
 
       #region Unloading
-      public virtual void UnloadEntity()
+      public override void UnloadEntity()
       {
       }
       #endregion Unloading
@@ -1709,7 +1709,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       }
 
       #region IsLocked (api property → determining if the entity is internal/read-only etc.)
-      public virtual bool IsLocked
+      public override bool IsLocked
       {
          get
          {
@@ -1763,7 +1763,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
          this.InternalInitialize();
       }
 
-      public virtual void InitializeByORMapper()
+      public override void InitializeByORMapper()
       {
          this.InternalInitialize();
       }
