@@ -4,14 +4,39 @@ using MH = torneTec.Common.MessageHandler;
 namespace torneTec.SystemDesk.Core.Messages
 {
     /// <summary>
-    /// Base of the tool's error messages: severity Error; the derived class sets module, code,
-    /// dialog format and parameters.
+    /// Base of the messages of one severity: a RawMessage whose severity and dialog format their
+    /// subclasses read and set in the message handler's terms.
     /// </summary>
     [Serializable]
-    public abstract class ErrorMessage : MH.BaseMessage
+    public abstract class SeverityMessage : RawMessage
+    {
+        protected SeverityMessage(Severity severity)
+            : base(severity)
+        {
+        }
+
+        public new MH.Severity Severity
+        {
+            get { return (MH.Severity)base.Severity; }
+            set { base.Severity = (Core.Severity)value; }
+        }
+
+        public new MH.DialogFormat DialogFormat
+        {
+            get { return (MH.DialogFormat)base.DialogFormat; }
+            set { base.DialogFormat = (Core.DialogFormat)value; }
+        }
+    }
+
+    /// <summary>
+    /// Base of the tool's error messages: a RawMessage of severity Error; the derived class sets
+    /// module, code, dialog format and parameters.
+    /// </summary>
+    [Serializable]
+    public abstract class ErrorMessage : SeverityMessage
     {
         protected ErrorMessage()
-            : base(MH.Severity.Error)
+            : base(Core.Severity.Error)
         {
         }
     }
@@ -20,10 +45,10 @@ namespace torneTec.SystemDesk.Core.Messages
     /// Base of the tool's warnings: severity Warning.
     /// </summary>
     [Serializable]
-    public abstract class WarningMessage : MH.BaseMessage
+    public abstract class WarningMessage : SeverityMessage
     {
         protected WarningMessage()
-            : base(MH.Severity.Warning)
+            : base(Core.Severity.Warning)
         {
         }
     }
@@ -32,10 +57,10 @@ namespace torneTec.SystemDesk.Core.Messages
     /// Base of the tool's information messages: severity Information.
     /// </summary>
     [Serializable]
-    public abstract class InfoMessage : MH.BaseMessage
+    public abstract class InfoMessage : SeverityMessage
     {
         protected InfoMessage()
-            : base(MH.Severity.Information)
+            : base(Core.Severity.Information)
         {
         }
     }
@@ -44,10 +69,10 @@ namespace torneTec.SystemDesk.Core.Messages
     /// Base of the tool's severe errors: severity Fatal.
     /// </summary>
     [Serializable]
-    public abstract class SevereErrorMessage : MH.BaseMessage
+    public abstract class SevereErrorMessage : SeverityMessage
     {
         protected SevereErrorMessage()
-            : base(MH.Severity.Fatal)
+            : base(Core.Severity.SevereError)
         {
         }
     }
@@ -56,10 +81,10 @@ namespace torneTec.SystemDesk.Core.Messages
     /// Base of errors of the tool's system (internal errors): severity CRISIS.
     /// </summary>
     [Serializable]
-    public abstract class SystemErrorMessage : MH.BaseMessage
+    public abstract class SystemErrorMessage : SeverityMessage
     {
         protected SystemErrorMessage()
-            : base(MH.Severity.CRISIS)
+            : base((Core.Severity)MH.Severity.CRISIS)
         {
         }
     }
@@ -68,10 +93,10 @@ namespace torneTec.SystemDesk.Core.Messages
     /// Base of the tool's trace messages: severity Trace, only logged.
     /// </summary>
     [Serializable]
-    public abstract class TraceMessage : MH.BaseMessage
+    public abstract class TraceMessage : SeverityMessage
     {
         protected TraceMessage()
-            : base(MH.Severity.Trace)
+            : base((Core.Severity)MH.Severity.Trace)
         {
         }
     }
