@@ -33,6 +33,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     public interface INamedUnionEntityList<T> : IUnionEntityList<T>
         where T : INamedEntity
     {
+        string GenerateValidNameWithPrefix(string prefix);
     }
 
     /// <summary>A list of object references to identifiable elements.</summary>

@@ -1,6 +1,0 @@
-namespace torneTec.SystemDesk.Entities.Communication
-{
-    public interface ISignalTriggeringValue
-    {
-    }
-}
