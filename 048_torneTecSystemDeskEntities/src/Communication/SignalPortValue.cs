@@ -15,6 +15,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Linq;
 using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
+using torneTec.SystemDesk.Algorithms;
 
 
 namespace torneTec.SystemDesk.Entities.Communication

@@ -7,6 +7,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations {
     using System;
     using torneTec.Common.MessageHandler;
     using torneTec.SystemDesk.Components.Pool;
+    using torneTec.SystemDesk.Algorithms;
 
     /// <summary>
     /// The entity is serializable. Its nine primitive fields are copied together in

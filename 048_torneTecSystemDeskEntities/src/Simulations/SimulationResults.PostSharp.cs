@@ -126,7 +126,7 @@ public int AddTransientResult(Result resultItem)
         // caller.
         int returnIndex = transientResults.InternalAdd(resultItem);
 
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(transientResults, returnIndex, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(transientResults, returnIndex, resultItem as IEntityBase);
         UpdateAfterListChange(null, resultItem, transientResults, eventArgs);
 
         return returnIndex;
@@ -150,7 +150,7 @@ public void InsertTransientResult(int index, Result resultItem)
         // The index is passed to the list unchanged, so the list's own range rules apply.
         transientResults.InternalInsert(index, resultItem);
 
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(transientResults, index, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(transientResults, index, resultItem as IEntityBase);
         UpdateAfterListChange(null, resultItem, transientResults, eventArgs);
         return;
     }
@@ -225,7 +225,7 @@ public bool RemoveTransientResult(Result resultItem)
         bool returnValue = transientResults.InternalRemove(resultItem);
         // The removed item's position is not looked up, so -1 is reported as its index. The
         // notification is raised even when InternalRemove returned false.
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(transientResults, -1, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(transientResults, -1, resultItem as IEntityBase);
         UpdateAfterListChange(resultItem, null, transientResults, eventArgs);
         return returnValue;
     }
@@ -268,7 +268,7 @@ public bool MoveTransientResult(int from, int to)
     {
         // The item is read after the move, so index "to" already holds the moved result.
         Result movedItem = transientResults[to];
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(transientResults, from, to, movedItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(transientResults, from, to, movedItem as IEntityBase);
         UpdateAfterListChange(null, null, transientResults, eventArgs);
         return true;
     }
@@ -301,7 +301,7 @@ public bool MoveTransientResultTo(Result resultItem, IList destinationList, int 
         destinationList.Insert(newIndex, resultItem);
         // The destination is cast to IReadOnlyBaseEntityList here. A destination list that does
         // not implement it throws InvalidCastException after the item has already moved.
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(transientResults, -1, (IReadOnlyBaseEntityList)destinationList, newIndex, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(transientResults, -1, (IReadOnlyBaseEntityList)destinationList, newIndex, resultItem as IEntityBase);
         UpdateAfterListChange(null, null, transientResults, eventArgs);
         return returnValue;
     }
@@ -375,7 +375,7 @@ public int AddPersistentResult(Result resultItem)
     {
         int returnIndex = PersistentResults.InternalAdd(resultItem);
 
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(PersistentResults, returnIndex, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(PersistentResults, returnIndex, resultItem as IEntityBase);
         UpdateAfterListChange(null, resultItem, PersistentResults, eventArgs);
 
         return returnIndex;
@@ -399,7 +399,7 @@ public void InsertPersistentResult(int index, Result resultItem)
         // The index is passed through unchanged, as for transient results.
         PersistentResults.InternalInsert(index, resultItem);
 
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(PersistentResults, index, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.InsertItem(PersistentResults, index, resultItem as IEntityBase);
 
         UpdateAfterListChange(null, resultItem, PersistentResults, eventArgs);
 
@@ -472,7 +472,7 @@ public bool RemovePersistentResult(Result resultItem)
         bool returnValue = PersistentResults.InternalRemove(resultItem);
         // As with transient removal, the index is reported as -1 and the notification is raised
         // whatever InternalRemove returned.
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(PersistentResults, -1, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(PersistentResults, -1, resultItem as IEntityBase);
         UpdateAfterListChange(resultItem, null, PersistentResults, eventArgs);
         return returnValue;
     }
@@ -513,7 +513,7 @@ public bool MovePersistentResult(int from, int to)
     if(from!=to && PersistentResults.InternalMove(from, to))
     {
         Result movedItem = PersistentResults[to];
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(PersistentResults, from, to, movedItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedInside(PersistentResults, from, to, movedItem as IEntityBase);
         UpdateAfterListChange(null, null, PersistentResults, eventArgs);
         return true;
     }
@@ -543,7 +543,7 @@ public bool MovePersistentResultTo(Result resultItem, IList destinationList, int
     {
         bool returnValue = PersistentResults.InternalRemove(resultItem);
         destinationList.Insert(newIndex, resultItem);
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(PersistentResults, -1, (IReadOnlyBaseEntityList)destinationList, newIndex, resultItem as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(PersistentResults, -1, (IReadOnlyBaseEntityList)destinationList, newIndex, resultItem as IEntityBase);
         UpdateAfterListChange(null, null, PersistentResults, eventArgs);
         return returnValue;
     }
@@ -609,7 +609,7 @@ internal override void AddWithoutTests(IList list, object newObject)
     {
         int returnIndex = transientResults.InternalAdd(newObject as Result);
 
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(transientResults, returnIndex, newObject as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(transientResults, returnIndex, newObject as IEntityBase);
         UpdateAfterListChange(null, newObject as Result, transientResults, eventArgs);
 
         return;
@@ -620,7 +620,7 @@ internal override void AddWithoutTests(IList list, object newObject)
     {
         int returnIndex = PersistentResults.InternalAdd(newObject as Result);
 
-        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(PersistentResults, returnIndex, newObject as IBaseEntity);
+        EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.AddItem(PersistentResults, returnIndex, newObject as IEntityBase);
         UpdateAfterListChange(null, newObject as Result, PersistentResults, eventArgs);
 
         return;

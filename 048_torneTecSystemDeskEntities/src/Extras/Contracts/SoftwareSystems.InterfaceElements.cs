@@ -1,6 +1,5 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {
-
     public interface IInterfaceElement
     {
     }

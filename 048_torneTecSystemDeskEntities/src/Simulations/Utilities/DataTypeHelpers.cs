@@ -11,6 +11,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Simulations.Exceptions;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Simulations.Messages;
+using torneTec.SystemDesk.Algorithms.Scalings;
+using torneTec.SystemDesk.Algorithms;
 using SimulationsProperties = torneTec.SystemDesk.Entities.Properties.SimulationsProperties;
 
 namespace torneTec.SystemDesk.Entities.Simulations.Utilities

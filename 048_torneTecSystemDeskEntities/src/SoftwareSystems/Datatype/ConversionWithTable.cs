@@ -2,6 +2,8 @@ using System;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Algorithms;
+using torneTec.SystemDesk.Algorithms.Scalings;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {

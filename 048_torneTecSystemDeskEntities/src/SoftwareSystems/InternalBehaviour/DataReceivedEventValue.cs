@@ -11,6 +11,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 using System.Linq;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using torneTec.SystemDesk.Algorithms;
  
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
