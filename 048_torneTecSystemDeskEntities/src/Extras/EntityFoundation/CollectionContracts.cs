@@ -34,6 +34,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         where T : INamedEntity
     {
         string GenerateValidNameWithPrefix(string prefix);
+
+        bool ContainsKey(string key);
+
+        T this[string index] { get; }
     }
 
     /// <summary>A list of object references to identifiable elements.</summary>

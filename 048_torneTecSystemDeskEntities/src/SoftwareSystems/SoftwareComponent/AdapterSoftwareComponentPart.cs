@@ -35,16 +35,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             return new AdapterSoftwareComponentType(name, null);
         }
 
-        private static string DefaultName(Core.Namespace owner)
+        private static string DefaultName(EntityFoundation.Core.Namespace owner)
         {
             return DefaultName(owner, null);
         }
 
-        private static string DefaultName(Core.Namespace owner, string proposalName)
+        private static string DefaultName(EntityFoundation.Core.Namespace owner, string proposalName)
         {
             // The adapter prefix from the resources is combined with the proposal, if one is
             // given, into a name that CreateNewDefaultName makes unique within owner.
-            return Core.Namespace.CreateNewDefaultName(owner, SoftwareSystemsResources.AdapterSoftwareComponentPrefix, proposalName);
+            return EntityFoundation.Core.Namespace.CreateNewDefaultName(owner, SoftwareSystemsResources.AdapterSoftwareComponentPrefix, proposalName);
         }
 
         /// <summary>Returns the default image for entities of type <see cref="torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentPart" />.</summary>
@@ -87,7 +87,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             InitializeByConstructor();
         }
 
-        protected override string CreateDefaultName(Core.Namespace namespaceContext)
+        protected override string CreateDefaultName(EntityFoundation.Core.Namespace namespaceContext)
         {
             return DefaultName(namespaceContext);
         }
@@ -149,11 +149,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// <summary>Gets the value of the AdapterLibraryReference property of this instance if it can be obtained. 
         ///             Otherwise, AdapterLibraryReference.Target is <c>null</c>.</summary>
         [Category("Debug")]
-        public Core.ObjectReference AdapterLibraryReference
+        public EntityFoundation.Core.ObjectReference AdapterLibraryReference
         {
             get
             {
-                Core.ObjectReference TmpResult;
+                EntityFoundation.Core.ObjectReference TmpResult;
 
                 // The result of the check is ignored, so a failed check returns null instead of a
                 // reference with a null target.
@@ -169,7 +169,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         {
             get
             {
-                Core.ObjectReference id;
+                EntityFoundation.Core.ObjectReference id;
 
                 TryGetAdapterLibraryReference(out id, ErrorHandlingEnum.None);
                 // The reference is used without a null check, but the private TryGet sets it to
@@ -231,7 +231,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             if (copyProtocol.Contains(this)) {
                 return copyProtocol[this];
             }
-            Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentPart TmpNewInstance = new Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentPart(this, Core.CopyKind.DeepCopy, copyProtocol);
+            Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentPart TmpNewInstance = new Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentPart(this, EntityFoundation.Core.CopyKind.DeepCopy, copyProtocol);
             // A deep copy is completed with the same initialisation used for instances loaded by
             // the OR mapper, so its subsetted roles are set up as for a loaded instance.
             TmpNewInstance.InitializeByORMapper();
@@ -245,7 +245,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             return (Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentType)this.AtomicSoftwareComponentEntityType;
         }
 
-        private Core.ObjectReference GetAdapterLibraryReference()
+        private EntityFoundation.Core.ObjectReference GetAdapterLibraryReference()
         {
             return this.AtomicSoftwareComponentLibraryReference;
         }
@@ -321,7 +321,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             return TryGetAdapterEntityType(out value, ErrorHandlingEnum.ErrorsOnly, messages);
         }
 
-        private bool TryGetAdapterLibraryReference(out Core.ObjectReference value, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
+        private bool TryGetAdapterLibraryReference(out EntityFoundation.Core.ObjectReference value, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
         {
             bool TmpSuccess = true;
             // On failure the out value is null and false is returned; messages are recorded
@@ -340,7 +340,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// <returns>True on success, otherwise false.</returns>
         /// <param name="value">The retrieved value.</param>
         /// <param name="messages">List of messages into which errors are inserted if the check is not successful.</param>
-        public bool TryGetAdapterLibraryReference(out Core.ObjectReference value, params EntityMessageContainer[] messages)
+        public bool TryGetAdapterLibraryReference(out EntityFoundation.Core.ObjectReference value, params EntityMessageContainer[] messages)
         {
             return TryGetAdapterLibraryReference(out value, ErrorHandlingEnum.ErrorsOnly, messages);
         }
