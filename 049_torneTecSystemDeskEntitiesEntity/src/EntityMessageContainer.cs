@@ -15,6 +15,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation
     /// </summary>
     public class EntityMessageContainer
     {
+        /// <summary>No containers: what a check is given when nobody collects its messages.</summary>
+        public static readonly EntityMessageContainer[] EmptyArray = new EntityMessageContainer[0];
+
         private List<BaseMessage> messages = new List<BaseMessage>();
 
         /// <summary>
