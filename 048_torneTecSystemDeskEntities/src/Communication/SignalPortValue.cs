@@ -14,6 +14,8 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Linq;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
+using torneTec.SystemDesk.Algorithms;
 
 
 namespace torneTec.SystemDesk.Entities.Communication

@@ -33,6 +33,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     public interface INamedUnionEntityList<T> : IUnionEntityList<T>
         where T : INamedEntity
     {
+        string GenerateValidNameWithPrefix(string prefix);
+
+        bool ContainsKey(string key);
+
+        T this[string index] { get; }
     }
 
     /// <summary>A list of object references to identifiable elements.</summary>

@@ -1,4 +1,5 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core.EnumDescriptions;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {
@@ -69,7 +70,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         ElementCheckResult CheckSetReceiverResyncTime(System.Nullable<float> value);
     }
 
-	[GenerateBase(GenerateBaseInterface = true)]
 	public partial interface IARUnqueuedReceiverComSpec : IARReceiverComSpec, IARUnqueuedComSpec
 	{
 		/// <summary>

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using Telerik.OpenAccess;
 using System.Drawing;
 using torneTec.SystemDesk.Core;
-using Planar = torneTec.SystemDesk.Entities.EntityFoundation.SWArchitecture.Planar;
 using torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
+using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
   [Serializable]
