@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.SystemDesk.Components.BswPluginManagerComponentAccess;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
-using torneTec.SystemDesk.Components.EcuConfigurationManagerComponent;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Services;
 using torneTec.SystemDesk.Core.WorkingDirectory;
@@ -226,12 +225,12 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard
                                                          .ResolveWorkingDirectory(Filename,
                                                                                   string.Empty,
                                                                                   string.Empty);
-                string viVaDefinitionFilename = EcuConfigurationManagerPart.GetDefaultDefinitionFileName();
+                string viVaDefinitionFilename = EcuConfigurationManagerComponent.EcuConfigurationManagerPart.GetDefaultDefinitionFileName();
                 string[] invalidFileName =
                 {
                     viVaDefinitionFilename,
-                    EcuConfigurationManagerPart.GetDefaultFmi2DefinitionFileName(),
-                    EcuConfigurationManagerPart.GetDefaultFmi3DefinitionFileName()
+                    EcuConfigurationManagerComponent.EcuConfigurationManagerPart.GetDefaultFmi2DefinitionFileName(),
+                    EcuConfigurationManagerComponent.EcuConfigurationManagerPart.GetDefaultFmi3DefinitionFileName()
                 };
 
                 if (!File.Exists(filename) && !File.Exists(resolvedFileName))

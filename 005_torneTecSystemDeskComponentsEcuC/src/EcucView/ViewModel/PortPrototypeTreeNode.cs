@@ -189,7 +189,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
         // Delete Port
         private new void Delete_Click(object sender, RoutedEventArgs e)
         {
-            using (UserTransactionManager.CreateTransaction("Delete(EcuConfigurationManager)", Properties.Resources.DeletePortsTransaction, UserTransactionType.AlterModel))
+            using (UserTransactionManager.CreateTransaction("Delete(EcuConfigurationManager)", Properties.Resources.DeleteTransaction, UserTransactionType.AlterModel))
             {
                 // The delete goes through the root so it takes the same path as a batch delete of
                 // several ports. The root is assumed to be an EcuConfigRootTreeNode here.

@@ -1,3 +1,4 @@
+using torneTec.SystemDesk.Components.EcuConfigurationManager;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Commands;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Internal;
