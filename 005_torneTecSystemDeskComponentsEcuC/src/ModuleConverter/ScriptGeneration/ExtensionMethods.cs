@@ -82,7 +82,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
         /// Returns the default as a Python literal: True/False, an invariant-culture number, or a
         /// double-quoted string; empty when there is none.
         /// </summary>
-        public static string GetDefaultValue(IEcucParameterDef parameter)
+        public static string GetDefaultValue(this IEcucParameterDef parameter)
         {
             if (parameter == null)
                 return "";
@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
         /// Mirrors GetDefaultValue, so callers can tell a real default from the placeholder it
         /// returns.
         /// </summary>
-        public static bool DefaultValueAvailable(IEcucParameterDef parameter)
+        public static bool DefaultValueAvailable(this IEcucParameterDef parameter)
         {
             if (parameter == null)
                 return false;
