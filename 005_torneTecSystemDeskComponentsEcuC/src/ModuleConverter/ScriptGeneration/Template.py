@@ -11,8 +11,8 @@ class ModuleConversion(ModuleConversionBase):
 
     def __init__(self):
         ModuleConversionBase.__init__(self)
-        self.SourceDefinitions.Add(ModuleDefinitionInfo(u"$sourceDefinitionRef$", u"$sourceIssuedBy$", u"$sourceRevision$", None))
-        self.TargetDefinitions.Add(ModuleDefinitionInfo(u"$targetDefinitionRef$", u"$targetIssuedBy$", u"$targetRevision$", u"$targetDefinitionFile$"))
+        self.SourceDefinitions.Add(FullyQualifiedModuleDefinition(u"$sourceDefinitionRef$", u"$sourceIssuedBy$", u"$sourceRevision$", None))
+        self.TargetDefinitions.Add(FullyQualifiedModuleDefinition(u"$targetDefinitionRef$", u"$targetIssuedBy$", u"$targetRevision$", u"$targetDefinitionFile$"))
 
     def Convert(self, input):
 $convertBody$
