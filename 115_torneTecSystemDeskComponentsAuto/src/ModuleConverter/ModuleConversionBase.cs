@@ -43,9 +43,9 @@ namespace torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter
         }
 
         /// <summary>
-        /// Copies the parameter values of a source container to the same-named parameters of a target
-        /// container and reports each one copied. Parameters are the wrapper's properties marked with a
-        /// definition reference whose values are plain values (text, numbers, flags, enumerations).
+        /// Copies a source element's own plain values (those that are not parameters, e.g. an index) to the
+        /// same-named properties of the target element. Parameters (members marked with a definition
+        /// reference) are converted one by one by the script itself and reported with <see cref="ConvertedParameter"/>.
         /// </summary>
         public void CopyProperties(object source, object target)
         {
@@ -55,23 +55,18 @@ namespace torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter
             }
             foreach (var sourceProperty in source.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                var definitionRef = GetDefinitionRef(sourceProperty);
-                if (definitionRef == null || !sourceProperty.CanRead || !IsPlainValue(sourceProperty.PropertyType))
+                if (GetDefinitionRef(sourceProperty) != null || sourceProperty.GetGetMethod() == null
+                    || sourceProperty.GetIndexParameters().Length > 0 || !IsPlainValue(sourceProperty.PropertyType))
                 {
                     continue;
                 }
                 var targetProperty = target.GetType().GetProperty(sourceProperty.Name, BindingFlags.Public | BindingFlags.Instance);
-                if (targetProperty == null || !targetProperty.CanWrite || !IsPlainValue(targetProperty.PropertyType))
+                if (targetProperty == null || targetProperty.GetSetMethod() == null || GetDefinitionRef(targetProperty) != null
+                    || targetProperty.PropertyType != sourceProperty.PropertyType)
                 {
                     continue;
                 }
-                var value = sourceProperty.GetValue(source);
-                if (value != null && !targetProperty.PropertyType.IsInstanceOfType(value))
-                {
-                    continue;
-                }
-                targetProperty.SetValue(target, value);
-                ConvertedParameter(source, definitionRef);
+                targetProperty.SetValue(target, sourceProperty.GetValue(source));
             }
         }
 
