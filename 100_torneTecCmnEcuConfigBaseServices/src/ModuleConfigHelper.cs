@@ -3,19 +3,40 @@ using System.Xml;
 
 namespace torneTec.CmnEcuConfigBaseServices
 {
-    /// <summary>One DOC-REVISION entry of a definition's ADMIN-DATA.</summary>
-    public class DocRevision
-    {
-        public string RevisionLabel { get; set; }
-
-        public string IssuedBy { get; set; }
-
-        public string Date { get; set; }
-    }
-
     /// <summary>Reads administrative data of module definitions.</summary>
     public static class ModuleConfigHelper
     {
+        /// <summary>One DOC-REVISION entry of a definition's ADMIN-DATA.</summary>
+        public class DocRevision
+        {
+            public DocRevision(string revisionLabel, string issuedBy, string date)
+            {
+                RevisionLabel = revisionLabel;
+                IssuedBy = issuedBy;
+                Date = date;
+            }
+
+            public string RevisionLabel { get; set; }
+
+            public string IssuedBy { get; set; }
+
+            public string Date { get; set; }
+        }
+
+        /// <summary>The latest of the given revisions by their labels (a later one wins a tie); null for none.</summary>
+        public static DocRevision GetLatestDocRevision(System.Collections.Generic.IEnumerable<DocRevision> revisions)
+        {
+            DocRevision latest = null;
+            foreach (var revision in revisions)
+            {
+                if (latest == null || CompareLabels(revision.RevisionLabel, latest.RevisionLabel) >= 0)
+                {
+                    latest = revision;
+                }
+            }
+            return latest;
+        }
+
         /// <summary>
         /// The newest DOC-REVISION of the module definition (ADMIN-DATA/DOC-REVISIONS): the one with
         /// the highest revision label compared number by number (1.10.0 above 1.9.2); null when the
@@ -28,25 +49,15 @@ namespace torneTec.CmnEcuConfigBaseServices
             {
                 return null;
             }
-            DocRevision latest = null;
+            var entries = new System.Collections.Generic.List<DocRevision>();
             foreach (XmlNode node in revisions.ChildNodes)
             {
-                if (node.NodeType != XmlNodeType.Element || node.LocalName != "DOC-REVISION")
+                if (node.NodeType == XmlNodeType.Element && node.LocalName == "DOC-REVISION")
                 {
-                    continue;
-                }
-                var revision = new DocRevision
-                {
-                    RevisionLabel = node["REVISION-LABEL"]?.InnerText,
-                    IssuedBy = node["ISSUED-BY"]?.InnerText,
-                    Date = node["DATE"]?.InnerText
-                };
-                if (latest == null || CompareLabels(revision.RevisionLabel, latest.RevisionLabel) >= 0)
-                {
-                    latest = revision;
+                    entries.Add(new DocRevision(node["REVISION-LABEL"]?.InnerText, node["ISSUED-BY"]?.InnerText, node["DATE"]?.InnerText));
                 }
             }
-            return latest;
+            return GetLatestDocRevision(entries);
         }
 
         private static int CompareLabels(string left, string right)

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.AsamHdo.AdminData;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.VariantHandling;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
@@ -123,6 +124,36 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
+    /// <summary>ADMIN-DATA with its DOC-REVISIONS.</summary>
+    internal sealed class AdminDataElement : IAdminData
+    {
+        internal AdminDataElement(XElement element)
+        {
+            var revisions = EcucDefinitionReader.Child(element, "DOC-REVISIONS");
+            DocRevisions = revisions == null
+                ? new IDocRevision[0]
+                : revisions.Elements().Where(e => e.Name.LocalName == "DOC-REVISION").Select(e => (IDocRevision)new DocRevisionElement(e)).ToList();
+        }
+
+        public IEnumerable<IDocRevision> DocRevisions { get; }
+    }
+
+    internal sealed class DocRevisionElement : IDocRevision
+    {
+        internal DocRevisionElement(XElement element)
+        {
+            RevisionLabel = new Attribute<string>(EcucDefinitionReader.Child(element, "REVISION-LABEL")?.Value);
+            IssuedBy = new Attribute<string>(EcucDefinitionReader.Child(element, "ISSUED-BY")?.Value);
+            Date = new Attribute<string>(EcucDefinitionReader.Child(element, "DATE")?.Value);
+        }
+
+        public IAttributeAccessor<string> RevisionLabel { get; }
+
+        public IAttributeAccessor<string> IssuedBy { get; }
+
+        public IAttributeAccessor<string> Date { get; }
+    }
+
     /// <summary>A definition element read from its ARXML element.</summary>
     public abstract class EcucDefElement : IEcucDefinitionElement
     {
@@ -135,7 +166,11 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
             LowerMultiplicity = new Attribute<IPositiveIntegerValueVariationPoint>(Formula.Of(EcucDefinitionReader.Child(element, "LOWER-MULTIPLICITY")));
             UpperMultiplicity = new Attribute<IPositiveIntegerValueVariationPoint>(Formula.Of(EcucDefinitionReader.Child(element, "UPPER-MULTIPLICITY")));
             UpperMultiplicityInfinite = new Attribute<IBooleanValueVariationPoint>(Formula.Of(EcucDefinitionReader.Child(element, "UPPER-MULTIPLICITY-INFINITE")));
+            var adminData = EcucDefinitionReader.Child(element, "ADMIN-DATA");
+            AdminData = new Attribute<IAdminData>(adminData == null ? null : new AdminDataElement(adminData));
         }
+
+        public IAttributeAccessor<IAdminData> AdminData { get; }
 
         protected XElement Element { get; }
 

@@ -2,6 +2,7 @@
 // container, parameter and reference definitions), the referrable base and the attribute accessors
 // and variation-point formulas its members hand out.
 using System.Collections.Generic;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.AsamHdo.AdminData;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.VariantHandling;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
@@ -24,6 +25,26 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTempla
         IAttributeAccessor<string> ShortName { get; }
 
         string AUTOSARPathName { get; }
+
+        IAttributeAccessor<IAdminData> AdminData { get; }
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.AsamHdo.AdminData
+{
+    /// <summary>An element's administrative data: its document revisions.</summary>
+    public interface IAdminData
+    {
+        IEnumerable<IDocRevision> DocRevisions { get; }
+    }
+
+    public interface IDocRevision
+    {
+        IAttributeAccessor<string> RevisionLabel { get; }
+
+        IAttributeAccessor<string> IssuedBy { get; }
+
+        IAttributeAccessor<string> Date { get; }
     }
 }
 
