@@ -4,7 +4,7 @@ using torneTec.SetupGen.MasterSetup.Base.Events;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
 using torneTec.SetupGen.MasterSetup.Core.Enums;
-using torneTec.SetupGen.MasterSetup.Core.ExtensionMethods;
+using torneTec.SetupGen.MasterSetup.Core;
 using torneTec.SetupGen.MasterSetup.Core.Interfaces;
 using torneTec.SetupGen.MasterSetup.DialogConfiguration.DataTypeAttributes;
 using torneTec.SetupGen.MasterSetup.DialogConfiguration.Export;
@@ -2159,7 +2159,7 @@ namespace torneTec.SetupGen.MasterSetup.DialogConfiguration
         public virtual List<DiskSpaceItem> GetDiskSpace(string installPath = null)
         {
             List<DiskSpaceItem> list = new List<DiskSpaceItem>();
-            string systemVolumeName = Path.GetPathRoot(Environment.SystemDirectory);
+            string systemVolumeName = DsTargetSystemInformations.Instance.DefaultTargetPartition;
             // Path.GetPathRoot returns null or an empty string for a relative or empty path. In
             // that case no required entries are added and only the fixed local drives are listed.
             string targetVolumeName = Path.GetPathRoot(string.IsNullOrEmpty(installPath) ? Obj.GlobalInstallationPath : installPath);

@@ -35,6 +35,14 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         [DataMember]
         public bool SaveAsAccepted { get; set; } = true;
 
+        /// <summary>Name of the EULA's page in the dialog navigation.</summary>
+        [DataMember]
+        public string NavigationName { get; set; } = string.Empty;
+
+        /// <summary>Title of the EULA's dialog page.</summary>
+        [DataMember]
+        public string DlgTitle { get; set; } = string.Empty;
+
         public List<string> ValidateEulaConfiguration()
         {
             Validate(out List<string> errors);
