@@ -1,21 +1,36 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 
 using torneTec.SetupGen.MasterSetup.Base.CmdLine;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
+using torneTec.SetupGen.MasterSetup.Core.Entities;
+using torneTec.SetupGen.MasterSetup.Core.Serialization;
 
 namespace torneTec.Examples
 {
     /// <summary>
-    /// Does the master setup application's part for 037 that runs without WPF and a release DVD:
-    /// hands its command line to MsCmdLineArgs (once per process) and checks the switch
-    /// combination as the session does. The session start-up needs the signed DVDInfo.xml of a
-    /// release and the WPF application.
+    /// Does the master setup application's part for 037. With switches only, hands its command line
+    /// to MsCmdLineArgs (once per process) and checks the switch combination as the session does.
+    /// With "session", does what the installation of a release leaves on the machine and what ARP's
+    /// maintenance entry does: the master setup application (stand-in, hosting 037 and 039) lies in
+    /// the common files' torneTec\Setup\&lt;DvdId&gt; folder beside the saved InstallSessionData.xml, each
+    /// product of the session is installed with its BootStrapper.exe (stand-in), and the application
+    /// is started from there with the switches given (--uninstall, --repair, --modify, --load ...),
+    /// so its StartUp finds the maintenance session. A first installation needs the signed
+    /// DVDInfo.xml of a release, whose key isn't in the repository.
     /// </summary>
     public static class Part037
     {
         public static int Run(string[] args)
         {
+            if (args.Length > 0 && args[0] == "session")
+            {
+                return Session(args[1], args[2], args.Skip(3).ToArray(), Console.Out);
+            }
             bool parsed = MsCmdLineArgs.ParseCommandLine(args, false);
             Console.WriteLine("parsed: {0}", parsed);
             if (!parsed)
@@ -33,6 +48,105 @@ namespace torneTec.Examples
             MsCmdLineStates.Dvdroot = MsCmdLineArgs.CmdParams[MsCmdLineArgs.CmdDvdRoot];
             Console.WriteLine("combination valid: {0}", MsCmdLineStates.VerifyCmdLine());
             return 0;
+        }
+
+        /// <summary>
+        /// Lays out the installed release of the saved session on the machine described by the
+        /// target-system file and runs the master setup application there with the switches.
+        /// Returns the application's exit code; its output goes to <paramref name="output"/>.
+        /// </summary>
+        public static int Session(string sessionFile, string targetSystemFile, string[] switches, TextWriter output)
+        {
+            var target = DsEntitySerialization.DeSerializeEntity<DsTargetSystemInformations>(targetSystemFile);
+            var session = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
+            string setupRoot = Path.Combine(target.CommonProgramFilesFolderPathX86, "torneTec", "Setup");
+            string appDir = Path.Combine(setupRoot, session.DsReleaseDvd.DsReleaseDvDConfig.DvdId);
+            Directory.CreateDirectory(appDir);
+
+            // The application with its assemblies, the WPF stand-ins it needs under Mono, the
+            // saved session and the target-system description.
+            string binDir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in AppFiles(binDir))
+            {
+                File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)), true);
+            }
+            foreach (string file in Directory.GetFiles(Path.Combine(binDir, "wpf"), "*.dll"))
+            {
+                File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)), true);
+            }
+            File.Copy(sessionFile, Path.Combine(appDir, "InstallSessionData.xml"), true);
+            File.Copy(targetSystemFile, Path.Combine(appDir, "TargetSystem.xml"), true);
+            // The list of programs that must not run during the setup ships with the application.
+            File.Copy(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(sessionFile)), "ExecutableList.xml"), Path.Combine(appDir, "ExecutableList.xml"), true);
+
+            // Each product instance of the session was installed by its bootstrapper, which
+            // registered itself for maintenance in ARP.
+            foreach (DsProductSet set in session.DsReleaseDvd.DsReleaseDvDConfig.DsSelection.DsProductSetDefinitions)
+            {
+                foreach (DsProductSetInstance instance in set.DsProductSetInstances.Where(i =>
+                    i.SelectionState == torneTec.SetupGen.MasterSetup.Core.Enums.SelectionStateEnum.InstalledAndNotSelected ||
+                    i.SelectionState == torneTec.SetupGen.MasterSetup.Core.Enums.SelectionStateEnum.InstalledAndSelected))
+                {
+                    foreach (Guid mpc in instance.DsProductFeatures.Select(f => f.MainProductCode).Distinct())
+                    {
+                        string instanceGuid = mpc.ToString("B").ToUpper().Replace("0}", instance.InstanceId + "}");
+                        string bsDir = Path.Combine(setupRoot, "BootStrapper", instanceGuid);
+                        Directory.CreateDirectory(bsDir);
+                        string bs = Path.Combine(bsDir, "BootStrapper.exe");
+                        File.Copy(Path.Combine(binDir, "BootStrapper.exe"), bs, true);
+                        RunProgram(bs, "--install \"" + instanceGuid + "\"", output);
+                    }
+                }
+            }
+
+            return RunProgram(Path.Combine(appDir, "torneTec.MasterSetupApp.exe"), string.Join(" ", switches.Select(s => s.Contains(' ') ? "\"" + s + "\"" : s)), output);
+        }
+
+        private static IEnumerable<string> AppFiles(string binDir)
+        {
+            var files = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var pending = new Queue<string>();
+            pending.Enqueue(Path.Combine(binDir, "torneTec.MasterSetupApp.exe"));
+            while (pending.Count > 0)
+            {
+                string file = pending.Dequeue();
+                if (!File.Exists(file) || !files.Add(file))
+                {
+                    continue;
+                }
+                if (File.Exists(file + ".config"))
+                {
+                    files.Add(file + ".config");
+                }
+                foreach (AssemblyName reference in AssemblyName.GetAssemblyName(file) == null ? new AssemblyName[0] : Assembly.ReflectionOnlyLoadFrom(file).GetReferencedAssemblies())
+                {
+                    pending.Enqueue(Path.Combine(binDir, reference.Name + ".dll"));
+                }
+            }
+            return files;
+        }
+
+        private static int RunProgram(string exe, string arguments, TextWriter output)
+        {
+            var psi = new ProcessStartInfo(exe, arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = Path.GetDirectoryName(exe)
+            };
+            using (Process process = Process.Start(psi))
+            {
+                string error = null;
+                var errorReader = new System.Threading.Thread(() => error = process.StandardError.ReadToEnd());
+                errorReader.Start();
+                output.Write(process.StandardOutput.ReadToEnd());
+                process.WaitForExit();
+                errorReader.Join();
+                output.Write(error);
+                output.WriteLine("{0} exit code {1}", Path.GetFileName(exe), process.ExitCode);
+                return process.ExitCode;
+            }
         }
     }
 }

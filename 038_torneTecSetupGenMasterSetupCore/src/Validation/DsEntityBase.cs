@@ -10,7 +10,8 @@ namespace torneTec.SetupGen.MasterSetup.Core.Validation
     /// Root of the master setup entities: checks the data annotations of all properties.
     /// </summary>
     [Serializable]
-    [DataContract(Namespace = "http://torneTec.SetupGen.MasterSetup.Entities")]
+    // IsReference as on DsProductSet: a derived contract must keep the setting of its base.
+    [DataContract(Namespace = "http://torneTec.SetupGen.MasterSetup.Entities", IsReference = true)]
     public class DsEntityBase
     {
         /// <summary>

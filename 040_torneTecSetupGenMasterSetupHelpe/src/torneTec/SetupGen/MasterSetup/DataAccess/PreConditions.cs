@@ -45,12 +45,10 @@ namespace torneTec.SetupGen.MasterSetup.DataAccess
             WindowsIdentity windowsIdentity = WindowsIdentity.GetCurrent();
             WindowsPrincipal principal = new WindowsPrincipal(windowsIdentity);
 
-            SecurityIdentifier administratorGroup = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
             // Membership in the built-in System Operators group also passes the check. Under UAC,
-            // an unelevated token fails the Administrators check.
-            SecurityIdentifier operatorGroup = new SecurityIdentifier(WellKnownSidType.BuiltinSystemOperatorsSid, null);
-
-            if (!principal.IsInRole(administratorGroup) && !principal.IsInRole(operatorGroup))
+            // an unelevated token fails the Administrators check. The built-in roles name the same
+            // groups as their well-known SIDs (the SID overload isn't implemented under Mono).
+            if (!principal.IsInRole(WindowsBuiltInRole.Administrator) && !principal.IsInRole(WindowsBuiltInRole.SystemOperator))
             {
                 Logger.Instance.LogErrorMessage("Admin rights required. Log in as a member of the Administrators group and start torneTec Setup again.");   
                 returnValue = false;
