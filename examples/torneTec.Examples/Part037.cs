@@ -76,8 +76,16 @@ namespace torneTec.Examples
             }
             File.Copy(sessionFile, Path.Combine(appDir, "InstallSessionData.xml"), true);
             File.Copy(targetSystemFile, Path.Combine(appDir, "TargetSystem.xml"), true);
-            // The list of programs that must not run during the setup ships with the application.
-            File.Copy(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(sessionFile)), "ExecutableList.xml"), Path.Combine(appDir, "ExecutableList.xml"), true);
+            // The list of programs that must not run during the setup and the release's resources
+            // (readme, help, EULAs) ship with the application.
+            string sampleDir = Path.GetDirectoryName(Path.GetFullPath(sessionFile));
+            File.Copy(Path.Combine(sampleDir, "ExecutableList.xml"), Path.Combine(appDir, "ExecutableList.xml"), true);
+            string resources = Path.Combine(appDir, session.DsReleaseDvd.DsReleaseDvDConfig.ResourcesFolder);
+            Directory.CreateDirectory(resources);
+            foreach (string file in Directory.GetFiles(Path.Combine(sampleDir, session.DsReleaseDvd.DsReleaseDvDConfig.ResourcesFolder)))
+            {
+                File.Copy(file, Path.Combine(resources, Path.GetFileName(file)), true);
+            }
 
             // Each product instance of the session was installed by its bootstrapper, which
             // registered itself for maintenance in ARP.

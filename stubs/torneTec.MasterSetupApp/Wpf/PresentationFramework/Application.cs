@@ -33,3 +33,30 @@ namespace System.Windows
         YesNo = 4
     }
 }
+
+namespace System.Windows
+{
+    /// <summary>
+    /// The window the setup's dialogs derive from; the stand-in host opens none.
+    /// </summary>
+    public class Window : DispatcherObject
+    {
+    }
+}
+
+namespace System.Windows.Controls
+{
+    /// <summary>
+    /// The buttons the setup's dialogs hold; the stand-in host shows none.
+    /// </summary>
+    public class Button : DispatcherObject
+    {
+    }
+
+    /// <summary>
+    /// The content control the setup's dialogs keep; the stand-in host shows none.
+    /// </summary>
+    public class UserControl : DispatcherObject
+    {
+    }
+}
