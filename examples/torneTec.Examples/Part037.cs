@@ -5,10 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
+using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.MasterSetup.Base.CmdLine;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
+using torneTec.SetupGen.MasterSetup.Core.Enums;
 using torneTec.SetupGen.MasterSetup.Core.Serialization;
+using torneTec.SetupGen.MasterSetup.Main.Session;
 
 namespace torneTec.Examples
 {
@@ -30,6 +33,11 @@ namespace torneTec.Examples
             if (args.Length > 0 && args[0] == "session")
             {
                 return Session(args[1], args[2], args.Skip(3).ToArray(), Console.Out);
+            }
+            if (args.Length > 0 && args[0] == "run")
+            {
+                UseWpfStandIns();
+                return RunSequence(args[1], args[2], (InstallStateEnum)Enum.Parse(typeof(InstallStateEnum), args[3], true));
             }
             bool parsed = MsCmdLineArgs.ParseCommandLine(args, false);
             Console.WriteLine("parsed: {0}", parsed);
@@ -108,6 +116,52 @@ namespace torneTec.Examples
             }
 
             return RunProgram(Path.Combine(appDir, "torneTec.MasterSetupApp.exe"), string.Join(" ", switches.Select(s => s.Contains(' ') ? "\"" + s + "\"" : s)), output);
+        }
+
+        /// <summary>
+        /// The installation sequence of a loaded maintenance session, as the view model starts it
+        /// once the user has confirmed the summary: the products' bootstrappers run for the state
+        /// (Uninstall, Repair, Modify) and the session reports progress and its end.
+        /// </summary>
+        public static int RunSequence(string sessionFile, string targetSystemFile, InstallStateEnum state)
+        {
+            Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_MainSetup", null, System.Text.Encoding.UTF8, null,
+                "${level:uppercase=true:padding=-5:fixedLength=true} ${message}");
+            Logger.Instance.SetLogLevel(Modes.Console, LoggingLevel.Warning);
+            DsTargetSystemInformations.Instance = DsEntitySerialization.DeSerializeEntity<DsTargetSystemInformations>(targetSystemFile);
+            // The list of programs that must not run during the setup ships with the application.
+            File.Copy(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(sessionFile)), "ExecutableList.xml"),
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutableList.xml"), true);
+            MasterSetupSession session = MasterSetupSession.Instance;
+            session.InstallSession = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
+            session.InstallSession.Ready = true;
+            session.SessionState = InstallStateEnum.Installed;
+            session.InstallStepChangedBase += (s, e) => Console.WriteLine("progress: " + e.Value);
+            session.InstallSequenceEndedBase += (s, e) => Console.WriteLine("sequence ended: " + e.Value);
+            session.InstallationRebootRequired += (s, e) => Console.WriteLine("reboot required");
+            bool done = session.DoInstall(state);
+            Console.WriteLine("{0}: {1}", state, done);
+            foreach (DsBootStrapperSession bs in session.InstallSession.DsBootStrapperSessions)
+            {
+                Console.WriteLine("bootstrapper session {0}: {1}, result {2}", bs.InstanceGuid.ToString("B").ToUpper(), bs.BsInstallAction, bs.InstallActionResult);
+            }
+            return done ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The session and its view model are WPF code; where the runtime has no WPF (Mono), the
+        /// stand-ins in the wpf folder answer for PresentationFramework and PresentationCore in
+        /// this process (no WPF application runs in it, so the code takes its no-window branches).
+        /// </summary>
+        public static void UseWpfStandIns()
+        {
+            string wpf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wpf");
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string name = new AssemblyName(e.Name).Name;
+                string file = Path.Combine(wpf, name + ".dll");
+                return (name == "PresentationFramework" || name == "PresentationCore") && File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
         }
 
         private static IEnumerable<string> AppFiles(string binDir)

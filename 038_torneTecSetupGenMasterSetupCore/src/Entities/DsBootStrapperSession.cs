@@ -175,6 +175,23 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
     {
     }
 
+    /// <summary>
+    /// A saved session is read without constructor and initializers: the members that aren't
+    /// saved start as in a new session.
+    /// </summary>
+    [OnDeserializing]
+    private void OnDeserializing(StreamingContext context)
+    {
+      CountForProgress = true;
+      SetupFeatures = new Dictionary<string, DsProductFeature>();
+      DecrementList = new List<string>();
+      IncrementList = new List<string>();
+      RestoreList = new List<string>();
+      InstalledAndSelectedList = new List<string>();
+      ArpHandler = new ArpHandler();
+      InternalMsiHelper = new InternalMsiHelper();
+    }
+
     #endregion
 
 
