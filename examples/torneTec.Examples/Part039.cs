@@ -27,7 +27,7 @@ namespace torneTec.Examples
         {
             if (args.Length < 3)
             {
-                Console.WriteLine("039 <InstallSessionData.xml> <TargetSystem.xml> <job> [value]: queries | disk [path] | path <path> | eula <name> | start");
+                Console.WriteLine("039 <InstallSessionData.xml> <TargetSystem.xml> <job> [value]: queries | disk [path] | path <path> | rule [path] | eula <name> | start");
                 return 1;
             }
             Part037.UseWpfStandIns();
@@ -69,6 +69,16 @@ namespace torneTec.Examples
                         Console.WriteLine("error: {0}", error);
                     }
                     return 0;
+                case "rule":
+                    {
+                        // The target folder's validation attribute, as the validator creates it
+                        // for the property, on the value given (none: null).
+                        Type ruleType = typeof(DialogConnector).Assembly.GetType("torneTec.SetupGen.MasterSetup.DialogConfiguration.DataTypeAttributes.IsValidGlobalInstallPath");
+                        object rule = Activator.CreateInstance(ruleType);
+                        object valid = ruleType.GetMethod("IsValid", new[] { typeof(object) }).Invoke(rule, new object[] { value });
+                        Console.WriteLine("valid: {0} {1}", valid, ruleType.GetProperty("ErrorMessage").GetValue(rule));
+                        return 0;
+                    }
                 case "eula":
                     Console.WriteLine("EULA {0} accepted: {1}", value, connector.ReadEulaAcceptedStateFromEntities(value));
                     return 0;
@@ -95,9 +105,7 @@ namespace torneTec.Examples
             session.InstallSession = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
             session.InstallSession.Ready = true;
             session.SessionState = state;
-            IDialogConnector connector = DialogConnector.Obj;
-            session.TriggerRaiseInstallSessionLoaded();
-            return connector;
+            return DialogConnector.Obj;
         }
     }
 }

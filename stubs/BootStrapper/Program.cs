@@ -13,7 +13,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
 
-namespace torneTec.BootStrapper
+namespace torneTec.ProductBootStrapper
 {
     public static class Program
     {
