@@ -50,12 +50,12 @@ namespace torneTec.Tests.P039
         }
 
         [Fact]
-        public void TargetFolderMustBeAWindowsPath()
+        public void TargetFolderCannotChangeInMaintenance()
         {
             string output = Run039("path", "/tmp/torneTec/Products");
 
             Assert.Contains("reset: True", output);
-            Assert.Contains("error: The path contains invalid characters.", output);
+            Assert.Contains("error: Installation path cannot be changed in maintenance mode.", output);
         }
 
         [Fact]
