@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
+using torneTec.SetupGen.Helpers.Arp;
 using torneTec.SetupGen.Logging;
+using torneTec.SetupGen.MasterSetup.Core;
 using torneTec.SetupGen.MasterSetup.Base.CmdLine;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
 using torneTec.SetupGen.MasterSetup.Core.Entities;
@@ -111,6 +113,8 @@ namespace torneTec.Examples
                         string bs = Path.Combine(bsDir, "BootStrapper.exe");
                         File.Copy(Path.Combine(binDir, "BootStrapper.exe"), bs, true);
                         RunProgram(bs, "--install \"" + instanceGuid + "\"", output);
+                        // The first run recorded the release as a reference of the instance.
+                        new ArpMainEntry(instanceGuid).SetReferencedReleaseToRegistry(session.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' '));
                     }
                 }
             }
@@ -136,6 +140,8 @@ namespace torneTec.Examples
             session.InstallSession = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
             session.InstallSession.Ready = true;
             session.SessionState = InstallStateEnum.Installed;
+            // As the maintenance run of MasterSetupMain sets it.
+            DsBasicInformation.DvdArpNameConverted = session.InstallSession.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' ');
             session.InstallStepChangedBase += (s, e) => Console.WriteLine("progress: " + e.Value);
             session.InstallSequenceEndedBase += (s, e) => Console.WriteLine("sequence ended: " + e.Value);
             session.InstallationRebootRequired += (s, e) => Console.WriteLine("reboot required");
