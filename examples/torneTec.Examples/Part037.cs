@@ -1,21 +1,46 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 
+using torneTec.SetupGen.Helpers.Arp;
+using torneTec.SetupGen.Logging;
+using torneTec.SetupGen.MasterSetup.Core;
 using torneTec.SetupGen.MasterSetup.Base.CmdLine;
 using torneTec.SetupGen.MasterSetup.Core.CommandParameters;
+using torneTec.SetupGen.MasterSetup.Core.Entities;
+using torneTec.SetupGen.MasterSetup.Core.Enums;
+using torneTec.SetupGen.MasterSetup.Core.Serialization;
+using torneTec.SetupGen.MasterSetup.Main.Session;
 
 namespace torneTec.Examples
 {
     /// <summary>
-    /// Does the master setup application's part for 037 that runs without WPF and a release DVD:
-    /// hands its command line to MsCmdLineArgs (once per process) and checks the switch
-    /// combination as the session does. The session start-up needs the signed DVDInfo.xml of a
-    /// release and the WPF application.
+    /// Does the master setup application's part for 037. With switches only, hands its command line
+    /// to MsCmdLineArgs (once per process) and checks the switch combination as the session does.
+    /// With "session", does what the installation of a release leaves on the machine and what ARP's
+    /// maintenance entry does: the master setup application (stand-in, hosting 037 and 039) lies in
+    /// the common files' torneTec\Setup\&lt;DvdId&gt; folder beside the saved InstallSessionData.xml, each
+    /// product of the session is installed with its BootStrapper.exe (stand-in), and the application
+    /// is started from there with the switches given (--uninstall, --repair, --modify, --load ...),
+    /// so its StartUp finds the maintenance session. A first installation needs the signed
+    /// DVDInfo.xml of a release, whose key isn't in the repository.
     /// </summary>
     public static class Part037
     {
         public static int Run(string[] args)
         {
+            if (args.Length > 0 && args[0] == "session")
+            {
+                return Session(args[1], args[2], args.Skip(3).ToArray(), Console.Out);
+            }
+            if (args.Length > 0 && args[0] == "run")
+            {
+                UseWpfStandIns();
+                return RunSequence(args[1], args[2], (InstallStateEnum)Enum.Parse(typeof(InstallStateEnum), args[3], true));
+            }
             bool parsed = MsCmdLineArgs.ParseCommandLine(args, false);
             Console.WriteLine("parsed: {0}", parsed);
             if (!parsed)
@@ -33,6 +58,163 @@ namespace torneTec.Examples
             MsCmdLineStates.Dvdroot = MsCmdLineArgs.CmdParams[MsCmdLineArgs.CmdDvdRoot];
             Console.WriteLine("combination valid: {0}", MsCmdLineStates.VerifyCmdLine());
             return 0;
+        }
+
+        /// <summary>
+        /// Lays out the installed release of the saved session on the machine described by the
+        /// target-system file and runs the master setup application there with the switches.
+        /// Returns the application's exit code; its output goes to <paramref name="output"/>.
+        /// </summary>
+        public static int Session(string sessionFile, string targetSystemFile, string[] switches, TextWriter output)
+        {
+            var target = DsEntitySerialization.DeSerializeEntity<DsTargetSystemInformations>(targetSystemFile);
+            var session = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
+            string setupRoot = Path.Combine(target.CommonProgramFilesFolderPathX86, "torneTec", "Setup");
+            string appDir = Path.Combine(setupRoot, session.DsReleaseDvd.DsReleaseDvDConfig.DvdId);
+            Directory.CreateDirectory(appDir);
+
+            // The application with its assemblies, the WPF stand-ins it needs under Mono, the
+            // saved session and the target-system description.
+            string binDir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in AppFiles(binDir))
+            {
+                File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)), true);
+            }
+            foreach (string file in Directory.GetFiles(Path.Combine(binDir, "wpf"), "*.dll"))
+            {
+                File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)), true);
+            }
+            File.Copy(sessionFile, Path.Combine(appDir, "InstallSessionData.xml"), true);
+            File.Copy(targetSystemFile, Path.Combine(appDir, "TargetSystem.xml"), true);
+            // The list of programs that must not run during the setup and the release's resources
+            // (readme, help, EULAs) ship with the application.
+            string sampleDir = Path.GetDirectoryName(Path.GetFullPath(sessionFile));
+            File.Copy(Path.Combine(sampleDir, "ExecutableList.xml"), Path.Combine(appDir, "ExecutableList.xml"), true);
+            string resources = Path.Combine(appDir, session.DsReleaseDvd.DsReleaseDvDConfig.ResourcesFolder);
+            Directory.CreateDirectory(resources);
+            foreach (string file in Directory.GetFiles(Path.Combine(sampleDir, session.DsReleaseDvd.DsReleaseDvDConfig.ResourcesFolder)))
+            {
+                File.Copy(file, Path.Combine(resources, Path.GetFileName(file)), true);
+            }
+
+            // Each product instance of the session was installed by its bootstrapper, which
+            // registered itself for maintenance in ARP.
+            foreach (DsProductSet set in session.DsReleaseDvd.DsReleaseDvDConfig.DsSelection.DsProductSetDefinitions)
+            {
+                foreach (DsProductSetInstance instance in set.DsProductSetInstances.Where(i =>
+                    i.SelectionState == torneTec.SetupGen.MasterSetup.Core.Enums.SelectionStateEnum.InstalledAndNotSelected ||
+                    i.SelectionState == torneTec.SetupGen.MasterSetup.Core.Enums.SelectionStateEnum.InstalledAndSelected))
+                {
+                    foreach (Guid mpc in instance.DsProductFeatures.Select(f => f.MainProductCode).Distinct())
+                    {
+                        string instanceGuid = mpc.ToString("B").ToUpper().Replace("0}", instance.InstanceId + "}");
+                        string bsDir = Path.Combine(setupRoot, "BootStrapper", instanceGuid);
+                        Directory.CreateDirectory(bsDir);
+                        string bs = Path.Combine(bsDir, "BootStrapper.exe");
+                        File.Copy(Path.Combine(binDir, "BootStrapper.exe"), bs, true);
+                        RunProgram(bs, "--install \"" + instanceGuid + "\"", output);
+                        // The first run recorded the release as a reference of the instance.
+                        new ArpMainEntry(instanceGuid).SetReferencedReleaseToRegistry(session.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' '));
+                    }
+                }
+            }
+
+            return RunProgram(Path.Combine(appDir, "torneTec.MasterSetupApp.exe"), string.Join(" ", switches.Select(s => s.Contains(' ') ? "\"" + s + "\"" : s)), output);
+        }
+
+        /// <summary>
+        /// The installation sequence of a loaded maintenance session, as the view model starts it
+        /// once the user has confirmed the summary: the products' bootstrappers run for the state
+        /// (Uninstall, Repair, Modify) and the session reports progress and its end.
+        /// </summary>
+        public static int RunSequence(string sessionFile, string targetSystemFile, InstallStateEnum state)
+        {
+            Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_MainSetup", null, System.Text.Encoding.UTF8, null,
+                "${level:uppercase=true:padding=-5:fixedLength=true} ${message}");
+            Logger.Instance.SetLogLevel(Modes.Console, LoggingLevel.Warning);
+            DsTargetSystemInformations.Instance = DsEntitySerialization.DeSerializeEntity<DsTargetSystemInformations>(targetSystemFile);
+            // The list of programs that must not run during the setup ships with the application.
+            File.Copy(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(sessionFile)), "ExecutableList.xml"),
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutableList.xml"), true);
+            MasterSetupSession session = MasterSetupSession.Instance;
+            session.InstallSession = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
+            session.InstallSession.Ready = true;
+            session.SessionState = InstallStateEnum.Installed;
+            // As the maintenance run of MasterSetupMain sets it.
+            DsBasicInformation.DvdArpNameConverted = session.InstallSession.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' ');
+            session.InstallStepChangedBase += (s, e) => Console.WriteLine("progress: " + e.Value);
+            session.InstallSequenceEndedBase += (s, e) => Console.WriteLine("sequence ended: " + e.Value);
+            session.InstallationRebootRequired += (s, e) => Console.WriteLine("reboot required");
+            bool done = session.DoInstall(state);
+            Console.WriteLine("{0}: {1}", state, done);
+            foreach (DsBootStrapperSession bs in session.InstallSession.DsBootStrapperSessions)
+            {
+                Console.WriteLine("bootstrapper session {0}: {1}, result {2}", bs.InstanceGuid.ToString("B").ToUpper(), bs.BsInstallAction, bs.InstallActionResult);
+            }
+            return done ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The session and its view model are WPF code; where the runtime has no WPF (Mono), the
+        /// stand-ins in the wpf folder answer for PresentationFramework and PresentationCore in
+        /// this process (no WPF application runs in it, so the code takes its no-window branches).
+        /// </summary>
+        public static void UseWpfStandIns()
+        {
+            string wpf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wpf");
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string name = new AssemblyName(e.Name).Name;
+                string file = Path.Combine(wpf, name + ".dll");
+                return (name == "PresentationFramework" || name == "PresentationCore") && File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
+        }
+
+        private static IEnumerable<string> AppFiles(string binDir)
+        {
+            var files = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var pending = new Queue<string>();
+            pending.Enqueue(Path.Combine(binDir, "torneTec.MasterSetupApp.exe"));
+            while (pending.Count > 0)
+            {
+                string file = pending.Dequeue();
+                if (!File.Exists(file) || !files.Add(file))
+                {
+                    continue;
+                }
+                if (File.Exists(file + ".config"))
+                {
+                    files.Add(file + ".config");
+                }
+                foreach (AssemblyName reference in AssemblyName.GetAssemblyName(file) == null ? new AssemblyName[0] : Assembly.ReflectionOnlyLoadFrom(file).GetReferencedAssemblies())
+                {
+                    pending.Enqueue(Path.Combine(binDir, reference.Name + ".dll"));
+                }
+            }
+            return files;
+        }
+
+        private static int RunProgram(string exe, string arguments, TextWriter output)
+        {
+            var psi = new ProcessStartInfo(exe, arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = Path.GetDirectoryName(exe)
+            };
+            using (Process process = Process.Start(psi))
+            {
+                string error = null;
+                var errorReader = new System.Threading.Thread(() => error = process.StandardError.ReadToEnd());
+                errorReader.Start();
+                output.Write(process.StandardOutput.ReadToEnd());
+                process.WaitForExit();
+                errorReader.Join();
+                output.Write(error);
+                output.WriteLine("{0} exit code {1}", Path.GetFileName(exe), process.ExitCode);
+                return process.ExitCode;
+            }
         }
     }
 }
