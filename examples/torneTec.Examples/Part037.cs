@@ -111,7 +111,7 @@ namespace torneTec.Examples
                         string bsDir = Path.Combine(setupRoot, "BootStrapper", instanceGuid);
                         Directory.CreateDirectory(bsDir);
                         string bs = Path.Combine(bsDir, "BootStrapper.exe");
-                        File.Copy(Path.Combine(binDir, "BootStrapper.exe"), bs, true);
+                        File.Copy(Path.Combine(binDir, "Bootstrapper.exe"), bs, true);
                         RunProgram(bs, "--install \"" + instanceGuid + "\"", output);
                         // The first run recorded the release as a reference of the instance.
                         new ArpMainEntry(instanceGuid).SetReferencedReleaseToRegistry(session.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' '));

@@ -1,13 +1,21 @@
-// Stand-in for a product's Bootstrapper.exe, the setup engine of one product that a bootstrapper
-// custom action starts as a cascaded setup. It checks its command line (one mode of --install,
-// --modify, --repair, --uninstall, each optionally followed by a main product code; --searchpath=<dir>
-// and --msisearchpath=<dir>, which must exist; the flags --all, --cascaded, --deletefolder,
-// --ignorependingreboot, --nogui, --verbose), appends the run to Bootstrapper.log beside itself and
-// returns 0, 1603 when a search path is missing, or 87 for an invalid command line.
+// Stand-in for a product's Bootstrapper.exe, the setup engine of one product. A bootstrapper custom
+// action starts it as a cascaded setup (part 019), and the master setup (part 037) starts it for each
+// product to install, modify, repair or uninstall it. It checks its command line: one mode of
+// --install, --modify, --repair, --uninstall, each optionally followed by the instance's product code
+// (--load <config> alone means install, and the configuration names the product code);
+// --searchpath=<dir> and --msisearchpath=<dir>, which must exist; --pipe1/--pipe2 <handles>,
+// --logfolder <dir>; the flags --all, --cascaded, --deletefolder, --ignorependingreboot, --nogui,
+// --verbose. It answers the master setup's start handshake and reports its progress on the pipes when
+// it can open them, keeps the product's Add/Remove-Programs entry (HKLM ...\Uninstall\{instance}):
+// written on install/modify/repair, removed on uninstall, and appends the run to Bootstrapper.log
+// beside itself. It returns 0, 1603 when a search path is missing, or 87 for an invalid command line.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Pipes;
 using System.Linq;
+using System.Text.RegularExpressions;
+using Microsoft.Win32;
 
 namespace BootstrapperStandIn
 {
@@ -15,6 +23,7 @@ namespace BootstrapperStandIn
     {
         private const int ErrorInvalidParameter = 87;
         private const int ErrorInstallFailure = 1603;
+        private const string UninstallKey = @"Software\Microsoft\Windows\CurrentVersion\Uninstall\";
 
         private static readonly string[] Modes = { "--install", "--modify", "--repair", "--uninstall" };
         private static readonly string[] Flags = { "--all", "--cascaded", "--deletefolder", "--ignorependingreboot", "--nogui", "--verbose" };
@@ -24,24 +33,39 @@ namespace BootstrapperStandIn
         {
             var searchPaths = new List<string>();
             var given = new List<string>();
-            foreach (string arg in args)
+            var values = new Dictionary<string, string>();
+            string instance = null;
+            for (int i = 0; i < args.Length; i++)
             {
-                string pathSwitch = PathSwitches.FirstOrDefault(p => arg.StartsWith(p, StringComparison.Ordinal));
+                string arg = args[i];
+                string pathSwitch = PathSwitches.FirstOrDefault(p => arg.StartsWith(p, StringComparison.OrdinalIgnoreCase));
                 if (pathSwitch != null)
                 {
-                    searchPaths.Add(arg.Substring(pathSwitch.Length));
+                    searchPaths.Add(arg.Substring(pathSwitch.Length).Trim('"'));
                 }
-                else if (arg.StartsWith("{", StringComparison.Ordinal) && given.Count > 0 && Modes.Contains(given[given.Count - 1]))
+                else if (arg == "--load" || arg == "--pipe1" || arg == "--pipe2" || arg == "--logfolder")
                 {
-                    // the main product code of the mode
+                    values[arg] = i + 1 < args.Length ? args[++i].Trim('"') : null;
                 }
-                else if (!Modes.Contains(arg) && !Flags.Contains(arg))
+                else if (Modes.Contains(arg))
+                {
+                    if (i + 1 < args.Length && !args[i + 1].StartsWith("--", StringComparison.Ordinal))
+                    {
+                        instance = args[++i].Trim('"');
+                    }
+                }
+                else if (!Flags.Contains(arg))
                 {
                     return Finish(ErrorInvalidParameter, "invalid command line parameter <" + arg + ">");
                 }
                 given.Add(arg);
             }
+            values.TryGetValue("--load", out string load);
             List<string> modes = Modes.Where(given.Contains).ToList();
+            if (modes.Count == 0 && load != null)
+            {
+                modes.Add("--install");
+            }
             if (modes.Count != 1)
             {
                 return Finish(ErrorInvalidParameter, "exactly one of " + string.Join(", ", Modes) + " is needed");
@@ -50,7 +74,65 @@ namespace BootstrapperStandIn
             {
                 return Finish(ErrorInstallFailure, "search path <" + searchPath + "> not found");
             }
-            return Finish(0, modes[0].Substring(2) + " done, switches: " + string.Join(" ", given));
+            string action = modes[0].Substring(2);
+            if (instance == null && load != null && File.Exists(load))
+            {
+                // The install configuration names the instance's product code.
+                Match m = Regex.Match(File.ReadAllText(load), @"\{[0-9A-Fa-f\-]{36}\}");
+                instance = m.Success ? m.Value.ToUpperInvariant() : null;
+            }
+
+            values.TryGetValue("--pipe1", out string pipeOut);
+            values.TryGetValue("--pipe2", out string pipeIn);
+            StreamWriter progress = OpenProgress(pipeOut, pipeIn);
+            Send(progress, "SYNCFromBootStrapper");
+            Send(progress, "100#BootStrapper#" + action + " " + instance);
+            if (instance != null)
+            {
+                if (action == "uninstall")
+                {
+                    Registry.LocalMachine.DeleteSubKeyTree(UninstallKey + instance, false);
+                }
+                else
+                {
+                    using (RegistryKey key = Registry.LocalMachine.CreateSubKey(UninstallKey + instance))
+                    {
+                        string exe = System.Reflection.Assembly.GetExecutingAssembly().Location;
+                        key.SetValue("UninstallString", "\"" + exe + "\" --uninstall \"" + instance + "\"");
+                        key.SetValue("ModifyPath", "\"" + exe + "\" --modify \"" + instance + "\"");
+                    }
+                }
+            }
+            Send(progress, "1000#BootStrapper#" + action + " done");
+            progress?.Dispose();
+            return Finish(0, action + " done, switches: " + string.Join(" ", given));
+        }
+
+        private static StreamWriter OpenProgress(string pipeOut, string pipeIn)
+        {
+            try
+            {
+                if (pipeIn != null)
+                {
+                    using (var fromMaster = new AnonymousPipeClientStream(PipeDirection.In, pipeIn))
+                    using (var reader = new StreamReader(fromMaster))
+                    {
+                        reader.ReadToEnd();
+                    }
+                }
+                return pipeOut == null ? null : new StreamWriter(new AnonymousPipeClientStream(PipeDirection.Out, pipeOut)) { AutoFlush = true };
+            }
+            catch (Exception e)
+            {
+                // The handles are not inherited where the runtime does not pass them on (Mono).
+                Console.WriteLine("Bootstrapper: no progress pipe ({0})", e.Message);
+                return null;
+            }
+        }
+
+        private static void Send(StreamWriter progress, string line)
+        {
+            progress?.WriteLine(line);
         }
 
         private static int Finish(int exitCode, string text)
