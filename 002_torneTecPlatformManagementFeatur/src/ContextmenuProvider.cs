@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.Xml;
-using torneTec.InterfaceDefinitions.PlatformManagement.Utils.PlatformNavigatorCommunication;
 using torneTec.Common.InterfaceDefinitions.DeviceInterfacesLib;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 

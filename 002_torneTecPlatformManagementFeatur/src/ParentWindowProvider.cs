@@ -44,7 +44,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     var ownerWindowProvider = ServiceProviderAccess.GetType<IOwnerWindowProvider>();
                     if (ownerWindowProvider != null)
                     {
-                        IWin32Window wnd = new Win32WindowImpl(ownerWindowProvider.GetDefaultOwnerWindowHandle());
+                        IWin32Window wnd = new Win32WindowImpl(ownerWindowProvider.OwnerWindowHandle);
                         msgWrapper.SetParentWindowHandle(wnd);
                     }
                 }
@@ -76,7 +76,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     var ownerWindowProvider = ServiceProviderAccess.GetType<IOwnerWindowProvider>();
                     if (ownerWindowProvider != null)
                     {
-                        window = new NativeWindowWrapper(ownerWindowProvider.GetDefaultOwnerWindowHandle());
+                        window = new NativeWindowWrapper(ownerWindowProvider.OwnerWindowHandle);
                     }
                 }
             }

@@ -200,9 +200,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
                         {
                             // The clear runs inside its own transaction so listeners see one
                             // change, not a partial state.
-                            selectionChangeSet.BeginTransaction(false);
+                            ((torneTec.Common.Foundation.BasicDataStructureInterfaces.ITransaction)selectionChangeSet).BeginTransaction(false);
                             selectionChangeSet.Clear();
-                            selectionChangeSet.EndTransaction();
+                            ((torneTec.Common.Foundation.BasicDataStructureInterfaces.ITransaction)selectionChangeSet).EndTransaction();
                         }
                     }
                     else
@@ -680,7 +680,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                         {
                             // Listeners see the clear and the add as one change. EndTransaction
                             // runs in finally, so the set is closed even if Add throws.
-                            selectionChangeSet.BeginTransaction(false);
+                            ((torneTec.Common.Foundation.BasicDataStructureInterfaces.ITransaction)selectionChangeSet).BeginTransaction(false);
                             try
                             {
                                 selectionChangeSet.Clear();
@@ -699,7 +699,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                             }
                             finally
                             {
-                                selectionChangeSet.EndTransaction();
+                                ((torneTec.Common.Foundation.BasicDataStructureInterfaces.ITransaction)selectionChangeSet).EndTransaction();
                                 // This is recorded even after a failure inside the transaction, so
                                 // a later removal of this platform clears the set.
                                 lastSelectedChangeSetPlatform = platform;

@@ -372,7 +372,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         {
           // Listener exceptions are swallowed. The view has already changed even if a handler
           // fails.
-          DynamicDelegateInvoker.InvokeEvent<EventArgs>(ViewChanged, this, new EventArgs());
+          DynamicDelegateInvoker.InvokeEvent(ViewChanged, this, new EventArgs());
         }
       }
       catch (Exception)

@@ -1,3 +1,4 @@
+using System;
 using torneTec.Common.Configuration;
 using torneTec.Common.ServiceProviderInterfaces;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;

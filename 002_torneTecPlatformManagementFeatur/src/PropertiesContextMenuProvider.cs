@@ -1,5 +1,4 @@
 using torneTec.Common.InterfaceDefinitions.DeviceInterfacesLib;
-using torneTec.Common.MessageDialogInterfaces;
 using torneTec.Common.MessageHandler;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;

@@ -1,7 +1,6 @@
 using torneTec.Common.MessageHandler;
 using torneTec.Common.Serialization;
 using torneTec.DSSerializeLib3;
-using torneTec.InterfaceDefinitions.DeviceInterfaces;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.PlatformManagement.FeatureProvider.Properties;
 using System;

@@ -207,7 +207,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     {
                         // A direct cast: a platform object that is not IPlatformSerialization
                         // throws InvalidCastException and stops the whole file.
-                        IPlatformSerialization supportItem = (IPlatformSerialization)poItem;
+                        torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization supportItem = (torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization)poItem;
 
                         // create platform node, pass platform object to extract support item info
                         XmlNode newPlatformNode = newRootNode.OwnerDocument.CreateNode(XmlNodeType.Element

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using torneTec.InterfaceDefinitions.DeviceInterfaces;
 using torneTec.PlatformManagement.FeatureProvider;
 using torneTec.PlatformManagement.FeatureProvider.Properties;
 
@@ -61,6 +60,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         public const Int32 TVIF_STATE = 0x8;
 
         internal const int WM_KEYDOWN = 0x100;
+        internal const int S_OK = 0;
 
         [DllImport("user32.dll")]
         internal static extern IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent);

@@ -8,5 +8,9 @@ namespace torneTec.Common.ServiceProviderInterfaces
     public interface ISpServiceProvider
     {
         object GetService(Guid serviceGuid);
+
+        void RegisterService(object service, Guid serviceGuid);
+
+        void UnregisterService(Guid serviceGuid);
     }
 }

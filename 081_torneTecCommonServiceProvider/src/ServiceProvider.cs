@@ -25,6 +25,14 @@ namespace torneTec.Common.ServiceProvider
             }
         }
 
+        public void UnregisterService(Guid serviceGuid)
+        {
+            lock (services)
+            {
+                services.Remove(serviceGuid);
+            }
+        }
+
         public object GetService(Guid serviceGuid)
         {
             lock (services)

@@ -81,7 +81,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     {
         void AddToolbarResource(int toolbarId, int titleId, object buttonResource, Guid toolbarGuid);
 
-        void AddComboBox(int id, string title, int width, bool editable, string text);
+        void AddToolbarResource2(int toolbarId, int titleId);
+
+        void AddComboBox(int id, string title, int width, bool editable, string[] items);
 
         void SetComboBoxItems(int id, string[] items, string selected);
 
@@ -96,6 +98,12 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         bool SetSelectedComboBoxItem(int id, string item);
 
         void GetSelectedComboBoxItem(int id, out string item);
+    }
+
+    /// <summary>A toolbar manager that also makes split buttons (a button with a drop-down menu).</summary>
+    public interface IToolbarResource2
+    {
+        void AddSplitButton(Guid toolbarGuid, int buttonId, int menuId);
     }
 
     /// <summary>The host's coordinator: its managers and the product it runs in ("Name Version").</summary>
@@ -137,6 +145,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface IObjectFactory
     {
         T CreateFromQualifiedName<T>(string qualifiedName, bool singleton, params object[] args);
+
+        T CreateFromQualifiedName<T>(string qualifiedName);
     }
 
     /// <summary>Qualified type names the object factory creates.</summary>
@@ -153,6 +163,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     /// <summary>Tells of a step of the feature manager's component life cycle.</summary>
     public class ComponentStateEventArgs : EventArgs
     {
+        /// <summary>What the handler reports back to the feature manager (0: ok).</summary>
+        public bool m_Result;
     }
 
     /// <summary>The feature manager's component life cycle, step by step.</summary>
@@ -164,13 +176,14 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         event EventHandler<ComponentStateEventArgs> OnStartShutDown;
         event EventHandler<ComponentStateEventArgs> OnRemoveGUIElements;
         event EventHandler<ComponentStateEventArgs> OnRemoveComponentConnections;
+        event EventHandler<ComponentStateEventArgs> OnShutDownRequest;
     }
 
     /// <summary>Automation clients attaching to and leaving the host.</summary>
     public interface IAutomationEvents
     {
-        event EventHandler AutomationStartUp;
-        event EventHandler AutomationShutDown;
+        event Action AutomationStartUp;
+        event Action AutomationShutDown;
     }
 }
 

@@ -41,11 +41,44 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     {
         /// <summary>The platform of that name; null when there is none.</summary>
         IPlatformObject GetPlatformObject(string name);
+
+        /// <summary>The platform selected in the navigator; null when none is.</summary>
+        IPlatformObject GetSelectedPlatformObject();
+
+        /// <summary>The name of the selected platform.</summary>
+        string SelectedPlatformName { get; }
+
+        /// <summary>The platform types that can be registered, by type id.</summary>
+        System.Collections.IDictionary SupportedPlatforms { get; }
+
+        /// <summary>The platforms of a type id (a Dictionary&lt;string, IPlatformObject&gt; by name).</summary>
+        object GetPlatformObjectsByType(int typeId, int subTypeId);
+
+        /// <summary>Searches the connected platforms (true: all interfaces).</summary>
+        void SearchPlatforms(bool all);
+
+        /// <summary>Writes the registered platforms (recent hardware) into a section stream.</summary>
+        void Serialize(object stream);
     }
 
     /// <summary>The platforms platform management knows, queried by kind.</summary>
     public interface IPlatformObjectManager2 : IPlatformObjectAccess
     {
         IEnumerable<IPlatformObject> GetPlatformObjects(PlatformObjectType type, Func<IPlatformObject, bool> predicate);
+
+        /// <summary>The registered platforms that fulfil the predicate.</summary>
+        IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> predicate);
+
+        /// <summary>The server of the registered platforms (recent hardware).</summary>
+        Internal.IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }
+    }
+
+    /// <summary>Manages the platforms: unique names and renaming.</summary>
+    public interface IPlatformObjectManager : IPlatformObjectAccess
+    {
+        /// <summary>The name itself when it is unique for that platform type, else a free variant of it.</summary>
+        string FindUniqueName(string name, int platformType);
+
+        void RenamePlatform(IPlatformObject platform, string newName);
     }
 }

@@ -51,6 +51,13 @@ namespace torneTec.Common.UserData
 
         void Deserialize(IDSSerialize stream);
     }
+
+    /// <summary>The host's user data manager: registers the user data of a GUID at the given levels.</summary>
+    [System.Runtime.InteropServices.Guid("5B0F4C1E-7C51-4E1B-9F3A-2D6C0A7E8B41")]
+    public interface IDSUserDataManager
+    {
+        object RegisterUserData(int levels, string userDataObject);
+    }
 }
 
 namespace torneTec.DSSerializeLib3

@@ -28,6 +28,44 @@ namespace PlatformStandIn
         public ActiveFilter States { get; set; }
 
         public string[] Menu { get; set; } = new string[0];
+
+        /// <summary>The platform the node belongs to.</summary>
+        public object HardwareTree { get; set; }
+
+        /// <summary>The node's properties by name (as read from the hardware).</summary>
+        public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
+
+        public event System.EventHandler Disposing;
+
+        /// <summary>The stand-in's values are always up to date: nothing to read again.</summary>
+        public void UpdateProperties(string[] names)
+        {
+        }
+
+        public IHardwareNodeProperty GetProperty(string name)
+        {
+            Properties.TryGetValue(name, out object value);
+            return new Property(name, value);
+        }
+
+        /// <summary>Disposes the node: tells the listeners.</summary>
+        public void Dispose()
+        {
+            Disposing?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        private sealed class Property : IHardwareNodeProperty
+        {
+            public Property(string name, object value)
+            {
+                Name = name;
+                Value = value;
+            }
+
+            public string Name { get; }
+
+            public object Value { get; }
+        }
     }
 
     /// <summary>
@@ -108,7 +146,7 @@ namespace PlatformStandIn
             }
         }
 
-        private static HardwareNode Hardware(XElement e, string text)
+        private HardwareNode Hardware(XElement e, string text)
         {
             var states = ActiveFilter.None;
             foreach (var s in ((string)e.Attribute("States") ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -122,6 +160,7 @@ namespace PlatformStandIn
                 Text = text,
                 States = states,
                 Menu = ((string)e.Attribute("Menu") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries),
+                HardwareTree = this,
             };
         }
 

@@ -25,6 +25,8 @@ namespace torneTec.HostCoreServer.DeviceListProvider.Constants
         ETHERNET,
         USB,
         BUS,
+        FIELDBUS,
+        ANY_OR_NO,
     }
 
     public enum ProtocolTypeFilter
@@ -61,11 +63,22 @@ namespace torneTec.HostCoreServer.DeviceListProvider
     /// <summary>A filter: criteria that a device must all meet.</summary>
     public interface IDeviceFilter : IEnumerable<IDeviceFilterParameter>
     {
+        string Name { get; set; }
+
+        /// <summary>Only active filters are applied.</summary>
+        bool Active { get; set; }
+
+        int Count { get; }
+
         void Add(IDeviceFilterParameter parameter);
     }
 
     public class DeviceFilter : List<IDeviceFilterParameter>, IDeviceFilter
     {
+        public string Name { get; set; }
+
+        public bool Active { get; set; } = true;
+
         /// <summary>A device meets every criterion; criteria of one kind given several times: any of their values.</summary>
         public bool Matches(Device device)
         {
@@ -157,7 +170,7 @@ namespace torneTec.HostCoreServer.DeviceListProvider
         {
             foreach (var f in XDocument.Load(path).Root.Elements("Filter"))
             {
-                var filter = new DeviceFilter();
+                var filter = new DeviceFilter { Name = (string)f.Attribute("Name"), Active = (bool?)f.Attribute("Active") ?? true };
                 foreach (var p in f.Elements("Parameter"))
                 {
                     var criterion = (FilterCriterion)Enum.Parse(typeof(FilterCriterion), (string)p.Attribute("Criterion"));
@@ -182,15 +195,16 @@ namespace torneTec.HostCoreServer.DeviceListProvider
 
         public void SaveFilterList(string path)
         {
-            new XDocument(new XElement("Filters", filterList.Select(f => new XElement("Filter",
+            new XDocument(new XElement("Filters", filterList.Select(f => new XElement("Filter", new XAttribute("Name", f.Name ?? string.Empty), new XAttribute("Active", f.Active),
                 f.Select(p => new XElement("Parameter", new XAttribute("Criterion", p.Criterion), new XAttribute("Value", p.FilterValue))))))).Save(path);
         }
 
         public void ApplyFilterList()
         {
-            ShownDevices = filterList.Count == 0
+            var active = filterList.OfType<DeviceFilter>().Where(f => f.Active).ToList();
+            ShownDevices = active.Count == 0
                 ? Devices.ToList()
-                : Devices.Where(d => filterList.OfType<DeviceFilter>().Any(f => f.Matches(d))).ToList();
+                : Devices.Where(d => active.Any(f => f.Matches(d))).ToList();
         }
     }
 }

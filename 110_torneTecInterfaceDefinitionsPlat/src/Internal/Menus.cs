@@ -70,6 +70,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IContextMenuProvider2
     {
         void AddGlobalMenuEntries(XmlDocument menuEntries, IContextMenuInvoke callback);
+
+        /// <summary>The name of the navigator node selected when the context menu opened.</summary>
+        string GetSelectedPlatformNode();
     }
 
     /// <summary>Asks the menu entry providers for the menu entries of a hardware node.</summary>

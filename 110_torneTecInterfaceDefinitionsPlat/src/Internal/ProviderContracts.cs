@@ -8,7 +8,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     // feature manager ("FeatureManager as I..."); each is implemented by the provider of that name.
 
     /// <summary>Gives the icons of the platforms and their nodes.</summary>
-    public interface IPlatformIconProvider { }
+    public interface IPlatformIconProvider
+    {
+        /// <summary>The image of a menu entry's icon id; null when there is none.</summary>
+        System.Drawing.Image GetMenuIcon(object identifier);
+    }
 
     /// <summary>The context menu provider: builds and shows the context menus of platform nodes.</summary>
     public interface IContextMenuProvider
@@ -17,6 +21,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
         void RegisterForMenuEntry(int menuID, object cmdHandler);
 
         void UnregisterFromMenuEntry(int menuID);
+
+        /// <summary>Adds the menu entries of a menu XML stream; gives the ids of the new entries (a List&lt;int&gt;).</summary>
+        object InsertMenuEntriesFromStream(object nodesStream, object menuStream);
     }
 
     /// <summary>The cursor provider: shows and resets the wait cursor.</summary>
@@ -163,7 +170,16 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IFlashSupportingPlatform { }
 
     /// <summary>The controller of the register platform dialog.</summary>
-    public interface IRegisterPlatformController { }
+    public interface IRegisterPlatformController
+    {
+        IFeatureManager FeatureManager { get; set; }
+
+        void SetRegisterPlatformDialogParent(IntPtr parent);
+
+        void Initialize();
+
+        void ShowRegisterPlatformDialog();
+    }
 
     /// <summary>The platform management service's register info server.</summary>
     public interface IPlatformRegisterInfoServer
@@ -193,12 +209,28 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IPlatformFacade { }
 
     /// <summary>The property pages of a platform.</summary>
-    public interface IPropertyPagesProvider { }
+    public interface IPropertyPagesProvider
+    {
+        /// <summary>The title of the next property pages dialog.</summary>
+        string dialogTitle { get; set; }
+
+        /// <summary>Whether the tree item has property pages to configure.</summary>
+        bool IsConfigurable(object treeItem);
+
+        /// <summary>Shows the property pages of the platform's node as a modal dialog.</summary>
+        void ShowModalPropertyPages(IPlatformObject platform, string nodeName);
+    }
 
     /// <summary>Advanced verification of a platform.</summary>
     public interface IAdvancedPlatformVerification { }
 
     /// <summary>The owner window given by a native window handle.</summary>
+    public interface IComponentServices
+    {
+        /// <summary>The handle of the host's main window.</summary>
+        IntPtr ApplicationWindow { get; }
+    }
+
     public class NativeWindowWrapper : IWin32Window
     {
         public NativeWindowWrapper(IntPtr handle)
@@ -208,27 +240,85 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
 
         public IntPtr Handle { get; }
     }
+
+    /// <summary>A platform that writes its hardware into an XML node (support information).</summary>
+    public interface IPlatformSerialization
+    {
+        void SerializeHardware(System.Xml.XmlNode node);
+    }
 }
 
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>Information items a platform may have.</summary>
-    public interface IPlatformInformation { }
+    public interface IPlatformInformation
+    {
+        bool HasPlatformInformation(PlatformInformation information);
+
+        object GetPlatformInformation(PlatformInformation information);
+    }
+
+    /// <summary>A platform's properties by key.</summary>
+    public interface IPlatformProperties
+    {
+        void GetProperty(PlatformProperty property, out object value);
+
+        void SetProperty(PlatformProperty property, object value);
+    }
+
+    /// <summary>A platform whose tree items (per navigator node) can be had.</summary>
+    public interface IPlatformTreeItem
+    {
+        object GetTreeItem(string nodeName, out bool isNewlyCreated);
+    }
+
+    /// <summary>A platform that can bring its hardware tree back into a consistent state.</summary>
+    public interface IPlatformTreeConsistencySupport
+    {
+        void AssureConsistency();
+    }
+
+    /// <summary>The platform dialogs feature: handles the device-specific context menu commands.</summary>
+    public interface IPlatformDialogs
+    {
+        void HandleDeviceContextMenuEntry(IPlatformObject platform, string nodeName, int menuItemId);
+    }
 
     /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
     public interface IPlatformSeeker { }
 
-    /// <summary>Writes and reads the registered platforms.</summary>
-    public interface IPlatformSerialization { }
+    /// <summary>Writes and reads the registered platforms (recent hardware) to and from a section stream.</summary>
+    public interface IPlatformSerialization
+    {
+        bool Serialize(object stream);
+
+        bool Deserialize(object stream);
+    }
 
     /// <summary>The property grid provider.</summary>
-    public interface IXGridProvider { }
+    public interface IXGridProvider
+    {
+        /// <summary>Shows the object's properties in the host's property grid.</summary>
+        void SetSelectedObject(object selected, string type);
+
+        void BringToFront();
+    }
 
     /// <summary>The nodes of a device in the navigator.</summary>
     public interface INavigatorNodes { }
 
     public interface INavigatorNodes2
     {
+        int GetNodeText(string bstrNodeName, out string pbstrNodeText);
+
+        int GetMenuItemAttribute(string bstrNodeName, int lMenuItemId, int lItemAttribute, out object pvaAttribute);
+
+        int SetMenuItemAttribute(string bstrNodeName, int lMenuItemId, int lItemAttribute, object vaAttribute);
+
+        int GetNextMenuItem(string bstrNodeName, ref int plMenuItemId);
+
+        int CallMenuItemHandler(string nodeName, int lMenuItemId, ref object Parameter1, ref object Parameter2, ref object Parameter3, ref object Parameter4);
+
         /// <summary>The attributes of a node's menu entry (as int).</summary>
         public enum MenuItemAttributes
         {
@@ -243,6 +333,16 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     /// <summary>The project and experiment the platforms belong to.</summary>
     public interface IProjectExperimentHelper { }
 
+    /// <summary>The experiment support that shows platforms with its own icons.</summary>
+    public interface IProjectExperimentHelper2
+    {
+        /// <summary>Adds the image list's icons; gives the index at which they start.</summary>
+        int AddPlatformIcons(IntPtr imageList);
+
+        /// <summary>Adds the image list's state icons; gives the index at which they start.</summary>
+        int AddPlatformStateIcons(IntPtr imageList);
+    }
+
     /// <summary>The user manager provider.</summary>
     public interface IUserManagerProvider { }
 
@@ -250,5 +350,15 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface IUserManagerData { }
 
     /// <summary>The preferences of a device.</summary>
-    public interface IDevicePreferences { }
+    public interface IDevicePreferences
+    {
+        string GetDeviceName();
+
+        /// <summary>The control with the device's preferences; null for the default one.</summary>
+        System.Windows.Forms.UserControl GetDevicePreferencesDialog();
+
+        void CommitDevicePreferences();
+
+        void CancelDevicePreferences();
+    }
 }

@@ -1,4 +1,3 @@
-using torneTec.PlatformManagement.Coordinator;
 using torneTec.PlatformManagement.FeatureProvider.Messages;
 using torneTec.PlatformManagement.Foundation;
 using torneTec.PlatformManagement.Foundation.HostConfiguration;

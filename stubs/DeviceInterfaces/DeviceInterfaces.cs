@@ -1,0 +1,30 @@
+// Stand-in for the host's COM device interfaces (type library DeviceInterfacesLib and its enums)
+// and the host property grid's second interface.
+namespace torneTec.Common.InterfaceDefinitions.DeviceInterfacesLib
+{
+    /// <summary>The host's property grid: the objects it shows.</summary>
+    public interface IXGrid2
+    {
+        object[] SelectedObjects { get; set; }
+    }
+
+    /// <summary>The attributes of a navigator node's menu item.</summary>
+    public enum MenuItemAttribute
+    {
+        miaCommandId = 1,
+        RenbeLixCtxNmItemCommand = 2,
+    }
+}
+
+namespace torneTec.Common.InterfaceDefinitions.DeviceInterfacesEnums
+{
+    /// <summary>How a device takes part in a multiprocessor system / an experiment.</summary>
+    public enum DeviceMembershipValue
+    {
+        dtNotUsed = 0,
+        dtMember = 1,
+        dtNonMember = 2,
+        dtLocallyDisabled = 3,
+        DeviceMpMemberInExperiment = 4,
+    }
+}
