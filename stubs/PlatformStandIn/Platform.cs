@@ -119,7 +119,7 @@ namespace PlatformStandIn
         public static Platform FromXml(XElement e)
         {
             var platform = new Platform((string)e.Attribute("Name"));
-            var hw = Hardware(e, (string)e.Attribute("Name"));
+            var hw = platform.Hardware(e, (string)e.Attribute("Name"));
             var root = platform.tree.Add((string)e.Attribute("Type"), hw);
             if (Enum.TryParse((string)e.Attribute("Type"), out torneTec.PlatformManagement.Automation.PlatformType type))
             {
