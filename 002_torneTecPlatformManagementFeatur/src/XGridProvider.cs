@@ -677,7 +677,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
 		{
 			if (m_XGrid != null)
 			{
-				((IXGrid)m_XGrid).BringToFront();
+				((System.Windows.Forms.Control)m_XGrid).BringToFront();
 			}
 		}
 

@@ -34,6 +34,8 @@ namespace torneTec.Common.FeatureManager
     [Guid("83C87D75-C4FA-5108-B296-A75E7BFD748F")]
     public interface IDSFeatureManager
     {
+        /// <summary>A value of the host's feature configuration ("Feature.Name"); null when not set.</summary>
+        object GetFeatureValue(string name);
     }
 }
 

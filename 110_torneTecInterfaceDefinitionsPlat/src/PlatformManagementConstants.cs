@@ -46,7 +46,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         IPlatformObject GetSelectedPlatformObject();
 
         /// <summary>The name of the selected platform.</summary>
-        string SelectedPlatformName { get; }
+        string SelectedPlatformName { get; set; }
 
         /// <summary>The platform types that can be registered, by type id.</summary>
         System.Collections.IDictionary SupportedPlatforms { get; }

@@ -97,6 +97,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface ITransactionState
     {
         IEnumerable<ITransaction> GetTransactions(Func<ITransaction, bool> condition);
+
+        /// <summary>The ids of the transactions of that type.</summary>
+        IEnumerable<Guid> GetTransactions(TransactionType type);
+
+        TransactionState GetTransactionState(Guid transaction);
     }
 
     /// <summary>A transaction's state change: which transaction, from which state, to which.</summary>

@@ -6,6 +6,15 @@ namespace torneTec.Common.InterfaceDefinitions.DeviceInterfacesLib
     public interface IXGrid2
     {
         object[] SelectedObjects { get; set; }
+
+        /// <summary>Shows the selected objects' values again.</summary>
+        void Refresh();
+    }
+
+    /// <summary>A COM device of the host (device plug-ins running in another process).</summary>
+    public interface _Device
+    {
+        string DeviceName { get; }
     }
 
     /// <summary>The attributes of a navigator node's menu item.</summary>

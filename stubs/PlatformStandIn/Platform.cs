@@ -30,7 +30,7 @@ namespace PlatformStandIn
         public string[] Menu { get; set; } = new string[0];
 
         /// <summary>The platform the node belongs to.</summary>
-        public object HardwareTree { get; set; }
+        public IHardwareTree HardwareTree { get; set; }
 
         /// <summary>The node's properties by name (as read from the hardware).</summary>
         public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
@@ -72,7 +72,7 @@ namespace PlatformStandIn
     /// A platform read from XML:
     /// &lt;Platform Name="..." Type="MpSystem"&gt;&lt;Node Type="ProcessorBoard" Text="..." States="Connected,Online" Menu="Properties;Reset"&gt;...
     /// </summary>
-    public class Platform : IPlatformObject, IPlatformNodes
+    public class Platform : IPlatformObject, IPlatformNodes, IHardwareTree
     {
         private readonly PlatformTree<HardwareNode> tree;
 
@@ -108,6 +108,9 @@ namespace PlatformStandIn
         {
             Refreshes++;
         }
+
+        /// <summary>The platform owns its own hardware tree.</summary>
+        public object OwnerPlatform => this;
 
         public PlatformNode<HardwareNode> Root => tree.RootNodes.FirstOrDefault();
 

@@ -64,6 +64,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
         /// <summary>The object the node shows, e.g. the hardware node.</summary>
         object Source { get; }
 
+        /// <summary>The object the property grid shows for the node; null when there is none.</summary>
+        object PropertyObject { get; }
+
         /// <summary>The node's context menu: a forest of IPlatformMenuItem, or null.</summary>
         object ContextMenu { get; }
 

@@ -161,10 +161,25 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IPlatformNodesBuilder { }
 
     /// <summary>A platform's hardware as a tree.</summary>
-    public interface IHardwareTree { }
+    public interface IHardwareTree
+    {
+        /// <summary>The platform that owns the tree.</summary>
+        object OwnerPlatform { get; }
+    }
+
+    /// <summary>A platform that loads real-time applications under its own control (steered download).</summary>
+    public interface ISteeredDownloadSupportingPlatform
+    {
+        void LoadRealTimeApplication(string applicationFile, object options, out IRealTimeApplication application);
+    }
+
+    /// <summary>A platform that loads an application and configures itself from it.</summary>
+    public interface IConfigurationSupportingPlatform
+    {
+        void LoadAndConfigure(string applicationFile);
+    }
 
     /// <summary>A platform that runs real-time applications.</summary>
-    public interface IRTApplicationSupportingPlatform { }
 
     /// <summary>A platform whose flash memory can be managed.</summary>
     public interface IFlashSupportingPlatform { }
@@ -206,7 +221,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IFwUpdateElement { }
 
     /// <summary>The platforms' facade for the property grid.</summary>
-    public interface IPlatformFacade { }
+    public interface IPlatformFacade
+    {
+        /// <summary>Called when the object is disposed (the property grid lets it go).</summary>
+        Action<IPlatformFacade> ObjectDisposedHandler { get; set; }
+    }
 
     /// <summary>The property pages of a platform.</summary>
     public interface IPropertyPagesProvider
@@ -251,6 +270,32 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>Information items a platform may have.</summary>
+    /// <summary>A platform's states and the platform objects below it by name.</summary>
+    public interface IBasePlatform
+    {
+        object GetPlatformState(PlatformStates state);
+
+        object GetPlatformObjectByName(string name, string nodeType);
+    }
+
+    /// <summary>A platform common to several products (always counts as registered).</summary>
+    public interface ICommonPlatform { }
+
+    /// <summary>The tree of an experiment's platforms.</summary>
+    public interface IExperimentTree { }
+
+    /// <summary>A real-time application loaded on a platform.</summary>
+    public interface IRealTimeApplication
+    {
+        string Name { get; }
+    }
+
+    /// <summary>Navigator nodes that know the name of their platform.</summary>
+    public interface INavigatorNodes3
+    {
+        string GetPlatformName();
+    }
+
     public interface IPlatformInformation
     {
         bool HasPlatformInformation(PlatformInformation information);

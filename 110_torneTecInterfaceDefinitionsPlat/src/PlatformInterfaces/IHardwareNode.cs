@@ -11,7 +11,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
         string HardwareType { get; }
 
         /// <summary>The hardware tree (the platform) the node belongs to.</summary>
-        object HardwareTree { get; }
+        Internal.IHardwareTree HardwareTree { get; }
 
         /// <summary>Raised when the node is being disposed.</summary>
         event EventHandler Disposing;
