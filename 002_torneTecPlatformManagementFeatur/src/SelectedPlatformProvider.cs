@@ -8,6 +8,7 @@ using torneTec.Common.MessageHandler;
 using torneTec.Common.InterfaceDefinitions.DeviceInterfacesEnums;
 using torneTec.PlatformManagement.Automation;
 using torneTec.InterfaceDefinitions.PlatformManagement;
+using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace torneTec.PlatformManagement.FeatureProvider
 {

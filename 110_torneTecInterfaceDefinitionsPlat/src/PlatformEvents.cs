@@ -29,6 +29,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
         public EventReason Reason { get; }
 
+        /// <summary>The object the event is about (e.g. the platform of the navigator item).</summary>
+        public object Tag { get; set; }
+
         /// <summary>The kind of the platform concerned.</summary>
         public PlatformType PlatformType { get; set; }
     }

@@ -42,6 +42,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         /// <summary>The platform of that name; null when there is none.</summary>
         IPlatformObject GetPlatformObject(string name);
 
+        /// <summary>All platforms (an IDictionary&lt;string, IPlatformObject&gt; by name).</summary>
+        object GetPlatformObjects();
+
         /// <summary>The platform selected in the navigator; null when none is.</summary>
         IPlatformObject GetSelectedPlatformObject();
 
@@ -52,7 +55,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         System.Collections.IDictionary SupportedPlatforms { get; }
 
         /// <summary>The platforms of a type id (a Dictionary&lt;string, IPlatformObject&gt; by name).</summary>
-        object GetPlatformObjectsByType(int typeId, int subTypeId);
+        System.Collections.IDictionary GetPlatformObjectsByType(int typeId, long subTypeId);
 
         /// <summary>Searches the connected platforms (true: all interfaces).</summary>
         void SearchPlatforms(bool all);
@@ -80,5 +83,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         string FindUniqueName(string name, int platformType);
 
         void RenamePlatform(IPlatformObject platform, string newName);
+
+        /// <summary>Removes the platform of that name; false when it could not be.</summary>
+        bool DestroyPlatform(string platformName);
     }
 }

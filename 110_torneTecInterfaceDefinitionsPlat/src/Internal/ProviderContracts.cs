@@ -248,6 +248,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     {
         /// <summary>The handle of the host's main window.</summary>
         IntPtr ApplicationWindow { get; }
+
+        /// <summary>Sets a variable of the host application (e.g. the selected platform's name).</summary>
+        void SetApplicationVariable(string name, string value);
     }
 
     public class NativeWindowWrapper : IWin32Window
@@ -276,6 +279,34 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         object GetPlatformState(PlatformStates state);
 
         object GetPlatformObjectByName(string name, string nodeType);
+
+        void Connect();
+
+        void Disconnect();
+    }
+
+    /// <summary>A platform that keeps its register info (recent hardware entry).</summary>
+    public interface IPlatformRegister
+    {
+        IPlatformRegisterInfo RegisterInfo { get; }
+    }
+
+    /// <summary>A platform made of member platforms (multiprocessor system).</summary>
+    public interface IPlatformGroup
+    {
+        IList<IPlatformObject> GetChildren();
+    }
+
+    /// <summary>The experiment's "AddPlatform" feature: platforms added to and removed from project and experiment.</summary>
+    public interface IAddPlatformProvider
+    {
+        event Action<PlatformObjectEventArgs> PlatformAddedToExperiment;
+
+        event Action<PlatformObjectEventArgs> PlatformAddedToProject;
+
+        event Action<PlatformObjectEventArgs> PlatformRemovedFromExperiment;
+
+        event Action<PlatformObjectEventArgs> PlatformRemovedFromProject;
     }
 
     /// <summary>A platform common to several products (always counts as registered).</summary>
@@ -373,10 +404,47 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>Events of navigator items.</summary>
-    public interface INavigatorItemSupportEvents { }
+    public interface INavigatorItemSupportEvents
+    {
+        /// <summary>The navigator item whose events are followed.</summary>
+        object RelatedItem { get; }
+
+        /// <summary>Called with the item and the number of selected items when it is selected.</summary>
+        Action<object, int> ItemSelectedFunctor { get; set; }
+
+        /// <summary>Starts following the item's events; false when that is not possible.</summary>
+        bool Advise();
+
+        void Unadvise();
+    }
 
     /// <summary>The project and experiment the platforms belong to.</summary>
-    public interface IProjectExperimentHelper { }
+    public interface IProjectExperimentHelper
+    {
+        bool IsMpMemberItem(object navigatorItem);
+
+        bool IsPlatformItem(object navigatorItem);
+
+        IPlatformObject GetCorrespondingPlatformObject(object navigatorItem);
+
+        object GetCorrespondingPlatformItem(IPlatformObject platform, bool inExperiment);
+
+        object GetCorrespondingMpMemberItem(IPlatformObject platform, bool inExperiment);
+
+        IPlatformObject GetMpGroupParent(object navigatorItem);
+
+        INavigatorItemSupportEvents GetNewNavigatorEventsObject(IPlatformObject platform, bool memberItem, bool fromProject);
+
+        void SelectNavigatorItem(object navigatorItem);
+
+        bool IsPlatformInExperiment(IPlatformObject platform);
+
+        bool IsPlatformInProject(IPlatformObject platform);
+
+        List<IPlatformObject> GetAllPlatformObjectsFromActiveExperiment();
+
+        List<IPlatformObject> GetAllPlatformObjectsFromActiveProject();
+    }
 
     /// <summary>The experiment support that shows platforms with its own icons.</summary>
     public interface IProjectExperimentHelper2
