@@ -4,15 +4,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
 
    using torneTec.InterfaceDefinitions.PlatformManagement;
    using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
-   using torneTec.InterfaceDefinitions.PlatformManagement.Script;
    using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 
    using torneTec.PlatformManagement.Foundation;
-   using torneTec.PlatformManagement.Foundation.Interfaces;
    using torneTec.PlatformManagement.Foundation.Utils;
    using torneTec.PlatformManagement.FeatureProvider.Properties;
-   using torneTec.Common.Foundation.GUIDataStructures.Misc;
-   using FwUmgr2002;
 
    /// <summary>
    /// This class provides the basic implementation for the management of a platform's flash memory.

@@ -7,11 +7,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
 
    using torneTec.Common.Foundation.BasicDataStructureInterfaces;
    using torneTec.Common.Foundation.BasicDataStructureInterfaces.TypeFactories;
-   using torneTec.Common.Foundation.GUIDataStructures.Misc;
-   using torneTec.PlatformManagement.DataStructures;
    using torneTec.PlatformManagement.Foundation;
    using torneTec.PlatformManagement.Foundation.Utils;
-   using torneTec.PlatformManagement.Foundation.Interfaces;
    using torneTec.PlatformManagement.FeatureProvider.Properties;
 
    /// <summary>

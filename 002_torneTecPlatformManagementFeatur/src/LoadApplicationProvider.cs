@@ -4,10 +4,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
    using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
    using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
    using torneTec.PlatformManagement.Foundation;
-   using torneTec.PlatformManagement.Foundation.Elements.Common;
    using torneTec.PlatformManagement.Foundation.Utils;
    using torneTec.PlatformManagement.FeatureProvider.Properties;
-   using torneTec.Common.Foundation.GUIDataStructures.Misc;
 
    using App = torneTec.Common.InterfaceDefinitions.DeviceInterfacesEnums;
 
@@ -90,7 +88,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
       {
          // Any menuCmd other than the flash id means a load to RAM.
          bool loadToFlash = (menuCmd == LoadApplicationFlashMenuId) ? true : false;
-         torneTec.InterfaceDefinitions.PlatformManagement.IPlatformObject platformObject = null;
+         torneTec.InterfaceDefinitions.PlatformManagement.IPlatformObject platformObject = param2 as torneTec.InterfaceDefinitions.PlatformManagement.IPlatformObject;
          LoadRtApplication(platformObject, loadToFlash);
       }
    }

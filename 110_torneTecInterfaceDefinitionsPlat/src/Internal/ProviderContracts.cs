@@ -182,7 +182,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     /// <summary>A platform that runs real-time applications.</summary>
 
     /// <summary>A platform whose flash memory can be managed.</summary>
-    public interface IFlashSupportingPlatform { }
+    public interface IFlashSupportingPlatform
+    {
+        /// <summary>Erases the application kept in the platform's flash memory.</summary>
+        void ClearFlash();
+    }
 
     /// <summary>The controller of the register platform dialog.</summary>
     public interface IRegisterPlatformController
