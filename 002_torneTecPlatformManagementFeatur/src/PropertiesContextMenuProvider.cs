@@ -103,6 +103,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
             // Get access to xgrid provider to bring it
             m_XGridProvider = FeatureManager.GetFeature("XGridProvider") as IXGridProvider;
 
+            // The property pages come from the host's property pages service.
+            m_PropertyPagesProvider = torneTec.PlatformManagement.Foundation.Utils.ServiceProviderAccess.GetType<IPropertyPagesProvider>();
+
             // Own connections are made before the base handler runs.
             base.ConnectToOtherComponents(sender, e);
         }
@@ -156,9 +159,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
                         {
                             bool isNewlyCreatedItem;
                             object treeItem = item.GetTreeItem(m_ContextMenuProvider.GetSelectedPlatformNode(), out isNewlyCreatedItem);
-                            // m_PropertyPagesProvider is never assigned in this class, so this
-                            // skip-to-next-item branch and the property-page path in
-                            // HandleMenuEntry only apply if it is set elsewhere.
+                            // Without a property pages service this skip-to-next-item branch
+                            // and the property-page path in HandleMenuEntry do not apply.
                             if (m_PropertyPagesProvider != null && !m_PropertyPagesProvider.IsConfigurable(treeItem))
                             {
                                 // Moves menuId to the next item instead of enabling this one,

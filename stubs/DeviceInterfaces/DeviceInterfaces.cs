@@ -20,8 +20,8 @@ namespace torneTec.Common.InterfaceDefinitions.DeviceInterfacesLib
     /// <summary>The attributes of a navigator node's menu item.</summary>
     public enum MenuItemAttribute
     {
-        miaCommandId = 1,
-        RenbeLixCtxNmItemCommand = 2,
+        miaCommandId = 3,
+        RenbeLixCtxNmItemCommand = 3,
     }
 }
 

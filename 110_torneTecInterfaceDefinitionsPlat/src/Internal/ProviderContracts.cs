@@ -402,8 +402,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         /// <summary>The attributes of a node's menu entry (as int).</summary>
         public enum MenuItemAttributes
         {
-            mcsMenuItemCommand,
-            mcsMenuItemEnabled,
+            mcsMenuItemEnabled = 1,
+            mcsMenuItemCommand = 3,
         }
     }
 
