@@ -1,0 +1,175 @@
+// Stand-in for the desktop application's feature manager: it creates the feature providers named
+// in a feature configuration (<Features><Feature Name=".." Type="Type, Assembly">configuration
+// XML</Feature></Features>), runs the component life cycle over them, routes command ids to the
+// registered command targets and keeps what the providers put into menus and toolbars.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using torneTec.Common.Foundation.BasicDataStructureInterfaces.TypeFactories;
+using torneTec.InterfaceDefinitions.PlatformManagement;
+
+namespace FeatureManagerStandIn
+{
+    public class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
+        IPlatformManagementInitializationEvents, ITransactionState, ICoordinator
+    {
+        private readonly Dictionary<string, IFeatureProvider> providers = new Dictionary<string, IFeatureProvider>();
+        private readonly Dictionary<string, object> singletons = new Dictionary<string, object>();
+
+        public FeatureManager()
+        {
+            CommandManager = new CommandManager();
+            MenuManager = new MenuManager();
+            ToolbarManager = new ToolbarManager();
+            PlatformObjectManager = new PlatformObjectManager();
+        }
+
+        public event EventHandler<ComponentStateEventArgs> OnConnectToOtherComponents;
+        public event EventHandler<ComponentStateEventArgs> OnInsertGUIElements;
+        public event EventHandler<ComponentStateEventArgs> OnStartupCompleted;
+        public event EventHandler<ComponentStateEventArgs> OnStartShutDown;
+        public event EventHandler<ComponentStateEventArgs> OnRemoveGUIElements;
+        public event EventHandler<ComponentStateEventArgs> OnRemoveComponentConnections;
+        public event EventHandler<ComponentStateEventArgs> OnShutDownRequest;
+        public event Action AutomationStartUp;
+        public event Action AutomationShutDown;
+        public event EventHandler StartingUp;
+        public event EventHandler ShuttingDown;
+
+        public ICoordinator Coordinator => this;
+
+        public string SelectedPlatform { get; set; }
+
+        public ICommandManager CommandManager { get; }
+
+        public IMenuManager MenuManager { get; }
+
+        public IToolbarManager ToolbarManager { get; }
+
+        public PlatformObjectManager PlatformObjectManager { get; }
+
+        object ICoordinator.PlatformObjectManager => PlatformObjectManager;
+
+        /// <summary>The product the providers run in.</summary>
+        public string ProductContext { get; set; } = "ControlDesk 7.0";
+
+        /// <summary>The transactions the host keeps (started by the providers or by others), by id.</summary>
+        public Dictionary<Guid, ITransaction> Transactions { get; } = new Dictionary<Guid, ITransaction>();
+
+        /// <summary>The help topics asked for, in order.</summary>
+        public List<long> HelpRequests { get; } = new List<long>();
+
+        /// <summary>Creates each feature of the configuration: its provider by type name, Create with the feature's XML, then VerifyConfiguration.</summary>
+        public IList<string> LoadFeatures(XmlDocument features)
+        {
+            var failed = new List<string>();
+            foreach (XmlElement feature in features.DocumentElement.SelectNodes("Feature"))
+            {
+                if (CreateFeature(feature.GetAttribute("Name"), feature.GetAttribute("Type"), feature) == null)
+                {
+                    failed.Add(feature.GetAttribute("Name"));
+                }
+            }
+
+            return failed;
+        }
+
+        /// <summary>Creates one provider; null when its type is not found or it refuses its configuration.</summary>
+        public IFeatureProvider CreateFeature(string name, string typeName, XmlNode configuration)
+        {
+            var provider = Factory.CreateObjectQualified<IFeatureProvider>(typeName);
+            if (provider == null || !provider.Create(this, configuration) || provider.VerifyConfiguration() != (long)VerifyResult.vrOk)
+            {
+                return null;
+            }
+
+            providers[name] = provider;
+            return provider;
+        }
+
+        /// <summary>Platform management starts: the providers connect, insert their GUI elements and hear that startup is complete.</summary>
+        public void Startup()
+        {
+            StartingUp?.Invoke(this, EventArgs.Empty);
+            OnConnectToOtherComponents?.Invoke(this, new ComponentStateEventArgs());
+            OnInsertGUIElements?.Invoke(this, new ComponentStateEventArgs());
+            OnStartupCompleted?.Invoke(this, new ComponentStateEventArgs());
+        }
+
+        /// <summary>Platform management shuts down: the reverse steps of Startup.</summary>
+        public void Shutdown()
+        {
+            OnShutDownRequest?.Invoke(this, new ComponentStateEventArgs());
+            OnStartShutDown?.Invoke(this, new ComponentStateEventArgs());
+            OnRemoveGUIElements?.Invoke(this, new ComponentStateEventArgs());
+            OnRemoveComponentConnections?.Invoke(this, new ComponentStateEventArgs());
+            ShuttingDown?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>An automation client attaches (true) or leaves (false).</summary>
+        public void Automation(bool startUp)
+        {
+            (startUp ? AutomationStartUp : AutomationShutDown)?.Invoke();
+        }
+
+        /// <summary>The provider's feature (what the provider gives as Feature, else itself).</summary>
+        public object GetFeature(string name)
+        {
+            if (!providers.TryGetValue(name, out var provider))
+            {
+                return null;
+            }
+
+            var feature = provider.GetType().GetProperty("Feature")?.GetValue(provider);
+            return feature ?? provider;
+        }
+
+        public object GetPlatformObjectAccess() => PlatformObjectManager;
+
+        public IntPtr CreateWnd(WND_PURPOSE purpose, string title, long helpId, object owner) => IntPtr.Zero;
+
+        public void DestroyWnd(IntPtr wnd)
+        {
+        }
+
+        public void DisplayHelpMessage(string helpFile, long helpId, IntPtr parent)
+        {
+            HelpRequests.Add(helpId);
+        }
+
+        public string GetProductContext() => ProductContext;
+
+        public T CreateFromQualifiedName<T>(string qualifiedName) => CreateFromQualifiedName<T>(qualifiedName, false);
+
+        /// <summary>Creates the object by type name; a singleton is created once and handed out again.</summary>
+        public T CreateFromQualifiedName<T>(string qualifiedName, bool singleton, params object[] args)
+        {
+            if (singleton && singletons.TryGetValue(qualifiedName, out var existing))
+            {
+                return (T)existing;
+            }
+
+            var created = Factory.CreateObjectQualified<object>(qualifiedName, false, args);
+            if (!(created is T))
+            {
+                return default(T);
+            }
+
+            if (singleton)
+            {
+                singletons[qualifiedName] = created;
+            }
+
+            return (T)created;
+        }
+
+        public IEnumerable<ITransaction> GetTransactions(Func<ITransaction, bool> condition) => Transactions.Values.Where(condition).ToList();
+
+        public IEnumerable<Guid> GetTransactions(TransactionType type) => Transactions.Where(t => t.Value.Type == type).Select(t => t.Key).ToList();
+
+        /// <summary>The transaction's state; a transaction the host does not know is finished.</summary>
+        public TransactionState GetTransactionState(Guid transaction) =>
+            Transactions.TryGetValue(transaction, out var t) ? t.State : TransactionState.Finished;
+    }
+}
