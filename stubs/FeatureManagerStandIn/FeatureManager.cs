@@ -41,11 +41,17 @@ namespace FeatureManagerStandIn
 
         public string SelectedPlatform { get; set; }
 
-        public ICommandManager CommandManager { get; }
+        public CommandManager CommandManager { get; }
 
-        public IMenuManager MenuManager { get; }
+        public MenuManager MenuManager { get; }
 
-        public IToolbarManager ToolbarManager { get; }
+        public ToolbarManager ToolbarManager { get; }
+
+        ICommandManager ICoordinator.CommandManager => CommandManager;
+
+        IMenuManager ICoordinator.MenuManager => MenuManager;
+
+        IToolbarManager ICoordinator.ToolbarManager => ToolbarManager;
 
         public PlatformObjectManager PlatformObjectManager { get; }
 

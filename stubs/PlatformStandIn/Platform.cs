@@ -72,7 +72,7 @@ namespace PlatformStandIn
     /// A platform read from XML:
     /// &lt;Platform Name="..." Type="MpSystem"&gt;&lt;Node Type="ProcessorBoard" Text="..." States="Connected,Online" Menu="Properties;Reset"&gt;...
     /// </summary>
-    public class Platform : IPlatformObject, IPlatformNodes, IHardwareTree
+    public class Platform : IPlatformObject, IPlatformNodes, IHardwareTree, torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization
     {
         private readonly PlatformTree<HardwareNode> tree;
 
@@ -107,6 +107,39 @@ namespace PlatformStandIn
         public void RefreshPlatformTree()
         {
             Refreshes++;
+        }
+
+        /// <summary>Writes the platform (name, type) and its hardware nodes (type, text, states) below the XML node.</summary>
+        public void SerializeHardware(System.Xml.XmlNode node)
+        {
+            var doc = node.OwnerDocument;
+            Attribute(node, "Name", PoName);
+            Attribute(node, "Type", ProvidedPlatformType.ToString());
+            foreach (var root in tree.RootNodes)
+            {
+                Serialize(root, node);
+            }
+
+            void Serialize(IPlatformNode platformNode, System.Xml.XmlNode parent)
+            {
+                var hw = (HardwareNode)platformNode.Source;
+                var element = doc.CreateElement("Hardware");
+                Attribute(element, "Type", hw.HardwareType);
+                Attribute(element, "Text", hw.Text);
+                Attribute(element, "States", hw.States.ToString());
+                parent.AppendChild(element);
+                foreach (var child in platformNode.Children)
+                {
+                    Serialize(child, element);
+                }
+            }
+
+            void Attribute(System.Xml.XmlNode element, string name, string value)
+            {
+                var attribute = doc.CreateAttribute(name);
+                attribute.Value = value;
+                element.Attributes.Append(attribute);
+            }
         }
 
         /// <summary>The platform owns its own hardware tree.</summary>
