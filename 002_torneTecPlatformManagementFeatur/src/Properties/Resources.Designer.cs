@@ -2139,7 +2139,7 @@ namespace torneTec.PlatformManagement.FeatureProvider.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to There seems to be a variant/submodule mismatch. Applications may not work as expected unless selected variant/submodule is loaded within hardware configuration..
+        ///   Looks up a localized string similar to 1803 (the sub module number of the feature providers' messages).
         /// </summary>
         internal static string IDS_SUBMODULENUMBER {
             get {
