@@ -10,6 +10,16 @@ using System.Runtime.InteropServices;
 
 namespace torneTec.Common.ProgressWindow
 {
+    /// <summary>The components that register progress activities.</summary>
+    public static class Component
+    {
+        public enum PM_COMPONENT_NAME
+        {
+            PM_CN_PlatformManagement = 1,
+            PM_CN_PlatformNavigator = 2,
+        }
+    }
+
     /// <summary>An activity shown in the progress window.</summary>
     public interface _ProgressActivity
     {
