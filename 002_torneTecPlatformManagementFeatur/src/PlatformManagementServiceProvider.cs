@@ -1,7 +1,6 @@
 using torneTec;
 using torneTec.Common;
 using torneTec.Common.MessageHandler;
-using torneTec.DataAccessInterface;
 using torneTec.PlatformManagement;
 using torneTec.PlatformManagement.Foundation;
 using torneTec.PlatformManagement.Foundation.Utils;

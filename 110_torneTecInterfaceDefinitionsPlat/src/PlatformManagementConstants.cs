@@ -3,6 +3,22 @@ using System.Collections.Generic;
 
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
+    /// <summary>The product settings of platform management: sections, names and defaults.</summary>
+    public static class PlatformManagementSettings
+    {
+        public const string SectionGeneralSettings = "GeneralSettings";
+
+        /// <summary>How long (seconds) to wait for the platform management service.</summary>
+        public const string SettingPmServiceAccessTimeout = "PmServiceAccessTimeout";
+
+        public const int DefaultValueSettingPmServiceAccessTimeout = 30;
+
+        /// <summary>How long (seconds) a gRPC connection to the service may take.</summary>
+        public const string SettingGrpcConnectionTimeout = "GrpcConnectionTimeout";
+
+        public const int DefaultValueSettingGrpcConnectionTimeout = 5;
+    }
+
     /// <summary>
     /// Names shared by the platform management parts: the main module number of its messages and
     /// the names the feature manager knows the providers by (their class names).

@@ -95,7 +95,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IParentWindowProvider { }
 
     /// <summary>The product settings (read and write by section and key).</summary>
-    public interface IProductSettingsProviderInternal { }
+    public interface IProductSettingsProviderInternal
+    {
+        /// <summary>The setting as a value of the type; the default when it is not set.</summary>
+        object ReadSetting(string section, string name, object valueDefault, Type type);
+    }
 
     /// <summary>The platform management settings.</summary>
     public interface IPlatformManagementSettingsInternal { }
