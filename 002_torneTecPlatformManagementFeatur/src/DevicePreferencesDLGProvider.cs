@@ -5,8 +5,6 @@ namespace torneTec.PlatformManagement.FeatureProvider
    using torneTec.InterfaceDefinitions.PlatformManagement;
    using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
    using torneTec.PlatformManagement.Foundation;
-   using torneTec.PlatformManagement.ControlLibrary;
-   using torneTec.PlatformManagement.Foundation.Interfaces;
 
    using torneTec.PlatformManagement.Foundation.Utils;
    using torneTec.PlatformManagement.FeatureProvider.Properties;
