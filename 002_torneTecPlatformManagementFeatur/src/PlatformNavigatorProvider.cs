@@ -505,6 +505,28 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 m_PlatformNavigator.DragDropDisabled = downloadViaDragAndDropDisabled;
             }
 
+            // The platform and tree events RemoveGUIElements detaches are attached here.
+            if (FeatureManager is IPlatformObjectEvents poEvents)
+            {
+                poEvents.OnRecreate += new EventHandler<EventArgs>(poEvents_OnRecreate);
+                poEvents.OnUpdate += new EventHandler<EventArgs>(poEvents_OnUpdate);
+                poEvents.OnUpdateNode += new EventHandler<UpdatePlatformEventArgs>(poEvents_OnUpdateNode);
+                poEvents.OnRemovePlatformTree += new EventHandler<PlatformTreeEventArgs>(poEvents_OnRemovePlatformTree);
+                poEvents.OnCreatePlatformTree += new EventHandler<PlatformTreeEventArgs>(poEvents_OnCreatePlatformTree);
+            }
+
+            if (FeatureManager is IPlaformManagementEvents pmEvents)
+            {
+                pmEvents.OnRemovePlatformObject += new EventHandler<PlatformObjectEventArgs>(pmEvents_OnRemovePlatformObject);
+                pmEvents.OnRegisterPlatform += new EventHandler<PlatformObjectEventArgs>(pmEvents_OnRegisterPlatform);
+                pmEvents.OnNewPlatformObject += new EventHandler<PlatformObjectEventArgs>(pmEvents_OnNewPlatformObject);
+            }
+
+            if (FeatureManager is ITransactionStateEvents poTransaction)
+            {
+                poTransaction.TransactionStateChanged += new EventHandler<TransactionStateEventArgs>(poTransaction_TransactionStateChanged);
+            }
+
             // The base call runs after the control and window are set up.
             base.InsertGUIElements(sender, e);
         }
@@ -538,7 +560,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         protected override void RemoveGUIElements(object sender, torneTec.InterfaceDefinitions.PlatformManagement.ComponentStateEventArgs e)
         {
             // Each removal builds a new delegate. Delegates compare equal by target and method, so
-            // these calls detach the handlers attached elsewhere.
+            // these calls detach the handlers InsertGUIElements attached.
             IPlatformObjectEvents poEvents = FeatureManager as IPlatformObjectEvents;
             if (poEvents != null)
             {
@@ -599,6 +621,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         {
             // A missing or differently typed entry leaves this null. Every later use of the change
             // set checks for null.
+            m_pom = FeatureManager.GetPlatformObjectAccess() as IPlatformObjectAccess;
             selectionChangeSet = torneTec.Common.Foundation.BasicDataStructureInterfaces.ProductEnvironment.GetGenericInformation("PlatformManagerSelection") as IChangeSet<QualifiedInstance>;
             base.ConnectToOtherComponents(sender, e);
         }

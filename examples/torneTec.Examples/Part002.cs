@@ -10,28 +10,30 @@ namespace torneTec.Examples
 {
     /// <summary>
     /// Does the feature manager's part for 002: creates the feature providers named in the feature
-    /// configuration with their XML, adds the registered platforms (stand-in platforms), starts
-    /// platform management (the providers connect and insert their menus and toolbars), runs one
+    /// configuration with their XML, starts platform management (the providers connect and insert their menus and
+    /// toolbars), registers the platforms (stand-in platforms), runs one
     /// action and shuts down.
-    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR]`, e.g.
-    /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`.
+    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM]]`, e.g.
+    /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
+    /// supportinfo and navigator need a display (xvfb-run), navigator the features of
+    /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform.
     /// </summary>
     public static class Part002
     {
         public static int Run(string[] args)
         {
             var host = new FeatureManager();
-            foreach (var platform in Platform.Load(args[1]))
-            {
-                host.PlatformObjectManager.Add(platform, true);
-            }
-
             var features = new XmlDocument();
             features.Load(args[0]);
             var failed = host.LoadFeatures(features);
             Console.WriteLine("features not created: " + (failed.Count == 0 ? "none" : string.Join(", ", failed)));
 
             host.Startup();
+            foreach (var platform in Platform.Load(args[1]))
+            {
+                host.RegisterPlatform(platform);
+            }
+
             Console.WriteLine("menus added: " + string.Join(", ", host.MenuManager.AddedMenus));
             Console.WriteLine("menus merged: " + string.Join(", ", host.MenuManager.MergedMenus));
             Console.WriteLine("toolbars: " + string.Join(", ", host.ToolbarManager.Toolbars.Keys));
@@ -63,8 +65,54 @@ namespace torneTec.Examples
                 Console.WriteLine(File.ReadAllText(Path.Combine(args[3], "SupportInfo.xml")));
             }
 
+            else if (action == "navigator")
+            {
+                var pane = (IPlatformNavigatorProvider)host.GetFeature("PlatformNavigatorProvider");
+                foreach (var window in host.Windows.Values)
+                {
+                    Console.WriteLine("window: " + window.Text);
+                    TreeLines(window).ForEach(Console.WriteLine);
+                }
+
+                if (args.Length > 3)
+                {
+                    // The user selects the platform's node in the tree.
+                    var navigator = (torneTec.Common.PlatformNavigator.PlatformNavigatorController)pane.GetNavigatorController();
+                    navigator.SelectNode(((Platform)host.PlatformObjectManager.GetPlatformObject(args[3])).Root);
+                    Console.WriteLine("selected platform: " + host.PlatformObjectManager.SelectedPlatformName);
+                }
+            }
+
             host.Shutdown();
             return result;
+        }
+
+        /// <summary>The node texts of the navigator's tree in the window, indented by level.</summary>
+        private static System.Collections.Generic.List<string> TreeLines(System.Windows.Forms.Control window)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            foreach (System.Windows.Forms.Control c in window.Controls)
+            {
+                if (c is System.Windows.Forms.TreeView tree)
+                {
+                    Add(tree.Nodes);
+                }
+                else
+                {
+                    lines.AddRange(TreeLines(c));
+                }
+            }
+
+            return lines;
+
+            void Add(System.Windows.Forms.TreeNodeCollection nodes)
+            {
+                foreach (System.Windows.Forms.TreeNode n in nodes)
+                {
+                    lines.Add(new string(' ', 2 * n.Level) + n.Text);
+                    Add(n.Nodes);
+                }
+            }
         }
 
         private static string State(FeatureManager host, int id)

@@ -8,11 +8,12 @@ using System.Linq;
 using System.Xml;
 using torneTec.Common.Foundation.BasicDataStructureInterfaces.TypeFactories;
 using torneTec.InterfaceDefinitions.PlatformManagement;
+using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace FeatureManagerStandIn
 {
     public class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
-        IPlatformManagementInitializationEvents, ITransactionState, ICoordinator
+        IPlatformManagementInitializationEvents, ITransactionState, ICoordinator, IPlaformManagementEvents, IPlatformObjectEvents
     {
         private readonly Dictionary<string, IFeatureProvider> providers = new Dictionary<string, IFeatureProvider>();
         private readonly Dictionary<string, object> singletons = new Dictionary<string, object>();
@@ -34,6 +35,14 @@ namespace FeatureManagerStandIn
         public event EventHandler<ComponentStateEventArgs> OnShutDownRequest;
         public event Action AutomationStartUp;
         public event Action AutomationShutDown;
+        public event EventHandler<PlatformObjectEventArgs> OnNewPlatformObject;
+        public event EventHandler<PlatformObjectEventArgs> OnRemovePlatformObject;
+        public event EventHandler<PlatformObjectEventArgs> OnRegisterPlatform;
+        public event EventHandler<EventArgs> OnRecreate;
+        public event EventHandler<EventArgs> OnUpdate;
+        public event EventHandler<UpdatePlatformEventArgs> OnUpdateNode;
+        public event EventHandler<PlatformTreeEventArgs> OnRemovePlatformTree;
+        public event EventHandler<PlatformTreeEventArgs> OnCreatePlatformTree;
         public event EventHandler StartingUp;
         public event EventHandler ShuttingDown;
 
@@ -113,6 +122,26 @@ namespace FeatureManagerStandIn
             ShuttingDown?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>A platform is registered: platform management knows it and tells the providers.</summary>
+        public void RegisterPlatform(IPlatformObject platform)
+        {
+            PlatformObjectManager.Add(platform, true);
+            OnRegisterPlatform?.Invoke(platform, new PlatformObjectEventArgs(platform, PlatformObjectEventArgs.EventReason.RegisterFinished));
+        }
+
+        /// <summary>A platform is removed: the providers hear it first.</summary>
+        public void RemovePlatform(IPlatformObject platform)
+        {
+            OnRemovePlatformObject?.Invoke(platform, new PlatformObjectEventArgs(platform, PlatformObjectEventArgs.EventReason.RegularRemoval));
+            PlatformObjectManager.DestroyPlatform(platform.PoName);
+        }
+
+        /// <summary>The platforms' trees changed: the providers show them anew.</summary>
+        public void Recreate()
+        {
+            OnRecreate?.Invoke(this, EventArgs.Empty);
+        }
+
         /// <summary>An automation client attaches (true) or leaves (false).</summary>
         public void Automation(bool startUp)
         {
@@ -133,10 +162,25 @@ namespace FeatureManagerStandIn
 
         public object GetPlatformObjectAccess() => PlatformObjectManager;
 
-        public IntPtr CreateWnd(WND_PURPOSE purpose, string title, long helpId, object owner) => IntPtr.Zero;
+        /// <summary>The host's windows made for the providers (e.g. the navigator pane), by handle.</summary>
+        public Dictionary<IntPtr, System.Windows.Forms.Form> Windows { get; } = new Dictionary<IntPtr, System.Windows.Forms.Form>();
+
+        /// <summary>Makes a host window with the title for the provider and shows it; gives its handle.</summary>
+        public IntPtr CreateWnd(WND_PURPOSE purpose, string title, long helpId, object owner)
+        {
+            var window = new System.Windows.Forms.Form { Text = title, Width = 500, Height = 400 };
+            window.Show();
+            Windows[window.Handle] = window;
+            return window.Handle;
+        }
 
         public void DestroyWnd(IntPtr wnd)
         {
+            if (Windows.TryGetValue(wnd, out var window))
+            {
+                Windows.Remove(wnd);
+                window.Dispose();
+            }
         }
 
         public void DisplayHelpMessage(string helpFile, long helpId, IntPtr parent)
