@@ -68,11 +68,7 @@ namespace torneTec.Examples
             else if (action == "navigator")
             {
                 var pane = (IPlatformNavigatorProvider)host.GetFeature("PlatformNavigatorProvider");
-                foreach (var window in host.Windows.Values)
-                {
-                    Console.WriteLine("window: " + window.Text);
-                    TreeLines(window).ForEach(Console.WriteLine);
-                }
+                NavigatorLines(host).ForEach(Console.WriteLine);
 
                 if (args.Length > 3)
                 {
@@ -85,6 +81,19 @@ namespace torneTec.Examples
 
             host.Shutdown();
             return result;
+        }
+
+        /// <summary>The host's windows: each title, then the node texts of the tree in it, indented by level.</summary>
+        public static System.Collections.Generic.List<string> NavigatorLines(FeatureManager host)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            foreach (var window in host.Windows.Values)
+            {
+                lines.Add("window: " + window.Text);
+                lines.AddRange(TreeLines(window));
+            }
+
+            return lines;
         }
 
         /// <summary>The node texts of the navigator's tree in the window, indented by level.</summary>

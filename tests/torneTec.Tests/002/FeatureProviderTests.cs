@@ -127,6 +127,23 @@ namespace torneTec.Tests.P002
             }
         }
 
+        [Fact]
+        public void Navigator_pane_shows_registered_platforms_and_selects_them()
+        {
+            var host = new FeatureManager();
+            var config = new XmlDocument();
+            config.LoadXml("<Feature><VisibleColumns><Column>NAVIGATOR_DEVICENAME</Column></VisibleColumns></Feature>");
+            Assert.NotNull(host.CreateFeature("PlatformNavigatorProvider", typeof(PlatformNavigatorProvider).AssemblyQualifiedName, config.DocumentElement));
+            host.Startup();
+            var platform = Platform.Load(Path.Combine(Examples, "platforms.xml")).Single();
+            host.RegisterPlatform(platform);
+            Assert.Equal(new[] { "window: Device Selection", "MicroAutoBox", "  DS1007 Processor Board", "    Ethernet" }, torneTec.Examples.Part002.NavigatorLines(host));
+            var pane = (IPlatformNavigatorProvider)host.GetFeature("PlatformNavigatorProvider");
+            ((torneTec.Common.PlatformNavigator.PlatformNavigatorController)pane.GetNavigatorController()).SelectNode(platform.Root);
+            Assert.Equal("MicroAutoBox", host.PlatformObjectManager.SelectedPlatformName);
+            host.Shutdown();
+        }
+
         /// <summary>A platform with one loaded application and a flash memory, telling what was done to it.</summary>
         private sealed class FlashPlatform : IPlatformObject, IFlashSupportingPlatform, IRTApplicationSupportingPlatform, IRTApplications, IControllableRealTimeApplication
         {
