@@ -28,13 +28,51 @@ namespace PlatformStandIn
         public ActiveFilter States { get; set; }
 
         public string[] Menu { get; set; } = new string[0];
+
+        /// <summary>The platform the node belongs to.</summary>
+        public IHardwareTree HardwareTree { get; set; }
+
+        /// <summary>The node's properties by name (as read from the hardware).</summary>
+        public System.Collections.Generic.Dictionary<string, object> Properties { get; } = new System.Collections.Generic.Dictionary<string, object>();
+
+        public event System.EventHandler Disposing;
+
+        /// <summary>The stand-in's values are always up to date: nothing to read again.</summary>
+        public void UpdateProperties(string[] names)
+        {
+        }
+
+        public IHardwareNodeProperty GetProperty(string name)
+        {
+            Properties.TryGetValue(name, out object value);
+            return new Property(name, value);
+        }
+
+        /// <summary>Disposes the node: tells the listeners.</summary>
+        public void Dispose()
+        {
+            Disposing?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        private sealed class Property : IHardwareNodeProperty
+        {
+            public Property(string name, object value)
+            {
+                Name = name;
+                Value = value;
+            }
+
+            public string Name { get; }
+
+            public object Value { get; }
+        }
     }
 
     /// <summary>
     /// A platform read from XML:
     /// &lt;Platform Name="..." Type="MpSystem"&gt;&lt;Node Type="ProcessorBoard" Text="..." States="Connected,Online" Menu="Properties;Reset"&gt;...
     /// </summary>
-    public class Platform : IPlatformObject, IPlatformNodes
+    public class Platform : IPlatformObject, IPlatformNodes, IHardwareTree, torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization
     {
         private readonly PlatformTree<HardwareNode> tree;
 
@@ -71,6 +109,42 @@ namespace PlatformStandIn
             Refreshes++;
         }
 
+        /// <summary>Writes the platform (name, type) and its hardware nodes (type, text, states) below the XML node.</summary>
+        public void SerializeHardware(System.Xml.XmlNode node)
+        {
+            var doc = node.OwnerDocument;
+            Attribute(node, "Name", PoName);
+            Attribute(node, "Type", ProvidedPlatformType.ToString());
+            foreach (var root in tree.RootNodes)
+            {
+                Serialize(root, node);
+            }
+
+            void Serialize(IPlatformNode platformNode, System.Xml.XmlNode parent)
+            {
+                var hw = (HardwareNode)platformNode.Source;
+                var element = doc.CreateElement("Hardware");
+                Attribute(element, "Type", hw.HardwareType);
+                Attribute(element, "Text", hw.Text);
+                Attribute(element, "States", hw.States.ToString());
+                parent.AppendChild(element);
+                foreach (var child in platformNode.Children)
+                {
+                    Serialize(child, element);
+                }
+            }
+
+            void Attribute(System.Xml.XmlNode element, string name, string value)
+            {
+                var attribute = doc.CreateAttribute(name);
+                attribute.Value = value;
+                element.Attributes.Append(attribute);
+            }
+        }
+
+        /// <summary>The platform owns its own hardware tree.</summary>
+        public object OwnerPlatform => this;
+
         public PlatformNode<HardwareNode> Root => tree.RootNodes.FirstOrDefault();
 
         public static List<Platform> Load(string xmlFile)
@@ -81,7 +155,7 @@ namespace PlatformStandIn
         public static Platform FromXml(XElement e)
         {
             var platform = new Platform((string)e.Attribute("Name"));
-            var hw = Hardware(e, (string)e.Attribute("Name"));
+            var hw = platform.Hardware(e, (string)e.Attribute("Name"));
             var root = platform.tree.Add((string)e.Attribute("Type"), hw);
             if (Enum.TryParse((string)e.Attribute("Type"), out torneTec.PlatformManagement.Automation.PlatformType type))
             {
@@ -108,7 +182,7 @@ namespace PlatformStandIn
             }
         }
 
-        private static HardwareNode Hardware(XElement e, string text)
+        private HardwareNode Hardware(XElement e, string text)
         {
             var states = ActiveFilter.None;
             foreach (var s in ((string)e.Attribute("States") ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -122,6 +196,7 @@ namespace PlatformStandIn
                 Text = text,
                 States = states,
                 Menu = ((string)e.Attribute("Menu") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries),
+                HardwareTree = this,
             };
         }
 
