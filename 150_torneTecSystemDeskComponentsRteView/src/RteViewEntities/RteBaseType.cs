@@ -1,0 +1,11 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteBaseType
+    {
+        public bool IsAtomicAccessible { get; set; }
+        public double? Max { get; set; }
+        public double? Min { get; set; }
+        public string Name { get; set; }
+        public RteBaseTypeEnum TypeKind { get; set; }
+    }
+}

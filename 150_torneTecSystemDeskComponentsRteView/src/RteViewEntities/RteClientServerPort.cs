@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteClientServerPort : RtePort
+    {
+        public RteOperation Operation { get; set; }
+        public List<string> PortDefinedArgumentValues { get; set; } = new List<string>();
+    }
+}

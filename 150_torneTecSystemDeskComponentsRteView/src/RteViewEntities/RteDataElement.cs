@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteDataElement : RteDataElementBaseWithInitValues
+    {
+        public bool IsPhysicalValue { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteDataType
+    {
+        public RteDataType ArrayDataType { get; set; }
+        public RteBaseType BaseType { get; set; }
+        public List<RteDataElementBase> Components { get; set; } = new List<RteDataElementBase>();
+        public int DdHandle { get; set; }
+        public string Description { get; set; }
+        public string InvalidValue { get; set; }
+        public string Name { get; set; }
+        public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();
+        public object SystemDeskEntity { get; set; }
+        public int? Width { get; set; }
+
+        public void AddComponent(RteDataElementBase component)
+        {
+            Components.Add(component);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RtePerInstanceMemory : RteDataElementBaseWithInitValues
+    {
+        public string TypeDefinition { get; set; }
+        public string TypeInCode { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteProvideComPort : RteComPort
+    {
+        public string ComCallbackName { get; set; }
+        public bool IsCallbackRequired { get; set; }
+        public bool IsErrorCallbackRequired { get; set; }
+        public bool IsInvalidationCallbackRequired { get; set; }
+    }
+}

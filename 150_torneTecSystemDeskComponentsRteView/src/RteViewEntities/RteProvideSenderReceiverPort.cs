@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteProvideSenderReceiverPort : RteSenderReceiverPort
+    {
+        public bool CanInvalidate { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteRunnable
+    {
+        public RteRunnableCategory Category { get; set; }
+        public List<RteIrvInport> IrvInports { get; set; } = new List<RteIrvInport>();
+        public List<RteIrvOutport> IrvOutports { get; set; } = new List<RteIrvOutport>();
+        public string Name { get; set; }
+        public RteSwc Owner { get; set; }
+        public List<string> PossibleErrors { get; set; } = new List<string>();
+        public List<RteProvideClientServerPort> ProvideClientServerPorts { get; set; } = new List<RteProvideClientServerPort>();
+        public List<RteProvideModePort> ProvideModePorts { get; set; } = new List<RteProvideModePort>();
+        public List<RteProvideSenderReceiverPort> ProvideSenderReceiverPorts { get; set; } = new List<RteProvideSenderReceiverPort>();
+        public List<RteRequireClientServerPort> RequireClientServerPorts { get; set; } = new List<RteRequireClientServerPort>();
+        public List<RteRequireSenderReceiverPort> RequireSenderReceiverPorts { get; set; } = new List<RteRequireSenderReceiverPort>();
+        public List<RteViewEvent> RteViewEvents { get; set; } = new List<RteViewEvent>();
+        public RteSwAddrMethod SwAddrMethod { get; set; }
+        public RteSwc Swc { get; set; }
+        public string SymbolName { get; set; }
+        public object SystemDeskEntity { get; set; }
+        public RteTask Task { get; set; }
+        public List<RteExclusiveArea> UsedExclusiveAreas { get; set; } = new List<RteExclusiveArea>();
+    }
+}

@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteSwAddrMethod
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteSymbolicScaling : RteScaling
+    {
+        public string DefaultValue { get; set; }
+        public Dictionary<string, string> SymbolicTable { get; set; } = new Dictionary<string, string>();
+    }
+}

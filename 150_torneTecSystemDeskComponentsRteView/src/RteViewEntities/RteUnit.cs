@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteUnit
+    {
+        public string Name { get; set; }
+    }
+}
