@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
 	/// Controller class to handle the transformation of
 	/// a RTE view to a TL view.
 	/// </summary>
-	public class RteViewToTlViewController 
+	public class RteViewToTlViewController : IRteViewToTlView
 	{
 		private IDDExtractor ddExtractor = null;
 		/// <summary>

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Components.TLView.Internal.TlViewToDataDictionary.Mode
 using dsdddotnetapi;
 namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToDataDictionary
 {
-    public class TlViewToDataDictionaryController
+    public class TlViewToDataDictionaryController : ITlViewToDataDictionary
     {
         /// <summary>
         /// Builds the model in the data dictionary without writing it to a file.

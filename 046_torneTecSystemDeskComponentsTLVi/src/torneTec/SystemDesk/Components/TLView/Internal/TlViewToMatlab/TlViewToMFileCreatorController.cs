@@ -13,7 +13,7 @@ using System.Text.RegularExpressions;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToMatlab
 {
-    public class TlViewToMFileCreatorController
+    public class TlViewToMFileCreatorController : ITlViewToMatlab
     {
         #region API
 
