@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
 	/// <summary>
 	/// This class is used to create the Timing Model System which represents the RTE code in the Timing Model.
 	/// </summary>
-	public class SystemFactory
+	internal class SystemFactory
 	{
 		#region [ Create Blocks and Systems ]
 		/// <summary>

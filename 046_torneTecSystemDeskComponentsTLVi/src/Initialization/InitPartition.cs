@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Exceptions;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.AutosarInterface;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Module;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.ExportedTypes.Entities.Module;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Utility;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Util.ArSig;

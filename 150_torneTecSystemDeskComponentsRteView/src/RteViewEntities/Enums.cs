@@ -16,26 +16,26 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         ARRAY,
         BASE_TYPE_STRUCTURE,
         Bitfield,
+        BOOLEAN,
         boolean,
         Boolean,
-        BOOLEAN,
         Char8,
-        DOUBLE,
         Double,
+        DOUBLE,
         DoubleType,
-        Float,
         FLOAT,
-        float32,
+        Float,
         FLOAT32,
-        FLOAT64,
+        float32,
         float64,
+        FLOAT64,
         FloatType,
-        int16,
         INT16,
+        int16,
         INT32,
         int32,
-        INT8,
         int8,
+        INT8,
         INVALID,
         kindUint,
         kShortINT,
@@ -54,8 +54,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         RTE_DT_kind_UINT32,
         RTE_DT_kind_UINT8,
         RTE_T_UCHAR,
-        SBYTE,
         SByte,
+        SBYTE,
         SDWORD,
         SInt16,
         SInt32,
@@ -68,12 +68,12 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         TYPE_UINT8,
         typelessStructure,
         UBOOL,
-        UByte,
         UBYTE,
+        UByte,
         UDWORD,
-        UInt16,
-        uint16,
         UINT16,
+        uint16,
+        UInt16,
         UINT32,
         UInt32,
         uint32,
@@ -86,8 +86,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         UNSIGNED_LONG,
         UNSPECIFIED,
         UWORD,
-        Void,
-        VOID
+        VOID,
+        Void
     }
 
     public enum RteCalibrationSupportKind
@@ -137,8 +137,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 
     public enum RteMeasurementAccessType
     {
-        None,
         NONE,
+        None,
         READ_WRITE,
         ReadWrite
     }
@@ -248,5 +248,14 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     public enum RteModeSwitchEventType
     {
         ENTRY
+    }
+
+    public enum RteByteOrder
+    {
+        BigEndianness,
+        LittleEndianness,
+        OpaqueHighFirst,
+        OpaqueLowFirst,
+        Undef
     }
 }

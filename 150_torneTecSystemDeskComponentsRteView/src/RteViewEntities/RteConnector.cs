@@ -4,6 +4,9 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     public class RteConnector
     {
+        public string FeedbackStatusSymbolName { get; set; }
+        public string SignalStatusSymbolName { get; set; }
+        public string SignalSymbolName { get; set; }
         public List<RtePort> Inputs { get; set; } = new List<RtePort>();
         public List<RtePort> Outputs { get; set; } = new List<RtePort>();
 

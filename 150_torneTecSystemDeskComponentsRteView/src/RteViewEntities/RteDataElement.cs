@@ -2,6 +2,14 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     public class RteDataElement : RteDataElementBaseWithInitValues
     {
-        public bool IsPhysicalValue { get; set; }
+
+        public RteDataElement()
+        {
+        }
+
+        public RteDataElement(string name)
+        {
+            Name = name;
+        }
     }
 }

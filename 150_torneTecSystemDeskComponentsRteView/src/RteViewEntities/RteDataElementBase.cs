@@ -2,8 +2,17 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteDataElementBase : RtePortElement
+    public class RteDataElementBase
     {
+        public List<RteDataElementBase> Components { get; set; } = new List<RteDataElementBase>();
+        public RteDataType DataType { get; set; }
+        public int? Width { get; set; }
+        public string Description { get; set; }
+        public string InterfaceName { get; set; }
+        public RteMeasurement MeasurementInfo { get; set; }
+        public string Name { get; set; }
+        public RtePort Owner { get; set; }
+        public object SystemDeskEntity { get; set; }
         public string Max { get; set; }
         public string Min { get; set; }
         public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();
@@ -11,6 +20,11 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public void AddScaling(RteScaling scaling)
         {
             Scalings.Add(scaling);
+        }
+
+        public void AddComponent(RteDataElementBase component)
+        {
+            Components.Add(component);
         }
     }
 }

@@ -1,7 +1,8 @@
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteDataElementBaseWithInitValues : RteDataElementBase
+    public class RteDataElementBaseWithInitValues : RteEventElement
     {
         public string InitValue { get; set; }
+        public bool IsPhysicalValue { get; set; }
     }
 }

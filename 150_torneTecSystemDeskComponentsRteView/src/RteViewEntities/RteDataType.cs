@@ -5,6 +5,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     public class RteDataType
     {
         public RteDataType ArrayDataType { get; set; }
+        public string Max { get; set; }
+        public string Min { get; set; }
         public RteBaseType BaseType { get; set; }
         public List<RteDataElementBase> Components { get; set; } = new List<RteDataElementBase>();
         public int DdHandle { get; set; }
@@ -14,6 +16,16 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();
         public object SystemDeskEntity { get; set; }
         public int? Width { get; set; }
+
+        public RteDataType()
+        {
+        }
+
+        public RteDataType(string name, RteBaseType baseType)
+        {
+            Name = name;
+            BaseType = baseType;
+        }
 
         public void AddComponent(RteDataElementBase component)
         {

@@ -6,5 +6,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public string DisplayFormat { get; set; }
         public string DisplayIdentifier { get; set; }
         public string UniqueName { get; set; }
+        public string VariableGroup { get; set; }
     }
 }

@@ -7,7 +7,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public RteAccessType AccessType { get; set; }
         public List<RteConnector> Connectors { get; set; } = new List<RteConnector>();
         public RtePortDirection Direction { get; set; }
-        public RtePortElement Element { get; set; }
+        public RteDataElementBase Element { get; set; }
+        public bool EnableTakeAddress { get; set; }
         public bool IndirectApi { get; set; }
         public string Name { get; set; }
         public RteRunnable Owner { get; set; }

@@ -8,5 +8,15 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public RteProtectionTypeEnum ProtectionType { get; set; }
         public RteResource Resource { get; set; }
         public string ResourceName { get; set; }
+
+        public RteProtection()
+        {
+        }
+
+        public RteProtection(RteProtectionTypeEnum protectionType, bool canBeOmitted)
+        {
+            ProtectionType = protectionType;
+            CanBeOmitted = canBeOmitted;
+        }
     }
 }

@@ -6,5 +6,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public bool IsCallbackRequired { get; set; }
         public bool IsErrorCallbackRequired { get; set; }
         public bool IsInvalidationCallbackRequired { get; set; }
+        public string ComCallbackInvalidationName { get; set; }
+        public string ComCallbackRxTimeoutName { get; set; }
     }
 }

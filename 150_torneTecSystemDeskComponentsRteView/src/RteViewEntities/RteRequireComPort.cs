@@ -2,5 +2,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     public class RteRequireComPort : RteComPort
     {
+        public string ComCallbackTXAcknowledgeName { get; set; }
+        public string ComCallbackTXTimeoutName { get; set; }
     }
 }

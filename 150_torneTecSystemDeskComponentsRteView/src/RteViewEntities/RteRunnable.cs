@@ -4,6 +4,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     public class RteRunnable
     {
+        public bool CanBeInvokedConcurrently { get; set; }
         public RteRunnableCategory Category { get; set; }
         public List<RteIrvInport> IrvInports { get; set; } = new List<RteIrvInport>();
         public List<RteIrvOutport> IrvOutports { get; set; } = new List<RteIrvOutport>();

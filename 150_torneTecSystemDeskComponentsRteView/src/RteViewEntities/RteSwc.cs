@@ -22,5 +22,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public RteSwcType SwcType { get; set; }
         public string SwcTypeName { get; set; }
         public object SystemDeskEntity { get; set; }
+        public RteEcu Owner { get; set; }
     }
 }

@@ -9,6 +9,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public Dictionary<string, string> CustomAttributes { get; set; } = new Dictionary<string, string>();
         public RteEcu Ecu { get; set; }
         public string EcuConfigurationName { get; set; }
+        public RteBasicSwc SchMModuleConfiguration { get; set; }
         public bool MeasurementSupportEnabled { get; set; }
         public List<RteDataType> PackageDataTypes { get; set; } = new List<RteDataType>();
         public string SystemName { get; set; }
