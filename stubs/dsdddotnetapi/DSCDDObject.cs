@@ -235,6 +235,38 @@ namespace dsdddotnetapi
             return Wrap<T>(node);
         }
 
+        /// <summary>Makes the part object name below this one (a block's kind data, a group's info); existing parts stay.</summary>
+        protected int CreatePart(string name)
+        {
+            if (Node == null)
+            {
+                return DSCDDStatus.ObjectNotFound;
+            }
+            Node.Find(name, true);
+            return DSCDDStatus.OK;
+        }
+
+        protected T Part<T>(string name, ref int error) where T : DSCDDObject, new()
+        {
+            DDNode node = Node == null ? null : Node.Child(name);
+            error = node == null ? DSCDDStatus.ObjectNotFound : DSCDDStatus.OK;
+            return Wrap<T>(node);
+        }
+
+        internal T AddChildObject<T>(string name, ref int error, bool makeUnique) where T : DSCDDObject, new()
+        {
+            return AddChild<T>(name, ref error, makeUnique);
+        }
+
+        public int DeleteProperty(string property)
+        {
+            if (Node == null)
+            {
+                return DSCDDStatus.ObjectNotFound;
+            }
+            return Node.Properties.RemoveAll(p => p.Key == property) > 0 ? DSCDDStatus.OK : DSCDDStatus.PropertyNotFound;
+        }
+
         /// <summary>The object a reference property points at.</summary>
         protected T Target<T>(string property, ref int error) where T : DSCDDObject, new()
         {

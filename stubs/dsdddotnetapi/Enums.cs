@@ -49,4 +49,119 @@ namespace dsdddotnetapi
         standardResource,
         userDefinedResource,
     }
+
+    public enum InitializeStatesEnum
+    {
+        NoReset,
+        Reset,
+    }
+
+    public enum AddFileModeEnum
+    {
+        ExportPath,
+        RelativePath,
+        SourcePath,
+    }
+
+    public enum AddFileVisibilityEnum
+    {
+        Hide,
+        Show,
+    }
+
+    public enum ElementSourceEnum
+    {
+        Explicit,
+        Port,
+    }
+
+    public enum BlockTypeEnum
+    {
+        Normal,
+        BLOCK_ACTION_PORT,
+        BLOCK_ADDFILE,
+        BLOCK_BUSCREATOR,
+        BLOCK_BUSSELECTOR,
+        BLOCK_CUSTOMCODE,
+        BLOCK_DEMULTIPLEXER,
+        BLOCK_GROUND,
+        BLOCK_IF,
+        BLOCK_INPORT,
+        BLOCK_LOGICAL_OP,
+        BLOCK_MULTIPLEXER,
+        BLOCK_OUTPORT,
+        BLOCK_RELATIONAL_OP,
+        BLOCK_SWITCH_CASE,
+        BLOCK_TERMINATOR,
+        BLOCK_TL_ASSIGNMENT,
+        BLOCK_TL_BUSINPORT,
+        BLOCK_TL_BUSOUTPORT,
+        BLOCK_TL_CONSTANT,
+        BLOCK_TL_COUNTERALARM,
+        BLOCK_TL_CRITICAL_SECTION,
+        BLOCK_TL_DATASTORE,
+        BLOCK_TL_DATASTOREREAD,
+        BLOCK_TL_DATASTOREWRITE,
+        BLOCK_TL_DELAY,
+        BLOCK_TL_INPORT,
+        BLOCK_TL_MERGE,
+        BLOCK_TL_OUTPORT,
+        BLOCK_TL_SELECTOR,
+        BLOCK_TL_SWITCH,
+        BLOCK_TL_TASK,
+        BLOCK_TL_WEIGHTED_SUM,
+        BLOCK_TRIGGER_FALL,
+        BLOCK_TRIGGER_RISE,
+        BLOCK_USER_CODE_BLOCK,
+        BLOCK_USER_CODE_GENERATOR,
+    }
+
+    public enum AlarmKindEnum
+    {
+        ALARM_TYPE_TIMER,
+        ALARM_TYPE_WATCHDOG,
+    }
+
+    public enum FunctionExternalCodeFileLinkageEnum
+    {
+        Default,
+        External,
+    }
+
+    public enum LogicalOperatorEnum
+    {
+        LOGIC_AND,
+        LOGIC_NAND,
+        LOGIC_NOR,
+        LOGIC_NOT,
+        LOGIC_OR,
+        LOGIC_XOR,
+    }
+
+    public enum RelationalOperatorEnum
+    {
+        EQUAL,
+        GREATER,
+        GREATER_OR_EQUAL,
+        LESS,
+        LESS_OR_EQUAL,
+        NOT_EQUAL,
+    }
+
+    public enum SwitchCriteriaEnum
+    {
+        Greater,
+        GreaterOrEqual,
+        NotEqual,
+    }
+
+    public enum ConversionTypeEnum
+    {
+        DSCD_CONVERSION_TYPE_LINEAR,
+        DSCD_CONVERSION_TYPE_RAT_FUNC,
+        DSCD_CONVERSION_TYPE_TABLE,
+        DSCD_CONVERSION_TYPE_TAB_INTP,
+        DSCD_CONVERSION_TYPE_TAB_VERB,
+        DSCD_CONVERSION_TYPE_TAB_VERB_RANGE,
+    }
 }
