@@ -604,5 +604,8 @@ namespace dsdddotnetapi
 
         public int SetCustomCode(string code) { return Set("CustomCode", code); }
         public int SetCommon(object common) { return Set("Common", common); }
+        public int SetAdditionalKeywords(object keywords) { return Set("AdditionalKeywords", keywords); }
+        public int SetPlacement(CodePlacementEnum placement) { return Set("Placement", placement); }
+        public int SetSectionType(CustomCodeSectionTypeEnum sectionType) { return Set("SectionType", sectionType); }
     }
 }

@@ -164,4 +164,41 @@ namespace dsdddotnetapi
         DSCD_CONVERSION_TYPE_TAB_VERB,
         DSCD_CONVERSION_TYPE_TAB_VERB_RANGE,
     }
+
+    public enum CodePlacementEnum
+    {
+        Declaration,
+        File,
+        Reference,
+    }
+
+    public enum CustomCodeSectionTypeEnum
+    {
+        BasicDefinitions,
+        CppClassDefinitions,
+        DerivativeFunction,
+        DerivativeStateStorage,
+        DisableFunction,
+        DiscreteStateStorage,
+        EnableDisableFunction,
+        EnableFunction,
+        FunctionCall,
+        FunctionPrototypeComputation,
+        GateFunction,
+        GlobalDefinitions,
+        HostServices,
+        IncludedFileManagement,
+        InitFunction,
+        InitializeConditionFunction,
+        OutputFunction,
+        ParameterLocalConst,
+        ResetConditionFunction,
+        SimStructSetupFunctions,
+        StartFunction,
+        StateUpdateFunction,
+        TerminateFunction,
+        TriggerConditionFunction,
+        UpdateFunction,
+        ZeroCrossingFunction,
+    }
 }
