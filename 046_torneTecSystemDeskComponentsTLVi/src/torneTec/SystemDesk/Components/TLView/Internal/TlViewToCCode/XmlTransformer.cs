@@ -12,7 +12,6 @@ using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 
 using dsdddotnetapi;
-using torneTec.SystemDesk.Components.TLView.Internal.Exceptions;
 using System.Xml.Schema;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
