@@ -20,22 +20,22 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         boolean,
         Boolean,
         Char8,
-        Double,
         DOUBLE,
+        Double,
         DoubleType,
         FLOAT,
         Float,
-        FLOAT32,
         float32,
+        FLOAT32,
         float64,
         FLOAT64,
         FloatType,
-        INT16,
         int16,
+        INT16,
         INT32,
         int32,
-        int8,
         INT8,
+        int8,
         INVALID,
         kindUint,
         kShortINT,
@@ -54,8 +54,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         RTE_DT_kind_UINT32,
         RTE_DT_kind_UINT8,
         RTE_T_UCHAR,
-        SByte,
         SBYTE,
+        SByte,
         SDWORD,
         SInt16,
         SInt32,
@@ -71,14 +71,14 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         UBYTE,
         UByte,
         UDWORD,
-        UINT16,
         uint16,
+        UINT16,
         UInt16,
-        UINT32,
         UInt32,
+        UINT32,
         uint32,
-        uint8,
         UINT8,
+        uint8,
         UInt8,
         ulong64,
         Unicode16,
@@ -86,8 +86,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         UNSIGNED_LONG,
         UNSPECIFIED,
         UWORD,
-        VOID,
-        Void
+        Void,
+        VOID
     }
 
     public enum RteCalibrationSupportKind
@@ -127,11 +127,11 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         FORMAL_OUT,
         In,
         IN,
-        INOUT,
         InOut,
+        INOUT,
         INPUT,
-        Out,
         OUT,
+        Out,
         RAD_IN
     }
 
@@ -257,5 +257,11 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         OpaqueHighFirst,
         OpaqueLowFirst,
         Undef
+    }
+
+    public enum RteOperatingMode
+    {
+        fully,
+        Reentrant
     }
 }

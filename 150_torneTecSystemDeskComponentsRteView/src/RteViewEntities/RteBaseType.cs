@@ -1,13 +1,12 @@
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteBaseType
+    public class RteBaseType : RteNamedObject
     {
         public RteByteOrder ByteOrder { get; set; }
         public string CodedType { get; set; }
         public bool IsAtomicAccessible { get; set; }
         public double? Max { get; set; }
         public double? Min { get; set; }
-        public string Name { get; set; }
         public RteBaseTypeEnum TypeKind { get; set; }
 
         public RteBaseType()

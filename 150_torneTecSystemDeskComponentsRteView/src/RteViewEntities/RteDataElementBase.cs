@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteDataElementBase
+    public class RteDataElementBase : RteNamedObject
     {
         public List<RteDataElementBase> Components { get; set; } = new List<RteDataElementBase>();
         public RteDataType DataType { get; set; }
@@ -10,9 +10,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public string Description { get; set; }
         public string InterfaceName { get; set; }
         public RteMeasurement MeasurementInfo { get; set; }
-        public string Name { get; set; }
         public RtePort Owner { get; set; }
-        public object SystemDeskEntity { get; set; }
         public string Max { get; set; }
         public string Min { get; set; }
         public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteDataType
+    public class RteDataType : RteNamedObject
     {
         public RteDataType ArrayDataType { get; set; }
         public string Max { get; set; }
@@ -12,9 +12,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public int DdHandle { get; set; }
         public string Description { get; set; }
         public string InvalidValue { get; set; }
-        public string Name { get; set; }
         public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();
-        public object SystemDeskEntity { get; set; }
         public int? Width { get; set; }
 
         public RteDataType()

@@ -2,10 +2,9 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteEcu
+    public class RteEcu : RteNamedObject
     {
         public List<RteComPort> ComPorts { get; set; } = new List<RteComPort>();
-        public string Name { get; set; }
         public List<RteSwc> SoftwareComponents { get; set; } = new List<RteSwc>();
         public List<RteTask> Tasks { get; set; } = new List<RteTask>();
         public List<string> UserIncludeFiles { get; set; } = new List<string>();

@@ -4,5 +4,16 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     {
         public double Lsb { get; set; }
         public double Offset { get; set; }
+
+        public RteLinearScaling()
+        {
+        }
+
+        public RteLinearScaling(string name, double lsb, double offset)
+        {
+            Name = name;
+            Lsb = lsb;
+            Offset = offset;
+        }
     }
 }

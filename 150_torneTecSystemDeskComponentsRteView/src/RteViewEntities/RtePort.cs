@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RtePort
+    public class RtePort : RteNamedObject
     {
         public RteAccessType AccessType { get; set; }
         public List<RteConnector> Connectors { get; set; } = new List<RteConnector>();
@@ -10,10 +10,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public RteDataElementBase Element { get; set; }
         public bool EnableTakeAddress { get; set; }
         public bool IndirectApi { get; set; }
-        public string Name { get; set; }
         public RteRunnable Owner { get; set; }
         public RteSwc Swc { get; set; }
-        public object SystemDeskEntity { get; set; }
         public double Timeout { get; set; }
         public RteProtection Protection { get; set; }
         public List<RteViewEvent> RteViewEvents { get; set; } = new List<RteViewEvent>();

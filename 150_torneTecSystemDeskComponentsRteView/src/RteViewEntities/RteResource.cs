@@ -1,9 +1,8 @@
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteResource
+    public class RteResource : RteNamedObject
     {
         public RteResource LinkedResource { get; set; }
-        public string Name { get; set; }
         public RteResourceType ResourceType { get; set; }
 
         public RteResource()

@@ -2,13 +2,12 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteRunnable
+    public class RteRunnable : RteNamedObject
     {
         public bool CanBeInvokedConcurrently { get; set; }
         public RteRunnableCategory Category { get; set; }
         public List<RteIrvInport> IrvInports { get; set; } = new List<RteIrvInport>();
         public List<RteIrvOutport> IrvOutports { get; set; } = new List<RteIrvOutport>();
-        public string Name { get; set; }
         public RteSwc Owner { get; set; }
         public List<string> PossibleErrors { get; set; } = new List<string>();
         public List<RteProvideClientServerPort> ProvideClientServerPorts { get; set; } = new List<RteProvideClientServerPort>();
@@ -20,8 +19,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public RteSwAddrMethod SwAddrMethod { get; set; }
         public RteSwc Swc { get; set; }
         public string SymbolName { get; set; }
-        public object SystemDeskEntity { get; set; }
         public RteTask Task { get; set; }
-        public List<RteExclusiveArea> UsedExclusiveAreas { get; set; } = new List<RteExclusiveArea>();
+        public List<RteUseExclusiveArea> UsedExclusiveAreas { get; set; } = new List<RteUseExclusiveArea>();
     }
 }

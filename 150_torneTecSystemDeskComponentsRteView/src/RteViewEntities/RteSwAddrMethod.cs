@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteSwAddrMethod
+    public class RteSwAddrMethod : RteNamedObject
     {
-        public string Name { get; set; }
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteSwc
+    public class RteSwc : RteNamedObject
     {
         public bool CalibrationSupportEnabled { get; set; }
         public List<RteExclusiveArea> ExclusiveAreas { get; set; } = new List<RteExclusiveArea>();
@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public List<RteProvideModePort> ProvideModePorts { get; set; } = new List<RteProvideModePort>();
         public List<RteRequireCalprmPort> RequireCalprmPorts { get; set; } = new List<RteRequireCalprmPort>();
         public List<RteRequireModePort> RequireModePorts { get; set; } = new List<RteRequireModePort>();
-        public string RequiredRteOperatingMode { get; set; }
+        public RteOperatingMode RequiredRteOperatingMode { get; set; }
         public bool? RtePtr2ArrayBaseTypePassing { get; set; }
         public List<RteRunnable> Runnables { get; set; } = new List<RteRunnable>();
         public List<RteCalParameter> SharedCalParameters { get; set; } = new List<RteCalParameter>();
@@ -21,7 +21,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public bool SwcSourceCodeAvailable { get; set; }
         public RteSwcType SwcType { get; set; }
         public string SwcTypeName { get; set; }
-        public object SystemDeskEntity { get; set; }
         public RteEcu Owner { get; set; }
     }
 }

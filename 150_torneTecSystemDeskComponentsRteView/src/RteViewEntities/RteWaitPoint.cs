@@ -1,8 +1,7 @@
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteWaitPoint
+    public class RteWaitPoint : RteNamedObject
     {
-        public string Name { get; set; }
         public RtePort Port { get; set; }
         public RteViewEvent RteViewEvent { get; set; }
         public RteTask Task { get; set; }

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteOperationInvokedEvent : RteViewEvent
+    {
+    }
+}

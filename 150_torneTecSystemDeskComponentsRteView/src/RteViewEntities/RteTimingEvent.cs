@@ -1,0 +1,7 @@
+namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
+{
+    public class RteTimingEvent : RteViewEvent
+    {
+        public double CycleTime { get; set; }
+    }
+}
