@@ -9,7 +9,7 @@ namespace dsdddotnetapi
     public static class DSCDDDataDictionary
     {
         /// <summary>Writes the data dictionary below the object with the handle (0: all of it) as XML.</summary>
-        public static int Save(uint handle, string fileName)
+        public static ushort Save(uint handle, string fileName)
         {
             DDNode node = handle == 0 ? DDNode.Root : DDNode.Get(handle);
             if (node == null)

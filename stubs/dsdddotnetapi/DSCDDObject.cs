@@ -112,10 +112,10 @@ namespace dsdddotnetapi
     /// <summary>Error codes of the API calls: 0 is success, the others are bit flags ORed by callers.</summary>
     public static class DSCDDStatus
     {
-        public const int OK = 0;
-        public const int ObjectNotFound = 1;
-        public const int ObjectExists = 2;
-        public const int PropertyNotFound = 4;
+        public const ushort OK = 0;
+        public const ushort ObjectNotFound = 1;
+        public const ushort ObjectExists = 2;
+        public const ushort PropertyNotFound = 4;
     }
 
     /// <summary>A handle to one data dictionary object.</summary>
@@ -138,7 +138,7 @@ namespace dsdddotnetapi
         }
 
         /// <summary>Binds to the object at an absolute path; error is set when there is none.</summary>
-        public DSCDDObject(string path, ref int error)
+        public DSCDDObject(string path, ref ushort error)
         {
             Node = DDNode.Root.Find(path, false);
             error = Node == null ? DSCDDStatus.ObjectNotFound : DSCDDStatus.OK;
@@ -185,7 +185,7 @@ namespace dsdddotnetapi
         }
 
         /// <summary>Creates this object as child name of the object with the parent handle.</summary>
-        public int Create(string name, uint parentHandle, bool makeUnique)
+        public ushort Create(string name, uint parentHandle, bool makeUnique)
         {
             DDNode parent = DDNode.Get(parentHandle);
             if (parent == null)
@@ -219,7 +219,7 @@ namespace dsdddotnetapi
         }
 
         /// <summary>Adds a child object of kind T; error is set when the name is taken and makeUnique is off.</summary>
-        protected T AddChild<T>(string name, ref int error, bool makeUnique) where T : DSCDDObject, new()
+        protected T AddChild<T>(string name, ref ushort error, bool makeUnique) where T : DSCDDObject, new()
         {
             if (Node == null)
             {
@@ -236,7 +236,7 @@ namespace dsdddotnetapi
         }
 
         /// <summary>Makes the part object name below this one (a block's kind data, a group's info); existing parts stay.</summary>
-        protected int CreatePart(string name)
+        protected ushort CreatePart(string name)
         {
             if (Node == null)
             {
@@ -246,19 +246,19 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
-        protected T Part<T>(string name, ref int error) where T : DSCDDObject, new()
+        protected T Part<T>(string name, ref ushort error) where T : DSCDDObject, new()
         {
             DDNode node = Node == null ? null : Node.Child(name);
             error = node == null ? DSCDDStatus.ObjectNotFound : DSCDDStatus.OK;
             return Wrap<T>(node);
         }
 
-        internal T AddChildObject<T>(string name, ref int error, bool makeUnique) where T : DSCDDObject, new()
+        internal T AddChildObject<T>(string name, ref ushort error, bool makeUnique) where T : DSCDDObject, new()
         {
             return AddChild<T>(name, ref error, makeUnique);
         }
 
-        public int DeleteProperty(string property)
+        public ushort DeleteProperty(string property)
         {
             if (Node == null)
             {
@@ -268,7 +268,7 @@ namespace dsdddotnetapi
         }
 
         /// <summary>The object a reference property points at.</summary>
-        protected T Target<T>(string property, ref int error) where T : DSCDDObject, new()
+        protected T Target<T>(string property, ref ushort error) where T : DSCDDObject, new()
         {
             object handle = Node == null ? null : Node[property];
             DDNode node = handle is uint ? DDNode.Get((uint)handle) : null;
@@ -276,7 +276,7 @@ namespace dsdddotnetapi
             return Wrap<T>(node);
         }
 
-        protected int Set(string property, object value)
+        protected ushort Set(string property, object value)
         {
             if (Node == null)
             {
@@ -286,7 +286,7 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
-        protected int Get<TValue>(string property, ref TValue value)
+        protected ushort Get<TValue>(string property, ref TValue value)
         {
             object stored = Node == null ? null : Node[property];
             if (!(stored is TValue))
@@ -297,7 +297,7 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
-        public int GetPropertyName(ref string name, int index)
+        public ushort GetPropertyName(ref string name, int index)
         {
             if (Node == null || index < 0 || index >= Node.Properties.Count)
             {
@@ -307,7 +307,7 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
-        public int GetNormalizedPath(ref string path)
+        public ushort GetNormalizedPath(ref string path)
         {
             if (Node == null)
             {
@@ -322,32 +322,32 @@ namespace dsdddotnetapi
             return Wrap<DSCDDObject>(Node == null ? null : Node.Find(path, false));
         }
 
-        public int WriteString2DDK(string property, string value, int index)
+        public ushort WriteString2DDK(string property, string value, int index)
         {
             return Set(property, value);
         }
 
-        public int WriteBOOLScalar2DDK(string property, bool value, int index)
+        public ushort WriteBOOLScalar2DDK(string property, bool value, int index)
         {
             return Set(property, value);
         }
 
-        public int WriteStringList2DDK(string property, string[] values, int index)
+        public ushort WriteStringList2DDK(string property, string[] values, int index)
         {
             return Set(property, values);
         }
 
-        public int ReadBOOLScalarFromDDK(string property, ref bool value, int index)
+        public ushort ReadBOOLScalarFromDDK(string property, ref bool value, int index)
         {
             return Get(property, ref value);
         }
 
-        public int ReadInt64ScalarFromDDK(string property, ref long value, int index)
+        public ushort ReadInt64ScalarFromDDK(string property, ref long value, int index)
         {
             return Get(property, ref value);
         }
 
-        public int ReadUInt64ScalarFromDDK(string property, ref ulong value, int index)
+        public ushort ReadUInt64ScalarFromDDK(string property, ref ulong value, int index)
         {
             return Get(property, ref value);
         }
