@@ -201,4 +201,23 @@ namespace dsdddotnetapi
         UpdateFunction,
         ZeroCrossingFunction,
     }
+
+    [System.Flags]
+    public enum VariableClassOptimizationBitfield
+    {
+        vcob_none = 0,
+        vcob_suppress_RAM_optimization = 1 << 0,
+        vcob_suppress_ROM_optimization = 1 << 1,
+        vcob_suppress_special_init_optimization = 1 << 2,
+        vcob_suppress_VAR_ZERO_INIT_optimization = 1 << 3,
+    }
+
+    public enum StorageClassEnum
+    {
+        sct_AUTO,
+        sct_CONSTANT,
+        sct_STATIC,
+        STGCLASS_EXT,
+        STGCLASS_STAT,
+    }
 }
