@@ -220,4 +220,46 @@ namespace dsdddotnetapi
         STGCLASS_EXT,
         STGCLASS_STAT,
     }
+
+    public enum ProtectionMechanismKindEnum
+    {
+        kindAllIrqs,
+        kindCallback,
+        kindCondition,
+        kindDirectFunction,
+        kindNone,
+        kindOsIrqs,
+        kindResource,
+        kindScheduler,
+    }
+
+    public enum VariableClassInfoEnum
+    {
+        vci_IsCalibVariable,
+        vci_IsInternalVariable,
+        vci_None,
+    }
+
+    public enum DeclarationStatementKind
+    {
+        DSK_AFTER_FPTYPE,
+        DSK_AFTER_IMPORT,
+        DSK_BEFORE_FPTYPE,
+        DSK_BEFORE_IMPORT,
+        dssk_PostDefinition,
+        dssk_PostDefinitionCook,
+        dssk_PreDefinition,
+        dssk_PreDefinitionCook,
+    }
+
+    public enum FilterConditionEnum
+    {
+        filterConditionOn,
+    }
+
+    [System.Flags]
+    public enum FunctionClassOptimizationBitfield
+    {
+        FCOB_NONE = 0,
+    }
 }

@@ -23,12 +23,12 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         DOUBLE,
         Double,
         DoubleType,
-        FLOAT,
         Float,
+        FLOAT,
         float32,
         FLOAT32,
-        float64,
         FLOAT64,
+        float64,
         FloatType,
         int16,
         INT16,
@@ -68,18 +68,18 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         TYPE_UINT8,
         typelessStructure,
         UBOOL,
-        UBYTE,
         UByte,
+        UBYTE,
         UDWORD,
-        uint16,
         UINT16,
+        uint16,
         UInt16,
         UInt32,
-        UINT32,
         uint32,
-        UINT8,
+        UINT32,
         uint8,
         UInt8,
+        UINT8,
         ulong64,
         Unicode16,
         UNKNOWN,
@@ -130,8 +130,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         InOut,
         INOUT,
         INPUT,
-        OUT,
         Out,
+        OUT,
         RAD_IN
     }
 
@@ -263,5 +263,17 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     {
         fully,
         Reentrant
+    }
+
+    public enum RteLimitType
+    {
+        None,
+        Unbounded
+    }
+
+    public enum RteInvalidHandlingEnum
+    {
+        INVALIDATE,
+        KEEP
     }
 }
