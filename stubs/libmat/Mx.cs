@@ -128,6 +128,8 @@ namespace MathWorks.Libmat
 
         public static IntPtr GetData(IntPtr array) => Get(array).Data;
 
+        public static ulong[] GetDimensions(IntPtr array) => Get(array).Dims.ToArray();
+
         public static string GetString(IntPtr array)
         {
             MxArray mx = Get(array);

@@ -1,0 +1,313 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using torneTec.Common.Automation;
+using torneTec.Common.Automation.Enums;
+using torneTec.Common.VariableAccessLib;
+using torneTec.Visualization.Automation.Internal;
+
+namespace torneTec.Common.Automation.Enums
+{
+    [Flags]
+    public enum AxisWriteOptions
+    {
+        NoOptions = 0,
+        CheckMonotony = 1,
+        EnforceMonotony = 2,
+        ExecuteInterpolation = 4,
+        InterpolateVariable = 8,
+        RoundValue = 16,
+        SortDescending = 32,
+        DoNotSet = 64,
+        WriteOnly = 128,
+        Transfer = 256,
+        TransferAlerted = Transfer | CheckMonotony,
+        Default = ExecuteInterpolation | RoundValue,
+        Normal = Default
+    }
+
+    public enum BevelStyleConstants
+    {
+        cNoBevel
+    }
+
+    public enum CameraTypeConstants
+    {
+        cam2d,
+        cam3d
+    }
+
+    public enum ChartTypeConstants
+    {
+        Area,
+        BarMode,
+        Line,
+        XY
+    }
+
+    public enum CommandIDSupportedType
+    {
+        Enabled,
+        FullSupport,
+        Hidden,
+        Unsupported
+    }
+
+    public enum ConnectionImportType
+    {
+        Dynamic,
+        KeyBased,
+        Replace
+    }
+
+    public enum CustomPropertyChangedAction
+    {
+
+    }
+
+    public enum DisplayFormatMode
+    {
+        Bin,
+        Binary,
+        Dec,
+        Decimal,
+        Hex
+    }
+
+    public enum InstrRegionType
+    {
+        Blocked,
+        Caption,
+        Command,
+        Content,
+        EditableText,
+        None,
+        TabPage
+    }
+
+    public enum KeyConstants
+    {
+
+    }
+
+    public enum MouseButtonConstants
+    {
+
+    }
+
+    public enum OrientationConstants
+    {
+        Horizontal,
+        OC_Horizontally,
+        OC_Vertically,
+        ORIENTATION_LEFT,
+        Top,
+        TopOrientation,
+        Vertical,
+        orHorizontal,
+        orVertical,
+        vi3PVOrientationVertical,
+        xaXaxisHorizontalInChart
+    }
+
+    public enum PictureStyleConstants
+    {
+        PICSTYLE_COLORANDCENTER,
+        PICSTYLE_COLORANDSIZETOFIT,
+        PICSTYLE_COLORANDSTRETCHTOFIT,
+        PICSTYLE_STRETCH
+    }
+
+    public enum PointStyleConstants
+    {
+        Circle,
+        Cross,
+        Cube,
+        Dot,
+        None,
+        Pixel,
+        Plus,
+        Point,
+        Pyramid,
+        Rhombus,
+        Sphere,
+        Square,
+        Star,
+        Triangle,
+        X,
+        psAutomatic,
+        psCircle,
+        psCross,
+        psDiamond,
+        psFilledSquare,
+        psHexagon,
+        psNone,
+        psPlus,
+        psTriangleDown,
+        psTriangleLeft,
+        psTriangleRight,
+        psTriangleUp,
+        psX
+    }
+
+    public enum PositionModeConstants
+    {
+        vi3PVPositionFixedDistance,
+        vi3PVPositionModeAutoHide
+    }
+
+    public enum ProjectionTypeConstants
+    {
+        EmPrTp_XZ,
+        EmPrTp_YZ,
+        PROJECTIONTYPE_3D,
+        XAxisProjection,
+        XY,
+        XZ_YProjection,
+        YAxisProjection,
+        YX
+    }
+
+    public enum ScalingModeConstants
+    {
+        Auto,
+        AutoExtend,
+        AutomaticScaling,
+        Fixed,
+        ManualScaling,
+        MeasurementAndCalibration,
+        OneTimeScalingBasedOnType,
+        OneTimeScalingByType,
+        OneTimeScalingByValue,
+        smcManual
+    }
+
+    public enum SelectionBorderStyle
+    {
+
+    }
+
+    public enum SubInstrumentSortModeConstants
+    {
+        Vertical,
+        sortManual,
+        sortSortedByTabSortMode,
+        sortSortedByVariableName,
+        sortSortedByZUnit,
+        sortUnsorted
+    }
+
+    public enum TabPosition
+    {
+        Bottom,
+        Left,
+        Right,
+        Top
+    }
+
+    public enum TableEditorDimensionModeConstants
+    {
+        Mode1D,
+        Mode3D
+    }
+
+    public enum TableEditorInterpolationModeConstants
+    {
+        TableEditorInterpolationOff,
+        TableEditorInterpolationOn,
+        VaInterpolationAlways,
+        VaInterpolationCancel,
+        teimcLinear
+    }
+
+    public enum UIAppearanceTarget
+    {
+        ValueField
+    }
+
+    public enum ValueConversionMode
+    {
+        AsCreated,
+        AsPhysical,
+        ConversionTable,
+        ConvertedAsMain,
+        Default,
+        None,
+        Physical,
+        PhysicalToInternal,
+        PhysicalWithConversionTable,
+        Raw,
+        SourceValue,
+        ToVariableUnitOnWrite,
+        UserDefined
+    }
+
+    public enum ValueConversionModeConstants
+    {
+        AsBin,
+        AsCreated,
+        AsDec,
+        AsHex,
+        BinaryNumber,
+        ConversionInversedTable,
+        ConversionTable,
+        DecimalNumber,
+        DisplayedValue,
+        HexadecimalNumber,
+        LinearTransformation,
+        NoPhysicalValues,
+        PHYSICAL,
+        PhysicalValue,
+        PhysicalValuesFromAWL,
+        PhysicalValuesFromAWLAndAddressText,
+        RAWBINDEC,
+        RAWDEC,
+        RAWHEX,
+        Real,
+        VC_PhysicalWithConversionTable,
+        noIntConversionTable
+    }
+
+    public enum ValueDisplayModeConstants
+    {
+        DataValueMode,
+        PhysicalValuesWithAddress,
+        PhysicalValuesWithRefPageValues,
+        VDM_Address,
+        VDM_IntValue,
+        VDM_PhysicalRefValue,
+        vaVdmCurrent,
+        vaVdmCurrentAndAddress,
+        vaVdmCurrentAndReference
+    }
+
+    public enum VisiblePaneCountConstants
+    {
+        All,
+        AllPanes,
+        CenteredThree,
+        FollowingThree,
+        One,
+        OnePane,
+        ThreePanes,
+        TwoPanes
+    }
+
+    public enum VisualizationFeatures
+    {
+        Full
+    }
+
+    /// <summary>
+    /// How a value written to a variable combines with its current value. Members take implicit
+    /// values 0 to 4 in order.
+    /// </summary>
+    public enum WriteMode
+    {
+        Assign,
+        Add,
+        Subtract,
+        Mulitply,
+        Divide
+    }
+}

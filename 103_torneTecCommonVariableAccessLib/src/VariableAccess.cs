@@ -1,0 +1,224 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using torneTec.Common.VariableAccessLib;
+
+namespace torneTec.Common.VariableAccessLib
+{
+
+    public enum DSTEnumSupportedDataType
+    {
+        Floating,
+        Integer
+    }
+
+    public interface IVaAxisVariableInfo
+    {
+        bool IsCommon { get; }
+
+
+    }
+
+    public interface IVaVariableAccessManager
+    {
+
+
+    }
+
+    public interface IVaVariableAccessor
+    {
+        IVaVariableInfo VariableInfo { get; }
+
+
+    }
+
+    public interface IVaVariableAccessorEvents
+    {
+
+
+    }
+
+    /// <summary>
+    /// Describes one variable of the variable description (its path, characteristic, data type,
+    /// dimensions) and the automation object that stands for it.
+    /// </summary>
+    public interface IVaVariableInfo
+    {
+        string Path { get; }
+
+        object AutomationObject { get; }
+
+        IVaDimensions Dimensions { get; }
+
+        VaVariableCharacteristicsConstants VariableCharacteristics { get; }
+
+        VaDataTypeConstants DataType { get; }
+
+        bool IsBitVariable { get; }
+
+        object OriginalElement { get; }
+
+        void ShowVariableInfo();
+    }
+
+    /// <summary>The sizes of a variable's dimensions (0-based).</summary>
+    public interface IVaDimensions
+    {
+        int Count { get; }
+
+        int Item(int index);
+    }
+
+    /// <summary>The data types of variables.</summary>
+    public enum VaDataTypeConstants
+    {
+        VaDataTypeUnknown,
+        VaDataTypeInteger,
+        VaDataTypeFloat,
+        VaDataTypeBool,
+        VaDataTypeString,
+    }
+
+    /// <summary>
+    /// A collection of variable infos (0-based).
+    /// </summary>
+    public interface IVaVariableInfos
+    {
+        int Count { get; }
+
+        IVaVariableInfo Item(int index);
+
+        void Add(IVaVariableInfo variableInfo);
+
+        System.Collections.Generic.IEnumerable<IVaVariableInfo> ToEnumerable();
+    }
+
+
+    public enum VaAxisKindConstants
+    {
+        CommonAxis,
+        FunctionParameter,
+        FunctionParameterGroup,
+        ReadOnly,
+        Shared,
+        VAAXKIND_STAT,
+        VAAXKIND_STD,
+        VA_SHARED_AXIS,
+        VaAxEx,
+        VaAxStd,
+        VaFixedAxisKind,
+        VaFunctionalAxis,
+        VaInputAxisKind,
+        VaNormalAxis,
+        VaStdAxisKind,
+        VaStructuredAxis,
+        VaVectorAxis,
+        vaAxisKindByBreakpoints,
+        vaAxisKindNormal,
+        vaAxisKindSpecifiedBreakpoints,
+        vaSharedAxisKind
+    }
+
+    public enum VaPageIDConstants
+    {
+
+    }
+
+    public enum VaStructureSubVariableConstants
+    {
+        VaAxis,
+        VaPointsAxis,
+        VaPointsAxisInSingleObjMode,
+        VaRimAxis,
+        VaStructFncValues,
+        VaStructValue,
+        VaStructXUnit,
+        VaStructureSubVariableAxisPointsX,
+        VaStructureSubVariableAxisPointsY,
+        VaStructureSubVariableAxisPointsZ,
+        mainVariableInfo,
+        mappingVariableInfo,
+        none,
+        vaStructureSubVariableTypeMap,
+        vaStructureSubVariableTypeXAxis,
+        vaStructureSubVariableTypeYAxis
+    }
+
+    public enum VaVariableCharacteristicsConstants
+    {
+        Array,
+        AxisPoints,
+        CharCurve,
+        CharMap,
+        Matrix,
+        MeasurementArray,
+        None,
+        VA_VARIABLECHARACTERISTICS_UNKNOWN,
+        VC_2dMap,
+        VC_3dMap,
+        VC_3dMapZAxis,
+        VC_Axis,
+        VC_Curve,
+        VaAxis,
+        VaBitfield,
+        VaBitmap,
+        VaCurve,
+        VaInputsAxis,
+        VaMap,
+        VaScalar,
+        VaStructureComponent,
+        VaValArray,
+        VaValAxisOrPpCurve,
+        VaValCurve,
+        VaValDependentValue,
+        VaValMap,
+        VaValue,
+        VaValueAxis,
+        VaVector,
+        ValueArray,
+        ValueBlock,
+        VarArray,
+        VarAxis,
+        VarCube4,
+        VarCurve,
+        VarMatrix,
+        VarScalar,
+        VarTable,
+        none,
+        vaVariableCharacteristicsStructureCurve,
+        vaVariableCharacteristicsStructureMap,
+        vaVariableCharacteristicsStructureValue,
+        vaVariableCharacteristicsStructureValue1DOr2D,
+        vaVariableCharacteristicsStructureXAxisMap,
+        vaVariableCharacteristicsStructureZAxisMap,
+        vaVariableCharacteristicsUndefined,
+        vaVariableCharacteristicsValue,
+        vaVariableCharacteristicsValue1DOr2D,
+        vaVariableCharacteristicsValueMultiDim,
+        vaVcNone,
+        vaVcStructured
+    }
+
+    public enum VaVariableConversionTypeConstants
+    {
+        AxisPtsAx,
+        AxisPtsInt,
+        Identical,
+        IntegerConversion,
+        Linear,
+        NoConversion,
+        VVCT_BitCoded,
+        VVCT_Linear,
+        VaFormulaConversion,
+        VaLinearConversion,
+        VaValueConversion,
+        vaVariableConversionTypeSltHashTable
+    }
+
+    /// <summary>How a variable may be accessed.</summary>
+    public enum VaVariableAccessType
+    {
+        vaVariableAccessReadWrite,
+        vaVariableAccessReadOnly,
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Drawing;
+using torneTec.Common.VariableAccessLib;
+
+namespace torneTec.Common.VariableAccessLib
+{
+    /// <summary>
+    /// Creates the variable access objects that callers ask for by interface GUID.
+    /// </summary>
+    public static class VariableAccessManager
+    {
+        public static object CreateInstance(Guid interfaceId)
+        {
+            if (interfaceId == typeof(IVaVariableInfos).GUID)
+            {
+                return new VaVariableInfos();
+            }
+            return null;
+        }
+    }
+}
+
+namespace torneTec.ControlDesk.VariableAccessManager
+{
+    /// <summary>
+    /// A part of an instrument that one variable can be connected to.
+    /// </summary>
+    public interface IConnectableElement
+    {
+        string DisplayName { get; }
+
+        Bitmap Icon { get; }
+
+        string Path { get; }
+
+        void Connect(IVaVariableInfo variable);
+
+        void Disconnect();
+    }
+
+    /// <summary>
+    /// A variable info that knows the automation object of its connection.
+    /// </summary>
+    public interface IVariablePathSerialization
+    {
+        bool IsMappingVariableInfo { get; }
+        bool IsMappingResolvedToVariable { get; }
+
+        object ConnectionAutomationObject { get; }
+    }
+}
+
+namespace torneTec.Common.VariableAccessLib
+{
+    /// <summary>
+    /// A collection of variable infos, e.g. the variables dragged onto an instrument.
+    /// </summary>
+    public class VaVariableInfos : System.Collections.Generic.List<IVaVariableInfo>, IVaVariableInfos
+    {
+        public IVaVariableInfo Item(int index) => this[index];
+
+        public System.Collections.Generic.IEnumerable<IVaVariableInfo> ToEnumerable() => this;
+    }
+}

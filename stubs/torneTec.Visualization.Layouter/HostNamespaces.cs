@@ -1,0 +1,66 @@
+// Stand-in for further parts of the layout host named by namespace: the instrument container's
+// resources, the symbol address interface and the navigator's item elements.
+using System.Drawing;
+using torneTec.Visualization.Navigator;
+
+namespace torneTec.Visualization.Layouter.InstrumentContainer.Properties
+{
+    /// <summary>Texts and images of the instrument container's commands.</summary>
+    public static class Resources
+    {
+        public static string CommandInstrumentScript => "Instrument Script...";
+        public static string CommandEventDialog => "Events...";
+        public static Bitmap InstrumentScriptImage => new Bitmap(16, 16);
+        public static Bitmap EventsImage => new Bitmap(16, 16);
+    }
+}
+
+namespace torneTec.Symbolic2ByteItfs
+{
+    /// <summary>Resolves the addresses of variables (a host client component).</summary>
+    public interface IVariableAddresses3
+    {
+
+    }
+}
+
+namespace torneTec.Visualization.Instruments.Navigator
+{
+    /// <summary>A text shown in a navigator item.</summary>
+    public class NavigatorItemTextElement
+    {
+
+        public virtual string Text { get; set; }
+    }
+
+    /// <summary>The name of a connected variable in a navigator item.</summary>
+    public class VariableNameElement : NavigatorItemTextElement
+    {
+        public VariableNameElement(object variableManager) { VariableManager = variableManager; }
+        public object VariableManager { get; }
+    }
+
+    /// <summary>The connection (path) of a variable in a navigator item.</summary>
+    public class ConnectionElement : NavigatorItemTextElement
+    {
+        public ConnectionElement(object variableManager) { VariableManager = variableManager; }
+        public object VariableManager { get; }
+    }
+
+    /// <summary>The type of a connected variable in a navigator item.</summary>
+    public class VariableTypeElement : NavigatorItemTextElement
+    {
+        public VariableTypeElement(object variableManager) { VariableManager = variableManager; }
+        public object VariableManager { get; }
+    }
+}
+
+namespace torneTec.Visualization.Instruments.Navigator.Commands
+{
+    /// <summary>Which variable characteristics a variable command accepts.</summary>
+    public enum SupportedVariableCharacteristicsMode
+    {
+        All,
+        Custom,
+    }
+}

@@ -1,0 +1,297 @@
+// Stand-in for the layout host's variable framework (torneTec.Visualization, part of the host's
+// instrument framework): the variable managers that connect an instrument part to a variable, the
+// connection object that takes variables dropped on an instrument, custom value conversions and the
+// UI Automation base provider.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.Serialization;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Provider;
+using System.Windows.Forms;
+using torneTec.Common.Automation.Enums;
+using torneTec.Common.Automation.Events;
+using torneTec.Common.VariableAccessLib;
+using torneTec.Visualization.Layouter;
+using Point = System.Drawing.Point;
+
+namespace torneTec.Visualization
+{
+    [Serializable]
+    public abstract class VariableManagerBase : ISerializable, IDeserializationCallback, IDisposable
+    {
+        public virtual void SaveConnections() { }
+
+
+
+
+
+
+
+
+
+
+
+
+
+        public virtual bool WriteSupportEnabled { get; set; }
+        public event MainConnectionChangeEventHandler MainConnectionChanged;
+        public event EventHandler VariableChanged;
+        public virtual bool IsConnected { get; set; }
+        public virtual bool HasConversionTable { get; set; }
+        public virtual bool Enabled { get; set; }
+        public virtual bool IsMappingVariableInfo { get; set; }
+        public virtual bool IsMappingValid { get; set; }
+        public virtual bool IsMappingResolvedToVariable { get; set; }
+        public virtual VaVariableCharacteristicsConstants VariableCharacteristics { get; set; }
+        public event EventHandler EnabledStateChanged;
+        public virtual VaVariableConversionTypeConstants ConversionType { get; set; }
+        public virtual bool ReadOnly { get; set; }
+        public virtual WriteMode WriteMode { get; set; }
+        public virtual bool CustomValueConversionEnabled { get; set; }
+        public virtual void UpdateReadOnlyState() { }
+        public event EventHandler ToggleDelayedAjustment;
+        public virtual bool UseCustomIncrements { get; set; }
+        public virtual bool IsSourceAndConvertedDataTypeNumeric { get; set; }
+        public virtual string VariableMappingName { get; set; }
+        public event EventHandler WriteModeChanged;
+
+        protected VariableManagerBase()
+        {
+        }
+
+        protected VariableManagerBase(SerializationInfo info, StreamingContext context)
+        {
+        }
+
+        public virtual bool AddToIndex { get; }
+        public virtual double BigIncrement { get; }
+        protected virtual bool ConnectionAddEventsShouldBeRaised { get; }
+        protected virtual bool ConnectionRemoveEventsShouldBeRaised { get; }
+        protected virtual CustomValueConversion CreateCustomValueConversion() => default;
+        public virtual void DecrementBig() { }
+        public virtual void DecrementSmall() { }
+        protected virtual void Dispose(bool disposing) { }
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        public virtual IVaVariableInfo GetVariableInfo(IVaVariableAccessor accessor) => accessor?.VariableInfo as IVaVariableInfo;
+
+        public IVaVariableInfo GetVariableInfo() => GetVariableInfo(MainVariableAccessor);
+
+        public virtual IVaVariableAccessor MainVariableAccessor { get; set; }
+        public virtual void IncrementBig() { }
+        public virtual void IncrementSmall() { }
+        protected virtual bool InstrumentNeedsDisplayString { get; }
+        public virtual bool IsMainVariableSupported() => default;
+        public virtual void LoadConnections() { }
+        protected virtual void MainVariableVariableDeleted(object sender, EventArgs e) { }
+        public virtual bool NullValueLeadsToReadonly { get; }
+        protected virtual void OnActiveStateChanged(object sender, ActiveStateChangedEventArgs e) { }
+        public virtual void OnDeserialization(object sender) { }
+        protected virtual void OnMainConnectionChanged(ConnectionChangeEventArgs e) { }
+        protected virtual void OnValueChanged(EventArgs e) { }
+        protected virtual void OnVariableChanged(EventArgs e) { }
+        protected virtual void ReEstablishMainConnection() { }
+        protected virtual object RelatedAutomationObject { get; }
+        protected virtual string RelatedAutomationPropertyName { get; }
+        public virtual void ShowProperties() { }
+        public virtual double SmallIncrement { get; }
+        public virtual bool SupportsDisplayFormatBin { get; }
+        public virtual bool SupportsDisplayFormatDec { get; }
+        public virtual bool SupportsDisplayFormatHex { get; }
+        public virtual bool SupportsIncrements { get; }
+        public virtual bool SupportsValueConversionMenu() => default;
+        protected virtual Type UnconnectedDataType { get; }
+        protected virtual object UnconnectedDefaultValue { get; }
+        public virtual bool VariableIsSupported(IVaVariableInfo variable) => default;
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    public class VariableManagerCollection : List<VariableManagerBase>
+    {
+    }
+
+    [Serializable]
+    public abstract class CustomValueConversion : ISerializable
+    {
+        protected CustomValueConversion(VariableManagerBase variableManager)
+        {
+            VariableManager = variableManager;
+        }
+
+        protected CustomValueConversion(SerializationInfo info, StreamingContext context)
+        {
+        }
+
+        protected VariableManagerBase VariableManager { get; }
+
+        public virtual object CalculateConvertedValue(object sourceValue) => sourceValue;
+        public virtual object CalculateSourceValue(object convertedValue) => convertedValue;
+
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
+    }
+
+    public class ConnectionChangeEventArgs : EventArgs
+    {
+    }
+
+    public interface IDisplayFormat
+    {
+
+    }
+
+    public class VariableManagerPropertyAccess
+    {
+
+
+    }
+
+    public class VariableManagerPropertyAccessUIAppearance
+    {
+    }
+
+    public abstract class BaseProvider : IRawElementProviderFragment, IRawElementProviderSimple
+    {
+        public virtual string AutomationId { get; }
+        public virtual Rect BoundingRectangle { get; }
+        public virtual string ClassName { get; }
+        public virtual int ControlTypePropertyId { get; }
+        public virtual IRawElementProviderFragmentRoot FragmentRoot { get; }
+        public virtual IRawElementProviderFragment GetFirstChild() => default;
+        public virtual IRawElementProviderFragment GetLastChild() => default;
+        public virtual IRawElementProviderFragment GetNextSibling() => default;
+        public virtual IRawElementProviderFragment GetParent() => default;
+        public virtual object GetPatternProvider(int patternId) => default;
+        public virtual IRawElementProviderFragment GetPreviousSibling() => default;
+        public virtual int[] GetRuntimeId() => default;
+        public virtual IRawElementProviderSimple HostRawElementProvider { get; }
+        public virtual string Name { get; }
+        public virtual ProviderOptions ProviderOptions => ProviderOptions.ServerSideProvider;
+
+        public virtual object GetPropertyValue(int propertyId) => null;
+
+        public virtual IRawElementProviderSimple[] GetEmbeddedFragmentRoots() => null;
+
+        public virtual void SetFocus() { }
+
+        public virtual IRawElementProviderFragment Navigate(NavigateDirection direction)
+        {
+            switch (direction)
+            {
+                case NavigateDirection.Parent: return GetParent();
+                case NavigateDirection.FirstChild: return GetFirstChild();
+                case NavigateDirection.LastChild: return GetLastChild();
+                case NavigateDirection.NextSibling: return GetNextSibling();
+                case NavigateDirection.PreviousSibling: return GetPreviousSibling();
+            }
+            return null;
+        }
+    }
+
+    public abstract class InstrumentCoreProvider : BaseProvider
+    {
+    }
+}
+
+namespace torneTec.Common.VariableAccessLib
+{
+    using torneTec.Visualization;
+
+    /// <summary>One exported connection: the variable and the key (instrument part path) it is connected to.</summary>
+    public class ConnectionInfo
+    {
+        public ConnectionInfo(object mainVariable, List<string> key)
+        {
+            MainVariable = mainVariable;
+            Key = key;
+        }
+
+        public List<string> Key { get; }
+
+        public object MainVariable { get; }
+    }
+
+    [Serializable]
+    public abstract class ConnectionObject : IDropTarget, ISerializable, IDisposable
+    {
+        public virtual bool IgnoreConnectingAllowed { get; set; }
+        public virtual bool Disposed { get; set; }
+        public virtual void DisconnectMainVariables() { }
+
+        protected ConnectionObject()
+        {
+        }
+
+        protected ConnectionObject(SerializationInfo info, StreamingContext context)
+        {
+        }
+
+        public virtual void ConnectAsMainVariable(IVaVariableInfo variable, VariableManagerBase variableManagerBase) { }
+        protected virtual DragDropEffects ConnectWithVariables(int keyState, int x, int y, IVaVariableInfos variables) => default;
+        public virtual void ConnectWithVariables(IVaVariableInfos variables) { }
+        public virtual IVaVariableInfos ConnectedMainVariables { get; }
+        public virtual IVaVariableInfos ConnectedVariables { get; }
+        public virtual int ConvertMappingToVariable() => default;
+        public virtual void DisconnectMainVariable(VariableManagerBase variableManager) { }
+        public virtual void DisconnectSelectedMainVariables() { }
+        public virtual void DisconnectSelectedVariables() { }
+        public virtual void DisconnectVariables() { }
+        protected virtual void Dispose(bool disposing) { }
+        public virtual List<ConnectionInfo> ExportConnections(bool writeWithUnconnectedObjects) => default;
+        protected virtual void FillContextMenu(ref ContextMenuStrip toFill, Point point, DragEventArgs e) { }
+        protected virtual VariableManagerCollection GetAllVariableManagers() => default;
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        protected virtual VariableManagerCollection GetSelectedVariableManagers() => default;
+        protected virtual VariableManagerCollection GetVariableManagersForConversion() => default;
+        protected virtual void HighlightSensitiveRegions(int keyState, int x, int y, IVaVariableInfos variables) { }
+        public virtual void ImportConnections(List<ConnectionInfo> connectionInfos, ConnectionImportType importType, bool keepInvalidConnections) { }
+        protected virtual void Init(IClientComponentAccess clientComponentAccess) { }
+        public virtual CommandIDSupportedType IsCommandIDSupported(string commandId) => default;
+        public virtual bool IsSufficientConnected() => default;
+        public virtual void LoadConnections() { }
+        protected virtual void OnValueConversionModeConverted() { }
+        protected virtual void OnValueConversionModeSource() { }
+        protected virtual void OnValueConversionModeSourceBin() { }
+        protected virtual void OnValueConversionModeSourceDec() { }
+        protected virtual void OnValueConversionModeSourceHex() { }
+        public virtual void ReconnectMainVariable(VariableManagerBase variableManager) { }
+        public virtual void RemoveInvalidConnections() { }
+        public virtual void SaveConnections() { }
+        public virtual IVaVariableInfos SelectedMainVariables { get; }
+        public virtual IVaVariableInfos SelectedVariables { get; }
+        protected virtual bool SupportsAdditionalWriteConnections() => default;
+        public virtual void SwitchVariables(string recordedDataItemName) { }
+        public virtual void SwitchVariables(string fromRecordedDataItem, string toRecordedDataItem) { }
+        protected virtual bool VariablesAreSupported(int keyState, int x, int y, IVaVariableInfos variables) => default;
+        public virtual bool VariablesAreSupportedAsMainVariable(IVaVariableInfos variables) => default;
+        public virtual void WriteAddedValue(IVaVariableInfo variableInfo, double summand) { }
+        public virtual void WriteAssignedValue(IVaVariableInfo variableInfo, double value) { }
+        public virtual void WriteDividedValue(IVaVariableInfo variableInfo, double divisor) { }
+        public virtual void WriteMultipliedValue(IVaVariableInfo variableInfo, double factor) { }
+
+        public ContextMenuStrip GetContextMenu(Point point)
+        {
+            var menu = new ContextMenuStrip();
+            FillContextMenu(ref menu, point, null);
+            return menu;
+        }
+
+        public void OnDragEnter(DragEventArgs e) { }
+        public void OnDragOver(DragEventArgs e) { }
+        public void OnDragLeave(EventArgs e) { }
+        public void OnDragDrop(DragEventArgs e) { }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
+
