@@ -7,7 +7,6 @@ using torneTec.Common.VariableAccessLib;
 using torneTec.Visualization.Automation;
 using torneTec.Visualization.Automation.Internal;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
-using torneTec.Visualization.StringExtensionMethods;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1,5 +1,4 @@
 using torneTec.Common.Automation;
-using torneTec.Common.Automation.AutomationHelpers;
 using torneTec.Visualization.Automation;
 using torneTec.Visualization.Automation.Internal;
 using System;

@@ -9,6 +9,7 @@ using torneTec.Visualization.Instruments.Navigator;
 using torneTec.Visualization.Navigator;
 using torneTec.Visualization.PropertyGrid;
 using torneTec.Visualization.Searching;
+using torneTec.Visualization.Instruments.TableEditor.Properties;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1,20 +1,11 @@
 #pragma warning disable CS1591
 
 using torneTec.Common;
-using torneTec.Common.Automation.ModelDescription;
-using torneTec.Common.DataTypes;
 using torneTec.Common.VariableAccessLib;
 using torneTec.ControlDesk.VariableAccessManager;
 using torneTec.Symbolic2ByteItfs;
-using torneTec.Visualization.ExtensionMethods;
-using torneTec.Visualization.Instruments.Messages;
-using torneTec.Visualization.Instruments.ProcessControl;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
-using torneTec.Visualization.Instruments.Utilities;
 using torneTec.Visualization.Layouter;
-using torneTec.Visualization.Service.BaseInterface;
-using torneTec.XGrid;
-using torneTec.XGrid.Core;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

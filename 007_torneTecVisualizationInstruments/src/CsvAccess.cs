@@ -5,7 +5,6 @@ namespace torneTec.Visualization.Instruments.TableEditor
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using torneTec.Common.Interop.COM;
     using torneTec.ValueStoreKernelLib3;
     using torneTec.Visualization.Instruments.TableEditor.Properties;
 

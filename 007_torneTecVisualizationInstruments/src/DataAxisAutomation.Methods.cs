@@ -1,7 +1,3 @@
-using torneTec.Visualization.Customobjects;
-using torneTec.Visualization.Structures;
-using torneTec.Visualization.Customobjects.Gridcontrol;
-using torneTec.Runtime.InstrumentationSystem.Core.ExceptionHandling;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1,5 +1,4 @@
 using System;
-using torneTec.Visualization.Customobjects;
 using torneTec.Common.Automation.Enums;
 
 namespace torneTec.Visualization.Instruments.TableEditor

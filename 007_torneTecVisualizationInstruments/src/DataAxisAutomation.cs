@@ -5,8 +5,6 @@ using torneTec.Common.Automation;
 using System.Runtime.InteropServices;
 using torneTec.Visualization.Automation.Internal;
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.Automation.Types;
-using torneTec.Common.Automation.Interfaces.Internal;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -6,14 +6,11 @@ using torneTec.Common.VariableAccessLib;
 using torneTec.ValueStoreKernelLib3;
 using torneTec.Visualization;
 using torneTec.Visualization.ComponentOne_Wrapper;
-using torneTec.Visualization.Controls;
 using torneTec.Visualization.Instruments;
-using torneTec.Visualization.Instruments.Messages;
 using torneTec.Visualization.Instruments.TableEditor;
 using torneTec.Visualization.Instruments.TableEditor.Messages;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using torneTec.Visualization.Layouter;
-using torneTec.Visualization.UI.ValueDisplay.Converter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -1931,7 +1928,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                         item.SourceDisplayFormat.Mode = DisplayFormatMode.Dec;
                         // In the Dec, Hex and Bin modes the managers show raw values in the chosen
                         // base. AsCreated switches them to physical values.
-                        item.ValueConversionMode = Controls.ValueConversionMode.AsCreated;
+                        item.ValueConversionMode = ValueConversionMode.AsCreated;
                     }
 
                     break;
@@ -1939,7 +1936,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                     foreach (var item in AllVariableManagers)
                     {
                         item.SourceDisplayFormat.Mode = DisplayFormatMode.Hex;
-                        item.ValueConversionMode = Controls.ValueConversionMode.AsCreated;
+                        item.ValueConversionMode = ValueConversionMode.AsCreated;
                     }
 
                     break;
@@ -1947,7 +1944,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                     foreach (var item in AllVariableManagers)
                     {
                         item.SourceDisplayFormat.Mode = DisplayFormatMode.Bin;
-                        item.ValueConversionMode = Controls.ValueConversionMode.AsCreated;
+                        item.ValueConversionMode = ValueConversionMode.AsCreated;
                     }
 
                     break;

@@ -1,5 +1,4 @@
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.Automation.Services;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,4 @@
-using torneTec.Visualization.DataArea;
 using torneTec.Visualization.DragAndDrop;
-using torneTec.Visualization.InstrumentCommon;
 using torneTec.Visualization.Layouter;
 using System.Windows.Forms;
 

@@ -1,6 +1,3 @@
-using torneTec.Visualization.Xml;
-using torneTec.Visualization.Customobjects;
-using torneTec.Visualization.Screen;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1,10 +1,5 @@
-using torneTec.Visualization.Customobjects;
-using torneTec.Visualization.Structures;
 using torneTec.Visualization.Automation.Internal;
-using torneTec.Visualization.Main;
-using torneTec.Visualization.Screen;
 using torneTec.Visualization.Automation;
-using torneTec.Common.Automation.Types;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1,10 +1,8 @@
 using System;
 using torneTec.Visualization.Automation;
-using torneTec.Visualization.Automation.Error;
 using torneTec.Visualization.Automation.Internal;
 using torneTec.Common.Automation;
 using System.Runtime.InteropServices;
-using torneTec.Common.Automation.Types;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

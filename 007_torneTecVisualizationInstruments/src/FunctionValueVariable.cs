@@ -1,5 +1,4 @@
 using torneTec.Visualization.PropertyGrid;
-using torneTec.Visualization.PropertyGrid.Appearance;
 using System.ComponentModel;
 
 namespace torneTec.Visualization.Instruments.TableEditor

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using torneTec.Common.Automation;
 using torneTec.Common.Automation.Enums;
 using torneTec.Visualization.Automation;
-using StyleLibChart = StyleLib.Chart;
 using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Visualization.Instruments.TableEditor

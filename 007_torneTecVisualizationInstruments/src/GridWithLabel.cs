@@ -1,5 +1,8 @@
+using System;
+using Drawing = System.Drawing;
 using torneTec.Visualization.ComponentOne_Wrapper;
 using System.Runtime.CompilerServices;
+using torneTec.Visualization.Instruments.TableEditor.Properties;
 using WForms = System.Windows.Forms;
 
 [assembly: InternalsVisibleTo("TableEditorProperties")]

@@ -2,6 +2,7 @@ using torneTec.Visualization.ComponentOne_Wrapper;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using torneTec.Visualization.Instruments.TableEditor.Properties;
 
 namespace torneTec.Visualization.Instruments.TableEditor;
 

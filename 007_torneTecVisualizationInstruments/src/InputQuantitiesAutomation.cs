@@ -28,7 +28,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
             get
             {
                 // Counts every axis, whereas the z collection counts only the z axes.
-                return this.Page.DataContainer.Axes.Count;
+                return this.Page.DataContainer.ZAxes.Count;
             }
         }
 
@@ -50,7 +50,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
         {
             // A new wrapper is made on every call over the axis's own variable manager, so objects
             // built for the same index share their state.
-            return new InputQuantityAutomation(this.Page, this.Page.DataContainer.Axes[index].InputQuantity);
+            return new InputQuantityAutomation(this.Page, this.Page.DataContainer.ZAxes[index].InputQuantity);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using torneTec.Common.Automation;
-using torneTec.Visualization.Meta;
 using torneTec.Visualization.Automation;
 using torneTec.Visualization.Automation.Internal;
 using Automation = torneTec.Visualization.Automation;

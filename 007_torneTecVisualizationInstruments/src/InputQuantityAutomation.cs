@@ -7,6 +7,7 @@ using torneTec.Visualization.Automation;
 using Automation = torneTec.Visualization.Automation;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using torneTec.ControlDesk.VariableAccessManager;
+using IConnectableElement = torneTec.Visualization.Automation.Internal.IConnectableElement;
 using torneTec.Visualization.Automation.Internal;
 using System.Drawing;
 

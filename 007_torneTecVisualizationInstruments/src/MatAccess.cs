@@ -7,7 +7,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
     using torneTec.Common.MatlabAccess.MatlabAccessBase.MATFileAccess;
     using torneTec.Common.Configuration;
     using torneTec.ValueStoreKernelLib3;
-    using torneTec.Common.Interop.COM;
+    using torneTec.Visualization.Instruments.TableEditor.Properties;
 
     /// <summary>
     /// Class providing access to MAT files as file format for Table Editor

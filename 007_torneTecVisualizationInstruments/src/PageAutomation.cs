@@ -2,13 +2,11 @@ namespace torneTec.Visualization.Instruments.TableEditor {
 	using torneTec.Common.Automation;
 	using torneTec.Common.Automation.Enums;
 	using torneTec.Common.Automation.Events;
-	using torneTec.Common.Automation.Logging;
-	using torneTec.Common.Visualization;
 	using torneTec.ControlDesk.VariableAccessManager;
+	using IConnectableElement = torneTec.Visualization.Automation.Internal.IConnectableElement;
 	using torneTec.Visualization.Automation;
 	using torneTec.Visualization.Automation.Internal;
 	using torneTec.Visualization.Layouter;
-	using torneTec.Visualization.TabVisualization;
 	using System;
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;

@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using torneTec.Common.Automation;
 using torneTec.Common.Automation.Enums;
 using torneTec.Common.Automation.Events;
-using torneTec.ControlDesk.ReentrancyLib.Sequential;
-using torneTec.ControlDesk.ReentrancyLib.Sync;
 using torneTec.Visualization.Automation;
 using torneTec.Visualization.Automation.Internal;
 

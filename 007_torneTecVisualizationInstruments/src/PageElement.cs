@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 
 using torneTec;
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.Automation.Exceptions;
 using torneTec.Visualization;
 
 #endregion // Using Directives

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {
-    using Windows.Forms;
 
     [Serializable]
     public partial class PageElementGrid : PageElement

@@ -7,15 +7,10 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using InstrumentFundamentals;
-using VisualizationCommonClasses;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using torneTec.Common.Automation.Enums;
 using torneTec.Common.VariableAccessLib;
 using torneTec.Visualization.ComponentOne_Wrapper;
-using torneTec.Visualization.InstrumentContainer;
-using torneTec.Visualization.TypeDefinitions;
-using torneTec.Visualization.XGrid;
 
 /// <summary>
 /// Represents a part to render grid and contents

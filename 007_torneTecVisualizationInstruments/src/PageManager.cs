@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using torneTec.Common.Automation.Interfaces.Types;
 #if DS_COMP_ONE_
 using torneTec.Visualization.ComponentOne_Wrapper.Columns;
 #endif
@@ -13,7 +12,6 @@ using torneTec.Visualization.Layouter;
 using torneTec.Visualization.PropertyGrid;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using torneTec.Visualization.ComponentOne_Wrapper;
-using torneTec.Visualization.Instruments.TableEditor.TabVariableManagement;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

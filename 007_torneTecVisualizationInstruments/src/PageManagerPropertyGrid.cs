@@ -6,9 +6,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
    using System.Drawing.Design;
    using System.Windows.Forms;
    using torneTec.Common.Automation.Enums;
-   using torneTec.Common.Tools;
    using torneTec.Visualization.PropertyGrid;
-   using torneTec.Visualization.PropertyGrid.Dialogs;
+   using torneTec.Visualization.Instruments.TableEditor.Properties;
 
    /// <summary>
    /// Wraps the page manager for the property panel, forwarding both manager and page collection

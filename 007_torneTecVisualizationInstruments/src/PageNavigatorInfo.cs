@@ -1,6 +1,7 @@
 using torneTec.Visualization.Instruments.Navigator;
 using torneTec.Visualization.Instruments.Navigator.Commands;
 using torneTec.Visualization.Navigator;
+using torneTec.Visualization.Instruments.TableEditor.Properties;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

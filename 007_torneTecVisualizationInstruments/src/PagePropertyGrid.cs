@@ -4,11 +4,10 @@ namespace torneTec.Visualization.Instruments.TableEditor
    using System.Collections.Generic;
    using System.ComponentModel;
    using System.Runtime.CompilerServices;
-   using torneTec.Common.InterfaceDefinitions.Visualization;
    using torneTec.Common.PythonInterpreter;
    using torneTec.Visualization.Layouter;
    using torneTec.Visualization.PropertyGrid;
-   using torneTec.Visualization.PropertyGrid.Dialogs;
+   using torneTec.Visualization.Instruments.TableEditor.Properties;
 
    public class PageConfigurationDescriptor : ConfigurationDescriptor
    {

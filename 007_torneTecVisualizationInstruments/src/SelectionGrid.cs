@@ -2,17 +2,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Drawing = System.Drawing;
 
-using torneTec.Application;
 using torneTec.Common.Automation;
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.Automation.Interfaces;
-using torneTec.Common.Automation.Exceptions;
 using torneTec.Visualization;
 using torneTec.Visualization.ComponentOne_Wrapper;
 
-using PageElementGrid = torneTec.Visualization.PageElementGrid;
-using torneTec.ValueStore.DataTypes.ValueInfoLib;
-using torneTec.Visualization.Instruments.TableEditor.Data.RangeCollections;
+using PageElementGrid = torneTec.Visualization.Instruments.TableEditor.PageElementGrid;
 using System.Runtime.Serialization;
 using System;
 

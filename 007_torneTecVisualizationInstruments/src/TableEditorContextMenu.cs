@@ -1,7 +1,4 @@
-using torneTec.Common.Automation.Exceptions;
-using torneTec.Common.Automation.Services;
 using torneTec.Common.VariableAccessLib;
-using torneTec.Common.VariableAccessLib.AutomationInterfaces;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using torneTec.Visualization.Layouter.InstrumentContainer.Properties;
 using torneTec.Visualization.Navigator;
-using torneTec.Visualization.Navigator.Properties;
 using torneTec.Visualization.PropertyGrid;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using System;
 
-using torneTec.Common.Interop.COM;
 using torneTec.Common.VariableAccessLib;
 using torneTec.ValueStoreKernelLib3;
 

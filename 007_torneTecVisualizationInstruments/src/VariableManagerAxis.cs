@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.DataTypes;
 using torneTec.Common.VariableAccessLib;
 using torneTec.Visualization;
 using torneTec.Visualization.Instruments.TableEditor.Properties;

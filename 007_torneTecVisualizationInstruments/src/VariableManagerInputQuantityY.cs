@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Runtime.Serialization;
 
 using torneTec.Common.VariableAccessLib;
+using torneTec.Visualization.Instruments.TableEditor.Properties;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.Serialization;
-using torneTec.Common.DataTypes;
 using torneTec.Common.VariableAccessLib;
 using torneTec.ControlDesk.VariableAccessManager;
 using torneTec.Visualization;

@@ -1,4 +1,3 @@
-using torneTec.Common.Automation.Services;
 using torneTec.Common.VariableAccessLib;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using System;

@@ -1,6 +1,5 @@
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 using torneTec.Visualization.PropertyGrid;
-using torneTec.Visualization.PropertyGrid.Dialogs;
 using System.ComponentModel;
 using System.Drawing.Design;
 

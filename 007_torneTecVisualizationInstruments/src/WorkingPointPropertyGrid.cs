@@ -6,9 +6,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
    using System.Drawing.Design;
    using System.Linq;
    using System.Runtime.CompilerServices;
-   using torneTec.Common.InterfaceDefinitions.Visualization;
    using torneTec.Visualization.PropertyGrid;
-   using torneTec.Visualization.PropertyGrid.Dialogs;
+   using torneTec.Visualization.Instruments.TableEditor.Properties;
 
    /// <summary>
    /// Descriptor for working point color

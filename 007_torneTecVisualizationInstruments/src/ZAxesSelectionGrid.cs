@@ -4,8 +4,6 @@ using System;
 using System.Drawing;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using VisualizationCommonClasses;
-using torneTec.Visualization.CmnDsConnectionModificationNotifier;
 using torneTec.Visualization.ComponentOne_Wrapper;
 
 /// <summary>

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.Interfaces.MessageHandler;
-using torneTec.VariableManagerInterfaces;
 using torneTec.Visualization.ComponentOne_Wrapper;
 using torneTec.Visualization.Instruments.TableEditor.Properties;
 

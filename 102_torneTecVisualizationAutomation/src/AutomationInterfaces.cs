@@ -1,4 +1,5 @@
 using System;
+using torneTec.Common.PythonInterpreter;
 using System.Collections;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -83,33 +84,15 @@ namespace torneTec.Visualization.Automation
 
     public delegate void ITableEditorInstrumentEvents_ValidStateChanged_EventHandler(object sender, object connectionObject, string propertyName, object variable, bool isValid);
 
-    public interface IEventHandlerSerializationInformation
-    {
 
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-    }
-
-    public interface IEventSourceCallbacks
+    public partial interface IEventSourceCallbacks
     {
         event EventHandler NameChanged;
 
 
     }
 
-    public interface IEventSourceInformation
+    public partial interface IEventSourceInformation
     {
         IEventSourceInformations Children { get; }
         IEventSourceInformation GetSourceInfoByID(int id);
@@ -118,19 +101,19 @@ namespace torneTec.Visualization.Automation
         int[] UniqueKey { get; }
     }
 
-    public interface IEventSourceInformationDynamic
+    public partial interface IEventSourceInformationDynamic
     {
         void OnAncestorChanged();
         void OnParentDeleting();
         void SetCallbacks(IEventSourceCallbacks newEventSourceCallbacks);
     }
 
-    public interface IEventSourceInformations
+    public partial interface IEventSourceInformations
     {
 
     }
 
-    public interface IInputQuantitiesZ
+    public partial interface IInputQuantitiesZ
     {
         int Count { get; }
         IEnumerator GetEnumerator();
@@ -138,40 +121,16 @@ namespace torneTec.Visualization.Automation
 
     }
 
-    public interface IIsValidProvider
-    {
-        bool IsValid { get; }
 
-    }
 
-    public interface IPythonExecutionContextFactory
+
+    public partial interface IRectangle
     {
 
     }
 
-    public interface IPythonExecutionEditor
-    {
 
-    }
-
-    public interface IRectangle
-    {
-
-    }
-
-    public interface IScriptContext
-    {
-        System.Reflection.EventInfo[] EventInfos { get; }
-        IPythonExecutionContextFactory PythonExecutionContextFactory { get; }
-        IPythonExecutionEditor PythonExecutionEditor { get; }
-        object ScriptVariable { get; }
-        void OnScriptAttachedStateChanged();
-        void SetModified();
-        void ShowScriptEditor();
-        bool IsValid { get; }
-    }
-
-    public interface IViAxes
+    public partial interface IViAxes
     {
         IViAxis FunctionValueAxis { get; }
         bool MonotonyViolationAlertEnabled { get; set; }
@@ -180,7 +139,7 @@ namespace torneTec.Visualization.Automation
         IViZAxes ZAxes { get; }
     }
 
-    public interface IViAxis
+    public partial interface IViAxis
     {
         string Label { get; set; }
         bool LabelVisible { get; set; }
@@ -190,43 +149,43 @@ namespace torneTec.Visualization.Automation
         void Rescale();
     }
 
-    public interface IViBackground
+    public partial interface IViBackground
     {
         int Color { get; set; }
         IViPicture Picture { get; }
     }
 
-    public interface IViBorder
+    public partial interface IViBorder
     {
 
     }
 
-    public interface IViConnectionAddingEventArgs
+    public partial interface IViConnectionAddingEventArgs
     {
 
     }
 
-    public interface IViConnectionAssignment
+    public partial interface IViConnectionAssignment
     {
 
     }
 
-    public interface IViCustomProperties
+    public partial interface IViCustomProperties
     {
 
     }
 
-    public interface IViCustomValueConversion
+    public partial interface IViCustomValueConversion
     {
 
     }
 
-    public interface IViDisplayFormats
+    public partial interface IViDisplayFormats
     {
 
     }
 
-    public interface IViGraphicalView2D
+    public partial interface IViGraphicalView2D
     {
         IViBackground Background { get; }
         int GridBackgroundColor { get; set; }
@@ -242,7 +201,7 @@ namespace torneTec.Visualization.Automation
         bool Visible { get; set; }
     }
 
-    public interface IViGraphicalView3D
+    public partial interface IViGraphicalView3D
     {
         object[] AdditionalSurfaceColors { get; set; }
         int AxisColor { get; set; }
@@ -270,24 +229,24 @@ namespace torneTec.Visualization.Automation
         void SetAsUserDefault();
     }
 
-    public interface IViIncrements
+    public partial interface IViIncrements
     {
 
     }
 
-    public interface IViInputQuantities
+    public partial interface IViInputQuantities
     {
 
     }
 
-    public interface IViInputQuantitiesZ
+    public partial interface IViInputQuantitiesZ
     {
         int Count { get; }
         IEnumerator GetEnumerator();
         IViInputQuantity Item(int index);
     }
 
-    public interface IViInputQuantity
+    public partial interface IViInputQuantity
     {
         object Connection { get; set; }
         IViConnectionAssignment ConnectionAssignment { get; }
@@ -296,14 +255,14 @@ namespace torneTec.Visualization.Automation
         object Variable { get; set; }
     }
 
-    public interface IViInstrumentCoreEvents
+    public partial interface IViInstrumentCoreEvents
     {
         event IInstrumentCoreEvents_CustomPropertyChanged_EventHandler CustomPropertyChanged;
         event IInstrumentCoreEvents_Deleting_EventHandler Deleting;
         event IInstrumentCoreEvents_SelectionStateChanged_EventHandler SelectionStateChanged;
     }
 
-    public interface IViInstrumentCoreUserInputEvents
+    public partial interface IViInstrumentCoreUserInputEvents
     {
         event IInstrumentCoreUserInputEvents_KeyDown_EventHandler KeyDown;
         event IInstrumentCoreUserInputEvents_KeyPress_EventHandler KeyPress;
@@ -319,27 +278,27 @@ namespace torneTec.Visualization.Automation
         event IInstrumentCoreUserInputEvents_MouseWheel_EventHandler MouseWheel;
     }
 
-    public interface IViInstrumentScript
+    public partial interface IViInstrumentScript
     {
 
     }
 
-    public interface IViMultiWorkingPoint
+    public partial interface IViMultiWorkingPoint
     {
 
     }
 
-    public interface IViNumericalView
+    public partial interface IViNumericalView
     {
 
     }
 
-    public interface IViOpElt
+    public partial interface IViOpElt
     {
 
     }
 
-    public interface IViPicture
+    public partial interface IViPicture
     {
         bool Embedded { get; set; }
         string Path { get; set; }
@@ -347,13 +306,13 @@ namespace torneTec.Visualization.Automation
         bool Visible { get; set; }
     }
 
-    public interface IViPoint
+    public partial interface IViPoint
     {
         int Color { get; set; }
         bool Visible { get; set; }
     }
 
-    public interface IViProjection
+    public partial interface IViProjection
     {
         torneTec.Visualization.Automation.IViBackground Background { get; }
         bool DataAxisScalingFixed { get; set; }
@@ -373,7 +332,7 @@ namespace torneTec.Visualization.Automation
         torneTec.Common.Automation.Enums.VisiblePaneCountConstants VisiblePanes { get; set; }
     }
 
-    public interface IViSingleWorkingPoint
+    public partial interface IViSingleWorkingPoint
     {
         int Color { get; set; }
         bool Visible { get; set; }
@@ -390,7 +349,7 @@ namespace torneTec.Visualization.Automation
         void MoveUp();
     }
 
-    public interface IViSortedSubInstruments
+    public partial interface IViSortedSubInstruments
     {
         int Count { get; }
         SubInstrumentSortModeConstants SortMode { get; set; }
@@ -399,14 +358,14 @@ namespace torneTec.Visualization.Automation
         Object Item(int Index);
     }
 
-    public interface IViSplitter
+    public partial interface IViSplitter
     {
         OrientationConstants Orientation { get; set; }
         double Position { get; set; }
         PositionModeConstants PositionMode { get; }
     }
 
-    public interface IViTableEditorArrayInstrument
+    public partial interface IViTableEditorArrayInstrument
     {
         bool Active { get; set; }
         object ActiveSubInstrument { get; }
@@ -446,7 +405,7 @@ namespace torneTec.Visualization.Automation
         void SelectMulti();
     }
 
-    public interface IViTableEditorInstrument
+    public partial interface IViTableEditorInstrument
     {
         int ActiveColor { get; set; }
         int ActiveTextColor { get; set; }
@@ -494,17 +453,17 @@ namespace torneTec.Visualization.Automation
         void SetValue3D(object[] XAxisVal, object[] YAxisVal, object[,] FunctionVal);
     }
 
-    public interface IViTableEditorInstrumentEvents
+    public partial interface IViTableEditorInstrumentEvents
     {
 
     }
 
-    public interface IViTableEditorTabbedArrayInstrumentEvents
+    public partial interface IViTableEditorTabbedArrayInstrumentEvents
     {
 
     }
 
-    public interface IViValueAdjustmentAndIncrements
+    public partial interface IViValueAdjustmentAndIncrements
     {
         IViIncrements Increments { get; }
         void Add(double Value);
@@ -513,7 +472,7 @@ namespace torneTec.Visualization.Automation
         void Multiply(double Value);
     }
 
-    public interface IViValueAxis
+    public partial interface IViValueAxis
     {
         object[] Addresses { get; }
         object Connection { get; set; }
@@ -531,7 +490,7 @@ namespace torneTec.Visualization.Automation
         void SetValue(object[] AxisVal, AxisWriteOptions Opt);
     }
 
-    public interface IViViews
+    public partial interface IViViews
     {
         IViGraphicalView2D GraphicalView2D { get; }
         IViGraphicalView3D GraphicalView3D { get; }
@@ -539,7 +498,7 @@ namespace torneTec.Visualization.Automation
         IViProjection Projection { get; }
     }
 
-    public interface IViWorkingPoint3D
+    public partial interface IViWorkingPoint3D
     {
         int Color { get; set; }
         bool Visible { get; set; }
@@ -548,7 +507,7 @@ namespace torneTec.Visualization.Automation
         IViInputQuantitiesZ Z { get; }
     }
 
-    public interface IViWorkingPoints
+    public partial interface IViWorkingPoints
     {
         int Count { get; }
         IViSingleWorkingPoint Add();
@@ -558,7 +517,7 @@ namespace torneTec.Visualization.Automation
         bool Remove(int Index);
     }
 
-    public interface IViZAxes
+    public partial interface IViZAxes
     {
         int Count { get; }
         string Label { get; set; }
@@ -569,7 +528,7 @@ namespace torneTec.Visualization.Automation
         void Remove();
     }
 
-    public interface IViZAxis
+    public partial interface IViZAxis
     {
         object[] Addresses { get; }
         object Connection { get; set; }
@@ -587,25 +546,88 @@ namespace torneTec.Visualization.Automation.COMEvents
 {
     /// <summary>COM source (dispatch) interface of the table editor's page automation events.</summary>
     [ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IViTableEditorInstrumentEvents
+    public partial interface IViTableEditorInstrumentEvents
     {
     }
 
     /// <summary>COM source (dispatch) interface of the tabbed table editor instrument's events.</summary>
     [ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IViTableEditorTabbedArrayInstrumentEvents
+    public partial interface IViTableEditorTabbedArrayInstrumentEvents
     {
     }
 
     /// <summary>COM source (dispatch) interface of an instrument's user input events.</summary>
     [ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IViInstrumentCoreUserInputEvents
+    public partial interface IViInstrumentCoreUserInputEvents
     {
     }
 
     /// <summary>COM source (dispatch) interface of an instrument's core events.</summary>
     [ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IViInstrumentCoreEvents
+    public partial interface IViInstrumentCoreEvents
     {
+    }
+}
+
+
+namespace torneTec.Visualization
+{
+    public partial interface IScriptContext
+    {
+        System.Reflection.EventInfo[] EventInfos { get; }
+        IPythonExecutionContextFactory PythonExecutionContextFactory { get; }
+        IPythonExecutionEditor PythonExecutionEditor { get; }
+        object ScriptVariable { get; }
+        void OnScriptAttachedStateChanged();
+        void SetModified();
+        void ShowScriptEditor();
+        bool IsValid { get; }
+    }
+}
+
+namespace torneTec.Visualization
+{
+    public partial interface IIsValidProvider
+    {
+        bool IsValid { get; }
+
+    }
+}
+
+namespace torneTec.Visualization
+{
+    public partial interface IEventHandlerSerializationInformation
+    {
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+    }
+}
+
+namespace torneTec.Common.PythonInterpreter
+{
+    public partial interface IPythonExecutionContextFactory
+    {
+
+    }
+}
+
+namespace torneTec.Common.PythonInterpreter
+{
+    public partial interface IPythonExecutionEditor
+    {
+
     }
 }

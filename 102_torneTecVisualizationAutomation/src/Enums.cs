@@ -45,20 +45,7 @@ namespace torneTec.Common.Automation.Enums
         XY
     }
 
-    public enum CommandIDSupportedType
-    {
-        Enabled,
-        FullSupport,
-        Hidden,
-        Unsupported
-    }
 
-    public enum ConnectionImportType
-    {
-        Dynamic,
-        KeyBased,
-        Replace
-    }
 
     public enum CustomPropertyChangedAction
     {
@@ -74,16 +61,6 @@ namespace torneTec.Common.Automation.Enums
         Hex
     }
 
-    public enum InstrRegionType
-    {
-        Blocked,
-        Caption,
-        Command,
-        Content,
-        EditableText,
-        None,
-        TabPage
-    }
 
     public enum KeyConstants
     {
@@ -225,22 +202,6 @@ namespace torneTec.Common.Automation.Enums
         ValueField
     }
 
-    public enum ValueConversionMode
-    {
-        AsCreated,
-        AsPhysical,
-        ConversionTable,
-        ConvertedAsMain,
-        Default,
-        None,
-        Physical,
-        PhysicalToInternal,
-        PhysicalWithConversionTable,
-        Raw,
-        SourceValue,
-        ToVariableUnitOnWrite,
-        UserDefined
-    }
 
     public enum ValueConversionModeConstants
     {
@@ -309,5 +270,111 @@ namespace torneTec.Common.Automation.Enums
         Subtract,
         Mulitply,
         Divide
+    }
+}
+
+
+namespace torneTec.Visualization
+{
+    public enum ValueConversionMode
+    {
+        AsCreated,
+        AsPhysical,
+        ConversionTable,
+        ConvertedAsMain,
+        Default,
+        None,
+        Physical,
+        PhysicalToInternal,
+        PhysicalWithConversionTable,
+        Raw,
+        SourceValue,
+        ToVariableUnitOnWrite,
+        UserDefined
+    }
+}
+
+namespace torneTec.Visualization
+{
+    public enum InstrRegionType
+    {
+        Blocked,
+        Caption,
+        Command,
+        Content,
+        EditableText,
+        None,
+        TabPage
+    }
+}
+
+namespace torneTec.Visualization
+{
+    public enum ConnectionImportType
+    {
+        Dynamic,
+        KeyBased,
+        Replace
+    }
+}
+
+namespace torneTec.Visualization
+{
+    public enum CommandIDSupportedType
+    {
+        Enabled,
+        FullSupport,
+        Hidden,
+        Unsupported
+    }
+}
+
+// The point, camera and chart types of the graphical views, shared by the views' automation and the chart wrapper.
+namespace torneTec.Visualization
+{
+    public enum CameraTypeConstants
+    {
+        cam2d,
+        cam3d
+    }
+
+    public enum ChartTypeConstants
+    {
+        Area,
+        BarMode,
+        Line,
+        XY
+    }
+
+    public enum PointStyleConstants
+    {
+        Circle,
+        Cross,
+        Cube,
+        Dot,
+        None,
+        Pixel,
+        Plus,
+        Point,
+        Pyramid,
+        Rhombus,
+        Sphere,
+        Square,
+        Star,
+        Triangle,
+        X,
+        psAutomatic,
+        psCircle,
+        psCross,
+        psDiamond,
+        psFilledSquare,
+        psHexagon,
+        psNone,
+        psPlus,
+        psTriangleDown,
+        psTriangleLeft,
+        psTriangleRight,
+        psTriangleUp,
+        psX
     }
 }

@@ -8,17 +8,36 @@ using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Common.Automation.Events
 {
-    public class ActiveStateChangedEventArgs : EventArgs
+
+    /// <summary>The host's configuration of automation event sources.</summary>
+    public partial interface IEventSourceConfiguration
+    {
+
+
+
+    }
+}
+
+
+namespace torneTec.Visualization
+{
+    public partial class ActiveStateChangedEventArgs : EventArgs
     {
         public bool IsActive { get; set; }
 
     }
-
-    /// <summary>The host's configuration of automation event sources.</summary>
-    public interface IEventSourceConfiguration
+}
+namespace torneTec.Common.Types.Automation.Events
+{
+    /// <summary>Names the CLR interface holding the automation events of an automation class.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    public partial class CLRAutomationEventInterfaceAttribute : System.Attribute
     {
+        public CLRAutomationEventInterfaceAttribute(System.Type value)
+        {
+            Value = value;
+        }
 
-
-
+        public System.Type Value { get; }
     }
 }

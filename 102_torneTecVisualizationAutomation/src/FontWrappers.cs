@@ -8,41 +8,54 @@ using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Common.Automation
 {
-    public interface IFontWrapper
+    public partial interface IFontWrapper
     {
 
     }
 
-    public interface IWrapper
+
+
+}
+
+
+namespace torneTec.Visualization
+{
+    public partial interface IWrapper
     {
 
 
     }
+}
 
-    public class NumericOutputFontWrapper : global::torneTec.Common.Automation.IFontWrapper
-    {
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-    }
-
-    public class TextFontWrapper : global::torneTec.Common.Automation.IFontWrapper
+namespace torneTec.Visualization
+{
+    public partial class TextFontWrapper : global::torneTec.Common.Automation.IFontWrapper
     {
 
         public void Dispose() { }
+
+    }
+}
+
+namespace torneTec.Visualization
+{
+    public partial class NumericOutputFontWrapper : global::torneTec.Common.Automation.IFontWrapper
+    {
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
     }
 }

@@ -11,14 +11,14 @@ namespace torneTec.Visualization.Automation.Internal
     /// <summary>
     /// An automation object of an instrument part that a variable can be connected to.
     /// </summary>
-    public interface IConnectableElement
+    public partial interface IConnectableElement
     {
         Bitmap Icon { get; }
 
         string Path { get; }
     }
 
-    public interface IAxesInternal
+    public partial interface IAxesInternal
     {
         IViAxis FunctionValueAxis { get; }
         bool MonotonyViolationAlertEnabled { get; set; }
@@ -28,7 +28,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IAxisInternal
+    public partial interface IAxisInternal
     {
         bool LabelVisible { get; set; }
         string Label { get; set; }
@@ -53,29 +53,29 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IBackgroundInternal
+    public partial interface IBackgroundInternal
     {
         int Color { get; set; }
         IViPicture Picture { get; }
 
     }
 
-    public interface IConnectionAssignmentInternal : global::torneTec.Visualization.Automation.IViConnectionAssignment
+    public partial interface IConnectionAssignmentInternal : global::torneTec.Visualization.Automation.IViConnectionAssignment
     {
 
     }
 
-    public interface ICustomValueConversionInternal : global::torneTec.Visualization.Automation.IViCustomValueConversion
+    public partial interface ICustomValueConversionInternal : global::torneTec.Visualization.Automation.IViCustomValueConversion
     {
 
     }
 
-    public interface IFrameInstrumentInternal
+    public partial interface IFrameInstrumentInternal
     {
 
     }
 
-    public interface IGraphicalView2DInternal
+    public partial interface IGraphicalView2DInternal
     {
         IViBackground Background { get; }
         int GridBackgroundColor { get; set; }
@@ -92,7 +92,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IGraphicalView3DInternal
+    public partial interface IGraphicalView3DInternal
     {
         object[] AdditionalSurfaceColors { get; set; }
         int AxisColor { get; set; }
@@ -121,7 +121,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IInputQuantityInternal
+    public partial interface IInputQuantityInternal
     {
         IConnectionAssignmentInternal ConnectionAssignment { get; }
         ICustomValueConversionInternal CustomValueConversion { get; }
@@ -130,22 +130,22 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IInstrumentScriptInternal
+    public partial interface IInstrumentScriptInternal
     {
 
     }
 
-    public interface IMultiWorkingPointInternal
+    public partial interface IMultiWorkingPointInternal
     {
 
     }
 
-    public interface INumericalViewInternal
+    public partial interface INumericalViewInternal
     {
 
     }
 
-    public interface IPictureInternal
+    public partial interface IPictureInternal
     {
         bool Embedded { get; set; }
         string Path { get; set; }
@@ -154,14 +154,14 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IPointInternal
+    public partial interface IPointInternal
     {
         int Color { get; set; }
         bool Visible { get; set; }
 
     }
 
-    public interface IProjectionInternal
+    public partial interface IProjectionInternal
     {
         IFontWrapper TextFont { get; }
 
@@ -196,7 +196,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface ISingleWorkingPointInternal
+    public partial interface ISingleWorkingPointInternal
     {
         void Delete();
         void MoveDown();
@@ -212,7 +212,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface ISortedSubInstrumentInternal
+    public partial interface ISortedSubInstrumentInternal
     {
         void MoveBackward();
         void MoveForward();
@@ -223,13 +223,13 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface ISortedSubInstrumentsInternal
+    public partial interface ISortedSubInstrumentsInternal
     {
         SubInstrumentSortModeConstants SortMode { get; set; }
 
     }
 
-    public interface ISplitterInternal
+    public partial interface ISplitterInternal
     {
         OrientationConstants Orientation { get; set; }
         double Position { get; set; }
@@ -237,7 +237,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface ISubInstrumentInternal
+    public partial interface ISubInstrumentInternal
     {
         void Delete();
         bool IsSelected { get; }
@@ -248,7 +248,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface ISubInstrumentsInternal
+    public partial interface ISubInstrumentsInternal
     {
         Object Add();
         int Count { get; }
@@ -256,30 +256,30 @@ namespace torneTec.Visualization.Automation.Internal
         Object Item(int Index);
     }
 
-    public interface ISupportsConnectionInternal
+    public partial interface ISupportsConnectionInternal
     {
         object Connection { get; set; }
     }
 
-    public interface ISupportsMainVariableInternal
+    public partial interface ISupportsMainVariableInternal
     {
         ICustomValueConversionInternal CustomValueConversion { get; }
         bool IsMainVariableValid { get; }
         object MainVariable { get; set; }
     }
 
-    public interface ISupportsOpEltsInternal
+    public partial interface ISupportsOpEltsInternal
     {
         IViOpElt OperatingElement { get; }
     }
 
-    public interface ITabbedArrayInstrumentInternal
+    public partial interface ITabbedArrayInstrumentInternal
     {
         object ActiveSubInstrument { get; }
         IViSortedSubInstruments SubInstruments { get; }
     }
 
-    public interface ITableEditorArrayInstrumentInternal
+    public partial interface ITableEditorArrayInstrumentInternal
     {
         bool AutomaticTabSizing { get; set; }
         TabPosition TabPagesPosition { get; set; }
@@ -290,7 +290,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface ITableEditorInstrumentInternal
+    public partial interface ITableEditorInstrumentInternal
     {
         int ActiveColor { get; set; }
         int ActiveTextColor { get; set; }
@@ -321,13 +321,13 @@ namespace torneTec.Visualization.Automation.Internal
         WriteMode WriteMode { get; set; }
     }
 
-    public interface IValueAdjustmentAndIncrementsInternal
+    public partial interface IValueAdjustmentAndIncrementsInternal
     {
         IViIncrements Increments { get; }
 
     }
 
-    public interface IValueAdjustmentInternal
+    public partial interface IValueAdjustmentInternal
     {
         void Add(double value);
         void AssignReferenceValue();
@@ -336,7 +336,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IValueAxisInternal
+    public partial interface IValueAxisInternal
     {
 
 
@@ -367,7 +367,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IViewsInternal
+    public partial interface IViewsInternal
     {
         IViGraphicalView2D GraphicalView2D { get; }
         IViGraphicalView3D GraphicalView3D { get; }
@@ -376,20 +376,20 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IWorkingPoint3DInternal
+    public partial interface IWorkingPoint3DInternal
     {
         IViInputQuantity Y { get; }
         IViInputQuantitiesZ Z { get; }
 
     }
 
-    public interface IWorkingPointInternal
+    public partial interface IWorkingPointInternal
     {
         IViInputQuantity X { get; }
 
     }
 
-    public interface IWorkingPointsInternal
+    public partial interface IWorkingPointsInternal
     {
         IViSingleWorkingPoint Add();
         void Clear();
@@ -400,7 +400,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IZAxesInternal
+    public partial interface IZAxesInternal
     {
         IViZAxis Add();
         int Count { get; }
@@ -412,7 +412,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     }
 
-    public interface IZAxisInternal
+    public partial interface IZAxisInternal
     {
         IConnectionAssignmentInternal ConnectionAssignment { get; }
         ICustomValueConversionInternal CustomValueConversion { get; }

@@ -12,27 +12,27 @@ namespace torneTec.Common.VariableAccessLib
         Integer
     }
 
-    public interface IVaAxisVariableInfo
+    public partial interface IVaAxisVariableInfo
     {
         bool IsCommon { get; }
 
 
     }
 
-    public interface IVaVariableAccessManager
+    public partial interface IVaVariableAccessManager
     {
 
 
     }
 
-    public interface IVaVariableAccessor
+    public partial interface IVaVariableAccessor
     {
         IVaVariableInfo VariableInfo { get; }
 
 
     }
 
-    public interface IVaVariableAccessorEvents
+    public partial interface IVaVariableAccessorEvents
     {
 
 
@@ -42,7 +42,7 @@ namespace torneTec.Common.VariableAccessLib
     /// Describes one variable of the variable description (its path, characteristic, data type,
     /// dimensions) and the automation object that stands for it.
     /// </summary>
-    public interface IVaVariableInfo
+    public partial interface IVaVariableInfo
     {
         string Path { get; }
 
@@ -62,7 +62,7 @@ namespace torneTec.Common.VariableAccessLib
     }
 
     /// <summary>The sizes of a variable's dimensions (0-based).</summary>
-    public interface IVaDimensions
+    public partial interface IVaDimensions
     {
         int Count { get; }
 
@@ -82,7 +82,7 @@ namespace torneTec.Common.VariableAccessLib
     /// <summary>
     /// A collection of variable infos (0-based).
     /// </summary>
-    public interface IVaVariableInfos
+    public partial interface IVaVariableInfos
     {
         int Count { get; }
 
@@ -220,5 +220,25 @@ namespace torneTec.Common.VariableAccessLib
     {
         vaVariableAccessReadWrite,
         vaVariableAccessReadOnly,
+    }
+}
+
+namespace torneTec.Common.VariableAccessLib
+{
+    /// <summary>The base data type of a connected variable (<c>none</c> while it has none).</summary>
+    public enum BaseType
+    {
+        none,
+        int8,
+        uint8,
+        int16,
+        uint16,
+        int32,
+        uint32,
+        int64,
+        uint64,
+        flt32,
+        flt64,
+        boolean,
     }
 }

@@ -7,7 +7,7 @@ namespace torneTec.Common.VariableAccessLib
     /// <summary>
     /// Creates the variable access objects that callers ask for by interface GUID.
     /// </summary>
-    public static class VariableAccessManager
+    public static partial class VariableAccessManager
     {
         public static object CreateInstance(Guid interfaceId)
         {
@@ -23,16 +23,10 @@ namespace torneTec.Common.VariableAccessLib
 namespace torneTec.ControlDesk.VariableAccessManager
 {
     /// <summary>
-    /// A part of an instrument that one variable can be connected to.
+    /// A variable manager of an instrument that one variable can be connected to and disconnected from.
     /// </summary>
-    public interface IConnectableElement
+    public partial interface IConnectableElement
     {
-        string DisplayName { get; }
-
-        Bitmap Icon { get; }
-
-        string Path { get; }
-
         void Connect(IVaVariableInfo variable);
 
         void Disconnect();
@@ -41,7 +35,7 @@ namespace torneTec.ControlDesk.VariableAccessManager
     /// <summary>
     /// A variable info that knows the automation object of its connection.
     /// </summary>
-    public interface IVariablePathSerialization
+    public partial interface IVariablePathSerialization
     {
         bool IsMappingVariableInfo { get; }
         bool IsMappingResolvedToVariable { get; }
@@ -55,7 +49,7 @@ namespace torneTec.Common.VariableAccessLib
     /// <summary>
     /// A collection of variable infos, e.g. the variables dragged onto an instrument.
     /// </summary>
-    public class VaVariableInfos : System.Collections.Generic.List<IVaVariableInfo>, IVaVariableInfos
+    public partial class VaVariableInfos : System.Collections.Generic.List<IVaVariableInfo>, IVaVariableInfos
     {
         public IVaVariableInfo Item(int index) => this[index];
 

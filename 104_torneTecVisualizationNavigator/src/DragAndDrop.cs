@@ -12,7 +12,7 @@ namespace torneTec.Visualization.DragAndDrop
     /// <summary>
     /// Collects the data of one format for a drag operation that starts in the layout.
     /// </summary>
-    public interface IDragDataMerger
+    public partial interface IDragDataMerger
     {
         string Format { get; }
 
@@ -22,14 +22,14 @@ namespace torneTec.Visualization.DragAndDrop
     }
 
     /// <summary>A data object that the layout puts on the clipboard or drags.</summary>
-    public interface IClipboardDataContainer
+    public partial interface IClipboardDataContainer
     {
     }
 
     /// <summary>
     /// The common part of drag data mergers: the appended items, merged into the data object.
     /// </summary>
-    public abstract class DragDataMerger : IDragDataMerger
+    public abstract partial class DragDataMerger : IDragDataMerger
     {
         private readonly System.Collections.Generic.List<object> m_Items = new System.Collections.Generic.List<object>();
 
@@ -44,7 +44,7 @@ namespace torneTec.Visualization.DragAndDrop
     }
 
     /// <summary>Merges appended text lines as the text format.</summary>
-    public class DragDataMergerText : DragDataMerger
+    public partial class DragDataMergerText : DragDataMerger
     {
         public override string Format => System.Windows.Forms.DataFormats.Text;
 
@@ -54,7 +54,7 @@ namespace torneTec.Visualization.DragAndDrop
         }
     }
 
-    public interface IDragDataProvider
+    public partial interface IDragDataProvider
     {
 
     }

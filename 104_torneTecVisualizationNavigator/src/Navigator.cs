@@ -10,7 +10,7 @@ namespace torneTec.Visualization.Navigator
     /// An item of the layout navigator (instrument, page, axis ...): its text, icon, children and
     /// selection state, and the drop target it offers.
     /// </summary>
-    public interface INavigatorInfo
+    public partial interface INavigatorInfo
     {
         string Text { get; }
 
@@ -18,7 +18,7 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>The child items of a navigator item.</summary>
-    public interface INavigatorInfos : IEnumerable
+    public partial interface INavigatorInfos : IEnumerable
     {
         int Count { get; }
 
@@ -26,28 +26,23 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>Something that owns a navigator item.</summary>
-    public interface INavigatorInfoAccess
+    public partial interface INavigatorInfoAccess
     {
         INavigatorInfo NavigatorInfo { get; }
     }
 
     /// <summary>Told when the children of a navigator item change.</summary>
-    public interface INavigatorInfosCallback
+    public partial interface INavigatorInfosCallback
     {
 
         void ItemsChanged();
     }
 
     /// <summary>A navigator item that can be deleted from the navigator.</summary>
-    public interface INavigatorDeleteSupport
+    public partial interface INavigatorDeleteSupport
     {
     }
 
-    /// <summary>An object that shows an icon in the navigator.</summary>
-    public interface IIconProvider
-    {
-        Icon Icon { get; }
-    }
 
     /// <summary>The multi-selection a navigator command supports.</summary>
     public enum MultiSelectionMode
@@ -58,7 +53,7 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>The items a navigator command runs on.</summary>
-    public class NavigatorCommandContext
+    public partial class NavigatorCommandContext
     {
         public NavigatorCommandContext(params INavigatorInfo[] selectedItems)
         {
@@ -69,7 +64,7 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>A command of a navigator item's context menu.</summary>
-    public abstract class NavigatorCommandBase
+    public abstract partial class NavigatorCommandBase
     {
         public virtual string DisplayName { get; }
         public virtual bool Enabled => true;
@@ -85,7 +80,7 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>An image drawn beside a navigator item's text.</summary>
-    public abstract class NavigatorItemImageElement
+    public abstract partial class NavigatorItemImageElement
     {
 
         public Image Image { get; protected set; }
@@ -94,7 +89,7 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>The common part of navigator items: selection, alert state and drag and drop.</summary>
-    public abstract class NavigatorInfoBase : INavigatorInfo, IDropTarget, IDisposable
+    public abstract partial class NavigatorInfoBase : INavigatorInfo, IDropTarget, IDisposable
     {
         public virtual void OnChildContentChanged() { }
 
@@ -130,5 +125,15 @@ namespace torneTec.Visualization.Navigator
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+    }
+}
+
+
+namespace torneTec.Visualization
+{
+    /// <summary>An object that shows an icon in the navigator.</summary>
+    public partial interface IIconProvider
+    {
+        Icon Icon { get; }
     }
 }

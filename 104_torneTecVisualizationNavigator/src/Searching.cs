@@ -8,68 +8,68 @@ using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Visualization.Searching
 {
-    public interface ISearchByInvalidConnection
+    public partial interface ISearchByInvalidConnection
     {
         bool Search();
     }
 
-    public interface ISearchByUnconnected
+    public partial interface ISearchByUnconnected
     {
         bool Search();
     }
 
-    public interface ISearchByUnresolvedMapping
+    public partial interface ISearchByUnresolvedMapping
     {
         bool Search();
     }
 
-    public interface ISearchByVariableName
+    public partial interface ISearchByVariableName
     {
         bool Search(string searchPhrase);
     }
 
-    public interface ISearchByVariableName2
+    public partial interface ISearchByVariableName2
     {
         bool Search(string searchPhrase, bool withRegularExpressions);
     }
 
-    public interface ISearchFullText
+    public partial interface ISearchFullText
     {
         bool Search(string searchPhrase);
     }
 
-    public interface ISearchFullText2
+    public partial interface ISearchFullText2
     {
         bool Search(string searchPattern, bool withRegularExpressions);
     }
 
     /// <summary>A criterion of the layout search, named in an instrument's supported search criteria.</summary>
-    public sealed class SearchCriterionFullText
+    public sealed partial class SearchCriterionFullText
     {
     }
 
     /// <summary>A criterion of the layout search, named in an instrument's supported search criteria.</summary>
-    public sealed class SearchCriterionInstrumentName
+    public sealed partial class SearchCriterionInstrumentName
     {
     }
 
     /// <summary>A criterion of the layout search, named in an instrument's supported search criteria.</summary>
-    public sealed class SearchCriterionInvalidConnection
+    public sealed partial class SearchCriterionInvalidConnection
     {
     }
 
     /// <summary>A criterion of the layout search, named in an instrument's supported search criteria.</summary>
-    public sealed class SearchCriterionUnconnected
+    public sealed partial class SearchCriterionUnconnected
     {
     }
 
     /// <summary>A criterion of the layout search, named in an instrument's supported search criteria.</summary>
-    public sealed class SearchCriterionUnresolvedMapping
+    public sealed partial class SearchCriterionUnresolvedMapping
     {
     }
 
     /// <summary>A criterion of the layout search, named in an instrument's supported search criteria.</summary>
-    public sealed class SearchCriterionVariableName
+    public sealed partial class SearchCriterionVariableName
     {
     }
 }

@@ -16,30 +16,30 @@ using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Visualization.ComponentOne_Wrapper
 {
-    public class Background3D
+    public partial class Background3D
     {
 
     }
 
-    public class CellValueChangedEventArgs
+    public partial class CellValueChangedEventArgs
     {
 
     }
 
-    public class DimensionCellValueChangedEventArgs
+    public partial class DimensionCellValueChangedEventArgs
     {
         public int Value { get; set; }
 
     }
 
-    public interface IAxis
+    public partial interface IAxis
     {
 
 
     }
 
 
-    public interface IChart2D : global::torneTec.Common.Automation.IWrapper
+    public partial interface IChart2D : global::torneTec.Visualization.IWrapper
     {
         void SuspendLayout();
         void ResumeLayout();
@@ -56,7 +56,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IChart3D
+    public partial interface IChart3D
     {
         void SuspendLayout();
         void ResumeLayout();
@@ -74,7 +74,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     }
 
     /// <summary>A docked panel of a panel container: a control with a position and a size.</summary>
-    public interface IPanel : System.IDisposable
+    public partial interface IPanel : System.IDisposable
     {
         torneTec.Visualization.PositionConstants Position { get; set; }
         bool Resizable { get; set; }
@@ -86,7 +86,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     }
 
     /// <summary>Docks panels in a parent control, in the order they are added.</summary>
-    public interface IPanelContainer : System.IDisposable
+    public partial interface IPanelContainer : System.IDisposable
     {
         void SetParent(WForms.Control parent);
         void AddPanel(IPanel panel);
@@ -95,7 +95,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         event WForms.MouseEventHandler MouseUp;
     }
 
-    public interface IPicture
+    public partial interface IPicture
     {
 
     }
@@ -107,7 +107,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     /// Stand-in for the wrapper's docking panel (ComponentOne's C1SizerLight panels): a WinForms panel
     /// docked at its position; <see cref="SizeRatio"/> (percent) sizes it within its container.
     /// </summary>
-    public class Panel : IPanel
+    public partial class Panel : IPanel
     {
         private readonly WForms.Panel m_Control = new WForms.Panel();
         private torneTec.Visualization.PositionConstants m_Position = torneTec.Visualization.PositionConstants.Top;
@@ -168,7 +168,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     }
 
     /// <summary>Stand-in for the wrapper's panel container: docks its panels into the parent control, the last one filling the rest.</summary>
-    public class PanelContainer : IPanelContainer
+    public partial class PanelContainer : IPanelContainer
     {
         private readonly System.Collections.Generic.List<Panel> m_Panels = new System.Collections.Generic.List<Panel>();
         private WForms.Control m_Parent;

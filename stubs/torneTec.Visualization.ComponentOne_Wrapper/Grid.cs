@@ -16,7 +16,7 @@ using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Visualization.ComponentOne_Wrapper
 {
-    public interface ICell
+    public partial interface ICell
     {
         bool IsSelectable { get; set; }
         int Row { get; }
@@ -39,19 +39,19 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface ICellCollection
+    public partial interface ICellCollection
     {
 
     }
 
-    public interface IColumnCollection
+    public partial interface IColumnCollection
     {
         int Count { get; }
 
 
     }
 
-    public interface IDataGrid
+    public partial interface IDataGrid
     {
         void AutoSizeColumns();
         Drawing.Color BackgroundColor { get; set; }
@@ -101,7 +101,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IDimensionCell
+    public partial interface IDimensionCell
     {
 
 
@@ -124,12 +124,12 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IDimensionCellCollection
+    public partial interface IDimensionCellCollection
     {
 
     }
 
-    public interface IDimensionColumnCollection
+    public partial interface IDimensionColumnCollection
     {
         int Count { get; }
 
@@ -150,7 +150,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IDimensionGrid
+    public partial interface IDimensionGrid
     {
         void AutoSizeColumns();
         Color BackgroundColor { get; set; }
@@ -196,7 +196,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IDimensionRowCollection
+    public partial interface IDimensionRowCollection
     {
         int Count { get; }
 
@@ -217,14 +217,14 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IRowCollection
+    public partial interface IRowCollection
     {
         int Count { get; }
 
 
     }
 
-    public interface IWorkingPointsDimensionGrid
+    public partial interface IWorkingPointsDimensionGrid
     {
         void Clear();
 
@@ -245,7 +245,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public interface IWorkingPointsGrid
+    public partial interface IWorkingPointsGrid
     {
         void Clear();
         int Count { get; }
@@ -253,7 +253,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
     /// <summary>Plain stand-in for the wrapper's grid control (ComponentOne C1FlexGrid): it keeps what is set on it.</summary>
-    public class DataGrid : IDataGrid
+    public partial class DataGrid : IDataGrid
     {
         public void AutoSizeColumns() { }
         public Drawing.Color BackgroundColor { get; set; }
@@ -303,7 +303,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     }
 
     /// <summary>Plain stand-in for the wrapper's grid control (ComponentOne C1FlexGrid): it keeps what is set on it.</summary>
-    public class DimensionGrid : IDimensionGrid
+    public partial class DimensionGrid : IDimensionGrid
     {
         public void AutoSizeColumns() { }
         public Color BackgroundColor { get; set; }

@@ -15,13 +15,13 @@ using torneTec.Visualization.Navigator;
 namespace torneTec.Visualization
 {
     /// <summary>The icon of a variable's characteristic (scalar, curve, map ...) in the navigator and property panel.</summary>
-    public static class VariableCharacteristicsImageProvider
+    public static partial class VariableCharacteristicsImageProvider
     {
         public static Bitmap GetBitmap(object variableManager) => new Bitmap(16, 16);
     }
 
     /// <summary>Registers files an instrument refers to with the layout's file manager, which may move them.</summary>
-    public static class InstrumentRelatedFileManagerAccess
+    public static partial class InstrumentRelatedFileManagerAccess
     {
         public static void Register(ref string path, IInstrumentRelatedFileManager fileManager)
         {
@@ -35,30 +35,30 @@ namespace torneTec.Visualization
         SwitchVariables,
     }
 
-    public class CancellableConnectionChangedEventArgs : EventArgs
+    public partial class CancellableConnectionChangedEventArgs : EventArgs
     {
 
         public bool Cancel { get; set; }
 
     }
 
-    public class ConnectableInstrumentProcessControl
+    public partial class ConnectableInstrumentProcessControl
     {
         public bool ConnectingAllowed { get; set; }
 
     }
 
-    public class ConnectionModificationEventArgs : EventArgs
+    public partial class ConnectionModificationEventArgs : EventArgs
     {
 
     }
 
-    public class DeleteCommand
+    public partial class DeleteCommand
     {
 
     }
 
-    public class DisplayFormatManagerConverted
+    public partial class DisplayFormatManagerConverted
     {
 
 
@@ -73,17 +73,17 @@ namespace torneTec.Visualization
 
     }
 
-    public class DisplayFormatManagerSource
+    public partial class DisplayFormatManagerSource
     {
 
     }
 
-    public class DisplayFormatsAccessor : global::torneTec.Visualization.Automation.IViDisplayFormats
+    public partial class DisplayFormatsAccessor : global::torneTec.Visualization.Automation.IViDisplayFormats
     {
 
     }
 
-    public class DragDataMergerVariables : global::torneTec.Visualization.DragAndDrop.IDragDataMerger
+    public partial class DragDataMergerVariables : global::torneTec.Visualization.DragAndDrop.IDragDataMerger
     {
         void IDragDataMerger.Append(object data) { }
         private string m_IDragDataMerger_Format;
@@ -94,12 +94,12 @@ namespace torneTec.Visualization
 
     }
 
-    public interface IAutomationInfoProvider
+    public partial interface IAutomationInfoProvider
     {
 
     }
 
-    public interface IBorder
+    public partial interface IBorder
     {
         bool Visible { get; }
         int Width { get; }
@@ -118,7 +118,7 @@ namespace torneTec.Visualization
 
     }
 
-    public interface IChartElement
+    public partial interface IChartElement
     {
 
 
@@ -132,12 +132,12 @@ namespace torneTec.Visualization
 
     }
 
-    public interface ICurve
+    public partial interface ICurve
     {
 
     }
 
-    public interface IDimensionColumn
+    public partial interface IDimensionColumn
     {
 
 
@@ -152,17 +152,17 @@ namespace torneTec.Visualization
 
     }
 
-    public interface IDimensionRow
+    public partial interface IDimensionRow
     {
 
     }
 
-    public interface IEventHandlerSerializationHelper
+    public partial interface IEventHandlerSerializationHelper
     {
 
     }
 
-    public interface IInstrumentCoreInternal
+    public partial interface IInstrumentCoreInternal
     {
 
 
@@ -178,22 +178,22 @@ namespace torneTec.Visualization
 
     }
 
-    public interface IInstrumentRelatedFileManager
+    public partial interface IInstrumentRelatedFileManager
     {
     }
 
-    public interface ILine
+    public partial interface ILine
     {
 
     }
 
-    public interface ILongs
+    public partial interface ILongs
     {
         int Count { get; }
 
     }
 
-    public interface IPoint2D
+    public partial interface IPoint2D
     {
 
 
@@ -209,88 +209,88 @@ namespace torneTec.Visualization
     }
 
     /// <summary>Reads the user's settings.</summary>
-    public interface IReadSettings
+    public partial interface IReadSettings
     {
         int ReadInt32(string key, string name, int defaultValue);
     }
 
-    public interface ISupportsBorderInternal
+    public partial interface ISupportsBorderInternal
     {
 
     }
 
-    public interface ISupportsCustomColorInternal
+    public partial interface ISupportsCustomColorInternal
     {
 
     }
 
-    public interface ISupportsCustomFontInternal
+    public partial interface ISupportsCustomFontInternal
     {
 
     }
 
-    public interface IVaDeviceVariableInfo
+    public partial interface IVaDeviceVariableInfo
     {
 
     }
 
-    public interface IVaRecordedVariableInfo
+    public partial interface IVaRecordedVariableInfo
     {
 
     }
 
-    public interface IVaStructureVariableInfo
+    public partial interface IVaStructureVariableInfo
     {
 
     }
 
-    public interface IVaVariableConversionInfo
+    public partial interface IVaVariableConversionInfo
     {
         VaVariableConversionTypeConstants ConversionType { get; }
 
     }
 
-    public interface IVaVariableDataObject
+    public partial interface IVaVariableDataObject
     {
         bool Valid { get; }
 
     }
 
-    public interface IVaVariableInfoDataStructureInformation
+    public partial interface IVaVariableInfoDataStructureInformation
     {
 
     }
 
-    public interface IVaVariableSelection
+    public partial interface IVaVariableSelection
     {
         void ClearGUISelection();
 
     }
 
-    public interface IValueWriteContextMenuProvider
+    public partial interface IValueWriteContextMenuProvider
     {
     }
 
-    public interface IVariableAdapter
+    public partial interface IVariableAdapter
     {
     }
 
-    public interface IViewPort
-    {
-
-    }
-
-    public interface IWorkingPoint2D
+    public partial interface IViewPort
     {
 
     }
 
-    public interface IWorkingPoint3D
+    public partial interface IWorkingPoint2D
     {
 
     }
 
-    public interface IZOrderInternal
+    public partial interface IWorkingPoint3D
+    {
+
+    }
+
+    public partial interface IZOrderInternal
     {
         void MoveDown();
         void MoveToBottom();
@@ -300,21 +300,24 @@ namespace torneTec.Visualization
     }
 
 
-    public class KeyboardContextImpl : global::torneTec.Visualization.Layouter.IKeyboardContext
+    /// <summary>A keyboard context of the host's shortcut handling, layered on its parent context.</summary>
+    public partial class KeyboardContextImpl : global::torneTec.Common.Keyboard.IKeyboardContext
     {
-        private string m_IKeyboardContext_Name;
-        string IKeyboardContext.Name { get => m_IKeyboardContext_Name; }
-        private IKeyboardContext m_IKeyboardContext_Parent;
-        IKeyboardContext IKeyboardContext.Parent { get => m_IKeyboardContext_Parent; }
+        public KeyboardContextImpl(string name, global::torneTec.Common.Keyboard.IKeyboardContext parent)
+        {
+            Name = name;
+            Parent = parent;
+        }
 
+        public string Name { get; }
 
-
+        public global::torneTec.Common.Keyboard.IKeyboardContext Parent { get; }
     }
 
     public delegate void MainConnectionChangeEventHandler(VariableManagerBase sender, ConnectionChangeEventArgs e);
 
     /// <summary>Enumerates the items of a navigator info list by index (<c>Count</c> and the indexer).</summary>
-    public class NavigatorInfoEnumerator : IEnumerator<INavigatorInfo>
+    public partial class NavigatorInfoEnumerator : IEnumerator<INavigatorInfo>
     {
         private int m_Index = -1;
 
@@ -337,30 +340,25 @@ namespace torneTec.Visualization
     }
 
 
-    public class SerializableEventHandlerSerializationInformation
+    public partial class SerializableEventHandlerSerializationInformation
     {
     }
 
-    public class ValuePairListItem
-    {
-        public string ConvertedItem { get; set; }
-        public double SourceItem { get; set; }
 
-    }
 
-    public class VariableAdapter
+    public partial class VariableAdapter
     {
         public bool VariableIsSupported { get; set; }
 
     }
 
 
-    public class WarningConnectionImportFailed
+    public partial class WarningConnectionImportFailed
     {
 
     }
 
-    public class WarningConnectionImportWrongParameters
+    public partial class WarningConnectionImportWrongParameters
     {
 
     }

@@ -6,7 +6,7 @@ using torneTec.Visualization.Navigator;
 namespace torneTec.Visualization.Layouter.InstrumentContainer.Properties
 {
     /// <summary>Texts and images of the instrument container's commands.</summary>
-    public static class Resources
+    public static partial class Resources
     {
         public static string CommandInstrumentScript => "Instrument Script...";
         public static string CommandEventDialog => "Events...";
@@ -18,7 +18,7 @@ namespace torneTec.Visualization.Layouter.InstrumentContainer.Properties
 namespace torneTec.Symbolic2ByteItfs
 {
     /// <summary>Resolves the addresses of variables (a host client component).</summary>
-    public interface IVariableAddresses3
+    public partial interface IVariableAddresses3
     {
 
     }
@@ -27,28 +27,28 @@ namespace torneTec.Symbolic2ByteItfs
 namespace torneTec.Visualization.Instruments.Navigator
 {
     /// <summary>A text shown in a navigator item.</summary>
-    public class NavigatorItemTextElement
+    public partial class NavigatorItemTextElement
     {
 
         public virtual string Text { get; set; }
     }
 
     /// <summary>The name of a connected variable in a navigator item.</summary>
-    public class VariableNameElement : NavigatorItemTextElement
+    public partial class VariableNameElement : NavigatorItemTextElement
     {
         public VariableNameElement(object variableManager) { VariableManager = variableManager; }
         public object VariableManager { get; }
     }
 
     /// <summary>The connection (path) of a variable in a navigator item.</summary>
-    public class ConnectionElement : NavigatorItemTextElement
+    public partial class ConnectionElement : NavigatorItemTextElement
     {
         public ConnectionElement(object variableManager) { VariableManager = variableManager; }
         public object VariableManager { get; }
     }
 
     /// <summary>The type of a connected variable in a navigator item.</summary>
-    public class VariableTypeElement : NavigatorItemTextElement
+    public partial class VariableTypeElement : NavigatorItemTextElement
     {
         public VariableTypeElement(object variableManager) { VariableManager = variableManager; }
         public object VariableManager { get; }

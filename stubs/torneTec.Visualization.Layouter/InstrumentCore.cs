@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace torneTec.Visualization.Layouter
 {
-    public class InstrumentCore : UserControl
+    public partial class InstrumentCore : UserControl
     {
         /// <summary>
         /// <c>true</c> once the instrument's configuration has changed since the layout was loaded.

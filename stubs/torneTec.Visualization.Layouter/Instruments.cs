@@ -27,7 +27,7 @@ namespace torneTec.Visualization.Layouter
     /// What the host knows about an instrument type before creating one.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class InstrumentAttributes : Attribute
+    public partial class InstrumentAttributes : Attribute
     {
 
         public InstrumentAttributes(Type instrumentType)
@@ -59,7 +59,7 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>The variable data types an instrument accepts.</summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class SupportedDataTypeAttribute : Attribute
+    public partial class SupportedDataTypeAttribute : Attribute
     {
         public SupportedDataTypeAttribute(DSTEnumSupportedDataType[] dataTypes) { DataTypes = dataTypes; }
         public DSTEnumSupportedDataType[] DataTypes { get; }
@@ -67,7 +67,7 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>Whether an instrument shows converted values (and those of verbal conversions).</summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class InstrumentSupportsConvertedAttribute : Attribute
+    public partial class InstrumentSupportsConvertedAttribute : Attribute
     {
         public bool SupportsConverted { get; set; }
         public bool SupportsConvertedForVerbalConversion { get; set; }
@@ -75,7 +75,7 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>The variable characteristics (scalar, curve, map, ...) an instrument can connect.</summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class VariableCharacteristicAttribute : Attribute
+    public partial class VariableCharacteristicAttribute : Attribute
     {
         public VariableCharacteristicAttribute(VaVariableCharacteristicsConstants[] characteristics) { Characteristics = characteristics; }
         public VaVariableCharacteristicsConstants[] Characteristics { get; }
@@ -83,7 +83,7 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>The characteristics an instrument accepts as its main variable.</summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class SupportedMainVariableAttribute : Attribute
+    public partial class SupportedMainVariableAttribute : Attribute
     {
         public SupportedMainVariableAttribute(VaVariableCharacteristicsConstants[] characteristics) { Characteristics = characteristics; }
         public VaVariableCharacteristicsConstants[] Characteristics { get; }
@@ -91,7 +91,7 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>The search criteria of the layout search that apply to an instrument.</summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class SupportedSearchCriteriaAttribute : Attribute
+    public partial class SupportedSearchCriteriaAttribute : Attribute
     {
         public SupportedSearchCriteriaAttribute(Type[] criteria) { Criteria = criteria; }
         public Type[] Criteria { get; }
@@ -99,7 +99,7 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>The display formats (hex, dec, bin) an instrument offers.</summary>
     [AttributeUsage(AttributeTargets.Class)]
-    public class SupportedDisplayFormatsAttribute : Attribute
+    public partial class SupportedDisplayFormatsAttribute : Attribute
     {
         public bool SupportsDisplayFormats { get; set; }
         public bool SupportsHex { get; set; }
@@ -107,15 +107,9 @@ namespace torneTec.Visualization.Layouter
         public bool SupportsBin { get; set; }
     }
 
-    /// <summary>The icon of an instrument type in the host's instrument selector.</summary>
-    public class InstrumentIcon
-    {
-        public InstrumentIcon(Icon icon) { Icon = icon; }
-        public Icon Icon { get; }
-    }
 
     /// <summary>A host service an instrument finds by type (<see cref="ConnectableInstrument.GetClientComponent{T}"/>).</summary>
-    public interface IClientComponentCollection
+    public partial interface IClientComponentCollection
     {
         int Count { get; }
 
@@ -123,36 +117,29 @@ namespace torneTec.Visualization.Layouter
     }
 
     /// <summary>The container (layout) an instrument lives in.</summary>
-    public interface IInstrumentContainerInternal
+    public partial interface IInstrumentContainerInternal
     {
         IClientComponentCollection Client { get; }
     }
 
     /// <summary>The layout's load state, as instruments see it when they finish creating.</summary>
-    public interface ILayoutStateProvider
+    public partial interface ILayoutStateProvider
     {
         bool IsLoading { get; }
         bool IsCopying { get; }
         bool IsImporting { get; }
     }
 
-    /// <summary>The keyboard shortcut context of the focused item, layered over its parent's.</summary>
-    public interface IKeyboardContext
-    {
-        string Name { get; }
-
-        IKeyboardContext Parent { get; }
-    }
 
     /// <summary>Paths of the host environment.</summary>
-    public interface IEnvironmentInfo
+    public partial interface IEnvironmentInfo
     {
 
         string LayoutDirectory { get; }
     }
 
     /// <summary>Access to the host's client components.</summary>
-    public interface IClientComponentAccess
+    public partial interface IClientComponentAccess
     {
         T GetClientComponent<T>() where T : class;
     }
@@ -161,7 +148,7 @@ namespace torneTec.Visualization.Layouter
     /// The host's layout: holds its instruments and client components, and saves and loads them
     /// as one stream.
     /// </summary>
-    public class Layout : IInstrumentContainerInternal, IClientComponentCollection, ILayoutStateProvider
+    public partial class Layout : IInstrumentContainerInternal, IClientComponentCollection, ILayoutStateProvider
     {
         private readonly List<object> m_Components = new List<object>();
 
@@ -228,7 +215,7 @@ namespace torneTec.Visualization.Layouter
     /// navigator info, and raises the instrument-level automation events.
     /// </summary>
     [Serializable]
-    public abstract class ConnectableInstrument : InstrumentRoot, IInstrumentCoreInternal, IZOrderInternal, ISupportsCustomFontInternal, ISupportsCustomColorInternal, ISupportsBorderInternal, ISerializable, IViInstrumentCoreEvents, IViInstrumentCoreUserInputEvents, IClientComponentAccess, IEventSourceInformation
+    public abstract partial class ConnectableInstrument : InstrumentRoot, IInstrumentCoreInternal, IZOrderInternal, ISupportsCustomFontInternal, ISupportsCustomColorInternal, ISupportsBorderInternal, ISerializable, IViInstrumentCoreEvents, IViInstrumentCoreUserInputEvents, IClientComponentAccess, IEventSourceInformation
     {
 
 
@@ -297,7 +284,7 @@ namespace torneTec.Visualization.Layouter
 
         protected virtual bool IsCopyValueSupported => false;
 
-        public virtual IKeyboardContext KeyboardContext => null;
+        public virtual global::torneTec.Common.Keyboard.IKeyboardContext KeyboardContext => null;
 
         public T GetClientComponent<T>() where T : class
         {
@@ -441,30 +428,30 @@ namespace torneTec.Visualization.Layouter
     }
 
     /// <summary>The root of an instrument in the layout.</summary>
-    public abstract class InstrumentRoot : InstrumentCore
+    public abstract partial class InstrumentRoot : InstrumentCore
     {
     }
 
     /// <summary>The script code an automation object runs on its events.</summary>
     [Serializable]
-    public class InstrumentScript : global::torneTec.Visualization.Automation.Internal.IInstrumentScriptInternal
+    public partial class InstrumentScript : global::torneTec.Visualization.Automation.Internal.IInstrumentScriptInternal
     {
 
         public string Code { get; set; }
     }
 
     /// <summary>Editor of an automation object's script code in the property panel.</summary>
-    public class InstrumentScriptUITypeEditor : System.Drawing.Design.UITypeEditor
+    public partial class InstrumentScriptUITypeEditor : System.Drawing.Design.UITypeEditor
     {
     }
 
     /// <summary>The captions of an instrument (not used by every instrument).</summary>
-    public class CaptionCollection : List<string>
+    public partial class CaptionCollection : List<string>
     {
     }
 
     /// <summary>The operating elements of an instrument (not used by every instrument).</summary>
-    public class OpEltCollection : List<object>
+    public partial class OpEltCollection : List<object>
     {
     }
 }
@@ -472,7 +459,18 @@ namespace torneTec.Visualization.Layouter
 namespace torneTec.Visualization.Layouter
 {
     /// <summary>The background of an instrument drawn by the host (not used by every instrument).</summary>
-    public interface IBackground
+    public partial interface IBackground
     {
+    }
+}
+
+
+namespace torneTec.Visualization
+{
+    /// <summary>The icon of an instrument type in the host's instrument selector.</summary>
+    public partial class InstrumentIcon
+    {
+        public InstrumentIcon(Icon icon) { Icon = icon; }
+        public Icon Icon { get; }
     }
 }

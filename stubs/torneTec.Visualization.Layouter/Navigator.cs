@@ -8,7 +8,7 @@ using torneTec.Visualization.Navigator;
 namespace torneTec.Visualization.Instruments.Navigator
 {
     /// <summary>The navigator item of an instrument: it shows the instrument's name and takes dropped variables.</summary>
-    public abstract class ConnectableInstrumentNavigatorInfo : NavigatorInfoBase
+    public abstract partial class ConnectableInstrumentNavigatorInfo : NavigatorInfoBase
     {
         public virtual void UpdateChildren() { }
 
@@ -28,7 +28,7 @@ namespace torneTec.Visualization.Instruments.Navigator
 namespace torneTec.Visualization.Instruments.Navigator.Commands
 {
     /// <summary>A navigator command that works on the variable of one variable manager.</summary>
-    public abstract class VariableCommandBase : NavigatorCommandBase
+    public abstract partial class VariableCommandBase : NavigatorCommandBase
     {
 
         protected VariableCommandBase(VariableManagerBase variableManager)
@@ -39,13 +39,13 @@ namespace torneTec.Visualization.Instruments.Navigator.Commands
         protected VariableManagerBase VariableManager { get; }
     }
 
-    public abstract class VariableAddCommand : VariableCommandBase
+    public abstract partial class VariableAddCommand : VariableCommandBase
     {
         protected VariableAddCommand(VariableManagerBase variableManager) : base(variableManager) { }
     }
 
     /// <summary>Copies the connected variables to the clipboard.</summary>
-    public abstract class VariableCopyCommand : VariableCommandBase
+    public abstract partial class VariableCopyCommand : VariableCommandBase
     {
         protected VariableCopyCommand(VariableManagerBase variableManager) : base(variableManager) { }
 
@@ -62,7 +62,7 @@ namespace torneTec.Visualization.Instruments.Navigator.Commands
     }
 
     /// <summary>Copies the connected variables to the clipboard and disconnects them.</summary>
-    public abstract class VariableCutCommand : VariableCopyCommand
+    public abstract partial class VariableCutCommand : VariableCopyCommand
     {
         protected VariableCutCommand(VariableManagerBase variableManager) : base(variableManager) { }
 
@@ -75,7 +75,7 @@ namespace torneTec.Visualization.Instruments.Navigator.Commands
         }
     }
 
-    public abstract class VariableDeleteCommand : VariableCommandBase
+    public abstract partial class VariableDeleteCommand : VariableCommandBase
     {
         protected VariableDeleteCommand(VariableManagerBase variableManager) : base(variableManager) { }
 
@@ -84,7 +84,7 @@ namespace torneTec.Visualization.Instruments.Navigator.Commands
         public override void Execute(NavigatorCommandContext context) => VariableDelete();
     }
 
-    public abstract class VariablePasteCommand : VariableCommandBase
+    public abstract partial class VariablePasteCommand : VariableCommandBase
     {
         protected VariablePasteCommand(VariableManagerBase variableManager) : base(variableManager) { }
 
@@ -93,12 +93,12 @@ namespace torneTec.Visualization.Instruments.Navigator.Commands
         public override void Execute(NavigatorCommandContext context) => VariablePaste();
     }
 
-    public abstract class SelectInVariableBrowserCommand : VariableCommandBase
+    public abstract partial class SelectInVariableBrowserCommand : VariableCommandBase
     {
         protected SelectInVariableBrowserCommand(VariableManagerBase variableManager) : base(variableManager) { }
     }
 
-    public abstract class ShowVariableInfoCommand : VariableCommandBase
+    public abstract partial class ShowVariableInfoCommand : VariableCommandBase
     {
         protected ShowVariableInfoCommand(VariableManagerBase variableManager) : base(variableManager) { }
     }

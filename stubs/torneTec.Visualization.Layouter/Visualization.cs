@@ -20,7 +20,7 @@ using Point = System.Drawing.Point;
 namespace torneTec.Visualization
 {
     [Serializable]
-    public abstract class VariableManagerBase : ISerializable, IDeserializationCallback, IDisposable
+    public abstract partial class VariableManagerBase : ISerializable, IDeserializationCallback, IDisposable
     {
         public virtual void SaveConnections() { }
 
@@ -113,12 +113,12 @@ namespace torneTec.Visualization
         }
     }
 
-    public class VariableManagerCollection : List<VariableManagerBase>
+    public partial class VariableManagerCollection : List<VariableManagerBase>
     {
     }
 
     [Serializable]
-    public abstract class CustomValueConversion : ISerializable
+    public abstract partial class CustomValueConversion : ISerializable
     {
         protected CustomValueConversion(VariableManagerBase variableManager)
         {
@@ -137,26 +137,26 @@ namespace torneTec.Visualization
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
     }
 
-    public class ConnectionChangeEventArgs : EventArgs
+    public partial class ConnectionChangeEventArgs : EventArgs
     {
     }
 
-    public interface IDisplayFormat
+    public partial interface IDisplayFormat
     {
 
     }
 
-    public class VariableManagerPropertyAccess
+    public partial class VariableManagerPropertyAccess
     {
 
 
     }
 
-    public class VariableManagerPropertyAccessUIAppearance
+    public partial class VariableManagerPropertyAccessUIAppearance
     {
     }
 
-    public abstract class BaseProvider : IRawElementProviderFragment, IRawElementProviderSimple
+    public abstract partial class BaseProvider : IRawElementProviderFragment, IRawElementProviderSimple
     {
         public virtual string AutomationId { get; }
         public virtual Rect BoundingRectangle { get; }
@@ -194,7 +194,7 @@ namespace torneTec.Visualization
         }
     }
 
-    public abstract class InstrumentCoreProvider : BaseProvider
+    public abstract partial class InstrumentCoreProvider : BaseProvider
     {
     }
 }
@@ -204,7 +204,7 @@ namespace torneTec.Common.VariableAccessLib
     using torneTec.Visualization;
 
     /// <summary>One exported connection: the variable and the key (instrument part path) it is connected to.</summary>
-    public class ConnectionInfo
+    public partial class ConnectionInfo
     {
         public ConnectionInfo(object mainVariable, List<string> key)
         {
@@ -218,7 +218,7 @@ namespace torneTec.Common.VariableAccessLib
     }
 
     [Serializable]
-    public abstract class ConnectionObject : IDropTarget, ISerializable, IDisposable
+    public abstract partial class ConnectionObject : IDropTarget, ISerializable, IDisposable
     {
         public virtual bool IgnoreConnectingAllowed { get; set; }
         public virtual bool Disposed { get; set; }
