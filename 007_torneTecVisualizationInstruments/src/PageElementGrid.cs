@@ -551,6 +551,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
             }
         }
 
+        private void NumericOutputFontWrapper_FontChanged(object sender, EventArgs e) => this.UpdateNumericOutputFont();
+
         internal void UpdateNumericOutputFont()
         {
             var grid = this.DataGrid;

@@ -558,6 +558,8 @@ public partial class PageElementMultiDimensions : PageElement, IDeserializationC
     /// <summary>
     /// Updates the numeric output font.
     /// </summary>
+    private void NumericOutputFontWrapper_FontChanged(object sender, EventArgs e) => this.UpdateNumericOutputFont();
+
     internal void UpdateNumericOutputFont()
     {
         var grid = this.DataGrid;

@@ -32,46 +32,9 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public partial interface IAxis
-    {
 
 
-    }
 
-
-    public partial interface IChart2D : global::torneTec.Visualization.IWrapper
-    {
-        void SuspendLayout();
-        void ResumeLayout();
-        int MaxY { get; }
-        event EventHandler<MouseEventArgs> MouseDown;
-        event EventHandler<MouseEventArgs> MouseMove;
-        event EventHandler<MouseEventArgs> MouseUp;
-        event EventHandler<MouseEventArgs> MouseDoubleClick;
-        event EventHandler<MouseEventArgs> MouseWheel;
-        int MinX { get; }
-        int MaxX { get; }
-        void Dispose();
-
-
-    }
-
-    public partial interface IChart3D
-    {
-        void SuspendLayout();
-        void ResumeLayout();
-        int MinZ { get; }
-        int MaxZ { get; }
-        bool IsConnected { get; }
-        event EventHandler<MouseEventArgs> MouseDown;
-        event EventHandler<MouseEventArgs> MouseMove;
-        event EventHandler<MouseEventArgs> MouseUp;
-        event EventHandler<MouseEventArgs> MouseDoubleClick;
-        event EventHandler<MouseEventArgs> MouseWheel;
-        void Dispose();
-
-
-    }
 
     /// <summary>A docked panel of a panel container: a control with a position and a size.</summary>
     public partial interface IPanel : System.IDisposable

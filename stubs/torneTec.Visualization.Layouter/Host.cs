@@ -118,24 +118,7 @@ namespace torneTec.Visualization
 
     }
 
-    public partial interface IChartElement
-    {
 
-
-
-
-
-
-
-
-
-
-    }
-
-    public partial interface ICurve
-    {
-
-    }
 
     public partial interface IDimensionColumn
     {
@@ -182,10 +165,6 @@ namespace torneTec.Visualization
     {
     }
 
-    public partial interface ILine
-    {
-
-    }
 
     public partial interface ILongs
     {
@@ -193,20 +172,6 @@ namespace torneTec.Visualization
 
     }
 
-    public partial interface IPoint2D
-    {
-
-
-
-
-
-
-
-
-
-
-
-    }
 
     /// <summary>Reads the user's settings.</summary>
     public partial interface IReadSettings
@@ -275,20 +240,8 @@ namespace torneTec.Visualization
     {
     }
 
-    public partial interface IViewPort
-    {
 
-    }
 
-    public partial interface IWorkingPoint2D
-    {
-
-    }
-
-    public partial interface IWorkingPoint3D
-    {
-
-    }
 
     public partial interface IZOrderInternal
     {
