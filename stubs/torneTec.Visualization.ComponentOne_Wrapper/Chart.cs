@@ -21,16 +21,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public partial class CellValueChangedEventArgs
-    {
 
-    }
-
-    public partial class DimensionCellValueChangedEventArgs
-    {
-        public int Value { get; set; }
-
-    }
 
 
 

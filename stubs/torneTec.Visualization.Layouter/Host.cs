@@ -120,25 +120,7 @@ namespace torneTec.Visualization
 
 
 
-    public partial interface IDimensionColumn
-    {
 
-
-
-
-
-
-
-
-
-
-
-    }
-
-    public partial interface IDimensionRow
-    {
-
-    }
 
     public partial interface IEventHandlerSerializationHelper
     {
