@@ -3,6 +3,7 @@ using torneTec.Visualization.Automation;
 using torneTec.Visualization.Automation.Internal;
 using System;
 using System.Runtime.InteropServices;
+using torneTec.Common.Automation.Enums;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

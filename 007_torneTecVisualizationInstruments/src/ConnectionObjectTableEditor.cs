@@ -14,6 +14,7 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using torneTec.Common.Automation.Enums;
 using Resources = torneTec.Visualization.Instruments.TableEditor.Properties.Resources;
 
 namespace torneTec.Visualization.Instruments.TableEditor

@@ -1,5 +1,6 @@
 using torneTec.Visualization.Automation.Internal;
 using torneTec.Visualization.Automation;
+using torneTec.Common.Automation.Enums;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

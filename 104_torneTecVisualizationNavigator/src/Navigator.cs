@@ -97,7 +97,7 @@ namespace torneTec.Visualization.Navigator
 
         public virtual string Text => string.Empty;
 
-        public virtual INavigatorInfos Children => null;
+        public virtual INavigatorInfos Children { get; protected set; }
 
         public virtual bool IsSelected => m_IsSelected;
 

@@ -197,11 +197,6 @@ namespace torneTec.Visualization
 
     }
 
-    public partial interface IVaVariableDataObject
-    {
-        bool Valid { get; }
-
-    }
 
     public partial interface IVaVariableInfoDataStructureInformation
     {

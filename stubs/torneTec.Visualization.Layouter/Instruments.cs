@@ -4,6 +4,7 @@
 // instrument through OnStartCreating/OnEndCreating, and hands it the host's client components
 // (services such as the Python editor) by type.
 using System;
+using torneTec.Visualization.Layouter;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -209,6 +210,53 @@ namespace torneTec.Visualization.Layouter
         }
     }
 
+
+
+    /// <summary>The script code an automation object runs on its events.</summary>
+    [Serializable]
+    public partial class InstrumentScript : global::torneTec.Visualization.Automation.Internal.IInstrumentScriptInternal
+    {
+
+        public string Code { get; set; }
+    }
+
+    /// <summary>Editor of an automation object's script code in the property panel.</summary>
+    public partial class InstrumentScriptUITypeEditor : System.Drawing.Design.UITypeEditor
+    {
+    }
+
+    /// <summary>The captions of an instrument (not used by every instrument).</summary>
+    public partial class CaptionCollection : List<string>
+    {
+    }
+
+    /// <summary>The operating elements of an instrument (not used by every instrument).</summary>
+    public partial class OpEltCollection : List<object>
+    {
+    }
+}
+
+namespace torneTec.Visualization.Layouter
+{
+    /// <summary>The background of an instrument drawn by the host (not used by every instrument).</summary>
+    public partial interface IBackground
+    {
+    }
+}
+
+
+namespace torneTec.Visualization
+{
+    /// <summary>The icon of an instrument type in the host's instrument selector.</summary>
+    public partial class InstrumentIcon
+    {
+        public InstrumentIcon(Icon icon) { Icon = icon; }
+        public Icon Icon { get; }
+    }
+}
+
+namespace torneTec.Visualization
+{
     /// <summary>
     /// The base of instruments that connect variables: it takes part in the layout's lifecycle
     /// (create, load, save, delete), holds the instrument's child window, connection object and
@@ -426,51 +474,12 @@ namespace torneTec.Visualization.Layouter
 
         #endregion
     }
-
-    /// <summary>The root of an instrument in the layout.</summary>
-    public abstract partial class InstrumentRoot : InstrumentCore
-    {
-    }
-
-    /// <summary>The script code an automation object runs on its events.</summary>
-    [Serializable]
-    public partial class InstrumentScript : global::torneTec.Visualization.Automation.Internal.IInstrumentScriptInternal
-    {
-
-        public string Code { get; set; }
-    }
-
-    /// <summary>Editor of an automation object's script code in the property panel.</summary>
-    public partial class InstrumentScriptUITypeEditor : System.Drawing.Design.UITypeEditor
-    {
-    }
-
-    /// <summary>The captions of an instrument (not used by every instrument).</summary>
-    public partial class CaptionCollection : List<string>
-    {
-    }
-
-    /// <summary>The operating elements of an instrument (not used by every instrument).</summary>
-    public partial class OpEltCollection : List<object>
-    {
-    }
 }
-
-namespace torneTec.Visualization.Layouter
-{
-    /// <summary>The background of an instrument drawn by the host (not used by every instrument).</summary>
-    public partial interface IBackground
-    {
-    }
-}
-
 
 namespace torneTec.Visualization
 {
-    /// <summary>The icon of an instrument type in the host's instrument selector.</summary>
-    public partial class InstrumentIcon
+    /// <summary>The root of an instrument in the layout.</summary>
+    public abstract partial class InstrumentRoot : InstrumentCore
     {
-        public InstrumentIcon(Icon icon) { Icon = icon; }
-        public Icon Icon { get; }
     }
 }

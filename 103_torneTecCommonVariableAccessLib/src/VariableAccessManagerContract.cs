@@ -1,0 +1,36 @@
+using System;
+
+namespace torneTec.Common.VariableAccessLib
+{
+    /// <summary>
+    /// The variable access of the host: finds variables by path and hands out accessors to their values.
+    /// </summary>
+    public partial interface IVaVariableAccessManager
+    {
+        IVaVariableInfo GetVariableInfo(string path);
+
+        IVaVariableAccessor GetVariableAccessor(IVaVariableInfo variableInfo);
+
+        IVaVariableAccessor GetVariableAccessor(IVaVariableInfo variableInfo, VaAccessTypeConstants accessType);
+
+        object CreateInstance(Guid interfaceId);
+
+        /// <summary>The variables carried by dragged or pasted data.</summary>
+        IVaVariableDataObject GetVariableDataObject(object data);
+    }
+
+    /// <summary>The kind of accessor the connection object asks for.</summary>
+    public enum VaAccessTypeConstants
+    {
+        VaAccessReadWrite,
+        VaAccessRead,
+    }
+
+    /// <summary>Variables carried by a data object (drag and drop, clipboard).</summary>
+    public interface IVaVariableDataObject
+    {
+        bool Valid { get; }
+
+        IVaVariableInfos VariableInfos { get; }
+    }
+}
