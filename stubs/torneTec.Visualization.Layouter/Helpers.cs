@@ -121,9 +121,37 @@ namespace torneTec.Visualization
     /// <summary>Temporary and permanent copies of files in the user's temp folder.</summary>
     public static partial class FileHelper
     {
-        public static string GetTempFile(string extension) => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+        public static TempFile GetTempFile() => new TempFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png"));
 
-        public static string GetPermanentFile(string extension) => GetTempFile(extension);
+        /// <summary>Copies a temporary file to a permanent file of the given name beside the layout (here: the temp folder).</summary>
+        public static string GetPermanentFile(string tempPath, string name, IInstrumentRelatedFileManager client)
+        {
+            string directory = client?.Directory ?? Path.GetTempPath();
+            string path = Path.Combine(directory, name ?? Path.GetFileName(tempPath));
+            File.Copy(tempPath, path, true);
+            return path;
+        }
+    }
+
+    /// <summary>A temporary file, deleted on Dispose.</summary>
+    public sealed class TempFile : IDisposable
+    {
+        public TempFile(string path)
+        {
+            Path = path;
+        }
+
+        public string Path { get; }
+
+        public void WriteImage(System.Drawing.Image image) => image?.Save(Path, System.Drawing.Imaging.ImageFormat.Png);
+
+        public void Dispose()
+        {
+            if (File.Exists(Path))
+            {
+                File.Delete(Path);
+            }
+        }
     }
 
     /// <summary>The drag and drop formats of the host.</summary>

@@ -23,8 +23,14 @@ namespace torneTec.Visualization
     /// <summary>Registers files an instrument refers to with the layout's file manager, which may move them.</summary>
     public static partial class InstrumentRelatedFileManagerAccess
     {
+        /// <summary>Makes <paramref name="path"/> relative to the file manager's directory when it lies below it.</summary>
         public static void Register(ref string path, IInstrumentRelatedFileManager fileManager)
         {
+            string directory = fileManager?.Directory;
+            if (!string.IsNullOrEmpty(directory) && path != null && path.StartsWith(directory, StringComparison.OrdinalIgnoreCase))
+            {
+                path = path.Substring(directory.Length).TrimStart('\\', '/');
+            }
         }
     }
 
@@ -83,15 +89,39 @@ namespace torneTec.Visualization
 
     }
 
+    /// <summary>Collects dragged variables (variable info collections) into one drag data object.</summary>
     public partial class DragDataMergerVariables : global::torneTec.Visualization.DragAndDrop.IDragDataMerger
     {
-        void IDragDataMerger.Append(object data) { }
-        private string m_IDragDataMerger_Format;
-        string IDragDataMerger.Format { get => m_IDragDataMerger_Format; }
-        void IDragDataMerger.MergeIntoDataObject(System.Windows.Forms.DataObject target) { }
+        private readonly VaVariableInfos m_Variables = new VaVariableInfos();
 
+        public DragDataMergerVariables(string format)
+        {
+            Format = format;
+        }
 
+        public DragDataMergerVariables(IVaVariableAccessManager variableAccessManager)
+            : this(torneTecDragDropFormat.torneTecVariableInfo)
+        {
+        }
 
+        public string Format { get; }
+
+        public void Append(object data)
+        {
+            if (data is IVaVariableInfos infos)
+            {
+                foreach (IVaVariableInfo info in infos.ToEnumerable())
+                {
+                    m_Variables.Add(info);
+                }
+            }
+            else if (data is IVaVariableInfo info)
+            {
+                m_Variables.Add(info);
+            }
+        }
+
+        public void MergeIntoDataObject(System.Windows.Forms.DataObject target) => target.SetData(Format, m_Variables);
     }
 
     public partial interface IAutomationInfoProvider
@@ -143,8 +173,10 @@ namespace torneTec.Visualization
 
     }
 
+    /// <summary>Keeps the files an instrument refers to (pictures) with the layout.</summary>
     public partial interface IInstrumentRelatedFileManager
     {
+        string Directory { get; }
     }
 
 
