@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using PointStyleConstants = torneTec.Common.Automation.Enums.PointStyleConstants;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

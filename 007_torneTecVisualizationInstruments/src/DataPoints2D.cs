@@ -4,6 +4,7 @@ using static System.Math;
 using System.Runtime.Serialization;
 using torneTec.Common.Automation.Enums;
 using torneTec.Visualization.ComponentOne_Wrapper;
+using PointStyleConstants = torneTec.Common.Automation.Enums.PointStyleConstants;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using torneTec.Visualization.PropertyGrid;
+using torneTec.Common.Automation.Enums;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1767,7 +1767,7 @@ namespace torneTec.Visualization.Instruments.TableEditor {
 			get { return DataContainer.AllVariableManagers[0].WriteMode; }
 			set {
 				// The property grid object applies the value.
-				Page.PropertyGridObject.WriteMode = value;
+				Page.PropertyGridObject.WriteMode = (WriteModeTableEditor)value;
 			}
 		}
 		#endregion

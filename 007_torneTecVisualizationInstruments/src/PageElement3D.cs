@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using torneTec.Common.Automation.Enums;
 using torneTec.Common.VariableAccessLib;
 using torneTec.Visualization.ComponentOne_Wrapper;
+using ChartTypeConstants = torneTec.Visualization.ComponentOne_Wrapper.ChartTypeConstants;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

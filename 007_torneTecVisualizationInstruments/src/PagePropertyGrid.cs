@@ -197,7 +197,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                // and the change event fires, so handlers see the updated state.
                foreach (VariableManagerBase variableManager in this.Page.DataContainer.AllVariableManagers)
                {
-                  variableManager.WriteMode = value;
+                  variableManager.WriteMode = (torneTec.Common.Automation.Enums.WriteMode)value;
                   variableManager.UpdateReadOnlyState();
                   variableManager.OnWriteModeChangedTableEditor(this, EventArgs.Empty);
                }
@@ -391,7 +391,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
          {
             // The setter also pushes this mode back to every manager, so all managers end up
             // matching the first.
-            this.WriteMode = this.Page.DataContainer.AllVariableManagers[0].WriteMode;
+            this.WriteMode = (WriteModeTableEditor)this.Page.DataContainer.AllVariableManagers[0].WriteMode;
 
             // Notifies explicitly because the setter raises nothing when the value equals the
             // current one.

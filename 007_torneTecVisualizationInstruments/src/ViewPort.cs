@@ -2,6 +2,7 @@ using torneTec.Common.Automation.Enums;
 using torneTec.Visualization.ComponentOne_Wrapper;
 using System;
 using System.Runtime.Serialization;
+using CameraTypeConstants = torneTec.Visualization.ComponentOne_Wrapper.CameraTypeConstants;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

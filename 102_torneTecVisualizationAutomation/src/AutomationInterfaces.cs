@@ -162,7 +162,7 @@ namespace torneTec.Visualization.Automation
 
     public partial interface IViConnectionAddingEventArgs
     {
-
+        bool Cancel { get; set; }
     }
 
     public partial interface IViConnectionAssignment

@@ -62,11 +62,8 @@ namespace torneTec.Common.VariableAccessLib
     }
 
     /// <summary>The sizes of a variable's dimensions (0-based).</summary>
-    public partial interface IVaDimensions
+    public partial interface IVaDimensions : global::torneTec.Visualization.ILongs
     {
-        int Count { get; }
-
-        int Item(int index);
     }
 
     /// <summary>The data types of variables.</summary>
@@ -82,7 +79,7 @@ namespace torneTec.Common.VariableAccessLib
     /// <summary>
     /// A collection of variable infos (0-based).
     /// </summary>
-    public partial interface IVaVariableInfos
+    public partial interface IVaVariableInfos : System.Collections.IEnumerable
     {
         int Count { get; }
 
@@ -240,5 +237,16 @@ namespace torneTec.Common.VariableAccessLib
         flt32,
         flt64,
         boolean,
+    }
+}
+
+namespace torneTec.Visualization
+{
+    /// <summary>A list of integers (0-based), e.g. the sizes of a variable's dimensions.</summary>
+    public interface ILongs
+    {
+        int Count { get; }
+
+        int Item(int index);
     }
 }

@@ -7,7 +7,8 @@ namespace torneTec.Common.VariableAccessLib
     /// </summary>
     public partial interface IVaVariableAccessManager
     {
-        IVaVariableInfo GetVariableInfo(string path);
+        /// <summary>The variable of a path (or of a variable object of the host).</summary>
+        IVaVariableInfo GetVariableInfo(object variable);
 
         IVaVariableAccessor GetVariableAccessor(IVaVariableInfo variableInfo);
 

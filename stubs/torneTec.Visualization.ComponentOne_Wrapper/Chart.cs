@@ -177,3 +177,53 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         public void Dispose() => SetParent(null);
     }
 }
+
+// The chart library's point, camera and chart types.
+namespace torneTec.Visualization.ComponentOne_Wrapper
+{
+    public enum CameraTypeConstants
+    {
+        cam2d,
+        cam3d
+    }
+
+    public enum ChartTypeConstants
+    {
+        Area,
+        BarMode,
+        Line,
+        XY
+    }
+
+    public enum PointStyleConstants
+    {
+        Circle,
+        Cross,
+        Cube,
+        Dot,
+        None,
+        Pixel,
+        Plus,
+        Point,
+        Pyramid,
+        Rhombus,
+        Sphere,
+        Square,
+        Star,
+        Triangle,
+        X,
+        psAutomatic,
+        psCircle,
+        psCross,
+        psDiamond,
+        psFilledSquare,
+        psHexagon,
+        psNone,
+        psPlus,
+        psTriangleDown,
+        psTriangleLeft,
+        psTriangleRight,
+        psTriangleUp,
+        psX
+    }
+}

@@ -27,7 +27,25 @@ namespace torneTec.Visualization
     /// <summary>The message handler of the visualization module.</summary>
     public static partial class MessageHandlerAccess
     {
-        public static IMessageHandler Instance { get; } = MessageHandlerFactory.CreateMessageHandler(10, 1, "Visualization");
+        public static HostMessageHandler Instance { get; } = new HostMessageHandler(MessageHandlerFactory.CreateMessageHandler(10, 1, "Visualization"));
+    }
+
+    /// <summary>
+    /// The host's access to the message handler, as the instruments call it: message containers are
+    /// handed around as plain objects.
+    /// </summary>
+    public sealed class HostMessageHandler
+    {
+        public HostMessageHandler(IMessageHandler handler)
+        {
+            Handler = handler;
+        }
+
+        public IMessageHandler Handler { get; }
+
+        public object SubmitMessage(BaseMessage message, object parent = null) => Handler.SubmitMessage(message, parent as IMessage);
+
+        public DialogResultCode DisplayMessages(object mainMessage, object detailMessages, string caption) => Handler.DisplayMessages(mainMessage as IMessage, detailMessages as IMessage, caption);
     }
 
     /// <summary>Feature switches of the host.</summary>

@@ -41,11 +41,23 @@ namespace torneTec.Visualization
         SwitchVariables,
     }
 
-    public partial class CancellableConnectionChangedEventArgs : EventArgs
+    /// <summary>A connection about to be added, which automation clients may cancel.</summary>
+    public partial class CancellableConnectionChangedEventArgs : EventArgs, global::torneTec.Visualization.Automation.IViConnectionAddingEventArgs
     {
+        public CancellableConnectionChangedEventArgs(object connectionObject, string propertyName, object variable)
+        {
+            ConnectionObject = connectionObject;
+            PropertyName = propertyName;
+            Variable = variable;
+        }
+
+        public object ConnectionObject { get; }
+
+        public string PropertyName { get; }
+
+        public object Variable { get; }
 
         public bool Cancel { get; set; }
-
     }
 
     public partial class ConnectableInstrumentProcessControl
@@ -180,11 +192,6 @@ namespace torneTec.Visualization
     }
 
 
-    public partial interface ILongs
-    {
-        int Count { get; }
-
-    }
 
 
     /// <summary>Reads the user's settings.</summary>
@@ -315,13 +322,28 @@ namespace torneTec.Visualization
     }
 
 
-    public partial class WarningConnectionImportFailed
+    /// <summary>A connection of an imported layout could not be made (instrument, variable path).</summary>
+    public partial class WarningConnectionImportFailed : global::torneTec.Common.MessageHandler.BaseMessage
     {
-
+        public WarningConnectionImportFailed(string instrumentName, string variablePath)
+            : base(global::torneTec.Common.MessageHandler.Severity.Warning)
+        {
+            ModuleName = "Visualization";
+            MessageCode = 201;
+            AddParameter(instrumentName);
+            AddParameter(variablePath);
+        }
     }
 
-    public partial class WarningConnectionImportWrongParameters
+    /// <summary>The connections handed to an instrument's import do not fit it (instrument).</summary>
+    public partial class WarningConnectionImportWrongParameters : global::torneTec.Common.MessageHandler.BaseMessage
     {
-
+        public WarningConnectionImportWrongParameters(string instrumentName)
+            : base(global::torneTec.Common.MessageHandler.Severity.Warning)
+        {
+            ModuleName = "Visualization";
+            MessageCode = 202;
+            AddParameter(instrumentName);
+        }
     }
 }

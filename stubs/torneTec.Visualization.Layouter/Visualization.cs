@@ -206,7 +206,7 @@ namespace torneTec.Common.VariableAccessLib
     /// <summary>One exported connection: the variable and the key (instrument part path) it is connected to.</summary>
     public partial class ConnectionInfo
     {
-        public ConnectionInfo(object mainVariable, List<string> key)
+        public ConnectionInfo(IVaVariableInfo mainVariable, List<string> key)
         {
             MainVariable = mainVariable;
             Key = key;
@@ -214,7 +214,7 @@ namespace torneTec.Common.VariableAccessLib
 
         public List<string> Key { get; }
 
-        public object MainVariable { get; }
+        public IVaVariableInfo MainVariable { get; }
     }
 
     [Serializable]

@@ -20,7 +20,7 @@ namespace torneTec.Visualization.Instruments
             DataContainer = dataContainer;
             Index = index;
             Axis = new VariableManagerZAxis(this);
-            Axis.WriteMode = dataContainer.Page.PropertyGridObject.WriteMode;
+            Axis.WriteMode = (torneTec.Common.Automation.Enums.WriteMode)dataContainer.Page.PropertyGridObject.WriteMode;
             Axis.CreateAxis(length);
 
             InputQuantity = new VariableManagerInputQuantityZ(this);

@@ -66,7 +66,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             {
                 // Windows Forms controls may only be touched on their UI thread; automation calls
                 // arrive on another thread, so this re-runs on the owner thread.
-                return grid.Invoke(this.GetBounds);
+                return (System.Windows.Rect)grid.Invoke(this.GetBounds);
             }
 
             Rectangle rect = this.Grid.Cells[this.RowIndex, this.ColumnIndex].Bounds;
@@ -79,7 +79,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
 
             if (grid.InvokeRequired)
             {
-                return grid.Invoke(this.GetValue);
+                return (string)grid.Invoke(this.GetValue);
             }
 
             return this.Grid.Cells[RowIndex, ColumnIndex].Text;

@@ -44,7 +44,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             var grid = this.Grid.GridPanel.Control;
             if (grid.InvokeRequired)
             {
-                return grid.Invoke(this.GetBounds);
+                return (System.Windows.Rect)grid.Invoke(this.GetBounds);
             }
 
             // Uses the whole client area of the grid control rather than the union of rows, which

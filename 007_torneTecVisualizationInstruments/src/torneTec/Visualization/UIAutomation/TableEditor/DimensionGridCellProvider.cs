@@ -52,7 +52,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             {
                 // Marshals to the UI thread that owns the grid control before reading cell
                 // geometry.
-                return grid.Invoke(this.GetBounds);
+                return (System.Windows.Rect)grid.Invoke(this.GetBounds);
             }
 
             Rectangle rect = this.Grid.Cells[this.RowIndex, this.ColumnIndex].Bounds;
@@ -65,7 +65,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
 
             if (grid.InvokeRequired)
             {
-                return grid.Invoke(this.GetValue);
+                return (string)grid.Invoke(this.GetValue);
             }
 
             return this.Grid.Cells[RowIndex, ColumnIndex].Text;

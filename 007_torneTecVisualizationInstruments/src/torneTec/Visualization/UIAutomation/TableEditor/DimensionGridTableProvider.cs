@@ -45,7 +45,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             var grid = this.Grid.GridPanel.Control;
             if (grid.InvokeRequired)
             {
-                return grid.Invoke(this.GetBounds);
+                return (System.Windows.Rect)grid.Invoke(this.GetBounds);
             }
 
             return grid.RectangleToScreen(grid.ClientRectangle).ToRect();

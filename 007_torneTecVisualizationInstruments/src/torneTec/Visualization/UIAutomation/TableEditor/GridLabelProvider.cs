@@ -71,7 +71,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             if (this.LabelPanel.Control.InvokeRequired)
             {
                 // Reads the panel geometry on the panel's UI thread.
-                return this.LabelPanel.Control.Invoke(this.GetBounds);
+                return (System.Windows.Rect)this.LabelPanel.Control.Invoke(this.GetBounds);
             }
 
             return this.LabelPanel.Control.RectangleToScreen(this.LabelPanel.Control.ClientRectangle).ToRect();

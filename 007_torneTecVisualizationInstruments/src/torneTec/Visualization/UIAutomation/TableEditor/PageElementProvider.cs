@@ -65,7 +65,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             {
                 // Controls must be read on their owning thread, so the call is re-run there
                 // through Invoke.
-                return this.Control.Invoke(this.GetBounds);
+                return (System.Windows.Rect)this.Control.Invoke(this.GetBounds);
             }
             return this.Control.RectangleToScreen(this.Control.ClientRectangle).ToRect();
         }

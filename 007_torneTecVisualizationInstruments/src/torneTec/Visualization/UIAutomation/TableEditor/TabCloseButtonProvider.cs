@@ -37,7 +37,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
         {
             if (this.TabControl.InvokeRequired)
             {
-                return TabControl.Invoke(GetBounds);
+                return (System.Windows.Rect)TabControl.Invoke(GetBounds);
             }
 
             // CloseButtonBounds is relative to the tab control and is converted to screen

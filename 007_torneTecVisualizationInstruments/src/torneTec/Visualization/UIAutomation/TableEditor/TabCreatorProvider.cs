@@ -46,7 +46,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
             if (this.TabControl.InvokeRequired)
             {
                 // Re-runs on the tab control's UI thread.
-                return TabControl.Invoke(GetBounds);
+                return (System.Windows.Rect)TabControl.Invoke(GetBounds);
             }
 
             // TabCreator bounds are control-relative and are converted to screen coordinates next.

@@ -81,7 +81,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
         {
             if (TabControl.InvokeRequired)
             {
-                return TabControl.Invoke(new Func<System.Windows.Rect>(GetBounds));
+                return (System.Windows.Rect)TabControl.Invoke(new Func<System.Windows.Rect>(GetBounds));
             }
 
             System.Drawing.Rectangle bounds = TabControl.TabSelector.Bounds;

@@ -139,7 +139,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
         {
             if (Control.InvokeRequired)
             {
-                return Control.Invoke(new Func<Rect>(GetBounds));
+                return (System.Windows.Rect)Control.Invoke(new Func<Rect>(GetBounds));
             }
 
             Rectangle complete = Control.RectangleToScreen(Control.ClientRectangle);
@@ -167,7 +167,7 @@ namespace torneTec.Visualization.UIAutomation.TableEditor
         {
             if (Control.InvokeRequired)
             {
-                return Control.Invoke(new Func<nint>(GetHandle));
+                return (nint)Control.Invoke(new Func<nint>(GetHandle));
             }
 
             return Control.Handle;
