@@ -87,9 +87,9 @@ namespace torneTec.Visualization.Automation
 
     public partial interface IEventSourceCallbacks
     {
-        event EventHandler NameChanged;
+        void NameChanged();
 
-
+        void EventSourceDeleting();
     }
 
     public partial interface IEventSourceInformation
@@ -596,23 +596,18 @@ namespace torneTec.Visualization
 
 namespace torneTec.Visualization
 {
+    /// <summary>One script event handler of an automation object, as a layout stores it.</summary>
     public partial interface IEventHandlerSerializationInformation
     {
+        string Name { get; }
 
+        string[] ParameterNames { get; }
 
+        string Body { get; }
 
+        bool Enabled { get; }
 
-
-
-
-
-
-
-
-
-
-
-
+        string Context { get; }
     }
 }
 

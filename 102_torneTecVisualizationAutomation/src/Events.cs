@@ -12,9 +12,7 @@ namespace torneTec.Common.Automation.Events
     /// <summary>The host's configuration of automation event sources.</summary>
     public partial interface IEventSourceConfiguration
     {
-
-
-
+        void ConfigureEventSource(object automationObject);
     }
 }
 

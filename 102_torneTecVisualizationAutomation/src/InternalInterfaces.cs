@@ -62,7 +62,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     public partial interface IConnectionAssignmentInternal : global::torneTec.Visualization.Automation.IViConnectionAssignment
     {
-
+        bool Enabled { get; set; }
     }
 
     public partial interface ICustomValueConversionInternal : global::torneTec.Visualization.Automation.IViCustomValueConversion

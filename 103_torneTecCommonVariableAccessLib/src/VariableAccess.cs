@@ -16,6 +16,10 @@ namespace torneTec.Common.VariableAccessLib
     {
         bool IsCommon { get; }
 
+        VaAxisKindConstants AxisKind { get; }
+
+        bool IsResizeable { get; }
+
 
     }
 
@@ -34,8 +38,7 @@ namespace torneTec.Common.VariableAccessLib
 
     public partial interface IVaVariableAccessorEvents
     {
-
-
+        event VaValueChangedEventHandler OnValueChanged;
     }
 
     /// <summary>

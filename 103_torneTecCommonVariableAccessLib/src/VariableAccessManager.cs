@@ -40,6 +40,9 @@ namespace torneTec.ControlDesk.VariableAccessManager
         bool IsMappingVariableInfo { get; }
         bool IsMappingResolvedToVariable { get; }
 
+        /// <summary>The path of the variable a mapping resolves to.</summary>
+        string ConvertMappingToVariable();
+
         object ConnectionAutomationObject { get; }
     }
 }

@@ -18,7 +18,21 @@ namespace torneTec.Common.VariableAccessLib
 
         /// <summary>The variables carried by dragged or pasted data.</summary>
         IVaVariableDataObject GetVariableDataObject(object data);
+
+        /// <summary>The host's variable browser selection.</summary>
+        IVaVariableSelection VariableSelection { get; }
     }
+
+    /// <summary>The host's variable browser selection.</summary>
+    public interface IVaVariableSelection
+    {
+        void ClearGUISelection();
+
+        void SelectVariables(IVaVariableInfos variables);
+    }
+
+    /// <summary>Raised by an accessor when the value of one of its pages changes.</summary>
+    public delegate void VaValueChangedEventHandler(VaPageIDConstants pageId);
 
     /// <summary>The kind of accessor the connection object asks for.</summary>
     public enum VaAccessTypeConstants

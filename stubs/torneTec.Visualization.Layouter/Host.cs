@@ -138,7 +138,7 @@ namespace torneTec.Visualization
 
     public partial interface IAutomationInfoProvider
     {
-
+        string GetPythonReference(object automationObject);
     }
 
     public partial interface IBorder
@@ -166,7 +166,9 @@ namespace torneTec.Visualization
 
     public partial interface IEventHandlerSerializationHelper
     {
+        System.Collections.Generic.IEnumerable<IEventHandlerSerializationInformation> GetEventHandlers(object automationObject);
 
+        void CreateEventHandler(object automationObject, string name, string[] parameterNames, string body, bool enabled, string context);
     }
 
     public partial interface IInstrumentCoreInternal
@@ -217,17 +219,17 @@ namespace torneTec.Visualization
 
     public partial interface IVaDeviceVariableInfo
     {
-
+        string Path { get; }
     }
 
     public partial interface IVaRecordedVariableInfo
     {
-
+        string FileName { get; }
     }
 
     public partial interface IVaStructureVariableInfo
     {
-
+        IVaVariableInfo GetVariableInfo(VaStructureSubVariableConstants subVariable);
     }
 
     public partial interface IVaVariableConversionInfo
@@ -242,18 +244,10 @@ namespace torneTec.Visualization
 
     }
 
-    public partial interface IVaVariableSelection
-    {
-        void ClearGUISelection();
-
-    }
 
     public partial interface IValueWriteContextMenuProvider
     {
-    }
-
-    public partial interface IVariableAdapter
-    {
+        ContextMenuStrip GetMenu();
     }
 
 
@@ -309,8 +303,24 @@ namespace torneTec.Visualization
     }
 
 
-    public partial class SerializableEventHandlerSerializationInformation
+    /// <summary>A serializable copy of a script event handler's information.</summary>
+    [Serializable]
+    public partial class SerializableEventHandlerSerializationInformation : IEventHandlerSerializationInformation
     {
+        public SerializableEventHandlerSerializationInformation(IEventHandlerSerializationInformation source)
+        {
+            Name = source.Name;
+            ParameterNames = source.ParameterNames;
+            Body = source.Body;
+            Enabled = source.Enabled;
+            Context = source.Context;
+        }
+
+        public string Name { get; }
+        public string[] ParameterNames { get; }
+        public string Body { get; }
+        public bool Enabled { get; }
+        public string Context { get; }
     }
 
 

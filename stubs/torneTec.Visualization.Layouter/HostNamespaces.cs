@@ -20,7 +20,15 @@ namespace torneTec.Symbolic2ByteItfs
     /// <summary>Resolves the addresses of variables (a host client component).</summary>
     public partial interface IVariableAddresses3
     {
+        bool IsDirectAddressAvailable(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo);
 
+        void GetVectorAddressesEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint dimension, out object addresses);
+
+        void GetVectorOffsetsAndBaseAddressEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint dimension, out uint offsetToBaseAddress, out object addresses);
+
+        void GetMatrixAddressesEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint xDimension, uint yDimension, out object addresses);
+
+        void GetMatrixOffsetsAndBaseAddressEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint xDimension, uint yDimension, out uint offsetToBaseAddress, out object addresses);
     }
 }
 
@@ -31,6 +39,8 @@ namespace torneTec.Visualization.Instruments.Navigator
     {
 
         public virtual string Text { get; set; }
+
+        public string ToolTipText { get; set; }
     }
 
     /// <summary>The name of a connected variable in a navigator item.</summary>

@@ -137,6 +137,8 @@ namespace torneTec.Visualization.Layouter
     {
 
         string LayoutDirectory { get; }
+
+        string WorkingRoot { get; }
     }
 
     /// <summary>Access to the host's client components.</summary>
