@@ -239,6 +239,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     public partial interface ISubInstrumentInternal
     {
+        void Select();
         void Delete();
         bool IsSelected { get; }
         string Name { get; set; }
@@ -338,6 +339,7 @@ namespace torneTec.Visualization.Automation.Internal
 
     public partial interface IValueAxisInternal
     {
+        object Variable { get; set; }
 
 
 

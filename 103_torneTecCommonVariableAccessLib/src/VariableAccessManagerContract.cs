@@ -12,7 +12,7 @@ namespace torneTec.Common.VariableAccessLib
 
         IVaVariableAccessor GetVariableAccessor(IVaVariableInfo variableInfo);
 
-        IVaVariableAccessor GetVariableAccessor(IVaVariableInfo variableInfo, VaAccessTypeConstants accessType);
+        IVaVariableAccessor GetVariableAccessor(IVaVariableInfo variableInfo, VaVariableAccessType accessType);
 
         object CreateInstance(Guid interfaceId);
 
@@ -33,13 +33,6 @@ namespace torneTec.Common.VariableAccessLib
 
     /// <summary>Raised by an accessor when the value of one of its pages changes.</summary>
     public delegate void VaValueChangedEventHandler(VaPageIDConstants pageId);
-
-    /// <summary>The kind of accessor the connection object asks for.</summary>
-    public enum VaAccessTypeConstants
-    {
-        VaAccessReadWrite,
-        VaAccessRead,
-    }
 
     /// <summary>Variables carried by a data object (drag and drop, clipboard).</summary>
     public interface IVaVariableDataObject

@@ -47,6 +47,8 @@ namespace torneTec.Visualization.Navigator
     /// <summary>The multi-selection a navigator command supports.</summary>
     public enum MultiSelectionMode
     {
+        Disabled,
+        MultipleInstruments,
         None,
         Single,
         Multiple,
@@ -80,10 +82,12 @@ namespace torneTec.Visualization.Navigator
     }
 
     /// <summary>An image drawn beside a navigator item's text.</summary>
-    public abstract partial class NavigatorItemImageElement
+    public partial class NavigatorItemImageElement
     {
 
-        public Image Image { get; protected set; }
+        public Image Image { get; set; }
+
+        public string ToolTipText { get; set; }
 
         public virtual void UpdateContent() { }
     }

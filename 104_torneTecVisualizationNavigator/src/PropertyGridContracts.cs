@@ -227,6 +227,12 @@ namespace torneTec.Visualization.PropertyGrid
         }
     }
 
+    public static class XGridExtensions
+    {
+        /// <summary>Brings the property panel's grid to the front of its window.</summary>
+        public static void BringToFront(this IXGrid grid) => (grid as System.Windows.Forms.Control)?.BringToFront();
+    }
+
     /// <summary>The collection editor of the property panel (a dialog listing a collection's elements).</summary>
     public class CollectionEditor : System.ComponentModel.Design.CollectionEditor
     {

@@ -34,7 +34,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         bool Resizable { get; set; }
         int Height { get; set; }
         int Width { get; set; }
-        int SizeRatio { get; set; }
+        double SizeRatio { get; set; }
         WForms.Control Control { get; }
         event System.EventHandler SizeChanged;
     }
@@ -65,7 +65,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     {
         private readonly WForms.Panel m_Control = new WForms.Panel();
         private torneTec.Visualization.PositionConstants m_Position = torneTec.Visualization.PositionConstants.Top;
-        private int m_SizeRatio;
+        private double m_SizeRatio;
 
         public Panel()
         {
@@ -89,7 +89,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
         public int Width { get => m_Control.Width; set => m_Control.Width = value; }
 
-        public int SizeRatio
+        public double SizeRatio
         {
             get => m_SizeRatio;
             set
@@ -99,9 +99,9 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
                 if (parent != null)
                 {
                     if (m_Position == torneTec.Visualization.PositionConstants.Left || m_Position == torneTec.Visualization.PositionConstants.Right)
-                        m_Control.Width = parent.ClientSize.Width * value / 100;
+                        m_Control.Width = (int)(parent.ClientSize.Width * value / 100);
                     else
-                        m_Control.Height = parent.ClientSize.Height * value / 100;
+                        m_Control.Height = (int)(parent.ClientSize.Height * value / 100);
                 }
             }
         }

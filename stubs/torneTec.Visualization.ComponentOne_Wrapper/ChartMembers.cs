@@ -14,6 +14,8 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         double Max { get; set; }
 
         string Title { get; set; }
+
+        bool UseCustomScaling { get; set; }
     }
 
     public interface IChartElement
@@ -25,6 +27,10 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     public interface IPoint2D
     {
+        double XValue { get; }
+
+        double YValue { get; }
+
         Color Color { get; set; }
 
         Color OutlineColor { get; set; }
@@ -47,6 +53,29 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         IList<IPoint2D> Points { get; }
     }
 
+    /// <summary>The curves (series) of a 2D chart.</summary>
+    public interface ICurves : IEnumerable<ICurve>
+    {
+        int Count { get; }
+
+        ICurve this[int index] { get; }
+
+        /// <summary>Adds a curve of the values over the x values; <paramref name="index"/> is the curve's index.</summary>
+        ICurve Add(object xValues, object values, int index);
+
+        void Clear();
+    }
+
+    /// <summary>Working point marks of a chart.</summary>
+    public interface IPointCollection<T> : IEnumerable<T>
+    {
+        int Count { get; }
+
+        T Add();
+
+        void Clear();
+    }
+
     public interface ILine
     {
         bool Selected { get; set; }
@@ -54,6 +83,8 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     public interface IDataPoint3D
     {
+        double ZValue { get; }
+
         bool Selected { get; set; }
     }
 
@@ -69,6 +100,8 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     public interface ISelection3D
     {
         int PointSize { get; set; }
+
+        Color PointColor { get; set; }
 
         Color PointOutlineColor { get; set; }
     }
@@ -127,8 +160,8 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         IAxis YAxis { get; }
         IChartElement ChartArea { get; }
         IChartElement Grid { get; }
-        IList<ICurve> Curves { get; }
-        IList<IWorkingPoint2D> WorkingPoints { get; }
+        ICurves Curves { get; }
+        IPointCollection<IWorkingPoint2D> WorkingPoints { get; }
         void SetValuePairList(Dictionary<double, string> axisTicks, Dictionary<double, string> valueTicks);
         void PositionToValue(Point position, ref double x, ref double y);
         void PositionToSeriesAndPointIndex(Point position, ref int seriesIndex, ref int pointIndex, ref int distance);
@@ -168,7 +201,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         IDataPoints3D DataPoints { get; }
         ISelection3D Selection { get; }
         IViewPort ViewPort { get; }
-        IList<IWorkingPoint3D> WorkingPoints { get; }
+        IPointCollection<IWorkingPoint3D> WorkingPoints { get; }
         Tuple<Color, float>[] SurfaceColor { get; set; }
         void SetValues(object xValues, object yValues, object zValues);
         void SetValuePairList(Dictionary<double, string> xLabels, Dictionary<double, string> yLabels, Dictionary<double, string> zLabels);

@@ -117,9 +117,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
 
         int Column { get; }
-        bool IsEmpty { get; }
         int Row { get; }
-        bool IsSelectable { get; }
 
 
     }

@@ -1,12 +1,15 @@
 // Stand-in for the ComponentOne wrapper's grid interfaces (over C1FlexGrid): cells, rows, columns and
 // working point marks as the table editor's grids use them.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 
 namespace torneTec.Visualization.ComponentOne_Wrapper
 {
     public partial interface ICell
     {
+        bool IsSelected { get; set; }
+
         string Text { get; set; }
 
         bool IsUp { get; set; }
@@ -25,14 +28,18 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         ICell this[int row, int column] { get; }
     }
 
-    public partial interface IColumnCollection
+    public partial interface IColumnCollection : IEnumerable<IDimensionColumn>
     {
+        IDimensionColumn this[int index] { get; }
+
+        void Add();
+
         void Add(int count);
 
         void RemoveRange(int index, int count);
     }
 
-    public partial interface IRowCollection
+    public partial interface IRowCollection : IEnumerable<IDimensionRow>
     {
         void Add();
 
@@ -60,6 +67,12 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     public partial interface IDimensionCell
     {
+        bool IsSelectable { get; set; }
+
+        bool IsEmpty { get; set; }
+
+        bool IsReadonly { get; set; }
+
         string Text { get; set; }
 
         bool IsUp { get; set; }
@@ -75,7 +88,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         Rectangle Bounds { get; }
     }
 
-    public partial interface IDimensionCellCollection
+    public partial interface IDimensionCellCollection : IEnumerable<IDimensionCell>
     {
         IDimensionCell this[int row, int column] { get; }
     }
@@ -90,7 +103,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         int Height { get; set; }
     }
 
-    public partial interface IDimensionColumnCollection
+    public partial interface IDimensionColumnCollection : IEnumerable<IDimensionColumn>
     {
         IDimensionColumn this[int index] { get; }
 
@@ -101,7 +114,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         void RemoveRange(int index, int count);
     }
 
-    public partial interface IDimensionRowCollection
+    public partial interface IDimensionRowCollection : IEnumerable<IDimensionRow>
     {
         IDimensionRow this[int index] { get; }
 

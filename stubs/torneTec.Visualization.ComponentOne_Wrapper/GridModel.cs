@@ -35,7 +35,9 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
         public bool IsSelectable { get; set; } = true;
 
-        public bool IsEmpty => string.IsNullOrEmpty(Text);
+        public bool IsEmpty { get; set; }
+
+        public bool IsReadonly { get; set; }
 
         public int WorkingPointIndex { get; set; } = -1;
 
@@ -132,6 +134,22 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
             }
             return new Rectangle(x, y, m_Columns[column].Width, m_Rows[row].Height);
         }
+
+        IDimensionColumn IColumnCollection.this[int index] => m_Columns[index];
+        void IColumnCollection.Add() => AddColumns(1);
+        IEnumerator<IDimensionColumn> IEnumerable<IDimensionColumn>.GetEnumerator() => m_Columns.GetEnumerator();
+        IEnumerator<IDimensionRow> IEnumerable<IDimensionRow>.GetEnumerator() => m_Rows.GetEnumerator();
+        IEnumerator<IDimensionCell> IEnumerable<IDimensionCell>.GetEnumerator()
+        {
+            foreach (List<GridCell> row in m_Cells)
+            {
+                foreach (GridCell cell in row)
+                {
+                    yield return cell;
+                }
+            }
+        }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => ((IEnumerable<IDimensionCell>)this).GetEnumerator();
 
         int IColumnCollection.Count => ColumnCount;
         void IColumnCollection.Add(int count) => AddColumns(count);

@@ -36,7 +36,7 @@ namespace torneTec.Common.VariableAccessLib
         /// <summary>The host's variable access manager (set by the host when the instrument is created).</summary>
         public IVaVariableAccessManager VarAccessManager { get; set; }
 
-        public VaAccessTypeConstants VarAccessType { get; set; } = VaAccessTypeConstants.VaAccessReadWrite;
+        public VaVariableAccessType VarAccessType { get; set; } = VaVariableAccessType.vaVariableAccessReadWrite;
 
         public IClientComponentAccessProvider ClientComponentAccessProvider { get; set; }
 

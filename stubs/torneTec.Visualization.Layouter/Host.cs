@@ -71,34 +71,34 @@ namespace torneTec.Visualization
 
     }
 
-    public partial class DeleteCommand
+    public partial class DeleteCommand : global::torneTec.Visualization.Navigator.NavigatorCommandBase
+    {
+        public DeleteCommand(global::torneTec.Visualization.Navigator.INavigatorInfo navigatorInfo)
+        {
+            NavigatorInfo = navigatorInfo;
+        }
+
+        public global::torneTec.Visualization.Navigator.INavigatorInfo NavigatorInfo { get; }
+    }
+
+    public partial class DisplayFormatManagerConverted : DisplayFormat
     {
 
     }
 
-    public partial class DisplayFormatManagerConverted
-    {
-
-
-
-
-
-
-
-
-
-
-
-    }
-
-    public partial class DisplayFormatManagerSource
+    public partial class DisplayFormatManagerSource : DisplayFormat
     {
 
     }
 
     public partial class DisplayFormatsAccessor : global::torneTec.Visualization.Automation.IViDisplayFormats
     {
+        public DisplayFormatsAccessor(VariableManagerBase variableManager)
+        {
+            VariableManager = variableManager;
+        }
 
+        public VariableManagerBase VariableManager { get; }
     }
 
     /// <summary>Collects dragged variables (variable info collections) into one drag data object.</summary>
@@ -241,7 +241,7 @@ namespace torneTec.Visualization
 
     public partial interface IVaVariableInfoDataStructureInformation
     {
-
+        bool IsRowOriented { get; }
     }
 
 

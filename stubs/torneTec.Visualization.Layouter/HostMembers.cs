@@ -72,7 +72,10 @@ namespace torneTec.Visualization
 
         public IVaVariableAccessor VariableAccessor { get; set; }
 
-        public bool ValueBufferUpdateRequired { get; set; }
+        /// <summary><c>true</c> once the accessor's value buffer must be read again.</summary>
+        public bool IsValueBufferUpdateRequired { get; private set; }
+
+        public void ValueBufferUpdateRequired() => IsValueBufferUpdateRequired = true;
 
         public string VariableMappingName { get; set; }
 
@@ -125,9 +128,39 @@ namespace torneTec.Visualization
 
         public virtual ICustomValueConversionInternal CustomValueConversion { get; set; }
 
-        public IDisplayFormat SourceDisplayFormat { get; } = new DisplayFormat();
+        public IDisplayFormat SourceDisplayFormat { get; } = new DisplayFormatManagerSource();
 
-        public IDisplayFormat ConvertedDisplayFormat { get; } = new DisplayFormat();
+        public IDisplayFormat ConvertedDisplayFormat { get; } = new DisplayFormatManagerConverted();
+
+        /// <summary>The big and small increments in source units (the custom increments).</summary>
+        public double BigIncrementSource => CustomIncrements.SourceBig;
+
+        public double SmallIncrementSource => CustomIncrements.SourceSmall;
+
+        /// <summary>Converts a source value into a converted value with the custom conversion.</summary>
+        public virtual void CalculateConvertedValue(ref double value)
+        {
+            if (CustomValueConversion is CustomValueConversion conversion)
+            {
+                value = conversion.CalculateConvertedValue(value);
+            }
+        }
+
+        public void CalculateConvertedValues(double[] values)
+        {
+            for (int i = 0; values != null && i < values.Length; i++)
+            {
+                CalculateConvertedValue(ref values[i]);
+            }
+        }
+
+        public void CalculateSourceValues(double[] values)
+        {
+            for (int i = 0; values != null && i < values.Length; i++)
+            {
+                CalculateSourceValue(ref values[i]);
+            }
+        }
 
         public IDisplayFormat CurrentDisplayFormat => ValueConversionMode == ValueConversionMode.SourceValue ? SourceDisplayFormat : ConvertedDisplayFormat;
 
@@ -207,7 +240,7 @@ namespace torneTec.Visualization
         {
             if (CustomValueConversion is CustomValueConversion conversion)
             {
-                value = Convert.ToDouble(conversion.CalculateSourceValue(value), CultureInfo.InvariantCulture);
+                value = conversion.CalculateSourceValue(value);
             }
         }
 

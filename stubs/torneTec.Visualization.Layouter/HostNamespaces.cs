@@ -12,6 +12,10 @@ namespace torneTec.Visualization.Layouter.InstrumentContainer.Properties
         public static string CommandEventDialog => "Events...";
         public static Bitmap InstrumentScriptImage => new Bitmap(16, 16);
         public static Bitmap EventsImage => new Bitmap(16, 16);
+        public static string CommandCreatePythonReference => "Create Python Reference";
+        public static Bitmap PythonImage => new Bitmap(16, 16);
+        public static string CommandProperties => "Properties...";
+        public static Bitmap PropertiesImage => new Bitmap(16, 16);
     }
 }
 
@@ -20,15 +24,15 @@ namespace torneTec.Symbolic2ByteItfs
     /// <summary>Resolves the addresses of variables (a host client component).</summary>
     public partial interface IVariableAddresses3
     {
-        bool IsDirectAddressAvailable(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo);
+        bool IsDirectAddressAvailable(object variableInfo);
 
-        void GetVectorAddressesEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint dimension, out object addresses);
+        void GetVectorAddressesEx(object variableInfo, object value, uint dimension, out object addresses);
 
-        void GetVectorOffsetsAndBaseAddressEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint dimension, out uint offsetToBaseAddress, out object addresses);
+        void GetVectorOffsetsAndBaseAddressEx(object variableInfo, object value, uint dimension, out uint offsetToBaseAddress, out object addresses);
 
-        void GetMatrixAddressesEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint xDimension, uint yDimension, out object addresses);
+        void GetMatrixAddressesEx(object variableInfo, object value, uint xDimension, uint yDimension, out object addresses);
 
-        void GetMatrixOffsetsAndBaseAddressEx(global::torneTec.Common.VariableAccessLib.IVaVariableInfo variableInfo, object value, uint xDimension, uint yDimension, out uint offsetToBaseAddress, out object addresses);
+        void GetMatrixOffsetsAndBaseAddressEx(object variableInfo, object value, uint xDimension, uint yDimension, out uint offsetToBaseAddress, out object addresses);
     }
 }
 
@@ -58,7 +62,7 @@ namespace torneTec.Visualization.Instruments.Navigator
     }
 
     /// <summary>The type of a connected variable in a navigator item.</summary>
-    public partial class VariableTypeElement : NavigatorItemTextElement
+    public partial class VariableTypeElement : global::torneTec.Visualization.Navigator.NavigatorItemImageElement
     {
         public VariableTypeElement(object variableManager) { VariableManager = variableManager; }
         public object VariableManager { get; }

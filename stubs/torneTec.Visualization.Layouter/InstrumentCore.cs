@@ -12,6 +12,9 @@ namespace torneTec.Visualization.Layouter
         /// </summary>
         public bool IsModified { get; private set; }
 
+        /// <summary>The instrument's client area in screen coordinates.</summary>
+        public System.Drawing.Rectangle ClientPosition => RectangleToScreen(ClientRectangle);
+
         public void SetModified()
         {
             IsModified = true;

@@ -45,7 +45,7 @@ namespace torneTec.Visualization
 
     public partial interface ISupportsBorderInternal
     {
-        IBorder Border { get; }
+        global::torneTec.Visualization.Automation.IViBorder Border { get; }
     }
 
     public partial interface IBorder
@@ -64,7 +64,7 @@ namespace torneTec.Visualization
     }
 
     /// <summary>The instrument's border (plain line, no bevel).</summary>
-    public class InstrumentBorder : IBorder
+    public class InstrumentBorder : IBorder, global::torneTec.Visualization.Automation.IViBorder
     {
         private readonly Control m_Owner;
 
@@ -103,6 +103,22 @@ namespace torneTec.Visualization
         public virtual bool UseCustomFonts { get; set; }
 
         public virtual bool UseCustomColors { get; set; }
+
+        public T GetClientComponent<T>() where T : class => ClientComponentsOf(this) is IClientComponentCollection clients ? Find<T>(clients) : null;
+
+        private static IClientComponentCollection ClientComponentsOf(InstrumentRoot root) => (root as ConnectableInstrument)?.Container?.Client;
+
+        private static T Find<T>(IClientComponentCollection clients) where T : class
+        {
+            for (int i = 0; i < clients.Count; i++)
+            {
+                if (clients.Component(i) is T component)
+                {
+                    return component;
+                }
+            }
+            return null;
+        }
     }
 
     public abstract partial class ConnectableInstrument
@@ -172,7 +188,7 @@ namespace torneTec.Visualization
 
         bool ISupportsCustomColorInternal.UseCustomColors { get => UseCustomColors; set => UseCustomColors = value; }
         bool ISupportsCustomFontInternal.UseCustomFonts { get => UseCustomFonts; set => UseCustomFonts = value; }
-        IBorder ISupportsBorderInternal.Border => InstrumentBorder;
+        global::torneTec.Visualization.Automation.IViBorder ISupportsBorderInternal.Border => InstrumentBorder;
     }
 }
 

@@ -220,6 +220,16 @@ namespace torneTec.Visualization.Layouter
     {
 
         public string Code { get; set; }
+
+        /// <summary>The automation object (script context) the script belongs to.</summary>
+        public object Context { get; private set; }
+
+        public void Initialize(object context) => Context = context;
+
+        /// <summary>Opens the host's script editor for the script (the host's Python editor, if registered).</summary>
+        public void ShowEditor()
+        {
+        }
     }
 
     /// <summary>Editor of an automation object's script code in the property panel.</summary>
@@ -285,7 +295,21 @@ namespace torneTec.Visualization
         public virtual void UpdateRedBorderState() { }
         public event EventHandler<ActiveStateChangedEventArgs> ActiveStateChanged;
         public virtual bool IsDeserialized { get; set; }
-        public virtual void IsSelected() { }
+        public virtual bool IsSelected() => ((IInstrumentCoreInternal)this).Selected;
+
+        /// <summary>Selects the instrument on its layout (adding it to the selection when <paramref name="addToSelection"/>).</summary>
+        public void Select(bool addToSelection)
+        {
+            if (!addToSelection)
+            {
+                Container?.Selection.Clear();
+            }
+            Container?.Selection.Add(this);
+            ((IInstrumentCoreInternal)this).Select();
+        }
+
+        /// <summary>Raised once the host has created the instrument.</summary>
+        public new event EventHandler Created;
         public event EventHandler<PropertyChangedEventArgs> PropertyChanged;
         public virtual bool IsDeleted { get; set; }
         public virtual bool IsMainItem() => default;
@@ -336,18 +360,6 @@ namespace torneTec.Visualization
 
         public virtual global::torneTec.Common.Keyboard.IKeyboardContext KeyboardContext => null;
 
-        public T GetClientComponent<T>() where T : class
-        {
-            IClientComponentCollection clients = Container?.Client;
-            for (int i = 0; clients != null && i < clients.Count; i++)
-            {
-                if (clients.Component(i) is T component)
-                {
-                    return component;
-                }
-            }
-            return null;
-        }
 
         protected void SetChildWindow(Control childWindow, bool keepExisting)
         {
@@ -376,6 +388,7 @@ namespace torneTec.Visualization
             OnStartCreating();
             OnEndCreating();
             IsLoading = false;
+            Created?.Invoke(this, EventArgs.Empty);
         }
 
         internal void OnStartDeletingInternal()

@@ -131,8 +131,17 @@ namespace torneTec.Visualization
 
         protected VariableManagerBase VariableManager { get; }
 
-        public virtual object CalculateConvertedValue(object sourceValue) => sourceValue;
-        public virtual object CalculateSourceValue(object convertedValue) => convertedValue;
+        /// <summary>The conversion's factor and offset: converted = source * Factor + Offset.</summary>
+        public double Factor { get; set; } = 1.0;
+
+        public double Offset { get; set; }
+
+        public double CalculateConvertedValue(double sourceValue) => sourceValue * Factor + Offset;
+
+        public double CalculateSourceValue(double convertedValue) => (convertedValue - Offset) / Factor;
+
+        public virtual object CalculateConvertedValue(object sourceValue) => sourceValue is double d ? CalculateConvertedValue(d) : sourceValue;
+        public virtual object CalculateSourceValue(object convertedValue) => convertedValue is double d ? CalculateSourceValue(d) : convertedValue;
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
     }
@@ -245,7 +254,9 @@ namespace torneTec.Common.VariableAccessLib
         protected virtual void Dispose(bool disposing) { }
         public virtual List<ConnectionInfo> ExportConnections(bool writeWithUnconnectedObjects) => default;
         protected virtual void FillContextMenu(ref ContextMenuStrip toFill, Point point, DragEventArgs e) { }
-        protected virtual VariableManagerCollection GetAllVariableManagers() => default;
+        protected virtual VariableManagerCollection GetAllVariableManagers() => new VariableManagerCollection();
+
+        public VariableManagerCollection GetAllVariableManagersInternal() => GetAllVariableManagers();
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
         protected virtual VariableManagerCollection GetSelectedVariableManagers() => default;
         protected virtual VariableManagerCollection GetVariableManagersForConversion() => default;
