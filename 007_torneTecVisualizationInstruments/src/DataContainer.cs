@@ -1951,7 +1951,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 case ValueConversionModeConstants.AsCreated:
                     foreach (var item in AllVariableManagers)
                     {
-                        item.ValueConversionMode = Controls.ValueConversionMode.AsPhysical;
+                        item.ValueConversionMode = ValueConversionMode.AsPhysical;
                     }
                     break;
                 // An unknown mode leaves the managers unchanged.

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using torneTec.Common.Utilities;
 using torneTec.Visualization.Automation;
 using Automation = torneTec.Visualization.Automation;
+using System.Linq;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {
@@ -38,7 +39,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
         /// <returns>An enumerator on the input quantity.</returns>
         public IEnumerator GetEnumerator()
         {
-            return new InputQuantitiesEnumerator(this);
+            return System.Linq.Enumerable.Range(0, Count).Select(Item).GetEnumerator();
         }
 
         /// <summary>

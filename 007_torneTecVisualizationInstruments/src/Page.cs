@@ -13,6 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
+using torneTec.Common.Types.Automation.Events;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -99,6 +99,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
             }
         }
 
+        private void TextFontWrapper_FontChanged(object sender, EventArgs e) => OnPropertyChanged(nameof(TextFont));
+
         /// <summary>
         /// Gets or sets a value indicating whether this object is visible on the Page.
         /// </summary>

@@ -370,7 +370,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
       {
          // A tab name change is reported as "Text", the property the page descriptor uses for its
          // label, so the entry's caption refreshes.
-         this.PropertyChanged?.Invoke(this, e.PropertyName.Equals(nameof(this.TabPropertyGrid.Name)) ? new PropertyChangedEventArgs("Text") : e);
+         this.PropertyChanged?.Invoke(this, e.PropertyName.Equals("Name") ? new PropertyChangedEventArgs("Text") : e);
       }
 
       private void Page_PropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -96,7 +96,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
             // Read with the same keys GetObjectData writes; renaming Color or Visible breaks
             // loading of saved data.
             color = info.GetValue<Drawing.Color>(nameof(Color));
-            visible = info.GetBoolean(nameof(Visible));
+            visible = info.GetBoolean("Visible");
         }
         #endregion // Constructors
 
@@ -170,7 +170,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
             // Version key lets later readers tell which fields this class wrote.
             info.AddValue(nameof(SelectionGrid) + "_Version", 1);
             info.AddValue(nameof(Color), color);
-            info.AddValue(nameof(Visible), visible);
+            info.AddValue("Visible", visible);
         }
 
         #endregion // Public Methods
@@ -807,7 +807,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
         private void PageElementGrid_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(torneTec.Visualization.PageElementGrid.XAxisOrientation))
+            if (e.PropertyName == nameof(PageElementGrid.XAxisOrientation))
             {
                 UpdateSelection();
             }

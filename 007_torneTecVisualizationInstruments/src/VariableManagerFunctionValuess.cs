@@ -11,6 +11,7 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using torneTec.Common.Automation;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {
@@ -1068,7 +1069,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
         /// <returns>
         /// The index of the one dimensional value array item or -1 if the value can not be determined.
         /// </returns>
-        internal int Get1DIndex(int[] indices)
+        internal int Get1DIndex(params int[] indices)
         {
             ZAxesCollection zAxes = DataContainer?.ZAxes;
             // The indices must hold x, y and then one entry per z-axis. Any other length, or no
@@ -1140,7 +1141,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
             return -1;
         }
 
-        internal double GetValue(int[] indices)
+        internal double GetValue(params int[] indices)
         {
             ZAxesCollection zAxes = DataContainer?.ZAxes;
             if (zAxes != null && indices != null && indices.Length == zAxes.Count + 2)

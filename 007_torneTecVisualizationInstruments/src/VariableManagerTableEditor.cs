@@ -527,7 +527,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
         #region IConnectableElement Members
 
-        public abstract string DisplayName { get; }
+        public virtual string DisplayName => VariableName;
         public abstract Bitmap Icon { get; }
         public abstract string Path { get; }
 

@@ -19,7 +19,7 @@ namespace torneTec.Visualization.Navigator
         void OnCollectionChanged();
     }
 
-    public abstract partial class NavigatorItemImageElement
+    public partial class NavigatorItemImageElement
     {
         /// <summary><c>true</c> when the image shows the alert overlay while the item is in alert state.</summary>
         public bool EnableAlertOverlay { get; set; }

@@ -16,10 +16,6 @@ using torneTec.Visualization.Automation.Internal;
 
 namespace torneTec.Visualization.ComponentOne_Wrapper
 {
-    public partial class Background3D
-    {
-
-    }
 
 
 

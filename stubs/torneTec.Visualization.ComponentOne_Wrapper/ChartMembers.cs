@@ -27,9 +27,9 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     public interface IPoint2D
     {
-        double XValue { get; }
+        double XValue { get; set; }
 
-        double YValue { get; }
+        double YValue { get; set; }
 
         Color Color { get; set; }
 
@@ -49,6 +49,8 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         int Index { get; }
 
         Color Color { get; set; }
+
+        int Width { get; set; }
 
         IList<IPoint2D> Points { get; }
     }

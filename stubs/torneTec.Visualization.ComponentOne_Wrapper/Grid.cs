@@ -51,7 +51,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public partial interface IDataGrid
+    public partial interface IDataGrid : global::torneTec.Visualization.IWrapper
     {
         void AutoSizeColumns();
         Drawing.Color BackgroundColor { get; set; }
@@ -148,7 +148,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
 
     }
 
-    public partial interface IDimensionGrid
+    public partial interface IDimensionGrid : global::torneTec.Visualization.IWrapper
     {
         void AutoSizeColumns();
         Color BackgroundColor { get; set; }

@@ -72,19 +72,24 @@ namespace torneTec.Visualization
     /// <summary>Converts color lists to and from the object arrays automation uses (OLE colors).</summary>
     public static partial class ColorConversion
     {
-        public static object[] FromAdditionalColorsToObjectArray(Color[] colors)
+        /// <summary>The colour stops (colour, position) as automation pairs { OBGR colour, position }.</summary>
+        public static object[] FromAdditionalColorsToObjectArray(Tuple<Color, float>[] colors)
         {
             if (colors == null) return null;
             var result = new object[colors.Length];
-            for (int i = 0; i < colors.Length; i++) result[i] = ConversionHelper.ConvertColorToOBGR(colors[i]);
+            for (int i = 0; i < colors.Length; i++) result[i] = new object[] { ConversionHelper.ConvertColorToOBGR(colors[i].Item1), colors[i].Item2 };
             return result;
         }
 
-        public static Color[] FromObjectArrayToAdditionalColors(object[] values)
+        public static Tuple<Color, float>[] FromObjectArrayToAdditionalColors(object[] values)
         {
             if (values == null) return null;
-            var result = new Color[values.Length];
-            for (int i = 0; i < values.Length; i++) result[i] = ConversionHelper.ConvertOBGRToColor(Convert.ToInt32(values[i]));
+            var result = new Tuple<Color, float>[values.Length];
+            for (int i = 0; i < values.Length; i++)
+            {
+                var pair = (object[])values[i];
+                result[i] = Tuple.Create(ConversionHelper.ConvertOBGRToColor(Convert.ToInt32(pair[0])), Convert.ToSingle(pair[1]));
+            }
             return result;
         }
     }

@@ -33,9 +33,22 @@ namespace torneTec.Visualization
     /// <summary>The display format of a variable manager.</summary>
     public class DisplayFormat : IDisplayFormat
     {
-        public DisplayFormatMode Mode { get; set; } = DisplayFormatMode.Dec;
+        private DisplayFormatMode m_Mode = DisplayFormatMode.Dec;
 
-        public event EventHandler DisplayFormatChanged;
+        public DisplayFormatMode Mode
+        {
+            get => m_Mode;
+            set
+            {
+                if (m_Mode != value)
+                {
+                    m_Mode = value;
+                    DisplayFormatChanged?.Invoke(value);
+                }
+            }
+        }
+
+        public event DisplayFormatChangedEventHandler DisplayFormatChanged;
 
         public string GetFormattedValue(object value)
         {
@@ -51,7 +64,7 @@ namespace torneTec.Visualization
             }
         }
 
-        protected void OnDisplayFormatChanged() => DisplayFormatChanged?.Invoke(this, EventArgs.Empty);
+
     }
 
     /// <summary>The small and big increments of a variable, in source units.</summary>
@@ -63,7 +76,7 @@ namespace torneTec.Visualization
     }
 
     /// <summary>The variable a manager is connected to, through its accessor.</summary>
-    public partial class VariableAdapter
+    public partial class VariableAdapter : IVariableAdapter
     {
         public VariableAdapter(IVaVariableAccessor variableAccessor)
         {
@@ -87,6 +100,14 @@ namespace torneTec.Visualization
     }
 
     public delegate void ReadOnlyStateChangedEventHandler(bool readOnly);
+
+    public delegate void DisplayFormatChangedEventHandler(DisplayFormatMode newMode);
+
+    /// <summary>The variable a manager is connected to, as the navigator's elements see it.</summary>
+    public interface IVariableAdapter
+    {
+        IVaVariableAccessor VariableAccessor { get; }
+    }
 
     public delegate void ValueConversionModeChangedEventHandler(ValueConversionMode newMode);
 
