@@ -85,11 +85,14 @@ namespace torneTec.Visualization.Instruments.TableEditor
           // saving.
           values.SetDimensions(numberOfColumns, rows, 0);
 
-          ((IValueStores)((IValueStore3)new ValueStoreClass()).ValueStores).Add(FunctionValuesKey, values);
+          IValueStore3 container = new ValueStoreClass();
+          ((IValueStores)container.ValueStores).Add(FunctionValuesKey, values);
 
           // Values are written after the store is configured and registered under the function
           // values key.
           CopyValuesToValueStore(lines, values);
+          // The container (holding the values under the function values key) is what Save and the import read.
+          values = container;
         }
       }
 
