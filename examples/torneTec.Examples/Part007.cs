@@ -24,7 +24,9 @@ namespace torneTec.Examples
                 var access = new CsvAccess();
                 IValueStore store = access.Load(args[1]);
                 var values = ((IValueStores)store.ValueStores)["FNC_VALUES"] as IValueStore;
-                Console.WriteLine($"loaded {values.XDimension} x {values.YDimension}: {string.Join(" ", (double[])values.Value)}");
+                var numbers = new double[values.NumberOfBaseValuesInItem];
+                ((IValueStoreFastRedefinition)values).Fill8ByteArray(numbers.Length, numbers, 5, 0);
+                Console.WriteLine($"loaded X {values.XDimension}, Y {values.YDimension}: {Join(numbers)}");
                 Console.WriteLine("saved: " + access.Save(args[2], store));
                 Console.WriteLine(File.ReadAllText(args[2]));
                 return 0;
