@@ -67,6 +67,8 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
     {
         private readonly List<T> m_Items = new List<T>();
 
+        protected IEnumerable<T> Items => m_Items;
+
         public int Count => m_Items.Count;
 
         public T Add()
@@ -236,7 +238,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         {
             IWorkingPoint2D IPointCollection<IWorkingPoint2D>.Add() => Add();
 
-            IEnumerator<IWorkingPoint2D> IEnumerable<IWorkingPoint2D>.GetEnumerator() => this.Cast<IWorkingPoint2D>().GetEnumerator();
+            IEnumerator<IWorkingPoint2D> IEnumerable<IWorkingPoint2D>.GetEnumerator() => Items.Cast<IWorkingPoint2D>().GetEnumerator();
         }
     }
 
@@ -349,7 +351,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         {
             IWorkingPoint3D IPointCollection<IWorkingPoint3D>.Add() => Add();
 
-            IEnumerator<IWorkingPoint3D> IEnumerable<IWorkingPoint3D>.GetEnumerator() => this.Cast<IWorkingPoint3D>().GetEnumerator();
+            IEnumerator<IWorkingPoint3D> IEnumerable<IWorkingPoint3D>.GetEnumerator() => Items.Cast<IWorkingPoint3D>().GetEnumerator();
         }
     }
 }

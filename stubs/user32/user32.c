@@ -1,5 +1,5 @@
 /* Stand-in for the Windows user32.dll window functions the parts call through DllImport
- * (SetParent, SetFocus, SetForegroundWindow, GetWindowLong, SetWindowLong). Mono loads it as
+ * (SetParent, SetFocus, SetForegroundWindow, GetWindowLong, SetWindowLong, SendMessage with WM_SETREDRAW). Mono loads it as
  * libuser32.so for "user32.dll". There is no Win32 window manager under Mono/X11: the stand-in
  * keeps the window relations it is told (parent, focus, foreground, window longs) in a table
  * and answers as user32 does (previous parent, previous focus, previous long value).
@@ -8,7 +8,7 @@
 
 #define MAX_WINDOWS 1024
 
-typedef struct { intptr_t hwnd; intptr_t parent; int32_t longs[8]; } window_t;
+typedef struct { intptr_t hwnd; intptr_t parent; int32_t longs[8]; int32_t redraw; } window_t;
 
 static window_t windows[MAX_WINDOWS];
 static int window_count;
@@ -25,6 +25,7 @@ static window_t *find(intptr_t hwnd, int create)
     window_t *w = &windows[window_count++];
     w->hwnd = hwnd;
     w->parent = 0;
+    w->redraw = 1;
     for (int i = 0; i < 8; i++)
         w->longs[i] = 0;
     return w;
@@ -78,4 +79,18 @@ int32_t SetWindowLong(intptr_t hwnd, int32_t index, int32_t value)
     int32_t old = w->longs[slot(index)];
     w->longs[slot(index)] = value;
     return old;
+}
+
+#define WM_SETREDRAW 0x000B
+
+/* Only WM_SETREDRAW is known: the window's redraw flag is kept. Other messages are not answered (0). */
+intptr_t SendMessage(intptr_t hwnd, int32_t msg, int32_t wparam, int32_t lparam)
+{
+    if (msg == WM_SETREDRAW)
+    {
+        window_t *w = find(hwnd, 1);
+        if (w)
+            w->redraw = wparam != 0;
+    }
+    return 0;
 }
