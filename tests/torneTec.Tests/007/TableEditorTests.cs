@@ -1,0 +1,111 @@
+using System.IO;
+using System.Linq;
+using torneTec.ValueStoreKernelLib3;
+using torneTec.Visualization.Instruments.TableEditor;
+using torneTec.Visualization.Layouter;
+using Xunit;
+
+namespace torneTec.Tests.P007
+{
+    /// <summary>
+    /// The table editor as the layout host runs it: an instrument created on a layout, its first
+    /// page's data container importing, editing and exporting values (CSV and MAT files).
+    /// </summary>
+    public class TableEditorTests
+    {
+        private static string Temp(string name, string content = null)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "p007_" + System.Guid.NewGuid().ToString("N") + "_" + name);
+            if (content != null)
+            {
+                File.WriteAllText(path, content);
+            }
+            return path;
+        }
+
+        private static DataContainer NewPage()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+            return instrument.SelectedPage.DataContainer;
+        }
+
+        [Fact]
+        public void Lifecycle_NewInstrumentHasOnePage()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+            Assert.Equal(1, instrument.Pages.Count);
+            Assert.NotNull(instrument.SelectedPage.DataContainer);
+        }
+
+        [Fact]
+        public void ImportCsv_MapGivesAxesAndValues()
+        {
+            DataContainer data = NewPage();
+            data.ImportValues(Temp("map.csv", "0,10,20,30\n1,11,12,13\n2,21,22,23"), calledViaAutomation: true);
+            Assert.Equal(new double[] { 10, 20, 30 }, data.XAxis.Value);
+            Assert.Equal(new double[] { 1, 2 }, data.YAxis.Value);
+            Assert.Equal(new double[] { 11, 21, 12, 22, 13, 23 }, data.FunctionValues.Value.Cast<double>());
+        }
+
+        [Fact]
+        public void EditValues_AddToSelectionAndExportCsv()
+        {
+            DataContainer data = NewPage();
+            data.ImportValues(Temp("map.csv", "0,10,20\n1,11,12"), calledViaAutomation: true);
+            data.FunctionValues.SelectAll();
+            data.FunctionValues.SetSelectedValues(0.5, torneTec.Common.Automation.Enums.WriteMode.Add);
+            string output = Temp("out.csv");
+            data.ExportValues(output);
+            string[] lines = File.ReadAllLines(output);
+            Assert.Equal("1,11.5,12.5", lines[1]);
+            Assert.EndsWith("20", lines[0]);
+        }
+
+        [Fact]
+        public void ExportAndImportMat_RoundTrip()
+        {
+            DataContainer data = NewPage();
+            data.ImportValues(Temp("map.csv", "0,10,20\n1,11,12\n2,21,22"), calledViaAutomation: true);
+            string mat = Temp("map.mat");
+            data.ExportValues(mat);
+            DataContainer copy = NewPage();
+            copy.ImportValues(mat, calledViaAutomation: true);
+            Assert.Equal(data.FunctionValues.Value.Cast<double>(), copy.FunctionValues.Value.Cast<double>());
+        }
+
+        [Fact]
+        public void CsvAccess_LoadThenSave_WritesItBackWithoutTrailingNewline()
+        {
+            var access = new CsvAccess();
+            IValueStore store = access.Load(Temp("in.csv", "1,2,3\n4,5,6"));
+            var values = (IValueStore)((IValueStores)store.ValueStores)["FNC_VALUES"];
+            Assert.Equal(3, values.XDimension);
+            Assert.Equal(2, values.YDimension);
+            string output = Temp("out.csv");
+            Assert.True(access.Save(output, store));
+            Assert.Equal("1,2,3" + System.Environment.NewLine + "4,5,6", File.ReadAllText(output));
+        }
+
+        [Fact]
+        public void CsvAccess_LineWithText_LoadsNothing()
+        {
+            Assert.Null(new CsvAccess().Load(Temp("bad.csv", "1,2\n3,x")));
+        }
+
+        [Fact]
+        public void CsvAccess_SpecialValues_RoundTrip()
+        {
+            var access = new CsvAccess();
+            IValueStore store = access.Load(Temp("special.csv", "inf,-nan(ind),2.5"));
+            string output = Temp("out.csv");
+            access.Save(output, store);
+            Assert.Equal("inf,-nan(ind),2.5", File.ReadAllText(output));
+        }
+
+        [Fact]
+        public void CsvAccess_StoreWithoutFunctionValues_IsNotSaved()
+        {
+            Assert.False(new CsvAccess().Save(Temp("out.csv"), new ValueStoreClass()));
+        }
+    }
+}
