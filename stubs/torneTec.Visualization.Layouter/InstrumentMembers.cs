@@ -205,6 +205,9 @@ namespace torneTec.Visualization.Layouter
     {
         public string Name { get; set; } = "Layout";
 
+        /// <summary>The layout's instruments of one type, as the host's instrument list shows them.</summary>
+        public IEnumerable<T> InstrumentsOf<T>() where T : ConnectableInstrument => System.Linq.Enumerable.OfType<T>(Instruments);
+
         public GlobalProperties GlobalProperties { get; } = new GlobalProperties();
 
         public IList<ConnectableInstrument> Selection { get; } = new List<ConnectableInstrument>();

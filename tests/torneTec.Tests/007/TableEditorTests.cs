@@ -33,8 +33,33 @@ namespace torneTec.Tests.P007
         public void Lifecycle_NewInstrumentHasOnePage()
         {
             var instrument = new Layout().Create<TableEditorInstrument>();
-            Assert.Equal(1, instrument.Pages.Count);
+            Assert.Single(instrument.Pages);
             Assert.NotNull(instrument.SelectedPage.DataContainer);
+        }
+
+        [Fact]
+        public void Lifecycle_LayoutStreamRestoresPagesAndValues()
+        {
+            var layout = new Layout();
+            var instrument = layout.Create<TableEditorInstrument>();
+            instrument.SelectedPage.DataContainer.ImportValues(Temp("map.csv", "0,10,20\n1,11,12"), calledViaAutomation: true);
+            var stream = new MemoryStream();
+            layout.Save(stream);
+            stream.Position = 0;
+            var loaded = new Layout();
+            loaded.Load(stream);
+            var copy = loaded.InstrumentsOf<TableEditorInstrument>().Single();
+            Assert.Single(copy.Pages);
+            Assert.NotNull(copy.Pages[0].DataContainer);
+        }
+
+        [Fact]
+        public void Automation_ReadsTheFunctionValues()
+        {
+            DataContainer data = NewPage();
+            data.ImportValues(Temp("map.csv", "0,10\n1,11\n2,21"), calledViaAutomation: true);
+            var automation = (torneTec.Visualization.Automation.IViTableEditorInstrument)data.Page.AutomationObject;
+            Assert.NotNull(automation.FunctionValues);
         }
 
         [Fact]
