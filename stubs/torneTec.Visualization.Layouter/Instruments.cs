@@ -312,7 +312,7 @@ namespace torneTec.Visualization
         public new event EventHandler Created;
         public event EventHandler<PropertyChangedEventArgs> PropertyChanged;
         public virtual bool IsDeleted { get; set; }
-        public virtual bool IsMainItem() => default;
+        public virtual bool IsMainItem() => Container != null;
         public virtual void Deselect() { }
 
         private readonly List<object> m_AutomationEventSources = new List<object>();

@@ -70,7 +70,7 @@ namespace torneTec.Visualization
         public virtual double BigIncrement { get; }
         protected virtual bool ConnectionAddEventsShouldBeRaised { get; }
         protected virtual bool ConnectionRemoveEventsShouldBeRaised { get; }
-        protected virtual CustomValueConversion CreateCustomValueConversion() => default;
+        protected virtual CustomValueConversion CreateCustomValueConversion() => null; // no custom conversion unless the instrument makes one
         public virtual void DecrementBig() { }
         public virtual void DecrementSmall() { }
         protected virtual void Dispose(bool disposing) { }
@@ -83,7 +83,7 @@ namespace torneTec.Visualization
         public virtual void IncrementBig() { }
         public virtual void IncrementSmall() { }
         protected virtual bool InstrumentNeedsDisplayString { get; }
-        public virtual bool IsMainVariableSupported() => default;
+        public virtual bool IsMainVariableSupported() => true;
         public virtual void LoadConnections() { }
         protected virtual void MainVariableVariableDeleted(object sender, EventArgs e) { }
         public virtual bool NullValueLeadsToReadonly { get; }
@@ -101,10 +101,10 @@ namespace torneTec.Visualization
         public virtual bool SupportsDisplayFormatDec { get; }
         public virtual bool SupportsDisplayFormatHex { get; }
         public virtual bool SupportsIncrements { get; }
-        public virtual bool SupportsValueConversionMenu() => default;
+        public virtual bool SupportsValueConversionMenu() => HasConversionTable;
         protected virtual Type UnconnectedDataType { get; }
         protected virtual object UnconnectedDefaultValue { get; }
-        public virtual bool VariableIsSupported(IVaVariableInfo variable) => default;
+        public virtual bool VariableIsSupported(IVaVariableInfo variable) => variable != null;
 
         public void Dispose()
         {
@@ -172,13 +172,13 @@ namespace torneTec.Visualization
         public virtual string ClassName { get; }
         public virtual int ControlTypePropertyId { get; }
         public virtual IRawElementProviderFragmentRoot FragmentRoot { get; }
-        public virtual IRawElementProviderFragment GetFirstChild() => default;
-        public virtual IRawElementProviderFragment GetLastChild() => default;
-        public virtual IRawElementProviderFragment GetNextSibling() => default;
-        public virtual IRawElementProviderFragment GetParent() => default;
-        public virtual object GetPatternProvider(int patternId) => default;
-        public virtual IRawElementProviderFragment GetPreviousSibling() => default;
-        public virtual int[] GetRuntimeId() => default;
+        public virtual IRawElementProviderFragment GetFirstChild() => null; // a provider has no children unless it says so
+        public virtual IRawElementProviderFragment GetLastChild() => null;
+        public virtual IRawElementProviderFragment GetNextSibling() => null;
+        public virtual IRawElementProviderFragment GetParent() => null;
+        public virtual object GetPatternProvider(int patternId) => null;
+        public virtual IRawElementProviderFragment GetPreviousSibling() => null;
+        public virtual int[] GetRuntimeId() => new[] { AutomationInteropProvider.AppendRuntimeId, GetHashCode() };
         public virtual IRawElementProviderSimple HostRawElementProvider { get; }
         public virtual string Name { get; }
         public virtual ProviderOptions ProviderOptions => ProviderOptions.ServerSideProvider;
@@ -242,29 +242,29 @@ namespace torneTec.Common.VariableAccessLib
         }
 
         public virtual void ConnectAsMainVariable(IVaVariableInfo variable, VariableManagerBase variableManagerBase) { }
-        protected virtual DragDropEffects ConnectWithVariables(int keyState, int x, int y, IVaVariableInfos variables) => default;
+        protected virtual DragDropEffects ConnectWithVariables(int keyState, int x, int y, IVaVariableInfos variables) => DragDropEffects.None;
         public virtual void ConnectWithVariables(IVaVariableInfos variables) { }
         public virtual IVaVariableInfos ConnectedMainVariables { get; }
         public virtual IVaVariableInfos ConnectedVariables { get; }
-        public virtual int ConvertMappingToVariable() => default;
+        public virtual int ConvertMappingToVariable() => 0; // number of mappings converted
         public virtual void DisconnectMainVariable(VariableManagerBase variableManager) { }
         public virtual void DisconnectSelectedMainVariables() { }
         public virtual void DisconnectSelectedVariables() { }
         public virtual void DisconnectVariables() { }
         protected virtual void Dispose(bool disposing) { }
-        public virtual List<ConnectionInfo> ExportConnections(bool writeWithUnconnectedObjects) => default;
+        public virtual List<ConnectionInfo> ExportConnections(bool writeWithUnconnectedObjects) => new List<ConnectionInfo>();
         protected virtual void FillContextMenu(ref ContextMenuStrip toFill, Point point, DragEventArgs e) { }
         protected virtual VariableManagerCollection GetAllVariableManagers() => new VariableManagerCollection();
 
         public VariableManagerCollection GetAllVariableManagersInternal() => GetAllVariableManagers();
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
-        protected virtual VariableManagerCollection GetSelectedVariableManagers() => default;
-        protected virtual VariableManagerCollection GetVariableManagersForConversion() => default;
+        protected virtual VariableManagerCollection GetSelectedVariableManagers() => new VariableManagerCollection();
+        protected virtual VariableManagerCollection GetVariableManagersForConversion() => GetAllVariableManagers();
         protected virtual void HighlightSensitiveRegions(int keyState, int x, int y, IVaVariableInfos variables) { }
         public virtual void ImportConnections(List<ConnectionInfo> connectionInfos, ConnectionImportType importType, bool keepInvalidConnections) { }
         protected virtual void Init(IClientComponentAccess clientComponentAccess) { }
-        public virtual CommandIDSupportedType IsCommandIDSupported(string commandId) => default;
-        public virtual bool IsSufficientConnected() => default;
+        public virtual CommandIDSupportedType IsCommandIDSupported(string commandId) => CommandIDSupportedType.Unsupported;
+        public virtual bool IsSufficientConnected() => ConnectedMainVariables?.Count > 0;
         public virtual void LoadConnections() { }
         protected virtual void OnValueConversionModeConverted() { }
         protected virtual void OnValueConversionModeSource() { }
@@ -276,11 +276,11 @@ namespace torneTec.Common.VariableAccessLib
         public virtual void SaveConnections() { }
         public virtual IVaVariableInfos SelectedMainVariables { get; }
         public virtual IVaVariableInfos SelectedVariables { get; }
-        protected virtual bool SupportsAdditionalWriteConnections() => default;
+        protected virtual bool SupportsAdditionalWriteConnections() => false;
         public virtual void SwitchVariables(string recordedDataItemName) { }
         public virtual void SwitchVariables(string fromRecordedDataItem, string toRecordedDataItem) { }
-        protected virtual bool VariablesAreSupported(int keyState, int x, int y, IVaVariableInfos variables) => default;
-        public virtual bool VariablesAreSupportedAsMainVariable(IVaVariableInfos variables) => default;
+        protected virtual bool VariablesAreSupported(int keyState, int x, int y, IVaVariableInfos variables) => VariablesAreSupportedAsMainVariable(variables);
+        public virtual bool VariablesAreSupportedAsMainVariable(IVaVariableInfos variables) => variables != null && variables.Count > 0;
         public virtual void WriteAddedValue(IVaVariableInfo variableInfo, double summand) { }
         public virtual void WriteAssignedValue(IVaVariableInfo variableInfo, double value) { }
         public virtual void WriteDividedValue(IVaVariableInfo variableInfo, double divisor) { }
