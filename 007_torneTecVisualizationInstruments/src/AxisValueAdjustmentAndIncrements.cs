@@ -1,9 +1,9 @@
 using torneTec.Common.Automation;
-using torneTec.Common.Automation.AutomationHelpers;
 using torneTec.Visualization.Automation;
 using torneTec.Visualization.Automation.Internal;
 using System;
 using System.Runtime.InteropServices;
+using torneTec.Common.Automation.Enums;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -1,10 +1,6 @@
-using torneTec.Visualization.Customobjects;
-using torneTec.Visualization.Structures;
 using torneTec.Visualization.Automation.Internal;
-using torneTec.Visualization.Main;
-using torneTec.Visualization.Screen;
 using torneTec.Visualization.Automation;
-using torneTec.Common.Automation.Types;
+using torneTec.Common.Automation.Enums;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using torneTec.Common.Utilities;
 using torneTec.Visualization.Automation;
 using Automation = torneTec.Visualization.Automation;
+using System.Linq;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {
@@ -28,7 +29,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
             get
             {
                 // Counts every axis, whereas the z collection counts only the z axes.
-                return this.Page.DataContainer.Axes.Count;
+                return this.Page.DataContainer.ZAxes.Count;
             }
         }
 
@@ -38,7 +39,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
         /// <returns>An enumerator on the input quantity.</returns>
         public IEnumerator GetEnumerator()
         {
-            return new InputQuantitiesEnumerator(this);
+            return System.Linq.Enumerable.Range(0, Count).Select(Item).GetEnumerator();
         }
 
         /// <summary>
@@ -50,7 +51,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
         {
             // A new wrapper is made on every call over the axis's own variable manager, so objects
             // built for the same index share their state.
-            return new InputQuantityAutomation(this.Page, this.Page.DataContainer.Axes[index].InputQuantity);
+            return new InputQuantityAutomation(this.Page, this.Page.DataContainer.ZAxes[index].InputQuantity);
         }
     }
 }

@@ -2,9 +2,6 @@ using torneTec.Common.Automation;
 using torneTec.Common.Automation.Enums;
 using torneTec.Common.Automation.Events;
 using torneTec.Common.PythonInterpreter;
-using torneTec.Common.Types.Automation;
-using torneTec.Common.Types.Automation.Events;
-using torneTec.Common.Visualization;
 using torneTec.Visualization;
 using torneTec.Visualization.Layouter;
 using torneTec.Visualization.Navigator;
@@ -16,6 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
+using torneTec.Common.Types.Automation.Events;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {

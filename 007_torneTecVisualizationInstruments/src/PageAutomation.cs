@@ -2,13 +2,11 @@ namespace torneTec.Visualization.Instruments.TableEditor {
 	using torneTec.Common.Automation;
 	using torneTec.Common.Automation.Enums;
 	using torneTec.Common.Automation.Events;
-	using torneTec.Common.Automation.Logging;
-	using torneTec.Common.Visualization;
 	using torneTec.ControlDesk.VariableAccessManager;
+	using IConnectableElement = torneTec.Visualization.Automation.Internal.IConnectableElement;
 	using torneTec.Visualization.Automation;
 	using torneTec.Visualization.Automation.Internal;
 	using torneTec.Visualization.Layouter;
-	using torneTec.Visualization.TabVisualization;
 	using System;
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;
@@ -1769,7 +1767,7 @@ namespace torneTec.Visualization.Instruments.TableEditor {
 			get { return DataContainer.AllVariableManagers[0].WriteMode; }
 			set {
 				// The property grid object applies the value.
-				Page.PropertyGridObject.WriteMode = value;
+				Page.PropertyGridObject.WriteMode = (WriteModeTableEditor)value;
 			}
 		}
 		#endregion

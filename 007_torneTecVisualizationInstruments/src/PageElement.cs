@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 
 using torneTec;
 using torneTec.Common.Automation.Enums;
-using torneTec.Common.Automation.Exceptions;
 using torneTec.Visualization;
 
 #endregion // Using Directives
@@ -99,6 +98,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 }
             }
         }
+
+        private void TextFontWrapper_FontChanged(object sender, EventArgs e) => OnPropertyChanged(nameof(TextFont));
 
         /// <summary>
         /// Gets or sets a value indicating whether this object is visible on the Page.

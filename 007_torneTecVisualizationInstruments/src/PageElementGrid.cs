@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace torneTec.Visualization.Instruments.TableEditor
 {
-    using Windows.Forms;
 
     [Serializable]
     public partial class PageElementGrid : PageElement
@@ -551,6 +550,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 grid.LeftLabel.Font = this.TextFont;
             }
         }
+
+        private void NumericOutputFontWrapper_FontChanged(object sender, EventArgs e) => this.UpdateNumericOutputFont();
 
         internal void UpdateNumericOutputFont()
         {

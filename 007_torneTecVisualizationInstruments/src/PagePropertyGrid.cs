@@ -4,11 +4,10 @@ namespace torneTec.Visualization.Instruments.TableEditor
    using System.Collections.Generic;
    using System.ComponentModel;
    using System.Runtime.CompilerServices;
-   using torneTec.Common.InterfaceDefinitions.Visualization;
    using torneTec.Common.PythonInterpreter;
    using torneTec.Visualization.Layouter;
    using torneTec.Visualization.PropertyGrid;
-   using torneTec.Visualization.PropertyGrid.Dialogs;
+   using torneTec.Visualization.Instruments.TableEditor.Properties;
 
    public class PageConfigurationDescriptor : ConfigurationDescriptor
    {
@@ -198,7 +197,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                // and the change event fires, so handlers see the updated state.
                foreach (VariableManagerBase variableManager in this.Page.DataContainer.AllVariableManagers)
                {
-                  variableManager.WriteMode = value;
+                  variableManager.WriteMode = (torneTec.Common.Automation.Enums.WriteMode)value;
                   variableManager.UpdateReadOnlyState();
                   variableManager.OnWriteModeChangedTableEditor(this, EventArgs.Empty);
                }
@@ -371,7 +370,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
       {
          // A tab name change is reported as "Text", the property the page descriptor uses for its
          // label, so the entry's caption refreshes.
-         this.PropertyChanged?.Invoke(this, e.PropertyName.Equals(nameof(this.TabPropertyGrid.Name)) ? new PropertyChangedEventArgs("Text") : e);
+         this.PropertyChanged?.Invoke(this, e.PropertyName.Equals("Name") ? new PropertyChangedEventArgs("Text") : e);
       }
 
       private void Page_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -392,7 +391,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
          {
             // The setter also pushes this mode back to every manager, so all managers end up
             // matching the first.
-            this.WriteMode = this.Page.DataContainer.AllVariableManagers[0].WriteMode;
+            this.WriteMode = (WriteModeTableEditor)this.Page.DataContainer.AllVariableManagers[0].WriteMode;
 
             // Notifies explicitly because the setter raises nothing when the value equals the
             // current one.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.Serialization;
-using torneTec.Common.DataTypes;
 using torneTec.Common.VariableAccessLib;
 using torneTec.ControlDesk.VariableAccessManager;
 using torneTec.Visualization;
@@ -528,7 +527,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
         #region IConnectableElement Members
 
-        public abstract string DisplayName { get; }
+        public virtual string DisplayName => VariableName;
         public abstract Bitmap Icon { get; }
         public abstract string Path { get; }
 

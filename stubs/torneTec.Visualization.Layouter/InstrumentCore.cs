@@ -5,12 +5,15 @@ using System.Windows.Forms;
 
 namespace torneTec.Visualization.Layouter
 {
-    public class InstrumentCore : UserControl
+    public partial class InstrumentCore : UserControl
     {
         /// <summary>
         /// <c>true</c> once the instrument's configuration has changed since the layout was loaded.
         /// </summary>
         public bool IsModified { get; private set; }
+
+        /// <summary>The instrument's client area in screen coordinates.</summary>
+        public System.Drawing.Rectangle ClientPosition => RectangleToScreen(ClientRectangle);
 
         public void SetModified()
         {
