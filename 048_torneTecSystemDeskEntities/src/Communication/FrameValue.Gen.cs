@@ -31,6 +31,11 @@ namespace torneTec.SystemDesk.Entities.Communication
 		IAffectsSignalMapping,
 		IAffectsSystemSignals,
 		global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable  {
+		    /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+		    public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+		    public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+		    public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 		private int frameLength;
 		
 		[Namespace.OwnedMembers]

@@ -34,6 +34,11 @@ namespace torneTec.SystemDesk.Entities.Communication
 	[StandardIcon(typeof(CommunicationResources), "_033628_16")]
 	public sealed class IPduGroupValue : FibexElement, IChildSortableEntity
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 		#region Members
 
 		private CommunicationDirectionType communicationDirection;

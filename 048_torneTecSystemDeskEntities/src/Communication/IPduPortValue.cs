@@ -45,6 +45,11 @@ namespace torneTec.SystemDesk.Entities.Communication
     [global::torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.StandardIcon(typeof(torneTec.SystemDesk.Entities.Properties.CommunicationProperties.CommunicationResources), "_033614_16")]
     public class IPduPortValue : CommConnectorPortValue, IChildSortableEntity, IAffectsSystemSignals, PersistenceCapable
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 
         #region Properties
         /// <summary>

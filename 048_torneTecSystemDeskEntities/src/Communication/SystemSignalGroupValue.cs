@@ -23,6 +23,11 @@ namespace torneTec.SystemDesk.Entities.Communication
     [StandardIcon(typeof(CommunicationResources), "_033630_16")]
     public class SystemSignalGroupValue : AbstractSignalValue, IChildSortableEntity, IAffectsSystemSignals
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         protected SystemSignalGroupValue(SystemSignalGroupValue source, ICopyProtocol copyProtocol)
         : base(source, copyProtocol)
         {

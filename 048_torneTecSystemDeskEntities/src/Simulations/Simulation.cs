@@ -19,6 +19,11 @@ namespace torneTec.SystemDesk.Entities.Simulations
   [global::torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.DomainClassInfo]
   public sealed class Simulation: global::torneTec.SystemDesk.Entities.Simulations.SimulationEntityBase, global::torneTec.SystemDesk.Entities.EntityFoundation.IChildSortableEntity, global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
   {
+      /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+      public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+      public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+      public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
     [global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.OwnedMembersAttribute]
     private global::torneTec.SystemDesk.Entities.Simulations.SimulationResults results;
     private bool simulationEnabled = true;

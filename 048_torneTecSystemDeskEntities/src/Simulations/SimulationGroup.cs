@@ -29,6 +29,11 @@ namespace torneTec.SystemDesk.Entities.Simulations
   [DomainClassInfo]
   [Telerik.OpenAccess.Persistent, ContextID(101, 620, 156)  ]
   public sealed class SimulationGroup : SimulationEntityBase, IChildSortableEntity  {
+      /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+      public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+      public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+      public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 
     [OwnedMembersAttribute]
     private OrderedEntityList<Simulation> simulations;

@@ -22,6 +22,11 @@ namespace torneTec.SystemDesk.Entities.Simulations
     [torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.DomainClassInfoAttribute()]
     public sealed partial class SimulationResults : SimulationBase, IChildSortableEntity
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 ///<summary>
 ///<para>
 ///Adds a new instance of the <see cref="SimulationResults"/> class to the <paramref name="owner"/> element.

@@ -29,6 +29,11 @@ namespace torneTec.SystemDesk.Entities.Systems
 {
     public  sealed partial class SystemValue : ValueElement,  IPackageElement,   ISystemValue,  IContainsIcons,  IPossibleORefTarget,  ISortable,  IComparable,  IBrowsableEntity,  IARPathElement,  IChildSortableEntity,  IStorePlainImportData,  IAffectsSignalMapping,  IAffectsSwcToEcuMapping, IIdeProjectConfig
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 		#region Public Interface...
 
         public ElementCheckResult CheckMoveExternallyDefinedInterfaceElementConnectionValueTo(InterfaceElementConnectionValue item, IList destinationList, int newIndex)

@@ -33,6 +33,11 @@ namespace torneTec.SystemDesk.Entities.Topology
 	[Serializable]
 	public class CommunicationClusterValue : FibexElement, IChildSortableEntity, IAffectsTopology, IAffectsSignalMapping, IStorePlainImportData
 	{
+	    /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+	    public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+	    public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+	    public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 		/// <summary>Maximum value for a frame link length.</summary>
 		[PropertyChangedEvent()]
 		[UncheckedGetter()]

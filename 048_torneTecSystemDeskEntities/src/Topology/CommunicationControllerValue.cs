@@ -36,6 +36,11 @@ namespace torneTec.SystemDesk.Entities.Topology
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Variance of classes can easily lead to problems.")]    
     public class CommunicationControllerValue : ValueElement, IAffectsTopology, IStorePlainImportData, IChildSortableEntity
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         /// <summary>
         /// Gets the <see cref="CommunicationConnectorValue">connectors</see> 
         /// associated to this controller.

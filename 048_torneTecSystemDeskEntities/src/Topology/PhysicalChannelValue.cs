@@ -23,6 +23,11 @@ namespace torneTec.SystemDesk.Entities.Topology
     [Serializable, Persistent, DomainClassInfo, ElementTypeName("Channel"), IsSearchable, ContextID(0x65, 920, 100), StandardIcon(typeof(TopologyResources), "_033600_16")]
     public class PhysicalChannelValue : ValueElement, IAffectsTopology, IAffectsSignalMapping, IStorePlainImportData, IChildSortableEntity, PersistenceCapable
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         [Namespace.OwnedMembers]
         private OrderedEntityList<ISignalTriggeringValue> iSignalTriggerings;
         [Namespace.OwnedMembers]

@@ -29,6 +29,11 @@ namespace torneTec.SystemDesk.Entities.Topology
   [ContextID(101, 920, 112)]
   [torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.DomainClassInfo]
     public sealed class TopologyValue :   ValueElement   , torneTec.SystemDesk.Entities.EntityFoundation.IChildSortableEntity, torneTec.SystemDesk.Entities.EntityFoundation.Core.IAffectsTopology, torneTec.SystemDesk.Entities.EntityFoundation.Core.IAffectsSignalMapping, torneTec.SystemDesk.Entities.EntityFoundation.Core.IAffectsSwcToEcuMapping, Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable{
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
 
     /// <summary>
     /// Provides access to the list of Ecus (placements of Ecus in the topology), which

@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     {
     }
 
-    public interface ISoftwareComponentType
+    public partial interface ISoftwareComponentType
     {
     }
 
@@ -108,7 +108,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     {
     }
 
-    public interface ISoftwareComponentPart
+    public partial interface ISoftwareComponentPart
     {
     }
 }

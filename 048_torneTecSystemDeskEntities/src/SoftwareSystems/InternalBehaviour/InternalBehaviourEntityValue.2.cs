@@ -18,6 +18,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     public partial class InternalBehaviourEntityValue : SynchronizableValueElement, IChildSortableEntity, IAffectsImplementationSelection,
             IAffectsRunnableMapping, IIdeProjectConfig
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         #region Operations
         /// <summary>
         /// Routes a move to the handler of the list the entity currently sits in. Lists are matched

@@ -20,6 +20,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
   [Serializable, torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.DomainClassInfo, torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ContextID(101, 720, 292), torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ElementTypeName("NV Block Service Need"), Telerik.OpenAccess.Persistent]
   public class SwcNvBlockNeed : torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.NvBlockNeed, torneTec.SystemDesk.Entities.EntityFoundation.Core.IOrResolvableLibraryElement, torneTec.SystemDesk.Entities.EntityFoundation.IChildSortableEntity, Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
   {
+      /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+      public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+      public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+      public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
     #region fields
     [ torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.OwnedEntitiesAttribute] private torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<RoleBasedRequiredPortAssignment> serviceCallPorts;
     [ torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.OwnedEntitiesAttribute] private torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<RoleBasedProvidedPortAssignment> callBackPorts;

@@ -21,6 +21,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
   [Serializable()]
   public sealed class SwcNvBlockNeedValue : NvBlockNeedValue, IOrResolvable, IChildSortableEntity, Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
   {
+      /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+      public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+      public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+      public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
     #region private members
 
     [OwnedMembers()]
