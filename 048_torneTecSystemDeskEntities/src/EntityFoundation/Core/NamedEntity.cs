@@ -837,6 +837,67 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             return CheckSetName(value, ErrorHandlingEnum.Messages, messages);
         }
 
+        /// <summary>
+        /// The name and description checks as the value elements ask for them: a check result that
+        /// carries the first message of the check above and, on demand, the exception the same
+        /// check throws.
+        /// </summary>
+        public virtual ElementCheckResult CheckSetName(string value)
+        {
+            return ToCheckResult(m => CheckSetName(value, ErrorHandlingEnum.Messages, m),
+                () => CheckSetName(value, ErrorHandlingEnum.Exception));
+        }
+
+        public virtual ElementCheckResult TrySetName(string value)
+        {
+            ElementCheckResult result = CheckSetName(value);
+            if (result)
+            {
+                SetName(value);
+            }
+            return result;
+        }
+
+        public virtual ElementCheckResult CheckIsNameWriteable()
+        {
+            return ToCheckResult(m => CheckIsWriteable(ErrorHandlingEnum.Messages, m) && CheckName(ErrorHandlingEnum.Messages, m),
+                () => CheckIsWriteable(ErrorHandlingEnum.Exception) && CheckName(ErrorHandlingEnum.Exception));
+        }
+
+        public virtual ElementCheckResult CheckIsDescriptionWriteable()
+        {
+            return ToCheckResult(m => CheckIsWriteable(ErrorHandlingEnum.Messages, m) && CheckDescription(ErrorHandlingEnum.Messages, m),
+                () => CheckIsWriteable(ErrorHandlingEnum.Exception) && CheckDescription(ErrorHandlingEnum.Exception));
+        }
+
+        private static ElementCheckResult ToCheckResult(Func<EntityMessageContainer[], bool> check, Func<bool> throwingCheck)
+        {
+            var container = new EntityMessageContainer();
+            if (check(new[] { container }))
+            {
+                return ElementCheckResult.Empty;
+            }
+            torneTec.SystemDesk.Core.RawMessage message = null;
+            foreach (var item in container.Messages)
+            {
+                message = item as torneTec.SystemDesk.Core.RawMessage;
+                if (message != null)
+                    break;
+            }
+            return new ElementCheckResult(() => message, () =>
+            {
+                try
+                {
+                    throwingCheck();
+                }
+                catch (Exception exception)
+                {
+                    return exception;
+                }
+                return null;
+            });
+        }
+
         public virtual bool CheckSetNamespace(Namespace value, params EntityMessageContainer[] messages)
         {
             return CheckSetNamespace(value, ErrorHandlingEnum.Messages, messages);

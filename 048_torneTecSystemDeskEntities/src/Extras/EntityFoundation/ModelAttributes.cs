@@ -149,3 +149,105 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes
         public Type BaseType { get; private set; }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
+{
+    /// <summary>Describes an aggregated element of the model's interface definitions.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class ElementAggregationAttribute : Attribute
+    {
+        public bool GenerateBase { get; set; }
+
+        public string TypePattern { get; set; }
+
+        public string MinOccurrence { get; set; }
+
+        public bool IsOptional { get; set; }
+    }
+
+    /// <summary>The kinds of element an interface definition applies to.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class InterfaceApplicabilityAttribute : Attribute
+    {
+        public bool SwComponent { get; set; }
+        public bool SwCalibrationComponent { get; set; }
+        public bool SwComplexDeviceDriverComponent { get; set; }
+        public bool Interface { get; set; }
+        public bool DataType { get; set; }
+        public bool NvBlockComponent { get; set; }
+        public bool RSInterface { get; set; }
+        public bool SensorActuatorSwComponent { get; set; }
+        public bool ServiceComponent { get; set; }
+        public bool ECUAbstractionComponent { get; set; }
+    }
+
+    /// <summary>Category of an element of the model's interface definitions.</summary>
+    public enum ElementCategory
+    {
+        OTHER,
+    }
+
+    /// <summary>The category of an element of the model's interface definitions.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class ElementCategoryAttribute : Attribute
+    {
+        public ElementCategoryAttribute(ElementCategory category)
+        {
+            Category = category;
+        }
+
+        public ElementCategory Category { get; private set; }
+    }
+
+    /// <summary>Marks an interface for which wrappers are generated.</summary>
+    [AttributeUsage(AttributeTargets.Interface, AllowMultiple = false)]
+    public sealed class GenerateInterfaceWrappersAttribute : Attribute
+    {
+    }
+
+    /// <summary>Names of the property grid categories.</summary>
+    public static class CategoryEnum
+    {
+        public const string Debug = "Debug";
+        public const string Content = "Content";
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation
+{
+    /// <summary>Documents how a property's check is made.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class PropertyCheckDocAttribute : Attribute
+    {
+        public PropertyCheckDocAttribute(string text)
+        {
+            Text = text;
+        }
+
+        public string Text { get; private set; }
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes
+{
+    /// <summary>Names a built-in field the copy method takes over.</summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    public sealed class CloneBuiltinFieldAttribute : Attribute
+    {
+        public CloneBuiltinFieldAttribute(string fieldName)
+        {
+            FieldName = fieldName;
+        }
+
+        public string FieldName { get; private set; }
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.Communication
+{
+    /// <summary>Main module numbers of the context ids (communication classes use 101).</summary>
+    internal static class eAdditionalInfoTextVersions
+    {
+        public const int IDS_Communication = 101;
+    }
+}
