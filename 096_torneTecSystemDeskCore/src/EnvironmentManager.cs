@@ -44,5 +44,18 @@ namespace torneTec.SystemDesk.Core
         /// switched off for one display).
         /// </summary>
         public static bool ShowPropertiesContextMenuItem { get; set; }
+
+        /// <summary>
+        /// Folder for the tool's temporary files (the user's temp folder).
+        /// </summary>
+        public static string ApplicationLocalTempPath
+        {
+            get { return Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar); }
+        }
+
+        /// <summary>
+        /// Revision text of the project database the tool has open (shown in the about box).
+        /// </summary>
+        public static string ApplicationDataBaseRevisionInfo { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 
 namespace torneTec.SystemDesk.Core
@@ -17,6 +18,11 @@ namespace torneTec.SystemDesk.Core
         /// Topic the help shows for this context.
         /// </summary>
         string Topic { get; }
+
+        /// <summary>
+        /// Shows the help for this context (through the help viewer the host registered).
+        /// </summary>
+        void Show();
     }
 
     /// <summary>
@@ -24,6 +30,11 @@ namespace torneTec.SystemDesk.Core
     /// </summary>
     public static class HelpManager
     {
+        /// <summary>
+        /// Raised when a context's help is to be shown; the host's help viewer handles it.
+        /// </summary>
+        public static event Action<IHelpContext> ShowHelp;
+
         public static IHelpContext CreateHelpContext(int mainModul, int subModul, int contextId)
         {
             return new HelpContext(mainModul, subModul, contextId);
@@ -47,6 +58,15 @@ namespace torneTec.SystemDesk.Core
             public string Topic
             {
                 get { return string.Format(CultureInfo.InvariantCulture, "{0}_{1}_{2}", MainModul, SubModul, ContextId); }
+            }
+
+            public void Show()
+            {
+                Action<IHelpContext> handler = ShowHelp;
+                if (handler != null)
+                {
+                    handler(this);
+                }
             }
         }
     }
