@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.Entities.Communication
     [FoundationAttributes.StandardIcon(typeof(CommunicationResources), "_031602_16")]
     [FoundationAttributes.IsSearchable]
     [FoundationAttributes.DomainClassInfo]
-    [FoundationAttributes.ContextID(moduleNumber: 101, subModuleNumber: 820, messageSendingCode: 6)]
+    [FoundationAttributes.ContextID(101, 820, 6)]
     [Persistent]
     [FoundationAttributes.ElementTypeName("Network Communication")]
     public sealed class CommunicationValue : CommunicationFolderValue

@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.Entities.Projects.Messages {
     /// No text output is needed. Therefore the output format is set to "NoDialog".
     /// </summary>
     /// <module projectname="SystemDesk" name="Projects" messagesetnumber="10" projectId="{6D6AC992-5B7D-41F4-9FC9-C1322EA01F35}" />
-    internal class SetNotPossibleErrorMessage : ErrorMessage {
+    public class SetNotPossibleErrorMessage : ErrorMessage {
         /// <summary>
         /// The rejected value becomes the message's only parameter; a null argument is passed to
         /// AddParameter unchanged.

@@ -13,8 +13,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
    using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
    using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
    using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-   using ContextID = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ContextID;
-   using ElementTypeName = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ElementTypeName;
+   using ContextID = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ContextIDAttribute;
+   using ElementTypeName = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.ElementTypeNameAttribute;
    using PropertyChangedEvent = torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.PropertyChangedEventAttribute;
    using Telerik.OpenAccess;
    using Telerik.OpenAccess.SPI.dataobjects;
@@ -44,12 +44,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
       /// <summary>
       /// The default name is generated within the owner namespace from the memory-section prefix.
       /// </summary>
-      public MemorySectionValue(torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.Namespace owner)
-         : this(torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.Namespace.CreateNewDefaultName(owner, torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties.SoftwareSystemsResources.MemorySectionPrefix), owner)
+      public MemorySectionValue(torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace owner)
+         : this(torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.CreateNewDefaultName(owner, torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties.SoftwareSystemsResources.MemorySectionPrefix), owner)
       {
       }
 
-      public MemorySectionValue(string name, torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.Namespace owner)
+      public MemorySectionValue(string name, torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace owner)
          : base(name, owner)
       {
          // This creates the empty owned addressing-method list. Without it, the list accessors
@@ -71,7 +71,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
          this.InitializePrimitivesForCopy(source);
       }
 
-      internal static MemorySectionValue CreateNew(torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.Namespace owner, MemorySection libraryElement)
+      internal static MemorySectionValue CreateNew(torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace owner, MemorySection libraryElement)
       {
          var temp = new MemorySectionValue(owner);
          // The library link must be set before synchronizing, because

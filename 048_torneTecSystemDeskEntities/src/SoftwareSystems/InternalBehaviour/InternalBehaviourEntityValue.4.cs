@@ -18,33 +18,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         public partial class InternalBehaviourEntityValue : SynchronizableValueElement, IChildSortableEntity, IAffectsImplementationSelection, IAffectsRunnableMapping, IIdeProjectConfig {
             #region Public Methods and Operators
 
-            /// <summary>
-            /// Checks whether a port argument list can move into another entity list. Only a
-            /// destination implementing IInternalEntityList is accepted, because its owner must
-            /// approve the add through CheckAdd.
-            /// </summary>
-            public ElementCheckResult CheckMovePortArgumentListTo(
-                PortArgumentListValue portArgumentList,
-                IList destinationList,
-                int newIndex) {
-                // Start from the empty result so the removal check here and the destination
-                // owner's add check are combined into one result.
-                ElementCheckResult result = ElementCheckResult.Empty;
-                if (destinationList is IInternalEntityList) {
-                    result = result && this.CheckRemovePortArgumentList(portArgumentList) 
-                                    && ((IInternalEntityList)destinationList).EntityListOwner.CheckAdd(destinationList, portArgumentList);
-                }
-                else {
-                    // Any other IList is refused at once. The message and exception are passed as
-                    // factories, so they are built only if a caller asks for them.
-                    return new ElementCheckResult(
-                        () => new CannotMoveElementToDestinationlistMessage(),
-                        () => new CannotMoveElementToDestinationlistException(new CannotMoveElementToDestinationlistMessage()));
-
-                }
-                return result;
-            }
-
             public void ClearPortArgumentLists() {
                 // Copy the items before clearing. The Cleared event must carry the removed items,
                 // and DeleteChildren needs them after the list is empty.

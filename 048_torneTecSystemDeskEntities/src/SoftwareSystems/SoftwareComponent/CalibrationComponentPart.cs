@@ -20,7 +20,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 	using global::System.Reflection;
 	using global::Telerik.OpenAccess.RT;
 	using global::Telerik.OpenAccess.SPI.dataobjects;
-	using global::Telerik.OpenAccess.SPI.types;
 
 	/// <summary>
 	/// Stored calibration-parameter part in a composition; it adds no fields of its own, so all

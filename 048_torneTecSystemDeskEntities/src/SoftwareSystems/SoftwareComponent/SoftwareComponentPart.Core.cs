@@ -10,13 +10,6 @@ namespace  torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
   partial class SoftwareComponentPart
   {
     /// <summary>
-    /// Tells whether the port belongs to this part: the ports of a part are its component type's.
-    /// </summary>
-    public bool IsPortIncluded(torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortPart port)
-    {
-      return this.SoftwareComponentEntityType.IsPortIncluded(port);
-    }
-    /// <summary>
     /// Provides the value of the <see cref="AssemblyPorts" /> property.
     /// </summary>
     /// <returns>The <see cref="AssemblyPorts" />.</returns>
