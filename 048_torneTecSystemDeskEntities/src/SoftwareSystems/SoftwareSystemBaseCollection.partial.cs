@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
 	/// A base collection for all collection members of an entity.
 	/// </summary>
 	[Serializable]
-	public abstract class SoftwareSystemBaseCollection<T> : OrderedEntityList<T> where T : INamedEntity, IEntityBase
+	public abstract class SoftwareSystemBaseCollection<T> : OrderedEntityList<T> where T : INamedEntity, IEntityBase, ISortable
 	{
 		private const string NamespaceContextPropertyName = "NamespaceContextGui";
 		

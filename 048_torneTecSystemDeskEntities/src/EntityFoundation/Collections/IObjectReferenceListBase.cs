@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     /// real common list for 'ObjectReferenceList' and 'NamedObjectReferenceList' - for internal capsulation reasons.
     /// </summary>
     public interface IObjectReferenceListBase<TTargetType, TReferenceType> : IEntityList<TReferenceType>
-        where TReferenceType : class, IEntityBase, IObjectReference
+        where TReferenceType : class, IEntityBase, IObjectReference, ISortable
         where TTargetType : IIdentifiable
     {
         /// <summary>
