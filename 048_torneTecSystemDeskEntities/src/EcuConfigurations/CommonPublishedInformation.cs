@@ -1,5 +1,4 @@
 namespace torneTec.SystemDesk.Entities.EcuConfigurations {
-    using Properties = torneTec.SystemDesk.Entities.EntityFoundation.Properties;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using System.Linq;

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.Entities.Topology
     [Serializable]
     [DomainClassInfo]
     [Telerik.OpenAccess.Persistent]
-    [StandardIcon(typeof(TopologyProperties.TopologyResources), "_021803_16")]
+    [StandardIcon(typeof(TopologyResources), "_021803_16")]
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Variance of classes can easily lead to problems.")]    
     public class CommunicationControllerValue : ValueElement, IAffectsTopology, IStorePlainImportData, IChildSortableEntity
     {

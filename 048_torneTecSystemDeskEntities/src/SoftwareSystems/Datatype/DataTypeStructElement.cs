@@ -2,7 +2,6 @@ using System;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.SystemUnits.SIBaseUnits;
 using torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype

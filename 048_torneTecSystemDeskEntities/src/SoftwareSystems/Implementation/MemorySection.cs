@@ -1087,7 +1087,7 @@ public static void OpenAccessEnhancedSetsectionName(MemorySection instance, stri
 }
 
 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-public static torneTec.SystemDesk.Entities.SoftwareSystems.MemorySectionType OpenAccessEnhancedGetsectionType(MemorySection instance)
+public static torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.MemorySectionType OpenAccessEnhancedGetsectionType(MemorySection instance)
 {
     if (instance.OpenAccessEnhancedFlags > 0)
     {
@@ -1188,7 +1188,7 @@ public override void OpenAccessEnhancedReplaceField(int index)
         case 0: this.alignment = (System.Nullable<int>)OpenAccessEnhancedStateManager.replacingObjectField(this, index); break;
         case 1: this.option = OpenAccessEnhancedStateManager.replacingStringField(this, index); break;
         case 2: this.sectionName = OpenAccessEnhancedStateManager.replacingStringField(this, index); break;
-        case 3: this.sectionType = (torneTec.SystemDesk.Entities.SoftwareSystems.MemorySectionType)OpenAccessEnhancedStateManager.replacingIntField(this, index); break;
+        case 3: this.sectionType = (torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.MemorySectionType)OpenAccessEnhancedStateManager.replacingIntField(this, index); break;
         case 4: this.size = (System.Nullable<int>)OpenAccessEnhancedStateManager.replacingObjectField(this, index); break;
         case 5: this.swAddrMethodRefs = (ObjectReferenceList<ObjectReference>)OpenAccessEnhancedStateManager.replacingObjectField(this, index); break;
         default: base.OpenAccessEnhancedReplaceField(index); break;

@@ -17,6 +17,33 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [Serializable]
     public abstract class InterfaceType : SoftwareSystemEntityType, IInterfaceType
     {
+        /// <summary>
+        /// The union list of the interface's elements; marks the fields that hold them. The elements are
+        /// named members of the interface, so the list is nested in the namespace's OwnedMembers.
+        /// </summary>
+        [System.AttributeUsage(System.AttributeTargets.Field, Inherited = false, AllowMultiple = true)]
+        public sealed class InterfaceElementsAttribute : global::torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.UnionListAttribute
+        {
+            private static InterfaceElementsAttribute id;
+
+            public static InterfaceElementsAttribute ID
+            {
+                get
+                {
+                    if (id == null)
+                    {
+                        id = new InterfaceElementsAttribute();
+                    }
+                    return id;
+                }
+            }
+
+            public InterfaceElementsAttribute()
+                : base(new System.Guid("{6A4CF5E2-71E7-40DC-9CF6-E64B27E59749}"), "InterfaceElements", global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.OwnedMembersAttribute.ID)
+            {
+            }
+        }
+
         #region Constructors
 
         /// <summary>

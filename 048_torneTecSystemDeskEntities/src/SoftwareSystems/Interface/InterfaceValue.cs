@@ -22,6 +22,33 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 	[Serializable]
 	public abstract class InterfaceValue : SoftwareSystemEntityValue, IInterfaceValue
 	{
+		/// <summary>
+		/// The union list of the interface's elements; marks the fields that hold them. The elements are
+		/// named members of the interface, so the list is nested in the namespace's OwnedMembers.
+		/// </summary>
+		[System.AttributeUsage(System.AttributeTargets.Field, Inherited = false, AllowMultiple = true)]
+		public sealed class InterfaceElementValuesAttribute : global::torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.UnionListAttribute
+		{
+		    private static InterfaceElementValuesAttribute id;
+
+		    public static InterfaceElementValuesAttribute ID
+		    {
+		        get
+		        {
+		            if (id == null)
+		            {
+		                id = new InterfaceElementValuesAttribute();
+		            }
+		            return id;
+		        }
+		    }
+
+		    public InterfaceElementValuesAttribute()
+		        : base(new System.Guid("{2EC563E8-A573-422C-B395-E5C28E663EA5}"), "InterfaceElementValues", global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.OwnedMembersAttribute.ID)
+		    {
+		    }
+		}
+
         #region Gui-Support for subsetted rolls
 
         /// <summary>
