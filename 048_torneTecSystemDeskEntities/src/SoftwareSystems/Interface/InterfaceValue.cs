@@ -67,6 +67,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// The interface mode
         /// </summary>
         private InterfaceClass interfaceMode;
+
+        /// <summary>
+        /// Whether the interface is provided or required (taken from the interface part when the
+        /// value was created).
+        /// </summary>
+        public InterfaceClass InterfaceMode
+        {
+            get { return this.interfaceMode; }
+        }
         /// <summary>
         /// Internal storage of subsetted roll container 'interfaceElementValues'
         /// </summary>
