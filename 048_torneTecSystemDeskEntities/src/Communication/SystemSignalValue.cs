@@ -252,7 +252,7 @@ namespace torneTec.SystemDesk.Entities.Communication
             // Validation of the value runs only when the writeable check has not already failed. A
             // read-only element therefore reports only the writeable problem. For a writeable
             // element, both results are combined with &=.
-            if (!check.IsFalse)
+            if (!check.IsFalse())
             {
                 check &= this.IsLengthValid(value);
             }

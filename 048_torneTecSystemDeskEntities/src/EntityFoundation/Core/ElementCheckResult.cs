@@ -96,6 +96,22 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		/// </summary>
 		public static ElementCheckResult Empty = new ElementCheckResult(null, null);
 
+		/// <summary>
+		/// Gets whether the check passed (the result carries no error).
+		/// </summary>
+		public bool IsOK
+		{
+			get { return this; }
+		}
+
+		/// <summary>
+		/// Tells whether the check failed (the result carries an error).
+		/// </summary>
+		public bool IsFalse()
+		{
+			return !this;
+		}
+
 		#region operators
 		/// <summary>
 		/// Allows usage of this struct in boolean contexts.
