@@ -31,6 +31,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [IsSearchable]
     public sealed class CalibrationInterfaceType : InterfaceType, global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public override bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public override bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public override void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         #region private section
 
         /// <summary>

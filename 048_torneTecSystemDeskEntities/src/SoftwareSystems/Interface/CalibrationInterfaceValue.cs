@@ -28,6 +28,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [global::Telerik.OpenAccess.PersistentAttribute()]
     public class CalibrationInterfaceValue : InterfaceValue, IInterfaceValue, global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IContainsManagementInformation, global::torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.IValueElement, global::torneTec.SystemDesk.Entities.Diagrams.Interfaces.ICalibrationInterfaceInDiagram, global::torneTec.SystemDesk.Entities.Diagrams.Interfaces.IInterfaceInDiagram, global::torneTec.SystemDesk.Entities.Diagrams.IEntityInDiagram, global::torneTec.SystemDesk.Entities.EntityFoundation.Core.INamedEntity, global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IBaseElement, global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ICloneableEntity, global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IContainsIcons, global::torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes.IContainsCustomAttributes, global::torneTec.SystemDesk.Entities.EntityFoundation.IEntityId, global::torneTec.SystemDesk.Entities.EntityFoundation.IPossibleORefTarget, global::torneTec.SystemDesk.Entities.EntityFoundation.ISortable, global::System.IComparable, global::System.IComparable<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.INamedEntity>, global::torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity, global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public override bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public override bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public override void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         // This attribute marks the field as the interface's element-value list. It matches the ID
         // used in CreateDomainClassInfo.
         [InterfaceValue.InterfaceElementValuesAttribute]
