@@ -32,10 +32,15 @@ namespace torneTec.SystemDesk.Entities.Topology
     [Serializable]
     [DomainClassInfo]
     [Telerik.OpenAccess.Persistent]
-    [StandardIcon(typeof(TopologyProperties.TopologyResources), "_021803_16")]
+    [StandardIcon(typeof(TopologyResources), "_021803_16")]
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Variance of classes can easily lead to problems.")]    
     public class CommunicationControllerValue : ValueElement, IAffectsTopology, IStorePlainImportData, IChildSortableEntity
     {
+        /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
+        public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }
+        public bool AreChildsSorted(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSorted(this, type); }
+        public void SetChildsSorted(System.Type type, bool value) { global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.SetChildsSorted(this, type, value); }
+
         /// <summary>
         /// Gets the <see cref="CommunicationConnectorValue">connectors</see> 
         /// associated to this controller.
