@@ -63,13 +63,41 @@ namespace torneTec.Common.PythonInterpreter
 namespace torneTec.Common.Configuration
 {
     [Guid("814F6B70-C2F0-592E-B2A4-22951871F5B4")]
+    /// <summary>Reads a setting of the host's settings store; the default when the section or name is not set.</summary>
     public interface IReadSettings
     {
+        string ReadString(string section, string name, string defaultValue);
+
+        int ReadInt32(string section, string name, int defaultValue);
+
+        long ReadInt64(string section, string name, long defaultValue);
+
+        uint ReadUInt32(string section, string name, uint defaultValue);
+
+        ulong ReadUInt64(string section, string name, ulong defaultValue);
+
+        float ReadFloat32(string section, string name, float defaultValue);
+
+        double ReadFloat64(string section, string name, double defaultValue);
     }
 
     [Guid("7EE64567-F55F-5F45-AF15-15072C29F785")]
+    /// <summary>Writes a setting to the host's settings store, creating the section and name when new.</summary>
     public interface IWriteSettings
     {
+        void WriteString(string section, string name, string value);
+
+        void WriteInt32(string section, string name, int value);
+
+        void WriteInt64(string section, string name, long value);
+
+        void WriteUInt32(string section, string name, uint value);
+
+        void WriteUInt64(string section, string name, ulong value);
+
+        void WriteFloat32(string section, string name, float value);
+
+        void WriteFloat64(string section, string name, double value);
     }
 
     [Guid("39B0DF4F-456D-5D5E-A3E6-14D431BB7D46")]
@@ -77,6 +105,9 @@ namespace torneTec.Common.Configuration
     {
         /// <summary>Folder of the host's installation set (where its native libraries lie).</summary>
         string InstallationSetPath { get; }
+
+        /// <summary>The host's folder for temporary files.</summary>
+        string TempPath { get; }
     }
 
     [Guid("319391DA-65B0-5089-8ED9-6C945AF7A888")]

@@ -26,6 +26,22 @@ namespace torneTec.Examples
             public IReadSettings ReadSettings => this;
             public IWriteSettings WriteSettings => this;
             public string InstallationSetPath => AppDomain.CurrentDomain.BaseDirectory;
+            public string TempPath => System.IO.Path.GetTempPath();
+            private readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+            public string ReadString(string section, string name, string defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (string)v : defaultValue;
+            public void WriteString(string section, string name, string value) => values[section + "/" + name] = value;
+            public int ReadInt32(string section, string name, int defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (int)v : defaultValue;
+            public void WriteInt32(string section, string name, int value) => values[section + "/" + name] = value;
+            public long ReadInt64(string section, string name, long defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (long)v : defaultValue;
+            public void WriteInt64(string section, string name, long value) => values[section + "/" + name] = value;
+            public uint ReadUInt32(string section, string name, uint defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (uint)v : defaultValue;
+            public void WriteUInt32(string section, string name, uint value) => values[section + "/" + name] = value;
+            public ulong ReadUInt64(string section, string name, ulong defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (ulong)v : defaultValue;
+            public void WriteUInt64(string section, string name, ulong value) => values[section + "/" + name] = value;
+            public float ReadFloat32(string section, string name, float defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (float)v : defaultValue;
+            public void WriteFloat32(string section, string name, float value) => values[section + "/" + name] = value;
+            public double ReadFloat64(string section, string name, double defaultValue) => values.TryGetValue(section + "/" + name, out var v) ? (double)v : defaultValue;
+            public void WriteFloat64(string section, string name, double value) => values[section + "/" + name] = value;
         }
 
         public class Activity : IProgressActivity
