@@ -13,10 +13,11 @@ namespace torneTec.Examples
     /// configuration with their XML, starts platform management (the providers connect and insert their menus and
     /// toolbars), registers the platforms (stand-in platforms), runs one
     /// action and shuts down.
-    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM]]`, e.g.
+    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | filter FILTERFILE NAME=INTERFACE...]`, e.g.
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
-    /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform.
+    /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
+    /// `rename PLATFORM NEWNAME` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
     /// </summary>
     public static class Part002
     {
@@ -64,6 +65,31 @@ namespace torneTec.Examples
                 host.CommandManager.Execute(41043);
                 Console.WriteLine(File.ReadAllText(Path.Combine(args[3], "SupportInfo.xml")));
             }
+            else if (action == "rename")
+            {
+                Rename(host, args[3], args[4]);
+                Console.WriteLine("platforms: " + string.Join(", ", host.PlatformObjectManager.Names));
+                Console.WriteLine("selected platform: " + host.PlatformObjectManager.SelectedPlatformName);
+            }
+            else if (action == "filter")
+            {
+                // The user loads the filter file into the host's device list; platform management shuts down
+                // (the provider saves the filter list) and starts again (the provider loads and applies it)
+                // on the host's devices, given as NAME=INTERFACE.
+                var devices = (torneTec.HostCoreServer.DeviceListProvider.DeviceListProvider)new torneTec.HostCoreServer.DeviceListProvider.DeviceListProviderSingleton().Instance;
+                devices.LoadFilterList(args[3]);
+                host.Shutdown();
+                host = new FeatureManager();
+                host.LoadFeatures(features);
+                foreach (var d in args.Skip(4).Select(a => a.Split('=')))
+                {
+                    devices.Devices.Add(new torneTec.HostCoreServer.DeviceListProvider.Device { Name = d[0], InterfaceType = (torneTec.HostCoreServer.DeviceListProvider.Constants.InterfaceTypeFilter)Enum.Parse(typeof(torneTec.HostCoreServer.DeviceListProvider.Constants.InterfaceTypeFilter), d[1]) });
+                }
+
+                host.Startup();
+                Console.WriteLine("filters: " + string.Join(", ", devices.FilterList.Select(f => f.Name)));
+                Console.WriteLine("shown devices: " + string.Join(", ", devices.ShownDevices.Select(d => d.Name)));
+            }
 
             else if (action == "navigator")
             {
@@ -81,6 +107,25 @@ namespace torneTec.Examples
 
             host.Shutdown();
             return result;
+        }
+
+        /// <summary>The user picks "Rename" on the platform's node and types the new name into the rename dialog.</summary>
+        public static void Rename(FeatureManager host, string platform, string newName)
+        {
+            host.PlatformObjectManager.SelectedPlatformName = platform;
+            EventHandler answer = (s, e) =>
+            {
+                var dlg = System.Windows.Forms.Application.OpenForms.OfType<torneTec.PlatformManagement.FeatureProvider.RenamePlatform>().FirstOrDefault();
+                if (dlg != null)
+                {
+                    dlg.NewPlatformName = newName;
+                    dlg.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }
+            };
+            System.Windows.Forms.Application.Idle += answer;
+            object p1 = null, p2 = null, p3 = null, p4 = null;
+            ((IMenuEntryCallback)host.GetFeature("RenamePlatformProvider")).HandleMenuEntry(null, "Platform", 0, 601, ref p1, ref p2, ref p3, ref p4);
+            System.Windows.Forms.Application.Idle -= answer;
         }
 
         /// <summary>The host's windows: each title, then the node texts of the tree in it, indented by level.</summary>
