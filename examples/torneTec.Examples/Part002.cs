@@ -13,11 +13,11 @@ namespace torneTec.Examples
     /// configuration with their XML, starts platform management (the providers connect and insert their menus and
     /// toolbars), registers the platforms (stand-in platforms), runs one
     /// action and shuts down.
-    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | filter FILTERFILE NAME=INTERFACE...]`, e.g.
+    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | filter FILTERFILE NAME=INTERFACE...]`, e.g.
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
-    /// `rename PLATFORM NEWNAME` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
+    /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
     /// </summary>
     public static class Part002
     {
@@ -70,6 +70,14 @@ namespace torneTec.Examples
                 Rename(host, args[3], args[4]);
                 Console.WriteLine("platforms: " + string.Join(", ", host.PlatformObjectManager.Names));
                 Console.WriteLine("selected platform: " + host.PlatformObjectManager.SelectedPlatformName);
+            }
+            else if (action == "recent")
+            {
+                // Platform management shuts down: the recent hardware goes to DIR (the TORNETEC_CONFIG folder).
+                Environment.SetEnvironmentVariable("TORNETEC_CONFIG", args[3]);
+                host.Shutdown();
+                Console.WriteLine(File.ReadAllText(Path.Combine(args[3], "RecentHardware.xml")));
+                return 0;
             }
             else if (action == "filter")
             {

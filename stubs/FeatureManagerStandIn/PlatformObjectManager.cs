@@ -1,5 +1,5 @@
 // Stand-in for platform management's platform object manager: the platforms known (registered
-// ones kept apart), the selected one, renaming and removing.
+// ones kept apart), the selected one, renaming and removing, writing the recent hardware.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,8 +47,19 @@ namespace FeatureManagerStandIn
         {
         }
 
+        /// <summary>Writes the recent hardware, one section per registered platform with its name and type, into the stream.</summary>
         public void Serialize(object stream)
         {
+            if (stream is torneTec.Common.Serialization.IDSSerialize writer)
+            {
+                foreach (var platform in registered)
+                {
+                    writer.NewSection("Platform");
+                    writer.WriteData("Name", platform.PoName);
+                    writer.WriteData("Type", platform.ProvidedPlatformType.ToString());
+                    writer.CloseSection();
+                }
+            }
         }
 
         public IEnumerable<IPlatformObject> GetPlatformObjects(PlatformObjectType type, Func<IPlatformObject, bool> predicate) =>

@@ -172,5 +172,25 @@ namespace torneTec.Tests.P002
                 return true;
             }
         }
+
+        [Fact]
+        public void Recent_hardware_is_written_to_the_config_folder_at_shutdown()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p002rh" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("TORNETEC_CONFIG", dir);
+            try
+            {
+                Host(typeof(SerializeRecentHardwareProvider)).Shutdown();
+                var doc = new XmlDocument();
+                doc.Load(Path.Combine(dir, "RecentHardware.xml"));
+                Assert.Contains("MicroAutoBox", doc.SelectNodes("//Section[@Name='Platform']/Value[@Name='Name']").Cast<XmlNode>().Select(n => n.InnerText));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TORNETEC_CONFIG", null);
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
