@@ -97,8 +97,19 @@ namespace torneTec.Examples
                 File.Copy(file, Path.Combine(resources, Path.GetFileName(file)), true);
             }
 
-            // Each product instance of the session was installed by its bootstrapper, which
-            // registered itself for maintenance in ARP.
+            InstallProducts(session, setupRoot, output);
+
+            return RunProgram(Path.Combine(appDir, "torneTec.MasterSetupApp.exe"), string.Join(" ", switches.Select(s => s.Contains(' ') ? "\"" + s + "\"" : s)), output);
+        }
+
+        /// <summary>
+        /// Each product instance of the session was installed by its bootstrapper (stand-in, under
+        /// the common files' torneTec\Setup\BootStrapper\&lt;instance&gt; folder), which registered
+        /// itself for maintenance in ARP.
+        /// </summary>
+        private static void InstallProducts(DsInstallSession session, string setupRoot, TextWriter output)
+        {
+            string binDir = AppDomain.CurrentDomain.BaseDirectory;
             foreach (DsProductSet set in session.DsReleaseDvd.DsReleaseDvDConfig.DsSelection.DsProductSetDefinitions)
             {
                 foreach (DsProductSetInstance instance in set.DsProductSetInstances.Where(i =>
@@ -118,8 +129,6 @@ namespace torneTec.Examples
                     }
                 }
             }
-
-            return RunProgram(Path.Combine(appDir, "torneTec.MasterSetupApp.exe"), string.Join(" ", switches.Select(s => s.Contains(' ') ? "\"" + s + "\"" : s)), output);
         }
 
         /// <summary>
@@ -139,6 +148,7 @@ namespace torneTec.Examples
             MasterSetupSession session = MasterSetupSession.Instance;
             session.InstallSession = DsEntitySerialization.DeSerializeEntity<DsInstallSession>(sessionFile);
             session.InstallSession.Ready = true;
+            InstallProducts((DsInstallSession)session.InstallSession, Path.Combine(DsTargetSystemInformations.Instance.CommonProgramFilesFolderPathX86, "torneTec", "Setup"), Console.Out);
             session.SessionState = InstallStateEnum.Installed;
             // As the maintenance run of MasterSetupMain sets it.
             DsBasicInformation.DvdArpNameConverted = session.InstallSession.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' ');

@@ -98,8 +98,10 @@ namespace BootstrapperStandIn
                     using (RegistryKey key = Registry.LocalMachine.CreateSubKey(UninstallKey + instance))
                     {
                         string exe = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                        key.SetValue("UninstallString", "\"" + exe + "\" --uninstall \"" + instance + "\"");
-                        key.SetValue("ModifyPath", "\"" + exe + "\" --modify \"" + instance + "\"");
+                        // As the product bootstrappers write it: the path unquoted, as the master
+                        // setup cuts it out up to "BootStrapper.exe".
+                        key.SetValue("UninstallString", exe + " --uninstall \"" + instance + "\"");
+                        key.SetValue("ModifyPath", exe + " --modify \"" + instance + "\"");
                     }
                 }
             }

@@ -41,10 +41,11 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
             switch (SessionState)
             {
                 // A case guard like this matches only when preparation fails; on success the
-                // switch falls out with no action. Install, Modify and Analyze share the same
-                // preparation, while Repair uses its own preparation and its own error path.
+                // switch falls out with no action. Install, Modify, Uninstall and Analyze share the
+                // same preparation, while Repair uses its own preparation and its own error path.
                 case InstallStateEnum.Install when !this.PrepareBootStrapperInstallModify():
                 case InstallStateEnum.Modify when !this.PrepareBootStrapperInstallModify():
+                case InstallStateEnum.Uninstall when !this.PrepareBootStrapperInstallModify():
                 case InstallStateEnum.Analyze when !this.PrepareBootStrapperInstallModify():
                     Logger.Instance.LogErrorMessage(string.Format("Error preparing BootStrapper ({0}).", SessionState));
                     return false;
