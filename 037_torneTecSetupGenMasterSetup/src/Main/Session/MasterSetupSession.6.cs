@@ -317,6 +317,8 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
                                 Logger.Instance.LogTraceMessage($@"------------------End--<{bsSession.InstanceGuid}>-----------");
                                 return returnValue;
                             }
+                        // The session's decision table (038) names an installation Install.
+                        case BsInstallActionEnum.Install:
                         case BsInstallActionEnum.NewInstall:
                             {
                                 currentSetupOperation = @"Installing: " + curMsgName + @" ...";
