@@ -129,11 +129,36 @@ namespace torneTec.Visualization
 
         public object Owner { get; private set; }
 
-        /// <summary>The value as the variable holds it (a value store), before any conversion.</summary>
-        public virtual object SourceValue { get; set; }
+        private object m_SourceValue;
 
-        /// <summary>The converted (physical) value (a value store).</summary>
-        public virtual object Value { get; set; }
+        private object m_Value;
+
+        /// <summary>The value as the variable holds it (a value store), before any conversion; a value set while connected is written to the variable.</summary>
+        public virtual object SourceValue
+        {
+            get => (MainVariableAccessor as Variable)?.Value ?? m_SourceValue;
+            set => SetValue(ref m_SourceValue, value);
+        }
+
+        /// <summary>The converted (physical) value (a value store); a value set while connected is written to the variable.</summary>
+        public virtual object Value
+        {
+            get => (MainVariableAccessor as Variable)?.Value ?? m_Value;
+            set => SetValue(ref m_Value, value);
+        }
+
+        private void SetValue(ref object field, object value)
+        {
+            if (MainVariableAccessor is Variable variable)
+            {
+                variable.Write((torneTec.ValueStoreKernelLib3.IValueStore)value);
+                OnValueChanged(EventArgs.Empty);
+            }
+            else
+            {
+                field = value;
+            }
+        }
 
         public virtual object RefPageValue { get; set; }
 
@@ -248,6 +273,10 @@ namespace torneTec.Visualization
             MainVariableAdapter = variableAccessor == null ? null : new VariableAdapter(variableAccessor);
             MainVariableAccessor = variableAccessor;
             IsConnected = variableAccessor != null;
+            if (variableAccessor != null)
+            {
+                VariableCharacteristics = variableAccessor.VariableInfo.VariableCharacteristics;
+            }
             OnMainConnectionChanged(new ConnectionChangeEventArgs());
         }
 

@@ -157,6 +157,9 @@ namespace torneTec.Visualization.Layouter
 
         public List<ConnectableInstrument> Instruments { get; } = new List<ConnectableInstrument>();
 
+        /// <summary>The variables the layout's instruments connect to.</summary>
+        public VariableAccess VariableAccess { get; } = new VariableAccess();
+
         public IClientComponentCollection Client => this;
 
         public int Count => m_Components.Count;
@@ -207,6 +210,11 @@ namespace torneTec.Visualization.Layouter
         private void Add(ConnectableInstrument instrument)
         {
             instrument.Container = this;
+            if (instrument.ConnectionObject != null)
+            {
+                instrument.ConnectionObject.VarAccessManager = VariableAccess;
+            }
+            instrument.InstrumentProcessControl = instrument.InstrumentProcessControl ?? new ConnectableInstrumentProcessControl { ConnectingAllowed = true };
             Instruments.Add(instrument);
             instrument.CreateInternal();
         }
