@@ -54,6 +54,33 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
+        public void ConnectMap_ShowsAndWritesTheVariablesValues()
+        {
+            var layout = new Layout();
+            Variable map = layout.VariableAccess.Add(new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, new double[] { 1, 2, 3, 4, 5, 6 }, 3, 2));
+            var instrument = layout.Create<TableEditorInstrument>();
+            instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { map });
+            DataContainer data = instrument.SelectedPage.DataContainer;
+            Assert.True(data.FunctionValues.IsConnected);
+            Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6 }, data.FunctionValues.Value.Cast<double>().OrderBy(v => v));
+            data.FunctionValues.SelectAll();
+            data.FunctionValues.SetSelectedValues(10, torneTec.Common.Automation.Enums.WriteMode.Add);
+            var written = new double[6];
+            ((IValueStoreFastRedefinition)map.Value).Fill8ByteArray(6, written, 5, 0);
+            Assert.Equal(new double[] { 11, 12, 13, 14, 15, 16 }, written);
+        }
+
+        [Fact]
+        public void Graph2D_ImportDrawsOneCurvePerRow()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+            instrument.SelectedPage.DataContainer.ImportValues(Temp("map.csv", "0,10,20,30\n1,11,12,13\n2,21,22,23"), calledViaAutomation: true);
+            var curves = instrument.PageManager.ChartInstance2D.Curves;
+            Assert.Equal(2, curves.Count);
+            Assert.Equal(new double[] { 11, 12, 13 }, curves[0].Points.Select(p => p.YValue));
+        }
+
+        [Fact]
         public void Automation_ReadsTheFunctionValues()
         {
             DataContainer data = NewPage();
