@@ -133,16 +133,17 @@ namespace torneTec.Common.Automation.Enums
         vi3PVPositionModeAutoHide
     }
 
+    /// <summary>The 2D view's projection: the function values over the X axis (XY) or over the Y axis (YX); the other names are the callers' names for the same two.</summary>
     public enum ProjectionTypeConstants
     {
-        EmPrTp_XZ,
-        EmPrTp_YZ,
-        PROJECTIONTYPE_3D,
-        XAxisProjection,
         XY,
-        XZ_YProjection,
-        YAxisProjection,
-        YX
+        YX,
+        EmPrTp_XZ = XY,
+        EmPrTp_YZ = YX,
+        XAxisProjection = XY,
+        XZ_YProjection = XY,
+        YAxisProjection = YX,
+        PROJECTIONTYPE_3D = YX
     }
 
     public enum ScalingModeConstants

@@ -217,6 +217,7 @@ namespace torneTec.Visualization.Layouter
             instrument.InstrumentProcessControl = instrument.InstrumentProcessControl ?? new ConnectableInstrumentProcessControl { ConnectingAllowed = true };
             Instruments.Add(instrument);
             instrument.CreateInternal();
+            instrument.IsActive = true;
         }
     }
 
@@ -297,7 +298,21 @@ namespace torneTec.Visualization
 
         public event EventHandler NameChanged;
         public event EventHandler DescriptionChanged;
-        public virtual bool IsActive { get; set; }
+        private bool m_IsActive;
+
+        /// <summary><c>true</c> while the instrument's layout is the active one (the host activates it when shown); a change raises <see cref="ActiveStateChanged"/>.</summary>
+        public virtual bool IsActive
+        {
+            get => m_IsActive;
+            set
+            {
+                if (m_IsActive != value)
+                {
+                    m_IsActive = value;
+                    ActiveStateChanged?.Invoke(this, new ActiveStateChangedEventArgs { IsActive = value });
+                }
+            }
+        }
         public virtual void NotifyPropertyChangeStart() { }
         public virtual void NotifyPropertyChangeStop() { }
         public virtual void UpdateRedBorderState() { }
