@@ -94,8 +94,10 @@ namespace torneTec.Common.VariableAccessLib
     }
 
 
+    /// <summary>The kinds of axes; a normal axis (0) is the kind of an axis without a variable.</summary>
     public enum VaAxisKindConstants
     {
+        vaAxisKindNormal,
         CommonAxis,
         FunctionParameter,
         FunctionParameterGroup,
@@ -114,7 +116,6 @@ namespace torneTec.Common.VariableAccessLib
         VaStructuredAxis,
         VaVectorAxis,
         vaAxisKindByBreakpoints,
-        vaAxisKindNormal,
         vaAxisKindSpecifiedBreakpoints,
         vaSharedAxisKind
     }
