@@ -1,7 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
-using torneTec.Examples;
-using torneTec.SetupGen.MasterSetup.Core.Enums;
 using Xunit;
 
 namespace torneTec.Tests.P037
@@ -14,17 +14,27 @@ namespace torneTec.Tests.P037
         /// <summary>
         /// An uninstall of the loaded maintenance session builds the product's bootstrapper session
         /// from the selection, cuts the bootstrapper out of the instance's ARP uninstall string and
-        /// runs it, which removes the product's ARP entry.
+        /// runs it, which removes the product's ARP entry. The examples program runs the sequence in
+        /// a process of its own, as the session is one per process.
         /// </summary>
         [Fact]
         public void UninstallRunsTheProductBootStrapperFromItsArpEntry()
         {
             string root = SampleRelease.Make(out string session, out string target);
-            Part037.UseWpfStandIns();
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "torneTec.Examples.exe");
+            var psi = new ProcessStartInfo(exe, "037 run \"" + session + "\" \"" + target + "\" Uninstall")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
             try
             {
-                Assert.Equal(0, Part037.RunSequence(session, target, InstallStateEnum.Uninstall));
-
+                using (Process process = Process.Start(psi))
+                {
+                    string output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    Assert.True(process.ExitCode == 0, output);
+                }
                 using (RegistryKey arp = Registry.LocalMachine.OpenSubKey(Arp))
                 {
                     Assert.Null(arp);
