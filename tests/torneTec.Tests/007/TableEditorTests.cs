@@ -114,6 +114,28 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
+        public void EditValues_IncrementSmallAddsTheStepToTheSelection()
+        {
+            DataContainer data = NewPage();
+            data.ImportValues(Temp("map.csv", "0,10,20\n1,11,12"), calledViaAutomation: true);
+            data.FunctionValues.SelectAll();
+            data.FunctionValues.IncrementSmall();
+            Assert.Equal(new double[] { 12, 13 }, data.FunctionValues.Value.Cast<double>());
+        }
+
+        [Fact]
+        public void PropertyGrid_PageWriteModeReachesTheVariableManagers()
+        {
+            DataContainer data = NewPage();
+            object grid = data.Page.PropertyGridObject;
+            var writeMode = System.ComponentModel.TypeDescriptor.GetProperties(grid)["WriteMode"];
+            Assert.Equal(WriteModeTableEditor.Automatic, writeMode.GetValue(grid));
+            writeMode.SetValue(grid, WriteModeTableEditor.ReadOnly);
+            Assert.Equal(WriteModeTableEditor.ReadOnly, writeMode.GetValue(grid));
+            Assert.Equal((int)WriteModeTableEditor.ReadOnly, (int)data.FunctionValues.WriteMode);
+        }
+
+        [Fact]
         public void ExportAndImportMat_RoundTrip()
         {
             DataContainer data = NewPage();
