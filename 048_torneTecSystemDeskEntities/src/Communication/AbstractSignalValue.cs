@@ -70,6 +70,20 @@ namespace torneTec.SystemDesk.Entities.Communication
         }
         #endregion ------ Constructors ---
 
+
+        #region --- IPackageElement ---
+        // The package group is held as PackageGroup; the package element contract reads it as a reference.
+        ObjectReference IPackageElement.PackageGroupReference { get { return packageGroup; } }
+        PackageGroup IPackageElement.PackageGroupReferenceTarget { get { return PackageGroup; } }
+        bool IPackageElement.CheckGetPackageGroupReference(params EntityFoundation.EntityMessageContainer[] messages) { return true; }
+        void IPackageElement.RemovePackageGroupReference(PackageGroup group)
+        {
+            if (PackageGroup == group)
+            {
+                PackageGroup = null;
+            }
+        }
+        #endregion --- IPackageElement ---
         #region --- Property: PackageGroup ---
 
         [UncheckedGetter]

@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         /// </summary>
         /// <param name="value">The value.</param>
         /// <returns>true, if qualified name could be determined, false otherwise.</returns>
-        public override ElementCheckResult TryGetQualifiedName(out Pathname value)
+        public ElementCheckResult TryGetQualifiedName(out Pathname value)
         {
             ElementCheckResult result = this.CheckGetQualifiedName();
 

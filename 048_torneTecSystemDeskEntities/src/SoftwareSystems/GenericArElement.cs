@@ -342,6 +342,20 @@ public void SetLongNameByAutosarImport(string value)
 #endregion
 
 
+
+        #region --- IPackageElement ---
+        // The package group is held as PackageGroup; the package element contract reads it as a reference.
+        ObjectReference IPackageElement.PackageGroupReference { get { return packageGroupReference; } }
+        PackageGroup IPackageElement.PackageGroupReferenceTarget { get { return PackageGroup; } }
+        bool IPackageElement.CheckGetPackageGroupReference(params EntityFoundation.EntityMessageContainer[] messages) { return true; }
+        void IPackageElement.RemovePackageGroupReference(PackageGroup group)
+        {
+            if (PackageGroup == group)
+            {
+                PackageGroup = null;
+            }
+        }
+        #endregion --- IPackageElement ---
 #region " >> Non-synchronized relations (references & dependencies from extension features) "
 
 /// <summary>Gets/sets/checks the package group reference.</summary>

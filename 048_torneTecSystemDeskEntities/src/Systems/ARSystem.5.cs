@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using EntityCoreNamespace = torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace;
 using CoreNamedEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity;
-using CoreUndoRedoWrapper = torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityBase.UndoRedoWrapper;
 using SystemsResources = torneTec.SystemDesk.Entities.Properties.SystemsProperties.SystemsResources;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems;
@@ -21,7 +20,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.Systems;
 using Entities.Systems.Messages;
-using Namespace = torneTec.SystemDesk.Entities.Systems.Namespace;
 
 namespace torneTec.SystemDesk.Entities.Systems
 {
@@ -390,7 +388,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                     // step is undone.
                     newSoftwareSystem.NotifyDeleted += this.SoftwareSystemNotifyDeletedEventHandler;
 
-                    CoreUndoRedoWrapper.CreateEventRemoveCommand(newSoftwareSystem, "deleteHandler", this.SoftwareSystemNotifyDeletedEventHandler);
+                    EntityBase.UndoRedoWrapper.CreateEventRemoveCommand(newSoftwareSystem, "deleteHandler", this.SoftwareSystemNotifyDeletedEventHandler);
 
                     newSoftwareSystem.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.SoftwareSystemTargetPropertyChanged);
 

@@ -169,6 +169,15 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
     }
 
     /// <summary>
+    /// The definition reference as the contract reads it: the resolved path as a Pathname.
+    /// </summary>
+    Pathname IDefinitionReference.DefinitionReference
+    {
+      get { string value = this.DefinitionReference; return value == null ? null : new Pathname(value); }
+      set { this.DefinitionReference = value; }
+    }
+
+    /// <summary>
     /// The stored field keeps the raw, possibly relative value. Only this getter produces the
     /// resolved path, and both copying and persistence use the raw field.
     /// </summary>

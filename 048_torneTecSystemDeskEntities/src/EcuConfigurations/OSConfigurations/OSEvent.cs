@@ -606,7 +606,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 		/// Returning the copy already in the protocol keeps shared references shared and stops
 		/// cycles: an event reached twice during one deep copy maps to a single clone.
 		/// </summary>
-		internal override object DeepCopy(ICopyProtocol copyProtocol)
+		internal override object DeepCopy(torneTec.SystemDesk.Entities.EntityFoundation.Core.ICopyProtocol copyProtocol)
 		{
 			if ( copyProtocol.Contains(this) )
 			{

@@ -1530,7 +1530,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
 			/// <remarks>
 			/// All new items must be added by this method or InternalAdd() only!
 			/// </remarks>
-			protected override void InternalInsert( int index, RunnableMapping item )
+			protected internal override void InternalInsert( int index, RunnableMapping item )
 			{
 				base.InternalInsert(index, item);
 				item.MappedRunnables = mappedRunnables;

@@ -665,6 +665,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		#endregion
 
 		#region Properties
+		// The custom attribute contract reads the lists as sequences.
+		IEnumerable<CustomAttribute> IContainsCustomAttributes.CustomAttributes { get { return CustomAttributes; } }
+		IEnumerable<CustomFileAttribute> IContainsCustomAttributes.CustomFileAttributes { get { return CustomFileAttributes; } }
+		IEnumerable<StringAttribute> IContainsCustomAttributes.CustomStringAttributes { get { return CustomStringAttributes; } }
+
 		/// <summary>
 		/// This function gets the custom attributes of this Identifiable object.
 		/// </summary>

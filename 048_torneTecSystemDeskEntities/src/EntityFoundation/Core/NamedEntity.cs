@@ -848,6 +848,16 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 () => CheckSetName(value, ErrorHandlingEnum.Exception));
         }
 
+        /// <summary>
+        /// Whether a proposed name is an identifier this entity accepts: by default the general
+        /// name rules; subclasses narrow it (C identifiers, their own length...).
+        /// </summary>
+        protected virtual ElementCheckResult IsStringApplicableIdentifier(string proposalName)
+        {
+            return ToCheckResult(m => InternalCheckSetName(proposalName, ErrorHandlingEnum.Messages, m),
+                () => InternalCheckSetName(proposalName, ErrorHandlingEnum.Exception));
+        }
+
         public virtual ElementCheckResult TrySetName(string value)
         {
             ElementCheckResult result = CheckSetName(value);
@@ -868,6 +878,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         {
             return ToCheckResult(m => CheckIsWriteable(ErrorHandlingEnum.Messages, m) && CheckDescription(ErrorHandlingEnum.Messages, m),
                 () => CheckIsWriteable(ErrorHandlingEnum.Exception) && CheckDescription(ErrorHandlingEnum.Exception));
+        }
+
+        /// <summary>
+        /// Whether the long name may be written: the entity must be writeable.
+        /// </summary>
+        public virtual ElementCheckResult CheckIsLongNameWriteable()
+        {
+            return ToCheckResult(m => CheckIsWriteable(ErrorHandlingEnum.Messages, m),
+                () => CheckIsWriteable(ErrorHandlingEnum.Exception));
         }
 
         private static ElementCheckResult ToCheckResult(Func<EntityMessageContainer[], bool> check, Func<bool> throwingCheck)

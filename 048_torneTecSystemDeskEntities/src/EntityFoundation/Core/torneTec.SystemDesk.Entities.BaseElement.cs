@@ -2065,6 +2065,33 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       {
       }
 
+      /// <summary>How the owned entity is reached from its owner.</summary>
+      public enum CommonIntroduction
+      {
+        BackReference,
+      }
+
+      /// <summary>Whether a generic deep copy takes the owned entity along.</summary>
+      public enum DeepCopyBehaviour
+      {
+        Uncopied,
+      }
+
+      /// <summary>
+      /// An owned entity field that is reached in the given way and copied (or not) by a deep copy
+      /// as given.
+      /// </summary>
+      public OwnedEntitiesAttribute(CommonIntroduction introduction, DeepCopyBehaviour deepCopyBehaviour)
+        : this()
+      {
+        Introduction = introduction;
+        CopyBehaviour = deepCopyBehaviour;
+      }
+
+      public CommonIntroduction Introduction { get; private set; }
+
+      public DeepCopyBehaviour CopyBehaviour { get; private set; }
+
       internal IEnumerable GetUnionListField(IBaseElement item)
       {
         BaseElement element = item as BaseElement;

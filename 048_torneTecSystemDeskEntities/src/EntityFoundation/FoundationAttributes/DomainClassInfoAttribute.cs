@@ -14,5 +14,19 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes
 		public DomainClassInfoAttribute()
 		{
 		}
+
+		/// <summary>
+		/// Instantiates a new instance of this class with the class's description: its fields
+		/// (identifier, image, display name, description, category...) separated by '|'.
+		/// </summary>
+		public DomainClassInfoAttribute(string description)
+		{
+			Description = description;
+		}
+
+		/// <summary>
+		/// Gets the class's description as given, or null.
+		/// </summary>
+		public string Description { get; private set; }
 	}
 }

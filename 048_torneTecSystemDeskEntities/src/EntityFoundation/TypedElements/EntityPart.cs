@@ -27,6 +27,16 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     public abstract class EntityPart : NamedEntity, IEntityPart, IPersistentEntity
     {
         /// <summary>
+        /// Takes over what a part keeps of the given value when synchronizing from it; the part
+        /// kinds that keep something (calibration interfaces: their provider com specs) add it.
+        /// Returns the conflicts found.
+        /// </summary>
+        internal virtual List<ElementCheckResult> InternalSynchronizePartFromValue(SynchronizableValueElement value)
+        {
+            return new List<ElementCheckResult>();
+        }
+
+        /// <summary>
         /// Event arguments that carry the copy protocol used when a library reference is disabled.
         /// </summary>
         public class DisabledLibraryReferenceEventArgs : EventArgs

@@ -17,6 +17,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     [NotificationDelegation(@"EntityPartOwner", @"Owner")]
     public abstract class EntityType: Namespace, IEntityType
     {
+        /// <summary>
+        /// Synchronizes the type's list fields from the corresponding fields of the given value;
+        /// the types with such lists (calibration interfaces) add theirs. Returns the conflicts found.
+        /// </summary>
+        protected virtual List<ElementCheckResult> InternalSynchronizeFromValue(SynchronizableValueElement value)
+        {
+            return new List<ElementCheckResult>();
+        }
+
         // local node name for local types
         public const string LocalTypeNodeName = @"LocalTypes";
 

@@ -20,6 +20,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
   [NotificationDelegation("IsTypePartValueCorrect", "ActualImage")]
   public abstract class EntityValue : Identifiable, IEntityValue, IBrowsableEntity
   {
+    /// <summary>
+    /// Synchronizes the value's list fields from its library type; the values with such lists
+    /// (calibration interfaces) add theirs. Returns the conflicts found.
+    /// </summary>
+    protected virtual List<ElementCheckResult> InternalSynchronizeFromLibrary()
+    {
+      return new List<ElementCheckResult>();
+    }
+
     const string AuthorPropertyName = "AuthorGui";
     const string EntityPartPropertyName = "EntityPartGui";
     const string IsLibraryRelevantPropertyName = "IsLibraryRelevantGui";

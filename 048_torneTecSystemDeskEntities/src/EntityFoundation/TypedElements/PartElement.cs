@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     /// data base.
     /// The object reference to the Type
     /// </summary>
-    [OwnedEntities(ID = (int)DomainClassIdentifier.PartElement)]
+    [OwnedEntities]
     [NonSynchronized]
     private ObjectReference typeElementReference;
 
@@ -501,10 +501,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
       var r = base.CreateDomainClassInfo();
       r.AddPrimitiveScalarFieldInfo<ulong>(
           "localVersion", PrimitiveScalarFieldGetter_localVersion, PrimitiveScalarFieldSetter_localVersion);
-      // The reference is registered as an owned element field under the PartElement class
-      // identifier, matching the OwnedEntities attribute on the field.
+      // The reference is registered as an owned element field, matching the OwnedEntities
+      // attribute on the field.
       r.AddElementScalarFieldInfo<ObjectReference>("typeElementReference",
-          ElementScalarFieldGetter_typeElementReference, ElementScalarFieldSetter_typeElementReference, (int)DomainClassIdentifier.PartElement);
+          ElementScalarFieldGetter_typeElementReference, ElementScalarFieldSetter_typeElementReference, BaseElement.OwnedEntitiesAttribute.ID);
       r.AddPrimitiveScalarFieldInfo<string>(
           "plainImportData", PrimitiveScalarFieldGetter_plainImportData, PrimitiveScalarFieldSetter_plainImportData);
       return r;

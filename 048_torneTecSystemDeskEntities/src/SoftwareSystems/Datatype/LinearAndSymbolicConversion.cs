@@ -1,5 +1,6 @@
 using System;
 using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes;
@@ -374,9 +375,28 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         /// <param name="input">Value to convert.</param>
         /// <returns><see cref="ElementCheckResult"/> describing the result of the action</returns>
-        public override ElementCheckResult CheckConvert(double input)
+        public ElementCheckResult CheckConvert(double input)
         {
             return ElementCheckResult.Empty;
+        }
+
+        /// <summary>
+        /// The conversion's check as every conversion has it: the extended check above, as a flag.
+        /// </summary>
+        public override bool CheckConvert(double input, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
+        {
+            return CheckConvert(input);
+        }
+
+        // The invertable conversion contract reads the extended checks as flags.
+        bool IInvertableConversion.CheckInvertedConvert(double input)
+        {
+            return CheckInvertedConvert(input);
+        }
+
+        bool IInvertableConversion.TryInvertedConvert(out double output, double input)
+        {
+            return TryInvertedConvert(out output, input);
         }
 
         #endregion

@@ -2,6 +2,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
 	using System;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
@@ -295,10 +296,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 			return this.rationalScale.Convert(input);
 		}
 		
-		public override ElementCheckResult CheckConvert(double input)
+		public ElementCheckResult CheckConvert(double input)
 		{
 			// Every input is accepted, regardless of the limits.
 			return ElementCheckResult.Empty;
+		}
+
+		/// <summary>
+		/// The conversion's check as every conversion has it: the extended check above, as a flag.
+		/// </summary>
+		public override bool CheckConvert(double input, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
+		{
+			return CheckConvert(input);
 		}
 		
         protected override DomainClassInfo CreateDomainClassInfo()

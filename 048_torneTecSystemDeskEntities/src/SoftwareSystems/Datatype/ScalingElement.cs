@@ -259,6 +259,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 			return result;
 		}
 		
+
+        #region --- IPackageElement ---
+        // The package group is held as PackageGroup; the package element contract reads it as a reference.
+        ObjectReference IPackageElement.PackageGroupReference { get { return OpenAccessEnhancedGetpackageGroupReference(this); } }
+        PackageGroup IPackageElement.PackageGroupReferenceTarget { get { return PackageGroup; } }
+        bool IPackageElement.CheckGetPackageGroupReference(params EntityMessageContainer[] messages) { return true; }
+        void IPackageElement.RemovePackageGroupReference(PackageGroup group)
+        {
+            if (PackageGroup == group)
+            {
+                PackageGroup = null;
+            }
+        }
+        #endregion --- IPackageElement ---
+        bool ILockableElement.CheckToGetPackageGroupReference(ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages) { return true; }
 		private torneTec.SystemDesk.Entities.EntityFoundation.Core.PackageGroup GetPackageGroup()
 		{
 			// A missing reference or one whose target can no longer be resolved both read as no

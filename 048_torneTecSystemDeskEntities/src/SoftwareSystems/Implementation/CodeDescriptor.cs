@@ -63,7 +63,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 
 		#region fields (owned attributes)
 		//////////////////////////////////////////////////////////////
-		private torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile> codeFileURIs;
+		private torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile> codeFileURIs;
 		private CodeTypeEnum codeType;
 		
 		// CREATE constructor
@@ -90,13 +90,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 					// A deep copy passes the copy protocol along, so a file entity reached twice
 					// is copied only once and shared references stay shared in the copy. A shallow
 					// copy gives a new list that holds the same file entities.
-					codeFileURIs = source.codeFileURIs.DeepCopy (copyProtocol) as torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile>; 
+					codeFileURIs = source.codeFileURIs.DeepCopy (copyProtocol) as torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile>; 
 					InitializePrimitivesForCopy(source);
 					// *-*-*-* BEGIN USER REGION DeepCopyConstructor *-*-*-*
 					// *-*-*-* END USER REGION DeepCopyConstructor *-*-*-*
 					break;
 				case CopyKind.ShallowCopy:
-					codeFileURIs = source.codeFileURIs.ShallowCopy () as torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile>; 
+					codeFileURIs = source.codeFileURIs.ShallowCopy () as torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile>; 
 					InitializePrimitivesForCopy(source);
 					// *-*-*-* BEGIN USER REGION ShallowCopyConstructor *-*-*-*
 					// *-*-*-* END USER REGION ShallowCopyConstructor *-*-*-*
@@ -138,22 +138,22 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 	/// callers change the files through the list itself.
 	/// </summary>
 	[System.ComponentModel.Category("Debug")]
-	public torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile> CodeFileURIs
+	public torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile> CodeFileURIs
 	{
 		get
 		{
-			torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile> value;
+			torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile> value;
 			TryGetCodeFileURIs(out value, ErrorHandlingEnum.ThrowException);
 			return value;
 		}
 	}
 
 	[System.ComponentModel.Category("Content")]
-	public torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile> CodeFileURIsGui
+	public torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile> CodeFileURIsGui
 	{
 		get
 		{
-			torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile> value;
+			torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile> value;
 			TryGetCodeFileURIs(out value, ErrorHandlingEnum.PublishMessages);
 			return value;
 		}
@@ -162,7 +162,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 
 
 
-	private IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile> GetCodeFileURIs ()
+	private IEntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile> GetCodeFileURIs ()
 	{
 		return codeFileURIs;
 	}
@@ -356,7 +356,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 		
 		private void Initialize()
 		{
-			codeFileURIs = new torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.XSoftwareSystemFile>();
+			codeFileURIs = new torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile>();
 			// *-*-*-* BEGIN USER REGION Initialize *-*-*-*
 			// *-*-*-* END USER REGION Initialize *-*-*-*
 		}

@@ -1,5 +1,6 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 {
+    using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
@@ -13,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         /// <summary>
         /// Code descriptors of the implementation.
         /// </summary>
-        ImplementationEntity.CodeDescriptorCollection CodeDescriptors { get; }
+        IEntityList<CodeDescriptor> CodeDescriptors { get; }
 
         /// <summary>
         /// Name of the code generator.

@@ -2280,6 +2280,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
     /// Read-only: the collection object is fixed at construction or copy. Contents change through
     /// the collection itself.
     /// </summary>
+    // The implementation contract reads the code descriptors as an entity list (a value keeps its own).
+    IEntityList<CodeDescriptor> IImplementation.CodeDescriptors
+    {
+      get { return CodeDescriptors; }
+    }
+
     [Category("Debug")]
     public CodeDescriptorCollection CodeDescriptors
     {

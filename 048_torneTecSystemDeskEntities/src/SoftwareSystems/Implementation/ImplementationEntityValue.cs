@@ -1560,6 +1560,23 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 			return CheckIsSynchronizedPropertyWritable();
 		}
 
+		/// <summary>
+		/// The one compiler the implementation contract names: the first of the compilers; setting
+		/// it makes it the only one.
+		/// </summary>
+		CompilerDescription IImplementation.Compiler
+		{
+			get { return compilers.Count > 0 ? compilers[0] : null; }
+			set
+			{
+				compilers.Clear();
+				if (value != null)
+				{
+					AddCompiler(value);
+				}
+			}
+		}
+
 		[PropertyChangedEvent()]
 		public IEntityList<CompilerDescription> Compilers
 		{

@@ -198,11 +198,35 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     /// <summary>
     /// Tests whether this and the receiver interface connect. For example for variable inport either both must be asynchronous, both synchronous or none.
     /// </summary>
-    protected override bool IsCompatibleReceiverInterface(InterfacePart receiverInterface, List<RawMessage> checkConnectionSubMessages)
+    protected bool IsCompatibleReceiverInterface(InterfacePart receiverInterface, List<RawMessage> checkConnectionSubMessages)
     {
       // Connection compatibility only needs both sides to have the same interface type; the
       // sub-message list stays untouched.
       return this.IsTypeEqualInterface(receiverInterface);
+    }
+
+    /// <summary>
+    /// Two calibration interface parts are compatible when they connect (see above).
+    /// </summary>
+    public override bool IsCompatibleInterface(InterfacePart externInterface, params EntityMessageContainer[] messages)
+    {
+      return this.IsCompatibleReceiverInterface(externInterface, new List<RawMessage>());
+    }
+
+    /// <summary>
+    /// A calibration interface part keeps no port interface elements (its calibration elements
+    /// come with the provider com specs), so no port element belongs here.
+    /// </summary>
+    protected override void AddChangedPortInterfaceElement(IPortInterfaceElement portElement)
+    {
+      throw new InvalidCastException("port element has the wrong type.");
+    }
+
+    /// <summary>
+    /// There are no port interface element lists to clear.
+    /// </summary>
+    protected override void ClearPortElementLists()
+    {
     }
 
     #endregion

@@ -164,7 +164,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// </summary>
         /// <param name="element">port</param>
         /// <returns>Okay if the element can be removed. Otherwise a specific failure reason.</returns>
-        public override ElementCheckResult CheckRemoveInterfaceElement(IInterfaceElement element)
+        public ElementCheckResult CheckRemoveInterfaceElement(IInterfaceElement element)
         {
             // A non-calibration element becomes null through the cast and then fails the null
             // assertion in the check.
@@ -231,7 +231,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// </summary>
         /// <param name="element">Interface element to be removed from the interface.</param>
         /// <returns>True if the interface element could be removed, otherwise false.</returns>
-        public override bool RemoveInterfaceElement(IInterfaceElement element)
+        public bool RemoveInterfaceElement(IInterfaceElement element)
         {
             // As with the check, an element of another type becomes null and causes an exception
             // instead of returning false.
@@ -241,9 +241,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// <summary>
         /// Sorts the child entities of <c>BaseElement</c>.
         /// </summary>
-        public override void SortChilds()
+        public void SortChilds()
         {
             this.Sort(OpenAccessEnhancedGetcalibrationElements(this));
+        }
+
+        /// <summary>
+        /// The interface type's removal: goes to the calibration element removal above.
+        /// </summary>
+        public override bool RemoveInterfaceElement(InterfaceElementPart element)
+        {
+            return this.RemoveInterfaceElement(element as IInterfaceElement);
+        }
+
+        /// <summary>
+        /// The interface type's removal check: goes to the calibration element check above.
+        /// </summary>
+        public override bool CheckRemoveInterfaceElement(InterfaceElementPart element, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
+        {
+            return this.CheckRemoveInterfaceElement(element as IInterfaceElement);
         }
 
         protected override void ShallowEntityUpdate(BaseElement sourceEntity)

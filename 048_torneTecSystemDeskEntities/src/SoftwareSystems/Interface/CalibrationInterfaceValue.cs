@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// <summary>
         /// Sorts the child entities.
         /// </summary>
-        public override void SortChilds()
+        public void SortChilds()
         {
             // This sorts only the calibration element list through the list-level Sort override.
             this.Sort(this.calibrationElements);
@@ -262,7 +262,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// </summary>
         /// <param name="element">Interface element value that is removed from its interface.</param>
         /// <returns>Returns false if the element is null or is no member of the interface, returns true on success.</returns>
-        public override bool RemoveInterfaceElement(IInterfaceElementValue element)
+        public bool RemoveInterfaceElement(IInterfaceElementValue element)
         { 
             // Elements of any other kind return false without being checked or removed.
             if (element is CalibrationElementValue)
@@ -280,7 +280,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// </summary>
         /// <param name="element">Interface element value of this interface.</param>
         /// <returns>A check result.</returns>
-        public override ElementCheckResult CheckRemoveInterfaceElement(IInterfaceElementValue element)
+        public ElementCheckResult CheckRemoveInterfaceElement(IInterfaceElementValue element)
         { 
             if (element is CalibrationElementValue)
             {

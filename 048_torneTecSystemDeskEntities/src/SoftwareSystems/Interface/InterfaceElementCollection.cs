@@ -37,7 +37,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 		/// Same ordering as InternalAdd: the item is inserted at the index before handlers are
 		/// called.
 		/// </summary>
-		protected override void InternalInsert(int index, InterfaceElementPartType item)
+		protected internal override void InternalInsert(int index, InterfaceElementPartType item)
 		{
 			base.InternalInsert(index, item);
 			if (interfaceElementAdded != null && DoNotify)

@@ -22,6 +22,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 	[Serializable]
 	public abstract class InterfaceValue : SoftwareSystemEntityValue, IInterfaceValue
 	{
+        /// <summary>
+        /// Tests whether this interface and the receiver interface connect: by default when they
+        /// are compatible; kinds with own rules (calibration: equal types) override it.
+        /// </summary>
+        public virtual bool IsCompatibleReceiverInterface(InterfaceValue receiverInterface, List<torneTec.SystemDesk.Core.RawMessage> checkConnectionSubMessages = null)
+        {
+            return this.IsCompatibleInterface(receiverInterface);
+        }
+
 		/// <summary>
 		/// The union list of the interface's elements; marks the fields that hold them. The elements are
 		/// named members of the interface, so the list is nested in the namespace's OwnedMembers.

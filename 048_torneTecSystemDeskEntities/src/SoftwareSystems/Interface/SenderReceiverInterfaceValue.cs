@@ -835,7 +835,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
       return this.TryGetSenderReceiverInterfaceEntityPart(out value, ErrorHandlingEnum.ThrowException, messages);
     }
     
-    private torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceValue.IReadOnlyDataElementValueCollection GetDataElementValues()
+    private torneTec.SystemDesk.Entities.SoftwareSystems.Interface.IReadOnlyDataElementValueCollection GetDataElementValues()
     {
       return this.dataElementValues;
     }
@@ -845,7 +845,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
       return this.dataInterfaceElementValues;
     }
     
-    private torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceValue.IReadOnlyEventMessageValueCollection GetEventMessageValues()
+    private torneTec.SystemDesk.Entities.SoftwareSystems.Interface.IReadOnlyEventMessageValueCollection GetEventMessageValues()
     {
       return this.eventMessageValues;
     }

@@ -25,8 +25,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     /// <para>This class is part of the public torneTec.SystemDesk.Entities API.</para>
     /// </remarks>
     [Serializable()]
-    [NotificationDelegation(nameof(OperationInformation.PortOperation), nameof(PortInterfaceElement))]
-    [NotificationDelegation(nameof(OperationInformation.OperationEntityPart), nameof(InterfaceElementEntityPart))]
+    [NotificationDelegation(nameof(OperationValue.PortOperation), nameof(PortInterfaceElement))]
+    [NotificationDelegation(nameof(OperationValue.OperationEntityPart), nameof(InterfaceElementEntityPart))]
     public class OperationValue : InterfaceElementValue, IOperationValue
     {
         #region Fields

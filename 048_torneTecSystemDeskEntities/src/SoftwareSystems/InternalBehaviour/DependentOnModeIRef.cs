@@ -267,6 +267,27 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         }
 
         /// <summary>
+        /// Raised when the position of this element in a sorted list must be updated; nothing in
+        /// this element changes its order (see CompareTo), so it is never raised.
+        /// </summary>
+        public event EventHandler OnNeedsUpdatePosition
+        {
+            add { }
+            remove { }
+        }
+
+        /// <summary>
+        /// Sets the sequence number of this element.
+        /// </summary>
+        public void SetSequenceNo(int no)
+        {
+            sequenceNo = no;
+        }
+
+        [Telerik.OpenAccess.Transient]
+        private int sequenceNo;
+
+        /// <summary>
         /// Creates the domain class information describing the reference fields of this class.
         /// </summary>
         protected override DomainClassInfo CreateDomainClassInfo()

@@ -24,6 +24,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
     public abstract class RteEvent : NamedEntity, IPersistentEntity
     {
+        /// <summary>
+        /// Resolves the event's object references from the given value; the events that refer to
+        /// something (mode switch points...) add theirs. Returns the problems found.
+        /// </summary>
+        public virtual IList<ElementCheckResult> SynchronizeORFromValue(torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.SynchronizableValueElement value)
+        {
+            return new List<ElementCheckResult>();
+        }
+
         #region Fields
         
         private const string DisabledModesPropertyName = "DisabledModesGui";

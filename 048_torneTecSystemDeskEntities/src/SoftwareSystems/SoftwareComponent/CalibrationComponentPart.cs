@@ -95,6 +95,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		{
 		}
 
+		protected override string CreateDefaultName(Namespace namespaceContext)
+		{
+			return DefaultName(namespaceContext);
+		}
+
 		private static string DefaultName(Namespace owner)
 		{
 			return DefaultName(owner, null);

@@ -141,8 +141,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// <param name="ownInterfaceElement">List of interface elements to check for connections will be returned.</param>
         /// <param name="lastInterfaceElement">The interface element to check.</param>
         /// <returns>List of connected interface elements.</returns>
-        public override List<IInterfaceElementValue> GetNextConnectedInterfaceElements(IInterfaceElementValue ownInterfaceElement,
-                                                                                        IInterfaceElementValue lastInterfaceElement)
+        public override List<InterfaceElementValue> GetNextConnectedInterfaceElements(InterfaceElementValue ownInterfaceElement,
+                                                                                        InterfaceElementValue lastInterfaceElement)
         {
             // A non-null previous element means the search arrived from inside the component;
             // returning an empty list stops connection tracing from passing through this
