@@ -39,7 +39,7 @@ namespace torneTec.Examples
             if (args.Length > 0 && args[0] == "run")
             {
                 UseWpfStandIns();
-                return RunSequence(args[1], args[2], (InstallStateEnum)Enum.Parse(typeof(InstallStateEnum), args[3], true));
+                return RunSequence(args[1], args[2], (InstallStateEnum)Enum.Parse(typeof(InstallStateEnum), args[3], true), args.Skip(4).ToArray());
             }
             bool parsed = MsCmdLineArgs.ParseCommandLine(args, false);
             Console.WriteLine("parsed: {0}", parsed);
@@ -129,14 +129,18 @@ namespace torneTec.Examples
                     }
                 }
             }
+            // And the release itself got its Add/Remove-Programs entry.
+            torneTec.SetupGen.MasterSetup.Base.Release.ReleaseArp.CreateReleaseDvdArp(session);
         }
 
         /// <summary>
         /// The installation sequence of a loaded maintenance session, as the view model starts it
         /// once the user has confirmed the summary: the products' bootstrappers run for the state
-        /// (Uninstall, Repair, Modify) and the session reports progress and its end.
+        /// (Uninstall, Repair, Modify) and the session reports progress and its end. The switches
+        /// (--load, --dvdroot, relative paths) are the application's command line; at its exit the
+        /// application removes the release's ARP entry and itself where the session allows it.
         /// </summary>
-        public static int RunSequence(string sessionFile, string targetSystemFile, InstallStateEnum state)
+        public static int RunSequence(string sessionFile, string targetSystemFile, InstallStateEnum state, params string[] switches)
         {
             Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_MainSetup", null, System.Text.Encoding.UTF8, null,
                 "${level:uppercase=true:padding=-5:fixedLength=true} ${message}");
@@ -150,16 +154,43 @@ namespace torneTec.Examples
             session.InstallSession.Ready = true;
             InstallProducts((DsInstallSession)session.InstallSession, Path.Combine(DsTargetSystemInformations.Instance.CommonProgramFilesFolderPathX86, "torneTec", "Setup"), Console.Out);
             session.SessionState = InstallStateEnum.Installed;
-            // As the maintenance run of MasterSetupMain sets it.
-            DsBasicInformation.DvdArpNameConverted = session.InstallSession.DsReleaseDvd.DsReleaseDvDConfig.DVDARPName.Replace('\n', ' ');
+            // The command line, cached as StartUp caches it.
+            if (!MsCmdLineArgs.ParseCommandLine(switches, false))
+            {
+                return 2;
+            }
+            MsCmdLineStates.LoadFileName = MsCmdLineArgs.CmdParams[MsCmdLineArgs.CmdLoad];
+            MsCmdLineStates.Dvdroot = MsCmdLineArgs.CmdParams[MsCmdLineArgs.CmdDvdRoot];
+            MsCmdLineStates.Logfolder = MsCmdLineArgs.CmdParams[MsCmdLineArgs.CmdLogFolder];
+            if (!MsCmdLineStates.VerifyCmdLine())
+            {
+                return 2;
+            }
+            // The installation media: the view model's maintenance check (GetDvdRoot) accepts it
+            // only with the release's signed DVDInfo.xml, which the repository doesn't hold; that
+            // check is not run here, the media folder given is taken as GetDvdRoot takes a checked one.
+            DsBasicInformation.InitialDvdRoot = MsCmdLineStates.Dvdroot;
+            // The maintenance run of MasterSetupMain (reads the --load file).
+            if (!session.MasterSetupMaintenanceRun())
+            {
+                Console.WriteLine("the maintenance run failed");
+                return 1;
+            }
             session.InstallStepChangedBase += (s, e) => Console.WriteLine("progress: " + e.Value);
             session.InstallSequenceEndedBase += (s, e) => Console.WriteLine("sequence ended: " + e.Value);
             session.InstallationRebootRequired += (s, e) => Console.WriteLine("reboot required");
+            // As the view model's Start does before it starts the sequence.
+            session.RunPostInstall = true;
             bool done = session.DoInstall(state);
             Console.WriteLine("{0}: {1}", state, done);
             foreach (DsBootStrapperSession bs in session.InstallSession.DsBootStrapperSessions)
             {
                 Console.WriteLine("bootstrapper session {0}: {1}, result {2}", bs.InstanceGuid.ToString("B").ToUpper(), bs.BsInstallAction, bs.InstallActionResult);
+            }
+            if (session.CanUninstallMasterSetupAtFinish)
+            {
+                Console.WriteLine("release ARP entry removed: {0}", session.RemoveReleaseArp());
+                Console.WriteLine("master setup uninstalled: {0}", session.UninstallMasterSetup());
             }
             return done ? 0 : 1;
         }

@@ -4,7 +4,8 @@
 // StartUp, the pending-reboot check and MasterSetupMain, announces the loaded session, then takes
 // the pages' path through the DialogConnector (run mode, unattended selection, navigation,
 // summary, Start) and waits for the end of the installation sequence; a reboot asked for during
-// it is done at exit (here: reported). Where the runtime cannot tell the Windows folders (Mono),
+// it is done at exit (here: reported), as are the removal of the release's ARP entry and of the
+// application itself after an uninstall. Where the runtime cannot tell the Windows folders (Mono),
 // the target-system description TargetSystem.xml beside the application is used.
 using System;
 using System.IO;
@@ -87,6 +88,13 @@ namespace torneTec.MasterSetupApp
             if (connector.RebootSystemOnAppExit || rebootRequired)
             {
                 Console.WriteLine("reboot on exit (required by an installer: {0}, asked for: {1})", rebootRequired, connector.RebootSystemOnAppExit);
+            }
+            // At its exit the application removes the release's ARP entry and itself when the
+            // session allows it (after a complete uninstall).
+            if (session.CanUninstallMasterSetupAtFinish)
+            {
+                Console.WriteLine("release ARP entry removed: {0}", session.RemoveReleaseArp());
+                Console.WriteLine("master setup uninstalled: {0}", session.UninstallMasterSetup());
             }
             return DsErrorState.ErrorCount == 0 ? 0 : 2;
         }

@@ -262,6 +262,9 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
 
                     switch (bsSession.BsInstallAction)
                     {
+                        // The session's decision table (038) names a session with nothing to run
+                        // Untouched; its ref counts and referenced release are still handled.
+                        case BsInstallActionEnum.Untouched:
                         case BsInstallActionEnum.Reference:
                             {
                                 // No BootStrapper execution is required, when there is no classic .exe to run
