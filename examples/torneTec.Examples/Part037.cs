@@ -167,9 +167,14 @@ namespace torneTec.Examples
                 return 2;
             }
             // The installation media: the view model's maintenance check (GetDvdRoot) accepts it
-            // only with the release's signed DVDInfo.xml, which the repository doesn't hold; that
-            // check is not run here, the media folder given is taken as GetDvdRoot takes a checked one.
-            DsBasicInformation.InitialDvdRoot = MsCmdLineStates.Dvdroot;
+            // only with the release's signed DVDInfo.xml, which the repository doesn't hold. That
+            // check is not run here; the products are read from the media given, as it reads them
+            // once the signature is verified.
+            if (!string.IsNullOrEmpty(MsCmdLineStates.Dvdroot))
+            {
+                DsBasicInformation.InitialDvdRoot = MsCmdLineStates.Dvdroot;
+                session.InstallSession.DsReleaseDvd.InitializeProducts(MsCmdLineStates.Unattended);
+            }
             // The maintenance run of MasterSetupMain (reads the --load file).
             if (!session.MasterSetupMaintenanceRun())
             {
