@@ -137,7 +137,7 @@ namespace torneTec.Examples
         /// The installation sequence of a loaded maintenance session, as the view model starts it
         /// once the user has confirmed the summary: the products' bootstrappers run for the state
         /// (Uninstall, Repair, Modify) and the session reports progress and its end. The switches
-        /// (--load, --dvdroot, relative paths) are the application's command line; at its exit the
+        /// (--load, relative paths) are the application's command line; at its exit the
         /// application removes the release's ARP entry and itself where the session allows it.
         /// </summary>
         public static int RunSequence(string sessionFile, string targetSystemFile, InstallStateEnum state, params string[] switches)
@@ -165,15 +165,6 @@ namespace torneTec.Examples
             if (!MsCmdLineStates.VerifyCmdLine())
             {
                 return 2;
-            }
-            // The installation media: the view model's maintenance check (GetDvdRoot) accepts it
-            // only with the release's signed DVDInfo.xml, which the repository doesn't hold. That
-            // check is not run here; the products are read from the media given, as it reads them
-            // once the signature is verified.
-            if (!string.IsNullOrEmpty(MsCmdLineStates.Dvdroot))
-            {
-                DsBasicInformation.InitialDvdRoot = MsCmdLineStates.Dvdroot;
-                session.InstallSession.DsReleaseDvd.InitializeProducts(MsCmdLineStates.Unattended);
             }
             // The maintenance run of MasterSetupMain (reads the --load file).
             if (!session.MasterSetupMaintenanceRun())

@@ -85,6 +85,8 @@ namespace torneTec.SetupGen.MasterSetup.Helper.RunningPrograms
                 // without it.
                 foreach (Process proc in Process.GetProcesses())
                 {
+                    // Under Mono the name is read when first asked for, and a process that has ended by then has none.
+                    try { _ = proc.ProcessName; } catch (InvalidOperationException) { continue; }
                     if (ExecutablesWithGui.Contains(proc.ProcessName, StringComparer.OrdinalIgnoreCase)
                         && !ExecutablesOfWhiteList.Contains(proc.ProcessName, StringComparer.OrdinalIgnoreCase))
                     {
@@ -107,6 +109,8 @@ namespace torneTec.SetupGen.MasterSetup.Helper.RunningPrograms
 
                 foreach (Process proc in Process.GetProcesses())
                 {
+                    // Under Mono the name is read when first asked for, and a process that has ended by then has none.
+                    try { _ = proc.ProcessName; } catch (InvalidOperationException) { continue; }
                     if (ExecutablesWithoutGui.Contains(proc.ProcessName, StringComparer.OrdinalIgnoreCase)
                         && !ExecutablesOfWhiteList.Contains(proc.ProcessName, StringComparer.OrdinalIgnoreCase))
                     {

@@ -38,34 +38,6 @@ namespace torneTec.Tests.P037
             }
         }
 
-        /// <summary>
-        /// Product A is kept in one product set and deselected in the other: the decision table
-        /// makes a modify of it, or with the --load file in a repair a repair, which its
-        /// bootstrapper runs with the media's search paths.
-        /// </summary>
-        [Theory]
-        [InlineData("Modify", "modify done, switches: --modify --ignorependingreboot --load")]
-        [InlineData("Repair", "repair done, switches: --repair --msisearchPath=")]
-        public void PartlyKeptProductIsModifiedOrRepairedFromTheMedia(string state, string logLine)
-        {
-            string root = SampleRelease.Make(out string session, out string target);
-            try
-            {
-                string output = RunSequence(session, "InstallSessionDataPartlyKept.xml " + state + " --load Setup.ini --dvdroot dvd", out int exit);
-                Assert.True(exit == 0, output);
-                Assert.Contains("{6F1E2A30-1B2C-4D5E-8F90-A1B2C3D4E5F0}: " + state + ", result 0", output);
-                string log = BootStrapperLog(root);
-                Assert.Contains(logLine, log);
-                Assert.Contains("Path=" + Path.Combine(root, "sample", "dvd", "Products", "Common", "ProductA"), log);
-                Assert.NotNull(Registry.LocalMachine.OpenSubKey(Arp));
-            }
-            finally
-            {
-                Registry.LocalMachine.DeleteSubKeyTree(Arp, false);
-                Registry.LocalMachine.DeleteSubKeyTree(ReleaseArp, false);
-            }
-        }
-
         /// <summary>A product kept whole is left untouched: no bootstrapper runs for it.</summary>
         [Fact]
         public void KeptProductIsLeftUntouched()

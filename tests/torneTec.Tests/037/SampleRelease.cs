@@ -6,8 +6,7 @@ namespace torneTec.Tests.P037
 {
     /// <summary>
     /// The sample installed release of examples/037 (saved sessions, target-system description,
-    /// resources, the --load file) with the release's media of examples/038 (folder dvd), its
-    /// machine folders moved below a new temp folder.
+    /// resources), with its machine folders moved below a new temp folder.
     /// </summary>
     internal static class SampleRelease
     {
@@ -17,16 +16,9 @@ namespace torneTec.Tests.P037
             string root = Path.Combine(Path.GetTempPath(), "p037-" + Guid.NewGuid().ToString("N"));
             string data = Path.Combine(root, "sample");
             Directory.CreateDirectory(Path.Combine(data, "Resources"));
-            foreach (string file in new[] { "InstallSessionData.xml", "InstallSessionDataPartlyKept.xml", "TargetSystem.xml", "ExecutableList.xml", "Setup.ini" })
+            foreach (string file in new[] { "InstallSessionData.xml", "InstallSessionDataPartlyKept.xml", "TargetSystem.xml", "ExecutableList.xml" })
             {
                 File.WriteAllText(Path.Combine(data, file), File.ReadAllText(Path.Combine(samples, file)).Replace("/tmp/torneTec037", root), Encoding.UTF8);
-            }
-            string media = Path.Combine(samples, "..", "038", "dvd");
-            foreach (string file in Directory.GetFiles(media, "*", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(data, "dvd", file.Substring(media.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
             }
             foreach (string file in Directory.GetFiles(Path.Combine(samples, "Resources")))
             {
