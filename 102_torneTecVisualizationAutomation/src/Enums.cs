@@ -72,19 +72,20 @@ namespace torneTec.Common.Automation.Enums
 
     }
 
+    /// <summary>Horizontal (a grid's X axis across the top) or vertical (its X axis down the left side); the other names are the callers' names for the same two.</summary>
     public enum OrientationConstants
     {
         Horizontal,
-        OC_Horizontally,
-        OC_Vertically,
-        ORIENTATION_LEFT,
-        Top,
-        TopOrientation,
         Vertical,
-        orHorizontal,
-        orVertical,
-        vi3PVOrientationVertical,
-        xaXaxisHorizontalInChart
+        OC_Horizontally = Horizontal,
+        OC_Vertically = Vertical,
+        ORIENTATION_LEFT = Vertical,
+        Top = Horizontal,
+        TopOrientation = Horizontal,
+        orHorizontal = Horizontal,
+        orVertical = Vertical,
+        vi3PVOrientationVertical = Vertical,
+        xaXaxisHorizontalInChart = Horizontal
     }
 
     public enum PictureStyleConstants

@@ -11,12 +11,17 @@ namespace torneTec.Examples
     /// Does the layout host's part for 007 (needs a display, e.g. xvfb-run): creates a table editor
     /// on a layout, imports a CSV file into its first page (row 0 the X axis, column 0 the Y axis,
     /// the rest the function values), adds a value to every function value, exports the page to
-    /// another CSV file and prints it; then saves the layout to a stream and loads it again.
-    /// `007 IN.csv OUT.csv [SUMMAND]`. `007 csv IN.csv OUT.csv` only loads and saves the file
+    /// another file (CSV, or a MAT file when it ends in .mat) and prints it.
+    /// `007 IN.csv OUT.csv|OUT.mat [SUMMAND]`. `007 csv IN.csv OUT.csv` only loads and saves the file
     /// through the instrument's CSV file access. `007 connect VALUES.csv [SUMMAND]` puts a map variable
     /// (a curve when the file has one line; rows Y, columns X) on the layout, connects it to a new
     /// table editor as the host does on a drop, adds the summand through the instrument and prints
-    /// the variable's value.
+    /// the variable's value. `007 reload VALUES.csv` connects the same way, saves the layout to a
+    /// stream and loads it into a layout holding the same variable, and prints what the reloaded
+    /// instrument shows. `007 clipboard IN.csv` imports the file, copies the first row of function
+    /// values with the host's copy command, pastes it over the second row with the paste command
+    /// and prints the clipboard and the values. `007 axis IN.csv INDEX VALUE` selects an X axis point
+    /// and types the value into its header cell of the page's grid.
     /// </summary>
     public static class Part007
     {
@@ -40,6 +45,40 @@ namespace torneTec.Examples
                 return Connect(args);
             }
 
+            if (args[0] == "reload")
+            {
+                return Reload(args);
+            }
+
+            if (args[0] == "clipboard" || args[0] == "axis")
+            {
+                var editor = new Layout().Create<TableEditorInstrument>();
+                DataContainer page = editor.SelectedPage.DataContainer;
+                page.ImportValues(args[1], calledViaAutomation: true);
+                Print("imported", page);
+                if (args[0] == "axis")
+                {
+                    // The axis point alone is selected, as a click on its header cell leaves it.
+                    page.FunctionValues.Selection.Clear();
+                    page.YAxis.Selection.Clear();
+                    page.XAxis.Selection.Set(int.Parse(args[2]));
+                    // The X axis runs across row 0 of a horizontal grid, down column 0 of a vertical one.
+                    int index = int.Parse(args[2]) + 1;
+                    bool horizontal = editor.SelectedPage.PageElementGrid.XAxisOrientation == torneTec.Common.Automation.Enums.OrientationConstants.Horizontal;
+                    TypeIntoCell(editor, horizontal ? 0 : index, horizontal ? index : 0, args[3]);
+                }
+                else
+                {
+                    page.FunctionValues.Selection.Set(0, 0, page.FunctionValues.LengthX - 1, 0);
+                    Command(editor, "Visualization.TableEditor.CopySelectedCells");
+                    Console.WriteLine("clipboard: " + ClipboardText.Replace("\t", " "));
+                    page.FunctionValues.Selection.Set(0, 1);
+                    Command(editor, "Visualization.TableEditor.Paste");
+                }
+                Print("edited", page);
+                return 0;
+            }
+
             var layout = new Layout();
             var instrument = layout.Create<TableEditorInstrument>();
             DataContainer data = instrument.SelectedPage.DataContainer;
@@ -56,25 +95,74 @@ namespace torneTec.Examples
             }
 
             data.ExportValues(args[1]);
+            if (args[1].EndsWith(".mat", StringComparison.OrdinalIgnoreCase))
+            {
+                DataContainer copy = layout.Create<TableEditorInstrument>().SelectedPage.DataContainer;
+                copy.ImportValues(args[1], calledViaAutomation: true);
+                Print("exported, read back", copy);
+                return 0;
+            }
             Console.WriteLine("exported:");
             Console.WriteLine(File.ReadAllText(args[1]));
             return 0;
         }
 
-        private static int Connect(string[] args)
+        /// <summary>Hands a command (menu entry, shortcut) to the instrument, as the host does.</summary>
+        public static bool Command(TableEditorInstrument instrument, string command) => instrument.ExecuteCommand(command);
+
+        /// <summary>The text on the clipboard.</summary>
+        public static string ClipboardText
         {
-            string[][] rows = File.ReadAllLines(args[1]).Where(line => line.Trim().Length > 0).Select(line => line.Split(',')).ToArray();
+            get => System.Windows.Forms.Clipboard.GetText();
+            set => System.Windows.Forms.Clipboard.SetText(value);
+        }
+
+        /// <summary>Types a value into a cell of the selected page's grid, as the user does.</summary>
+        public static void TypeIntoCell(TableEditorInstrument instrument, int row, int column, string text)
+        {
+            var cells = (torneTec.Visualization.ComponentOne_Wrapper.GridModel)instrument.SelectedPage.PageElementGrid.DataGrid.Cells;
+            ((torneTec.Visualization.ComponentOne_Wrapper.DataGrid)cells.Grid).SetCellValue(row, column, text);
+        }
+
+        private static int Reload(string[] args)
+        {
+            var layout = new Layout();
+            Variable variable = layout.VariableAccess.Add(ReadVariable(args[1]));
+            layout.Create<TableEditorInstrument>().ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { variable });
+            var stream = new MemoryStream();
+            layout.Save(stream);
+            Console.WriteLine($"saved layout: {stream.Length} bytes");
+
+            stream.Position = 0;
+            var loaded = new Layout();
+            loaded.VariableAccess.Add(variable);
+            loaded.Load(stream);
+            DataContainer data = loaded.InstrumentsOf<TableEditorInstrument>().Single().SelectedPage.DataContainer;
+            Console.WriteLine($"reloaded: {variable.Path} connected {data.FunctionValues.IsConnected}");
+            Print("shown", data);
+            return 0;
+        }
+
+        /// <summary>A curve (one line) or map variable with the file's values (rows Y, columns X).</summary>
+        private static Variable ReadVariable(string path)
+        {
+            string[][] rows = File.ReadAllLines(path).Where(line => line.Trim().Length > 0).Select(line => line.Split(',')).ToArray();
             int x = rows[0].Length, y = rows.Length;
             var values = new double[x * y];
             for (int i = 0; i < values.Length; i++)
             {
                 values[i] = double.Parse(rows[i / x][i % x], System.Globalization.CultureInfo.InvariantCulture);
             }
+            return y == 1
+                ? new Variable("Model/Curve", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaCurve, values, x)
+                : new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, values, x, y);
+        }
 
+        private static int Connect(string[] args)
+        {
             var layout = new Layout();
-            Variable variable = y == 1
-                ? layout.VariableAccess.Add(new Variable("Model/Curve", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaCurve, values, x))
-                : layout.VariableAccess.Add(new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, values, x, y));
+            Variable variable = layout.VariableAccess.Add(ReadVariable(args[1]));
+            var values = new double[((IValueStore)variable.Value).NumberOfBaseValuesInItem];
             var instrument = layout.Create<TableEditorInstrument>();
             instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { variable });
             DataContainer data = instrument.SelectedPage.DataContainer;

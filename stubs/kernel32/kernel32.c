@@ -2,11 +2,13 @@
  * (LoadLibrary, FreeLibrary, GetLastError, GetShortPathName), on the Linux C library:
  * libraries are loaded with dlopen, and paths have no short form, so the long path is returned. */
 /* Stand-in for kernel32.dll (Win32, native): the private-profile (INI file) functions and the disk
- * free-space queries the setup helpers call. ANSI strings arrive as UTF-8, wide (W) strings as
- * UTF-16. INI files: "[section]" lines and "key=value" lines; names compare case-insensitively;
+ * free-space queries the setup helpers call, and the locale's number separators (GetLocaleInfo)
+ * the table editor reads. ANSI strings arrive as UTF-8, wide (W) strings as UTF-16. INI files: "[section]" lines and "key=value" lines; names compare case-insensitively;
  * files are written in UTF-8 with CRLF line ends. Free space comes from statvfs. */
 #include <ctype.h>
 #include <dlfcn.h>
+#include <langinfo.h>
+#include <locale.h>
 #include <errno.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -300,4 +302,29 @@ int32_t GetDiskFreeSpaceEx(const char *dir, int64_t *freeAvailable, int64_t *tot
     *total = (int64_t)st.f_blocks * (int64_t)st.f_frsize;
     *totalFree = (int64_t)st.f_bfree * (int64_t)st.f_frsize;
     return 1;
+}
+
+/* GetLocaleInfo(A): the locale's decimal separator (LOCALE_SDECIMAL, 14) and digit grouping symbol
+ * (LOCALE_STHOUSAND, 15), taken from the environment's LC_NUMERIC locale (LANG, LC_ALL), whichever
+ * locale id is asked for. Returns the characters written including the terminating null; 0 when
+ * the type is unknown or the buffer is too small. With a size of 0 it returns the size needed. */
+int32_t GetLocaleInfo(uint32_t locale, uint32_t type, char *data, int32_t size)
+{
+    (void)locale;
+    locale_t numeric = newlocale(LC_NUMERIC_MASK, "", (locale_t)0);
+    if (!numeric) numeric = newlocale(LC_NUMERIC_MASK, "C", (locale_t)0);
+    const char *text = type == 14 ? nl_langinfo_l(RADIXCHAR, numeric) : type == 15 ? nl_langinfo_l(THOUSEP, numeric) : NULL;
+    int32_t needed = text ? (int32_t)strlen(text) + 1 : 0;
+    if (text && size > 0) {
+        if (needed > size) needed = 0;
+        else memcpy(data, text, (size_t)needed);
+    }
+    last_error = needed ? 0 : (text ? 122 : 87); /* ERROR_INSUFFICIENT_BUFFER, ERROR_INVALID_PARAMETER */
+    freelocale(numeric);
+    return needed;
+}
+
+int32_t GetLocaleInfoA(uint32_t locale, uint32_t type, char *data, int32_t size)
+{
+    return GetLocaleInfo(locale, type, data, size);
 }

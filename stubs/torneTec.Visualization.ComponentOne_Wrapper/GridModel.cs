@@ -64,6 +64,9 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         private readonly List<GridLine> m_Rows = new List<GridLine>();
         private readonly List<WorkingPointMark> m_WorkingPoints = new List<WorkingPointMark>();
 
+        /// <summary>The grid control whose cells these are.</summary>
+        public GridBase Grid { get; internal set; }
+
         public int RowCount => m_Rows.Count;
 
         public int ColumnCount => m_Columns.Count;
@@ -188,6 +191,7 @@ namespace torneTec.Visualization.ComponentOne_Wrapper
         protected GridBase()
         {
             Control = new UserControl();
+            Model.Grid = this;
         }
 
         public Control Control { get; }

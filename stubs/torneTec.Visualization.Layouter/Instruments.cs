@@ -1,8 +1,9 @@
 // Stand-in for the layout host's instrument framework (torneTec.Visualization.Layouter): the bases and
 // attributes through which the host creates, loads, saves and deletes the instruments of a layout. The
-// host keeps a layout as a stream of serialized instruments (here BinaryFormatter), creates a new
-// instrument through OnStartCreating/OnEndCreating, and hands it the host's client components
-// (services such as the Python editor) by type.
+// host keeps a layout as a stream of serialized instruments (here BinaryFormatter) together with their
+// connections (each variable manager keeps the path of its variable; a loaded instrument reconnects
+// through the layout's variable access), creates an instrument through OnStartCreating/OnEndCreating,
+// and hands it the host's client components (services such as the Python editor) by type.
 using System;
 using torneTec.Visualization.Layouter;
 using System.Collections.Generic;
@@ -182,6 +183,10 @@ namespace torneTec.Visualization.Layouter
 
         public void Save(Stream stream)
         {
+            foreach (ConnectableInstrument instrument in Instruments)
+            {
+                instrument.ConnectionObject?.SaveConnections();
+            }
             new BinaryFormatter().Serialize(stream, Instruments.ToArray());
         }
 
@@ -213,6 +218,7 @@ namespace torneTec.Visualization.Layouter
             if (instrument.ConnectionObject != null)
             {
                 instrument.ConnectionObject.VarAccessManager = VariableAccess;
+                instrument.ConnectionObject.InitInternal(instrument);
             }
             instrument.InstrumentProcessControl = instrument.InstrumentProcessControl ?? new ConnectableInstrumentProcessControl { ConnectingAllowed = true };
             Instruments.Add(instrument);
@@ -349,6 +355,7 @@ namespace torneTec.Visualization
         protected ConnectableInstrument(SerializationInfo info, StreamingContext context)
         {
             IsLoading = true;
+            IsDeserialized = true;
             Name = info.GetString("InstrumentName");
         }
 
@@ -409,6 +416,10 @@ namespace torneTec.Visualization
         internal void CreateInternal()
         {
             OnStartCreating();
+            if (IsLoading)
+            {
+                ConnectionObject?.LoadConnections();
+            }
             OnEndCreating();
             IsLoading = false;
             Created?.Invoke(this, EventArgs.Empty);

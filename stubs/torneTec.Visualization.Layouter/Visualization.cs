@@ -22,7 +22,13 @@ namespace torneTec.Visualization
     [Serializable]
     public abstract partial class VariableManagerBase : ISerializable, IDeserializationCallback, IDisposable
     {
-        public virtual void SaveConnections() { }
+        private const string SavedConnectionName = "VariableManagerBase_Connection";
+
+        /// <summary>The path of the variable the manager was connected to when the layout was last saved.</summary>
+        private string m_SavedConnection;
+
+        /// <summary>Keeps the main variable's path, which the layout writes with the manager.</summary>
+        public virtual void SaveConnections() => m_SavedConnection = GetVariableInfo()?.Path;
 
 
 
@@ -51,7 +57,25 @@ namespace torneTec.Visualization
         public virtual bool ReadOnly { get; set; }
         public virtual WriteMode WriteMode { get; set; }
         public virtual bool CustomValueConversionEnabled { get; set; }
-        public virtual void UpdateReadOnlyState() { }
+        /// <summary>
+        /// Recomputes <see cref="ReadOnly"/>: read-only in the instruments' read-only write mode (1, which
+        /// the property grids pass for "read only"), with a read-only variable access of the connection
+        /// object, or without a value where a null value makes the manager read-only. A change raises
+        /// <see cref="ReadOnlyStateChanged"/>.
+        /// </summary>
+        public virtual void UpdateReadOnlyState()
+        {
+            bool readOnly = (int)WriteMode == ReadOnlyWriteMode
+                || ConnectionObject?.VarAccessType == VaVariableAccessType.vaVariableAccessReadOnly
+                || (NullValueLeadsToReadonly && Value == null);
+            if (readOnly != ReadOnly)
+            {
+                ReadOnly = readOnly;
+                OnReadOnlyStateChanged(readOnly);
+            }
+        }
+
+        private const int ReadOnlyWriteMode = 1;
         public event EventHandler ToggleDelayedAjustment;
         public virtual bool UseCustomIncrements { get; set; }
         public virtual bool IsSourceAndConvertedDataTypeNumeric { get; set; }
@@ -64,6 +88,13 @@ namespace torneTec.Visualization
 
         protected VariableManagerBase(SerializationInfo info, StreamingContext context)
         {
+            foreach (SerializationEntry entry in info)
+            {
+                if (entry.Name == SavedConnectionName)
+                {
+                    m_SavedConnection = (string)entry.Value;
+                }
+            }
         }
 
         public virtual bool AddToIndex { get; }
@@ -74,7 +105,7 @@ namespace torneTec.Visualization
         public virtual void DecrementBig() { }
         public virtual void DecrementSmall() { }
         protected virtual void Dispose(bool disposing) { }
-        public virtual void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context) => info.AddValue(SavedConnectionName, m_SavedConnection);
         public virtual IVaVariableInfo GetVariableInfo(IVaVariableAccessor accessor) => accessor?.VariableInfo as IVaVariableInfo;
 
         public IVaVariableInfo GetVariableInfo() => GetVariableInfo(MainVariableAccessor);
@@ -84,7 +115,17 @@ namespace torneTec.Visualization
         public virtual void IncrementSmall() { }
         protected virtual bool InstrumentNeedsDisplayString { get; }
         public virtual bool IsMainVariableSupported() => true;
-        public virtual void LoadConnections() { }
+        /// <summary>Reconnects the manager to the variable saved with it, found by path in the host's variable access.</summary>
+        public virtual void LoadConnections()
+        {
+            ConnectionObject connectionObject = ConnectionObject ?? (Owner as ConnectableInstrument)?.ConnectionObject;
+            IVaVariableAccessManager access = connectionObject?.VarAccessManager;
+            IVaVariableInfo variable = m_SavedConnection == null ? null : access?.GetVariableInfo(m_SavedConnection);
+            if (variable != null)
+            {
+                SetMainConnection(access.GetVariableAccessor(variable, connectionObject.VarAccessType), true);
+            }
+        }
         protected virtual void MainVariableVariableDeleted(object sender, EventArgs e) { }
         public virtual bool NullValueLeadsToReadonly { get; }
         protected virtual void OnActiveStateChanged(object sender, ActiveStateChangedEventArgs e) { }
@@ -263,6 +304,9 @@ namespace torneTec.Common.VariableAccessLib
         protected virtual void HighlightSensitiveRegions(int keyState, int x, int y, IVaVariableInfos variables) { }
         public virtual void ImportConnections(List<ConnectionInfo> connectionInfos, ConnectionImportType importType, bool keepInvalidConnections) { }
         protected virtual void Init(IClientComponentAccess clientComponentAccess) { }
+
+        /// <summary>Hands the instrument's client components to the connection object, as the host does when it adds the instrument.</summary>
+        internal void InitInternal(IClientComponentAccess clientComponentAccess) => Init(clientComponentAccess);
         public virtual CommandIDSupportedType IsCommandIDSupported(string commandId) => CommandIDSupportedType.Unsupported;
         public virtual bool IsSufficientConnected() => ConnectedMainVariables?.Count > 0;
         public virtual void LoadConnections() { }

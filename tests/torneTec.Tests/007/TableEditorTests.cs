@@ -38,19 +38,35 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
-        public void Lifecycle_LayoutStreamRestoresPagesAndValues()
+        public void Lifecycle_ReloadedLayoutReconnectsItsVariable()
         {
             var layout = new Layout();
-            var instrument = layout.Create<TableEditorInstrument>();
-            instrument.SelectedPage.DataContainer.ImportValues(Temp("map.csv", "0,10,20\n1,11,12"), calledViaAutomation: true);
+            Variable map = layout.VariableAccess.Add(new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, new double[] { 1, 2, 3, 4, 5, 6 }, 3, 2));
+            layout.Create<TableEditorInstrument>().ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { map });
+            var stream = new MemoryStream();
+            layout.Save(stream);
+            stream.Position = 0;
+            var loaded = new Layout();
+            loaded.VariableAccess.Add(map);
+            loaded.Load(stream);
+            var copy = loaded.InstrumentsOf<TableEditorInstrument>().Single();
+            Assert.Single(copy.Pages);
+            Assert.True(copy.SelectedPage.DataContainer.FunctionValues.IsConnected);
+            Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6 }, copy.SelectedPage.DataContainer.FunctionValues.Value.Cast<double>().OrderBy(v => v));
+        }
+
+        [Fact]
+        public void Lifecycle_ReloadWithoutTheVariable_StaysUnconnected()
+        {
+            var layout = new Layout();
+            Variable curve = layout.VariableAccess.Add(new Variable("Model/Curve", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaCurve, new double[] { 1, 2 }, 2));
+            layout.Create<TableEditorInstrument>().ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { curve });
             var stream = new MemoryStream();
             layout.Save(stream);
             stream.Position = 0;
             var loaded = new Layout();
             loaded.Load(stream);
-            var copy = loaded.InstrumentsOf<TableEditorInstrument>().Single();
-            Assert.Single(copy.Pages);
-            Assert.NotNull(copy.Pages[0].DataContainer);
+            Assert.False(loaded.InstrumentsOf<TableEditorInstrument>().Single().SelectedPage.DataContainer.FunctionValues.IsConnected);
         }
 
         [Fact]
@@ -124,6 +140,46 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
+        public void EditValues_CopyRowAndPasteItOverTheNextRow()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+            DataContainer data = instrument.SelectedPage.DataContainer;
+            data.ImportValues(Temp("map.csv", "0,10,20\n1,11,12\n2,21,22"), calledViaAutomation: true);
+            data.FunctionValues.Selection.Set(0, 0, 1, 0);
+            Assert.True(torneTec.Examples.Part007.Command(instrument, "Visualization.TableEditor.CopySelectedCells"));
+            Assert.Equal("11\r\n12", torneTec.Examples.Part007.ClipboardText);
+            data.FunctionValues.Selection.Set(0, 1);
+            torneTec.Examples.Part007.Command(instrument, "Visualization.TableEditor.Paste");
+            Assert.Equal(new double[] { 11, 11, 12, 12 }, data.FunctionValues.Value.Cast<double>());
+        }
+
+        [Fact]
+        public void EditValues_PasteInReadOnlyWriteMode_LeavesTheValues()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+            DataContainer data = instrument.SelectedPage.DataContainer;
+            data.ImportValues(Temp("map.csv", "0,10,20\n1,11,12"), calledViaAutomation: true);
+            System.ComponentModel.TypeDescriptor.GetProperties(data.Page.PropertyGridObject)["WriteMode"].SetValue(data.Page.PropertyGridObject, WriteModeTableEditor.ReadOnly);
+            torneTec.Examples.Part007.ClipboardText = "5\t6";
+            data.FunctionValues.Selection.Set(0, 0);
+            torneTec.Examples.Part007.Command(instrument, "Visualization.TableEditor.Paste");
+            Assert.Equal(new double[] { 11, 12 }, data.FunctionValues.Value.Cast<double>());
+        }
+
+        [Fact]
+        public void EditValues_ValueTypedIntoTheGridGoesToTheSelectedAxisPoint()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+            DataContainer data = instrument.SelectedPage.DataContainer;
+            data.ImportValues(Temp("map.csv", "0,10,20,30\n1,11,12,13"), calledViaAutomation: true);
+            data.FunctionValues.Selection.Clear();
+            data.XAxis.Selection.Set(1);
+            torneTec.Examples.Part007.TypeIntoCell(instrument, 2, 0, "25");
+            Assert.Equal(new double[] { 10, 25, 30 }, data.XAxis.Value);
+            Assert.Equal(new double[] { 11, 12, 13 }, data.FunctionValues.Value.Cast<double>());
+        }
+
+        [Fact]
         public void PropertyGrid_PageWriteModeReachesTheVariableManagers()
         {
             DataContainer data = NewPage();
@@ -133,6 +189,9 @@ namespace torneTec.Tests.P007
             writeMode.SetValue(grid, WriteModeTableEditor.ReadOnly);
             Assert.Equal(WriteModeTableEditor.ReadOnly, writeMode.GetValue(grid));
             Assert.Equal((int)WriteModeTableEditor.ReadOnly, (int)data.FunctionValues.WriteMode);
+            Assert.True(data.FunctionValues.ReadOnly);
+            writeMode.SetValue(grid, WriteModeTableEditor.Automatic);
+            Assert.False(data.FunctionValues.ReadOnly);
         }
 
         [Fact]
