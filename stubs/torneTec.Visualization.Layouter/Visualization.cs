@@ -66,7 +66,7 @@ namespace torneTec.Visualization
         public virtual void UpdateReadOnlyState()
         {
             bool readOnly = (int)WriteMode == ReadOnlyWriteMode
-                || ConnectionObject?.VarAccessType == VaVariableAccessType.vaVariableAccessReadOnly
+                || OwnersConnectionObject?.VarAccessType == VaVariableAccessType.vaVariableAccessReadOnly
                 || (NullValueLeadsToReadonly && Value == null);
             if (readOnly != ReadOnly)
             {
@@ -76,6 +76,9 @@ namespace torneTec.Visualization
         }
 
         private const int ReadOnlyWriteMode = 1;
+
+        /// <summary>The connection object the manager was handed, else that of the instrument it belongs to.</summary>
+        private ConnectionObject OwnersConnectionObject => ConnectionObject ?? (Owner as ConnectableInstrument)?.ConnectionObject;
         public event EventHandler ToggleDelayedAjustment;
         public virtual bool UseCustomIncrements { get; set; }
         public virtual bool IsSourceAndConvertedDataTypeNumeric { get; set; }
@@ -118,7 +121,7 @@ namespace torneTec.Visualization
         /// <summary>Reconnects the manager to the variable saved with it, found by path in the host's variable access.</summary>
         public virtual void LoadConnections()
         {
-            ConnectionObject connectionObject = ConnectionObject ?? (Owner as ConnectableInstrument)?.ConnectionObject;
+            ConnectionObject connectionObject = OwnersConnectionObject;
             IVaVariableAccessManager access = connectionObject?.VarAccessManager;
             IVaVariableInfo variable = m_SavedConnection == null ? null : access?.GetVariableInfo(m_SavedConnection);
             if (variable != null)
