@@ -154,6 +154,29 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
+        public void EditValues_WholeTablePastedIntoAnUnconnectedEditor_TakesTheValuesNotTheAxes()
+        {
+            var layout = new Layout();
+            var source = layout.Create<TableEditorInstrument>();
+            var target = layout.Create<TableEditorInstrument>();
+            source.SelectedPage.DataContainer.ImportValues(Temp("map.csv", "0,10,20\n1,11,12\n2,21,22"), calledViaAutomation: true);
+            target.SelectedPage.DataContainer.ImportValues(Temp("map.csv", "0,3,4\n5,0,0\n6,0,0"), calledViaAutomation: true);
+            foreach (DataContainer data in new[] { source.SelectedPage.DataContainer, target.SelectedPage.DataContainer })
+            {
+                data.XAxis.Selection.Set(0);
+                data.YAxis.Selection.Set(0);
+                data.FunctionValues.Selection.Set(0, 0);
+                data.SelectAll();
+            }
+            torneTec.Examples.Part007.Command(source, "Visualization.TableEditor.CopySelectedCells");
+            torneTec.Examples.Part007.Command(target, "Visualization.TableEditor.Paste");
+            DataContainer pasted = target.SelectedPage.DataContainer;
+            Assert.Equal(new double[] { 11, 21, 12, 22 }, pasted.FunctionValues.Value.Cast<double>());
+            // An unconnected editor's axes are its own default axes, which a paste leaves.
+            Assert.Equal(new double[] { 3, 4 }, pasted.XAxis.Value);
+        }
+
+        [Fact]
         public void EditValues_PasteInReadOnlyWriteMode_LeavesTheValues()
         {
             var instrument = new Layout().Create<TableEditorInstrument>();
