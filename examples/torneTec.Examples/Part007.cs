@@ -71,7 +71,7 @@ namespace torneTec.Examples
                 {
                     page.FunctionValues.Selection.Set(0, 0, page.FunctionValues.LengthX - 1, 0);
                     Command(editor, "Visualization.TableEditor.CopySelectedCells");
-                    Console.WriteLine("clipboard: " + ClipboardText.Replace("\t", " "));
+                    Console.WriteLine("clipboard: " + ClipboardText.Replace("\t", " ").Replace("\r\n", " / "));
                     page.FunctionValues.Selection.Set(0, 1);
                     Command(editor, "Visualization.TableEditor.Paste");
                 }
