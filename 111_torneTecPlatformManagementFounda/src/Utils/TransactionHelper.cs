@@ -4,7 +4,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement;
 namespace torneTec.PlatformManagement.Foundation.Utils
 {
     /// <summary>The descriptions of transactions shown to the user and to other clients.</summary>
-    public static class TransactionHelper
+    public partial class TransactionHelper
     {
         /// <summary>The type's name in words, e.g. "Firmware Update" for FirmwareUpdate.</summary>
         public static string GetTransactionDescription(TransactionType type)
