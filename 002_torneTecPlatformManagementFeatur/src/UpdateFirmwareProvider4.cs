@@ -11,7 +11,6 @@ using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.Automation;
 using torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware;
 using torneTec.PlatformManagement.BasicControls.Extensions;
-using torneTec.PlatformManagement.BasicControls.Utils;
 using torneTec.PlatformManagement.FwUpdateManager;
 
 namespace torneTec.PlatformManagement.FeatureProvider

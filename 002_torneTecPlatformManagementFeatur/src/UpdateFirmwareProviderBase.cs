@@ -1,8 +1,6 @@
-using torneTec.Common.Data;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.MessageHandler.ComAdapter;
 using torneTec.InterfaceDefinitions.PlatformManagement;
-using torneTec.InterfaceDefinitions.PlatformManagement.Automation;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware;

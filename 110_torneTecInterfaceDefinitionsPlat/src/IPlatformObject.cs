@@ -13,6 +13,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
         /// <summary>The name shown to the user.</summary>
         string PoDisplayName { get; }
+
+        /// <summary>The kind of platform.</summary>
+        PlatformType ProvidedPlatformType { get; }
     }
 
     /// <summary>
@@ -25,8 +28,5 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
         /// <summary>The object giving the platform's internal interfaces (navigator nodes, device preferences...).</summary>
         object PoInternalInterfaces { get; }
-
-        /// <summary>The kind of platform.</summary>
-        PlatformType ProvidedPlatformType { get; }
     }
 }

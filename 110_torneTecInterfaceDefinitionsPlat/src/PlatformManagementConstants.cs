@@ -50,6 +50,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         RegisteredPlatform,
         ConnectedPlatform,
         RegisteredOrSpy,
+        Platform,
     }
 
     /// <summary>The platforms platform management knows, by name.</summary>
@@ -87,6 +88,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
         /// <summary>The registered platforms that fulfil the predicate.</summary>
         IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> predicate);
+
+        /// <summary>The first platform of the kind that fulfils the predicate; null when there is none.</summary>
+        IPlatformObject FindPlatform(PlatformObjectType type, Func<IPlatformObject, bool> predicate);
 
         /// <summary>The server of the registered platforms (recent hardware).</summary>
         Internal.IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }

@@ -68,6 +68,9 @@ namespace FeatureManagerStandIn
         public IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> predicate) =>
             registered.Where(predicate).ToList();
 
+        public IPlatformObject FindPlatform(PlatformObjectType type, Func<IPlatformObject, bool> predicate) =>
+            GetPlatformObjects(type, predicate).FirstOrDefault();
+
         /// <summary>The name itself when no platform has it, else the name with the first free number.</summary>
         public string FindUniqueName(string name, int platformType)
         {

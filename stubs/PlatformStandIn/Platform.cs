@@ -29,6 +29,12 @@ namespace PlatformStandIn
 
         public string[] Menu { get; set; } = new string[0];
 
+        /// <summary>The version of the firmware on the hardware (none when empty).</summary>
+        public string Firmware { get; set; }
+
+        /// <summary>Programming the hardware's flash fails (a defective board).</summary>
+        public bool FlashFails { get; set; }
+
         /// <summary>The platform the node belongs to.</summary>
         public IHardwareTree HardwareTree { get; set; }
 
@@ -72,7 +78,7 @@ namespace PlatformStandIn
     /// A platform read from XML:
     /// &lt;Platform Name="..." Type="MpSystem"&gt;&lt;Node Type="ProcessorBoard" Text="..." States="Connected,Online" Menu="Properties;Reset"&gt;...
     /// </summary>
-    public class Platform : IPlatformObject, IPlatformNodes, IHardwareTree, torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization
+    public partial class Platform : IPlatformObject, IPlatformNodes, IHardwareTree, torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization
     {
         private readonly PlatformTree<HardwareNode> tree;
 
@@ -197,6 +203,8 @@ namespace PlatformStandIn
                 States = states,
                 Menu = ((string)e.Attribute("Menu") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries),
                 HardwareTree = this,
+                Firmware = (string)e.Attribute("Firmware"),
+                FlashFails = (bool?)e.Attribute("FlashFails") ?? false,
             };
         }
 

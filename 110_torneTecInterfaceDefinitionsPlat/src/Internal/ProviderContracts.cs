@@ -169,6 +169,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     {
         /// <summary>The platform that owns the tree.</summary>
         object OwnerPlatform { get; }
+
+        /// <summary>The hardware at the top of the tree.</summary>
+        PlatformInterfaces.IHardwareNode Root { get; }
     }
 
     /// <summary>A platform that loads real-time applications under its own control (steered download).</summary>
@@ -221,12 +224,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     {
         IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }
     }
-
-    /// <summary>The firmware update manager.</summary>
-    public interface IFwUpdateManager { }
-
-    /// <summary>A firmware element of an update (a bundle or a component).</summary>
-    public interface IFwUpdateElement { }
 
     /// <summary>The platforms' facade for the property grid.</summary>
     public interface IPlatformFacade
@@ -318,7 +315,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>A platform common to several products (always counts as registered).</summary>
-    public interface ICommonPlatform { }
+    public interface ICommonPlatform
+    {
+        /// <summary>The kind of platform.</summary>
+        torneTec.PlatformManagement.Automation.PlatformType PlatformType { get; }
+    }
 
     /// <summary>The tree of an experiment's platforms.</summary>
     public interface IExperimentTree { }

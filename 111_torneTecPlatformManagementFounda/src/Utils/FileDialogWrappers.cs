@@ -11,6 +11,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
     public abstract class FileDialogWrapper : IDisposable
     {
         private readonly FileDialog dialog;
+        private IWin32Window owner;
 
         protected FileDialogWrapper(FileDialog dialog)
         {
@@ -34,7 +35,21 @@ namespace torneTec.PlatformManagement.Foundation.Utils
             dialog.Filter = FileFilter;
             dialog.Title = Title;
             dialog.InitialDirectory = InitialDirectory;
-            return dialog.ShowDialog();
+            return owner == null ? dialog.ShowDialog() : dialog.ShowDialog(owner);
+        }
+
+        /// <summary>Shows the dialog owned by the window.</summary>
+        public DialogResult ShowDialog(IWin32Window owner)
+        {
+            this.owner = owner;
+            try
+            {
+                return ShowDialog();
+            }
+            finally
+            {
+                this.owner = null;
+            }
         }
 
         public void Dispose()
