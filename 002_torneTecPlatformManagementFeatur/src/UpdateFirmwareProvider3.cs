@@ -23,7 +23,6 @@ namespace torneTec.PlatformManagement.FeatureProvider
   using torneTec.PlatformManagement.FwUpdateManager;
   using torneTec.Common.Foundation.BasicDataStructures.Enumerable;
   using torneTec.PlatformManagement.Foundation.Utils;
-  using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.Common;
 
   /// <summary>
   /// Implementation of support internal IUpdateProvider in the new model

@@ -24,6 +24,7 @@ namespace torneTec.PlatformManagement.Automation
         MPSystem = MpSystem,
         MultiprocessorSystem = MpSystem,
         MULTIPROCESSOR = MpSystem,
+        Multiprocessor = MpSystem,
         DS1007CLUSTER = 42,
         DS1202CLUSTER = 43,
         RTI1005_3 = 44,

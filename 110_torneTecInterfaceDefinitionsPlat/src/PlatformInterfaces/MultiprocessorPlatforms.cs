@@ -39,7 +39,3 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
         bool InstanceIsMCDevice();
     }
 }
-
-namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.Common
-{
-}
