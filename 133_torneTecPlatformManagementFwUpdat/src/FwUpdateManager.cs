@@ -51,7 +51,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
     /// The installed archives are the *.arc files in the Firmware folder of the installation
     /// (TORNETEC_ROOT).
     /// </summary>
-    public class FwUpdateManager : IFwUpdateManager
+    public class FwUpdateManager : IFwUpdateManager, IDisposable
     {
         private static uint nextProcessId = 1;
 
@@ -369,6 +369,12 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             }
 
             return root;
+        }
+
+        /// <summary>Drops the command lists.</summary>
+        public void Dispose()
+        {
+            commandLists.Clear();
         }
 
         private CommandList Get(uint processId)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware;
 using torneTec.PlatformManagement.BasicControls.ViewModels;
 using torneTec.PlatformManagement.WizardPagesLib;
@@ -10,7 +11,7 @@ namespace torneTec.PlatformManagement.BasicControls.Controls
     /// firmware tree (its selection control with its model), the mode read and written through the
     /// delegates.
     /// </summary>
-    public class UpdateFirmwareWizard : WizardWindow
+    public class UpdateFirmwareWizard : WizardWindow, IDisposable
     {
         private readonly Action<bool> setRepairMode;
         private readonly Func<bool> getRepairMode;
@@ -52,5 +53,38 @@ namespace torneTec.PlatformManagement.BasicControls.Controls
 
         /// <summary>Loads the archive file chosen.</summary>
         public Action<string> SelectedArchiveSetterFunctor { get; set; }
+
+        /// <summary>The name of the archive loaded, as the archive pane shows it.</summary>
+        public string SelectedArchive { get; private set; }
+
+        /// <summary>The panes: the archive, the firmware selection and the update with the firmware tree control.</summary>
+        public IList<object> WizardPanes => new object[] { ArchiveSelectionModel, SelectionControlModel, new ControlPane(SelectionControl) };
+
+        public void SetSelectedArchive(string archive)
+        {
+            SelectedArchive = archive;
+        }
+
+        public void Dispose()
+        {
+            SelectionControlModel = null;
+            DataContext = null;
+        }
+
+        private sealed class ControlPane : IWizardControlProvider
+        {
+            public ControlPane(object control)
+            {
+                Control = control;
+            }
+
+            public object Control { get; }
+        }
+    }
+
+    /// <summary>A wizard pane that shows a control.</summary>
+    public interface IWizardControlProvider
+    {
+        object Control { get; }
     }
 }
