@@ -548,14 +548,14 @@ namespace torneTec.PlatformManagement.FeatureProvider
       {
          var item = new FirmwareItem();
          item.Text = element.DisplayName;
-         // An updatable element whose version comparison is SameVersion is preselected for update
-         // and marked updateable. With DifferentVersion it is marked repairable instead. Elements
+         // An updatable element whose version comparison is DifferentVersion is preselected for
+         // update and marked updateable. With SameVersion it is marked repairable instead. Elements
          // that are not updatable get none of these flags.
-         item.Update = element.VersionCompareResult == EFwVersionCompareResult.SameVersion && element.IsUpdatable;
+         item.Update = element.VersionCompareResult == EFwVersionCompareResult.DifferentVersion && element.IsUpdatable;
          item.CurrentFirmware = element.CurrentVersion;
          item.AvailableFirmware = element.AvailableVersion;
-         item.IsUpdateable = element.VersionCompareResult == EFwVersionCompareResult.SameVersion && element.IsUpdatable;
-         item.IsRepairable = element.VersionCompareResult == EFwVersionCompareResult.DifferentVersion && element.IsUpdatable;
+         item.IsUpdateable = element.VersionCompareResult == EFwVersionCompareResult.DifferentVersion && element.IsUpdatable;
+         item.IsRepairable = element.VersionCompareResult == EFwVersionCompareResult.SameVersion && element.IsUpdatable;
          // The super user flag is copied when the item is created. A later change of IsSuperUser
          // does not reach existing items.
          item.IsSuperUser = this.IsSuperUser;

@@ -13,11 +13,13 @@ namespace torneTec.Examples
     /// configuration with their XML, starts platform management (the providers connect and insert their menus and
     /// toolbars), registers the platforms (stand-in platforms), runs one
     /// action and shuts down.
-    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | filter FILTERFILE NAME=INTERFACE...]`, e.g.
+    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | filter FILTERFILE NAME=INTERFACE... | firmware ROOT PLATFORM [repair]]`, e.g.
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
-    /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
+    /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml;
+    /// `firmware ROOT PLATFORM [repair]` (ROOT the installation holding Firmware/*.arc) the features of examples/002/firmware.xml
+    /// and a display: `002 examples/002/firmware.xml examples/002/firmware-platforms.xml firmware examples/002/firmware DS1007`.
     /// </summary>
     public static class Part002
     {
@@ -113,8 +115,45 @@ namespace torneTec.Examples
                 }
             }
 
+            else if (action == "firmware")
+            {
+                // The installed firmware archives are those of the installation (TORNETEC_ROOT).
+                Environment.SetEnvironmentVariable("TORNETEC_ROOT", args[3]);
+                result = Firmware(host, args[4], args.Length > 5 && args[5] == "repair");
+            }
+
             host.Shutdown();
             return result;
+        }
+
+        /// <summary>
+        /// The user selects the platform's processor board in the navigator (the firmware view shows
+        /// its firmware against the recommended installed archive), switches to repair mode when
+        /// asked, and presses Update; the view is drawn before and after.
+        /// </summary>
+        public static int Firmware(FeatureManager host, string platformName, bool repair)
+        {
+            var platform = (Platform)host.PlatformObjectManager.GetPlatformObject(platformName);
+            var board = platform.Root.Children.First(n => n.Type == "ProcessorBoard");
+            var pane = (IPlatformNavigatorProvider)host.GetFeature("PlatformNavigatorProvider");
+            ((torneTec.Common.PlatformNavigator.PlatformNavigatorController)pane.GetNavigatorController()).SelectNode(board);
+
+            var provider = (torneTec.PlatformManagement.FeatureProvider.UpdateFirmwareProvider4)host.GetFeature("UpdateFirmwareProvider");
+            var view = (torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware.UpdateFirmwareControl)provider.Control;
+            Console.WriteLine("archive: " + Path.GetFileName(provider.CurrentArchiveName));
+            view.Rows.ToList().ForEach(Console.WriteLine);
+            if (repair)
+            {
+                host.CommandManager.Execute((int)torneTec.InterfaceDefinitions.PlatformManagement.CommandId.FirmwareRepairMode);
+            }
+
+            provider.UpdateFirmware(null, null);
+            view.Refresh();
+            Console.WriteLine("after the update:");
+            view.Rows.ToList().ForEach(Console.WriteLine);
+            Console.WriteLine("firmware on " + platformName + ": " + string.Join(", ", platform.ReadFirmwareInventory().Select(f => f.Key + " " + f.Value)));
+            Console.WriteLine("transactions: " + string.Join("; ", host.TransactionLog));
+            return view.Rows.Any(r => r.Contains("(Failed)")) ? 1 : 0;
         }
 
         /// <summary>The user picks "Rename" on the platform's node and types the new name into the rename dialog.</summary>

@@ -12,7 +12,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace FeatureManagerStandIn
 {
-    public class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
+    public partial class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
         IPlatformManagementInitializationEvents, ITransactionState, ICoordinator, IPlaformManagementEvents, IPlatformObjectEvents
     {
         private readonly Dictionary<string, IFeatureProvider> providers = new Dictionary<string, IFeatureProvider>();
