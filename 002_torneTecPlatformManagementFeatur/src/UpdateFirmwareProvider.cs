@@ -1,6 +1,5 @@
-using torneTec.SessionManagerInterfaces;
+using torneTec.SessionManager.Interfaces;
 using torneTec.SessionManager;
-using torneTec.SessionManagerInterfaces.Enums;
 using torneTec.Common;
 using torneTec.Common.WaitCursor;
 using torneTec.Common.Foundation.BasicDataStructureInterfaces;
@@ -9,14 +8,12 @@ using torneTec.Common.InterfaceDefinitions.DeviceInterfacesLib;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.ServiceProviderInterfaces;
 using torneTec.InterfaceDefinitions.PlatformManagement;
-using torneTec.InterfaceDefinitions.PlatformManagement.Automation19;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.Automation;
 using torneTec.PlatformManagement.Controls.Monitoring;
 using torneTec.PlatformManagement.Foundation;
 using torneTec.PlatformManagement.Foundation.Utils;
-using torneTec.PlatformManagement.ToolAutomation.Utils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -256,7 +253,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 if (info != null)
                 {
                     arguments = string.Format(scoutCommandLine, info.BoardName);
-                    if (info.ConnectionType == InterfaceConnectionType.Eth)
+                    if (info.ConnectionType == PfmInterfaceConnectionType.Eth)
                     {
                         arguments += (" -c " + info.IPAddress);
                     }
@@ -283,7 +280,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 if ((seeker != null) && (info != null))
                 {
                     // Refresh required, if current connection is not covered by existing connections
-                    needRefresh = !seeker.CheckRefreshPlatformConnection(new InterfaceConnectionType[] { info.ConnectionType });
+                    needRefresh = !seeker.CheckRefreshPlatformConnection(new InterfaceConnectionType[] { (InterfaceConnectionType)info.ConnectionType });
                 }
                 
                 DialogResult resultMessage = DialogResult.Yes;

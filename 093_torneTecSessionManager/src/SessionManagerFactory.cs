@@ -21,7 +21,9 @@ namespace torneTec.SessionManager
     /// <summary>
     /// Installation sets as the setups register them: one key per set under
     /// HKLM\Software\torneTec\InstallationInformation\InstallationInstances\&lt;GUID&gt; with the values
-    /// InstallationRoot and IsActive (DWORD, 0 = inactive; missing = active).
+    /// InstallationRoot, IsActive (DWORD, 0 = inactive; missing = active) and Type (Software or
+    /// Hardware; missing = Software), its products as subkeys Products\&lt;unique name&gt; with the value
+    /// RootDirectory.
     /// </summary>
     internal sealed class RegistrySessionManager : ISessionManager
     {
@@ -54,7 +56,20 @@ namespace torneTec.SessionManager
                         using (RegistryKey set = instances.OpenSubKey(name))
                         {
                             object active = set.GetValue("IsActive");
-                            sets.Add(new InstallationSet(name, active == null || Convert.ToInt32(active) != 0, (string)set.GetValue("InstallationRoot", string.Empty)));
+                            var installationSet = new InstallationSet(name, active == null || Convert.ToInt32(active) != 0, (string)set.GetValue("InstallationRoot", string.Empty));
+                            Enum.TryParse((string)set.GetValue("Type", "Software"), out InstallationSetKind kind);
+                            installationSet.Type = kind;
+                            using (RegistryKey products = set.OpenSubKey("Products"))
+                            {
+                                foreach (string product in products?.GetSubKeyNames() ?? new string[0])
+                                {
+                                    using (RegistryKey productKey = products.OpenSubKey(product))
+                                    {
+                                        installationSet.Products.Add(new Product(product, (string)productKey.GetValue("RootDirectory", string.Empty)));
+                                    }
+                                }
+                            }
+                            sets.Add(installationSet);
                         }
                     }
                 }
@@ -77,5 +92,38 @@ namespace torneTec.SessionManager
         public bool IsActive { get; private set; }
 
         public string InstallationRoot { get; private set; }
+
+        public InstallationSetKind Type { get; set; }
+
+        public IList<IProduct> Products { get; } = new List<IProduct>();
+    }
+
+    internal sealed class Product : IProduct
+    {
+        public Product(string uniqueName, string rootDirectory)
+        {
+            UniqueName = uniqueName;
+            RootDirectory = rootDirectory;
+        }
+
+        public string UniqueName { get; private set; }
+
+        public string RootDirectory { get; private set; }
+    }
+
+    /// <summary>
+    /// The installation manager of this machine (the registered installation sets), as its
+    /// clients create it.
+    /// </summary>
+    public sealed class InstallationSetServer : ISessionManager
+    {
+        private readonly ISessionManager sessionManager = SessionManagerFactory.CreateInstance();
+
+        public IList<IInstallationSet> InstallationSets => sessionManager.InstallationSets;
+
+        public void Initialize()
+        {
+            sessionManager.Initialize();
+        }
     }
 }

@@ -27,6 +27,31 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 }
 
+namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
+{
+    /// <summary>A platform whose connection to its hardware can be removed and established again.</summary>
+    public interface IHardwareConnection
+    {
+        void RemoveHardwareConnection();
+
+        void EstablishHardwareConnection();
+    }
+
+    /// <summary>A hardware node's property, its value given by ToString.</summary>
+    public interface IHardwareProperty
+    {
+        string Name { get; }
+
+        object Value { get; }
+    }
+
+    /// <summary>A hardware node that gives its properties by name.</summary>
+    public interface IHardwareProperties
+    {
+        IHardwareProperty GetProperty(string name);
+    }
+}
+
 namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
 {
     /// <summary>The progress of a firmware operation: overall and of the current firmware (percent), with its message.</summary>
@@ -44,6 +69,18 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
         public int LocalProgress { get; }
 
         public string Description { get; }
+    }
+
+    /// <summary>Runs a firmware updater tool in its dialog; gives OK when it succeeded, Abort when it failed.</summary>
+    public interface IUpdateFirmwareDlgController
+    {
+        System.Windows.Forms.DialogResult ShowUpdateFirmwareDlg(System.Diagnostics.Process updater);
+    }
+
+    /// <summary>The attributes of a platform's context menu items.</summary>
+    public enum PlatformMenuAttribute
+    {
+        Disabled = 1,
     }
 
     /// <summary>Writes product settings (the counterpart of <see cref="IProductSettingsProviderInternal"/>).</summary>

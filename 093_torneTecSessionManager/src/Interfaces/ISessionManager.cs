@@ -31,5 +31,34 @@ namespace torneTec.SessionManager.Interfaces
         /// The folder the set is installed to.
         /// </summary>
         string InstallationRoot { get; }
+
+        /// <summary>
+        /// What the set installs (software or hardware support).
+        /// </summary>
+        InstallationSetKind Type { get; }
+
+        /// <summary>
+        /// The products of the set.
+        /// </summary>
+        IList<IProduct> Products { get; }
+    }
+
+    /// <summary>
+    /// What an installation set installs.
+    /// </summary>
+    public enum InstallationSetKind
+    {
+        Software,
+        Hardware,
+    }
+
+    /// <summary>
+    /// One product of an installation set, by its unique name, installed to its folder.
+    /// </summary>
+    public interface IProduct
+    {
+        string UniqueName { get; }
+
+        string RootDirectory { get; }
     }
 }

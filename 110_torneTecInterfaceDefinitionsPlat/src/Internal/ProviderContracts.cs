@@ -370,7 +370,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
-    public interface IPlatformSeeker { }
+    public interface IPlatformSeeker
+    {
+        /// <summary>Whether the connections the seeker searches already cover the connection types.</summary>
+        bool CheckRefreshPlatformConnection(InterfaceConnectionType[] connectionTypes);
+    }
 
     /// <summary>Writes and reads the registered platforms (recent hardware) to and from a section stream.</summary>
     public interface IPlatformSerialization
