@@ -139,5 +139,22 @@ namespace torneTec.Tests.P002
                 host.Shutdown();
             }
         }
+
+        [Fact]
+        public void The_updater_tool_provider_refuses_without_an_installed_updater()
+        {
+            var host = new FeatureManager();
+            Assert.NotNull(host.CreateFeature("UpdateFirmwareTool", typeof(UpdateFirmwareProvider).AssemblyQualifiedName, new XmlDocument().CreateElement("Feature")));
+            host.Startup();
+            var platform = Platform.FromXml(XElement.Parse(string.Format(Board, "")));
+            host.RegisterPlatform(platform);
+            object p1 = null, p2 = platform, p3 = null, p4 = null;
+
+            ((IMenuEntryCallback)host.GetFeature("UpdateFirmwareTool")).HandleMenuEntry(null, "DS1007", 0, 0, ref p1, ref p2, ref p3, ref p4);
+
+            Assert.Empty(host.TransactionLog);
+            Assert.Equal("4.1.0", Firmware(platform, "DS1007 Processor Board"));
+            host.Shutdown();
+        }
     }
 }
