@@ -69,9 +69,9 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           GraphicalTextNotice sourceTextNotice = (GraphicalTextNotice)identifiable;
           // The text notice itself is moved here, not copied: its owner is replaced and it is
           // placed at this interface's position before it is synchronized with its new parent.
-          sourceTextNotice.Owner = this;
+          sourceTextNotice.TrySetOwner(this);
           sourceTextNotice.Position = new PointF(this.Position.X, this.Position.Y);
-          this.TextNotices.AddTextNotice(sourceTextNotice);
+          ((GraphicalNodeElement.TextNoticeCollection)this.TextNotices).AddTextNotice(sourceTextNotice);
           sourceTextNotice.SynchronizeWithParent();
         }
       }

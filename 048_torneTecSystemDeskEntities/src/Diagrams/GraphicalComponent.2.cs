@@ -337,7 +337,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
                     port = ((GraphicalAssemblyPort)(entity));
                     // Owner is set before layout and before the port joins the collection, so
                     // layout can read the owning component.
-                    port.Owner = this;
+                    port.TrySetOwner(this);
                     port.LayoutAssemblyPort();
                     this.assemblyPorts.Add(port);
                     // Interfaces are laid out at a spacing of 50 around the port.
@@ -359,7 +359,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
                 else if ((entity is GraphicalTextNotice)) {
                     GraphicalTextNotice copyNotice;
                     copyNotice = ((GraphicalTextNotice)(entity));
-                    copyNotice.Owner = this;
+                    copyNotice.TrySetOwner(this);
                     ((GraphicalNodeElement.TextNoticeCollection)(this.TextNotices)).AddTextNotice(copyNotice);
                 }
             }

@@ -750,7 +750,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					GraphicalPort.CopyChildren(graphicalAssemblyPort, graphicalAssemblyPortCopy, makePersistent);
 
 					// Add new port to component
-					graphicalAssemblyPortCopy.Owner = this.GraphicalComponent;
+					graphicalAssemblyPortCopy.TrySetOwner(this.GraphicalComponent);
 					// Adding to the collection happens after the owner is set and the children are
 					// copied, so the copy is complete before it becomes a member.
 					this.Add(graphicalAssemblyPortCopy);

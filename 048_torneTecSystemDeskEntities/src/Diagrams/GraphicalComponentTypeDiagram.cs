@@ -884,21 +884,21 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     if (copiedEntity is GraphicalText)
                     {
-                        this.Texts.Add((GraphicalText)copiedEntity);
+                        this.TextsInternal.Add((GraphicalText)copiedEntity);
                     }
                     else if (copiedEntity is GraphicalTextNotice)
                     {
-                        this.TextNotices.Add((GraphicalTextNotice)copiedEntity);
+                        this.TextNoticesInternal.Add((GraphicalTextNotice)copiedEntity);
                     }
                 }
                 else if (copiedEntity is GraphicalBoundary)
                 {
-                    this.Boundaries.Add((GraphicalBoundary)copiedEntity);
+                    this.BoundariesInternal.Add((GraphicalBoundary)copiedEntity);
                 }
 
                 // The owner is set for every copied entity, including those not added to a typed
                 // collection above.
-                copiedEntity.Owner = this;
+                copiedEntity.TrySetOwner(this);
             }
         }
 

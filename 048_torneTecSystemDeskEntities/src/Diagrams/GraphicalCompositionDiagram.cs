@@ -121,7 +121,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         /// <returns>true, if qualified name could be determined, false otherwise.</returns>
         public ElementCheckResult TryGetQualifiedName(out Pathname value)
         {
-            ElementCheckResult result = this.CheckGetQualifiedName();
+            ElementCheckResult result = this.CheckGetQualifiedName() ? ElementCheckResult.Empty : new ElementCheckResult(() => new torneTec.SystemDesk.Entities.EntityFoundation.Messages.QualifiedNameNotAvailableMessage(), () => new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.QualifiedNameNotAvailableException(new torneTec.SystemDesk.Entities.EntityFoundation.Messages.QualifiedNameNotAvailableMessage()));
 
             // The value is computed only after the check passes; on failure the out value is null
             // and the failing result is returned to the caller.

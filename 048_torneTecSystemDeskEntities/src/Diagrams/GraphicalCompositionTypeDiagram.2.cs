@@ -568,7 +568,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 				}
 				// This runs for every element, including kinds that none of the branches above
 				// handle.
-				identifiabelElement.Owner = this;
+				identifiabelElement.TrySetOwner(this);
 			}
 		}
 

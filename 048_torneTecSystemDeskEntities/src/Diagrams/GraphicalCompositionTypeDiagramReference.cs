@@ -349,7 +349,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					{
 						throw new PropertyNotAvailableException("CompositionType", "GraphicalCompositionTypeDiagram");
 					}
-					case ErrorHandlingEnum.ExceptionAndDialog:
+					case ErrorHandlingEnum.ErrorProvider:
 					{
 						string message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "CompositionType");
 						PropertyErrorMessages.Append(CompositionTypePropertyName, message);
@@ -389,7 +389,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					{
 						throw new PropertyNotAvailableException("DelegationPorts", "GraphicalCompositionTypeDiagram");
 					}
-					case ErrorHandlingEnum.ExceptionAndDialog:
+					case ErrorHandlingEnum.ErrorProvider:
 					{
 						string message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "DelegationPorts");
 						PropertyErrorMessages.Append(DelegationPortsPropertyName, message);
@@ -615,7 +615,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					{
 						throw new PropertyNotAvailableException("Name", "GraphicalCompositionTypeDiagram");
 					}
-					case ErrorHandlingEnum.ExceptionAndDialog:
+					case ErrorHandlingEnum.ErrorProvider:
 					{
 						string message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "Name");
 						PropertyErrorMessages.Append(NamePropertyName, message);
@@ -647,7 +647,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					{
 						throw new PropertyNotAvailableException("PortConnections", "GraphicalCompositionTypeDiagram");
 					}
-					case ErrorHandlingEnum.ExceptionAndDialog:
+					case ErrorHandlingEnum.ErrorProvider:
 					{
 						string message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "PortConnections");
 						PropertyErrorMessages.Append(PortConnectionsPropertyName, message);
@@ -771,7 +771,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					{
 						throw new PropertyNotAvailableException("SoftwareComponents", "GraphicalCompositionTypeDiagram");
 					}
-					case ErrorHandlingEnum.ExceptionAndDialog:
+					case ErrorHandlingEnum.ErrorProvider:
 					{
 						string message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "SoftwareComponents");
 						PropertyErrorMessages.Append(SoftwareComponentsPropertyName, message);

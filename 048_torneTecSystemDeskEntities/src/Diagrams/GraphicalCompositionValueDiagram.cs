@@ -116,15 +116,15 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             {
                 // Elements are moved, not copied: after this loop the source diagram no longer
                 // holds these components, so the source must not be expected to keep its contents.
-                graphicalCompositionTypeDiagram.SoftwareComponents.MoveTo(softwareComponent, this.SoftwareComponents);
+                graphicalCompositionTypeDiagram.SoftwareComponentsInternal.MoveTo(softwareComponent, this.SoftwareComponentsInternal);
             }
             foreach (GraphicalDelegationPort delegationPort in delegationPorts)
             {
-                graphicalCompositionTypeDiagram.DelegationPorts.MoveTo(delegationPort, this.DelegationPorts);
+                graphicalCompositionTypeDiagram.DelegationPortsInternal.MoveTo(delegationPort, this.DelegationPortsInternal);
             }
             foreach (GraphicalPortConnection portConnection in portConnections)
             {
-                graphicalCompositionTypeDiagram.PortConnections.MoveTo(portConnection, this.PortConnections);
+                graphicalCompositionTypeDiagram.PortConnectionsInternal.MoveTo(portConnection, this.PortConnectionsInternal);
             }
             // The context is set last, after the elements have been moved, and goes through the
             // checked setter, so a failing check throws here while the moved elements already

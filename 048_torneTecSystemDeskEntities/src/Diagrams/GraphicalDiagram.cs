@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     /// A base class that can be used to derive from it.
     /// </summary>
     [Serializable]
-    public abstract class GraphicalDiagram : NamedEntity, IGraphicalDiagram
+    public abstract partial class GraphicalDiagram : NamedEntity, IGraphicalDiagram
     {
         /// <summary>
         /// These names match the Gui property names and are used as keys for per-property error
@@ -1232,7 +1232,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
                 GraphicalDiagram.UpdateParentBoundary(graphicalBoundary);
                 // The owner is set before Add.
-                result.Owner = GraphicalDiagram;
+                result.TrySetOwner(GraphicalDiagram);
                 Add(result);
 
                 GraphicalDiagram.UpdateBoundaryElements(graphicalBoundary, false);

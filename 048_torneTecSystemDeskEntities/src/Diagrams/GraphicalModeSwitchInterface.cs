@@ -124,7 +124,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           // The pasted notice object itself is re-parented here; no copy of it is made.
           GraphicalTextNotice graphicalTextNotice = (GraphicalTextNotice)identifiable;
 
-          graphicalTextNotice.Owner = this;
+          graphicalTextNotice.TrySetOwner(this);
           // The notice is placed at this shape's position as a new PointF. It does not keep its
           // old coordinates.
           graphicalTextNotice.Position = new PointF(this.Position.X, this.Position.Y);

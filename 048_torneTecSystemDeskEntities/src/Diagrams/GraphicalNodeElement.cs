@@ -57,7 +57,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         [NonSerialized]
         [Browsable(false)]
         ObjectReference auxiliaryTechnicalEntity =
-            ObjectReference.CreateTemporaryReference(null);
+            ObjectReference.CreateTemporaryReference((IIdentifiable)null);
 
         #endregion // Fields
 
@@ -364,12 +364,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 // false, plus the optional message below.
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.ExceptionFree:
+                    case ErrorHandlingEnum.Exception:
                         {
                             throw new PropertyNotAvailableException("Author", "TechnicalEntity");
                         }
 
-                    case ErrorHandlingEnum.MessageService:
+                    case ErrorHandlingEnum.ErrorProvider:
                         {
                             ErrorProviderString = String.Format(
                                 EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString,
@@ -481,12 +481,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 // DefaultHandling neither throws nor logs here; it only returns false.
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.ExceptionFree:
+                    case ErrorHandlingEnum.Exception:
                         {
                             throw new PropertyNotAvailableException("Description", "TechnicalEntity");
                         }
 
-                    case ErrorHandlingEnum.MessageService:
+                    case ErrorHandlingEnum.ErrorProvider:
                         {
                             ErrorProviderString = String.Format(
                                 EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString,
@@ -596,12 +596,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.ExceptionFree:
+                    case ErrorHandlingEnum.Exception:
                         {
                             throw new PropertyNotAvailableException("Name", "TechnicalEntity");
                         }
 
-                    case ErrorHandlingEnum.MessageService:
+                    case ErrorHandlingEnum.ErrorProvider:
                         {
                             ErrorProviderString = String.Format(
                                 EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString,
@@ -703,12 +703,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.ExceptionFree:
+                    case ErrorHandlingEnum.Exception:
                         {
                             throw new PropertyNotAvailableException("Namespace", "TechnicalEntity");
                         }
 
-                    case ErrorHandlingEnum.MessageService:
+                    case ErrorHandlingEnum.ErrorProvider:
                         {
                             ErrorProviderString = String.Format(
                                 EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString,
@@ -812,12 +812,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.ExceptionFree:
+                    case ErrorHandlingEnum.Exception:
                         {
                             throw new PropertyNotAvailableException("QualifiedName", "TechnicalEntity");
                         }
 
-                    case ErrorHandlingEnum.MessageService:
+                    case ErrorHandlingEnum.ErrorProvider:
                         {
                             ErrorProviderString = String.Format(
                                 EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString,

@@ -278,7 +278,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
                     // The copy takes the owner of the original, so that it can be placed relative
                     // to the original's context.
-                    topLevelCopy.Owner = iidentifiable.Owner;
+                    topLevelCopy.TrySetOwner(iidentifiable.Owner);
 					copy.Add(topLevelCopy);
 				}
 			}
@@ -1861,7 +1861,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					GraphicalInterface iface = identifiable as GraphicalInterface;
 					// Each pasted interface is owned by this port. An assembly port places it at
 					// its computed initial position.
-					iface.Owner = this;
+					iface.TrySetOwner(this);
 					if (this is GraphicalAssemblyPort)
 					{
 						iface.Position = (this as GraphicalAssemblyPort).CalculateInitialInterfacePosition();
@@ -1872,7 +1872,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 					if (identifiable is GraphicalTextNotice)
 					{
                         GraphicalTextNotice gTextNotice = (GraphicalTextNotice) identifiable;
-						gTextNotice.Owner = this;
+						gTextNotice.TrySetOwner(this);
 						// A pasted text note is placed at the port position and then synchronized
 						// with its new parent.
 						gTextNotice.Position = new PointF(this.Position.X, this.Position.Y);

@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         #endregion
         [NonSerialized]
         [Browsable(false)]
-        private ObjectReference auxiliaryConnection = ObjectReference.CreateTemporaryReference(null);
+        private ObjectReference auxiliaryConnection = ObjectReference.CreateTemporaryReference((IIdentifiable)null);
 
         public abstract IList<InterfaceType> ConnectedInterfaceTypes { get; }
         public abstract bool CheckGetConnectedInterfaceTypes(ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages);
@@ -317,7 +317,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 if (entity is GraphicalTextNotice)
                 {
                     GraphicalTextNotice textNotice = (GraphicalTextNotice)entity;
-                    textNotice.Owner = this;
+                    textNotice.TrySetOwner(this);
                     
                     if (Points[0] != null && Points[0].Position != null)
                     {

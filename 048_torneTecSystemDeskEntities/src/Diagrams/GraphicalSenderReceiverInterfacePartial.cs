@@ -76,11 +76,11 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 else if (graphical is GraphicalTextNotice)
                 {
                     GraphicalTextNotice textNotice = (GraphicalTextNotice) graphical;
-                    textNotice.Owner = this;
+                    textNotice.TrySetOwner(this);
                     // The note is placed at this node's position, and only then synchronized with
                     // its new parent.
                     textNotice.Position = new PointF(Position.X, Position.Y);
-                    TextNotices.AddTextNotice(textNotice);
+                    ((GraphicalNodeElement.TextNoticeCollection)TextNotices).AddTextNotice(textNotice);
                     textNotice.SynchronizeWithParent();
                 }
             }

@@ -2236,7 +2236,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
         /// </summary>
         public override ElementCheckResult CheckDelete()
         {
-            ElementCheckResult result = base.CheckDelete();
+            ElementCheckResult result = base.CheckDelete() ? ElementCheckResult.Empty : new ElementCheckResult(() => new ElementNotWriteableMessage(), () => new ElementNotWriteableException(new ElementNotWriteableMessage()));
 
             if (result)
             {

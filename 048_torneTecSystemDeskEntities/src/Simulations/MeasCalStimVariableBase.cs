@@ -739,7 +739,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
         {
             // No stored reference means no Vpu.
             if (OpenAccessEnhancedGetvpu(this) == null) return null;
-            ElementCheckResult check = OpenAccessEnhancedGetvpu(this).CheckGetTarget();
+            bool check = OpenAccessEnhancedGetvpu(this).CheckGetTarget();
             // If the target cannot be fetched, null is returned instead of letting an exception
             // escape.
             if (!check) return null;

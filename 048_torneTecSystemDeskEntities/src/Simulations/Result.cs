@@ -416,7 +416,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
         /// <returns>No test if not stored, OK if deletion may occur, fail if deletion is not allowed.</returns>
         public override ElementCheckResult CheckDelete()
         {
-            ElementCheckResult retVal = base.CheckDelete();
+            ElementCheckResult retVal = base.CheckDelete() ? ElementCheckResult.Empty : new ElementCheckResult(() => new ElementNotWriteableMessage(), () => new ElementNotWriteableException(new ElementNotWriteableMessage()));
             // The running-simulation test is made only when the base check already passed. A
             // failure from the base check is returned unchanged.
             if (retVal && this.Experiment().IsSimulationRunning)

@@ -355,7 +355,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
     /// </returns>
     public override global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult CheckDelete()
     {
-      global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult result = base.CheckDelete();
+      global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult result = base.CheckDelete() ? global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult.Empty : new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult(() => new global::torneTec.SystemDesk.Entities.EntityFoundation.Messages.ElementNotWriteableMessage(), () => new global::torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.ElementNotWriteableException(new global::torneTec.SystemDesk.Entities.EntityFoundation.Messages.ElementNotWriteableMessage()));
       global::torneTec.SystemDesk.Entities.Simulations.Experiment experiment = this.Owner as global::torneTec.SystemDesk.Entities.Simulations.Experiment;
       // This extra check applies only when the owner is an Experiment with a simulation running;
       // simulations owned by a SimulationGroup skip it. It is added only when the base check has

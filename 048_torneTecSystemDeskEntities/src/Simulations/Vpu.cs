@@ -1140,7 +1140,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
 
         /// <see cref="torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.CheckDelete" />
         public override ElementCheckResult CheckDelete() {
-            ElementCheckResult result = base.CheckDelete();
+            ElementCheckResult result = base.CheckDelete() ? ElementCheckResult.Empty : new ElementCheckResult(() => new ElementNotWriteableMessage(), () => new ElementNotWriteableException(new ElementNotWriteableMessage()));
             // Deletion is refused while the related experiment refuses its own deletion. The error
             // is reported as not writeable, and only when the base check has passed.
             if (!(bool)this.Experiment().CheckDelete() && (bool)result) {

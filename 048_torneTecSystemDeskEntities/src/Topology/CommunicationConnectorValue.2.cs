@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       {
         // The index comes from the list itself, so it is the actual position of the new port, not
         // a caller-supplied one.
-        index = this.OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalAdd(item);
+        index = OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalAdd(item);
         var eventArgs = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetoutgoingSignalPorts(this), index, item);
         UpdateAfterListChange<SignalPortValue>((SignalPortValue)null, item, OpenAccessEnhancedGetoutgoingSignalPorts(this), eventArgs);
       }
@@ -243,7 +243,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       {
         // The index is passed unchecked to InternalInsert; the check above looks only at the item,
         // not at the position.
-        this.OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalInsert(index, item);
+        OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalInsert(index, item);
         var eventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetoutgoingSignalPorts(this), index, item);
         UpdateAfterListChange<SignalPortValue>((SignalPortValue)null, item, OpenAccessEnhancedGetoutgoingSignalPorts(this), eventArgs);
       }
@@ -332,7 +332,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       {
         // A port that is not in the list is not reported, yet the passing check result is still
         // returned, so success does not prove a removal.
-        if (this.OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalRemove(item))
+        if (OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalRemove(item))
         {
           // The old index is -1 because InternalRemove does not report the position of the removed
           // port.
@@ -397,10 +397,10 @@ namespace torneTec.SystemDesk.Entities.Topology
     public bool MoveOutgoingSignalPort(int from, int to)
     {
       // Equal indices count as no move, so no event is raised.
-      if ((from != to) && this.OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalMove(from, to))
+      if ((from != to) && OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalMove(from, to))
       {
-        SignalPortValue movedItem = this.OpenAccessEnhancedGetoutgoingSignalPorts(this)[to];
-        var eventArgs = EntityListChangedEventArgs.ItemMovedInside(this.OpenAccessEnhancedGetoutgoingSignalPorts(this), from, to, movedItem);
+        SignalPortValue movedItem = OpenAccessEnhancedGetoutgoingSignalPorts(this)[to];
+        var eventArgs = EntityListChangedEventArgs.ItemMovedInside(OpenAccessEnhancedGetoutgoingSignalPorts(this), from, to, movedItem);
         UpdateAfterListChange<SignalPortValue>((SignalPortValue)null, (SignalPortValue)null, OpenAccessEnhancedGetoutgoingSignalPorts(this), eventArgs);
 
         return true;
@@ -418,12 +418,12 @@ namespace torneTec.SystemDesk.Entities.Topology
       ElementCheckResult result = CheckMoveOutgoingSignalPortTo(item, destinationList, newIndex);
       if ((bool)result)
       {
-        if (this.OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalRemove(item))
+        if (OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalRemove(item))
         {
           // The destination receives the port only after it has left this list, so it is never in
           // both at once.
           destinationList.Insert(newIndex, item);
-          var eventArgs = EntityListChangedEventArgs.ItemMovedExtern(this.OpenAccessEnhancedGetoutgoingSignalPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
+          var eventArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetoutgoingSignalPorts(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
           UpdateAfterListChange<SignalPortValue>((SignalPortValue)null, (SignalPortValue)null, OpenAccessEnhancedGetoutgoingSignalPorts(this), eventArgs);
           return (bool)result;
         }

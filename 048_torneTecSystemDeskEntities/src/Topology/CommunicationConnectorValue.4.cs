@@ -591,11 +591,11 @@ namespace torneTec.SystemDesk.Entities.Topology
 				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetincomingSignalPorts(this), index, newObject);
 				this.UpdateAfterListChange(null, (SignalPortValue)newObject, OpenAccessEnhancedGetincomingSignalPorts(this), toUpdate);
 			}
-			else if (list == this.OpenAccessEnhancedGetoutgoingSignalPorts(this))
+			else if (list == OpenAccessEnhancedGetoutgoingSignalPorts(this))
 			{
-				int index = this.OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.SignalPortValue)newObject);
-				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(this.OpenAccessEnhancedGetoutgoingSignalPorts(this), index, newObject);
-				this.UpdateAfterListChange(null, (SignalPortValue)newObject, this.OpenAccessEnhancedGetoutgoingSignalPorts(this), toUpdate);
+				int index = OpenAccessEnhancedGetoutgoingSignalPorts(this).InternalAdd((torneTec.SystemDesk.Entities.Communication.SignalPortValue)newObject);
+				EntityListChangedEventArgs toUpdate = EntityListChangedEventArgs.AddItem(OpenAccessEnhancedGetoutgoingSignalPorts(this), index, newObject);
+				this.UpdateAfterListChange(null, (SignalPortValue)newObject, OpenAccessEnhancedGetoutgoingSignalPorts(this), toUpdate);
 			}
 			else if (list == OpenAccessEnhancedGetincomingIPduPorts(this))
 			{

@@ -369,7 +369,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             {
                 // References whose target cannot be resolved, or is not a connector, are skipped.
                 // They are still cleared and deleted below.
-                ElementCheckResult result = objectRef.CheckGetTarget() && objectRef.CheckTargetAs<CommunicationConnectorValue>();
+                bool result = objectRef.CheckGetTarget() && objectRef.CheckTargetAs<CommunicationConnectorValue>();
 
                 if (result)
                 {

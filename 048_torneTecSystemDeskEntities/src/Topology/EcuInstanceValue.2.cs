@@ -411,7 +411,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 
 			foreach (ObjectReference currentObject in this.MappedSoftwareComponents)
 			{
-				ElementCheckResult r = currentObject.CheckGetTarget();
+				bool r = currentObject.CheckGetTarget();
 
 				// Targets that cannot be resolved, and mapped compositions, are skipped.
 				if (r && (currentObject.CheckTargetAs<AtomicSoftwareComponentValue>() || currentObject.CheckTargetAs<CalibrationComponentValue>()))

@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			ElementCheckResult y = elementCheckResult;
 			// Value validation runs only when the element is writeable; a read-only element
 			// reports the writeability failure alone.
-			if (!ElementCheckResult.op_False(elementCheckResult))
+			if (!elementCheckResult.IsFalse())
 			{
 				y = (y & IsWakeUpSymbolRxWindowValid(value));
 			}
@@ -104,7 +104,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			ElementCheckResult elementCheckResult = CheckIsWriteable();
 			ElementCheckResult y = elementCheckResult;
-			if (!ElementCheckResult.op_False(elementCheckResult))
+			if (!elementCheckResult.IsFalse())
 			{
 				y = (y & IsWakeUpSymbolTxIdleValid(value));
 			}
@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			ElementCheckResult elementCheckResult = CheckIsWriteable();
 			ElementCheckResult y = elementCheckResult;
-			if (!ElementCheckResult.op_False(elementCheckResult))
+			if (!elementCheckResult.IsFalse())
 			{
 				y = (y & IsWakeUpSymbolTxLowValid(value));
 			}
@@ -179,7 +179,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 			ElementCheckResult y = elementCheckResult;
 			// Channel-specific checks run only if the base check passed; a base failure is
 			// returned unchanged, without the FlexRay type check or the duplicate-name scan.
-			if (!ElementCheckResult.op_False(elementCheckResult))
+			if (!elementCheckResult.IsFalse())
 			{
 				// Rejects any channel that is not a FlexrayPhysicalChannelValue, so the name
 				// comparison below only ever sees FlexRay channels.
@@ -208,7 +208,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 								ElementCheckResult by = elementCheckResult;
 								// Combining only while the result is still true means several
 								// matches add the duplicate-name failure once, not once per match.
-								if (!ElementCheckResult.op_False(elementCheckResult))
+								if (!elementCheckResult.IsFalse())
 								{
 									ElementCheckResult by2 = by;
 									// Message and exception are built lazily through delegates, so

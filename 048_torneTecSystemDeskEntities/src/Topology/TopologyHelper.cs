@@ -146,7 +146,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             }
 
             // loop through all components and check whether each component is mappable
-            foreach (AdapterSoftwareComponentValue component in composition.AdapterSoftwareComponentValues)
+            foreach (AdapterSoftwareComponentValue component in composition.AdapterValues)
             {
                 if (component.IsMappedExplicit())
                 {

@@ -66,7 +66,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       ElementCheckResult conditionCheckResult = CheckIsWriteable();
       // The namespace check only runs when the writeable check has not already failed. The &=
       // keeps the failure details of both checks in one result.
-      if (!ElementCheckResult.op_False(conditionCheckResult))
+      if (!conditionCheckResult.IsFalse())
       {
         conditionCheckResult &= CheckNamespaceItem(item);
       }
@@ -449,7 +449,7 @@ namespace torneTec.SystemDesk.Entities.Topology
       #region "Conditions"
       ElementCheckResult conditionCheckResult = CheckIsWriteable();
       // Same order as for ECUs: writeable first, then the namespace check, combined with &=.
-      if (!ElementCheckResult.op_False(conditionCheckResult))
+      if (!conditionCheckResult.IsFalse())
       {
         conditionCheckResult &= CheckNamespaceItem(item);
       }
@@ -1032,8 +1032,8 @@ namespace torneTec.SystemDesk.Entities.Topology
             // Clusters are copied before ECUs. Passing the same copy protocol makes elements that
             // are referenced twice map to a single copy. The "as" cast yields null if DeepCopy
             // returns another list type.
-            this.OpenAccessEnhancedSetclusters(this, source.OpenAccessEnhancedGetclusters(source).DeepCopy(copyProtocol) as OrderedEntityList<CommunicationClusterValue>);
-            this.OpenAccessEnhancedSetecuInstances(this, source.OpenAccessEnhancedGetecuInstances(source).DeepCopy(copyProtocol) as OrderedEntityList<EcuInstanceValue>);
+            OpenAccessEnhancedSetclusters(this, OpenAccessEnhancedGetclusters(source).DeepCopy(copyProtocol) as OrderedEntityList<CommunicationClusterValue>);
+            OpenAccessEnhancedSetecuInstances(this, OpenAccessEnhancedGetecuInstances(source).DeepCopy(copyProtocol) as OrderedEntityList<EcuInstanceValue>);
             // The copied lists still name the source as their owner until this call moves them to
             // the new topology.
             OpenAccessEnhancedGetclusters(this).UpdateEntityListOwnerAfterCopy(this);
@@ -1067,8 +1067,8 @@ namespace torneTec.SystemDesk.Entities.Topology
         {
             // Only constructor-created instances get fresh empty lists here. Instances created by
             // the mapper or by copying get their lists from elsewhere.
-            this.OpenAccessEnhancedSetecuInstances(this, new OrderedEntityList<EcuInstanceValue>(this));
-            this.OpenAccessEnhancedSetclusters(this, new OrderedEntityList<CommunicationClusterValue>(this));
+            OpenAccessEnhancedSetecuInstances(this, new OrderedEntityList<EcuInstanceValue>(this));
+            OpenAccessEnhancedSetclusters(this, new OrderedEntityList<CommunicationClusterValue>(this));
         }
         private void InitializeByConstructor()
         {
@@ -1248,7 +1248,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             // When flags are set and a state manager is attached, the write goes through the
             // manager so the mapper can track the change, and the plain field is left to the
             // mapper. Otherwise the field is assigned directly.
-            if (a.OpenAccessEnhancedFlags != 0){ Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = a.OpenAccessEnhancedStateManager; if (stateManager != null) { stateManager.setLongField(a, 2 + OpenAccessEnhancedInheritedFieldCount, a.topologyAffectorChange, (long)value); return;} } a.topologyAffectorChange = value;
+            if (a.OpenAccessEnhancedFlags != 0){ Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = a.OpenAccessEnhancedStateManager; if (stateManager != null) { stateManager.setLongField(a, 2 + OpenAccessEnhancedInheritedFieldCount, (long)a.topologyAffectorChange, (long)value); return;} } a.topologyAffectorChange = value;
         }
 
         /// <exclude/>

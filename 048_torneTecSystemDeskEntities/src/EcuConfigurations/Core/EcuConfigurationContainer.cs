@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
     [System.Serializable]
     [NotificationDelegation("ParentContainer", "Owner")]
     [NotificationDelegation("ModuleConfiguration", "Owner")]
-    public partial class EcuConfigurationContainer : Namespace, IDefinitionReference
+    public partial class EcuConfigurationContainer : Namespace, IDefinitionReference, IBrowsableEntity
     {
         /// <summary>
         /// These names key PropertyErrorMessages for the Gui accessors. A GUI read or write clears

@@ -443,7 +443,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         // inserts and raises the list change.
         int index = this.contextRefs.InternalAdd((ARTarget)newObject);
         EntityListChangedEventArgs e = EntityListChangedEventArgs.AddItem(this.ContextRefs, index, newObject);
-        this.UpdateAfterListChange<ARTarget>(null, (ARTarget)newObject, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(null, (ARTarget)newObject, this.contextRefs, e);
       }
       else
       {
@@ -613,7 +613,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
       {
         this.contextRefs.InternalSort();
         EntityListChangedEventArgs e = EntityListChangedEventArgs.Reorganized(this.ContextRefs);
-        this.UpdateAfterListChange<ARTarget>(null, null, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(null, null, this.contextRefs, e);
       }
       else
       {
@@ -654,7 +654,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         // leaves the list untouched.
         int index = this.contextRefs.InternalAdd(contextRef);
         EntityListChangedEventArgs e = EntityListChangedEventArgs.AddItem(this.ContextRefs, index, contextRef);
-        this.UpdateAfterListChange<ARTarget>(null, contextRef, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(null, contextRef, this.contextRefs, e);
         // The item is added first, then the change is reported, and only then is the container
         // marked modified.
         this.MarkAsModified();
@@ -683,7 +683,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
       {
         this.contextRefs.InternalInsert(index, contextRef);
         EntityListChangedEventArgs e = EntityListChangedEventArgs.InsertItem(this.ContextRefs, index, contextRef);
-        this.UpdateAfterListChange<ARTarget>(null, contextRef, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(null, contextRef, this.contextRefs, e);
         this.MarkAsModified();
       }
       else
@@ -769,7 +769,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         bool ret = this.contextRefs.InternalRemove(contextRef);
         // The index is given as -1 because the item's position is not looked up before removal.
         EntityListChangedEventArgs e = EntityListChangedEventArgs.RemoveItem(this.ContextRefs, -1, contextRef);
-        this.UpdateAfterListChange<ARTarget>(contextRef, null, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(contextRef, null, this.contextRefs, e);
         this.MarkAsModified();
         return ret;
       }
@@ -810,7 +810,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         // The item is read after the move, so it is taken from its new position.
         ARTarget movedItem = this.ContextRefs[to];
         EntityListChangedEventArgs e = EntityListChangedEventArgs.ItemMovedInside(this.ContextRefs, from, to, movedItem);
-        this.UpdateAfterListChange<ARTarget>(null, null, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(null, null, this.contextRefs, e);
         return true;
       }
       return false;
@@ -836,7 +836,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         destinationList.Insert(newIndex, contextRef);
         // The source index is reported as -1 because the old position is not kept.
         EntityListChangedEventArgs e = EntityListChangedEventArgs.ItemMovedExtern(this.ContextRefs, -1, (IReadOnlyBaseEntityList)destinationList, newIndex, contextRef);
-        this.UpdateAfterListChange<ARTarget>(null, null, this.ContextRefs, e);
+        this.UpdateAfterListChange<ARTarget>(null, null, this.contextRefs, e);
         return ret;
       }
       else
@@ -876,7 +876,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
       List<ARTarget> list = new List<ARTarget>(this.ContextRefs);
       this.contextRefs.InternalClear();
       EntityListChangedEventArgs cleared = EntityListChangedEventArgs.Cleared(this.ContextRefs, list);
-      this.UpdateAfterListChange<ARTarget>(null, null, this.ContextRefs, cleared);
+      this.UpdateAfterListChange<ARTarget>(null, null, this.contextRefs, cleared);
       // Children are deleted after listeners have been notified of the clear.
       this.DeleteChildren(list);
       this.MarkAsModified();

@@ -135,7 +135,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.ExclusiveAreaProtectionSelections.RemoveAt(i);
+                        ((IList<ProtectionMechanismSelection>)this.ExclusiveAreaProtectionSelections).RemoveAt(i);
                     }
                 }
                 // The indexer on MappingAndRunnableListPerEcu is reached only after ecu resolved.
@@ -185,7 +185,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.IrvAccessProtectionSelections.RemoveAt(i);
+                        ((IList<ProtectionMechanismSelection>)this.IrvAccessProtectionSelections).RemoveAt(i);
                     }
                 }
                 foreach (var selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
@@ -234,7 +234,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                         // duplicate key.
                         if (mappingsPerEvents.ContainsKey(evt))
                         {
-                            this.EventMappings.RemoveAt(i);
+                            ((IList<EventMapping>)this.EventMappings).RemoveAt(i);
                         }
                         else
                         {
@@ -244,7 +244,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.EventMappings.RemoveAt(i);
+                        ((IList<EventMapping>)this.EventMappings).RemoveAt(i);
                     }
                 }
                 foreach (var runnableMapping in this.RunnableMappings)
@@ -306,7 +306,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.EventMappings.RemoveAt(i);
+                        ((IList<EventMapping>)this.EventMappings).RemoveAt(i);
                     }
                 }
             }

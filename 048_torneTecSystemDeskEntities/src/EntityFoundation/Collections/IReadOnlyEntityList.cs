@@ -7,7 +7,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     /// read-only variant of entity list.
     /// </summary>
     /// <typeparam name="T"></typeparam>
-    public interface IReadOnlyEntityList<T> : IReadOnlyBaseEntityList
+    public partial interface IReadOnlyEntityList<T> : IReadOnlyBaseEntityList
     {
         /// <summary>
         /// Bestimmt die Position eines Elements in der Liste.

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// <remarks>Created with HelpStringTemplate_csharp.st by A2L CODE GENERATOR V3.0</remarks>
     [Serializable()]
     [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification="Reviewed: static analysis error")]
-    public class Pathname : EntityBase
+    public partial class Pathname : EntityBase
     {
         private const string ElementNamePropertyName = "ElementNameGui";
     

@@ -13,7 +13,7 @@ using torneTec.SystemDesk.Entities.Simulations;
 
 namespace torneTec.SystemDesk.Entities.Simulations.Utilities
 {
-  public static class ExtensionMethods
+  public static partial class ExtensionMethods
   {
     public static ModuleConfiguration GetModuleConfiguration(this EcuConfiguration ecuConfiguration,
       string definitionReferenceEnding)

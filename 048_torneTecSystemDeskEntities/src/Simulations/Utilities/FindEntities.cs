@@ -26,6 +26,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
     using torneTec.SystemDesk.Entities.Topology;
 
     using torneTec.SystemDesk.Core;
+    using Measurement = torneTec.SystemDesk.Entities.Simulations.Measurement;
 
     /// <summary>
     /// This class is contains helper methods that help to find entities.
