@@ -56,7 +56,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           // name.
           if (iflType != null && iflType == operationInterfaceElm.Owner)
           {
-            operationInterfaceElm.Name = Namespace.CreateNewDefaultNameCopyCIdentifier(iflType, pasteData.NameLong);
+            operationInterfaceElm.Name = Namespace.CreateNewDefaultNameCopyCIdentifier(iflType, pasteData.InterfaceElementPartTarget.Name);
           }
 
           // Every pasted operation is added, renamed or not; one that came from a different

@@ -732,7 +732,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
         while (this.Count > 0) {
           this.DeleteGraphicalDelegationPort(this[0]);
         }
-        base.NotifyListChanged(EntityListChangedEventArgs.Cleared<GraphicalDelegationPort>(this, oldList));
+        base.NotifyListChanged(EntityListChangedEventArgs.Cleared(this, oldList));
       }
       #endregion
       #region [-Properties-]

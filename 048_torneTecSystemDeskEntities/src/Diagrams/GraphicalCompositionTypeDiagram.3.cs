@@ -42,7 +42,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     {
                         // A temporary reference is used, which points the shape at the entity
                         // behind the auxiliary link.
-                        graphicalComponent.SoftwareComponentPart.Update(ObjectReference.CreateTemporaryReference((IEntityBase)
+                        graphicalComponent.SoftwareComponentPart.Update(ObjectReference.CreateTemporaryReference((IIdentifiable)
                                        graphicalComponent.AuxiliaryTechnicalEntity.Target));
                     }
                     else
@@ -58,7 +58,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                             && port.AuxiliaryTechnicalEntity.Target != null)
                         {
                             // Restore link to previous port part
-                            port.AssemblyPortPart.Update(ObjectReference.CreateTemporaryReference((IEntityBase)
+                            port.AssemblyPortPart.Update(ObjectReference.CreateTemporaryReference((IIdentifiable)
                                         port.AuxiliaryTechnicalEntity.Target));
                         }
                         else
@@ -95,7 +95,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     {
                         // The port part is updated before the interfaces are synchronized, so that
                         // they are rebuilt from the restored port.
-                        gdp.DelegationPortPart.Update(ObjectReference.CreateTemporaryReference((IEntityBase)
+                        gdp.DelegationPortPart.Update(ObjectReference.CreateTemporaryReference((IIdentifiable)
                                        gdp.AuxiliaryTechnicalEntity.Target));
                         // Update existing Interaces
                         ((GraphicalPort.InterfaceCollection)gdp.Interfaces).SynchronizeWithTechnicalEntity();
@@ -116,7 +116,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     {
                         // For connections only the auxiliary connection is checked; there is no
                         // check on the Connection reference itself.
-                        gpc.Connection.Update(ObjectReference.CreateTemporaryReference((IEntityBase)
+                        gpc.Connection.Update(ObjectReference.CreateTemporaryReference((IIdentifiable)
                                        gpc.AuxiliaryConnection.Target));
                     }
                     else

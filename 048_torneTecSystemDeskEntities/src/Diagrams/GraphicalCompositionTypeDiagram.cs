@@ -598,7 +598,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             {
                 // The check runs for its error handling and its return value is ignored, so the
                 // getter may return null.
-                CheckGetContainedEntity();
+                CheckGetContainedEntity(ErrorHandlingEnum.ErrorProvider);
                 return this.CompositionType;
             }
         }
@@ -785,12 +785,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             List<IIdentifiable> newElements = new List<IIdentifiable>();
             // The selection is sorted and copied only when the paste check passes; otherwise an
             // empty list is returned.
-            if (CheckPasteSelectionAsLink(selection, offset))
+            if (CheckPasteSelectionAsLink(selection, offset, ErrorHandlingEnum.None))
             {
                 // Order selection by its element creation order in owner diagram
                 selection.Sort(new DiagramObjectComparer());
                 // copy elements
-                newElements = GraphicalDiagram.CopyEntities(selection, offset, true);
+                newElements = GraphicalDiagram.CopyEntities(selection, offset, true, true);
                 // The copies are linked back to the existing technical entities instead of new
                 // ones, because composition content is pasted by link and not duplicated.
                 RestoreOldLinksToTechnicalEntities(newElements);

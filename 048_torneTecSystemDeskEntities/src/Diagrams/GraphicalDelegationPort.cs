@@ -194,7 +194,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         PortAlignment portAlignment = PortAlignment.Left;
         // With ThrowException, a dead or missing port reference raises here instead of silently
         // yielding the Left default.
-        if( CheckGetAlignment(ErrorHandlingEnum.ThrowException, EntityMessageContainer.EmptyMessageContainer))
+        if( CheckGetAlignment(ErrorHandlingEnum.ThrowException))
         {
           // The side follows the port's direction. Client, receiver and mode switch receiver
           // kinds, single or multi, go on the right. Server, sender and mode switch sender kinds
@@ -271,7 +271,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     public override PortTextAlignment TextAlignment {
       get {
         PortTextAlignment textAlign = PortTextAlignment.Undefined;
-        if( CheckGetTextAlignment(ErrorHandlingEnum.ThrowException, EntityMessageContainer.EmptyMessageContainer))
+        if( CheckGetTextAlignment(ErrorHandlingEnum.ThrowException))
         {
           // The label sits opposite the port's side so it stays inside the boundary. A right-side
           // port gets a left label, a left-side port gets a right label. Top, bottom and undefined
@@ -320,7 +320,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         // delegation port part itself.
         if (CheckGetContainedEntity(ErrorHandlingEnum.ThrowException))
         {
-          return this.DelegationPortPartTarget.CorrespondingAssemblyPort.Target;
+          return (EntityBase)this.DelegationPortPartTarget.CorrespondingAssemblyPort.Target;
         }
         return null;
       }

@@ -80,7 +80,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			{
 				// The undo command is created before the field changes, so it can record the old
 				// position; the whole PointF is passed as the old value.
-				Core.CommandHandling.UndoRedoCommand command = Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "X", this.position, value);
+				Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "X", this.position, value);
 #line hidden
 				// The X setter neither runs CheckSetX nor raises a change notification; negative
 				// values are accepted here.
@@ -120,7 +120,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			}
 			set
 			{
-				Core.CommandHandling.UndoRedoCommand command = Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Y", this.position, value);
+				Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Y", this.position, value);
 #line hidden
 				this.position.Y = value;
 			}
@@ -468,7 +468,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			// Setting an equal position records no undo step and raises no notification.
 			if ((this.position != value))
 			{
-				Core.CommandHandling.UndoRedoCommand command = Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Position", this.position, value);
+				Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Position", this.position, value);
 #line hidden
 				this.position = value;
 			this.NotifyPropertyChanged("Position");

@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 	/// </summary>
 	[NotificationDelegation("PortPart", "TechnicalEntity")]
     [Serializable]
-	public abstract class GraphicalPort
+	public abstract partial class GraphicalPort
         : GraphicalNodeElement, EntityFoundation.Core.IEntityContainer
 	{
         private const string ColorPropertyName = "ColorGui";

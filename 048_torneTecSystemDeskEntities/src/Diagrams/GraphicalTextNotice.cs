@@ -214,7 +214,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			// then returns null.
 			System.Diagnostics.Debug.Assert(
 				this.Owner != null,
-				"GraphicalTextNotice Owner is not defined ", this.Name);
+				"GraphicalTextNotice Owner is not defined ", this.ToString());
 			return true;
 		}
 

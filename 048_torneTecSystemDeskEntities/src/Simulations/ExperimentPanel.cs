@@ -211,7 +211,7 @@ namespace torneTec.SystemDesk.Entities.Simulations {
             // copied too are kept, rewritten to the copy's id. For example, three mapped ids where
             // only two elements were copied leave a list of two new ids, in the original order.
             foreach (var refId in this.mappedMeasurements) {
-                copiedElement = protocol.GetCopiedElement(refId);
+                copiedElement = protocol.GetCopiedElement(refId) as IBaseElement;
                 if (copiedElement != null) {
                     cleanedIdList.Add(((IEntityId)copiedElement).Id);
                 }

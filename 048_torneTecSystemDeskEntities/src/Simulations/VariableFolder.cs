@@ -1626,9 +1626,9 @@ namespace torneTec.SystemDesk.Entities.Simulations
             DomainClassInfo info = base.CreateDomainClassInfo();
             // Registers the three lists under their field names as owned members, matching the
             // OwnedMembers attributes on the fields.
-            info.AddListFieldInfo("calibratables", item => ((VariableFolder)item).calibratables, OwnedMembersAttribute.ID);
-            info.AddListFieldInfo("measurements", item => ((VariableFolder)item).measurements, OwnedMembersAttribute.ID);
-            info.AddListFieldInfo("stimulusVariables", item => ((VariableFolder)item).stimulusVariables, OwnedMembersAttribute.ID);
+            info.AddListFieldInfo<Calibratable>("calibratables", item => ((VariableFolder)item).calibratables, OwnedMembersAttribute.ID);
+            info.AddListFieldInfo<Measurement>("measurements", item => ((VariableFolder)item).measurements, OwnedMembersAttribute.ID);
+            info.AddListFieldInfo<StimulusVariable>("stimulusVariables", item => ((VariableFolder)item).stimulusVariables, OwnedMembersAttribute.ID);
             return info;
         }
 

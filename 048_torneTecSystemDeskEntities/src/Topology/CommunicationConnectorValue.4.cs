@@ -384,7 +384,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// This clears only the reference target. It does not tell the controller or raise a
 			// change event.
-			OpenAccessEnhancedGetcommunicationController(this).Target = null;
+			OpenAccessEnhancedGetcommunicationController(this).Update(ObjectReference.CreateTemporaryReference(null, OpenAccessEnhancedGetcommunicationController(this).TargetType));
 		}
 
 		private void SetCommunicationController(torneTec.SystemDesk.Entities.Topology.CommunicationControllerValue value)

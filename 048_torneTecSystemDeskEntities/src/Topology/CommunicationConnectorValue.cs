@@ -59,7 +59,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         /// </summary>
         internal void InternalSetChannelReferenceToNull()
         {
-            channel.Target = null;
+            channel.Update(ObjectReference.CreateTemporaryReference(null, channel.TargetType));
         }
         /// <summary>
         /// Before the channel changes, every frame, PDU and signal triggering on this connector's

@@ -361,7 +361,7 @@ namespace torneTec.SystemDesk.Entities.Topology
         ///     <see cref="FlexrayCommunicationControllerValue"/> class.
         ///     Only for ORM purposes
         /// </summary>
-        [Obsolete("Only for ORM purposes", true)]
+        [Obsolete("Only for ORM purposes")]
         private FlexrayCommunicationControllerValue()
         {
         }

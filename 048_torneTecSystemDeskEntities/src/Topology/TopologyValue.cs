@@ -1128,8 +1128,8 @@ namespace torneTec.SystemDesk.Entities.Topology
 
         
         // These strings must equal the field names registered with the mapper.
-        classInfo.AddListFieldInfo("ecuInstances", ElementListFieldGetter_ecuInstances, Namespace.OwnedMembersAttribute.ID);
-        classInfo.AddListFieldInfo("clusters", ElementListFieldGetter_clusters, Namespace.OwnedMembersAttribute.ID);
+        classInfo.AddListFieldInfo<EcuInstanceValue>("ecuInstances", ElementListFieldGetter_ecuInstances, Namespace.OwnedMembersAttribute.ID);
+        classInfo.AddListFieldInfo<CommunicationClusterValue>("clusters", ElementListFieldGetter_clusters, Namespace.OwnedMembersAttribute.ID);
 
         
         classInfo.AddPrimitiveScalarFieldInfo("topologyAffectorChange", PrimitiveScalarFieldGetter_topologyAffectorChange, PrimitiveScalarFieldSetter_topologyAffectorChange);

@@ -74,7 +74,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
       #region " update the owner of the aggregeted entities "
       // This re-parents the copied value reference to the new element. It is skipped only in
       // effect when ValueReference is null, because the copy is guarded above.
-      this.UpdateOwnerAfterCopy<ARTarget>(this.ValueReference);
+      this.UpdateOwnerAfterCopy(this.ValueReference);
       #endregion
     }
 

@@ -545,6 +545,8 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 #region Further Useful Stuff
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 {
+	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+
 	public partial class OSEvent
 	{
 

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     /// List for items of type <see cref="ObjectReference"/>.
     /// </summary>
     [Serializable]
-    public class ObjectReferenceList : ObjectReferenceListBase<IIdentifiable, ObjectReference>, IObjectReferenceList
+    public partial class ObjectReferenceList : ObjectReferenceListBase<IIdentifiable, ObjectReference>, IObjectReferenceList
     {
         /// <summary>
         /// Initializes a new instance of <see cref="ObjectReferenceList"/>.

@@ -68,3 +68,34 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.Diagrams
+{
+    // Direct (unchecked) access to the element lists of ports and components, for paste.
+    public abstract partial class GraphicalPort
+    {
+        internal InterfaceCollection InterfacesInternal
+        {
+            get { return interfaces; }
+        }
+    }
+
+    public abstract partial class GraphicalComponent
+    {
+        internal AssemblyPortCollection AssemblyPortsInternal
+        {
+            get { return assemblyPorts; }
+        }
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
+{
+    public abstract partial class SoftwareComponentType
+    {
+        internal AssemblyPortList AssemblyPortsInternal
+        {
+            get { return assemblyPorts; }
+        }
+    }
+}

@@ -12,5 +12,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         {
             return ((OwnedMembersList)OwnedMembers).CheckUniqueName(item, name);
         }
+
+        /// <summary>
+        /// A new member name for <paramref name="owner"/>: the prefix with the next free number.
+        /// </summary>
+        public static string CreateNewDefaultName(Namespace owner, string namePrefix)
+        {
+            return CreateNewDefaultName(owner, namePrefix, null);
+        }
     }
 }

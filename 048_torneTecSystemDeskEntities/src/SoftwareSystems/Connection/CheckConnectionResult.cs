@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
   /// or a <see cref="ProvidedPort"/> on the other hand.
   /// </summary>
   [Serializable]
-  public class CheckConnectionResult
+  public partial class CheckConnectionResult
   {
     #region Fields
 

@@ -67,6 +67,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         /// <summary>
         /// Ports have Interfaces that are different but belong to the same selector
         /// </summary>
-        PortsBelongToSameSelector
+        PortsBelongToSameSelector,
+
+        /// <summary>The two ports are already connected.</summary>
+        ConnectionExists
     }
 }
