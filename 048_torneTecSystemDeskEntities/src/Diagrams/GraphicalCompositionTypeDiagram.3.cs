@@ -74,7 +74,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
                                 // Restore link to previous interface
                                 gi.InterfacePart.Update(ObjectReference.CreateTemporaryReference(
-                                           (IEntityBase)gi.AuxiliaryTechnicalEntity.Target));
+                                           (IIdentifiable)gi.AuxiliaryTechnicalEntity.Target));
 
                             }
                             else

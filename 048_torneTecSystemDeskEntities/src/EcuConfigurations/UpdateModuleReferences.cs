@@ -35,7 +35,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
         {
             // Every module of the ecu configuration is rewritten, so calling this for one module
             // also changes the reference paths of all its sibling modules.
-            foreach (ModuleConfiguration moduleConfiguration in ecuConfiguration.OwnedModules)
+            foreach (ModuleConfiguration moduleConfiguration in ecuConfiguration.Modules)
             {
                 foreach (EcuConfigurationContainer container in moduleConfiguration.Container)
                 {
@@ -52,7 +52,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
         {
 
             UpdateReferenceValues(container.ReferenceValues, packageName);
-            foreach (EcuConfigurationContainer subContainer in container.OwnedSubContainers)
+            foreach (EcuConfigurationContainer subContainer in container.SubContainers)
             {
                 // Recursion follows the sub-container tree to any depth, so a cycle in the owned
                 // sub-containers would not terminate.

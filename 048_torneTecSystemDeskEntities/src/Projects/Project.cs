@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Entities.Projects
     /// </summary>
     [Serializable]
     [TypeConverter(typeof(GlobalizedExpandableObjectConverter))]
-    public class Project : Identifiable, 
+    public partial class Project : Identifiable, 
                                    INamedEntity, 
                                    IContainsCustomAttributes,
                                    IBrowsableEntity,

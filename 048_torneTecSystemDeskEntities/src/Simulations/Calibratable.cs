@@ -301,7 +301,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
             {
                 // Vpu is looked up through the experiment reached from the owner, which is why the
                 // owner must be set.
-                this.Vpu = calibrationParameter.FindVpu(this.Experiment());
+                this.Vpu = FindEntities.FindVpu(calibrationParameter, this.Experiment());
                 return true;
             }
 
@@ -313,7 +313,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
             this.SwaElement = calibrationParameter;
             if (this.SwaElement != null && this.Owner != null)
             {
-                this.Vpu = calibrationParameter.FindVpu(this.Experiment());
+                this.Vpu = FindEntities.FindVpu(calibrationParameter, this.Experiment());
                 return true;
             }
 

@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
 		/// Default sample interval is 0.01, which passes the greater-than-zero rule.
 		/// </summary>
 		private ORDouble sampleTimeInterval = (ORDouble) 0.01;
-		private SDSignalType signalType = torneTec.SystemDesk.Entities.Simulations.Signals.SDSignalType.Continuous;
+		private SDSignalType signalType = torneTec.SystemDesk.Entities.Simulations.SDSignalType.Continuous;
 		private ORDouble startTime = (ORDouble) 0.0;
 		/// <summary>
 		/// The default stop time is positive infinity, meaning no stop; only the stop time accepts

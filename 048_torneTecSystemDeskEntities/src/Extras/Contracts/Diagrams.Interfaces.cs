@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams.Interfaces
     {
     }
 
-    public interface ISoftwareComponentInDiagram
+    public partial interface ISoftwareComponentInDiagram
     {
     }
 }

@@ -4,7 +4,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     {
     }
 
-    public interface ICompositionInDiagram
+    public partial interface ICompositionInDiagram
     {
     }
 

@@ -47,4 +47,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
             return portion;
         }
     }
+
+    public partial class ArrayConstantValuePortion
+    {
+        /// <summary>
+        /// Gives the portion a new, empty constant value and returns it.
+        /// </summary>
+        public ConstantValue SetNewConstantValuePortionValue()
+        {
+            ConstantValue value = new ConstantValue("ConstantValue", this);
+            PortionValue = value;
+            return value;
+        }
+    }
 }

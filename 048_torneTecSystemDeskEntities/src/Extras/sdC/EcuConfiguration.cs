@@ -15,5 +15,18 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
             configuration.Name = Namespace.CreateNewDefaultName(owner, "EcuConfiguration");
             return configuration;
         }
+
+        /// <summary>
+        /// The system value the configuration's ECU instance belongs to, or null while the
+        /// configuration has no ECU instance.
+        /// </summary>
+        public torneTec.SystemDesk.Entities.Systems.SystemValue OwnerSystemValue
+        {
+            get
+            {
+                EcuInstanceValue ecu = Owner as EcuInstanceValue;
+                return ecu == null ? null : ecu.OwnerSystemValue;
+            }
+        }
     }
 }

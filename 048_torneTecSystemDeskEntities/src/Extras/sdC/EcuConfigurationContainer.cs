@@ -9,5 +9,13 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         {
             IsDirty = true;
         }
+
+        /// <summary>
+        /// The AUTOSAR path of the container (its qualified name).
+        /// </summary>
+        public torneTec.SystemDesk.Entities.EntityFoundation.Core.Pathname ARPath
+        {
+            get { return QualifiedName; }
+        }
     }
 }

@@ -53,8 +53,8 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
             {
                 // Search all tasks
                 var ecuConfig = this.vpu.EcuConfiguration;
-                var osModule = ecuConfig.Modules.FindModuleContainer("Os");
-                var osTasks = osModule.FindSubcontainers("OsTask");
+                var osModule = FindEntities.FindModuleContainer(ecuConfig.Modules, "Os");
+                var osTasks = FindEntities.FindSubcontainers(osModule, "OsTask");
                 foreach (var task in osTasks)
                 {
                     // Only non-extended tasks with a defined sample time become rasters; tasks

@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 	// class 'CodeDescriptor'
 	// ---------------------------------------------------------
 	[Serializable()]
-	public class CodeDescriptor : 
+	public partial class CodeDescriptor : 
 		NamedEntity // // Entity base classes
 	{
 		// _________________________________________________________

@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
   /// <summary>Specifies a portion to specify an array constant value.</summary>
 [global::System.SerializableAttribute()]
-public class ArrayConstantValuePortion : global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable, global::torneTec.SystemDesk.Entities.EntityFoundation.ISortable, global::System.IComparable
+public partial class ArrayConstantValuePortion : global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable, global::torneTec.SystemDesk.Entities.EntityFoundation.ISortable, global::System.IComparable
 {
   private const string PortionValuePropertyName = "PortionValueGui";
 
