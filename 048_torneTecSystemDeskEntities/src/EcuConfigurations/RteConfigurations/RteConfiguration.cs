@@ -140,7 +140,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                 }
                 // The indexer on MappingAndRunnableListPerEcu is reached only after ecu resolved.
                 // A missing entry for that ECU is left to that type's own behaviour.
-                foreach (var selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
+                foreach (InternalBehaviourSelection selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
                 {
                     InternalBehaviourEntity ibEntity;
                     if (selection.InternalBehaviour.TryTargetAs(out ibEntity))
@@ -188,7 +188,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                         ((IList<ProtectionMechanismSelection>)this.IrvAccessProtectionSelections).RemoveAt(i);
                     }
                 }
-                foreach (var selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
+                foreach (InternalBehaviourSelection selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
                 {
                     InternalBehaviourEntity ibEntity;
                     if (selection.InternalBehaviour.TryTargetAs(out ibEntity))
@@ -256,9 +256,9 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     if (runnableMapping.Task.TryTargetAs(out task) 
                         && task.OSTaskType == OSTaskTypeEnum.Extended)
                     {
-                        foreach (var runnable in runnableMapping.Runnables.AliveTargets)
+                        foreach (Runnable runnable in runnableMapping.Runnables.AliveTargets)
                         {
-                            foreach (var evt in runnable.TriggerEvents.AliveTargets)
+                            foreach (RteEvent evt in runnable.TriggerEvents.AliveTargets)
                             {
                                 EventMapping mapping;
                                 // A mapping created here is not put into mappingsPerEvents. If the
@@ -278,7 +278,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                             // trigger it, since both need an entry for the extended task.
                             foreach (var waitPoint in runnable.WaitPoints)
                             {
-                                foreach (var evt in waitPoint.TriggerEvents.AliveTargets)
+                                foreach (RteEvent evt in waitPoint.TriggerEvents.AliveTargets)
                                 {
                                     EventMapping mapping;
                                     if (!mappingsPerEvents.TryGetValue(evt, out mapping))
