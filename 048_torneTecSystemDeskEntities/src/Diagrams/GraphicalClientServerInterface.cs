@@ -56,7 +56,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           // name.
           if (iflType != null && iflType == operationInterfaceElm.Owner)
           {
-            operationInterfaceElm.Name = Namespace.CreateNewDefaultNameCopyCIdentifier(iflType, pasteData.NameLong);
+            operationInterfaceElm.Name = Namespace.CreateNewDefaultNameCopyCIdentifier(iflType, pasteData.InterfaceElementPartTarget.Name);
           }
 
           // Every pasted operation is added, renamed or not; one that came from a different
@@ -69,9 +69,9 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           GraphicalTextNotice sourceTextNotice = (GraphicalTextNotice)identifiable;
           // The text notice itself is moved here, not copied: its owner is replaced and it is
           // placed at this interface's position before it is synchronized with its new parent.
-          sourceTextNotice.Owner = this;
+          sourceTextNotice.TrySetOwner(this);
           sourceTextNotice.Position = new PointF(this.Position.X, this.Position.Y);
-          this.TextNotices.AddTextNotice(sourceTextNotice);
+          ((GraphicalNodeElement.TextNoticeCollection)this.TextNotices).AddTextNotice(sourceTextNotice);
           sourceTextNotice.SynchronizeWithParent();
         }
       }
