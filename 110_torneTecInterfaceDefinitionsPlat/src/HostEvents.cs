@@ -8,6 +8,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     {
         Project,
         Experiment,
+        Measurement,
+        OnlineState,
     }
 
     /// <summary>A global state change: which state and its info (0: closing, else opened/new).</summary>
@@ -27,7 +29,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public delegate void GlobalStateEventHandler(object sender, ref GlobalStateEventArgs e);
 
     /// <summary>The host's global state manager (feature "GlobalStateManager").</summary>
-    public interface IGlobalStateProvider
+    public partial interface IGlobalStateProvider
     {
         event GlobalStateEventHandler StateChanged;
     }

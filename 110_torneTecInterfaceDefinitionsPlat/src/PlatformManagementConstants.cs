@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>The product settings of platform management: sections, names and defaults.</summary>
-    public static class PlatformManagementSettings
+    public static partial class PlatformManagementSettings
     {
         public const string SectionGeneralSettings = "GeneralSettings";
 
@@ -81,7 +81,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>The platforms platform management knows, queried by kind.</summary>
-    public interface IPlatformObjectManager2 : IPlatformObjectAccess
+    public partial interface IPlatformObjectManager2 : IPlatformObjectAccess
     {
         IEnumerable<IPlatformObject> GetPlatformObjects(PlatformObjectType type, Func<IPlatformObject, bool> predicate);
 

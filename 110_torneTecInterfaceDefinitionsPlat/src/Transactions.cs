@@ -86,7 +86,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     using System.Collections.Generic;
 
     /// <summary>A platform management transaction as others see it: what it does and where it stands.</summary>
-    public interface ITransaction
+    public partial interface ITransaction
     {
         TransactionType Type { get; }
 
@@ -94,7 +94,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>The transactions the feature manager knows, found by a condition.</summary>
-    public interface ITransactionState
+    public partial interface ITransactionState
     {
         IEnumerable<ITransaction> GetTransactions(Func<ITransaction, bool> condition);
 

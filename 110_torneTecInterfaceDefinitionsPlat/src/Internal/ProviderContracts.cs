@@ -53,7 +53,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The recent hardware dialog.</summary>
-    public interface IManagedRecentHardwareDialog { }
+    public partial interface IManagedRecentHardwareDialog { }
 
     /// <summary>The recent hardware (platforms registered before) kept by the register info server.</summary>
     public interface IRecentHardwareAccess
@@ -73,7 +73,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The recent hardware, read by platform type names and kept in files.</summary>
-    public interface IRecentHardwareAccess3 : IRecentHardwareAccess
+    public interface IRecentHardwareAccess3 : IRecentHardwareAccess2
     {
         IEnumerable<IPlatformRegisterInfo> GetItems(IEnumerable<string> platformTypeFilter, bool includePeripherals);
 
@@ -95,7 +95,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IParentWindowProvider { }
 
     /// <summary>The product settings (read and write by section and key).</summary>
-    public interface IProductSettingsProviderInternal
+    public partial interface IProductSettingsProviderInternal
     {
         /// <summary>The setting as a value of the type; the default when it is not set.</summary>
         object ReadSetting(string section, string name, object valueDefault, Type type);
@@ -114,7 +114,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IAdvancedProgressProvider { }
 
     /// <summary>Refreshes the platforms' interface connections.</summary>
-    public interface IRefreshInterfaceConnectionProvider
+    public partial interface IRefreshInterfaceConnectionProvider
     {
         event EventHandler<RefreshInterfaceConnectionEventArgs> PlatformManagementRefreshing;
 
@@ -217,7 +217,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The platform object access with the register info server behind it.</summary>
-    public interface IPlatformObjectAccessInternal
+    public partial interface IPlatformObjectAccessInternal
     {
         IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }
     }
