@@ -7,12 +7,10 @@ using System.IO;
 using System.Xml;
 using System.Windows.Forms;
 
-using torneTec.InterfaceDefinitions.Foundation;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
-using torneTec.PlatformManagement.BasicControls.ViewModels;
 using torneTec.PlatformManagement.ControlLibrary;
 using torneTec.PlatformManagement.Dialogs;
 using torneTec.PlatformManagement.Foundation;

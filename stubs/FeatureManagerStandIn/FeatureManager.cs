@@ -12,7 +12,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace FeatureManagerStandIn
 {
-    public class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
+    public partial class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
         IPlatformManagementInitializationEvents, ITransactionState, ICoordinator, IPlaformManagementEvents, IPlatformObjectEvents
     {
         private readonly Dictionary<string, IFeatureProvider> providers = new Dictionary<string, IFeatureProvider>();
@@ -23,7 +23,7 @@ namespace FeatureManagerStandIn
             CommandManager = new CommandManager();
             MenuManager = new MenuManager();
             ToolbarManager = new ToolbarManager();
-            PlatformObjectManager = new PlatformObjectManager();
+            PlatformObjectManager = new PlatformObjectManager { Host = this };
         }
 
         public event EventHandler<ComponentStateEventArgs> OnConnectToOtherComponents;
@@ -153,7 +153,7 @@ namespace FeatureManagerStandIn
         {
             if (!providers.TryGetValue(name, out var provider))
             {
-                return null;
+                return name == PlatformManagementConstants.s_FeatureProviderGlobaleStateManager ? GlobalStates : null;
             }
 
             var feature = provider.GetType().GetProperty("Feature")?.GetValue(provider);

@@ -9,7 +9,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace FeatureManagerStandIn
 {
-    public class PlatformObjectManager : IPlatformObjectManager2, IPlatformObjectManager
+    public partial class PlatformObjectManager : IPlatformObjectManager2, IPlatformObjectManager
     {
         private readonly Dictionary<string, IPlatformObject> platforms = new Dictionary<string, IPlatformObject>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<IPlatformObject> registered = new HashSet<IPlatformObject>();
