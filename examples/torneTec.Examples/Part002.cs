@@ -13,13 +13,13 @@ namespace torneTec.Examples
     /// configuration with their XML, starts platform management (the providers connect and insert their menus and
     /// toolbars), registers the platforms (stand-in platforms), runs one
     /// action and shuts down.
-    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | filter FILTERFILE NAME=INTERFACE...]`, e.g.
+    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | register NAME TYPE [IP] | recenthw IMPORTFILE EXPORTFILE | filter FILTERFILE NAME=INTERFACE...]`, e.g.
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
     /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
     /// </summary>
-    public static class Part002
+    public static partial class Part002
     {
         public static int Run(string[] args)
         {
@@ -29,6 +29,7 @@ namespace torneTec.Examples
             var failed = host.LoadFeatures(features);
             Console.WriteLine("features not created: " + (failed.Count == 0 ? "none" : string.Join(", ", failed)));
 
+            ConnectRecentHardware(host);
             host.Startup();
             foreach (var platform in Platform.Load(args[1]))
             {
@@ -99,6 +100,10 @@ namespace torneTec.Examples
                 Console.WriteLine("shown devices: " + string.Join(", ", devices.ShownDevices.Select(d => d.Name)));
             }
 
+            else if (action == "register" || action == "recenthw")
+            {
+                result = RunRecentHardware(host, action, args);
+            }
             else if (action == "navigator")
             {
                 var pane = (IPlatformNavigatorProvider)host.GetFeature("PlatformNavigatorProvider");

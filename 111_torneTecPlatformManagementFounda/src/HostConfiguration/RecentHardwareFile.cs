@@ -127,7 +127,7 @@ namespace torneTec.PlatformManagement.Foundation.HostConfiguration
                 new XAttribute("PlatformType", info.PlatformType ?? string.Empty),
                 new XAttribute("Active", info.Active),
                 new XAttribute("BoardName", info.BoardName ?? string.Empty),
-                new XAttribute("ConnectionType", info.ConnectionType),
+                new XAttribute("ConnectionType", (int)info.ConnectionType),
                 new XAttribute("IPAddress", info.IPAddress ?? string.Empty),
                 new XAttribute("MACAddress", info.MACAddress ?? string.Empty),
                 new XAttribute("PortAddress", info.PortAddress),

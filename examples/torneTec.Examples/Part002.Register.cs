@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FeatureManagerStandIn;
+using torneTec.Common.Configuration;
+using torneTec.InterfaceDefinitions.PlatformManagement;
+using torneTec.PlatformManagement.Dialogs;
+using torneTec.PlatformManagement.FeatureProvider;
+
+namespace torneTec.Examples
+{
+    /// <summary>
+    /// J4 register and recent hardware, with the features of examples/002/recenthw.xml:
+    /// `register NAME TYPE [IP]`: the user chooses "Register Platform" and gives the platform in the dialog;
+    /// `recenthw IMPORTFILE EXPORTFILE`: the user opens "Manage Recent Hardware", imports IMPORTFILE and closes with OK,
+    /// then opens it again and exports to EXPORTFILE.
+    /// </summary>
+    public static partial class Part002
+    {
+        /// <summary>The host's environment: its folder for temporary files.</summary>
+        public class HostEnvironment : IEnvironmentAccessor
+        {
+            public string InstallationSetPath => AppDomain.CurrentDomain.BaseDirectory;
+
+            public string TempPath { get; set; } = Path.Combine(Path.GetTempPath(), "torneTec");
+        }
+
+        /// <summary>
+        /// Platform management's core is given the register info server of the service provider
+        /// (when that feature is loaded), the host's environment and the platform types it supports.
+        /// </summary>
+        public static void ConnectRecentHardware(FeatureManager host)
+        {
+            if (host.GetFeature("PlatformManagementServiceProvider") is PlatformManagementServiceProvider service)
+            {
+                var server = service.CreatePlatformRegisterInfoServer();
+                server.Initialize();
+                host.PlatformObjectManager.PlatformRegisterInfoServer = server;
+                torneTec.Common.ServiceProvider.ServiceProvider.Instance.RegisterService(new HostEnvironment(), typeof(IEnvironmentAccessor).GUID);
+                foreach (var type in new[] { "MicroAutoBox", "DS1007", "DS1202", "SCALEXIO", "MpSystem" })
+                {
+                    var t = (torneTec.PlatformManagement.Automation.PlatformType)Enum.Parse(typeof(torneTec.PlatformManagement.Automation.PlatformType), type);
+                    host.PlatformObjectManager.SupportedPlatforms[t] = type;
+                }
+            }
+        }
+
+        private static int RunRecentHardware(FeatureManager host, string action, string[] args)
+        {
+            if (action == "register")
+            {
+                Register(host, args[3], args[4], args.Length > 5 ? args[5] : string.Empty);
+            }
+            else
+            {
+                ManageRecentHardware(host, dlg => dlg.Model.Import(Path.GetFullPath(args[3])));
+                ManageRecentHardware(host, dlg => dlg.Model.Export(Path.GetFullPath(args[4])));
+                Console.WriteLine("exported: " + File.ReadAllText(args[4]));
+            }
+
+            Console.WriteLine("registered platforms: " + string.Join(", ", host.PlatformObjectManager.GetRegisteredPlatforms(p => true).Select(p => p.PoName + " (" + p.ProvidedPlatformType + ")")));
+            Console.WriteLine("recent hardware: " + string.Join(", ", RecentHardware(host)));
+            return 0;
+        }
+
+        /// <summary>The recent hardware entries as "name type active".</summary>
+        public static IEnumerable<string> RecentHardware(FeatureManager host) =>
+            host.PlatformObjectManager.PlatformRegisterInfoServer.RecentHardware.GetItems((IEnumerable<PfmPlatformType>)null, true)
+                .Select(x => x.Name + " " + x.PlatformType + (x.Active ? " active" : " inactive"));
+
+        /// <summary>The user chooses "Register Platform" and gives the platform's type, name and address in the dialog.</summary>
+        public static void Register(FeatureManager host, string name, string type, string ip)
+        {
+            WhenShown<RegisterPlatformDialog>(dlg =>
+            {
+                dlg.Model.SelectedPlatformType = type;
+                dlg.Model.Name = name;
+                dlg.Model.IPAddress = ip;
+                dlg.Register();
+                if (dlg.DialogResult != DialogResult.OK)
+                {
+                    Console.WriteLine("not registered: " + dlg.Model.Validate());
+                    dlg.DialogResult = DialogResult.Cancel;
+                }
+            }, () => host.CommandManager.Execute(41018));
+        }
+
+        /// <summary>The user opens "Manage Recent Hardware", does what is given in the dialog and closes it with OK.</summary>
+        public static void ManageRecentHardware(FeatureManager host, Action<ManageRecentHardwareDialog> user)
+        {
+            WhenShown<ManageRecentHardwareDialog>(dlg =>
+            {
+                user(dlg);
+                dlg.DialogResult = DialogResult.OK;
+            }, () => host.CommandManager.Execute((int)CommandId.RECENT_HW_DLG_CMDID_MANAGE_RECENT_HW));
+        }
+
+        /// <summary>Runs the command; once its dialog of type T is shown, the user acts in it.</summary>
+        private static void WhenShown<T>(Action<T> user, Action command) where T : Form
+        {
+            bool done = false;
+            EventHandler answer = (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dlg != null && !done)
+                {
+                    done = true;
+                    user(dlg);
+                }
+            };
+            Application.Idle += answer;
+            try
+            {
+                command();
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+        }
+    }
+}
