@@ -45,7 +45,12 @@ namespace FeatureManagerStandIn
             var server = PlatformRegisterInfoServer as PlatformRegisterInfoServerBase;
             server?.AddRegisterInfo(added.ToList(), true);
             server?.RecentHardware.UpdateItems(updated.ToList());
-            server?.RemoveRegisterInfo(deleted.ToList(), true);
+            if (server != null)
+            {
+                // The registered platforms' own register infos leave the registered ones; all deleted entries leave the recent hardware.
+                server.RemoveRegisterInfo(server.RegisteredPlatforms.Where(r => deleted.Any(d => server.Comparer.Equals(r, d))).ToList(), false);
+                server.RecentHardware.RemoveItems(deleted.ToList());
+            }
             foreach (var info in added.Concat(updated).Where(x => x.Active && GetPlatformObject(x.Name) == null))
             {
                 var platform = PlatformStandIn.Platform.FromXml(new XElement("Platform", new XAttribute("Name", info.Name), new XAttribute("Type", info.PlatformType ?? string.Empty), new XAttribute("States", "Connected")));
