@@ -5,7 +5,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     // no members here.
 
     /// <summary>The USB flight recorder management.</summary>
-    public interface IUsbFlightRecorderProvider { }
+    public partial interface IUsbFlightRecorderProvider { }
 
     /// <summary>The tray bar notifications of platform management.</summary>
     public interface ITraybarProvider { }

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using FeatureManagerStandIn;
 using torneTec.Common.Configuration;
 using torneTec.InterfaceDefinitions.PlatformManagement;
+using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
+using PlatformStandIn;
 using torneTec.PlatformManagement.Dialogs;
 using torneTec.PlatformManagement.FeatureProvider;
 
@@ -15,7 +17,9 @@ namespace torneTec.Examples
     /// J4 register and recent hardware, with the features of examples/002/recenthw.xml:
     /// `register NAME TYPE [IP]`: the user chooses "Register Platform" and gives the platform in the dialog;
     /// `recenthw IMPORTFILE EXPORTFILE`: the user opens "Manage Recent Hardware", imports IMPORTFILE and closes with OK,
-    /// then opens it again and exports to EXPORTFILE.
+    /// then opens it again and exports to EXPORTFILE;
+    /// `flightrecorder PLATFORM USBDIR DESTDIR` (features of examples/002/flightrecorder.xml): the platform's USB flight
+    /// recorder holds the files of USBDIR; the user opens its dialog and uploads all files into DESTDIR (J5).
     /// </summary>
     public static partial class Part002
     {
@@ -52,6 +56,18 @@ namespace torneTec.Examples
             if (action == "register")
             {
                 Register(host, args[3], args[4], args.Length > 5 ? args[5] : string.Empty);
+            }
+            else if (action == "flightrecorder")
+            {
+                var platform = (Platform)host.PlatformObjectManager.GetPlatformObject(args[3]);
+                platform.FlightRecorderFolder = args[4];
+                var uploaded = FlightRecorder(host, platform, dlg =>
+                {
+                    dlg.Model.Destination = args[5];
+                    return dlg.Model.Upload(dlg.Model.Files);
+                });
+                Console.WriteLine("uploaded: " + string.Join(", ", uploaded.Select(Path.GetFileName)));
+                return 0;
             }
             else
             {
@@ -95,6 +111,22 @@ namespace torneTec.Examples
                 user(dlg);
                 dlg.DialogResult = DialogResult.OK;
             }, () => host.CommandManager.Execute((int)CommandId.RECENT_HW_DLG_CMDID_MANAGE_RECENT_HW));
+        }
+
+        /// <summary>The user picks "USB Flight Recorder" on the platform's node and acts in the dialog; gives what the user's action gave.</summary>
+        public static IList<string> FlightRecorder(FeatureManager host, Platform platform, Func<torneTec.PlatformManagement.Dialogs.FlightRecorder.FlightRecorderDialog, IList<string>> user)
+        {
+            IList<string> result = new List<string>();
+            WhenShown<torneTec.PlatformManagement.Dialogs.FlightRecorder.FlightRecorderDialog>(dlg =>
+            {
+                result = user(dlg);
+                dlg.DialogResult = DialogResult.OK;
+            }, () =>
+            {
+                object p1 = null, p2 = platform, p3 = null, p4 = null;
+                ((IMenuEntryCallback)host.GetFeature("FlightRecorderProvider")).HandleMenuEntry(platform, platform.PoName, 14, 0, ref p1, ref p2, ref p3, ref p4);
+            });
+            return result;
         }
 
         /// <summary>Runs the command; once its dialog of type T is shown, the user acts in it.</summary>

@@ -13,7 +13,7 @@ namespace torneTec.Examples
     /// configuration with their XML, starts platform management (the providers connect and insert their menus and
     /// toolbars), registers the platforms (stand-in platforms), runs one
     /// action and shuts down.
-    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | register NAME TYPE [IP] | recenthw IMPORTFILE EXPORTFILE | filter FILTERFILE NAME=INTERFACE...]`, e.g.
+    /// `002 FEATURES.xml PLATFORMS.xml [sdf FILE | command ID | supportinfo DIR | navigator [PLATFORM] | rename PLATFORM NEWNAME | recent DIR | register NAME TYPE [IP] | recenthw IMPORTFILE EXPORTFILE | flightrecorder PLATFORM USBDIR DESTDIR | filter FILTERFILE NAME=INTERFACE...]`, e.g.
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
@@ -100,7 +100,7 @@ namespace torneTec.Examples
                 Console.WriteLine("shown devices: " + string.Join(", ", devices.ShownDevices.Select(d => d.Name)));
             }
 
-            else if (action == "register" || action == "recenthw")
+            else if (action == "register" || action == "recenthw" || action == "flightrecorder")
             {
                 result = RunRecentHardware(host, action, args);
             }
