@@ -1,10 +1,7 @@
 using torneTec.Common.Foundation.BasicDataStructureInterfaces.TypeFactories;
-using torneTec.Common.Foundation.GUIDataStructures.Misc;
-using torneTec.Common.GUIDataStructures;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
-using torneTec.InterfaceDefinitions.PlatformManagement.Types.PlatformDescription;
 using torneTec.PlatformManagement.Foundation;
 using torneTec.PlatformManagement.FeatureProvider.Properties;
 

@@ -32,7 +32,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface IPlatformManagementServiceProviderEvents { }
 
     /// <summary>Setting the system time of a MicroAutoBox.</summary>
-    public interface IMABXSystemTimeProvider { }
+    public partial interface IMABXSystemTimeProvider { }
 
     /// <summary>Clearing and managing the flash memory of platforms.</summary>
     public interface IFlashManagementProvider { }

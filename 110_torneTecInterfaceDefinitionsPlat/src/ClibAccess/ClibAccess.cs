@@ -19,5 +19,5 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess
     public interface IClibAccessManagement { }
 
     /// <summary>The platforms the host library sees on the bus and on the network.</summary>
-    public interface IClibPlatformAccess { }
+    public partial interface IClibPlatformAccess { }
 }
