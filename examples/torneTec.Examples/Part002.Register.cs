@@ -103,10 +103,10 @@ namespace torneTec.Examples
             }, () => host.CommandManager.Execute(41018));
         }
 
-        /// <summary>The user opens "Manage Recent Hardware", does what is given in the dialog and closes it with OK.</summary>
-        public static void ManageRecentHardware(FeatureManager host, Action<ManageRecentHardwareDialog> user)
+        /// <summary>The user opens "Manage Recent Hardware" (the old or the new dialog), does what is given in the dialog and closes it with OK.</summary>
+        public static void ManageRecentHardware(FeatureManager host, Action<torneTec.PlatformManagement.ControlLibrary.ManageRecentPlatformConfigurationView> user)
         {
-            WhenShown<ManageRecentHardwareDialog>(dlg =>
+            WhenShown<torneTec.PlatformManagement.ControlLibrary.ManageRecentPlatformConfigurationView>(dlg =>
             {
                 user(dlg);
                 dlg.DialogResult = DialogResult.OK;

@@ -24,11 +24,15 @@ namespace torneTec.Tests.P002
         }
 
         /// <summary>Platform management with empty recent hardware and the given platforms registered.</summary>
-        private static FeatureManager Host(params string[] registered)
+        private static FeatureManager Host(params string[] registered) => Host(false, registered);
+
+        private static FeatureManager Host(bool newDialog, params string[] registered)
         {
             var host = new FeatureManager();
             var features = new XmlDocument();
             features.Load(Examples("recenthw.xml"));
+            if (newDialog)
+                features.SelectSingleNode("//Options").InnerXml += "<ShowNewDialog>1</ShowNewDialog>";
             Assert.Empty(host.LoadFeatures(features));
             Part002.ConnectRecentHardware(host);
             host.Startup();
@@ -121,6 +125,16 @@ namespace torneTec.Tests.P002
             Part002.ManageRecentHardware(host, dlg => deactivated = dlg.Model.SetActive("Rig7", false));
             Assert.False(deactivated);
             Assert.Equal(new[] { "Rig7 DS1007 active" }, Part002.RecentHardware(host));
+        }
+
+        [Fact]
+        public void The_new_dialog_removes_entries_and_forgets_their_names_on_OK()
+        {
+            var host = Host(true);
+            Part002.Register(host, "Rig7", "DS1007", "");
+            Part002.ManageRecentHardware(host, dlg => Assert.True(dlg.Model.Remove(new[] { "Rig7" })));
+            Assert.Empty(Part002.RecentHardware(host));
+            Assert.Null(host.PlatformObjectManager.NameServer.GetPlatformNameInfo("Rig7"));
         }
     }
 }
