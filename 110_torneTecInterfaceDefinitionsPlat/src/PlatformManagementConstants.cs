@@ -82,7 +82,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>The platforms platform management knows, queried by kind.</summary>
-    public interface IPlatformObjectManager2 : IPlatformObjectAccess
+    public partial interface IPlatformObjectManager2 : IPlatformObjectAccess
     {
         IEnumerable<IPlatformObject> GetPlatformObjects(PlatformObjectType type, Func<IPlatformObject, bool> predicate);
 

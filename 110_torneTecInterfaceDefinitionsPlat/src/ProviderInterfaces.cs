@@ -5,7 +5,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     // no members here.
 
     /// <summary>The USB flight recorder management.</summary>
-    public interface IUsbFlightRecorderProvider { }
+    public partial interface IUsbFlightRecorderProvider { }
 
     /// <summary>The tray bar notifications of platform management.</summary>
     public interface ITraybarProvider { }
@@ -32,7 +32,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface IPlatformManagementServiceProviderEvents { }
 
     /// <summary>Setting the system time of a MicroAutoBox.</summary>
-    public interface IMABXSystemTimeProvider { }
+    public partial interface IMABXSystemTimeProvider { }
 
     /// <summary>Clearing and managing the flash memory of platforms.</summary>
     public interface IFlashManagementProvider { }

@@ -1,54 +1,175 @@
+using System;
 using System.Collections.Generic;
-using torneTec.Common.MessageHandler;
+using System.Linq;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using torneTec.InterfaceDefinitions.PlatformManagement;
+using torneTec.PlatformManagement.Foundation.Messages;
 
 namespace torneTec.PlatformManagement.Foundation.Utils
 {
     /// <summary>
-    /// A <see cref="TransactionHelper"/> that tells the user when the transaction is refused
-    /// (unless silent) and can be cancelled without naming the platforms again.
+    /// Runs one platform management transaction with the feature manager: requested (refused when
+    /// a running transaction conflicts with it), started, then finished or canceled. A transaction
+    /// still open when the helper is disposed is canceled. Unless silent, a refused request is
+    /// reported to the user.
     /// </summary>
-    public class TransactionHelperAdvanced : TransactionHelper
+    public sealed class TransactionHelperAdvanced : IDisposable
     {
+        private static readonly TransactionState[] RunningStates =
+        {
+            TransactionState.Requested, TransactionState.Preparing, TransactionState.Started, TransactionState.Active,
+            TransactionState.InTransaction, TransactionState.InProgress, TransactionState.Running,
+        };
+
+        private readonly ITransactionState transactionState;
         private readonly IMessageWrapper messageWrapper;
         private readonly bool silent;
-        private readonly TransactionType type;
+        private readonly Transaction transaction;
+        private Guid id = Guid.Empty;
 
         public TransactionHelperAdvanced(ITransactionState transactionState, TransactionType type, IMessageWrapper messageWrapper, bool silent)
-            : base(transactionState, type)
         {
-            this.type = type;
+            this.transactionState = transactionState;
             this.messageWrapper = messageWrapper;
             this.silent = silent;
+            transaction = new Transaction(type) { Description = TransactionHelper.GetTransactionDescription(type) };
         }
 
-        public new bool RequestTransaction(IEnumerable<string> platforms)
+        /// <summary>The transaction this helper runs.</summary>
+        public Transaction Transaction => transaction;
+
+        /// <summary>
+        /// Requests the transaction for the platforms: refused when the feature manager has no
+        /// transaction register or a running transaction conflicts (one of both concerns the whole
+        /// platform management, or both touch a common platform).
+        /// </summary>
+        public bool RequestTransaction(IEnumerable<string> affectedPlatforms)
         {
-            bool granted = base.RequestTransaction(platforms);
-            if (!granted && !silent && messageWrapper != null)
+            SetAffected(affectedPlatforms);
+            if (!(transactionState is ITransactionRegister register))
             {
-                messageWrapper.Submit(new TransactionRefused(GetTransactionDescription(type), string.Join(", ", platforms)));
+                return false;
             }
 
-            return granted;
-        }
-
-        public void CancelTransaction()
-        {
-            CancelTransaction(new string[0]);
-        }
-
-        /// <summary>The transaction (first parameter) cannot run now: another one holds the platforms (second parameter).</summary>
-        private sealed class TransactionRefused : BaseMessage
-        {
-            public TransactionRefused(string transaction, string platforms) : base(Severity.Warning)
+            var conflicting = transactionState.GetTransactions(t => RunningStates.Contains(t.State) && Conflicts(t), true).ToList();
+            if (conflicting.Any())
             {
-                ModuleName = "Platform Management";
-                MainModuleNumber = PlatformManagementConstants.s_PlatformManagement;
-                DialogFormat = DialogFormat.OK;
-                AddParameter(transaction);
-                AddParameter(platforms);
+                if (!silent)
+                {
+                    messageWrapper?.Submit(new ErrorTransactionRefused(transaction.Description,
+                        string.Join(", ", conflicting.Select(TransactionHelper.GetTransactionDescription))));
+                }
+
+                return false;
+            }
+
+            transaction.State = TransactionState.Preparing;
+            id = register.AddTransaction(transaction);
+            return true;
+        }
+
+        public bool StartTransaction()
+        {
+            return StartTransaction(null, null);
+        }
+
+        public bool StartTransaction(IEnumerable<string> affectedPlatforms)
+        {
+            return StartTransaction(affectedPlatforms, null);
+        }
+
+        /// <summary>Starts the requested transaction (requesting it first when that was not done); the platforms and description replace the requested ones when given.</summary>
+        public bool StartTransaction(IEnumerable<string> affectedPlatforms, string description)
+        {
+            if (id == Guid.Empty && !RequestTransaction(affectedPlatforms ?? transaction.AffectedPlatforms.Keys.ToList()))
+            {
+                return false;
+            }
+
+            SetAffected(affectedPlatforms);
+            SetDescription(description);
+            transaction.State = TransactionState.Active;
+            return true;
+        }
+
+        public bool FinishTransaction()
+        {
+            return End(TransactionState.Finished, null, null);
+        }
+
+        public bool FinishTransaction(IEnumerable<string> affectedPlatforms)
+        {
+            return End(TransactionState.Finished, affectedPlatforms, null);
+        }
+
+        public bool FinishTransaction(IEnumerable<string> affectedPlatforms, string description)
+        {
+            return End(TransactionState.Finished, affectedPlatforms, description);
+        }
+
+        public bool CancelTransaction()
+        {
+            return End(TransactionState.Cancelled, null, null);
+        }
+
+        public bool CancelTransaction(IEnumerable<string> affectedPlatforms)
+        {
+            return End(TransactionState.Cancelled, affectedPlatforms, null);
+        }
+
+        public void Dispose()
+        {
+            if (id != Guid.Empty)
+            {
+                CancelTransaction();
+            }
+        }
+
+        private bool End(TransactionState state, IEnumerable<string> affectedPlatforms, string description)
+        {
+            if (id == Guid.Empty)
+            {
+                return false;
+            }
+
+            SetAffected(affectedPlatforms);
+            SetDescription(description);
+            transaction.State = state;
+            ((ITransactionRegister)transactionState).RemoveTransaction(id);
+            id = Guid.Empty;
+            return true;
+        }
+
+        private bool Conflicts(ITransaction other)
+        {
+            if (ReferenceEquals(other, transaction))
+            {
+                return false;
+            }
+
+            bool otherChecks = (other as Transaction)?.CheckAffected ?? Transaction.GetCheckAffected(other.Type);
+            if (!transaction.CheckAffected || !otherChecks)
+            {
+                return true;
+            }
+
+            var mine = new HashSet<string>(transaction.AffectedPlatforms.Keys, StringComparer.OrdinalIgnoreCase);
+            return other.AffectedPlatforms != null && other.AffectedPlatforms.Keys.Any(mine.Contains);
+        }
+
+        private void SetAffected(IEnumerable<string> affectedPlatforms)
+        {
+            if (affectedPlatforms != null)
+            {
+                transaction.AffectedPlatforms = affectedPlatforms.Distinct().ToDictionary(x => x, x => (object)x);
+            }
+        }
+
+        private void SetDescription(string description)
+        {
+            if (!string.IsNullOrEmpty(description))
+            {
+                transaction.Description = description;
             }
         }
     }
