@@ -7,7 +7,7 @@ namespace torneTec.SystemDesk.Components.Pool
     /// <summary>
     /// Contains basic methods for Entities and their Elements
     /// </summary>
-    public interface IPoolEntities : IPoolGetObject, IPoolCheck
+    public partial interface IPoolEntities : IPoolGetObject, IPoolCheck
     {
 
         /// <summary>

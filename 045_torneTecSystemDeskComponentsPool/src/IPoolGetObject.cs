@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.Components.Pool
     /// Lookups by ID, path or type. Every flush parameter defaults to true, so pending session
     /// changes are flushed before the lookup unless a caller turns it off.
     /// </summary>
-    public interface IPoolGetObject
+    public partial interface IPoolGetObject
     {
         /// <summary>
         /// Returns the ArPath of the element with the given ID.

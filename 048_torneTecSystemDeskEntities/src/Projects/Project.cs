@@ -124,6 +124,25 @@ namespace torneTec.SystemDesk.Entities.Projects
                 }
             }
         }
+        private static ulong globalVersion;
+
+        /// <summary>
+        /// The version counter of the model: each synchronization-relevant change increments it,
+        /// and elements stamp their local versions and affector counters with its value.
+        /// </summary>
+        public static ulong GlobalVersion
+        {
+            get { return globalVersion; }
+        }
+
+        /// <summary>
+        /// Counts one more synchronization-relevant change.
+        /// </summary>
+        public static void IncrementGlobalVersion()
+        {
+            globalVersion++;
+        }
+
         /// <summary>
         /// ProjectStateChangedEventHandler will be invoked when project dirty state change
         /// </summary>

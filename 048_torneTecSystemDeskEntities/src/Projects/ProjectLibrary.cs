@@ -63,6 +63,17 @@ namespace torneTec.SystemDesk.Entities.Projects
 
         private LibraryFolder predefinedDataTypeLibraryFolder;
         private Guid predefinedDataTypeLibraryFolderId;
+        private ulong libraryVersion;
+
+        /// <summary>
+        /// The newest local version of the library's elements; a system value whose version equals
+        /// it is in sync with the library.
+        /// </summary>
+        public ulong LibraryVersion
+        {
+            get { return this.libraryVersion; }
+            set { this.libraryVersion = value; }
+        }
 
         #region Name GUI Codehandler
 

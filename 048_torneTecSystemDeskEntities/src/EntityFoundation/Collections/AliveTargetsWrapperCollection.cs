@@ -84,7 +84,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
             {
                 // Matching is delegated to each reference, so a dead reference may still match
                 // here even though it is hidden from Count, IndexOf and the indexer.
-                if (wrappedItem.EqualsTarget(item)) return true;
+                if (wrappedItem.EqualsTarget((IIdentifiable)(object)item)) return true;
             }
 
             return false;

@@ -143,7 +143,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 				return;
 			}
 			var del = new List<BaseElement>();
-			bool doNotify = target.DoNotify;
+			bool doNotify = ((IEntityBase)target).DoNotify;
 			foreach ( BaseElement item in target )
 			{
 				bool delete = true;
@@ -171,7 +171,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			{
 				if ( ( ( IList )target ).Contains( item ) )
 				{
-					target.DoNotify = false;
+					((IEntityBase)target).DoNotify = false;
 					IInternalEntityList internalTarget = ( IInternalEntityList )target;
 
 					if (internalTarget.RemoveFromEList(item))
@@ -180,7 +180,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
                         
 					}
 
-					target.DoNotify = doNotify;
+					((IEntityBase)target).DoNotify = doNotify;
 				}
 			}
 
@@ -196,7 +196,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 				}
 				else
 				{
-					target.DoNotify = false;
+					((IEntityBase)target).DoNotify = false;
 					int indexInTarget = del.IndexOf( item );
 					int indexInSource = source.IndexOf( item );
 					// The target position is clamped to the last matched slot. For example, source
@@ -210,7 +210,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 						del.Insert( targetIndex, toMove );
 					}
 
-					target.DoNotify = doNotify;
+					((IEntityBase)target).DoNotify = doNotify;
 				}
 			}
 		}
@@ -246,7 +246,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 
 						if ( sourceList != null )
 						{
-							sourceList.DoNotify = false;
+							((IEntityBase)sourceList).DoNotify = false;
 							( ( IInternalEntityList )sourceList ).ClearEList();
 						}
 					}
@@ -295,7 +295,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			// This stuff is a little bit complicated.
 			// We use a targeted ownerTranformation to update some substitute-references that might have been created while the true-owner-object was not visible to
 			// the current trans. protocol
-			protocol.AddUpdatePartners( newEntity, newEntity );
+			protocol.AddUpdatePartners( (IEntityBase)newEntity, (IEntityBase)newEntity );
 			targetOwner.ClassInfo.SetElementScalar<IBaseElement>( targetOwner, fieldName, newEntity );
 			targetOwner.UpdateAfterPropertyChange( ( BaseElement )oldEntity, ( BaseElement )newEntity, string.Empty );
 		}

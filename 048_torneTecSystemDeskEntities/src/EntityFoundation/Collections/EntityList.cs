@@ -818,6 +818,28 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 				throw new InvalidListItemException(item);
 		}
 
+		bool IInternalEntityList.RemoveFromEList(object item)
+		{
+			return item is T && EList.Remove((T)item);
+		}
+
+		void IInternalEntityList.AddToEList(object item)
+		{
+			EList.Add((T)item);
+		}
+
+		void IInternalEntityList.MoveInEList(int from, int to)
+		{
+			T item = EList[from];
+			EList.RemoveAt(from);
+			EList.Insert(to, item);
+		}
+
+		void IInternalEntityList.ClearEList()
+		{
+			EList.Clear();
+		}
+
 		/// <summary>
 		/// Removes an entity object from the collection.
 		/// </summary>

@@ -160,6 +160,21 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 
         /// <summary>Tells the listeners of the list about a change its owner made.</summary>
         void NotifyListChanged(EntityListChangedEventArgs args);
+
+        /// <summary>Whether the item may stand in this list.</summary>
+        bool IsCorrectListForItem(object item);
+
+        /// <summary>Removes the item from the underlying storage only (no checks, owner update or event).</summary>
+        bool RemoveFromEList(object item);
+
+        /// <summary>Appends the item to the underlying storage only.</summary>
+        void AddToEList(object item);
+
+        /// <summary>Moves an item inside the underlying storage only.</summary>
+        void MoveInEList(int from, int to);
+
+        /// <summary>Empties the underlying storage only.</summary>
+        void ClearEList();
     }
 
     /// <summary>

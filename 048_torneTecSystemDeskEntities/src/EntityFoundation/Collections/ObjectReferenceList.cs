@@ -98,7 +98,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 		/// constructor to record the copy in copyProtocol.
 		/// </summary>
 		private ObjectReferenceList(ObjectReferenceList<T> source, ICopyProtocol copyProtocol)
-			: base(source, copyProtocol)
+			: base(source, CopyKind.DeepCopy, copyProtocol)
 		{
 		}
 		#endregion Constructors
@@ -118,7 +118,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			// when the list is empty.
 			foreach (T elementRef in list)
 			{
-				if (elementRef.EqualsTarget(target))
+				if (elementRef.EqualsTarget((IIdentifiable)target))
 				{
 					return elementRef;
 				}
@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 			// whose target matches is returned.
 			foreach (T elementRef in this)
 			{
-				if (elementRef.EqualsTarget(target))
+				if (elementRef.EqualsTarget((IIdentifiable)target))
 				{
 					return elementRef;
 				}

@@ -46,6 +46,25 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
       }
     }
 
+    /// <summary>
+    /// The index the item takes in the sorted list: after every other item that sorts before it
+    /// or equal to it. The item itself is not counted, so for an item already in the list it is
+    /// the index to move it to.
+    /// </summary>
+    private int ComputeCorrectPosition(T item)
+    {
+      int position = 0;
+      for (int i = 0; i < this.Count; i++)
+      {
+        T other = this[i];
+        if (!ReferenceEquals(other, item) && ((IComparable)other).CompareTo(item) <= 0)
+        {
+          position++;
+        }
+      }
+      return position;
+    }
+
     private void OrdedItemAdded(T item)
     {
       ((ISortable)item).OnNeedsUpdatePosition += this.OnItemNeedsUpdatePositionHandler;

@@ -69,8 +69,8 @@ public class DeepCopyProtocol :
 
         // Runs over the copies, the values, not the originals, the keys.
         foreach (Object obj in this.Values) {
-            if (obj is BaseEntity) {
-                ((BaseEntity)obj).CheckAfterDeepCopy(this);
+            if (obj is BaseElement) {
+                ((BaseElement)obj).CheckAfterDeepCopy(this);
             }
         }
     }

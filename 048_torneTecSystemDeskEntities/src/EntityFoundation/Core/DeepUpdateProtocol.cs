@@ -73,6 +73,15 @@ public class DeepUpdateProtocol :
         }
     }
 
+    public void DeepUpdateStarted(IEntityBase target) {
+
+        // An element updated without a source was not registered as a partner; it is added as
+        // its own partner so that DeepUpdatedEnded reaches it too.
+        if (target != null && !ContainsValue(target)) {
+            AddUpdatePartners(target, target);
+        }
+    }
+
     public void DeepUpdatedEnded() {
 
         // Only values of type EntityBase are told that the update has ended.

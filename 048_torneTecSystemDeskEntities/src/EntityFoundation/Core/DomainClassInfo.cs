@@ -83,8 +83,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       IHelpContext helpContext = GetHelpContext(domainClass);
       if (helpContext != null)
       {
-        mainModul = helpContext.MainModuleNumber;
-        subModul = helpContext.SubModuleNumber;
+        mainModul = helpContext.MainModul;
+        subModul = helpContext.SubModul;
         contextId = helpContext.ContextId;
       }
 
@@ -557,7 +557,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
           // Invokes every list getter on the owner until one whose list holds this exact instance
           // (reference equality) is found; with no match, null is returned.
           IEntityList entityList = (IEntityList)listGetter.DynamicInvoke(owner);
-          if (entityList != null && entityList.CanHandleElement(element))
+          if (entityList is Collections.IInternalEntityList && ((Collections.IInternalEntityList)entityList).IsCorrectListForItem(element))
           {
             foreach (object o in entityList)
             {

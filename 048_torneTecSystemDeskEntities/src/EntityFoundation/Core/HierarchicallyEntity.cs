@@ -70,7 +70,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		/// Constructs a HierarchicallyEntity.
 		/// </summary>
 		public HierarchicallyEntity()
-			: this(null)
+			: this((HierarchicallyEntity)null)
 		{
 		}
 
@@ -204,10 +204,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 			// group is the one whose status changed. Every other entity always re-raises IsLocked
 			// and passes the group on to its owned entities, because its lock state follows its
 			// owner.
-			if ((this as ILockableElement != null) && (this as ILockableElement).CheckGetPackageGroupReference() && (this as ILockableElement).PackageGroupReference.CheckGetTarget())
+			if ((this as ILockableElement != null) && (this as IPackageElement != null) && (this as IPackageElement).CheckGetPackageGroupReference() && (this as IPackageElement).PackageGroupReference.CheckGetTarget())
 			{
 				//last check was just for checking if reference is valid before getting the Target. Let's now compare group to reference target
-				if ((this as ILockableElement).PackageGroupReference.Target == group)
+				if ((this as IPackageElement).PackageGroupReference.Target == group)
 				{
 					NotifyPropertyChanged("IsLocked", NotifyPropertyChangedSetsIsDirty.no);
 					((Collections.OwnedEntityList)ownedEntities).UpdateLockStatus(group);
@@ -252,17 +252,17 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 				checkSucceeded = checkSucceeded && (this as ILockableElement).CheckToGetPackageGroupReference(errorHandling, messages);
 				// A non-empty package-group reference decides the lock state by itself, and the
 				// owner chain is then not consulted at all.
-				if (!(this as ILockableElement).PackageGroupReference.IsEmpty)
+				if (this is IPackageElement && !(this as IPackageElement).PackageGroupReference.IsEmpty)
 				{
                     // A reference that is set but no longer alive fails the check straight away.
                     // This happens before any message is added and without going through the
                     // error-handling path.
-                    if (!(this as ILockableElement).PackageGroupReference.IsAlive)
+                    if (!(this as IPackageElement).PackageGroupReference.IsAlive)
                     {
                         return false;
                     }
-					checkSucceeded = checkSucceeded && (this as ILockableElement).PackageGroupReference.CheckGetTarget(errorHandling, messages);
-					PackageGroup packageGroup = (this as ILockableElement).PackageGroupReference.Target as PackageGroup;
+					checkSucceeded = checkSucceeded && (this as IPackageElement).PackageGroupReference.CheckGetTarget(errorHandling, messages);
+					PackageGroup packageGroup = (this as IPackageElement).PackageGroupReference.Target as PackageGroup;
 					checkSucceeded = checkSucceeded && packageGroup.CheckGetVcStatus(errorHandling, messages);
 
                     packageElementInfoWasUsed = true;

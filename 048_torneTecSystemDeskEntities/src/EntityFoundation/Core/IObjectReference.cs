@@ -63,6 +63,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         bool EqualsTarget(IIdentifiable obj);
 
         /// <summary>
+        /// Whether the given reference points to the same target.
+        /// </summary>
+        bool EqualsOref(IObjectReference oRef);
+
+        /// <summary>
         /// True if an entity of the given type may be this reference's target.
         /// </summary>
         bool IsTargetCompatible(Type givenType);

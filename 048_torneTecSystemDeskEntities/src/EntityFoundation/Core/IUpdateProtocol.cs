@@ -22,5 +22,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         /// Call after the deep update is complete, so that pending work can finish.
         /// </summary>
         void DeepUpdatedEnded();
+
+        /// <summary>
+        /// Tells the protocol that the deep update of the given element started, so that it is
+        /// told at the end too.
+        /// </summary>
+        void DeepUpdateStarted(IEntityBase target);
     }
 }

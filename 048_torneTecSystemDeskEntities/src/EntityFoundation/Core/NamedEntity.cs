@@ -238,6 +238,28 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             }
         }
 
+        private string longName = string.Empty;
+
+        /// <summary>
+        /// The long name of the element (AUTOSAR LONG-NAME), which the library synchronization
+        /// carries from the library element to its values.
+        /// </summary>
+        public string LongName
+        {
+            get { return longName; }
+            set { SetLongName(value); }
+        }
+
+        internal void SetLongName(string value)
+        {
+            if (longName != value)
+            {
+                UndoRedoWrapper.CreatePropertyChangeCommand(this, "LongName", longName, value);
+                longName = value;
+                NotifyPropertyChanged("LongName");
+            }
+        }
+
         internal void SetDescription(string value)
         {
             if (description != value)
@@ -545,7 +567,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 // visible name A/B and this name C gives A/B/C.
                 if (CheckGetName())
                 {
-                    if (CheckGetOwner() && Owner != null && Owner is INamedEntity namedEntity)
+                    if (CheckGetOwner() && Owner != null && Owner is NamedEntity namedEntity)
                     {
                         return namedEntity.VisibleQualifiedName.AppendPathSegment(Name);
                     }
@@ -591,6 +613,26 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         /// <summary>
         ///     Initializes a new instance of the <see cref="NamedEntity" /> class as a copy of another entity.
         /// </summary>
+        /// <summary>
+        ///     Initializes a new instance of the <see cref="NamedEntity" /> class owned by any element.
+        /// </summary>
+        public NamedEntity(string name, BaseElement owner)
+            : this(name, owner as Namespace)
+        {
+            if (!(owner is Namespace) && owner is HierarchicallyEntity)
+            {
+                SetOwner((HierarchicallyEntity)owner);
+            }
+        }
+
+        /// <summary>
+        ///     Initializes a new instance of the <see cref="NamedEntity" /> class as a deep copy of another entity.
+        /// </summary>
+        protected NamedEntity(NamedEntity source, ICopyProtocol copyProtocol)
+            : this(source, CopyKind.DeepCopy, copyProtocol)
+        {
+        }
+
         protected NamedEntity(NamedEntity source, CopyKind copyKind, ICopyProtocol copyProtocol)
             : base(source, copyKind, copyProtocol)
         {

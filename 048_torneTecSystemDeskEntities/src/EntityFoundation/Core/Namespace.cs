@@ -437,6 +437,25 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             InitializeByConstructor();
         }
 
+        /// <summary />
+        public Namespace(string name, BaseElement owner)
+          : base(name, owner)
+        {
+            InitializeByConstructor();
+        }
+
+        /// <summary />
+        public Namespace(BaseElement owner)
+          : this(string.Empty, owner)
+        {
+        }
+
+        /// <summary />
+        protected Namespace(Namespace source, ICopyProtocol copyProtocol)
+          : this(source, CopyKind.DeepCopy, copyProtocol)
+        {
+        }
+
         #endregion
 
         #region IUpdatable Members

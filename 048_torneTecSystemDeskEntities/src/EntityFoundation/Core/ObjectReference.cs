@@ -285,6 +285,28 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             : this(null, targetType, Guid.Empty, true)
         {
         }
+
+        /// <summary>
+        /// Creates a new instance owned by the element that holds the reference.
+        /// </summary>
+        /// <param name="owner">The element holding the reference.</param>
+        /// <param name="target">The target entity to be contained by the construced object.</param>
+        public ObjectReference(IBaseElement owner, IBaseElement target)
+            : this(owner, target, true)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance owned by the element that holds the reference.
+        /// </summary>
+        /// <param name="owner">The element holding the reference.</param>
+        /// <param name="target">The target entity to be contained by the construced object.</param>
+        /// <param name="needsPersistence">Indicates if the new object is contained by the database</param>
+        public ObjectReference(IBaseElement owner, IBaseElement target, bool needsPersistence)
+            : this((IIdentifiable)target, null, Guid.Empty, needsPersistence)
+        {
+            SetOwner(owner as HierarchicallyEntity);
+        }
         #endregion
 
         #region reference data and management
@@ -649,7 +671,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             // A null source is treated like an empty temporary reference, which clears this
             // reference.
             if (source == null)
-                Update(CreateTemporaryReference(null));
+                Update(CreateTemporaryReference((IIdentifiable)null));
             else
             {
                 // The GUID and type are copied again after SetNewTarget, so a source with no

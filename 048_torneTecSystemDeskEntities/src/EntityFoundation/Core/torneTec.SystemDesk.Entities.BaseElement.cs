@@ -255,7 +255,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       // The overlay name is derived from the base key plus a suffix, so each base and overlay
       // combination gets its own cache key.
       string str = IconHelper.CreateImageOverlayName(bmpToOverlay.Key, "Default");
-      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources._030401_08, 99, ImageCornerEnum.BottomRight);
+      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.DefaultIcon, 99, ImageCornerEnum.BottomRight);
       return new KeyValuePair<string, Image>(str, image);
     }
 
@@ -267,21 +267,21 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     public KeyValuePair<string, Image> ReferenceImageOverlayMethod(KeyValuePair<string, Image> bmpToOverlay)
     {
       string str = IconHelper.CreateImageOverlayName(bmpToOverlay.Key, "Referenced");
-      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources._030400_08, 99, ImageCornerEnum.BottomLeft);
+      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.ReferenceIcon, 99, ImageCornerEnum.BottomLeft);
       return new KeyValuePair<string, Image>(str, image);
     }
 
     public KeyValuePair<string, Image> DisabledReferenceImageOverlayMethod(KeyValuePair<string, Image> bmpToOverlay)
     {
       string str = IconHelper.CreateImageOverlayName(bmpToOverlay.Key, "DisabledReference");
-      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources._030402_08, 99, ImageCornerEnum.BottomLeft);
+      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.DisabledReferenceIcon, 99, ImageCornerEnum.BottomLeft);
       return new KeyValuePair<string, Image>(str, image);
     }
 
     public KeyValuePair<string, Image> FaultyTypeImageOverlayMethod(KeyValuePair<string, Image> bmpToOverlay)
     {
       string str = IconHelper.CreateImageOverlayName(bmpToOverlay.Key, "Faulty");
-      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources._030403_08, 99, ImageCornerEnum.BottomLeft);
+      Image image = IconHelper.OverlayBitmap(bmpToOverlay.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.FaultyTypeIcon, 99, ImageCornerEnum.BottomLeft);
       return new KeyValuePair<string, Image>(str, image);
     }
 
@@ -873,13 +873,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
           // The flush flag is read and then cleared right away, so further referenced elements
           // deleted in the same tree reuse the state flushed here unless AddUpdatedORRef marks it
           // stale again.
-          IEnumerable<IEntityId> ownerList = Pool.GetORForTarget(this.id, ORRefDeletionHelper.IsFlushNecessary);
+          IEnumerable<IEntityId> ownerList = System.Linq.Enumerable.OfType<IEntityId>(Pool.GetORForTarget(this.id, ORRefDeletionHelper.IsFlushNecessary));
           ORRefDeletionHelper.FlushDone();
           foreach (ObjectReference objectReference in ownerList)
           {
             if (!objectReference.IsDeleted)
             {
-              objectReference.TargetNotifyDeleted();
+              objectReference.TargetNotifyDeleted(this, EventArgs.Empty);
             }
           }
         }
@@ -1103,7 +1103,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 
     protected static void IncrementLocalVersionOfFirstSynchronizableOwner(IBaseElement sourceEntity)
     {
-      BaseElement owner = sourceEntity.Owner;
+      BaseElement owner = ((BaseElement)sourceEntity).Owner;
       while ((owner != null) && (!(owner is torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.SynchronizableValueElement))
                              && (!(owner is torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement))
                              && (!(owner is torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.PartElement)))
@@ -1160,7 +1160,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     public static TOwnerType GetFirstOwnerOfType<TOwnerType>(IBaseElement sourceEntity) 
       where TOwnerType : class, IBaseElement
     {
-      BaseElement retValue = sourceEntity.Owner;
+      BaseElement retValue = ((BaseElement)sourceEntity).Owner;
       while ((retValue != null) && !(retValue is TOwnerType))
       {
         retValue = retValue.Owner;
@@ -1204,12 +1204,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     #region public methods
     public static int GetMainModul(Type entityType)
     {
-      return DomainClassInfo.GetHelpContext(entityType).MainModuleNumber;
+      return DomainClassInfo.GetHelpContext(entityType).MainModul;
     }
 
     public static int GetSubModul(Type entityType)
     {
-      return DomainClassInfo.GetHelpContext(entityType).SubModuleNumber;
+      return DomainClassInfo.GetHelpContext(entityType).SubModul;
     }
 
     public static int GetContextID(Type entityType)
@@ -1310,11 +1310,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     public void UpdateLockStatus(PackageGroup group)
     {
       ILockableElement lockableElement = this as ILockableElement;
-      if (lockableElement != null && (bool)ElementCheckResultHelper.IsORPropertyNotNull(((IPackageElement)lockableElement).PackageGroup))
+      if (lockableElement is IPackageElement && (bool)ElementCheckResultHelper.IsORPropertyNotNull(((IPackageElement)lockableElement).PackageGroupReference))
       {
         // A lockable element only refreshes IsLocked when it belongs to the given package group.
         // Non-lockable elements, or those without a package group, always refresh.
-        if ((object)((IPackageElement)lockableElement).PackageGroup == (object)group)
+        if ((object)((IPackageElement)lockableElement).PackageGroupReferenceTarget == (object)group)
         {
           NotifyPropertyChanged("IsLocked", NotifyPropertyChangedSetsIsDirty.no);
         }
@@ -1380,7 +1380,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         // The order is: retarget, then possibly delete a now-empty reference, then report either
         // the live reference or null to UpdateAfterORPropertyChange. Setting a null target deletes
         // the reference only if its CheckDelete passes.
-        reference.Target = target;
+        reference.Update((IIdentifiable)target);
         if (target == null && (bool)reference.CheckDelete())
         {
           reference.Delete();
@@ -1813,7 +1813,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 
     public void DeepUpdate(BaseElement sourceEntity, out IUpdateProtocol protocol, IEnumerable<string> temporaryExcludedFields = null)
     {
-      IProject project = this.GetProject();
+      Project project = this.GetProject();
       if (project != null)
       {
         project.FireUpdateStartedEvent();
@@ -1831,7 +1831,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 
           ((DeepUpdateProtocol)protocol).UpdateObjectReferences();
 
-          ((DeepUpdateProtocol)protocol).DeepUpdateEnded();
+          ((DeepUpdateProtocol)protocol).DeepUpdatedEnded();
         }
       }
       finally
@@ -2300,12 +2300,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         {
           switch (change.Value.Statusnew)                         // only elements which have new state EXSTING_UNMODIFIED can possibly change ownership
           {
-            case StatusStruct.StatusEnum.NOTSET:
+            case StatusStruct.StatusEnum.isNew:
               break;
-            case StatusStruct.StatusEnum.EXISTING_UNMODIFIED:
+            case StatusStruct.StatusEnum.isDirty:
               events.Add(FindChanges(changes, currentEntityOld, ((BaseElement)change.Value.Elementnew)));
               break;
-            case StatusStruct.StatusEnum.DELETED:
+            case StatusStruct.StatusEnum.isRemoved:
               // For a deletion the delete event fires immediately, while the owner's refresh is
               // queued as a delayed event, and only if the owner still exists.
               currentEntityOld.FireDeleteEvent();
@@ -2352,7 +2352,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             object forceDelayedInitialization = ((BaseElement)oldEntity).AutosarUUID; // little hack: loading of transient fields
             if (changes.ContainsKey(oldEntity.Id))
             {
-              if (changes[oldEntity.Id].Statusnew == StatusStruct.StatusEnum.DELETED)
+              if (changes[oldEntity.Id].Statusnew == StatusStruct.StatusEnum.isRemoved)
               {
                 retValue.ListChangedEvents.Add(
                   new EventArgsInformation(
@@ -2379,7 +2379,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             object forceDelayedInitialization = ((BaseElement)newEntity).AutosarUUID; // little hack: loading of transient fields
             if (changes.ContainsKey(newEntity.Id))          // all changed elements are in changes except second added object reference target e.g. derived to same part
             {
-              if (changes[newEntity.Id].Statusnew == StatusStruct.StatusEnum.NOTSET)
+              if (changes[newEntity.Id].Statusnew == StatusStruct.StatusEnum.isNew)
               {
                 retValue.ListChangedEvents.Add(
                   new EventArgsInformation(
@@ -2401,7 +2401,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             {
               if (changes.ContainsKey(deletedEntityGuid))
               {
-                if (changes[deletedEntityGuid].Statusnew != StatusStruct.StatusEnum.EXISTING_UNMODIFIED)
+                if (changes[deletedEntityGuid].Statusnew != StatusStruct.StatusEnum.isDirty)
                 {
                   continue;
                 }
@@ -2421,7 +2421,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             {
               if (changes.ContainsKey(addedEntityGuid))
               {
-                if (changes[addedEntityGuid].Statusnew != StatusStruct.StatusEnum.EXISTING_UNMODIFIED)
+                if (changes[addedEntityGuid].Statusnew != StatusStruct.StatusEnum.isDirty)
                 {
                   continue;
                 }

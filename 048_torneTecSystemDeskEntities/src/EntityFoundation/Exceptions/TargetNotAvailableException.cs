@@ -27,5 +27,11 @@ using IObjectReference = torneTec.SystemDesk.Entities.EntityFoundation.Core.IObj
         /// </summary>
         public TargetNotAvailableException(INamedObjectReference reference)
             : base(String.Format("The target (Path: {0}; GUID: {1}) is not available", reference.TargetQualifiedName.ToString(), reference.TargetGuid)) { }
+
+        /// <summary>
+        /// Constructor for a check that found no target (the reference itself is not at hand).
+        /// </summary>
+        public TargetNotAvailableException(torneTec.SystemDesk.Entities.EntityFoundation.Messages.TargetNotAvailableMessage message)
+            : base("The target is not available") { }
     }
 }

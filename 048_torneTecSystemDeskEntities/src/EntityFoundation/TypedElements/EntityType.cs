@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     /// </summary>
     [Serializable]
     [NotificationDelegation(@"EntityPartOwner", @"Owner")]
-    public abstract class EntityType: Namespace, IEntityType
+    public abstract class EntityType: Namespace, IEntityType, IBrowsableEntity
     {
         /// <summary>
         /// Synchronizes the type's list fields from the corresponding fields of the given value;
@@ -116,7 +116,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
             {
                 // The owner's stale name error is cleared first, so that the error copied below is
                 // the one from this check.
-                this.Owner.PropertyErrorMessages.Remove(EntityBase.NamePropertyName);
+                this.Owner.PropertyErrorMessages.Remove(NamedEntity.NamePropertyName);
                 success = success && this.Owner.CheckIsWriteable(errorHandling, messages);
                 success = success && ((NamedEntity)this.Owner).InternalCheckSetName(value, errorHandling, messages);
 
@@ -126,7 +126,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
                     // other modes return false, or the check on the owner raises the error itself.
                     if (errorHandling == ErrorHandlingEnum.ReportErrors)
                     {
-                        this.PropertyErrorMessages.Append(EntityBase.NamePropertyName, ((IDataErrorInfo)this.Owner)[EntityBase.NamePropertyName]);
+                        this.PropertyErrorMessages.Append(NamedEntity.NamePropertyName, ((IDataErrorInfo)this.Owner)[NamedEntity.NamePropertyName]);
                     }
                 }
             }

@@ -104,13 +104,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
             if (LibraryLinkStatus == LibraryLinkStatusEnum.Disabled)
             {
                 string keyName = IconHelper.CreateImageOverlayName(defaultImage.Key, "Disabled");
-                Image img = IconHelper.OverlayBitmap(defaultImage.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources._030402_08, 99, ImageCornerEnum.BottomLeft);
+                Image img = IconHelper.OverlayBitmap(defaultImage.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.DisabledReferenceIcon, 99, ImageCornerEnum.BottomLeft);
                 return new KeyValuePair<string, Image>(keyName, img);
             }
             else if (LibraryLinkStatus == LibraryLinkStatusEnum.Enabled)
             {
                 string keyName = IconHelper.CreateImageOverlayName(defaultImage.Key, "Enabled");
-                Image img = IconHelper.OverlayBitmap(defaultImage.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources._030400_08, 99, ImageCornerEnum.BottomLeft);
+                Image img = IconHelper.OverlayBitmap(defaultImage.Value, torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.ReferenceIcon, 99, ImageCornerEnum.BottomLeft);
                 return new KeyValuePair<string, Image>(keyName, img);
             }
             return defaultImage;

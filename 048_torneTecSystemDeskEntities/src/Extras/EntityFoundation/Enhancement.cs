@@ -91,6 +91,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     }
 
     /// <summary>
+    /// Every element of the newer root can be the target of an object reference.
+    /// </summary>
+    public abstract partial class BaseElement : IIdentifiable
+    {
+    }
+
+    /// <summary>
     /// What the domain classes expect of BaseElement as the root they derive from (through
     /// EntityBase and HierarchicallyEntity): the entity contract of the older root, done with
     /// BaseElement's own state.

@@ -21,7 +21,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// <summary>
     /// An element with an id that can be found again by it (Identifiable and its kind).
     /// </summary>
-    public interface IIdentifiable : IEntityId
+    public interface IIdentifiable : IEntityId, IEntityBase
     {
     }
 }

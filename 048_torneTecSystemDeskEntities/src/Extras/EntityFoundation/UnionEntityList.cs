@@ -210,6 +210,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
             AddSingleEntity(entity);
         }
 
+        /// <summary>
+        /// The property of the parent was set to the value without going through the list: the
+        /// entity registered for it is replaced (null removes it).
+        /// </summary>
+        public void SetPropertyExplicit(HierarchicallyEntity parent, string propertyName, object value)
+        {
+            RegisterEntity((T)value, parent, propertyName);
+        }
+
         private void AddSingleEntity(T entity)
         {
             if (entity == null)
