@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Core
     /// and kept as the handler's values of the same meaning.
     /// </summary>
     [Serializable]
-    public class RawMessage : MH.BaseMessage
+    public partial class RawMessage : MH.BaseMessage
     {
         public RawMessage()
         {

@@ -1,6 +1,7 @@
 #region --- Using-Directives ---
 
 using System;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using System.ComponentModel;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

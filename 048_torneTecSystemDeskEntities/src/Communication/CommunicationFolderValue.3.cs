@@ -267,7 +267,7 @@ namespace torneTec.SystemDesk.Entities.Communication
           // brings in that list's behaviour.
           destinationList.Insert(newIndex, item);
           // The old index is passed as -1 because it is not kept before the item is removed.
-          var changeArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetiPduGroups(this), -1, destinationList, newIndex, item);
+          var changeArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetiPduGroups(this), -1, destinationList as IReadOnlyBaseEntityList, newIndex, item);
           // Old and new items are both passed as null because the element is moved, not added or
           // deleted, so it keeps its lifetime.
           UpdateAfterListChange<IPduGroupValue>(null, null, OpenAccessEnhancedGetiPduGroups(this), changeArgs);
@@ -607,7 +607,7 @@ namespace torneTec.SystemDesk.Entities.Communication
         {
           destinationList.Insert(newIndex, item);
           // The old index is -1 because it is not recorded before the removal.
-          var changeArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetiSignals(this), -1, destinationList, newIndex, item);
+          var changeArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetiSignals(this), -1, destinationList as IReadOnlyBaseEntityList, newIndex, item);
           UpdateAfterListChange<ISignalValue>(null, null, OpenAccessEnhancedGetiSignals(this), changeArgs);
           return result;
         }
@@ -902,7 +902,7 @@ namespace torneTec.SystemDesk.Entities.Communication
         {
           destinationList.Insert(newIndex, item);
           // The old index is -1 because it is not recorded before the removal.
-          var changeArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetsystemSignals(this), -1, destinationList, newIndex, item);
+          var changeArgs = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetsystemSignals(this), -1, destinationList as IReadOnlyBaseEntityList, newIndex, item);
           UpdateAfterListChange<SystemSignalValue>(null, null, OpenAccessEnhancedGetsystemSignals(this), changeArgs);
           return result;
         }

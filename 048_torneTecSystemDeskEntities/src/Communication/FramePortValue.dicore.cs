@@ -61,7 +61,7 @@ namespace torneTec.SystemDesk.Entities.Communication
             {
                 // Inports and outports get separate image keys, so the two directions are cached
                 // and shown with different icons.
-                if (CommunicationDirection == AvailableCommunicationDirections.Inport)
+                if (CommunicationDirection == CommunicationDirectionType.In)
                     return new System.Collections.Generic.KeyValuePair<string, System.Drawing.Image>(this.GetType().ToString() + "_In", ClassInfo.AllIcons["_033613_16"]);
             
                 return new System.Collections.Generic.KeyValuePair<string, System.Drawing.Image>(this.GetType().ToString() + "_Out", ClassInfo.AllIcons["_033616_16"]);
@@ -651,7 +651,7 @@ namespace torneTec.SystemDesk.Entities.Communication
                         // Ports are grouped in the path first by direction folder, then by the
                         // frame ports folder, so an inport named P under N yields N/Inports
                         // folder/Frame ports folder/P.
-                        if (CommunicationDirection == AvailableCommunicationDirections.Inport)
+                        if (CommunicationDirection == CommunicationDirectionType.In)
                         {
                             return Namespace.VisibleQualifiedName.AppendPathSegment(TopologyResources.InportsFolderName)
                                                                 .AppendPathSegment(TopologyResources.FramePortsFolderName)

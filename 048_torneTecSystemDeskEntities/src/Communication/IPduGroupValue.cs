@@ -68,7 +68,7 @@ namespace torneTec.SystemDesk.Entities.Communication
         /// <summary>
         /// For ORM purposes only.
         /// </summary>
-        [Obsolete("Only for ORM purposes", true)]
+        [Obsolete("Only for ORM purposes")]
 		private IPduGroupValue()
             : base()
         {
@@ -1227,7 +1227,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 			// The copy is built before it is handed to the ORM initialisation. The constructor
 			// therefore sees a complete set of lists.
 			IPduGroupValue copy = new IPduGroupValue(this, copyProtocol);
-			((IORMappable)copy).InitializeByORMapper();
+			copy.InitializeByORMapper();
 			return copy;
 		}
 		#endregion

@@ -1,4 +1,5 @@
 using System;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -63,7 +64,7 @@ namespace torneTec.SystemDesk.Entities.Communication
                 // Only IN_PORT gets the "_In" key and icon; every other direction falls through to
                 // the "_Out" variant. The string key differs per direction so an image cache keyed
                 // on it keeps the two icons apart.
-                if (CommunicationDirection == CommunicationPortType.IN_PORT)
+                if (CommunicationDirection == CommunicationDirectionType.In)
                 {
                     return
                         new KeyValuePair<string, Image>(GetType().ToString() + "_In",
@@ -730,7 +731,7 @@ namespace torneTec.SystemDesk.Entities.Communication
                         // The folder segment depends on direction: only IN_PORT uses the inports
                         // folder, every other direction uses the outports folder. Both are
                         // followed by the IPDU ports folder.
-                        if (CommunicationDirection == CommunicationPortType.IN_PORT)
+                        if (CommunicationDirection == CommunicationDirectionType.In)
                         {
                             return Namespace.VisibleQualifiedName.AppendPathSegment(TopologyResources.InportsFolderName).AppendPathSegment(TopologyResources.IPduPortsFolderName).AppendPathSegment(Name);
                         }

@@ -1,6 +1,7 @@
 namespace torneTec.SystemDesk.Entities.Communication
 {
 	using System;
+	using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 	using System.ComponentModel;
 	using System.Collections;
 	using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using System;
+using torneTec.SystemDesk.Entities.Properties.CommunicationProperties;
 using System.ComponentModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;

@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.Entities.Communication
       get
       {
         // Any direction other than In uses the outgoing icon and the _Out key.
-        if (CommunicationDirection == CommunicationDirection.In)
+        if (CommunicationDirection == CommunicationDirectionType.In)
         {
           return new KeyValuePair<string, Image>(GetType().ToString() + "_In", ClassInfo.AllIcons["_033615_16"]);
         }
@@ -580,7 +580,7 @@ namespace torneTec.SystemDesk.Entities.Communication
                       // The path depends on direction: in-ports go under the inports folder and
                       // all others under the outports folder, each followed by the signal ports
                       // folder.
-                      if (CommunicationDirection == CommunicationDirection.In)
+                      if (CommunicationDirection == CommunicationDirectionType.In)
                       {
                           return Namespace.VisibleQualifiedName.AppendPathSegment(TopologyResources.InportsFolderName).AppendPathSegment(TopologyResources.SignalPortsFolderName).AppendPathSegment(Name);
                       }

@@ -200,7 +200,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 
         private void LoadReferencingObjects()
         {
-            IEnumerable<IEntityId> referencingObjects = BaseElement.Pool.GetORForTarget(Id, false);
+            IEnumerable<IEntityId> referencingObjects = System.Linq.Enumerable.OfType<IEntityId>(BaseElement.Pool.GetORForTarget(Id, false));
             foreach (ObjectReference reference in referencingObjects)
             {
                 // Reading Owner.IsDeleted on every reference that targets this group forces those

@@ -1,6 +1,7 @@
 namespace torneTec.SystemDesk.Entities.CommunicationSystems
 {
   using System;
+  using torneTec.SystemDesk.Entities.Properties.CommunicationSystemsProperties;
   using System.Collections.Generic;
   using System.ComponentModel;
   using System.Drawing;

@@ -1,4 +1,5 @@
 using System;
+using torneTec.SystemDesk.Entities.Properties.CommunicationSystemsProperties;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

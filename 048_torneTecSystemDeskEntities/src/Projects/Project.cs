@@ -324,15 +324,15 @@ namespace torneTec.SystemDesk.Entities.Projects
             Project.rootProject = this;
             // Fix: Reset flag EnsureDefaultSorting for all sortable child lists 
             // which is affected by the empty constructor.
-            this.root.ChildFolders.EnsureDefaultSorting = this.isChildFolderListSorted;
+            ((OrderedEntityList<Folder>)this.root.ChildFolders).EnsureDefaultSorting = this.isChildFolderListSorted;
             // The sortable child lists live on the root folder, but their sorted state is kept in
             // fields of the project, so the flags are pushed down here. This runs both after
             // construction and after loading, and the folder created by the parameterless
             // constructor does not carry the stored state until this step.
-            this.root.SoftwareSystems.EnsureDefaultSorting = this.isSoftwareSystemsListSorted;
-            this.root.HardwareSystems.EnsureDefaultSorting = this.isHardwareSystemsListSorted;
-            this.root.CommunicationSystems.EnsureDefaultSorting = this.isCommunicationSystemsListSorted;
-            this.root.Systems.EnsureDefaultSorting = this.isARSystemsListSorted;
+            ((OrderedEntityList<SoftwareSystem>)this.root.SoftwareSystems).EnsureDefaultSorting = this.isSoftwareSystemsListSorted;
+            ((OrderedEntityList<HardwareSystem>)this.root.HardwareSystems).EnsureDefaultSorting = this.isHardwareSystemsListSorted;
+            ((OrderedEntityList<CommunicationSystem>)this.root.CommunicationSystems).EnsureDefaultSorting = this.isCommunicationSystemsListSorted;
+            ((OrderedEntityList<ARSystem>)this.root.Systems).EnsureDefaultSorting = this.isARSystemsListSorted;
         }
 
         protected override void ShallowEntityUpdate(EntityBase sourceEntity)
@@ -737,41 +737,41 @@ namespace torneTec.SystemDesk.Entities.Projects
                 // The field and the list flag are set together so that AreChildsSorted and the
                 // actual list behaviour stay in step; InternalInitialize relies on the field to
                 // restore the list flag.
-                this.root.ChildFolders.EnsureDefaultSorting = value;
+                ((OrderedEntityList<Folder>)this.root.ChildFolders).EnsureDefaultSorting = value;
             }
             else if (type.Equals(typeof(SoftwareSystem)))
             {
                 this.isSoftwareSystemsListSorted = value;
-                this.root.SoftwareSystems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<SoftwareSystem>)this.root.SoftwareSystems).EnsureDefaultSorting = value;
             }
             else if (type.Equals(typeof(HardwareSystem)))
             {
                 this.isHardwareSystemsListSorted = value;
-                this.root.HardwareSystems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<HardwareSystem>)this.root.HardwareSystems).EnsureDefaultSorting = value;
             }
             else if (type.Equals(typeof(CommunicationSystem)))
             {
                 this.isCommunicationSystemsListSorted = value;
-                this.root.CommunicationSystems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<CommunicationSystem>)this.root.CommunicationSystems).EnsureDefaultSorting = value;
             }
             else if (type.Equals(typeof(ARSystem)))
             {
                 this.isARSystemsListSorted = value;
-                this.root.Systems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<ARSystem>)this.root.Systems).EnsureDefaultSorting = value;
             }
             }
             else
             {
                 this.isChildFolderListSorted = value;
-                this.root.ChildFolders.EnsureDefaultSorting = value;
+                ((OrderedEntityList<Folder>)this.root.ChildFolders).EnsureDefaultSorting = value;
                 this.isSoftwareSystemsListSorted = value;
-                this.root.SoftwareSystems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<SoftwareSystem>)this.root.SoftwareSystems).EnsureDefaultSorting = value;
                 this.isHardwareSystemsListSorted = value;
-                this.root.HardwareSystems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<HardwareSystem>)this.root.HardwareSystems).EnsureDefaultSorting = value;
                 this.isCommunicationSystemsListSorted = value;
-                this.root.CommunicationSystems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<CommunicationSystem>)this.root.CommunicationSystems).EnsureDefaultSorting = value;
                 this.isARSystemsListSorted = value;
-                this.root.Systems.EnsureDefaultSorting = value;
+                ((OrderedEntityList<ARSystem>)this.root.Systems).EnsureDefaultSorting = value;
             }
             // The sort state changes without marking the entity dirty, so changing sort order
             // alone does not set unsaved changes through this call.

@@ -155,21 +155,21 @@ namespace torneTec.SystemDesk.Entities.Systems
             {
                 case BaseTypeEnum.boolean:
                     return 1;
-                case BaseTypeEnum.sInt8:
+                case BaseTypeEnum.sint8:
                     // refers to bus modeler 
                     return GetBitCount(-128, 127);
-                case BaseTypeEnum.uInt8:
+                case BaseTypeEnum.uint8:
                 // Strings are counted as 8 bits here, the same as uInt8.
                 case BaseTypeEnum.String:
                     return GetBitCount(0, 255);
-                case BaseTypeEnum.sInt16:
+                case BaseTypeEnum.sint16:
                     return GetBitCount(-32768, 32767);
-                case BaseTypeEnum.uInt16:
+                case BaseTypeEnum.uint16:
                     return GetBitCount(0, 65535);
-                case BaseTypeEnum.sInt32:
+                case BaseTypeEnum.sint32:
                     // refers to bus modeler 
                     return GetBitCount(-2147483648.0, 2147483647);
-                case BaseTypeEnum.uInt32:
+                case BaseTypeEnum.uint32:
                     return GetBitCount(0, 4294967295.0);
                 case BaseTypeEnum.float32:
                     return 32;
@@ -272,28 +272,28 @@ namespace torneTec.SystemDesk.Entities.Systems
                 // GetBasetypeBitCount for the same type.
                 switch (dataTypeValue.BaseType)
                 {
-                    case BaseTypeEnum.sInt8:
+                    case BaseTypeEnum.sint8:
                         minValue = -128;
                         maxValue = 127;
                         break;
-                    case BaseTypeEnum.uInt8:
+                    case BaseTypeEnum.uint8:
                     case BaseTypeEnum.String:
                         minValue = 0;
                         maxValue = 255;
                         break;
-                    case BaseTypeEnum.sInt16:
+                    case BaseTypeEnum.sint16:
                         minValue = -32768;
                         maxValue = 32767;
                         break;
-                    case BaseTypeEnum.uInt16:
+                    case BaseTypeEnum.uint16:
                         minValue = 0;
                         maxValue = 65535;
                         break;
-                    case BaseTypeEnum.sInt32:
+                    case BaseTypeEnum.sint32:
                         minValue = -2147483648.0;
                         maxValue = 2147483647;
                         break;
-                    case BaseTypeEnum.uInt32:
+                    case BaseTypeEnum.uint32:
                         minValue = 0;
                         maxValue = 4294967295.0;
                         break;

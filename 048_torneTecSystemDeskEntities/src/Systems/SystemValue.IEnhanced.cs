@@ -1,4 +1,5 @@
 using System;
+using torneTec.SystemDesk.Entities.Topology.Messages;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.OpenAccess;

@@ -13,6 +13,28 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     public class EntityListChangedEventArgs : ListChangedEventArgs
     {
         #region factory methods
+        // The typed forms name the item type for the reader; the list may be any list of the
+        // owner (an ORM list too) and is handed on as the source when it is an entity list.
+        public static EntityListChangedEventArgs Cleared<T>(object sourceList, IEnumerable removedEntities)
+        {
+            return Cleared(sourceList as IReadOnlyBaseEntityList, removedEntities);
+        }
+
+        public static EntityListChangedEventArgs AddItem<T>(object sourceList, int index, object item)
+        {
+            return AddItem(sourceList as IReadOnlyBaseEntityList, index, item);
+        }
+
+        public static EntityListChangedEventArgs InsertItem<T>(object sourceList, int index, object item)
+        {
+            return InsertItem(sourceList as IReadOnlyBaseEntityList, index, item);
+        }
+
+        public static EntityListChangedEventArgs ItemMovedInside<T>(object sourceList, int fromIndex, int toIndex, object item)
+        {
+            return ItemMovedInside(sourceList as IReadOnlyBaseEntityList, fromIndex, toIndex, item);
+        }
+
         /// <summary>
         /// Returs a new instance of this class for clear.
         /// </summary>

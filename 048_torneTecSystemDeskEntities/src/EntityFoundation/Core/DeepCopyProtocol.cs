@@ -40,6 +40,19 @@ public class DeepCopyProtocol :
     /// <param name="reference">
     /// ObjectReference that could not be resolved.
     /// </param>
+    public IEnumerable<IBaseElement> ElementsWithUnresolvedORs {
+        get {
+            var owners = new List<IBaseElement>();
+            foreach (IObjectReference reference in unresolvedObjectReferences) {
+                BaseElement owner = reference is HierarchicallyEntity ? ((HierarchicallyEntity)reference).Owner : null;
+                if (owner != null && !owners.Contains(owner)) {
+                    owners.Add(owner);
+                }
+            }
+            return owners;
+        }
+    }
+
     public void AddUnresolvedObjectReference(IObjectReference reference) {
         // Duplicates are not filtered, so a reference added twice is updated twice.
         unresolvedObjectReferences.Add(reference);

@@ -122,6 +122,14 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		/// <returns>
 		/// Returns a boolean indicating whether or not the given structure is empty.
 		/// </returns>
+		/// <summary>
+		/// Whether the check failed (the negation of the result in boolean contexts).
+		/// </summary>
+		public bool False
+		{
+			get { return !(bool)this; }
+		}
+
 		public static implicit operator bool(ElementCheckResult checkResult)
 		{
 			// True means no error. This must agree with operator true and false so that "if

@@ -420,7 +420,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		public static ElementCheckResult IsElementAlreadyInORList(IObjectReferenceList<ObjectReference> orefList, IBaseElement element)
 		{
 			// check if proposed node already exists
-			IObjectReference objectReference = ((IReadOnlyObjectReferenceList<ObjectReference>)orefList).GetReferenceForTarget((IIdentifiable)element);
+			IObjectReference objectReference = ObjectReferenceList<ObjectReference>.GetReferenceForTarget(element, orefList);
 
 			// Any existing reference to the same target counts as a duplicate, whether or not that
 			// reference is alive.

@@ -29,5 +29,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         /// process a check for the copy process after cloning everything
         /// </summary>
         void CheckAfterCopy();
+
+        /// <summary>
+        /// The copied elements holding object references that the copy could not resolve yet.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IBaseElement> ElementsWithUnresolvedORs { get; }
     }
 }

@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// </summary>
     [Serializable]
     [NotificationDelegation("Namespace", "Owner")]
-    public abstract class NamedEntity : Identifiable, INamedEntity, ISortable, IComparable<INamedEntity>
+    public abstract class NamedEntity : Identifiable, INamedEntity, ISortable, IComparable<INamedEntity>, IBrowsableEntity
     {
         /// <summary>
         /// These strings name the Gui properties and are used as keys into PropertyErrorMessages,

@@ -52,5 +52,22 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes
         public CustomAttribute()
         {
         }
+
+        [NonSerialized]
+        private System.Collections.Generic.IList<string> source;
+
+        /// <summary>
+        /// The list of "name:value" entries of the CustomAttributes set the attribute was read
+        /// from or added to.
+        /// </summary>
+        internal System.Collections.Generic.IList<string> Source
+        {
+            get { return this.source; }
+        }
+
+        internal void SetSource(System.Collections.Generic.IList<string> source)
+        {
+            this.source = source;
+        }
     }
 }

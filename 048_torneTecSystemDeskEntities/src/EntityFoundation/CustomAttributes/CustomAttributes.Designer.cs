@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes {
             ret = new T();
             ret.Name = substring[0];
             ret.AttributeValue = substring[1];
-            ret.Owner = this.Owner;
+            ((BaseElement)ret).Owner = this.Owner;
             if ((ret is StringAttribute)) {
                 ret.SetSource(OpenAccessEnhancedGetstringAttributes(this));
             }
@@ -94,7 +94,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes {
         }
         
         internal static string ConcatItemToString(CustomAttribute item) {
-            return (item.Name + (':' + item.AttributeValue));
+            return (item.Name + (":" + item.AttributeValue));
         }
         
         internal int AddFileAttribute(CustomFileAttribute item) {
@@ -106,7 +106,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes {
         
         internal CustomFileAttribute AddNewFileAttribute() {
             CustomFileAttribute item = new CustomFileAttribute();
-            item.Owner = this.Owner;
+            ((BaseElement)item).Owner = this.Owner;
             item.Name = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.CustomFileAttributePrefix;
             OpenAccessEnhancedGetfileAttributes(this).Add(ConcatItemToString(item));
             item.SetSource(OpenAccessEnhancedGetfileAttributes(this));
@@ -154,7 +154,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes {
         
         internal StringAttribute AddNewStringAttribute() {
             StringAttribute item = new StringAttribute();
-            item.Owner = this.Owner;
+            ((BaseElement)item).Owner = this.Owner;
             item.Name = torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.CustomStringAttributePrefix;
             OpenAccessEnhancedGetstringAttributes(this).Add(ConcatItemToString(item));
             item.SetSource(OpenAccessEnhancedGetstringAttributes(this));
@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes {
         }
         
         global::System.Collections.Generic.IEnumerator<CustomAttribute> global::System.Collections.Generic.IEnumerable<CustomAttribute>.GetEnumerator() {
-            return System.Linq.Enumerable.Union(OpenAccessEnhancedGetstringAttributes(this).ToList().ConvertAll(this.ParseStringTo<CustomAttribute>), OpenAccessEnhancedGetfileAttributes(this).ToList().ConvertAll(this.ParseStringTo<CustomAttribute>)).GetEnumerator();
+            return System.Linq.Enumerable.Union(OpenAccessEnhancedGetstringAttributes(this).ToList().ConvertAll<CustomAttribute>(this.ParseStringTo<StringAttribute>), OpenAccessEnhancedGetfileAttributes(this).ToList().ConvertAll<CustomAttribute>(this.ParseStringTo<CustomFileAttribute>)).GetEnumerator();
         }
         
         global::System.Collections.Generic.IEnumerator<CustomFileAttribute> global::System.Collections.Generic.IEnumerable<CustomFileAttribute>.GetEnumerator() {

@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     [NotificationDelegation("EntityTypeAccess", "ActualImage")]
     [NotificationDelegation("OwnerType", "Namespace")]
     [NotificationDelegation("EntityType", "LocalEntityType")]
-    public abstract class EntityPart : NamedEntity, IEntityPart, IPersistentEntity, IBrowsableEntity
+    public abstract class EntityPart : NamedEntity, IEntityPart, IPersistentEntity
     {
         /// <summary>
         /// Takes over what a part keeps of the given value when synchronizing from it; the part

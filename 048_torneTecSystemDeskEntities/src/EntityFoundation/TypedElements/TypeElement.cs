@@ -159,7 +159,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
             List<PartElement> parts = new List<PartElement>();
             // Walks the object references that point at this type. The second argument is passed
             // as true.
-            IEnumerable<IEntityId> refersToType = Pool.GetORForTarget(this.Id, true);
+            IEnumerable<IEntityId> refersToType = System.Linq.Enumerable.OfType<IEntityId>(BaseElement.Pool.GetORForTarget(this.Id, true));
             ObjectReference reference;
             foreach (IEntityId backReferenceObjectReference in refersToType)
             {

@@ -95,6 +95,14 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// </summary>
     public abstract partial class BaseElement : IIdentifiable
     {
+        /// <summary>
+        /// The check that this element is not referenced by the list of the owner yet (an
+        /// object reference list holds each target once).
+        /// </summary>
+        internal ElementCheckResult IsAlreadyInORList(BaseElement listOwner, Collections.IObjectReferenceList<ObjectReference> list)
+        {
+            return ElementCheckResultHelper.IsElementAlreadyInORList(list, this);
+        }
     }
 
     /// <summary>

@@ -229,6 +229,24 @@ namespace torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to FileAttribute.
+        /// </summary>
+        internal static string CustomFileAttributePrefix {
+            get {
+                return ResourceManager.GetString("CustomFileAttributePrefix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to StringAttribute.
+        /// </summary>
+        internal static string CustomStringAttributePrefix {
+            get {
+                return ResourceManager.GetString("CustomStringAttributePrefix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Copy of .
         /// </summary>
         internal static string CopyOfElementNamePrefixPart1 {
