@@ -761,7 +761,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 				IObjectReference reference = OpenAccessEnhancedGetowningIPduGroups(this).GetReferenceForTarget(item);
 				if (reference != null)
 				{
-					return CheckOwnedItem(reference);
+					return CheckOwnedItem((IBaseElement)reference);
 				}
 			}
 			return result;

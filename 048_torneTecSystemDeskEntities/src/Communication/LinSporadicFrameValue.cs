@@ -728,7 +728,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 
             // Registering the field with the OwnedEntities ID marks the references as owned, to
             // match the attribute on the field.
-            info.AddListFieldInfo("substitutedFrames", ElementListFieldGetter_substitutedFrames, BaseElement.OwnedEntitiesAttribute.ID);
+            info.AddListFieldInfo<ObjectReference>("substitutedFrames", ElementListFieldGetter_substitutedFrames, BaseElement.OwnedEntitiesAttribute.ID);
 
             #endregion
 

@@ -684,7 +684,7 @@ namespace torneTec.SystemDesk.Entities.Communication
         {
           // The destination list must also implement IInternalEntityList, otherwise the cast
           // throws.
-          IEntityList entityList = (IInternalEntityList)destinationList;
+          IEntityList entityList = (IEntityList)(IInternalEntityList)destinationList;
           // The destination owner decides whether the item may be added; newIndex is not checked
           // here.
           return entityList.EntityListOwner.CheckAdd(destinationList, item);

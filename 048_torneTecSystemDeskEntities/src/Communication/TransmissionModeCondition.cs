@@ -85,7 +85,7 @@ public class TransmissionModeCondition : BaseElement, Telerik.OpenAccess.SPI.dat
     {
           // A new condition always starts with its own filter, so DataFilter is non-null after the
           // public constructor; the signal reference stays null until it is set.
-          this.dataFilter = new torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataFilter(this);
+          this.dataFilter = new torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataFilter();
           this.dataFilter.SetOwner(this);
     }
 

@@ -1,4 +1,5 @@
 using System;
+using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -397,7 +398,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 // list presumably covers selections added later.
                 foreach (InternalBehaviourSelection internalBehaviorSelection in InternalBehaviourSelections)
                 {
-                    internalBehaviorSelection.InternalBehaviourChanged += new EventHandler(InternalBehaviorSelectionInternalBehaviourChangedEventHandler);
+                    internalBehaviorSelection.InternalBehaviourChanged += InternalBehaviorSelectionInternalBehaviourChangedEventHandler;
                 }
 
                 dataElementMappings.ListChanged += DataElementMappingsListEventHandler;
@@ -588,7 +589,7 @@ namespace torneTec.SystemDesk.Entities.Systems
             internalBehaviourSelections.ListChanged += InternalBehaviourSelectionsListEventHandler;
             foreach (InternalBehaviourSelection internalBehaviorSelection in InternalBehaviourSelections)
             {
-                internalBehaviorSelection.InternalBehaviourChanged += new EventHandler(InternalBehaviorSelectionInternalBehaviourChangedEventHandler);
+                internalBehaviorSelection.InternalBehaviourChanged += InternalBehaviorSelectionInternalBehaviourChangedEventHandler;
             }
 
             dataElementMappings.ListChanged += DataElementMappingsListEventHandler;

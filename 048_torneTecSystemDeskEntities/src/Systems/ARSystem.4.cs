@@ -1,6 +1,7 @@
 #region
 
 using System;
+using torneTec.SystemDesk.Entities.EntityFoundation;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.CommunicationSystems;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
@@ -205,7 +206,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                                                         NamedObjectReference.CreateTemporaryNamedReference(
                                                             null, typeof(NetworkNode)));
                     }
-                    else if (!networkNodeMapping.IsNetworkNodeValid(networkNodeMapping.NetworkNodeTarget))
+                    else if (!networkNodeMapping.IsNetworkNodeValid(networkNodeMapping.NetworkNodeTarget, ErrorHandlingEnum.None))
                     {
                         networkNodeMapping.NetworkNode.Update(
                                                         NamedObjectReference.CreateTemporaryNamedReference(
@@ -267,7 +268,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                             continue;
                         }
 
-                        if (!swCompToEcuMapping.IsSwcValueValid(swcReference.Target as SoftwareComponentValue))
+                        if (!swCompToEcuMapping.IsSwcValueValid(swcReference.Target as SoftwareComponentValue, ErrorHandlingEnum.None))
                         {
                             swcToDelete.Add(swcReference);
                             // A component that is no longer valid also gives up its type entry,
@@ -329,7 +330,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                                                         NamedObjectReference.CreateTemporaryNamedReference(
                                                             null, typeof(CommunicationMatrix)));
                     }
-                    else if (!busMapping.IsCommunicationMatrixValid(busMapping.CommunicationMatrixTarget))
+                    else if (!busMapping.IsCommunicationMatrixValid(busMapping.CommunicationMatrixTarget, ErrorHandlingEnum.None))
                     {
                         busMapping.CommunicationMatrix.Update(
                                                         NamedObjectReference.CreateTemporaryNamedReference(
@@ -395,7 +396,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                     {
                         implementationSelection.Implementation.Update(NamedObjectReference.CreateTemporaryNamedReference(null, typeof(ImplementationEntity)));
                     }
-                    else if (!implementationSelection.IsImplementationValid(implementationSelection.ImplementationTarget))
+                    else if (!implementationSelection.IsImplementationValid(implementationSelection.ImplementationTarget, ErrorHandlingEnum.None))
                     {
                         implementationSelection.Implementation.Update(NamedObjectReference.CreateTemporaryNamedReference(null, typeof(ImplementationEntity)));
                     }
@@ -450,7 +451,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                     {
                         selection.InternalBehaviour.Update(NamedObjectReference.CreateTemporaryNamedReference(null, typeof(InternalBehaviourEntity)));
                     }
-                    else if (!selection.IsInternalBehaviourValid(selection.InternalBehaviourTarget))
+                    else if (!selection.IsInternalBehaviourValid(selection.InternalBehaviourTarget, ErrorHandlingEnum.None))
                     {
                         selection.InternalBehaviour.Update(NamedObjectReference.CreateTemporaryNamedReference(null, typeof(InternalBehaviourEntity)));
                     }

@@ -239,8 +239,8 @@ namespace torneTec.SystemDesk.Entities.Systems
             DataTypeStructElementValue parentItem = dataTypeValue.Owner as DataTypeStructElementValue;
             // The type's own limit is read only when CheckGetMinValue succeeds. Otherwise Min
             // stays null and the base type's full range is used below.
-            Limit Min = parentItem != null ? parentItem.MinValue : (dataTypeValue.CheckGetMinValue() ? dataTypeValue.MinValue : null);
-            Limit Max = parentItem != null ? parentItem.MaxValue : (dataTypeValue.CheckGetMaxValue() ? dataTypeValue.MaxValue : null);
+            Limit? Min = parentItem != null ? parentItem.MinValue : (dataTypeValue.CheckGetMinValue() ? dataTypeValue.MinValue : (Limit?)null);
+            Limit? Max = parentItem != null ? parentItem.MaxValue : (dataTypeValue.CheckGetMaxValue() ? dataTypeValue.MaxValue : (Limit?)null);
             double minValue;
             double maxValue;
 
@@ -248,8 +248,8 @@ namespace torneTec.SystemDesk.Entities.Systems
             // range.
             if (Min != null && Max != null)
             {
-                double lowerLimit = Min.Value;
-                double upperLimit = Max.Value;
+                double lowerLimit = Min.Value.Value;
+                double upperLimit = Max.Value.Value;
                 // Limits are physical values. With a scaling they are converted to internal (raw)
                 // values first, because the raw value is what the signal bits carry.
                 if (dataTypeValue.CheckGetScaling() && dataTypeValue.Scaling != null)

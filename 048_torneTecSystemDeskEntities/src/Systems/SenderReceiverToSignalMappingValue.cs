@@ -244,9 +244,9 @@ namespace torneTec.SystemDesk.Entities.Systems
 
                 foreach (var output_interface in connectionValue.OutputInterfaceElements.AliveTargets)
                 {
-                    if (output_interface != null && output_interface.Owner != null &&
-                        output_interface.Owner.Owner != null &&
-                        swc == (SoftwareComponentValue)output_interface.Owner.Owner.Owner)
+                    if (output_interface != null && ((BaseElement)output_interface).Owner != null &&
+                        ((BaseElement)output_interface).Owner.Owner != null &&
+                        swc == (SoftwareComponentValue)((BaseElement)output_interface).Owner.Owner.Owner)
                     {
                         return true;
                     }

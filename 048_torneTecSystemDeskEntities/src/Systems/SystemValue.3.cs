@@ -71,7 +71,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 // The item is read after the move, so index "to" already holds the moved element.
                 InterfaceElementConnectionValue toItem = OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this)[to];
                 EntityListChangedEventArgs ea = EntityListChangedEventArgs.ItemMovedInside(this.ExternallyDefinedInterfaceElementConnectionValues, from, to, toItem);
-                UpdateAfterListChange<InterfaceElementConnectionValue>(null, null, this.ExternallyDefinedInterfaceElementConnectionValues, ea);
+                UpdateAfterListChange<InterfaceElementConnectionValue>(null, null, OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this), ea);
 
                 return true;
             }
@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 // The source index is passed as -1 because the item's old position is no longer
                 // known after removal.
                 EntityListChangedEventArgs ea = EntityListChangedEventArgs.ItemMovedExtern(OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this), -1, (IReadOnlyBaseEntityList)destinationList, newIndex, item);
-                UpdateAfterListChange<InterfaceElementConnectionValue>(null, null, ExternallyDefinedInterfaceElementConnectionValues, ea);
+                UpdateAfterListChange<InterfaceElementConnectionValue>(null, null, OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this), ea);
                 return (bool)result;
             }
             // On a failed check or a failed removal the result is evaluated, which may raise the
@@ -109,7 +109,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 List<InterfaceElementConnectionValue> oldItems = new List<InterfaceElementConnectionValue>(OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this));
                 OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this).InternalClear();
                 EntityListChangedEventArgs ea = EntityListChangedEventArgs.Cleared(this.ExternallyDefinedInterfaceElementConnectionValues, oldItems);
-                UpdateAfterListChange<InterfaceElementConnectionValue>(null, null, this.ExternallyDefinedInterfaceElementConnectionValues, ea);
+                UpdateAfterListChange<InterfaceElementConnectionValue>(null, null, OpenAccessEnhancedGetexternallyDefinedInterfaceElementConnectionValues(this), ea);
                 // Children are deleted only after listeners have been told of the clear.
                 DeleteChildren(oldItems);
             }
@@ -329,7 +329,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 IObjectReference or = OpenAccessEnhancedGetinvalidConnections(this).GetReferenceForTarget(item);
                 if (!ReferenceEquals(or, null))
                 {
-                    return CheckOwnedItem(or);
+                    return CheckOwnedItem((IBaseElement)or);
                 }
             }
             return result;

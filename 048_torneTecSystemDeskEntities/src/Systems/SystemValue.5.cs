@@ -74,7 +74,7 @@ namespace torneTec.SystemDesk.Entities.Systems
             }
             if (sourceList == OpenAccessEnhancedGetsignalMappings(this))
             {
-                return this.CheckMoveSignalMappingTo((global::torneTec.SystemDesk.Entities.Systems.SignalMappings.SenderReceiverToSignalMappingValue) entity, destinationList, newIndex);
+                return this.CheckMoveSignalMappingTo((global::torneTec.SystemDesk.Entities.Systems.SenderReceiverToSignalMappingValue) entity, destinationList, newIndex);
             }
             if (sourceList == OpenAccessEnhancedGetinvalidConnections(this))
             {
@@ -114,7 +114,7 @@ namespace torneTec.SystemDesk.Entities.Systems
             {
                 OpenAccessEnhancedGetsignalMappings(this).InternalSort();
                 EntityListChangedEventArgs e = global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityListChangedEventArgs.Reorganized(OpenAccessEnhancedGetsignalMappings(this));
-                this.UpdateAfterListChange<torneTec.SystemDesk.Entities.Systems.SignalMappings.SenderReceiverToSignalMappingValue>(null, null, OpenAccessEnhancedGetsignalMappings(this), e);
+                this.UpdateAfterListChange<torneTec.SystemDesk.Entities.Systems.SenderReceiverToSignalMappingValue>(null, null, OpenAccessEnhancedGetsignalMappings(this), e);
                 return;
             }
             if (list == OpenAccessEnhancedGetinvalidConnections(this))

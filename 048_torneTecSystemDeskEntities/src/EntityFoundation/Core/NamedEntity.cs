@@ -238,6 +238,14 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             }
         }
 
+        /// <summary>
+        /// The AUTOSAR path of the element (its qualified name: packages and name).
+        /// </summary>
+        public static Pathname GetARPath(NamedEntity element)
+        {
+            return element.QualifiedName;
+        }
+
         private string longName = string.Empty;
 
         /// <summary>

@@ -437,6 +437,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             InitializeByConstructor();
         }
 
+        /// <summary>
+        /// Whether new elements are named by GUIDs instead of readable generated names (set for
+        /// imports); fixed resource names are then given where readable names are wanted.
+        /// </summary>
+        public static bool GenerateGuidNames { get; set; }
+
         /// <summary />
         public Namespace(string name, BaseElement owner)
           : base(name, owner)

@@ -58,6 +58,42 @@ namespace torneTec.SystemDesk.Entities.Properties.SystemsProperties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Adding the network communication.
+        /// </summary>
+        internal static string LicenseMissingForCommunication {
+            get {
+                return ResourceManager.GetString("LicenseMissingForCommunication", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding an experiment.
+        /// </summary>
+        internal static string LicenseMissingForExperiment {
+            get {
+                return ResourceManager.GetString("LicenseMissingForExperiment", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Adding the hardware topology.
+        /// </summary>
+        internal static string LicenseMissingForTopology {
+            get {
+                return ResourceManager.GetString("LicenseMissingForTopology", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to system.
+        /// </summary>
+        internal static string SystemValuePrefix {
+            get {
+                return ResourceManager.GetString("SystemValuePrefix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to The bus or network {0} contains invalid bus configuration..
         /// </summary>
         internal static string BusIsNotValid {

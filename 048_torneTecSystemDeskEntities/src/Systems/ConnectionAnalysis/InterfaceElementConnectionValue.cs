@@ -1061,7 +1061,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
                 IObjectReference objectReference = InputInterfaceElements.GetReferenceForTarget(item);
                 if (objectReference != null)
                 {
-                    return CheckOwnedItem(objectReference);
+                    return CheckOwnedItem((IBaseElement)objectReference);
                 }
             }
 
@@ -1335,7 +1335,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
                 IObjectReference objectReference = OutputInterfaceElements.GetReferenceForTarget(item);
                 if (objectReference != null)
                 {
-                    return CheckOwnedItem(objectReference);
+                    return CheckOwnedItem((IBaseElement)objectReference);
                 }
             }
 
@@ -1661,14 +1661,14 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
             // is atomic, the plain input list is used as the atomic list, because the side was
             // connected directly at atomic level. This relies on the earlier check that the input
             // and output lists each hold at least one element.
-            if (InputInterfaceElements.AliveTargets[0].Owner.Owner.Owner is AtomicSoftwareComponentValue)
+            if (((BaseElement)InputInterfaceElements.AliveTargets[0]).Owner.Owner.Owner is AtomicSoftwareComponentValue)
             {
                 atomicInputElements = InputInterfaceElements.AliveTargets;
             }
 
             // The output side follows the same rule as the input side, judged by its own first
             // alive element, so the two sides may pick different lists.
-            if (OutputInterfaceElements.AliveTargets[0].Owner.Owner.Owner is AtomicSoftwareComponentValue)
+            if (((BaseElement)OutputInterfaceElements.AliveTargets[0]).Owner.Owner.Owner is AtomicSoftwareComponentValue)
             {
                 atomicOutputElements = OutputInterfaceElements.AliveTargets;
             }
@@ -1879,7 +1879,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
                 IObjectReference objectReference = AtomicInputInterfaceElements.GetReferenceForTarget(item);
                 if (objectReference != null)
                 {
-                    return CheckOwnedItem(objectReference);
+                    return CheckOwnedItem((IBaseElement)objectReference);
                 }
             }
 
@@ -2075,7 +2075,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
                 IObjectReference objectReference = AtomicOutputInterfaceElements.GetReferenceForTarget(item);
                 if (objectReference != null)
                 {
-                    return CheckOwnedItem(objectReference);
+                    return CheckOwnedItem((IBaseElement)objectReference);
                 }
             }
 
