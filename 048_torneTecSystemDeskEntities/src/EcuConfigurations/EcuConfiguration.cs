@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
   /// </summary>
   [Serializable]
   [NotificationDelegation("EcuExtract", "Owner")]
-  public class EcuConfiguration : Namespace , IPackageElement , INamedEntity , IEntityBase , IPossibleORefTarget , ICloneableEntity , IContainsIcons , IIdentifiable , IEntityId , IEntityBaseExternal , IBrowsableEntity , IContainsCustomAttributes, ISortable {
+  public partial class EcuConfiguration : Namespace , IPackageElement , INamedEntity , IEntityBase , IPossibleORefTarget , ICloneableEntity , IContainsIcons , IIdentifiable , IEntityId , IEntityBaseExternal , IBrowsableEntity , IContainsCustomAttributes, ISortable {
 
     /// <summary>
     /// These keys name the Gui property variants. They are used to clear that property's entry in

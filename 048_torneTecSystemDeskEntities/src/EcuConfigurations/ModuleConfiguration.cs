@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
    /// </summary>
    [System.Serializable()]
    [NotificationDelegation("EcuConfiguration", "Owner")]
-   public class ModuleConfiguration : Namespace, IDefinitionReference, IContainsIcons
+   public partial class ModuleConfiguration : Namespace, IDefinitionReference, IContainsIcons
    {
       #region Private Fields
 

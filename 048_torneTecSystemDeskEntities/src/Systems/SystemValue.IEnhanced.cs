@@ -326,7 +326,7 @@ namespace torneTec.SystemDesk.Entities.Systems
     /// SystemValue or a null owner and returns null there. Only the first DataInterfaceElementValue
     /// found is examined; its own owners are never visited.
     /// </summary>
-    private List<SenderReceiverToSignalGroupMappingValue> getSignalGroupMappings(ValueElement valueElement)
+    private List<SenderReceiverToSignalGroupMappingValue> getSignalGroupMappings(HierarchicallyEntity valueElement)
     {
         if (valueElement is DataInterfaceElementValue)
         {

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
   #pragma warning disable 1591
     [Serializable]
     [NotificationDelegation("ModeSwitchInterfaceEntityPart", "InterfaceEntityPart")]
-    public class ModeSwitchInterfaceValue : InterfaceValue, IModeSwitchInterfaceValue
+    public partial class ModeSwitchInterfaceValue : InterfaceValue, IModeSwitchInterfaceValue
     
   #pragma warning restore 1591
     {
