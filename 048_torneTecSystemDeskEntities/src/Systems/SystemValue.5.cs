@@ -300,7 +300,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 // Adapter components are stored under the atomic component key type, so
                 // AdapterSoftwareComponentValue has to be usable as an
                 // AtomicSoftwareComponentValue.
-                foreach (AdapterSoftwareComponentValue component in composition.AdapterSoftwareComponentValues)
+                foreach (AdapterSoftwareComponentValue component in composition.AdapterValues)
                 {
                     if (component.DefaultInternalBehaviour != null)
                     {

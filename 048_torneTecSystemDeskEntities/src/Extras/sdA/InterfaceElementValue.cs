@@ -65,6 +65,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             set { this.involvedExternallyDefinedInterfaceElementConnectionValue = value; }
         }
 
+        /// <summary>
+        /// Whether this (provided) element can serve the receiver: the same rule as
+        /// IsCompatibleInterfaceElement (compatible interfaces, equal part names). The messages
+        /// are not written to.
+        /// </summary>
+        public bool IsCompatibleProvidedElementFor(IInterfaceElementValue receiver, System.Collections.Generic.List<torneTec.SystemDesk.Core.RawMessage> checkConnectionSubMessages)
+        {
+            InterfaceElementValue receiverValue = receiver as InterfaceElementValue;
+            return receiverValue != null && this.IsCompatibleInterfaceElement(receiverValue);
+        }
+
+        /// <summary>
+        /// IsCompatibleInterfaceElement in the form that collects check messages (none are written).
+        /// </summary>
+        public bool IsCompatibleInterfaceElement(InterfaceElementValue interfaceElement, System.Collections.Generic.List<torneTec.SystemDesk.Core.RawMessage> checkConnectionSubMessages)
+        {
+            return this.IsCompatibleInterfaceElement(interfaceElement);
+        }
+
         /// <summary>Records that the element takes part in the connection; returns its index.</summary>
         public int AddInvolvedInterfaceElementConnectionValue(InterfaceElementConnectionValue item)
         {

@@ -801,7 +801,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
 
                 // Adapter components are taken with all their ports, without the ExternalDefined
                 // check used for atomic components.
-                foreach (AdapterSoftwareComponentValue adapterComp in composition.AdapterSoftwareComponentValues)
+                foreach (AdapterSoftwareComponentValue adapterComp in composition.AdapterValues)
                 {
                     if (adapterComp.IsMappedExplicit())
                     {
