@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// Helps with conversions between internal and physical values.
     /// </summary>
     [System.Serializable()]
-    public static class ConversionHelper
+    public static partial class ConversionHelper
     {
         /// <summary>
         /// This method converts an internal value into the corresponding physical based on the
