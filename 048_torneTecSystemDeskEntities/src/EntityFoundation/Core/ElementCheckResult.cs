@@ -123,6 +123,17 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		/// Returns a boolean indicating whether or not the given structure is empty.
 		/// </returns>
 		/// <summary>
+		/// Throws the exception of a failed result; a successful or empty result does nothing.
+		/// </summary>
+		public void EvaluateResultForException()
+		{
+			if (!(bool)this)
+			{
+				throw this.Exception;
+			}
+		}
+
+		/// <summary>
 		/// Whether the check failed (the negation of the result in boolean contexts).
 		/// </summary>
 		public bool False

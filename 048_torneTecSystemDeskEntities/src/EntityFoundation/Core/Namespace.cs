@@ -438,6 +438,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         }
 
         /// <summary>
+        /// Whether the name is unique among the owned members for the given item (the item itself
+        /// does not count).
+        /// </summary>
+        public bool CheckUniqueName(INamedEntity item, string name)
+        {
+            return ((OwnedMembersList)OwnedMembers).CheckUniqueName(item, name);
+        }
+
+        /// <summary>
         /// Whether new elements are named by GUIDs instead of readable generated names (set for
         /// imports); fixed resource names are then given where readable names are wanted.
         /// </summary>
