@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// </summary>
     [Serializable]
     [NotificationDelegation("Namespace", "Owner")]
-    public abstract class NamedEntity : Identifiable, INamedEntity, ISortable, IComparable<INamedEntity>
+    public abstract class NamedEntity : Identifiable, INamedEntity, ISortable, IComparable<INamedEntity>, IBrowsableEntity
     {
         /// <summary>
         /// These strings name the Gui properties and are used as keys into PropertyErrorMessages,
@@ -235,6 +235,36 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 // For "Name", the NotifyPropertyChanged override also raises
                 // OnNeedsUpdatePosition.
                 NotifyPropertyChanged("Name");
+            }
+        }
+
+        /// <summary>
+        /// The AUTOSAR path of the element (its qualified name: packages and name).
+        /// </summary>
+        public static Pathname GetARPath(NamedEntity element)
+        {
+            return element.QualifiedName;
+        }
+
+        private string longName = string.Empty;
+
+        /// <summary>
+        /// The long name of the element (AUTOSAR LONG-NAME), which the library synchronization
+        /// carries from the library element to its values.
+        /// </summary>
+        public string LongName
+        {
+            get { return longName; }
+            set { SetLongName(value); }
+        }
+
+        internal void SetLongName(string value)
+        {
+            if (longName != value)
+            {
+                UndoRedoWrapper.CreatePropertyChangeCommand(this, "LongName", longName, value);
+                longName = value;
+                NotifyPropertyChanged("LongName");
             }
         }
 
@@ -545,7 +575,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 // visible name A/B and this name C gives A/B/C.
                 if (CheckGetName())
                 {
-                    if (CheckGetOwner() && Owner != null && Owner is INamedEntity namedEntity)
+                    if (CheckGetOwner() && Owner != null && Owner is NamedEntity namedEntity)
                     {
                         return namedEntity.VisibleQualifiedName.AppendPathSegment(Name);
                     }
@@ -591,6 +621,26 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         /// <summary>
         ///     Initializes a new instance of the <see cref="NamedEntity" /> class as a copy of another entity.
         /// </summary>
+        /// <summary>
+        ///     Initializes a new instance of the <see cref="NamedEntity" /> class owned by any element.
+        /// </summary>
+        public NamedEntity(string name, BaseElement owner)
+            : this(name, owner as Namespace)
+        {
+            if (!(owner is Namespace) && owner is HierarchicallyEntity)
+            {
+                SetOwner((HierarchicallyEntity)owner);
+            }
+        }
+
+        /// <summary>
+        ///     Initializes a new instance of the <see cref="NamedEntity" /> class as a deep copy of another entity.
+        /// </summary>
+        protected NamedEntity(NamedEntity source, ICopyProtocol copyProtocol)
+            : this(source, CopyKind.DeepCopy, copyProtocol)
+        {
+        }
+
         protected NamedEntity(NamedEntity source, CopyKind copyKind, ICopyProtocol copyProtocol)
             : base(source, copyKind, copyProtocol)
         {

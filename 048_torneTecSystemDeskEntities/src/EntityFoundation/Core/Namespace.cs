@@ -437,6 +437,40 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             InitializeByConstructor();
         }
 
+        /// <summary>
+        /// Whether the name is unique among the owned members for the given item (the item itself
+        /// does not count).
+        /// </summary>
+        public bool CheckUniqueName(INamedEntity item, string name)
+        {
+            return ((OwnedMembersList)OwnedMembers).CheckUniqueName(item, name);
+        }
+
+        /// <summary>
+        /// Whether new elements are named by GUIDs instead of readable generated names (set for
+        /// imports); fixed resource names are then given where readable names are wanted.
+        /// </summary>
+        public static bool GenerateGuidNames { get; set; }
+
+        /// <summary />
+        public Namespace(string name, BaseElement owner)
+          : base(name, owner)
+        {
+            InitializeByConstructor();
+        }
+
+        /// <summary />
+        public Namespace(BaseElement owner)
+          : this(string.Empty, owner)
+        {
+        }
+
+        /// <summary />
+        protected Namespace(Namespace source, ICopyProtocol copyProtocol)
+          : this(source, CopyKind.DeepCopy, copyProtocol)
+        {
+        }
+
         #endregion
 
         #region IUpdatable Members
