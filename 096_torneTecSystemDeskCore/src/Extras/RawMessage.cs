@@ -12,6 +12,14 @@ namespace torneTec.SystemDesk.Core
         private List<RawMessage> children;
 
         /// <summary>
+        /// The messages added with <see cref="AddChild"/>, in the order added.
+        /// </summary>
+        public IList<RawMessage> Children
+        {
+            get { return this.children ?? (this.children = new List<RawMessage>()); }
+        }
+
+        /// <summary>
         /// Adds a message that is submitted under this one (as its detail) when this one is.
         /// </summary>
         public void AddChild(RawMessage child)
