@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
   /// <seealso cref="SoftwareSystemEntityPart" />
   [Serializable]
   [NotificationDelegation("SoftwareComponentsEntityPart", "EntityPart")]
-  public class SoftwareSystemEntityValue : EntityValue, ISortable {
+  public partial class SoftwareSystemEntityValue : EntityValue, ISortable {
     
     const string AuthorPropertyName = "AuthorGui";
     

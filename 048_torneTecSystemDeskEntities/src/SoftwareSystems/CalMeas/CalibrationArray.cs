@@ -192,14 +192,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// <summary>Checks if the MinValue property can be read.</summary>
     public ElementCheckResult CheckGetMinValue()
     {
-      return WrappedVariable.CheckGetMinValue();
+      return ElementCheckResult.FromBool(WrappedVariable.CheckGetMinValue());
     }
 
     /// <summary>Checks if the MinValue property can be set.</summary>
     public ElementCheckResult CheckSetMinValue(Limit value)
     {
       ElementCheckResult ret = CheckIsWriteable();
-      return ret && WrappedVariable.CheckSetMinValue(value);
+      return ret && ElementCheckResult.FromBool(WrappedVariable.CheckSetMinValue(value));
     }
 
     #endregion
@@ -253,7 +253,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// <summary>Checks if the MaxValue property can be read.</summary>
     public ElementCheckResult CheckGetMaxValue()
     {
-      return WrappedVariable.CheckGetMaxValue();
+      return ElementCheckResult.FromBool(WrappedVariable.CheckGetMaxValue());
     }
 
     /// <summary>Checks if the MaxValue property can be set.</summary>
@@ -263,7 +263,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
       if (!ret)
         return ret;
 
-      return WrappedVariable.CheckSetMaxValue(value);
+      return ElementCheckResult.FromBool(WrappedVariable.CheckSetMaxValue(value));
     }
 
     #endregion
@@ -358,7 +358,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// </summary>
     public ElementCheckResult CheckGetArrayWidth()
     {
-      return WrappedVariable.CheckGetArrayWidth();
+      return ElementCheckResult.FromBool(WrappedVariable.CheckGetArrayWidth());
     }
 
     /// <summary>
@@ -379,7 +379,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
       if (!ret)
         return ret;
 
-      return WrappedVariable.CheckSetArrayWidth(value);
+      return ElementCheckResult.FromBool(WrappedVariable.CheckSetArrayWidth(value));
     }
     #endregion
 
@@ -444,7 +444,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// <br/>To create a new scaling element for the data type of the parameter, use this method (at the Calibration Parameter object).</summary>
     public ElementCheckResult CheckSetNewScaling()
     {
-      return WrappedVariable.CheckSetNewScaling();
+      return ElementCheckResult.FromBool(WrappedVariable.CheckSetNewScaling());
     }
 
 
@@ -463,7 +463,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// <summary>Checks if a scaling element can be read.  The setter action checks the get scaling action.</summary>
     public ElementCheckResult CheckGetScaling()
     {
-      return WrappedVariable.CheckGetScaling();
+      return ElementCheckResult.FromBool(WrappedVariable.CheckGetScaling());
     }
 
     /// <summary>Checks if a scaling element can be set.  With the user defined new data type, a scaling element can be set.

@@ -48,6 +48,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// <summary>
         /// Structured type.
         /// </summary>
-        structure
+        structure,
+
+        /// <summary>
+        /// Character string; it has the value range of uint8 (see DataTypeValue).
+        /// </summary>
+        String
     }
 }

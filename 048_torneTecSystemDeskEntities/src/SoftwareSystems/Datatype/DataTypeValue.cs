@@ -464,18 +464,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
           return Convert.ToDouble(float.MinValue);
         case BaseTypeEnum.float64:
           return double.MinValue;
-        case BaseTypeEnum.sInt16:
+        case BaseTypeEnum.sint16:
           return Convert.ToDouble(short.MinValue);
-        case BaseTypeEnum.sInt32:
+        case BaseTypeEnum.sint32:
           return Convert.ToDouble(int.MinValue);
-        case BaseTypeEnum.sInt8:
+        case BaseTypeEnum.sint8:
           return Convert.ToDouble(sbyte.MinValue);
-        case BaseTypeEnum.uInt16:
+        case BaseTypeEnum.uint16:
           return Convert.ToDouble(ushort.MinValue);
-        case BaseTypeEnum.uInt32:
+        case BaseTypeEnum.uint32:
           return Convert.ToDouble(uint.MinValue);
         // String shares uInt8's range of 0 to 255.
-        case BaseTypeEnum.uInt8:          
+        case BaseTypeEnum.uint8:          
         case BaseTypeEnum.String:
           return Convert.ToDouble(byte.MinValue);
         // Base types with no numeric range (for example structure or bitfield) return NaN. Callers
@@ -497,17 +497,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
           return double.PositiveInfinity;
         case BaseTypeEnum.float64:
           return double.PositiveInfinity;
-        case BaseTypeEnum.sInt16:
+        case BaseTypeEnum.sint16:
           return Convert.ToDouble(short.MaxValue);
-        case BaseTypeEnum.sInt32:
+        case BaseTypeEnum.sint32:
           return Convert.ToDouble(int.MaxValue);
-        case BaseTypeEnum.sInt8:
+        case BaseTypeEnum.sint8:
           return Convert.ToDouble(sbyte.MaxValue);
-        case BaseTypeEnum.uInt16:
+        case BaseTypeEnum.uint16:
           return Convert.ToDouble(ushort.MaxValue);
-        case BaseTypeEnum.uInt32:
+        case BaseTypeEnum.uint32:
           return Convert.ToDouble(uint.MaxValue);
-        case BaseTypeEnum.uInt8:          
+        case BaseTypeEnum.uint8:          
         case BaseTypeEnum.String:
           return Convert.ToDouble(byte.MaxValue);
         default:

@@ -28,12 +28,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
             {
                 case BaseTypeEnum.float32:
                 case BaseTypeEnum.float64:
-                case BaseTypeEnum.sInt8:
-                case BaseTypeEnum.sInt16:
-                case BaseTypeEnum.sInt32:
-                case BaseTypeEnum.uInt8:
-                case BaseTypeEnum.uInt16:
-                case BaseTypeEnum.uInt32:
+                case BaseTypeEnum.sint8:
+                case BaseTypeEnum.sint16:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.uint16:
+                case BaseTypeEnum.uint32:
                     // Every numeric integer and float type allows the full set here.
                     this.minValueAllowed = true;
                     this.maxValueAllowed = true;
@@ -88,8 +88,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
                     break;
                 // sInt types and uInt32 are left out on purpose by this list; they fall to the
                 // default and get no encoding.
-                case BaseTypeEnum.uInt8:
-                case BaseTypeEnum.uInt16:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.uint16:
                 case BaseTypeEnum.String:
                     this.encodingAllowed = true;
                     this.allowNanAllowed = false;

@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [NotificationDelegation("InterfaceParentValue", "ParentValue")]
     [NotificationDelegation("InterfaceEntityPart", "SoftwareComponentsEntityPart")]
 	[Serializable]
-	public abstract class InterfaceValue : SoftwareSystemEntityValue, IInterfaceValue
+	public abstract partial class InterfaceValue : SoftwareSystemEntityValue, IInterfaceValue
 	{
         /// <summary>
         /// Tests whether this interface and the receiver interface connect: by default when they

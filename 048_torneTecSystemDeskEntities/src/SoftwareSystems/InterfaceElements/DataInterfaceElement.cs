@@ -149,7 +149,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             // keeps WrappedVariable from being dereferenced while it is null.
             if (result != false)
             {
-                result &= WrappedVariable.CheckGetArrayWidth();
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckGetArrayWidth());
             }
             return result;
         }
@@ -174,7 +174,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             if (result != false)
             {
                 // The variable decides whether the given value, including null, is acceptable.
-                result &= WrappedVariable.CheckSetArrayWidth(value);
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckSetArrayWidth(value));
             }
 
             return result;
@@ -424,7 +424,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             ElementCheckResult result = IsWrappedVariableAvailable("MaxValue");
             if (result != false)
             {
-                result &= WrappedVariable.CheckGetMaxValue();
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckGetMaxValue());
             }
             return result;
         }
@@ -446,7 +446,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             {
                 // The variable validates the limit against its data type. According to the
                 // property description, limits apply only to mathematical value data types.
-                result &= WrappedVariable.CheckSetMaxValue(value);
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckSetMaxValue(value));
             }
 
             return result;
@@ -530,7 +530,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             ElementCheckResult result = IsWrappedVariableAvailable("MinValue");
             if (result != false)
             {
-                result &= WrappedVariable.CheckGetMinValue();
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckGetMinValue());
             }
             return result;
         }
@@ -551,7 +551,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             if (result != false)
             {
                 // The variable validates the limit against its data type.
-                result &= WrappedVariable.CheckSetMinValue(value);
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckSetMinValue(value));
             }
 
             return result;
@@ -633,7 +633,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             ElementCheckResult result = IsWrappedVariableAvailable("Scaling");
             if (result != false)
             {
-                result &= WrappedVariable.CheckGetScaling();
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckGetScaling());
             }
             return result;
         }
@@ -734,7 +734,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// of its failure otherwise.</returns>
         public ElementCheckResult CheckSetNewScaling()
         {
-            ElementCheckResult result = WrappedVariable.CheckSetNewScaling();
+            ElementCheckResult result = ElementCheckResult.FromBool(WrappedVariable.CheckSetNewScaling());
             return result;
         }
         /// <summary>

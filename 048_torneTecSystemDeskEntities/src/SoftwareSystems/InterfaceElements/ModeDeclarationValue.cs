@@ -63,7 +63,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// </summary>
 		public EntityFoundation.Core.ElementCheckResult CheckGetModeDeclarationGroupNamespace()
 		{
-			EntityFoundation.Core.ElementCheckResult checkResult = CheckGetNamespace();
+			EntityFoundation.Core.ElementCheckResult checkResult = EntityFoundation.Core.ElementCheckResult.FromBool(CheckGetNamespace());
 			return checkResult;
 		}
 		internal override object DeepCopy(EntityFoundation.Core.ICopyProtocol copyProtocol)

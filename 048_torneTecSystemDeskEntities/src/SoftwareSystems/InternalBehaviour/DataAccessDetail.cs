@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// </summary>
     [Serializable]
     [NotificationDelegation("AccessDetailOwner", "Owner")]
-    public class DataAccessDetail : NamedEntity
+    public partial class DataAccessDetail : NamedEntity
     {
         #region Member Fields
 

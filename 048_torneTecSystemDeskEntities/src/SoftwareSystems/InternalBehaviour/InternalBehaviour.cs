@@ -262,6 +262,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Use Rte_IWrite.
         /// </summary>
         ImplicitWrite = 3,
+        /// <summary>
+        /// Read both ways (Rte_Read and Rte_IRead).
+        /// </summary>
+        ExplicitImplicitRead = 4,
+        /// <summary>
+        /// Written both ways (Rte_Write and Rte_IWrite).
+        /// </summary>
+        ExplicitImplicitWrite = 5,
+        /// <summary>
+        /// The access is not yet determined.
+        /// </summary>
+        Unknown = 6,
     }
     
     /// <summary>

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     #region UsedInterRunnableVariableDetail
 
     [Serializable ()]
-    public class UsedInterRunnableVariableDetail :
+    public partial class UsedInterRunnableVariableDetail :
         EntityFoundation.Core.Identifiable,
         IProtectableEntity
     {

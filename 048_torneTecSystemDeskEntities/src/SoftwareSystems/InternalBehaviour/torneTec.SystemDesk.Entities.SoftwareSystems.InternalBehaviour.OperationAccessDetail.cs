@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 	[Serializable]
 	[NotificationDelegation("AccessDetailOwner", "Owner")]
 
-	public class OperationAccessDetail : NamedEntity
+	public partial class OperationAccessDetail : NamedEntity
 	{
 		private const string AccessDetailOwnerPropertyName = "AccessDetailOwnerGui";
 		private const string AccessTypePropertyName = "AccessTypeGui";

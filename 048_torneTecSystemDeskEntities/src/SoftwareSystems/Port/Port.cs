@@ -202,6 +202,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port {
         /// A port with mode switch interfaces.
         /// </summary>
         ModeSwitch = 16,
+        /// <summary>
+        /// A port with a provided calibration interface.
+        /// </summary>
+        CalibrationSender = 17,
+        /// <summary>
+        /// A port with a required calibration interface.
+        /// </summary>
+        CalibrationReceiver = 18,
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
   [Serializable()]
   [global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NotificationDelegation("PortParentValue", "ParentValue")]
   [global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NotificationDelegation("PortEntityPart", "SoftwareComponentsEntityPart")]
-  public class PortValue : torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystemEntityValue, IPortValue, IPortInfomation, IChildSortableEntity
+  public partial class PortValue : torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystemEntityValue, IPortValue, IPortInfomation, IChildSortableEntity
   {
     #region Property names
     /// <summary>
