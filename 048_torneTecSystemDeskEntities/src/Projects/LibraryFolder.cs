@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Entities.Projects
 	/// </summary>
 	[Serializable]
 	[NotificationDelegationAttribute("LibraryFolderOwner", "Namespace")]
-	public class LibraryFolder : torneTec.SystemDesk.Entities.Projects.FolderBase, IChildSortableEntity
+	public partial class LibraryFolder : torneTec.SystemDesk.Entities.Projects.FolderBase, IChildSortableEntity
 	{
 		private const string SenderReceiverInterfaceTypesPropertyName = "SenderReceiverInterfaceTypesGui";
 		

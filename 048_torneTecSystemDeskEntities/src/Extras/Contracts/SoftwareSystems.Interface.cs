@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     {
     }
 
-    public interface IReadOnlyOperationValueCollection
+    public partial interface IReadOnlyOperationValueCollection
     {
     }
 
@@ -64,7 +64,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     {
     }
 
-    public interface IReadOnlyEventMessageValueCollection
+    public partial interface IReadOnlyEventMessageValueCollection
     {
     }
 
@@ -72,7 +72,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     {
     }
 
-    public interface IReadOnlyDataElementValueCollection
+    public partial interface IReadOnlyDataElementValueCollection
     {
     }
 }

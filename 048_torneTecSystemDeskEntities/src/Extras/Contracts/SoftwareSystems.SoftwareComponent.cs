@@ -76,15 +76,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     {
     }
 
-    public interface IReadOnlyAdapterValueCollection
+    public partial interface IReadOnlyAdapterValueCollection
     {
     }
 
-    public interface IReadOnlyAtomicSoftwareComponentValueCollection
+    public partial interface IReadOnlyAtomicSoftwareComponentValueCollection
     {
     }
 
-    public interface IReadOnlyCompositionValueCollection
+    public partial interface IReadOnlyCompositionValueCollection
     {
     }
 

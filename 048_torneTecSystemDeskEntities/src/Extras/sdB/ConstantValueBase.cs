@@ -93,3 +93,41 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
+{
+    using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+
+    public abstract partial class ConstantValueBase
+    {
+        /// <summary>
+        /// A constant named <paramref name="name"/> (an empty name is generated) owned by
+        /// <paramref name="owner"/>, as the init value setters of com specs and parameters create it.
+        /// </summary>
+        protected ConstantValueBase(string name, Namespace owner)
+            : base(name, owner)
+        {
+            this.InitializeByConstructor();
+        }
+    }
+
+    public partial class ConstantValue
+    {
+        /// <summary>A scalar constant with a name and an owner (see ConstantValueBase).</summary>
+        public ConstantValue(string name, Namespace owner)
+            : base(name, owner)
+        {
+            this.InitializeByConstructor();
+        }
+    }
+
+    public partial class ArrayConstantValue
+    {
+        /// <summary>An array constant with a name and an owner, without portions yet.</summary>
+        public ArrayConstantValue(string name, Namespace owner)
+            : base(name, owner)
+        {
+            this.InitializeByConstructor();
+        }
+    }
+}

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         /// <param name="testMethod"></param>
         /// <param name="checkConnectionMessage"></param>
         /// <returns></returns>
-        public bool ContainsCompatibleInterface(InterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+        public bool ContainsCompatibleInterface(InterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
         {
             // The scan stops at the first match, so the test method may not run on later entries
             // and may not write to the message for them; an empty collection returns false.

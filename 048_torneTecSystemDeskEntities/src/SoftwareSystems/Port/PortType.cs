@@ -1428,7 +1428,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
             /// Returns true on the first part the test method accepts; it returns false for an
             /// empty list.
             /// </summary>
-            public bool ContainsCompatibleInterface(ClientServerInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+            public bool ContainsCompatibleInterface(ClientServerInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
             {
                 foreach (ClientServerInterfacePart part in this)
                 {
@@ -1598,7 +1598,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
             public override ModeSwitchInterfacePart CreateNew() => 
                 new ModeSwitchInterfacePart((PortType) base.NamespaceContext, InterfaceClass.Required);
 
-            public bool ContainsCompatibleInterface(ModeSwitchInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+            public bool ContainsCompatibleInterface(ModeSwitchInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
             {
                 foreach (ModeSwitchInterfacePart part in this)
                 {
@@ -1705,7 +1705,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
             public override ModeSwitchInterfacePart CreateNew() => 
                 new ModeSwitchInterfacePart((PortType) base.NamespaceContext, InterfaceClass.Provided);
 
-            public bool ContainsCompatibleInterface(ModeSwitchInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+            public bool ContainsCompatibleInterface(ModeSwitchInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
             {
                 foreach (ModeSwitchInterfacePart part in this)
                 {
@@ -1765,7 +1765,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
                 this.InitializeByConstructor();
             }
 
-            public bool ContainsCompatibleInterface(SenderReceiverInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+            public bool ContainsCompatibleInterface(SenderReceiverInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
             {
                 foreach (SenderReceiverInterfacePart part in this)
                 {
@@ -1825,7 +1825,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
                 this.InitializeByConstructor();
             }
 
-            public bool ContainsCompatibleInterface(SenderReceiverInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+            public bool ContainsCompatibleInterface(SenderReceiverInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
             {
                 foreach (SenderReceiverInterfacePart part in this)
                 {
@@ -1885,7 +1885,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
                 this.InitializeByConstructor();
             }
 
-            public bool ContainsCompatibleInterface(ClientServerInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage)
+            public bool ContainsCompatibleInterface(ClientServerInterfacePart externInterface, InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionMessage = null)
             {
                 foreach (ClientServerInterfacePart part in this)
                 {

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
     /// array type whose width matches the number of portions.
     /// </summary>
     [global::System.SerializableAttribute()]
-    public class ArrayConstantValue : ConstantValue
+    public partial class ArrayConstantValue : ConstantValue
     {
         private const string PortionsPropertyName = "PortionsGui";
 

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
     /// array.
     /// </summary>
     [global::System.SerializableAttribute()]
-    public class ConstantValue : ConstantValueBase
+    public partial class ConstantValue : ConstantValueBase
     {
 
         /// <summary>
