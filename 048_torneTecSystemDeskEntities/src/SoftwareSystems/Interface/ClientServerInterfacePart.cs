@@ -34,7 +34,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [SerializableAttribute]
     [NotificationDelegation("ClientServerEntityType", "InterfaceEntityType")]
     [NotificationDelegation("ClientServerLibraryReference", "InterfaceLibraryReference")]
-    public class ClientServerInterfacePart : InterfacePart, IClientServerInterfacePart
+    public partial class ClientServerInterfacePart : InterfacePart, IClientServerInterfacePart
     {
         /// <summary>
         /// These GUI property names are the keys used in PropertyErrorMessages. The check methods

@@ -385,7 +385,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 								case ErrorHandlingEnum.ThrowException:
 									throw new InterfacePartLockedException((InterfacePart)part);
 								case ErrorHandlingEnum.AddErrorMessage:
-								case ErrorHandlingEnum.ReturnErrorStatus:
 								default:
 									break;
 							}

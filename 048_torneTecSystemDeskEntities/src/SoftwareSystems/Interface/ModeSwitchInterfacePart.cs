@@ -21,7 +21,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [Serializable()]
     [NotificationDelegation("ModeSwitchLibraryReference", "InterfaceLibraryReference")]
     [NotificationDelegation("ModeSwitchEntityType", "InterfaceEntityType")]
-    public class ModeSwitchInterfacePart:InterfacePart, IModeSwitchInterfacePart, IModeSwitchInterface, IModeSwitchInterfaceInformation
+    public partial class ModeSwitchInterfacePart:InterfacePart, IModeSwitchInterfacePart, IModeSwitchInterface, IModeSwitchInterfaceInformation
     {
         private Guid portTypeId;
         private PortModeDeclarationGroupList portModeDeclarationGroups;

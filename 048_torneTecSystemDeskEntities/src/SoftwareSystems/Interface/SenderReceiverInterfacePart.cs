@@ -31,7 +31,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 	[Serializable]
     [NotificationDelegation("SenderReceiverLibraryReference", "InterfaceLibraryReference")]
     [NotificationDelegation("SenderReceiverEntityType", "InterfaceEntityType")]
-	public class SenderReceiverInterfacePart
+	public partial class SenderReceiverInterfacePart
         : InterfacePart, ISenderReceiverInterfacePart
 	{
         #region Constants

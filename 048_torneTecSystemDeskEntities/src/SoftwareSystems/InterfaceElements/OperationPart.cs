@@ -322,7 +322,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
                 {
                     case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("Arguments", "OperationEntityType");
-                    case ErrorHandlingEnum.RaiseMessage:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         string errorMessage = string.Format(EntityFoundationResources.PropertyNotAvailableErrorProviderString, "Arguments");
                         this.PropertyErrorMessages.Append(ArgumentsPropertyName, errorMessage);
                         break;

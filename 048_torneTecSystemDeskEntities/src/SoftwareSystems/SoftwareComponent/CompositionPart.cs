@@ -503,11 +503,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
-                        // In Nothing mode this case throws rather than returning false.
+                    case ErrorHandlingEnum.ThrowException:
+                        // In exception mode this case throws rather than returning false.
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("AdapterComponents", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
-                        // In SetMessageText mode, the resource format receives the plain property
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
+                        // In property error mode, the resource format receives the plain property
                         // name, while the text is filed under the Gui key.
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "AdapterComponents");
                         this.PropertyErrorMessages.Append(CompositionPart.AdapterComponentsPropertyName, adaptedPropertyErrorString);
@@ -540,9 +540,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("AdapterSoftwareComponents", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "AdapterSoftwareComponents");
                         this.PropertyErrorMessages.Append(CompositionPart.AdapterSoftwareComponentsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -571,9 +571,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("AssemblyConnections", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "AssemblyConnections");
                         this.PropertyErrorMessages.Append(CompositionPart.AssemblyConnectionsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -602,9 +602,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("AtomicSoftwareComponents", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "AtomicSoftwareComponents");
                         this.PropertyErrorMessages.Append(CompositionPart.AtomicSoftwareComponentsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -636,9 +636,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("Components", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "Components");
                         this.PropertyErrorMessages.Append(CompositionPart.ComponentsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -667,9 +667,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("Compositions", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "Compositions");
                         this.PropertyErrorMessages.Append(CompositionPart.CompositionsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -698,9 +698,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("CompositionTypeDiagrams", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "CompositionTypeDiagrams");
                         this.PropertyErrorMessages.Append(CompositionPart.CompositionTypeDiagramsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -729,9 +729,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("DelegationConnections", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "DelegationConnections");
                         this.PropertyErrorMessages.Append(CompositionPart.DelegationConnectionsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -760,9 +760,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("DelegationPorts", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "DelegationPorts");
                         this.PropertyErrorMessages.Append(CompositionPart.DelegationPortsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -1270,9 +1270,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("ReadOnlyAssemblyPortList", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "ReadOnlyAssemblyPortList");
                         this.PropertyErrorMessages.Append(CompositionPart.ReadOnlyAssemblyPortListPropertyName, adaptedPropertyErrorString);
                         break;
@@ -1301,9 +1301,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("ReadOnlyDelegationPortList", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "ReadOnlyDelegationPortList");
                         this.PropertyErrorMessages.Append(CompositionPart.ReadOnlyDelegationPortListPropertyName, adaptedPropertyErrorString);
                         break;
@@ -1332,9 +1332,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("SelectorSoftwareComponents", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "SelectorSoftwareComponents");
                         this.PropertyErrorMessages.Append(CompositionPart.SelectorSoftwareComponentsPropertyName, adaptedPropertyErrorString);
                         break;
@@ -1363,9 +1363,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 String adaptedPropertyErrorString;
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.Nothing:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableException("SoftwareComponents", "CompositionEntityType");
-                    case ErrorHandlingEnum.SetMessageText:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         adaptedPropertyErrorString = string.Format(Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "SoftwareComponents");
                         this.PropertyErrorMessages.Append(CompositionPart.SoftwareComponentsPropertyName, adaptedPropertyErrorString);
                         break;

@@ -1275,9 +1275,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 // CHECK_ERROR_HANDLING only returns false.
                 switch (errorHandling)
                 {
-                    case ErrorHandlingEnum.PROVIDE_ERROR:
+                    case ErrorHandlingEnum.ThrowException:
                         throw new PropertyNotAvailableException("CompositionTypeDiagrams", "CompositionEntityPart");
-                    case ErrorHandlingEnum.INDICATE_ERROR:
+                    case ErrorHandlingEnum.StorePropertyErrorOutput:
                         string errorMessage = string.Format(torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, "CompositionTypeDiagrams");
                         PropertyErrorMessages.Append(CompositionTypeDiagramsPropertyName, errorMessage);
                         break;

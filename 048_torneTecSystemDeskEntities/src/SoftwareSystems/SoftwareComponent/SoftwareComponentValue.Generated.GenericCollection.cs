@@ -346,11 +346,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
 				ret = false;
 				string message;
 				switch (errorHandling) {
-				case ErrorHandlingEnum.None:
+				case ErrorHandlingEnum.ThrowException:
 					// In None mode this throws, unlike the other checks; the getter
 					// ComponentTypeDiagram passes None and so throws when the target is missing.
 					throw new PropertyNotAvailableException(nameof(ComponentTypeDiagram), nameof(SoftwareComponentEntityPart));
-				case ErrorHandlingEnum.Return:
+				case ErrorHandlingEnum.StorePropertyErrorOutput:
 					message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, nameof(ComponentTypeDiagram));
 					PropertyErrorMessages.Append(ComponentTypeDiagramPropertyName, message);
 					break;
