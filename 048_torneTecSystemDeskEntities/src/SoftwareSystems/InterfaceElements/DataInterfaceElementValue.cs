@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 	[NotificationDelegation("DataInterfaceElementEntityPart", "InterfaceElementEntityPart")]
 	[NotificationDelegation("PortDataInterfaceElement", "PortInterfaceElement")]
 	[Serializable]
-	public abstract class DataInterfaceElementValue : InterfaceElementValue, IDataInterfaceElementValue, IInterfaceElementValue, IEntityValue, IDataInterfaceElementInformation, IInterfaceElementInformation, IContainsManagementInformation, IIdentifiable, IEntityBase, ICloneableEntity, IContainsIcons, IEntityBaseExternal, IContainsCustomAttributes, IEntityId, IPossibleORefTarget
+	public abstract partial class DataInterfaceElementValue : InterfaceElementValue, IDataInterfaceElementValue, IInterfaceElementValue, IEntityValue, IDataInterfaceElementInformation, IInterfaceElementInformation, IContainsManagementInformation, IIdentifiable, IEntityBase, ICloneableEntity, IContainsIcons, IEntityBaseExternal, IContainsCustomAttributes, IEntityId, IPossibleORefTarget
 	{
 		#region Consts
 
