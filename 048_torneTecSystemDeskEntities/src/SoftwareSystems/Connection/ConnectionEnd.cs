@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
     [Serializable]
     [Persistent]
     [EntityFoundation.FoundationAttributes.DomainClassInfo]
-    public abstract class ConnectionEnd : BaseElement
+    public abstract partial class ConnectionEnd : BaseElement
     {
         /// <summary>
         /// Object reference to the port

@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     [Serializable()]
     [NotificationDelegation("OwningLibraryFolder", "Namespace")]
-    public class DataType : SoftwareSystemEntityType, IDataType
+    public partial class DataType : SoftwareSystemEntityType, IDataType
     {
         #region Constants
 

@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     [NotificationDelegation("InterfaceElementParentValue", "ParentValue")]
     [NotificationDelegation("InterfaceElementEntityPart", "SoftwareComponentsEntityPart")]
     [Serializable()]
-    public abstract class InterfaceElementValue : SoftwareSystemEntityValue, IInterfaceElementValue, IInterfaceElementInformation
+    public abstract partial class InterfaceElementValue : SoftwareSystemEntityValue, IInterfaceElementValue, IInterfaceElementInformation
     {
         private const string EdgeGenerationIDPropertyName = "EdgeGenerationIDGui";
         private const string EdgesPropertyName = "EdgesGui";

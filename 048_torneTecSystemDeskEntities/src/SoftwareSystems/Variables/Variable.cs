@@ -13,7 +13,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
 	[Serializable]
-	public class Variable : torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity,
+	public partial class Variable : torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity,
 		torneTec.SystemDesk.Entities.SoftwareSystems.Variables.IVariable,
 		torneTec.SystemDesk.Entities.EntityFoundation.IPropertyDialogElement
 	{
