@@ -2185,14 +2185,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection {
                 torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.CompositionValue comp = (Entities.SoftwareSystems.SoftwareComponent.CompositionValue)this.Owner;
                 // First throws if the composition has no matching component or port, so the
                 // composition must already contain instances of the referenced parts.
-                torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentValue swc1 = comp.ComponentValues.First((item) => item.PartElementLink == linkedLibraryElement.FirstAssemblyEnd.SoftwareComponent);
-                torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortValue sender = swc1.PortValues.First((item) => item.LibraryElementLink == linkedLibraryElement.FirstEnd.Port);
+                torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentValue swc1 = comp.ComponentValues.First((item) => item.PartElementLink == linkedLibraryElement.FirstAssemblyEnd.SoftwareComponent.Target);
+                torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortValue sender = swc1.PortValues.First((item) => item.LibraryElementLink == linkedLibraryElement.FirstEnd.Port.Target);
                 // The false argument is passed to SetFirstEnd while the ends are rebound from the
                 // library links.
                 this.SetFirstEnd(sender, false);
 
-                torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentValue swc2 = comp.ComponentValues.First((item) => item.PartElementLink == linkedLibraryElement.SecondAssemblyEnd.SoftwareComponent);
-                torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortValue receiver = swc2.PortValues.First((item) => item.LibraryElementLink == linkedLibraryElement.SecondAssemblyEnd.Port);
+                torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentValue swc2 = comp.ComponentValues.First((item) => item.PartElementLink == linkedLibraryElement.SecondAssemblyEnd.SoftwareComponent.Target);
+                torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortValue receiver = swc2.PortValues.First((item) => item.LibraryElementLink == linkedLibraryElement.SecondAssemblyEnd.Port.Target);
                 this.SetSecondEnd(receiver, false);
             }
             return crList;

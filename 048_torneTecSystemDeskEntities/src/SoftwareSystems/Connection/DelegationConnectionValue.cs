@@ -500,13 +500,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                 // for these anymore.
 
                 // Resolve the AssemblyPortEnd.
-                SoftwareComponentValue componentSide = owner.ComponentValues.First(item => item.PartElementLink == linkedLibraryElement.AssemblyPortEnd.SoftwareComponent);
+                SoftwareComponentValue componentSide = owner.ComponentValues.First(item => item.PartElementLink == linkedLibraryElement.AssemblyPortEnd.SoftwareComponent.Target);
                 // First() throws when no matching part or port exists on the owner, so the library
                 // and value trees must already be in step when this runs.
-                this.SetSecondEnd(componentSide.PortValues.First(item => item.LibraryElementLink == linkedLibraryElement.SecondEnd.Port), false);                
+                this.SetSecondEnd(componentSide.PortValues.First(item => item.LibraryElementLink == linkedLibraryElement.SecondEnd.Port.Target), false);                
 
                 // Resolve the DelegationPortEnd.
-                this.SetFirstEnd(owner.PortValues.First(item => item.LibraryElementLink == linkedLibraryElement.FirstEnd.Port), false);
+                this.SetFirstEnd(owner.PortValues.First(item => item.LibraryElementLink == linkedLibraryElement.FirstEnd.Port.Target), false);
             }
             return result;
         }

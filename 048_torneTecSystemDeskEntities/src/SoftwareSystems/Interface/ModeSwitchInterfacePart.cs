@@ -376,7 +376,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
                             break;
                     }
                     if (messages != null && messages.Length > 0)
-                        messages[0].AddMessage(new PropertyNotAvailableErrorMessage("ModeDeclarationGroupInterfaceElements", "ModeSwitchEntityType"));
+                        messages[0].AddMessage(new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableErrorMessage("ModeDeclarationGroupInterfaceElements", "ModeSwitchEntityType"));
                 }
             }
             return fCheckIs;

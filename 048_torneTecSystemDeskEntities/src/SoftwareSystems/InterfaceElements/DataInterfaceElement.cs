@@ -804,8 +804,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
                // The message and the exception are built through delegates, so they are created
                // only when a caller actually reports or throws. Both name the requested property
                // and "WrappedVariable" as the missing part.
-               return new ElementCheckResult(() => new PropertyNotAvailableErrorMessage(propertyName, "WrappedVariable"),
-                                             () => new PropertyNotAvailableException(new PropertyNotAvailableErrorMessage(propertyName, "WrappedVariable")));
+               return new ElementCheckResult(() => new torneTec.SystemDesk.Entities.EntityFoundation.Messages.PropertyNotAvailableErrorMessage(propertyName, "WrappedVariable"),
+                                             () => new PropertyNotAvailableException(propertyName, "WrappedVariable"));
            }
            return ElementCheckResult.Empty;
         }

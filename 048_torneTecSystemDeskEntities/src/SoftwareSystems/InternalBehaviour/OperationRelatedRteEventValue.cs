@@ -330,7 +330,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
           // If no operation of the matched interface links to the library operation,
           // FirstOrDefault yields null. Null always passes CheckSetAssociatedOperation, so the
           // null is passed on to the setter.
-          ElementCheckResult checkResult = this.TrySetAssociatedOperation(operations.FirstOrDefault((item) => { return item.LibraryElementLink == linkedLibraryElement.AssociatedOperation; }));
+          ElementCheckResult checkResult = this.TrySetAssociatedOperation(operations.FirstOrDefault((item) => { return item.LibraryElementLink == linkedLibraryElement.AssociatedOperation.Target; }));
           if (!checkResult)
           {
             // Only failed checks are collected, so an empty addition means the re-link succeeded.

@@ -255,7 +255,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public override object ShallowCopy()
         {
             PerInstanceMemory perInstanceMemory = new PerInstanceMemory(this, CopyKind.ShallowCopy, (ICopyProtocol)null);
-            perInstanceMemory.InitializeShallowCopy((IEntity)this);
+            perInstanceMemory.InitializeShallowCopy((HierarchicallyEntity)this);
             return (object)perInstanceMemory;
         }
 

@@ -767,7 +767,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
                 // The runnable is matched by its library link. If none matches, FirstOrDefault
                 // yields null and the event is detached from its current runnable.
-                SetTriggeredRunnable(((InternalBehaviourEntityValue)Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == libraryElement.Runnable));
+                SetTriggeredRunnable(((InternalBehaviourEntityValue)Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == libraryElement.Runnable.Target));
             }
             return result;
         }

@@ -132,7 +132,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // matches it. If none matches, FirstOrDefault yields null and the association is
                 // cleared. The check in TrySetAssociatedVariable is skipped on purpose.
                 this.SetAssociatedVariable(interRunnableVariables.FirstOrDefault(
-                    item => item.LibraryElementLink == linkedLibraryElement.AssociatedVariable));
+                    item => item.LibraryElementLink == linkedLibraryElement.AssociatedVariable.Target));
             }
             
             return result;
