@@ -30,7 +30,7 @@ public class LinearConversion : Conversion, IInvertableConversion
 		// shallow update takes effect on the next conversion without resetting the cached object.
 		if (convertMethod == null)
 		{
-			convertMethod = new LinearScaling(this.lsb, offset);
+			convertMethod = new torneTec.SystemDesk.Algorithms.Scalings.LinearScaling(this.lsb, offset);
 		}
 		else
 		{
@@ -47,7 +47,7 @@ public class LinearConversion : Conversion, IInvertableConversion
 		// lsb and offset, whichever direction is called first.
 		if (convertMethod == null)
 		{
-			convertMethod = new LinearScaling(this.lsb, offset);
+			convertMethod = new torneTec.SystemDesk.Algorithms.Scalings.LinearScaling(this.lsb, offset);
 		}
 		else
 		{

@@ -237,7 +237,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 			Polynomial denominator = new Polynomial( this.Denominator );
 			// An exact zero test: a denominator that only comes very close to zero passes this
 			// check and makes Convert return a huge value.
-			if( denominator.Compute(input) == 0 )
+			if( denominator.Evaluate(input) == 0 )
 				ok &= DoErrorHandlingSetter(Properties.SoftwareSystemsProperties.SoftwareSystemsResources.DenominatorZeroErrorMessage, errorHandling, messages);
 			
 			return ok;
