@@ -131,3 +131,78 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
+{
+    using System;
+    using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+    using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+
+    /// <summary>
+    /// The same for the value copies of data types (<see cref="DataTypeValue"/>) that the value
+    /// elements of the newer generation hold.
+    /// </summary>
+    public abstract partial class ConstantValueBase
+    {
+        public static ConstantValueBase CreateNewInitValue(DataTypeValue dataType, string name)
+        {
+            ConstantValue result;
+            if (dataType.BaseType == BaseTypeEnum.structure && !dataType.ArrayWidth.HasValue)
+            {
+                ComplexConstantValue complex = new ComplexConstantValue();
+                foreach (DataTypeStructElementValue element in dataType.DataTypeStructElements)
+                {
+                    ComplexConstantValuePortion portion = new ComplexConstantValuePortion();
+                    portion.Name = element.Name;
+                    if (element.DataType != null)
+                    {
+                        portion.TrySetPortionValue((ConstantValue)CreateNewInitValue(element.DataType, element.Name));
+                    }
+                    complex.Portions.Add(portion);
+                }
+                result = complex;
+            }
+            else if (dataType.ArrayWidth.HasValue && dataType.BaseType != BaseTypeEnum.structure)
+            {
+                ArrayConstantValue array = new ArrayConstantValue();
+                for (int i = 0; i < dataType.ArrayWidth.Value; i++)
+                {
+                    ArrayConstantValuePortion portion = new ArrayConstantValuePortion();
+                    portion.TrySetPortionValue(new ConstantValue());
+                    array.Portions.Add(portion);
+                }
+                result = array;
+            }
+            else
+            {
+                result = new ConstantValue();
+            }
+            result.Name = name ?? String.Empty;
+            return result;
+        }
+
+        public static ElementCheckResult CheckStructureDataTypeIsComplete(DataTypeValue dataType)
+        {
+            if (dataType == null || dataType.BaseType != BaseTypeEnum.structure)
+            {
+                return ElementCheckResult.Empty;
+            }
+            foreach (DataTypeStructElementValue element in dataType.DataTypeStructElements)
+            {
+                if (String.IsNullOrEmpty(element.Name) || element.DataType == null)
+                {
+                    string typeName = dataType.Name;
+                    return new ElementCheckResult(
+                        null,
+                        () => new InvalidOperationException("The structure data type '" + typeName + "' is not complete."));
+                }
+                ElementCheckResult inner = CheckStructureDataTypeIsComplete(element.DataType);
+                if (!inner)
+                {
+                    return inner;
+                }
+            }
+            return ElementCheckResult.Empty;
+        }
+    }
+}

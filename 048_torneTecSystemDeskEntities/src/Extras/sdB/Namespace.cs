@@ -15,3 +15,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
+{
+    public abstract partial class Namespace
+    {
+        /// <summary>Checks that the value is a C identifier (the check-result form).</summary>
+        public static ElementCheckResult CheckSetCIdentifierString(string value)
+        {
+            return ElementCheckResultHelper.IsStringCIdentifier(value);
+        }
+    }
+}

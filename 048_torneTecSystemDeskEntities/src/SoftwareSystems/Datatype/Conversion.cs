@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
   /// Base class for conversion.
   /// </summary>
   [Serializable()]
-  public abstract class Conversion : Identifiable
+  public abstract partial class Conversion : Identifiable
   {    
     #region Property name constants
 	  /// <summary>

@@ -303,7 +303,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             CompositionType compositionType;
             // Without a readable type or diagram list, the list stays empty apart from the cleanup
             // below.
-            if (compositionPart.TryGetCompositionEntityType(out compositionType) && compositionType != null && compositionType.CheckGetCompositionDiagrams())
+            if (compositionPart.TryGetCompositionEntityType(out compositionType) && compositionType != null && compositionType.CheckGetCompositionDiagrams(ErrorHandlingEnum.ReturnFalse))
             {
                 foreach (GraphicalCompositionTypeDiagram compositionTypeDiagram in compositionType.CompositionDiagrams)
                 {
