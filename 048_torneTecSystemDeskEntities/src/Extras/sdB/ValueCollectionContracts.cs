@@ -9,14 +9,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {
     public partial interface IReadOnlyAdapterValueCollection : IReadOnlyEntityList<AdapterSoftwareComponentValue>
     {
+        /// <summary>The value made for the given part.</summary>
+        AdapterSoftwareComponentValue this[AdapterSoftwareComponentPart part] { get; }
     }
 
     public partial interface IReadOnlyAtomicSoftwareComponentValueCollection : IReadOnlyEntityList<AtomicSoftwareComponentValue>
     {
+        /// <summary>The value made for the given part.</summary>
+        AtomicSoftwareComponentValue this[AtomicSoftwareComponentPart part] { get; }
     }
 
     public partial interface IReadOnlyCompositionValueCollection : IReadOnlyEntityList<CompositionValue>
     {
+        /// <summary>The value made for the given part.</summary>
+        CompositionValue this[CompositionPart part] { get; }
     }
 }
 
