@@ -28,7 +28,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
 	/// the owning component can be assigned.
 	/// </summary>
 	[SerializableAttribute()]
-	public abstract class InterfaceElementRelatedRteEvent : RteEvent {
+	public abstract partial class InterfaceElementRelatedRteEvent : RteEvent {
 		
 		//////////////////////////////////////////////////////////////////////////////////
 		////////////////////////////// Fields, Constants /////////////////////////////////

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
   /// Base class for all RTE (Runtime environment) events, which are in their nature operation related.
   /// </summary>
   [Serializable]
-  public abstract class OperationRelatedRteEvent : RteEvent {
+  public abstract partial class OperationRelatedRteEvent : RteEvent {
     /// <summary>The name of the corresponding GUI property.</summary>
     private const string AssociatedOperationPropertyName = "AssociatedOperationGui";
 
