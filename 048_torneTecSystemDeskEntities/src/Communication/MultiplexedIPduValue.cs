@@ -381,7 +381,7 @@ namespace torneTec.SystemDesk.Entities.Communication {
       ElementCheckResult result = this.CheckIsWriteable();
       // The range rule is evaluated only when the writeability check has not already failed. The
       // two results are combined so that every message is kept.
-      if (!result.False) {
+      if (!result.IsFalse()) {
         result = (result & this.IsSelectorFieldStartPositionValid(value));
       }
       return result;
@@ -428,7 +428,7 @@ namespace torneTec.SystemDesk.Entities.Communication {
     
     public ElementCheckResult CheckSetSelectorFieldLength(int value) {
       ElementCheckResult result = this.CheckIsWriteable();
-      if (!result.False) {
+      if (!result.IsFalse()) {
         result = (result & this.IsSelectorFieldLengthValid(value));
       }
       return result;
@@ -525,10 +525,10 @@ namespace torneTec.SystemDesk.Entities.Communication {
     /// </summary>
     public ElementCheckResult TryMoveStaticPartTo(MultiplexedIPduValue newOwner) {
       ElementCheckResult result = this.CheckIsWriteable();
-      if (!result.False) {
+      if (!result.IsFalse()) {
         result = (result & newOwner.CheckSetStaticPart(OpenAccessEnhancedGetstaticPart(this)));
       }
-      if (!result.False) {
+      if (!result.IsFalse()) {
         result = (result & ElementCheckResultHelper.IsPropertyNull(OpenAccessEnhancedGetstaticPart(this), "StaticPart"));
       }
       if (result) {

@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     /// Event arguments for entity list changes.
     /// </summary>
     [Serializable]
-    public class EntityListChangedEventArgs : ListChangedEventArgs
+    public partial class EntityListChangedEventArgs : ListChangedEventArgs
     {
         #region factory methods
         // The typed forms name the item type for the reader; the list may be any list of the

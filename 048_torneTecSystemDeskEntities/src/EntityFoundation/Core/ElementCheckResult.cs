@@ -133,14 +133,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 			}
 		}
 
-		/// <summary>
-		/// Whether the check failed (the negation of the result in boolean contexts).
-		/// </summary>
-		public bool False
-		{
-			get { return !(bool)this; }
-		}
-
 		public static implicit operator bool(ElementCheckResult checkResult)
 		{
 			// True means no error. This must agree with operator true and false so that "if

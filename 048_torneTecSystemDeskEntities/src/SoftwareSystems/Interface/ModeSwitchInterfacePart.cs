@@ -21,7 +21,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     [Serializable()]
     [NotificationDelegation("ModeSwitchLibraryReference", "InterfaceLibraryReference")]
     [NotificationDelegation("ModeSwitchEntityType", "InterfaceEntityType")]
-    public class ModeSwitchInterfacePart:InterfacePart, IModeSwitchInterfacePart, IModeSwitchInterface, IModeSwitchInterfaceInformation
+    public partial class ModeSwitchInterfacePart:InterfacePart, IModeSwitchInterfacePart, IModeSwitchInterface, IModeSwitchInterfaceInformation
     {
         private Guid portTypeId;
         private PortModeDeclarationGroupList portModeDeclarationGroups;
@@ -376,7 +376,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
                             break;
                     }
                     if (messages != null && messages.Length > 0)
-                        messages[0].AddMessage(new PropertyNotAvailableErrorMessage("ModeDeclarationGroupInterfaceElements", "ModeSwitchEntityType"));
+                        messages[0].AddMessage(new torneTec.SystemDesk.Entities.EntityFoundation.Exceptions.PropertyNotAvailableErrorMessage("ModeDeclarationGroupInterfaceElements", "ModeSwitchEntityType"));
                 }
             }
             return fCheckIs;
