@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     [FoundationAttributes.DomainClassInfo]
     [Persistent]
     [Serializable]
-    public abstract class LibraryElement : Namespace, ISynchronizationElement, IStorePlainImportData
+    public abstract partial class LibraryElement : Namespace, ISynchronizationElement, IStorePlainImportData
     {
         /// <summary>
         /// Constructs a LibraryElement.

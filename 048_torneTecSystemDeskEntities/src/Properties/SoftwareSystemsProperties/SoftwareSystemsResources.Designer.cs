@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties {
     // with the /str option, or rebuild your VS project.
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
-    internal class SoftwareSystemsResources {
+    internal partial class SoftwareSystemsResources {
         private static global::System.Resources.ResourceManager resourceMan;
         private static global::System.Globalization.CultureInfo resourceCulture;
         internal SoftwareSystemsResources() { }

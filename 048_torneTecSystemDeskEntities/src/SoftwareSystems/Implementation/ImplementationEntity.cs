@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 	[Serializable]
 	[NotificationDelegation("ImplementationOwner", "Owner")]
 	public class ImplementationEntity :
-        Namespace, 
+        EntityFoundation.TypedElements.LibraryElement, 
         IImplementation
     {
         #region Properties Name Constants

@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// </summary>
     [Serializable]
     [NotificationDelegation("AccessDetailOwner", "Owner")]
-    public class DataAccessDetail : NamedEntity
+    public class DataAccessDetail : EntityFoundation.TypedElements.LibraryElement
     {
         #region Member Fields
 

@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
   /// </summary>
   [SerializableAttribute]
   [NotificationDelegation("SoftwareComponentOwner", "Namespace")]
-  public partial class InternalBehaviourEntity : Namespace, IInternalBehaviour
+  public partial class InternalBehaviourEntity : EntityFoundation.TypedElements.LibraryElement, IInternalBehaviour
   {
     #region " Members "
     /// <summary>

@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [Core.NotificationDelegationAttribute("WaitPointOwner", "Owner")]
     [Serializable ()]
     public class WaitPoint :
-        Core.NamedEntity
+        EntityFoundation.TypedElements.LibraryElement
     {
         #region Member variables
 

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 	[Serializable]
 	[NotificationDelegation("AccessDetailOwner", "Owner")]
 
-	public class OperationAccessDetail : NamedEntity
+	public class OperationAccessDetail : EntityFoundation.TypedElements.LibraryElement
 	{
 		private const string AccessDetailOwnerPropertyName = "AccessDetailOwnerGui";
 		private const string AccessTypePropertyName = "AccessTypeGui";

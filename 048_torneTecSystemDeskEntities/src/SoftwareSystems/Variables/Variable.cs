@@ -13,7 +13,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
 	[Serializable]
-	public class Variable : torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity,
+	public class Variable : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement,
 		torneTec.SystemDesk.Entities.SoftwareSystems.Variables.IVariable,
 		torneTec.SystemDesk.Entities.EntityFoundation.IPropertyDialogElement
 	{
@@ -796,7 +796,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		/// <param name="copyKind">Defines whether a deep or a shallow copy is created.</param>
 		/// <param name="copyProtocol">The protocol of already copied entities.</param>
 		protected Variable(Variable source, torneTec.SystemDesk.Entities.EntityFoundation.Core.CopyKind copyKind, torneTec.SystemDesk.Entities.EntityFoundation.Core.ICopyProtocol copyProtocol)
-			: base((torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity)source, copyKind, copyProtocol)
+			: base(source, copyKind, copyProtocol)
 		{
 			// Owned parts are copied according to copyKind; primitive fields are copied the same
 			// way for both kinds.
