@@ -5,7 +5,7 @@ namespace torneTec.SystemDesk.Core
     /// <summary>
     /// Argument checks that throw at once.
     /// </summary>
-    public static class DoAssert
+    public static partial class DoAssert
     {
         /// <summary>
         /// Throws <see cref="ArgumentNullException"/> naming <paramref name="argumentName"/> when

@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     /// Event arguments for entity list changes.
     /// </summary>
     [Serializable]
-    public class EntityListChangedEventArgs : ListChangedEventArgs
+    public partial class EntityListChangedEventArgs : ListChangedEventArgs
     {
         #region factory methods
         /// <summary>

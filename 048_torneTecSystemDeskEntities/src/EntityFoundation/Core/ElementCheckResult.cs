@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 	/// Therefore the ElementCheckResult value should be thrown (using 'throw') instead of returned (using 'return') - other 
 	/// than in the System.String case.
 	/// </summary>
-	public struct ElementCheckResult
+	public partial struct ElementCheckResult
 	{
 		#region members
 		/// <summary>

@@ -683,6 +683,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         /// </summary>
         /// <param name="name">Name of the class to create.</param>
         /// <param name="owner">Owner of the object.</param>
+        /// <summary>
+        /// Creates a new, unnamed compiler description for the given owner; the owner takes it into
+        /// its list when it is added there.
+        /// </summary>
+        public CompilerDescription(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+            : this(string.Empty, null, string.Empty, null)
+        {
+        }
+
         public CompilerDescription(string name, ImplementationEntity owner)
             : this(name, null, string.Empty, owner)
         {

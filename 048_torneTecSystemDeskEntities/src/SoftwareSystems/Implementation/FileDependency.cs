@@ -90,6 +90,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
                 /// Used by the user to create a new component.
                 /// </summary>
                 /// <remarks>executes the InitializeByConstructor()</remarks>
+                /// <summary>
+                /// Creates a new FileDependency for the given owner; the owner takes it into its list when it is added there.
+                /// </summary>
+                public FileDependency(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+                    : this()
+                {
+                }
+
                 public FileDependency()
                 : base()
                 {

@@ -30,7 +30,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 	[NotificationDelegation("ImplementationOwner", "Owner")]
 	public class ImplementationEntity :
         EntityFoundation.TypedElements.LibraryElement, 
-        IImplementation
+        IImplementation, torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity
     {
         #region Properties Name Constants
 

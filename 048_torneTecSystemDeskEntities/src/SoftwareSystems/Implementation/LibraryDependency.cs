@@ -51,6 +51,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
       }
     }
 
+    /// <summary>
+    /// Creates a new LibraryDependency for the given owner; the owner takes it into its list when it is added there.
+    /// </summary>
+    public LibraryDependency(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+        : this()
+    {
+    }
+
     public LibraryDependency()
     {
       this.InitializeByConstructor();

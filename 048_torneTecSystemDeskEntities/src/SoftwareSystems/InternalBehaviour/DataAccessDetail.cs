@@ -19,6 +19,32 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [NotificationDelegation("AccessDetailOwner", "Owner")]
     public class DataAccessDetail : EntityFoundation.TypedElements.LibraryElement
     {
+        /// <summary>
+        /// The prefixes the access details and events generate their default names with
+        /// (data, operation, calibration, mode and inter-runnable variable accesses).
+        /// </summary>
+        private static readonly string[] DefaultNamePrefixes =
+            { "DRP_", "DRA_", "DWA_", "JALRENOR_", "OA_", "CPA_", "MRP_", "MSP_", "IRVRA_", "IRVWA_", "PIMVA_", "SCPVA_" };
+
+        /// <summary>
+        /// Tells whether an access detail still carries a default name, one the user did not give:
+        /// none, or one generated from its associated element (a default prefix followed by the
+        /// port and element names). Such a name is cleared when the association changes, so it is
+        /// generated anew.
+        /// </summary>
+        internal static bool HasDefaultName(torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity element)
+        {
+            string name = element.Name;
+            if (string.IsNullOrEmpty(name))
+                return true;
+            foreach (string prefix in DefaultNamePrefixes)
+            {
+                if (name.StartsWith(prefix, StringComparison.Ordinal))
+                    return true;
+            }
+            return false;
+        }
+
         #region Member Fields
 
         /// <summary>

@@ -262,6 +262,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Use Rte_IWrite.
         /// </summary>
         ImplicitWrite = 3,
+        /// <summary>
+        /// Use Rte_read or Rte_IRead, as the RTE generator chooses.
+        /// </summary>
+        ExplicitImplicitRead = 4,
+        /// <summary>
+        /// Use Rte_write or Rte_IWrite, as the RTE generator chooses.
+        /// </summary>
+        ExplicitImplicitWrite = 5,
     }
     
     /// <summary>

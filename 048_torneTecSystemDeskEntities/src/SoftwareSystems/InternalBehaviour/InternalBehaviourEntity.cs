@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
   /// </summary>
   [SerializableAttribute]
   [NotificationDelegation("SoftwareComponentOwner", "Namespace")]
-  public partial class InternalBehaviourEntity : EntityFoundation.TypedElements.LibraryElement, IInternalBehaviour
+  public partial class InternalBehaviourEntity : EntityFoundation.TypedElements.LibraryElement, IInternalBehaviour, torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity
   {
     #region " Members "
     /// <summary>

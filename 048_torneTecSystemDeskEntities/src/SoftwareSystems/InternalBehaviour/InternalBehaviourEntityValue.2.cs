@@ -293,7 +293,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // A False writability result is final; the namespace check is skipped because it
             // cannot make the combined result any better.
-            if(result != ElementCheckResult.False)
+            if (!result.False)
             {
                 result = result & CheckNamespaceItem(calibrationParameter);
             }

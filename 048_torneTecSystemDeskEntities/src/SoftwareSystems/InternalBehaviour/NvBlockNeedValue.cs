@@ -274,7 +274,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             ElementCheckResult result = this.CheckIsNumberDataSetsWriteable();
 
-            if (result != ElementCheckResult.False)
+            if (!result.False)
             {
                 result = result & this.IsNumberDataSetsValid(value);
             }
@@ -368,7 +368,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             ElementCheckResult result = this.CheckIsWriteable();
 
-            if (result != ElementCheckResult.False)
+            if (!result.False)
             {
                 result = result & this.IsBlockSizeValid(value);
             }
@@ -831,7 +831,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             ElementCheckResult result = this.CheckIsWritingFrequencyWriteable();
 
-            if (result != ElementCheckResult.False)
+            if (!result.False)
             {
                 result = result & this.IsWritingFrequencyValid(value);
             }

@@ -329,6 +329,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             return base.CheckSetName(value);
         }
 
+        private bool HasDefaultName()
+        {
+            return DataAccessDetail.HasDefaultName(this);
+        }
+
         private string GenerateDefaultName()
         {
             string name = GetType().Name;

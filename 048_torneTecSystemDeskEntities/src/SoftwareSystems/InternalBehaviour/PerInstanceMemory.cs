@@ -75,6 +75,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// A newly created entity, as opposed to one loaded through the ORInitialize constructor,
         /// registers its roles and becomes persistent.
         /// </summary>
+        /// <summary>
+        /// Creates a new PerInstanceMemory for the given owner; the owner takes it into its list when it is added there.
+        /// </summary>
+        public PerInstanceMemory(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+            : this()
+        {
+        }
+
         public PerInstanceMemory() => this.InitializeByConstructor();
 
         public string TypeDefinition
@@ -234,7 +242,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             if (!(this.typeDefinition != value))
                 return;
-            EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand((object)this, "TypeDefinition", (object)this.typeDefinition, (object)value);
+            EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "TypeDefinition", (object)this.typeDefinition, (object)value);
             this.typeDefinition = value;
             this.NotifyPropertyChanged("TypeDefinition");
         }
@@ -243,7 +251,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             if (!(this.typeInCode != value))
                 return;
-            EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand((object)this, "TypeInCode", (object)this.typeInCode, (object)value);
+            EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "TypeInCode", (object)this.typeInCode, (object)value);
             this.typeInCode = value;
             this.NotifyPropertyChanged("TypeInCode");
         }
@@ -255,7 +263,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public override object ShallowCopy()
         {
             PerInstanceMemory perInstanceMemory = new PerInstanceMemory(this, CopyKind.ShallowCopy, (ICopyProtocol)null);
-            perInstanceMemory.InitializeShallowCopy((IEntity)this);
+            perInstanceMemory.InitializeShallowCopy((EntityBase)this);
             return (object)perInstanceMemory;
         }
 

@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [Serializable]
     [NotificationDelegation("PortArgumentListOwner", "Owner")]
     public class PortArgumentList
-    : Identifiable
+    : EntityFoundation.TypedElements.LibraryElement
     {
         private const string ArgumentsPropertyName = "ArgumentsGui";
         private const string ClientServerInterfacePartPropertyName = "ClientServerInterfacePartGui";
@@ -60,7 +60,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// afterwards through the reference. Any other CopyKind value throws.
         /// </summary>
         protected PortArgumentList(PortArgumentList source, CopyKind copyKind, ICopyProtocol copyProtocol)
-          : base((Identifiable)source, copyKind, copyProtocol)
+          : base(source, copyKind, copyProtocol)
         {
             switch (copyKind)
             {
@@ -76,7 +76,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     string str = string.Format("{0} is not a valid enum for CopyKind", (object)copyKind.ToString());
                     throw new ArgumentException(str);
             }
-            this.UpdateOwnerAfterCopy((IEntity)this.clientServerInterfacePart);
+            this.UpdateOwnerAfterCopy((HierarchicallyEntity)this.clientServerInterfacePart);
         }
 
         [Category("Debug")]
@@ -264,7 +264,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         protected override void InitializeSubsettedRolls()
         {
             this.OwnedEntities.RegisterEntityList((IEntityList)this.arguments);
-            this.OwnedEntities.RegisterEntity((HierarchicallyEntity)this.clientServerInterfacePart, (IEntity)this, "ClientServerInterfacePart");
+            this.OwnedEntities.RegisterEntity((HierarchicallyEntity)this.clientServerInterfacePart, this, "ClientServerInterfacePart");
             base.InitializeSubsettedRolls();
         }
 
@@ -272,7 +272,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
           ErrorHandlingEnum errorHandling,
           params EntityMessageContainer[] messages)
         {
-            return EntityBase.CheckGetSubsettedProperty<InternalBehaviourEntity>(this.Owner, "Owner", "PortArgumentListOwner", (IEntity)this, errorHandling, messages);
+            return EntityBase.CheckGetSubsettedProperty<InternalBehaviourEntity>(this.Owner, "Owner", "PortArgumentListOwner", (EntityBase)this, errorHandling, messages);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public override object ShallowCopy()
         {
             PortArgumentList portArgumentList = new PortArgumentList(this, CopyKind.ShallowCopy, (ICopyProtocol)null);
-            portArgumentList.InitializeShallowCopy((IEntity)this);
+            portArgumentList.InitializeShallowCopy((EntityBase)this);
             return (object)portArgumentList;
         }
 

@@ -266,7 +266,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
            // empty string, not null.
            if (this.InterfaceValue != null)
            {
-             return this.InterfaceValue.Owner.Name;
+             return ((NamedEntity)this.InterfaceValue.Owner).Name;
            }
            return string.Empty;
         }

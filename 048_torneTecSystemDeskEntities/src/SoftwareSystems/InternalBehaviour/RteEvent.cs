@@ -326,6 +326,23 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 		/// </exception>
 		/// <seealso cref="DeepCopy"/>
 		/// <seealso cref="ShallowCopy"/>
+		/// <summary>
+		/// Only ORM purposes.
+		/// </summary>
+		[Obsolete("Only ORM purposes")]
+		protected RteEvent()
+		{
+		}
+
+		/// <summary>
+		/// Constructs an event as a copy of another (the copy form the library events created
+		/// from value elements use).
+		/// </summary>
+		protected RteEvent(RteEvent source, ICopyProtocol copyProtocol)
+			: base(source, copyProtocol)
+		{
+		}
+
 		protected RteEvent(RteEvent source, CopyKind copyKind, ICopyProtocol copyProtocol) : base(source, copyKind, copyProtocol)
 		{
 			// Initialize attributes:

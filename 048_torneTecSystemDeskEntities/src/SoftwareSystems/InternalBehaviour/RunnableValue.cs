@@ -81,15 +81,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // The copy constructor does not call Initialize. Each list is replaced by a deep copy
             // of the source's list, made through the same protocol so that cross-references
             // between copied children stay consistent.
-            this.OpenAccessEnhancedSetusedExclusiveAreasDetails(this, OpenAccessEnhancedGetusedExclusiveAreasDetails(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>);
-            this.OpenAccessEnhancedSetusedInterRunnableVariablesDetail(this, OpenAccessEnhancedGetusedInterRunnableVariablesDetail(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedInterRunnableVariableDetailValue>);
-            this.OpenAccessEnhancedSetdataAccess(this, OpenAccessEnhancedGetdataAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<DataAccessDetailValue>);
-            this.OpenAccessEnhancedSetmodeDeclarationGroupAccess(this, OpenAccessEnhancedGetmodeDeclarationGroupAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<ModeDeclarationGroupAccessDetailValue>);
-            this.OpenAccessEnhancedSetcalibrationAccess(this, OpenAccessEnhancedGetcalibrationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>);
-            this.OpenAccessEnhancedSetwaitPoints(this, OpenAccessEnhancedGetwaitPoints(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>);
-            this.OpenAccessEnhancedSetoperationAccess(this, OpenAccessEnhancedGetoperationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>);
-            this.OpenAccessEnhancedSettriggerEvents(this, OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
-            this.OpenAccessEnhancedSettriggerEvents(this, OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
+            OpenAccessEnhancedSetusedExclusiveAreasDetails(this, OpenAccessEnhancedGetusedExclusiveAreasDetails(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>);
+            OpenAccessEnhancedSetusedInterRunnableVariablesDetail(this, OpenAccessEnhancedGetusedInterRunnableVariablesDetail(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedInterRunnableVariableDetailValue>);
+            OpenAccessEnhancedSetdataAccess(this, OpenAccessEnhancedGetdataAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<DataAccessDetailValue>);
+            OpenAccessEnhancedSetmodeDeclarationGroupAccess(this, OpenAccessEnhancedGetmodeDeclarationGroupAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<ModeDeclarationGroupAccessDetailValue>);
+            OpenAccessEnhancedSetcalibrationAccess(this, OpenAccessEnhancedGetcalibrationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>);
+            OpenAccessEnhancedSetwaitPoints(this, OpenAccessEnhancedGetwaitPoints(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>);
+            OpenAccessEnhancedSetoperationAccess(this, OpenAccessEnhancedGetoperationAccess(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>);
+            OpenAccessEnhancedSettriggerEvents(this, OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
+            OpenAccessEnhancedSettriggerEvents(this, OpenAccessEnhancedGettriggerEvents(source).DeepCopy(copyProtocol) as global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>);
             // Primitive fields are copied by value. They need no protocol because they hold no
             // entity references.
             this.InitializePrimitivesForCopy(source);
@@ -97,7 +97,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // otherwise.
             if ((OpenAccessEnhancedGetswAddrMethod(source) != null))
             {
-                this.OpenAccessEnhancedSetswAddrMethod(this, ((SwAddrMethodValue)(OpenAccessEnhancedGetswAddrMethod(source).DeepCopy(copyProtocol))));
+                OpenAccessEnhancedSetswAddrMethod(this, ((SwAddrMethodValue)(OpenAccessEnhancedGetswAddrMethod(source).DeepCopy(copyProtocol))));
                 // The copied child is attached to this object rather than to the source's owner.
                 this.UpdateOwnerAfterCopy(OpenAccessEnhancedGetswAddrMethod(this));
             }
@@ -249,7 +249,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     {
                         // When there is an owner, the fallback combines the owner's name and this
                         // Runnable's name into one C identifier.
-                        return global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.CreateTwoPartCIdentifier(this, this.Namespace.Owner.Name, this.Name);
+                        return global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.CreateTwoPartCIdentifier(this, ((global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity)this.Namespace.Owner).Name, this.Name);
                     }
                     // Without an owner, the Runnable's own name is used as the symbol.
                     return this.Name;
@@ -511,14 +511,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // Each list is constructed with this Runnable as its owner, so entries added later
             // belong to it.
-            this.OpenAccessEnhancedSetusedInterRunnableVariablesDetail(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedInterRunnableVariableDetailValue>(this));
-            this.OpenAccessEnhancedSetdataAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<DataAccessDetailValue>(this));
-            this.OpenAccessEnhancedSetmodeDeclarationGroupAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<ModeDeclarationGroupAccessDetailValue>(this));
-            this.OpenAccessEnhancedSetwaitPoints(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>(this));
-            this.OpenAccessEnhancedSetoperationAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>(this));
-            this.OpenAccessEnhancedSetusedExclusiveAreasDetails(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>(this));
+            OpenAccessEnhancedSetusedInterRunnableVariablesDetail(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedInterRunnableVariableDetailValue>(this));
+            OpenAccessEnhancedSetdataAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<DataAccessDetailValue>(this));
+            OpenAccessEnhancedSetmodeDeclarationGroupAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<ModeDeclarationGroupAccessDetailValue>(this));
+            OpenAccessEnhancedSetwaitPoints(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<WaitPointValue>(this));
+            OpenAccessEnhancedSetoperationAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<OperationAccessDetailValue>(this));
+            OpenAccessEnhancedSetusedExclusiveAreasDetails(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<UsedExclusiveAreaDetail>(this));
             OpenAccessEnhancedSettriggerEvents(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ObjectReferenceList<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference>(this));
-            this.OpenAccessEnhancedSetcalibrationAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>(this));
+            OpenAccessEnhancedSetcalibrationAccess(this, new global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<CalibrationAccessDetailValue>(this));
         }
 
         /// <summary>
@@ -535,8 +535,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <param name="source">Copy-Source.</param>
         private void InitializePrimitivesForCopy(RunnableValue source)
         {
-            this.OpenAccessEnhancedSetcanBeInvokedConcurrently(this, OpenAccessEnhancedGetcanBeInvokedConcurrently(source));
-            this.OpenAccessEnhancedSetsymbol(this, OpenAccessEnhancedGetsymbol(source));
+            OpenAccessEnhancedSetcanBeInvokedConcurrently(this, OpenAccessEnhancedGetcanBeInvokedConcurrently(source));
+            OpenAccessEnhancedSetsymbol(this, OpenAccessEnhancedGetsymbol(source));
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // notification and the deletion below both need the removed entities and the live list
             // is empty after InternalClear.
             List<UsedInterRunnableVariableDetailValue> deletedEntities = new List<UsedInterRunnableVariableDetailValue>(OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this));
-            ((IInternalEntityList<UsedInterRunnableVariableDetailValue>)(OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this))).InternalClear();
+            OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this).InternalClear();
             // The event is built from the live list, which is now empty, plus the snapshot of
             // removed items, so listeners can see both the new state and what was taken out.
             EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetusedInterRunnableVariablesDetail(this), deletedEntities);
@@ -687,7 +687,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // The entities are snapshotted before clearing, because the event and DeleteChildren
             // both need them after the list is emptied.
             List<DataAccessDetailValue> deletedEntities = new List<DataAccessDetailValue>(OpenAccessEnhancedGetdataAccess(this));
-            ((IInternalEntityList<DataAccessDetailValue>)(OpenAccessEnhancedGetdataAccess(this))).InternalClear();
+            OpenAccessEnhancedGetdataAccess(this).InternalClear();
             // The cleared event combines the now-empty list with the removed items.
             EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetdataAccess(this), deletedEntities);
             // No single old or new item is given, because every item was removed at once.
@@ -705,7 +705,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // The contents are copied first, since InternalClear empties the live list.
             List<ModeDeclarationGroupAccessDetailValue> deletedEntities = new List<ModeDeclarationGroupAccessDetailValue>(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this));
-            ((IInternalEntityList<ModeDeclarationGroupAccessDetailValue>)(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this))).InternalClear();
+            OpenAccessEnhancedGetmodeDeclarationGroupAccess(this).InternalClear();
             // The event pairs the emptied list with the snapshot of what was removed.
             EntityListChangedEventArgs args = EntityListChangedEventArgs.Cleared(OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), deletedEntities);
             UpdateAfterListChange<ModeDeclarationGroupAccessDetailValue>(null, null, OpenAccessEnhancedGetmodeDeclarationGroupAccess(this), args);

@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
     [Serializable ()]
     public class UsedInterRunnableVariableDetail :
-        EntityFoundation.Core.Identifiable,
+        EntityFoundation.TypedElements.LibraryElement,
         IProtectableEntity
     {
         #region Member variables

@@ -90,6 +90,14 @@ public class ComplexConstantValue : ConstantValue
   }
 
   /// <summary>Initializes an instance of ComplexConstantValue.</summary>
+  /// <summary>
+  /// Creates a new ComplexConstantValue for the given owner; the owner takes it into its list when it is added there.
+  /// </summary>
+  public ComplexConstantValue(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+      : this()
+  {
+  }
+
   public ComplexConstantValue()
   {
     // Registration and persistence for a new instance happen here. The ORMapper constructor only

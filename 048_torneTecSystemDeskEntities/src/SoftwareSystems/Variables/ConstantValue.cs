@@ -79,6 +79,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         ///  - all collection rolls are created in the properties <br />
         ///  - reference rolls are not initialized <br />
         /// </summary>
+        /// <summary>
+        /// Creates a new ConstantValue with the given name for the given owner; the owner takes it as its
+        /// value when it is set there. An empty name leaves the default.
+        /// </summary>
+        public ConstantValue(string name, torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+            : this()
+        {
+            if (!string.IsNullOrEmpty(name))
+                this.Name = name;
+        }
+
         public ConstantValue()
         {
             this.InitializeByConstructor();

@@ -31,11 +31,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		/// Initializes a new instance of the torneTec.SystemDesk.Entities.SoftwareSystems.Variables.Variable class.
 		/// </summary>
 		protected Variable(string name, torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity owner) : 
-				base(name)
+				base(name, (torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null)
 		{
 			dataType = null;
 			scaling = null;
 			InitializeByConstructor();
+		}
+		/// <summary>
+		/// Initializes a new, unnamed variable wrapped by the given element (a calibration or
+		/// measurement value); the wrapper takes it as its own child.
+		/// </summary>
+		public Variable(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner) :
+				this(string.Empty, owner as torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity)
+		{
 		}
 		#endregion constructors
 		
