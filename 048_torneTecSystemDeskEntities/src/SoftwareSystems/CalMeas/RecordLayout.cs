@@ -113,8 +113,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         {
             // Only these eight fixed-size integer and floating-point types are accepted. Any other
             // BaseTypeEnum value is rejected with a message naming the value.
-            if(value != BaseTypeEnum.uInt8 && value != BaseTypeEnum.uInt16 && value != BaseTypeEnum.uInt32 && value != BaseTypeEnum.sInt8 
-                && value != BaseTypeEnum.sInt16 && value != BaseTypeEnum.sInt32 && value != BaseTypeEnum.float32 && value != BaseTypeEnum.float64)
+            if(value != BaseTypeEnum.uint8 && value != BaseTypeEnum.uint16 && value != BaseTypeEnum.uint32 && value != BaseTypeEnum.sint8 
+                && value != BaseTypeEnum.sint16 && value != BaseTypeEnum.sint32 && value != BaseTypeEnum.float32 && value != BaseTypeEnum.float64)
             {
                 // The message and the exception are built lazily by delegates, so nothing is
                 // allocated unless a caller asks for them.

@@ -1852,7 +1852,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 				{
 					((ImplementationEntityValue)item).basicSW = value;
 				});
-			info.AddListFieldInfo(
+			info.AddListFieldInfo<CodeDescriptor>(
 				"codeDescriptors",
 				delegate(IBaseElement item)
 				{
@@ -1890,7 +1890,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 					((ImplementationEntityValue)item).ideProjectConfigData = value;
 				},
 				OwnedEntitiesAttribute.ID);
-			info.AddListFieldInfo(
+			info.AddListFieldInfo<CodeDependency>(
 				"implementationDependency",
 				delegate(IBaseElement item)
 				{
@@ -1927,7 +1927,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 				{
 					((ImplementationEntityValue)item).runtime = value;
 				});
-			info.AddListFieldInfo(
+			info.AddListFieldInfo<CompilerDescription>(
 				"compilers",
 				delegate(IBaseElement item)
 				{

@@ -543,7 +543,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 			DomainClassInfo info = base.CreateDomainClassInfo();
 			// Registers the field under the owned-members ID so framework code can reach the list
 			// through the getter without reflection.
-			info.AddListFieldInfo("memorySections", ElementListFieldGetter_memorySections, Namespace.OwnedMembersAttribute.ID);
+			info.AddListFieldInfo<MemorySectionValue>("memorySections", ElementListFieldGetter_memorySections, Namespace.OwnedMembersAttribute.ID);
 			return info;
 		}
 

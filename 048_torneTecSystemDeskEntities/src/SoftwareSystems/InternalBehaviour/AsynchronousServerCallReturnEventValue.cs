@@ -339,7 +339,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 RunnableValue callRunnable = ((InternalBehaviourEntityValue)this.Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ServerCallPoint.Owner);
                 // Sets the call point without the writability check; if no operation access is
                 // linked, the call point becomes null.
-                this.SetServerCallPoint(callRunnable.OperationAccess.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ServerCallPoint));
+                this.SetServerCallPoint(callRunnable.OperationAccess.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ServerCallPoint.Target));
             }
 
             return results;

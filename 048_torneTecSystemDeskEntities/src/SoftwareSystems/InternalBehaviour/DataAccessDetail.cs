@@ -27,6 +27,57 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             { "DRP_", "DRA_", "DWA_", "JALRENOR_", "OA_", "CPA_", "MRP_", "MSP_", "IRVRA_", "IRVWA_", "PIMVA_", "SCPVA_" };
 
         /// <summary>
+        /// Tells whether the name of this detail is generated (none stored), which synchronization
+        /// of the values needs.
+        /// </summary>
+        internal bool HasGeneratedName
+        {
+            // The stored name, as the sibling access details read it.
+            get { return string.IsNullOrEmpty(base.Name); }
+        }
+
+        /// <summary>
+        /// The access type that fits an interface element's direction: a provided interface
+        /// takes writes, a required one reads; a read kind turns into the matching write kind and
+        /// back (explicit, implicit, either). Event messages are queued, so only explicit access
+        /// fits them. An undefined type becomes the explicit access of the direction.
+        /// </summary>
+        internal static DataAccessTypeEnum CalculateDataAccess(bool isProvided, bool isEventMessage, DataAccessTypeEnum accessType)
+        {
+            if (isEventMessage)
+                return isProvided ? DataAccessTypeEnum.ExplicitWrite : DataAccessTypeEnum.ExplicitRead;
+            switch (accessType)
+            {
+                case DataAccessTypeEnum.ImplicitRead:
+                case DataAccessTypeEnum.ImplicitWrite:
+                    return isProvided ? DataAccessTypeEnum.ImplicitWrite : DataAccessTypeEnum.ImplicitRead;
+                case DataAccessTypeEnum.ExplicitImplicitRead:
+                case DataAccessTypeEnum.ExplicitImplicitWrite:
+                    return isProvided ? DataAccessTypeEnum.ExplicitImplicitWrite : DataAccessTypeEnum.ExplicitImplicitRead;
+                default:
+                    return isProvided ? DataAccessTypeEnum.ExplicitWrite : DataAccessTypeEnum.ExplicitRead;
+            }
+        }
+
+        /// <summary>
+        /// Checks that the port owning an interface part is a port of the component whose
+        /// behaviour holds the access detail (detail, runnable, behaviour, component); the
+        /// element in the part does not matter.
+        /// </summary>
+        internal static ElementCheckResult DoesInterfaceElementBelongToSameAswc(HierarchicallyEntity interfacePart, object element, HierarchicallyEntity accessDetail)
+        {
+            HierarchicallyEntity port = interfacePart == null ? null : interfacePart.Owner;
+            HierarchicallyEntity component = accessDetail.Owner == null || accessDetail.Owner.Owner == null ? null : accessDetail.Owner.Owner.Owner;
+            if (port == null || component == null || port.Owner != component)
+            {
+                return new ElementCheckResult(
+                    () => new Messages.CheckSetAssociatedInterfaceElementMessage(),
+                    () => new Exceptions.CheckSetAssociatedInterfaceElementException(new Messages.CheckSetAssociatedInterfaceElementMessage()));
+            }
+            return ElementCheckResult.Empty;
+        }
+
+        /// <summary>
         /// Tells whether an access detail still carries a default name, one the user did not give:
         /// none, or one generated from its associated element (a default prefix followed by the
         /// port and element names). Such a name is cleared when the association changes, so it is

@@ -295,7 +295,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 RunnableValue runnable = ((InternalBehaviourEntityValue)(this.Owner)).Runnables.FirstOrDefault(item => (item.LibraryElementLink == linkedLibraryElement.DataSendPoint.Owner));
                 // Picks the access point in that runnable made from the library send point, or
                 // null if none matches, which clears the reference.
-                this.SetDataSendPoint(runnable.DataAccess.FirstOrDefault(item => (item.LibraryElementLink == linkedLibraryElement.DataSendPoint)));
+                this.SetDataSendPoint(runnable.DataAccess.FirstOrDefault(item => (item.LibraryElementLink == linkedLibraryElement.DataSendPoint.Target)));
             }
             return result;
         }

@@ -270,6 +270,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Use Rte_write or Rte_IWrite, as the RTE generator chooses.
         /// </summary>
         ExplicitImplicitWrite = 5,
+        /// <summary>
+        /// Not decided yet (the older generation's name is <see cref="Unknown"/>).
+        /// </summary>
+        Undefined = 6,
+        /// <summary>
+        /// The older generation's name of <see cref="Undefined"/>.
+        /// </summary>
+        Unknown = Undefined,
     }
     
     /// <summary>

@@ -595,7 +595,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 IObjectReference orDisabledMode = disabledModes.GetReferenceForTarget(disabledMode);
                 if (orDisabledMode != null)
                 {
-                    return CheckOwnedItem(orDisabledMode);                                             
+                    return CheckOwnedItem((global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IBaseElement)orDisabledMode);                                             
                 }
             }
 
@@ -767,7 +767,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
                 // The runnable is matched by its library link. If none matches, FirstOrDefault
                 // yields null and the event is detached from its current runnable.
-                SetTriggeredRunnable(((InternalBehaviourEntityValue)Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == libraryElement.Runnable));
+                SetTriggeredRunnable(((InternalBehaviourEntityValue)Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == libraryElement.Runnable.Target));
             }
             return result;
         }
@@ -795,7 +795,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                             {
                                 foreach (ModeDeclarationValue mv in mdg.ModeDeclarations)
                                 {
-                                    if (mv.LibraryElementLink == disabledModeIRef.ModeDeclaration)
+                                    if ((object)mv.LibraryElementLink == disabledModeIRef.ModeDeclaration)
                                     {
                                         return mv;
                                     }

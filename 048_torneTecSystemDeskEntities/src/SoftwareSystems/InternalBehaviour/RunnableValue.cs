@@ -472,11 +472,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 }
             }
             // An entry whose associated variable is null is skipped rather than dereferenced. Only
-            // queued inter-Runnable variables count toward Cat1b.
+            // explicitly accessed inter-Runnable variables count toward Cat1b.
             foreach (UsedInterRunnableVariableDetailValue usedInterRunnableVariableDetail in this.UsedInterRunnableVariablesDetail)
             {
                 if (((usedInterRunnableVariableDetail.AssociatedVariable != null) 
-                            && (usedInterRunnableVariableDetail.AssociatedVariable.CommunicationApproach == CommunicationApproachEnum.Queued)))
+                            && (usedInterRunnableVariableDetail.AssociatedVariable.CommunicationApproach == CommunicationApproachType.Explicit)))
                 {
                     return RunnableCategoryEnum.Cat1b;
                 }

@@ -13,6 +13,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         EntityFoundation.TypedElements.LibraryElement,
         IProtectableEntity
     {
+        /// <summary>
+        /// Tells whether the name of this detail is generated (none stored), which synchronization
+        /// of the values needs.
+        /// </summary>
+        internal bool HasGeneratedName
+        {
+            // The stored name, as the sibling access details read it.
+            get { return string.IsNullOrEmpty(base.Name); }
+        }
+
         #region Member variables
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // Any access type other than read gets the write prefix. For a variable named
                 // Speed this gives IRVRA_Speed or IRVWA_Speed. With no variable, the class name is
                 // used.
-                if (this.AccessType == VariableAccessType.ReadAccess)
+                if (this.AccessType == VariableAccessType.Read)
                 {
                     readableTypeName = "IRVRA_" + this.AssociatedVariable.Name;
                 }
@@ -132,7 +132,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // matches it. If none matches, FirstOrDefault yields null and the association is
                 // cleared. The check in TrySetAssociatedVariable is skipped on purpose.
                 this.SetAssociatedVariable(interRunnableVariables.FirstOrDefault(
-                    item => item.LibraryElementLink == linkedLibraryElement.AssociatedVariable));
+                    item => item.LibraryElementLink == linkedLibraryElement.AssociatedVariable.Target));
             }
             
             return result;

@@ -410,7 +410,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 {
                     // When the event is already referenced, the result of checking the existing
                     // owned reference replaces the earlier result.
-                    return this.CheckOwnedItem(reference);
+                    return this.CheckOwnedItem((global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IBaseElement)reference);
                 }
             }
             return result;
@@ -578,7 +578,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     {
                         if (libraryReference.Target != null)
                         {
-                            IBaseElement target = libraryReference.Target;
+                            IBaseElement target = (IBaseElement)libraryReference.Target;
                             // Library targets are mapped to this behaviour's own RTE events by
                             // their library link; a library event with no local counterpart is
                             // silently skipped. Assumes the owner's owner is an

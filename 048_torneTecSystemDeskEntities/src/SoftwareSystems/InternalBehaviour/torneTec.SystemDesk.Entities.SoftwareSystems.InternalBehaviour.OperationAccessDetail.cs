@@ -16,6 +16,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
 	public class OperationAccessDetail : EntityFoundation.TypedElements.LibraryElement
 	{
+        /// <summary>
+        /// Tells whether the name of this detail is generated (none stored), which synchronization
+        /// of the values needs.
+        /// </summary>
+        internal bool HasGeneratedName
+        {
+            // The stored name, as the sibling access details read it.
+            get { return string.IsNullOrEmpty(base.Name); }
+        }
+
 		private const string AccessDetailOwnerPropertyName = "AccessDetailOwnerGui";
 		private const string AccessTypePropertyName = "AccessTypeGui";
 		private const string AssociatedOperationPropertyName = "AssociatedOperationGui";
