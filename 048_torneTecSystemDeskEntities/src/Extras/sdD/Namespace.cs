@@ -1,7 +1,3 @@
-using System.Text.RegularExpressions;
-using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.Entities.EntityFoundation.Messages;
-
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
     public abstract partial class Namespace
@@ -23,22 +19,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         }
     
         /// <summary>
-        /// Checks that a string is a valid C identifier, by the rules of the checking form above
-        /// (not empty, at most <see cref="cIdentifierMaximumLength"/> characters, a letter or an
-        /// underscore first, then letters, digits and underscores only); the first rule broken is
-        /// reported.
+        /// Checks that a string is a valid C identifier (the check of
+        /// <see cref="ElementCheckResultHelper.IsStringCIdentifier"/>).
         /// </summary>
         public static ElementCheckResult CheckSetCIdentifierString(string value)
         {
-            if (string.IsNullOrEmpty(value))
-                return new ElementCheckResult(() => new StringEmptyMessage(), () => new StringEmptyException(new StringEmptyMessage()));
-            if (value.Length > cIdentifierMaximumLength)
-                return new ElementCheckResult(() => new NameCIdentifierExceedMaximumLengthMessage(), () => new NameCIdentifierExceedMaximumLengthException(new NameCIdentifierExceedMaximumLengthMessage()));
-            if (!Regex.IsMatch(value.Substring(0, 1), "[_a-zA-Z]"))
-                return new ElementCheckResult(() => new NameCIdentifierFirstCharacterInvalidMessage(), () => new NameCIdentifierFirstCharacterInvalidException(new NameCIdentifierFirstCharacterInvalidMessage()));
-            if (Regex.IsMatch(value, "[^_a-zA-Z0-9]"))
-                return new ElementCheckResult(() => new NameCIdentifierNotAllowedCharactersMessage(), () => new NameCIdentifierNotAllowedCharactersException(new NameCIdentifierNotAllowedCharactersMessage()));
-            return ElementCheckResult.Empty;
+            return ElementCheckResultHelper.IsStringCIdentifier(value);
         }
     }
 }

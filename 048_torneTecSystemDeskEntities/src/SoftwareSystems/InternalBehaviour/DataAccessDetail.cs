@@ -19,6 +19,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [NotificationDelegation("AccessDetailOwner", "Owner")]
     public class DataAccessDetail : EntityFoundation.TypedElements.LibraryElement
     {
+
+        /// <summary>
+        /// The sender-receiver interface part (in a port) that holds the associated interface
+        /// element, or null without an association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart AssociatedSenderReceiverInterfacePart
+        {
+            get { return this.AssociatedInterfaceElementTarget == null ? null : this.AssociatedInterfaceElementTarget.OwnerInterfacePart as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart; }
+        }
+
+        /// <summary>
+        /// The interface element part the associated port element stands for, or null without an
+        /// association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart AssociatedDataInterfaceElement
+        {
+            get { return this.AssociatedInterfaceElementTarget == null ? null : this.AssociatedInterfaceElementTarget.InterfaceElementEntityPartTarget; }
+        }
+
         /// <summary>
         /// The prefixes the access details and events generate their default names with
         /// (data, operation, calibration, mode and inter-runnable variable accesses).

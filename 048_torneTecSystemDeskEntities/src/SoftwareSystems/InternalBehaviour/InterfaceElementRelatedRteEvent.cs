@@ -29,6 +29,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
 	/// </summary>
 	[SerializableAttribute()]
 	public abstract class InterfaceElementRelatedRteEvent : RteEvent {
+
+        /// <summary>
+        /// The sender-receiver interface part (in a port) that holds the associated interface
+        /// element, or null without an association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart AssociatedSenderReceiverInterfacePart
+        {
+            get { return this.AssociatedInterfaceElementTarget == null ? null : this.AssociatedInterfaceElementTarget.OwnerInterfacePart as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart; }
+        }
+
+        /// <summary>
+        /// The interface element part the associated port element stands for, or null without an
+        /// association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart AssociatedDataInterfaceElement
+        {
+            get { return this.AssociatedInterfaceElementTarget == null ? null : this.AssociatedInterfaceElementTarget.InterfaceElementEntityPartTarget; }
+        }
+
 		
 		//////////////////////////////////////////////////////////////////////////////////
 		////////////////////////////// Fields, Constants /////////////////////////////////

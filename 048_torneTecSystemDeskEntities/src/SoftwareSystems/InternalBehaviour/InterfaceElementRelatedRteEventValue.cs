@@ -290,7 +290,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 {
                     // Picks the first element whose library link matches; if none matches, nothing
                     // is changed and no error is added.
-                    DataInterfaceElementValue interfaceElementToAssociate = senderReceiverInterface.DataInterfaceElementValues.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.AssociatedDataInterfaceElement);
+                    DataInterfaceElementValue interfaceElementToAssociate = senderReceiverInterface.DataInterfaceElementValues.FirstOrDefault(item => (object)item.LibraryElementLink == linkedLibraryElement.AssociatedDataInterfaceElement);
                     if (interfaceElementToAssociate != null)
                     {
                         var setResult = this.TrySetAssociatedInterfaceElement(interfaceElementToAssociate);

@@ -15,6 +15,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
   /// </summary>
   [Serializable]
   public abstract class OperationRelatedRteEvent : RteEvent {
+
+        /// <summary>
+        /// The client-server interface part (in a port) that holds the associated operation, or
+        /// null without an association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart AssociatedClientServerInterfacePart
+        {
+            get
+            {
+                torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.PortInterfaceElement operation = (this.AssociatedOperation == null ? null : (object)this.AssociatedOperation.Target) as torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.PortInterfaceElement;
+                return operation == null ? null : operation.OwnerInterfacePart as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart;
+            }
+        }
+
     /// <summary>The name of the corresponding GUI property.</summary>
     private const string AssociatedOperationPropertyName = "AssociatedOperationGui";
 

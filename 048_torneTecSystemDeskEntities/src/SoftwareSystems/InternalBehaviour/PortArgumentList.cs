@@ -18,6 +18,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     public class PortArgumentList
     : EntityFoundation.TypedElements.LibraryElement
     {
+
+        /// <summary>
+        /// The client-server interface part the argument list is kept for.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart InterfacePart
+        {
+            get { return this.ClientServerInterfacePartTarget; }
+        }
+
         private const string ArgumentsPropertyName = "ArgumentsGui";
         private const string ClientServerInterfacePartPropertyName = "ClientServerInterfacePartGui";
         private const string PortArgumentListOwnerPropertyName = "PortArgumentListOwnerGui";

@@ -509,6 +509,40 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         #region Property DataAccess
 
 
+		#region Owned access details
+
+		/// <summary>
+		/// The calibration accesses of this runnable: the calibration access details it owns, in
+		/// the order of its members.
+		/// </summary>
+		public IList<CalibrationAccessDetail> CalibrationAccess
+		{
+			get { return this.GetOwnedMembers<CalibrationAccessDetail>(); }
+		}
+
+		/// <summary>
+		/// The mode declaration group accesses of this runnable: the mode declaration group access
+		/// details it owns, in the order of its members.
+		/// </summary>
+		public IList<ModeDeclarationGroupAccessDetail> ModeDeclarationGroupAccess
+		{
+			get { return this.GetOwnedMembers<ModeDeclarationGroupAccessDetail>(); }
+		}
+
+		private List<T> GetOwnedMembers<T>() where T : class
+		{
+			List<T> result = new List<T>();
+			foreach (object member in this.OwnedMembers)
+			{
+				T item = member as T;
+				if (item != null)
+					result.Add(item);
+			}
+			return result;
+		}
+
+		#endregion
+
 		#region Property DataAccess implementation
 
         /// <summary>

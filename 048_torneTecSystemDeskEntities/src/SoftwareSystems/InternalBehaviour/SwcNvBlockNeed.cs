@@ -1206,7 +1206,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     #region for OpenAccess Enhancements
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<RoleBasedProvidedPortAssignment> OpenAccessEnhancedGetcallBackPorts(SwcNvBlockNeed object_)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         int index = 0 + OpenAccessEnhancedInheritedFieldCount;
@@ -1221,7 +1221,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static void OpenAccessEnhancedSetcallBackPorts(SwcNvBlockNeed object_, torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<RoleBasedProvidedPortAssignment> value)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         // While a state manager is attached, the write goes through it so the change is tracked.
@@ -1235,7 +1235,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference OpenAccessEnhancedGetdefaultBlock(SwcNvBlockNeed object_)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         int index = 1 + OpenAccessEnhancedInheritedFieldCount;
@@ -1248,7 +1248,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static void OpenAccessEnhancedSetdefaultBlock(SwcNvBlockNeed object_, torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference value)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         sm.setObjectField((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_, 1 + OpenAccessEnhancedInheritedFieldCount, object_.defaultBlock, value);
@@ -1260,7 +1260,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference OpenAccessEnhancedGetmirrorBlock(SwcNvBlockNeed object_)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         int index = 2 + OpenAccessEnhancedInheritedFieldCount;
@@ -1273,7 +1273,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static void OpenAccessEnhancedSetmirrorBlock(SwcNvBlockNeed object_, torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference value)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         sm.setObjectField((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_, 2 + OpenAccessEnhancedInheritedFieldCount, object_.mirrorBlock, value);
@@ -1285,7 +1285,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<RoleBasedRequiredPortAssignment> OpenAccessEnhancedGetserviceCallPorts(SwcNvBlockNeed object_)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         int index = 3 + OpenAccessEnhancedInheritedFieldCount;
@@ -1298,7 +1298,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     }
     [ System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never)] public static void OpenAccessEnhancedSetserviceCallPorts(SwcNvBlockNeed object_, torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList<RoleBasedRequiredPortAssignment> value)
     {
-      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = ((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_).OpenAccessEnhancedStateManager;
+      Telerik.OpenAccess.SPI.dataobjects.StateManager sm = object_.OpenAccessEnhancedStateManager;
       if (sm != null)
       {
         sm.setObjectField((Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable) object_, 3 + OpenAccessEnhancedInheritedFieldCount, object_.serviceCallPorts, value);

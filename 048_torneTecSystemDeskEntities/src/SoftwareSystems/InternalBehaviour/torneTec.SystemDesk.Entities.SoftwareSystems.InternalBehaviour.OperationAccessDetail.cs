@@ -16,6 +16,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
 	public class OperationAccessDetail : EntityFoundation.TypedElements.LibraryElement
 	{
+
+        /// <summary>
+        /// The client-server interface part (in a port) that holds the associated operation, or
+        /// null without an association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart AssociatedClientServerInterfacePart
+        {
+            get
+            {
+                torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.PortInterfaceElement operation = (this.AssociatedOperationTarget) as torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.PortInterfaceElement;
+                return operation == null ? null : operation.OwnerInterfacePart as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart;
+            }
+        }
+
         /// <summary>
         /// Tells whether the name of this detail is generated (none stored), which synchronization
         /// of the values needs.
