@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration
 	/// </summary>
 	[System.Serializable]
     [TypeConverter(typeof(GlobalizedExpandableObjectConverter))]   
-    public class IdeProjectConfig : Identifiable
+    public partial class IdeProjectConfig : Identifiable
     {
 
         /// <summary>

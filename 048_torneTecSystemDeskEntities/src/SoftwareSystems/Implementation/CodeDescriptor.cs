@@ -67,6 +67,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 		private CodeTypeEnum codeType;
 		
 		// CREATE constructor
+		/// <summary>
+		/// Creates a new, unnamed code descriptor for the given implementation; the implementation
+		/// takes it into its list when it is added there.
+		/// </summary>
+		internal static CodeDescriptor CreateNew(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+		{
+		    return new CodeDescriptor(string.Empty, owner as ImplementationEntity);
+		}
+
 		public CodeDescriptor(string name, torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.ImplementationEntity owner) : 
 				base (name, owner)
 		{

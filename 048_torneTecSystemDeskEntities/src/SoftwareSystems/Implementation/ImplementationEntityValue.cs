@@ -1841,7 +1841,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 		/// </summary>
 		protected override DomainClassInfo CreateDomainClassInfo()
 		{
-			DomainClassInfo info = new DomainClassInfo();
+			DomainClassInfo info = base.CreateDomainClassInfo();
 			info.AddPrimitiveScalarFieldInfo(
 				"basicSW",
 				delegate(IBaseElement item)

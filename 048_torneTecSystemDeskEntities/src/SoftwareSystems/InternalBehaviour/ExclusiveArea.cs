@@ -122,6 +122,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <remarks>
         /// ExclusiveArea constructor.
         /// </remarks>
+        /// <summary>
+        /// Creates a new, unnamed exclusive area for the given behaviour value; the owner takes it
+        /// into its list (and its namespace check) when it is added there.
+        /// </summary>
+        public ExclusiveArea(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+            : base(string.Empty)
+        {
+            this.InitializeByConstructor();
+        }
+
         public ExclusiveArea(InternalBehaviourEntity owner)
             : base(ExclusiveArea.DefaultName(owner), owner)
         {

@@ -66,7 +66,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 			}
 			if (source.MeasurementData != null)
 			{
-				this.MeasurementData = source.MeasurementData.DeepCopy(copyProtocol) as MeasurementValue;
+				this.measurementData = source.MeasurementData.DeepCopy(copyProtocol) as MeasurementValue;
 			}
 			InitializePrimitivesForCopy(source);
 			// Owned children are deep-copied while still owned by the source; ownership is moved

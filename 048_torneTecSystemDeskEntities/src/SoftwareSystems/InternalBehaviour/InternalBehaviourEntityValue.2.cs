@@ -457,7 +457,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // Only internal entity lists have an owner that can be asked for permission; any
                 // other IList is refused outright.
                 return new ElementCheckResult(() => new CannotMoveElementToDestinationlistMessage(),
-                                            () => new CannotMoveElementToDestinationlistException());
+                                            () => new CannotMoveElementToDestinationlistException(new CannotMoveElementToDestinationlistMessage()));
             }
             return result;
         }

@@ -101,7 +101,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 if (oldRunnableValue != null)
                 {
                     oldRunnableValue.RemoveTriggerEvent(this);
-                    runnable.Target = null;
+                    runnable.Update((IIdentifiable)null);
                 }
 
                 // This method never writes the reference to the new runnable itself. The link is

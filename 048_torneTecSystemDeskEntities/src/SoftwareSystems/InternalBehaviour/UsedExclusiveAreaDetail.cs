@@ -63,6 +63,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// The <paramref name="associatedExclusiveArea"/> is already a direct child of another <see cref="torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace"/>.
         /// That exception required to ensure our undo/redo system. If you want to do this, see <see cref="ShallowCopy"/>.
         /// </exception>
+        /// <summary>
+        /// Creates a new detail for the given runnable, without an associated area; the runnable
+        /// takes it into its list when it is added there.
+        /// </summary>
+        internal static UsedExclusiveAreaDetail CreateNew(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner)
+        {
+            return new UsedExclusiveAreaDetail((ExclusiveArea)null);
+        }
+
         public UsedExclusiveAreaDetail(ExclusiveArea associatedExclusiveArea)
         {
             // The usage type defaults to Explicit before persistence, so the stored initial state
