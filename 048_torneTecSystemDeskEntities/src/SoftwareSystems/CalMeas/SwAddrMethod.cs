@@ -245,8 +245,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
                 "packageGroupReference",
                 new ElementScalarFieldGetter<ObjectReference>(ElementScalarFieldGetter_packageGroupReference),
                 new ElementScalarFieldSetter<ObjectReference>(ElementScalarFieldSetter_packageGroupReference),
-                null
-                                          , OwnedEntitiesAttribute.ID
+                                          OwnedEntitiesAttribute.ID
                                );
 
             return info;

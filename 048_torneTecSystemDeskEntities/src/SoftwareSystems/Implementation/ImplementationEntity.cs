@@ -2553,6 +2553,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 
     #region Property
 
+    /// <summary>
+    /// The compilers of this implementation as the newer generation lists them: the one
+    /// <see cref="Compiler"/>, if set.
+    /// </summary>
+    internal IList<CompilerDescription> Compilers
+    {
+      get
+      {
+        List<CompilerDescription> result = new List<CompilerDescription>();
+        if (this.Compiler != null)
+          result.Add(this.Compiler);
+        return result;
+      }
+    }
+
     [Category("Debug")]
     public CompilerDescription Compiler
     {

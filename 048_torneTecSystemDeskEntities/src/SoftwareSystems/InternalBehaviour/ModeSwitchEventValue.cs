@@ -426,7 +426,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             domainClassInfo.AddPrimitiveScalarFieldInfo(fieldName: "activation", getter: PrimitiveScalarFieldGetter_activation, setter: PrimitiveScalarFieldSetter_activation);
             // The mode reference is registered as an owned child, matching the attribute on the
             // field.
-            domainClassInfo.AddElementScalarFieldInfo(fieldName: "mode", getter: ElementScalarFieldGetter_mode, setter: ElementScalarFieldSetter_mode, childElementTypeID: BaseElement.OwnedEntitiesAttribute.ID);
+            domainClassInfo.AddElementScalarFieldInfo(fieldName: "mode", getter: ElementScalarFieldGetter_mode, setter: ElementScalarFieldSetter_mode, unionList: BaseElement.OwnedEntitiesAttribute.ID);
 
             return domainClassInfo;
         }

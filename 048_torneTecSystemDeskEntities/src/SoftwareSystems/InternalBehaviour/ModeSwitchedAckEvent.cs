@@ -362,11 +362,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         protected override DomainClassInfo CreateDomainClassInfo()
         {
             DomainClassInfo result = base.CreateDomainClassInfo();
-            ElementScalarFieldInfo<ObjectReference> f;
 
             // Registers the field as owned under OwnedEntitiesAttribute.ID, matching the attribute
             // on the field, so generic copy and delete code treat the reference as a child.
-            f = result.AddElementScalarFieldInfo<ObjectReference>("modeSwitchPoint",
+            result.AddElementScalarFieldInfo<ObjectReference>("modeSwitchPoint",
                 ElementScalarFieldGetter_modeSwitchPoint, ElementScalarFieldSetter_modeSwitchPoint,
                 OwnedEntitiesAttribute.ID);
             return result;
