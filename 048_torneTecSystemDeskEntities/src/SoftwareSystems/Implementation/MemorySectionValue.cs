@@ -590,7 +590,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
          this.ClearSwAddrMethods();
          foreach (var item in libraryElement.SwAddrMethodRefs)
          {
-            this.AddNewSwAddrMethod(item);
+            this.AddNewSwAddrMethod((torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.SwAddrMethod)item);
          }
 
          return resultList;

@@ -351,7 +351,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 				delegate() { return this.memorySections; },
 				delegate() { return typedLibraryElementLink.MemorySections; },
 				null,
-				delegate(MemorySection item) { return AddNewMemorySectionsInstance(item); }));
+				delegate(MemorySection item) { return (SynchronizableValueElement)AddNewMemorySectionsInstance(item); }));
 			return results;
 		}
 

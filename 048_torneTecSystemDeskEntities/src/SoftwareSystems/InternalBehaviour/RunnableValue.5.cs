@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
                     // same order as this value's owner; the index found in the library list is
                     // reused as a position in this owner's list. If the area is not in the library
                     // list, IndexOf returns -1 and the indexer throws.
-                    int idx = ((InternalBehaviourEntity)libraryRunnable.Owner).ExclusiveAreas.IndexOf(item.AssociatedExclusiveArea);
+                    int idx = ((InternalBehaviourEntity)libraryRunnable.Owner).ExclusiveAreas.IndexOf(item.AssociatedExclusiveAreaTarget);
                     item.TrySetAssociatedExclusiveArea(((InternalBehaviourEntityValue)this.Owner).ExclusiveAreas[idx]);
                 }
             }
