@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
     /// subclasses.
     /// </summary>
     [global::System.SerializableAttribute()]
-    public abstract partial class ConstantValueBase : NamedEntity, IValue
+    public abstract partial class ConstantValueBase : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement, IValue
     {
         /// <summary>
         /// Error-message key shared by the ConstantGui accessors and the check methods.

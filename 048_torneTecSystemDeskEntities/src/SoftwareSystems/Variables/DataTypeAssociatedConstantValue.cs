@@ -420,7 +420,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 			returnValue.AddRange(this.SynchronizeEntityProperty<DataTypeValue, DataType>(
 				() => OpenAccessEnhancedGetdataType(this),
 				null,
-				() => libraryLink.DataType,
+				() => libraryLink.DataType == null ? null : libraryLink.DataType.DataTypeEntityType,
 				this.CheckSetDataTypeInstance,
 				SetNewDataTypeInstance));
 			

@@ -1505,7 +1505,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                                                                                            this.dataType,
                                                                                            null,
                                                                                            () =>
-                                                                                           libraryLink.DataType,
+                                                                                           libraryLink.DataType == null ? null : libraryLink.DataType.DataTypeEntityType,
                                                                                            CheckSetDataTypeInstance,
                                                                                            SetDataTypeInstance
             ));
