@@ -29,8 +29,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 	[Serializable]
 	[NotificationDelegation("ImplementationOwner", "Owner")]
 	public class ImplementationEntity :
-        Namespace, 
-        IImplementation
+        EntityFoundation.TypedElements.LibraryElement, 
+        IImplementation, torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity
     {
         #region Properties Name Constants
 
@@ -2552,6 +2552,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
     #endregion
 
     #region Property
+
+    /// <summary>
+    /// The compilers of this implementation as the newer generation lists them: the one
+    /// <see cref="Compiler"/>, if set.
+    /// </summary>
+    internal IList<CompilerDescription> Compilers
+    {
+      get
+      {
+        List<CompilerDescription> result = new List<CompilerDescription>();
+        if (this.Compiler != null)
+          result.Add(this.Compiler);
+        return result;
+      }
+    }
 
     [Category("Debug")]
     public CompilerDescription Compiler

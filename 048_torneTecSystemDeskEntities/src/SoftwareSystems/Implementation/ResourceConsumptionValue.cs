@@ -351,7 +351,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 				delegate() { return this.memorySections; },
 				delegate() { return typedLibraryElementLink.MemorySections; },
 				null,
-				delegate(MemorySection item) { return AddNewMemorySectionsInstance(item); }));
+				delegate(MemorySection item) { return (SynchronizableValueElement)AddNewMemorySectionsInstance(item); }));
 			return results;
 		}
 
@@ -543,7 +543,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 			DomainClassInfo info = base.CreateDomainClassInfo();
 			// Registers the field under the owned-members ID so framework code can reach the list
 			// through the getter without reflection.
-			info.AddListFieldInfo("memorySections", ElementListFieldGetter_memorySections, Namespace.OwnedMembersAttribute.ID);
+			info.AddListFieldInfo<MemorySectionValue>("memorySections", ElementListFieldGetter_memorySections, Namespace.OwnedMembersAttribute.ID);
 			return info;
 		}
 

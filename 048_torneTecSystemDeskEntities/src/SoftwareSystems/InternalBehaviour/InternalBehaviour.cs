@@ -263,17 +263,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// </summary>
         ImplicitWrite = 3,
         /// <summary>
-        /// Read both ways (Rte_Read and Rte_IRead).
+        /// Use Rte_read or Rte_IRead, as the RTE generator chooses.
         /// </summary>
         ExplicitImplicitRead = 4,
         /// <summary>
-        /// Written both ways (Rte_Write and Rte_IWrite).
+        /// Use Rte_write or Rte_IWrite, as the RTE generator chooses.
         /// </summary>
         ExplicitImplicitWrite = 5,
         /// <summary>
-        /// The access is not yet determined.
+        /// Not decided yet (the older generation's name is <see cref="Unknown"/>).
         /// </summary>
-        Unknown = 6,
+        Undefined = 6,
+        /// <summary>
+        /// The older generation's name of <see cref="Undefined"/>.
+        /// </summary>
+        Unknown = Undefined,
     }
     
     /// <summary>

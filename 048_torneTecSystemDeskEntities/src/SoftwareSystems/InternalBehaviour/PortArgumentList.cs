@@ -16,8 +16,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [Serializable]
     [NotificationDelegation("PortArgumentListOwner", "Owner")]
     public class PortArgumentList
-    : Identifiable
+    : EntityFoundation.TypedElements.LibraryElement
     {
+
+        /// <summary>
+        /// The client-server interface part the argument list is kept for.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart InterfacePart
+        {
+            get { return this.ClientServerInterfacePartTarget; }
+        }
+
         private const string ArgumentsPropertyName = "ArgumentsGui";
         private const string ClientServerInterfacePartPropertyName = "ClientServerInterfacePartGui";
         private const string PortArgumentListOwnerPropertyName = "PortArgumentListOwnerGui";
@@ -60,7 +69,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// afterwards through the reference. Any other CopyKind value throws.
         /// </summary>
         protected PortArgumentList(PortArgumentList source, CopyKind copyKind, ICopyProtocol copyProtocol)
-          : base((Identifiable)source, copyKind, copyProtocol)
+          : base(source, copyKind, copyProtocol)
         {
             switch (copyKind)
             {
@@ -264,7 +273,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         protected override void InitializeSubsettedRolls()
         {
             this.OwnedEntities.RegisterEntityList((IEntityList)this.arguments);
-            this.OwnedEntities.RegisterEntity((HierarchicallyEntity)this.clientServerInterfacePart, (HierarchicallyEntity)this, "ClientServerInterfacePart");
+            this.OwnedEntities.RegisterEntity((HierarchicallyEntity)this.clientServerInterfacePart, this, "ClientServerInterfacePart");
             base.InitializeSubsettedRolls();
         }
 
@@ -272,7 +281,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
           ErrorHandlingEnum errorHandling,
           params EntityMessageContainer[] messages)
         {
-            return EntityBase.CheckGetSubsettedProperty<InternalBehaviourEntity>(this.Owner, "Owner", "PortArgumentListOwner", (HierarchicallyEntity)this, errorHandling, messages);
+            return EntityBase.CheckGetSubsettedProperty<InternalBehaviourEntity>(this.Owner, "Owner", "PortArgumentListOwner", (EntityBase)this, errorHandling, messages);
         }
 
         /// <summary>
@@ -310,7 +319,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public override object ShallowCopy()
         {
             PortArgumentList portArgumentList = new PortArgumentList(this, CopyKind.ShallowCopy, (ICopyProtocol)null);
-            portArgumentList.InitializeShallowCopy((HierarchicallyEntity)this);
+            portArgumentList.InitializeShallowCopy((EntityBase)this);
             return (object)portArgumentList;
         }
 

@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [Serializable]
     #region class RteEvent
 
-    public abstract class RteEvent : NamedEntity, IPersistentEntity
+    public abstract class RteEvent : EntityFoundation.TypedElements.LibraryElement, IPersistentEntity
     {
         /// <summary>
         /// Resolves the event's object references from the given value; the events that refer to
@@ -326,6 +326,23 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 		/// </exception>
 		/// <seealso cref="DeepCopy"/>
 		/// <seealso cref="ShallowCopy"/>
+		/// <summary>
+		/// Only ORM purposes.
+		/// </summary>
+		[Obsolete("Only ORM purposes")]
+		protected RteEvent()
+		{
+		}
+
+		/// <summary>
+		/// Constructs an event as a copy of another (the copy form the library events created
+		/// from value elements use).
+		/// </summary>
+		protected RteEvent(RteEvent source, ICopyProtocol copyProtocol)
+			: base(source, copyProtocol)
+		{
+		}
+
 		protected RteEvent(RteEvent source, CopyKind copyKind, ICopyProtocol copyProtocol) : base(source, copyKind, copyProtocol)
 		{
 			// Initialize attributes:

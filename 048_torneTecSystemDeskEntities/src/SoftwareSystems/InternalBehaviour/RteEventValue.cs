@@ -101,7 +101,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 if (oldRunnableValue != null)
                 {
                     oldRunnableValue.RemoveTriggerEvent(this);
-                    runnable.Target = null;
+                    runnable.Update((IIdentifiable)null);
                 }
 
                 // This method never writes the reference to the new runnable itself. The link is
@@ -595,7 +595,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 IObjectReference orDisabledMode = disabledModes.GetReferenceForTarget(disabledMode);
                 if (orDisabledMode != null)
                 {
-                    return CheckOwnedItem(orDisabledMode);                                             
+                    return CheckOwnedItem((global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IBaseElement)orDisabledMode);                                             
                 }
             }
 
@@ -795,7 +795,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                             {
                                 foreach (ModeDeclarationValue mv in mdg.ModeDeclarations)
                                 {
-                                    if (mv.LibraryElementLink == disabledModeIRef.ModeDeclaration)
+                                    if ((object)mv.LibraryElementLink == disabledModeIRef.ModeDeclaration)
                                     {
                                         return mv;
                                     }

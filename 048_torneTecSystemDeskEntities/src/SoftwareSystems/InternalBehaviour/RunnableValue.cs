@@ -249,7 +249,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     {
                         // When there is an owner, the fallback combines the owner's name and this
                         // Runnable's name into one C identifier.
-                        return global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.CreateTwoPartCIdentifier(this, this.Namespace.Owner.Name, this.Name);
+                        return global::torneTec.SystemDesk.Entities.EntityFoundation.Core.Namespace.CreateTwoPartCIdentifier(this, ((global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity)this.Namespace.Owner).Name, this.Name);
                     }
                     // Without an owner, the Runnable's own name is used as the symbol.
                     return this.Name;
@@ -472,11 +472,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 }
             }
             // An entry whose associated variable is null is skipped rather than dereferenced. Only
-            // queued inter-Runnable variables count toward Cat1b.
+            // explicitly accessed inter-Runnable variables count toward Cat1b.
             foreach (UsedInterRunnableVariableDetailValue usedInterRunnableVariableDetail in this.UsedInterRunnableVariablesDetail)
             {
                 if (((usedInterRunnableVariableDetail.AssociatedVariable != null) 
-                            && (usedInterRunnableVariableDetail.AssociatedVariable.CommunicationApproach == CommunicationApproachEnum.Queued)))
+                            && (usedInterRunnableVariableDetail.AssociatedVariable.CommunicationApproach == CommunicationApproachType.Explicit)))
                 {
                     return RunnableCategoryEnum.Cat1b;
                 }

@@ -14,8 +14,32 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 	[Serializable]
 	[NotificationDelegation("AccessDetailOwner", "Owner")]
 
-	public partial class OperationAccessDetail : NamedEntity
+	public partial class OperationAccessDetail : EntityFoundation.TypedElements.LibraryElement
 	{
+
+        /// <summary>
+        /// The client-server interface part (in a port) that holds the associated operation, or
+        /// null without an association.
+        /// </summary>
+        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart AssociatedClientServerInterfacePart
+        {
+            get
+            {
+                torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.PortInterfaceElement operation = (this.AssociatedOperationTarget) as torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.PortInterfaceElement;
+                return operation == null ? null : operation.OwnerInterfacePart as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether the name of this detail is generated (none stored), which synchronization
+        /// of the values needs.
+        /// </summary>
+        internal bool HasGeneratedName
+        {
+            // The stored name, as the sibling access details read it.
+            get { return string.IsNullOrEmpty(base.Name); }
+        }
+
 		private const string AccessDetailOwnerPropertyName = "AccessDetailOwnerGui";
 		private const string AccessTypePropertyName = "AccessTypeGui";
 		private const string AssociatedOperationPropertyName = "AssociatedOperationGui";

@@ -13,7 +13,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
 	[Serializable]
-	public partial class Variable : torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity,
+	public partial class Variable : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement,
 		torneTec.SystemDesk.Entities.SoftwareSystems.Variables.IVariable,
 		torneTec.SystemDesk.Entities.EntityFoundation.IPropertyDialogElement
 	{
@@ -31,11 +31,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		/// Initializes a new instance of the torneTec.SystemDesk.Entities.SoftwareSystems.Variables.Variable class.
 		/// </summary>
 		protected Variable(string name, torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity owner) : 
-				base(name)
+				base(name, (torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null)
 		{
 			dataType = null;
 			scaling = null;
 			InitializeByConstructor();
+		}
+		/// <summary>
+		/// Initializes a new, unnamed variable wrapped by the given element (a calibration or
+		/// measurement value); the wrapper takes it as its own child.
+		/// </summary>
+		public Variable(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement owner) :
+				this(string.Empty, owner as torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity)
+		{
 		}
 		#endregion constructors
 		
@@ -796,7 +804,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		/// <param name="copyKind">Defines whether a deep or a shallow copy is created.</param>
 		/// <param name="copyProtocol">The protocol of already copied entities.</param>
 		protected Variable(Variable source, torneTec.SystemDesk.Entities.EntityFoundation.Core.CopyKind copyKind, torneTec.SystemDesk.Entities.EntityFoundation.Core.ICopyProtocol copyProtocol)
-			: base((torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity)source, copyKind, copyProtocol)
+			: base(source, copyKind, copyProtocol)
 		{
 			// Owned parts are copied according to copyKind; primitive fields are copied the same
 			// way for both kinds.
