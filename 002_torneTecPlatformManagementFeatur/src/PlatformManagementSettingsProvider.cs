@@ -86,7 +86,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 // interfaces. Dispose checks the same pair so the unsubscribe mirrors this.
                 if (object1 != null && object2 != null)
                 {
-                    object1.OnConnect += poStates_OnConnect;
+                    object1.OnConnectToOtherComponents += poStates_OnConnect;
                 }
 
                 // Must run before the propertyPageSupported check, because the configuration can
@@ -632,7 +632,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     // handler that Create actually added.
                     if (poStates != null && poManager != null)
                     {
-                        poStates.OnConnect -= poStates_OnConnect;
+                        poStates.OnConnectToOtherComponents -= poStates_OnConnect;
                     }
 
                     if (this.settingsControl != null)

@@ -248,7 +248,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             // The result is not checked for null, so this throws if the platform access is not an
             // IPlatformObjectManager2; the same applies to pup below for platforms without
             // processing units.
-            InterfaceDefinitions.Internal.IPlatformObjectManager2 pom = FeatureManager.GetPlatformObjectAccess() as InterfaceDefinitions.Internal.IPlatformObjectManager2;
+            InterfaceDefinitions.IPlatformObjectManager2 pom = FeatureManager.GetPlatformObjectAccess() as InterfaceDefinitions.IPlatformObjectManager2;
             var obj = pom.GetRegisteredPlatforms((checkItem) => checkItem.ProvidedPlatformType == torneTec.PlatformManagement.Automation.PlatformType.RTI1005_3);
             foreach (InterfaceDefinitions.IPlatformObject item in obj) {
                 InterfaceDefinitions.IProcessingUnitOwningPlatform pup = item as InterfaceDefinitions.IProcessingUnitOwningPlatform;
@@ -273,7 +273,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         }
 
         void CreateRecentHwAccess(string importPath) {
-            var pom = FeatureManager.GetPlatformObjectAccess() as InterfaceDefinitions.Internal.IPlatformObjectManager2;
+            var pom = FeatureManager.GetPlatformObjectAccess() as InterfaceDefinitions.IPlatformObjectManager2;
             // Replaces any earlier access object without releasing it.
             recentHWAccess = pom.PlatformRegisterInfoServer.CreateTemporaryRecentHardwareAccess(tempRecentHwPath, importPath);
         }

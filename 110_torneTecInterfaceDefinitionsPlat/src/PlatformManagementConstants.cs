@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>The product settings of platform management: sections, names and defaults.</summary>
-    public static class PlatformManagementSettings
+    public static partial class PlatformManagementSettings
     {
         public const string SectionGeneralSettings = "GeneralSettings";
 

@@ -32,6 +32,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         int PortAddress { get; }
 
         string SerialNumber { get; }
+
+        /// <summary>The board's type number (e.g. DS6001).</summary>
+        string DSNumber { get; }
     }
 
     /// <summary>How a registered platform is connected (kept as int by the recent hardware service).</summary>

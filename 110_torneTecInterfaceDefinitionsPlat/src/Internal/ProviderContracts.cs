@@ -99,13 +99,37 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     {
         /// <summary>The setting as a value of the type; the default when it is not set.</summary>
         object ReadSetting(string section, string name, object valueDefault, Type type);
+
+        /// <summary>Writes the setting (strings and numbers).</summary>
+        void WriteSetting(string section, string name, object value);
     }
 
     /// <summary>The platform management settings.</summary>
-    public interface IPlatformManagementSettingsInternal { }
+    public interface IPlatformManagementSettingsInternal
+    {
+        bool DisplayPlatformMessageDialogs { get; set; }
+
+        bool DisplayStateOverviewDialog { get; set; }
+
+        bool SeekOnStartup { get; set; }
+
+        bool SeekNetworkPlatforms { get; set; }
+
+        bool SeekOnAutomatedStartup { get; set; }
+
+        bool SeekNetworkPlatformsOnAutomatedStartup { get; set; }
+
+        string PlatformAutomationAPIVersion { get; set; }
+
+        IEnumerable<string> SupportedAutomationAPIVersions { get; }
+    }
 
     /// <summary>The settings shown in the platform management settings page.</summary>
-    public interface IPlatformManagementSettingsPropertyObject { }
+    public interface IPlatformManagementSettingsPropertyObject
+    {
+        /// <summary>The control the host's options dialog shows for these settings.</summary>
+        object UserControl { get; set; }
+    }
 
     /// <summary>A progress bar with one activity.</summary>
     public interface ISimpleProgressProvider { }
@@ -465,7 +489,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>The user manager provider.</summary>
-    public interface IUserManagerProvider { }
+    public interface IUserManagerProvider
+    {
+        /// <summary>Registers the user data object of the COM class (by GUID) at the levels; gives the object made.</summary>
+        object RegisterUserData(int Levels, Guid UserDataObject);
+    }
 
     /// <summary>The users' data kept by the user manager.</summary>
     public interface IUserManagerData { }

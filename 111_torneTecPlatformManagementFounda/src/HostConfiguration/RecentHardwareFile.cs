@@ -152,6 +152,8 @@ namespace torneTec.PlatformManagement.Foundation.HostConfiguration
                 info.Configuration[(string)c.Attribute("Key")] = (string)c.Attribute("Value");
             }
 
+            info.DSNumber = info.Configuration.TryGetValue("DSNumber", out string dsNumber) ? dsNumber : string.Empty;
+
             foreach (var child in e.Elements("Platform"))
             {
                 info.AddChild(FromXml(child));
