@@ -23,6 +23,12 @@ namespace torneTec.Examples
     {
         public static int Run(string[] args)
         {
+            string action = args.Length > 2 ? args[2] : string.Empty;
+            if (action == "settings" || action == "wakeonlan")
+            {
+                RegisterHostServices();
+            }
+
             var host = new FeatureManager();
             var features = new XmlDocument();
             features.Load(args[0]);
@@ -41,7 +47,6 @@ namespace torneTec.Examples
             Console.WriteLine("commands: " + string.Join(", ", host.CommandManager.RegisteredCommands.OrderBy(c => c)));
 
             int result = 0;
-            string action = args.Length > 2 ? args[2] : string.Empty;
             if (action == "sdf")
             {
                 var parser = (ISdfParser)host.GetFeature("SdfParser");
@@ -98,7 +103,14 @@ namespace torneTec.Examples
                 Console.WriteLine("filters: " + string.Join(", ", devices.FilterList.Select(f => f.Name)));
                 Console.WriteLine("shown devices: " + string.Join(", ", devices.ShownDevices.Select(d => d.Name)));
             }
-
+            else if (action == "settings")
+            {
+                Settings(host, args[3]);
+            }
+            else if (action == "wakeonlan")
+            {
+                WakeOnLan(host, args[3], args[4], int.Parse(args[5])).ForEach(Console.WriteLine);
+            }
             else if (action == "navigator")
             {
                 var pane = (IPlatformNavigatorProvider)host.GetFeature("PlatformNavigatorProvider");
@@ -115,6 +127,116 @@ namespace torneTec.Examples
 
             host.Shutdown();
             return result;
+        }
+
+        /// <summary>The host's settings, environment and user data services (in this process).</summary>
+        public static UserDataManager UserData { get; private set; }
+
+        /// <summary>Registers the host's settings and environment (kept in memory) and its user data manager as services.</summary>
+        public static void RegisterHostServices()
+        {
+            var settings = new Part012.Settings();
+            var services = torneTec.Common.ServiceProvider.ServiceProvider.Instance;
+            services.RegisterService(settings, typeof(torneTec.Common.Configuration.IReadSettings).GUID);
+            services.RegisterService(settings, typeof(torneTec.Common.Configuration.IWriteSettings).GUID);
+            services.RegisterService(settings, typeof(torneTec.Common.Configuration.IEnvironmentAccessor).GUID);
+            UserData = new UserDataManager();
+            services.RegisterService(UserData, typeof(torneTec.Common.UserData.IDSUserDataManager).GUID);
+        }
+
+        /// <summary>
+        /// The user's settings (file USERDATA) are loaded; in the options dialog the user turns the network search on
+        /// and the message dialogs and the service off on the general page and the search on automated startup on
+        /// in the platform management page; OK applies the pages; the user's settings are saved.
+        /// </summary>
+        public static void Settings(FeatureManager host, string userDataFile)
+        {
+            UserData.Load(userDataFile);
+            var settings = (IPlatformManagementSettingsInternal)host.GetFeature("PlatformManagementSettingsProvider");
+            Console.WriteLine("loaded: " + SettingsLine(host, settings));
+
+            // The options dialog, general page: OK applies it when changed.
+            var general = ((ISettingsPageProvider)host.GetFeature("PlatformManagementGeneralSettingsPage")).OptionsPage;
+            general.Load();
+            var model = (torneTec.PlatformManagement.BasicControls.ViewModels.PlatformManagementGeneralSettingsPageViewModel)general;
+            model.SeekOnStartup = true;
+            model.SeekNetworkPlatforms = true;
+            model.DisplayPlatformMessageDialogs = false;
+            model.UsePmService = false;
+            ApplyIfDirty(general);
+
+            // The options dialog again, platform management page (the control of the settings' user data).
+            var pmPage = (torneTec.Common.OptionsPages.IOptionsPage)UserData.UserData.OfType<IPlatformManagementSettingsPropertyObject>().First().UserControl;
+            pmPage.Load();
+            ((torneTec.PlatformManagement.ControlLibrary.Views.PlatformManagementSettingsControl)pmPage).CheckBoxSeekOnAutomatedStartup.Checked = true;
+            ApplyIfDirty(pmPage);
+
+            Console.WriteLine("applied: " + SettingsLine(host, settings));
+            UserData.Save(userDataFile);
+            Console.WriteLine(File.ReadAllText(userDataFile));
+        }
+
+        private static void ApplyIfDirty(torneTec.Common.OptionsPages.IOptionsPage page)
+        {
+            if (page.IsDirty)
+            {
+                page.Apply();
+            }
+        }
+
+        private static string SettingsLine(FeatureManager host, IPlatformManagementSettingsInternal s) =>
+            string.Format("search on startup {0}, network {1}, on automated startup {2}, network {3}, message dialogs {4}, state overview {5}, API {6}, service {7}",
+                s.SeekOnStartup, s.SeekNetworkPlatforms, s.SeekOnAutomatedStartup, s.SeekNetworkPlatformsOnAutomatedStartup, s.DisplayPlatformMessageDialogs,
+                s.DisplayStateOverviewDialog, s.PlatformAutomationAPIVersion,
+                host.ReadSetting(torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SectionGeneralSettings, torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SettingUsePmService, 1, typeof(int)));
+
+        /// <summary>
+        /// The platform management service keeps the recent hardware of the file; platform management gets its register
+        /// info server; the user's Wake-on-LAN settings point at ADDRESS:PORT, where a listener waits; the user chooses
+        /// "Wake on LAN", checks every node in the dialog, presses Wake and closes it. Gives the nodes listed and the
+        /// packets received.
+        /// </summary>
+        public static System.Collections.Generic.List<string> WakeOnLan(FeatureManager host, string recentHardware, string address, int port)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            new torneTec.PlatformManagement.Service.Grpc.RecentHardwareManagerAccess(new torneTec.PlatformManagement.Service.Grpc.ClientInfo(), 30).Deserialize(recentHardware);
+            var server = ((torneTec.PlatformManagement.FeatureProvider.PlatformManagementServiceProvider)host.GetFeature("PlatformManagementService")).CreatePlatformRegisterInfoServer();
+            server.Initialize();
+            host.PlatformObjectManager.PlatformRegisterInfoServer = server;
+            var section = torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SectionWakeOnLan;
+            host.WriteSetting(section, torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SettingWakeOnLanAddress, address);
+            host.WriteSetting(section, torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SettingWakeOnLanPort, port);
+
+            using (var listener = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(address), port)))
+            {
+                EventHandler user = (s, e) =>
+                {
+                    var dlg = System.Windows.Forms.Application.OpenForms.OfType<torneTec.PlatformManagement.BasicControls.Views.WakeOnLanDialog>().FirstOrDefault();
+                    if (dlg != null && dlg.Visible)
+                    {
+                        foreach (System.Windows.Forms.ListViewItem item in dlg.Nodes.Items)
+                        {
+                            lines.Add("listed: " + string.Join(" | ", item.SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Select(x => x.Text)));
+                            item.Checked = true;
+                        }
+
+                        dlg.WakeButton.PerformClick();
+                        dlg.Close();
+                    }
+                };
+                System.Windows.Forms.Application.Idle += user;
+                host.CommandManager.Execute(41086);
+                System.Windows.Forms.Application.Idle -= user;
+
+                while (listener.Client.Poll(500000, System.Net.Sockets.SelectMode.SelectRead))
+                {
+                    var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+                    var packet = listener.Receive(ref from);
+                    lines.Add(string.Format("packet: {0} bytes, MAC {1}", packet.Length, BitConverter.ToString(packet, 6, 6)));
+                }
+            }
+
+            return lines;
         }
 
         /// <summary>The user picks "Rename" on the platform's node and types the new name into the rename dialog.</summary>

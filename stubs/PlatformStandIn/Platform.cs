@@ -72,7 +72,7 @@ namespace PlatformStandIn
     /// A platform read from XML:
     /// &lt;Platform Name="..." Type="MpSystem"&gt;&lt;Node Type="ProcessorBoard" Text="..." States="Connected,Online" Menu="Properties;Reset"&gt;...
     /// </summary>
-    public class Platform : IPlatformObject, IPlatformNodes, IHardwareTree, torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization
+    public partial class Platform : IPlatformObject, IPlatformNodes, IHardwareTree, torneTec.InterfaceDefinitions.PlatformManagement.Internal.IPlatformSerialization
     {
         private readonly PlatformTree<HardwareNode> tree;
 
@@ -163,6 +163,7 @@ namespace PlatformStandIn
             }
             platform.Setup(root);
             platform.AddChildren(root, e);
+            platform.processingUnits.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
             return platform;
         }
 

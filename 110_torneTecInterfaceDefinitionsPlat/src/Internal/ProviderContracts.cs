@@ -30,7 +30,14 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface ICursorProvider { }
 
     /// <summary>A provider of a page of the settings dialog.</summary>
-    public interface ISettingsPageProvider { }
+    public interface ISettingsPageProvider
+    {
+        /// <summary>The page's view the options dialog shows.</summary>
+        object UserControl { get; }
+
+        /// <summary>The page the options dialog applies.</summary>
+        torneTec.Common.OptionsPages.IOptionsPage OptionsPage { get; }
+    }
 
     /// <summary>Shows the open file dialog for the other providers.</summary>
     public interface IOpenFileDialogProvider { }

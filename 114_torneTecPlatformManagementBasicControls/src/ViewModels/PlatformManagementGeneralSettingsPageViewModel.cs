@@ -147,7 +147,8 @@ namespace torneTec.PlatformManagement.BasicControls.ViewModels
 
         private object Settings => featureManager?.GetFeature(PlatformManagementConstants.PlatformManagementSettingsProvider);
 
-        private void Load()
+        /// <summary>Reads the values from the platform management settings and the product settings.</summary>
+        public void Load()
         {
             if (Settings is IPlatformManagementSettingsInternal settings)
             {
@@ -163,6 +164,9 @@ namespace torneTec.PlatformManagement.BasicControls.ViewModels
             {
                 usePmService = Convert.ToBoolean(productSettings.ReadSetting(PlatformManagementSettings.SectionGeneralSettings, PlatformManagementSettings.SettingUsePmService, 1, typeof(int)));
             }
+
+            IsDirty = false;
+            Changed?.Invoke(this, EventArgs.Empty);
         }
 
         private void Set(ref bool field, bool value)

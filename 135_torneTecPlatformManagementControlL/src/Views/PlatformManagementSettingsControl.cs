@@ -118,6 +118,12 @@ namespace torneTec.PlatformManagement.ControlLibrary.Views
             }
         }
 
+        /// <summary>The options dialog shows the page: the model's values.</summary>
+        void IOptionsPage.Load()
+        {
+            RefreshData();
+        }
+
         /// <summary>The options dialog confirms: the values go to the model's owner.</summary>
         void IOptionsPage.Apply()
         {
