@@ -19,8 +19,8 @@ namespace FeatureManagerStandIn
         {
             var guid = new Guid(userDataObject);
             var type = AppDomain.CurrentDomain.GetAssemblies()
-                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .FirstOrDefault(t => t.IsClass && !t.IsAbstract && typeof(IDSUserDataInternal).IsAssignableFrom(t) && t.GUID == guid);
+                .SelectMany(Types)
+                .FirstOrDefault(t => Is(t, guid));
             if (type == null)
             {
                 return null;
@@ -30,6 +30,35 @@ namespace FeatureManagerStandIn
             created.Level = (UserSettingsLevel)Math.Min(levels, (int)UserSettingsLevel.Global);
             UserData.Add(created);
             return created;
+        }
+
+        /// <summary>Whether the type is a user data class with that GUID (a type that cannot be loaded is none).</summary>
+        private static bool Is(Type type, Guid guid)
+        {
+            try
+            {
+                return type.IsClass && !type.IsAbstract && type.GUID == guid && typeof(IDSUserDataInternal).IsAssignableFrom(type);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static Type[] Types(System.Reflection.Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null).ToArray();
+            }
+            catch (Exception)
+            {
+                return new Type[0];
+            }
         }
 
         /// <summary>The user's settings are saved: every user data object writes itself into the file.</summary>

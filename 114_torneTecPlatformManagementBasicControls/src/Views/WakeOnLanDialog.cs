@@ -42,7 +42,7 @@ namespace torneTec.PlatformManagement.BasicControls.Views
             Nodes.Items.Clear();
             foreach (var item in model.Items)
             {
-                var row = new ListViewItem(new[] { item.Platform, item.RegisterInfo.DisplayName ?? item.RegisterInfo.Name, item.RegisterInfo.MACAddress }) { Tag = item, Checked = item.Selected };
+                var row = new ListViewItem(new[] { item.Platform, string.IsNullOrEmpty(item.RegisterInfo.DisplayName) ? item.RegisterInfo.Name : item.RegisterInfo.DisplayName, item.RegisterInfo.MACAddress }) { Tag = item, Checked = item.Selected };
                 Nodes.Items.Add(row);
             }
         }
