@@ -7,7 +7,7 @@ namespace torneTec.Common.MessageHandler
     /// <summary>
     /// A window with a message browser, in which a message wrapper shows the messages it collected.
     /// </summary>
-    public interface IMessageBrowserDialog
+    public partial interface IMessageBrowserDialog
     {
         IMessageBrowser MessageBrowser { get; }
 
@@ -18,12 +18,15 @@ namespace torneTec.Common.MessageHandler
     }
 
     /// <summary>
-    /// How a message browser is laid out: Default as a panel, DialogView as a window of its own.
+    /// How a message browser is laid out: Default as a panel, DialogView as a window of its own,
+    /// DistinctProductBlocks with the messages of each product apart, MessageContent with their text only.
     /// </summary>
     public enum MessageBrowserViewStyle
     {
         Default,
         DialogView,
+        DistinctProductBlocks,
+        MessageContent,
     }
 
     /// <summary>
@@ -68,7 +71,7 @@ namespace torneTec.Common.MessageHandler
     /// The window of <see cref="MessageDialogService.CreateMessageBrowserDialog"/>. It is created
     /// on first show, so a dialog that never receives messages opens no window.
     /// </summary>
-    internal class MessageBrowserDialog : IMessageBrowserDialog
+    internal partial class MessageBrowserDialog : IMessageBrowserDialog
     {
         private readonly MessageBrowser browser = new MessageBrowser((message, parameter, point) => MessageDialogService.OnLinkClicked(message, parameter));
         private Form window;
