@@ -17,6 +17,9 @@ namespace torneTec.Examples
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
+    /// `settings USERDATA` (features of examples/002/settings.xml, xvfb-run) applies the options pages and saves the user data;
+    /// `wakeonlan RECENTHW ADDRESS PORT` (examples/002/wakeonlan.xml, wakeonlan-platforms.xml, xvfb-run) sends the magic packets to ADDRESS:PORT;
+    /// `gigalink DIR` (examples/002/gigalink.xml, gigalink-platforms.xml) writes the merged topology to DIR/Topology.inf;
     /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
     /// </summary>
     public static class Part002
@@ -110,6 +113,13 @@ namespace torneTec.Examples
             else if (action == "wakeonlan")
             {
                 WakeOnLan(host, args[3], args[4], int.Parse(args[5])).ForEach(Console.WriteLine);
+            }
+            else if (action == "gigalink")
+            {
+                // The user picks "Check Gigalink Topologies" in a context menu: the merged topology goes to DIR (TORNETEC_CONFIG).
+                Environment.SetEnvironmentVariable("TORNETEC_CONFIG", args[3]);
+                ((IContextMenuInvoke)host.GetFeature("CheckGigalinkTopologies")).InvokeMenuCommand("Platform", null, 37, 0);
+                Console.WriteLine(File.ReadAllText(Path.Combine(args[3], "Topology.inf")));
             }
             else if (action == "navigator")
             {

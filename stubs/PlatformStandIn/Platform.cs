@@ -164,6 +164,7 @@ namespace PlatformStandIn
             platform.Setup(root);
             platform.AddChildren(root, e);
             platform.processingUnits.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
+            platform.TopologyFile = (string)e.Attribute("TopologyFile");
             return platform;
         }
 
