@@ -19,6 +19,7 @@ namespace torneTec.Examples
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
     /// `settings USERDATA` (features of examples/002/settings.xml, xvfb-run) applies the options pages and saves the user data;
     /// `wakeonlan RECENTHW ADDRESS PORT` (examples/002/wakeonlan.xml, wakeonlan-platforms.xml, xvfb-run) sends the magic packets to ADDRESS:PORT;
+    /// `messages TEXT` (examples/002/messages.xml) has each platform report TEXT: the messages are logged in contexts after 5 s;
     /// `gigalink DIR` (examples/002/gigalink.xml, gigalink-platforms.xml) writes the merged topology to DIR/Topology.inf;
     /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml.
     /// </summary>
@@ -120,6 +121,16 @@ namespace torneTec.Examples
                 Environment.SetEnvironmentVariable("TORNETEC_CONFIG", args[3]);
                 ((IContextMenuInvoke)host.GetFeature("CheckGigalinkTopologies")).InvokeMenuCommand("Platform", null, 37, 0);
                 Console.WriteLine(File.ReadAllText(Path.Combine(args[3], "Topology.inf")));
+            }
+            else if (action == "messages")
+            {
+                // Each platform reports TEXT on its own; platform management submits the messages in one context.
+                foreach (var name in host.PlatformObjectManager.Names.ToList())
+                {
+                    ((Platform)host.PlatformObjectManager.GetPlatformObject(name)).Report(args[3]);
+                }
+
+                System.Threading.Thread.Sleep(6000);
             }
             else if (action == "navigator")
             {
