@@ -5,9 +5,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     /// <summary>The general settings of platform management and the sizes and places of its dialogs.</summary>
     public static partial class PlatformManagementSettings
     {
-        /// <summary>The section of the dialogs' sizes and places.</summary>
-        public const string SectionGui = "Gui";
-
         /// <summary>Search the platforms when platform management starts (0/1).</summary>
         public const string SettingInitialSearch = "InitialSearch";
 

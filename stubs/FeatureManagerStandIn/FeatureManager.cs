@@ -12,9 +12,8 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace FeatureManagerStandIn
 {
-    public class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
-        IPlatformManagementInitializationEvents, ITransactionState, ICoordinator, IPlaformManagementEvents, IPlatformObjectEvents,
-        IProductSettingsProviderInternal
+    public partial class FeatureManager : IFeatureManager, IObjectFactory, IComponentStateEvents, IAutomationEvents,
+        IPlatformManagementInitializationEvents, ITransactionState, ICoordinator, IPlaformManagementEvents, IPlatformObjectEvents
     {
         private readonly Dictionary<string, IFeatureProvider> providers = new Dictionary<string, IFeatureProvider>();
         private readonly Dictionary<string, object> singletons = new Dictionary<string, object>();
@@ -214,14 +213,6 @@ namespace FeatureManagerStandIn
 
             return (T)created;
         }
-
-        /// <summary>The product settings, read through the provider that keeps them; the default when there is none.</summary>
-        public object ReadSetting(string section, string name, object valueDefault, Type type) =>
-            SettingsProvider?.ReadSetting(section, name, valueDefault, type) ?? valueDefault;
-
-        public void WriteSetting(string section, string name, object value) => SettingsProvider?.WriteSetting(section, name, value);
-
-        private IProductSettingsProviderInternal SettingsProvider => providers.Values.OfType<IProductSettingsProviderInternal>().FirstOrDefault();
 
         public IEnumerable<ITransaction> GetTransactions(Func<ITransaction, bool> condition) => Transactions.Values.Where(condition).ToList();
 

@@ -102,13 +102,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IParentWindowProvider { }
 
     /// <summary>The product settings (read and write by section and key).</summary>
-    public interface IProductSettingsProviderInternal
+    public partial interface IProductSettingsProviderInternal
     {
         /// <summary>The setting as a value of the type; the default when it is not set.</summary>
         object ReadSetting(string section, string name, object valueDefault, Type type);
-
-        /// <summary>Writes the setting (strings and numbers).</summary>
-        void WriteSetting(string section, string name, object value);
     }
 
     /// <summary>The platform management settings.</summary>
