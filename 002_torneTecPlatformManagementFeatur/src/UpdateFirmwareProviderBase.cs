@@ -1,8 +1,6 @@
-using torneTec.Common.Data;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.MessageHandler.ComAdapter;
 using torneTec.InterfaceDefinitions.PlatformManagement;
-using torneTec.InterfaceDefinitions.PlatformManagement.Automation;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware;
@@ -550,14 +548,14 @@ namespace torneTec.PlatformManagement.FeatureProvider
       {
          var item = new FirmwareItem();
          item.Text = element.DisplayName;
-         // An updatable element whose version comparison is SameVersion is preselected for update
-         // and marked updateable. With DifferentVersion it is marked repairable instead. Elements
+         // An updatable element whose version comparison is DifferentVersion is preselected for
+         // update and marked updateable. With SameVersion it is marked repairable instead. Elements
          // that are not updatable get none of these flags.
-         item.Update = element.VersionCompareResult == EFwVersionCompareResult.SameVersion && element.IsUpdatable;
+         item.Update = element.VersionCompareResult == EFwVersionCompareResult.DifferentVersion && element.IsUpdatable;
          item.CurrentFirmware = element.CurrentVersion;
          item.AvailableFirmware = element.AvailableVersion;
-         item.IsUpdateable = element.VersionCompareResult == EFwVersionCompareResult.SameVersion && element.IsUpdatable;
-         item.IsRepairable = element.VersionCompareResult == EFwVersionCompareResult.DifferentVersion && element.IsUpdatable;
+         item.IsUpdateable = element.VersionCompareResult == EFwVersionCompareResult.DifferentVersion && element.IsUpdatable;
+         item.IsRepairable = element.VersionCompareResult == EFwVersionCompareResult.SameVersion && element.IsUpdatable;
          // The super user flag is copied when the item is created. A later change of IsSuperUser
          // does not reach existing items.
          item.IsSuperUser = this.IsSuperUser;

@@ -251,7 +251,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             InterfaceDefinitions.IPlatformObjectManager2 pom = FeatureManager.GetPlatformObjectAccess() as InterfaceDefinitions.IPlatformObjectManager2;
             var obj = pom.GetRegisteredPlatforms((checkItem) => checkItem.ProvidedPlatformType == torneTec.PlatformManagement.Automation.PlatformType.RTI1005_3);
             foreach (InterfaceDefinitions.IPlatformObject item in obj) {
-                InterfaceDefinitions.IProcessingUnitOwningPlatform pup = item as InterfaceDefinitions.IProcessingUnitOwningPlatform;
+                InterfaceDefinitions.PlatformInterfaces.IProcessingUnitOwningPlatform pup = item as InterfaceDefinitions.PlatformInterfaces.IProcessingUnitOwningPlatform;
                 foreach (InterfaceDefinitions.IProcessingUnit node in pup.ProcessingUnits) {
                     if (!node.RegisterInfo.DSNumber.Equals(BasicControls.Properties.Resources.Identifier_DSNumber_RTPC)) {
                         if (node.IsConnected) {

@@ -50,6 +50,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         RegisteredPlatform,
         ConnectedPlatform,
         RegisteredOrSpy,
+        Platform,
     }
 
     /// <summary>The platforms platform management knows, by name.</summary>
@@ -81,12 +82,15 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>The platforms platform management knows, queried by kind.</summary>
-    public interface IPlatformObjectManager2 : IPlatformObjectAccess
+    public partial interface IPlatformObjectManager2 : IPlatformObjectAccess
     {
         IEnumerable<IPlatformObject> GetPlatformObjects(PlatformObjectType type, Func<IPlatformObject, bool> predicate);
 
         /// <summary>The registered platforms that fulfil the predicate.</summary>
         IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> predicate);
+
+        /// <summary>The first platform of the kind that fulfils the predicate; null when there is none.</summary>
+        IPlatformObject FindPlatform(PlatformObjectType type, Func<IPlatformObject, bool> predicate);
 
         /// <summary>The server of the registered platforms (recent hardware).</summary>
         Internal.IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>The general settings of platform management and the sizes and places of its dialogs.</summary>
@@ -51,13 +49,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         public const string SectionDataAcquisition = "DataAcquisition";
     }
 
-    /// <summary>A platform made of processing units (e.g. a cluster's nodes).</summary>
-    public interface IProcessingUnitOwningPlatform
-    {
-        IEnumerable<IProcessingUnit> ProcessingUnits { get; }
-    }
-
-    /// <summary>A processing unit of a platform.</summary>
+    /// <summary>A processing unit of a platform (one of PlatformInterfaces.IProcessingUnitOwningPlatform's) with its register info.</summary>
     public interface IProcessingUnit
     {
         IPlatformRegisterInfo RegisterInfo { get; }

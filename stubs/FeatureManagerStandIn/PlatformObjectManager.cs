@@ -9,7 +9,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 
 namespace FeatureManagerStandIn
 {
-    public class PlatformObjectManager : IPlatformObjectManager2, IPlatformObjectManager
+    public partial class PlatformObjectManager : IPlatformObjectManager2, IPlatformObjectManager
     {
         private readonly Dictionary<string, IPlatformObject> platforms = new Dictionary<string, IPlatformObject>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<IPlatformObject> registered = new HashSet<IPlatformObject>();
@@ -67,6 +67,9 @@ namespace FeatureManagerStandIn
 
         public IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> predicate) =>
             registered.Where(predicate).ToList();
+
+        public IPlatformObject FindPlatform(PlatformObjectType type, Func<IPlatformObject, bool> predicate) =>
+            GetPlatformObjects(type, predicate).FirstOrDefault();
 
         /// <summary>The name itself when no platform has it, else the name with the first free number.</summary>
         public string FindUniqueName(string name, int platformType)

@@ -29,6 +29,12 @@ namespace PlatformStandIn
 
         public string[] Menu { get; set; } = new string[0];
 
+        /// <summary>The version of the firmware on the hardware (none when empty).</summary>
+        public string Firmware { get; set; }
+
+        /// <summary>Programming the hardware's flash fails (a defective board).</summary>
+        public bool FlashFails { get; set; }
+
         /// <summary>The platform the node belongs to.</summary>
         public IHardwareTree HardwareTree { get; set; }
 
@@ -154,7 +160,7 @@ namespace PlatformStandIn
 
         public static Platform FromXml(XElement e)
         {
-            var platform = new Platform((string)e.Attribute("Name"));
+            var platform = e.Elements("ProcessingUnit").Any() ? new ProcessingUnitPlatform((string)e.Attribute("Name")) : new Platform((string)e.Attribute("Name"));
             var hw = platform.Hardware(e, (string)e.Attribute("Name"));
             var root = platform.tree.Add((string)e.Attribute("Type"), hw);
             if (Enum.TryParse((string)e.Attribute("Type"), out torneTec.PlatformManagement.Automation.PlatformType type))
@@ -163,7 +169,7 @@ namespace PlatformStandIn
             }
             platform.Setup(root);
             platform.AddChildren(root, e);
-            platform.processingUnits.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
+            (platform as ProcessingUnitPlatform)?.Units.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
             platform.TopologyFile = (string)e.Attribute("TopologyFile");
             return platform;
         }
@@ -199,6 +205,8 @@ namespace PlatformStandIn
                 States = states,
                 Menu = ((string)e.Attribute("Menu") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries),
                 HardwareTree = this,
+                Firmware = (string)e.Attribute("Firmware"),
+                FlashFails = (bool?)e.Attribute("FlashFails") ?? false,
             };
         }
 

@@ -2,24 +2,39 @@
 // system): read from the platform's description as
 // <ProcessingUnit Name=".." SerialNumber=".." DSNumber=".." MACAddress=".." Connected="true"/>.
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using torneTec.InterfaceDefinitions.PlatformManagement;
+using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
+using torneTec.PlatformManagement.Automation;
 using torneTec.PlatformManagement.Foundation;
 
 namespace PlatformStandIn
 {
-    public partial class Platform : IProcessingUnitOwningPlatform
+    /// <summary>A platform described with processing units.</summary>
+    public class ProcessingUnitPlatform : Platform, IProcessingUnitOwningPlatform
     {
-        private readonly List<IProcessingUnit> processingUnits = new List<IProcessingUnit>();
+        public ProcessingUnitPlatform(string name)
+            : base(name)
+        {
+        }
 
-        public IEnumerable<IProcessingUnit> ProcessingUnits => processingUnits;
+        public List<ProcessingUnit> Units { get; } = new List<ProcessingUnit>();
+
+        public IEnumerable<IPlatformObjectBase> ProcessingUnits => Units.Cast<IPlatformObjectBase>().ToList();
     }
 
-    public class ProcessingUnit : IProcessingUnit
+    public class ProcessingUnit : IProcessingUnit, IPlatformObjectBase
     {
         public IPlatformRegisterInfo RegisterInfo { get; set; }
 
         public bool IsConnected { get; set; }
+
+        public string PoName => RegisterInfo.Name;
+
+        public string PoDisplayName => RegisterInfo.Name;
+
+        public PlatformType ProvidedPlatformType => PlatformType.ptUnknown;
 
         public static ProcessingUnit FromXml(XElement e)
         {

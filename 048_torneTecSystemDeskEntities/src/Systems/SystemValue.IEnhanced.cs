@@ -1,4 +1,5 @@
 using System;
+using torneTec.SystemDesk.Entities.Topology.Messages;
 using System.Collections.Generic;
 using System.Linq;
 using Telerik.OpenAccess;
@@ -47,6 +48,20 @@ namespace torneTec.SystemDesk.Entities.Systems
 		}
 	}
 
+
+        #region --- IPackageElement ---
+        // The package group is held as PackageGroup; the package element contract reads it as a reference.
+        ObjectReference IPackageElement.PackageGroupReference { get { return packageGroup; } }
+        PackageGroup IPackageElement.PackageGroupReferenceTarget { get { return PackageGroup; } }
+        bool IPackageElement.CheckGetPackageGroupReference(params EntityFoundation.EntityMessageContainer[] messages) { return true; }
+        void IPackageElement.RemovePackageGroupReference(PackageGroup group)
+        {
+            if (PackageGroup == group)
+            {
+                PackageGroup = null;
+            }
+        }
+        #endregion --- IPackageElement ---
 	/// <summary>
 	/// Get Method.
 	/// </summary>
@@ -311,7 +326,7 @@ namespace torneTec.SystemDesk.Entities.Systems
     /// SystemValue or a null owner and returns null there. Only the first DataInterfaceElementValue
     /// found is examined; its own owners are never visited.
     /// </summary>
-    private List<SenderReceiverToSignalGroupMappingValue> getSignalGroupMappings(ValueElement valueElement)
+    private List<SenderReceiverToSignalGroupMappingValue> getSignalGroupMappings(HierarchicallyEntity valueElement)
     {
         if (valueElement is DataInterfaceElementValue)
         {

@@ -60,7 +60,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The recent hardware dialog.</summary>
-    public interface IManagedRecentHardwareDialog { }
+    public partial interface IManagedRecentHardwareDialog { }
 
     /// <summary>The recent hardware (platforms registered before) kept by the register info server.</summary>
     public interface IRecentHardwareAccess
@@ -80,7 +80,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The recent hardware, read by platform type names and kept in files.</summary>
-    public interface IRecentHardwareAccess3 : IRecentHardwareAccess
+    public interface IRecentHardwareAccess3 : IRecentHardwareAccess2
     {
         IEnumerable<IPlatformRegisterInfo> GetItems(IEnumerable<string> platformTypeFilter, bool includePeripherals);
 
@@ -142,7 +142,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IAdvancedProgressProvider { }
 
     /// <summary>Refreshes the platforms' interface connections.</summary>
-    public interface IRefreshInterfaceConnectionProvider
+    public partial interface IRefreshInterfaceConnectionProvider
     {
         event EventHandler<RefreshInterfaceConnectionEventArgs> PlatformManagementRefreshing;
 
@@ -197,6 +197,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     {
         /// <summary>The platform that owns the tree.</summary>
         object OwnerPlatform { get; }
+
+        /// <summary>The hardware at the top of the tree.</summary>
+        PlatformInterfaces.IHardwareNode Root { get; }
     }
 
     /// <summary>A platform that loads real-time applications under its own control (steered download).</summary>
@@ -245,16 +248,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The platform object access with the register info server behind it.</summary>
-    public interface IPlatformObjectAccessInternal
+    public partial interface IPlatformObjectAccessInternal
     {
         IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }
     }
-
-    /// <summary>The firmware update manager.</summary>
-    public interface IFwUpdateManager { }
-
-    /// <summary>A firmware element of an update (a bundle or a component).</summary>
-    public interface IFwUpdateElement { }
 
     /// <summary>The platforms' facade for the property grid.</summary>
     public interface IPlatformFacade
@@ -346,7 +343,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>A platform common to several products (always counts as registered).</summary>
-    public interface ICommonPlatform { }
+    public interface ICommonPlatform
+    {
+        /// <summary>The kind of platform.</summary>
+        torneTec.PlatformManagement.Automation.PlatformType PlatformType { get; }
+    }
 
     /// <summary>The tree of an experiment's platforms.</summary>
     public interface IExperimentTree { }
@@ -397,7 +398,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
-    public interface IPlatformSeeker { }
+    public interface IPlatformSeeker
+    {
+        /// <summary>Whether the connections the seeker searches already cover the connection types.</summary>
+        bool CheckRefreshPlatformConnection(InterfaceConnectionType[] connectionTypes);
+    }
 
     /// <summary>Writes and reads the registered platforms (recent hardware) to and from a section stream.</summary>
     public interface IPlatformSerialization

@@ -9,7 +9,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
     /// Keeps a dialog's size and location in the product settings ("width,height" and "x,y"
     /// strings), so that it opens again where the user left it.
     /// </summary>
-    public static class DialogUserSettingsHelper
+    public static partial class DialogUserSettingsHelper
     {
         /// <summary>Gives the dialog the size and location stored; nothing without settings or a stored value.</summary>
         public static void ReadSettings(Form dialog, IProductSettingsProviderInternal settings, string section, string sizeName, string locationName)

@@ -1,7 +1,7 @@
 namespace torneTec.PlatformManagement.BasicControls.Properties
 {
     /// <summary>A strongly-typed resource class, for looking up localized strings, etc.</summary>
-    public class Resources
+    public static partial class Resources
     {
         private static global::System.Resources.ResourceManager resourceMan;
 

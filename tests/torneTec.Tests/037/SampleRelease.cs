@@ -1,10 +1,11 @@
 using System;
 using System.IO;
+using System.Text;
 
 namespace torneTec.Tests.P037
 {
     /// <summary>
-    /// The sample installed release of examples/037 (saved session, target-system description,
+    /// The sample installed release of examples/037 (saved sessions, target-system description,
     /// resources), with its machine folders moved below a new temp folder.
     /// </summary>
     internal static class SampleRelease
@@ -15,9 +16,9 @@ namespace torneTec.Tests.P037
             string root = Path.Combine(Path.GetTempPath(), "p037-" + Guid.NewGuid().ToString("N"));
             string data = Path.Combine(root, "sample");
             Directory.CreateDirectory(Path.Combine(data, "Resources"));
-            foreach (string file in new[] { "InstallSessionData.xml", "TargetSystem.xml", "ExecutableList.xml" })
+            foreach (string file in new[] { "InstallSessionData.xml", "InstallSessionDataPartlyKept.xml", "TargetSystem.xml", "ExecutableList.xml" })
             {
-                File.WriteAllText(Path.Combine(data, file), File.ReadAllText(Path.Combine(samples, file)).Replace("/tmp/torneTec037", root));
+                File.WriteAllText(Path.Combine(data, file), File.ReadAllText(Path.Combine(samples, file)).Replace("/tmp/torneTec037", root), Encoding.UTF8);
             }
             foreach (string file in Directory.GetFiles(Path.Combine(samples, "Resources")))
             {

@@ -545,6 +545,8 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 #region Further Useful Stuff
 namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 {
+	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+
 	public partial class OSEvent
 	{
 
@@ -606,7 +608,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 		/// Returning the copy already in the protocol keeps shared references shared and stops
 		/// cycles: an event reached twice during one deep copy maps to a single clone.
 		/// </summary>
-		internal override object DeepCopy(ICopyProtocol copyProtocol)
+		internal override object DeepCopy(torneTec.SystemDesk.Entities.EntityFoundation.Core.ICopyProtocol copyProtocol)
 		{
 			if ( copyProtocol.Contains(this) )
 			{

@@ -135,12 +135,12 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.ExclusiveAreaProtectionSelections.RemoveAt(i);
+                        ((IList<ProtectionMechanismSelection>)this.ExclusiveAreaProtectionSelections).RemoveAt(i);
                     }
                 }
                 // The indexer on MappingAndRunnableListPerEcu is reached only after ecu resolved.
                 // A missing entry for that ECU is left to that type's own behaviour.
-                foreach (var selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
+                foreach (InternalBehaviourSelection selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
                 {
                     InternalBehaviourEntity ibEntity;
                     if (selection.InternalBehaviour.TryTargetAs(out ibEntity))
@@ -185,10 +185,10 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.IrvAccessProtectionSelections.RemoveAt(i);
+                        ((IList<ProtectionMechanismSelection>)this.IrvAccessProtectionSelections).RemoveAt(i);
                     }
                 }
-                foreach (var selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
+                foreach (InternalBehaviourSelection selection in this.EcuConfiguration.EcuExtract.MappingAndRunnableListPerEcu[ecu].ISelections.AliveTargets)
                 {
                     InternalBehaviourEntity ibEntity;
                     if (selection.InternalBehaviour.TryTargetAs(out ibEntity))
@@ -234,7 +234,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                         // duplicate key.
                         if (mappingsPerEvents.ContainsKey(evt))
                         {
-                            this.EventMappings.RemoveAt(i);
+                            ((IList<EventMapping>)this.EventMappings).RemoveAt(i);
                         }
                         else
                         {
@@ -244,7 +244,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.EventMappings.RemoveAt(i);
+                        ((IList<EventMapping>)this.EventMappings).RemoveAt(i);
                     }
                 }
                 foreach (var runnableMapping in this.RunnableMappings)
@@ -256,9 +256,9 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     if (runnableMapping.Task.TryTargetAs(out task) 
                         && task.OSTaskType == OSTaskTypeEnum.Extended)
                     {
-                        foreach (var runnable in runnableMapping.Runnables.AliveTargets)
+                        foreach (Runnable runnable in runnableMapping.Runnables.AliveTargets)
                         {
-                            foreach (var evt in runnable.TriggerEvents.AliveTargets)
+                            foreach (RteEvent evt in runnable.TriggerEvents.AliveTargets)
                             {
                                 EventMapping mapping;
                                 // A mapping created here is not put into mappingsPerEvents. If the
@@ -278,7 +278,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                             // trigger it, since both need an entry for the extended task.
                             foreach (var waitPoint in runnable.WaitPoints)
                             {
-                                foreach (var evt in waitPoint.TriggerEvents.AliveTargets)
+                                foreach (RteEvent evt in waitPoint.TriggerEvents.AliveTargets)
                                 {
                                     EventMapping mapping;
                                     if (!mappingsPerEvents.TryGetValue(evt, out mapping))
@@ -306,7 +306,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                     }
                     else
                     {
-                        this.EventMappings.RemoveAt(i);
+                        ((IList<EventMapping>)this.EventMappings).RemoveAt(i);
                     }
                 }
             }
@@ -1530,7 +1530,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
 			/// <remarks>
 			/// All new items must be added by this method or InternalAdd() only!
 			/// </remarks>
-			protected override void InternalInsert( int index, RunnableMapping item )
+			protected internal override void InternalInsert( int index, RunnableMapping item )
 			{
 				base.InternalInsert(index, item);
 				item.MappedRunnables = mappedRunnables;

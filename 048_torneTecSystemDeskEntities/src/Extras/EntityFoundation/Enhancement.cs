@@ -91,6 +91,21 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     }
 
     /// <summary>
+    /// Every element of the newer root can be the target of an object reference.
+    /// </summary>
+    public abstract partial class BaseElement : IIdentifiable
+    {
+        /// <summary>
+        /// The check that this element is not referenced by the list of the owner yet (an
+        /// object reference list holds each target once).
+        /// </summary>
+        internal ElementCheckResult IsAlreadyInORList(BaseElement listOwner, Collections.IObjectReferenceList<ObjectReference> list)
+        {
+            return ElementCheckResultHelper.IsElementAlreadyInORList(list, this);
+        }
+    }
+
+    /// <summary>
     /// What the domain classes expect of BaseElement as the root they derive from (through
     /// EntityBase and HierarchicallyEntity): the entity contract of the older root, done with
     /// BaseElement's own state.
