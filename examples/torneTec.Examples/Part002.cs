@@ -17,6 +17,10 @@ namespace torneTec.Examples
     /// `002 examples/002/features.xml examples/002/platforms.xml sdf examples/002/app.sdf`;
     /// supportinfo and navigator need a display (xvfb-run), navigator the features of
     /// examples/002/navigator.xml: it shows the platform tree in the navigator pane and selects the platform;
+    /// `settings USERDATA` (features of examples/002/settings.xml, xvfb-run) applies the options pages and saves the user data;
+    /// `wakeonlan RECENTHW ADDRESS PORT` (examples/002/wakeonlan.xml, wakeonlan-platforms.xml, xvfb-run) sends the magic packets to ADDRESS:PORT;
+    /// `messages TEXT` (examples/002/messages.xml) has each platform report TEXT: the messages are logged in contexts after 5 s;
+    /// `gigalink DIR` (examples/002/gigalink.xml, gigalink-platforms.xml) writes the merged topology to DIR/Topology.inf;
     /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml;
     /// `firmware ROOT PLATFORM [repair]` (ROOT the installation holding Firmware/*.arc) the features of examples/002/firmware.xml
     /// and a display: `002 examples/002/firmware.xml examples/002/firmware-platforms.xml firmware examples/002/firmware DS1007`.
@@ -25,6 +29,12 @@ namespace torneTec.Examples
     {
         public static int Run(string[] args)
         {
+            string action = args.Length > 2 ? args[2] : string.Empty;
+            if (action == "settings" || action == "wakeonlan")
+            {
+                RegisterHostServices();
+            }
+
             var host = new FeatureManager();
             var features = new XmlDocument();
             features.Load(args[0]);
@@ -44,7 +54,6 @@ namespace torneTec.Examples
             Console.WriteLine("commands: " + string.Join(", ", host.CommandManager.RegisteredCommands.OrderBy(c => c)));
 
             int result = 0;
-            string action = args.Length > 2 ? args[2] : string.Empty;
             if (action == "sdf")
             {
                 var parser = (ISdfParser)host.GetFeature("SdfParser");
@@ -101,7 +110,31 @@ namespace torneTec.Examples
                 Console.WriteLine("filters: " + string.Join(", ", devices.FilterList.Select(f => f.Name)));
                 Console.WriteLine("shown devices: " + string.Join(", ", devices.ShownDevices.Select(d => d.Name)));
             }
+            else if (action == "settings")
+            {
+                Settings(host, args[3]);
+            }
+            else if (action == "wakeonlan")
+            {
+                WakeOnLan(host, args[3], args[4], int.Parse(args[5])).ForEach(Console.WriteLine);
+            }
+            else if (action == "gigalink")
+            {
+                // The user picks "Check Gigalink Topologies" in a context menu: the merged topology goes to DIR (TORNETEC_CONFIG).
+                Environment.SetEnvironmentVariable("TORNETEC_CONFIG", args[3]);
+                ((IContextMenuInvoke)host.GetFeature("CheckGigalinkTopologies")).InvokeMenuCommand("Platform", null, 37, 0);
+                Console.WriteLine(File.ReadAllText(Path.Combine(args[3], "Topology.inf")));
+            }
+            else if (action == "messages")
+            {
+                // Each platform reports TEXT on its own; platform management submits the messages in one context.
+                foreach (var name in host.PlatformObjectManager.Names.ToList())
+                {
+                    ((Platform)host.PlatformObjectManager.GetPlatformObject(name)).Report(args[3]);
+                }
 
+                System.Threading.Thread.Sleep(6000);
+            }
             else if (action == "register" || action == "recenthw" || action == "flightrecorder")
             {
                 result = RunRecentHardware(host, action, args);
@@ -129,6 +162,116 @@ namespace torneTec.Examples
 
             host.Shutdown();
             return result;
+        }
+
+        /// <summary>The host's settings, environment and user data services (in this process).</summary>
+        public static UserDataManager UserData { get; private set; }
+
+        /// <summary>Registers the host's settings and environment (kept in memory) and its user data manager as services.</summary>
+        public static void RegisterHostServices()
+        {
+            var settings = new Part012.Settings();
+            var services = torneTec.Common.ServiceProvider.ServiceProvider.Instance;
+            services.RegisterService(settings, typeof(torneTec.Common.Configuration.IReadSettings).GUID);
+            services.RegisterService(settings, typeof(torneTec.Common.Configuration.IWriteSettings).GUID);
+            services.RegisterService(settings, typeof(torneTec.Common.Configuration.IEnvironmentAccessor).GUID);
+            UserData = new UserDataManager();
+            services.RegisterService(UserData, typeof(torneTec.Common.UserData.IDSUserDataManager).GUID);
+        }
+
+        /// <summary>
+        /// The user's settings (file USERDATA) are loaded; in the options dialog the user turns the network search on
+        /// and the message dialogs and the service off on the general page and the search on automated startup on
+        /// in the platform management page; OK applies the pages; the user's settings are saved.
+        /// </summary>
+        public static void Settings(FeatureManager host, string userDataFile)
+        {
+            UserData.Load(userDataFile);
+            var settings = (IPlatformManagementSettingsInternal)host.GetFeature("PlatformManagementSettingsProvider");
+            Console.WriteLine("loaded: " + SettingsLine(host, settings));
+
+            // The options dialog, general page: OK applies it when changed.
+            var general = ((ISettingsPageProvider)host.GetFeature("PlatformManagementGeneralSettingsPage")).OptionsPage;
+            general.Load();
+            var model = (torneTec.PlatformManagement.BasicControls.ViewModels.PlatformManagementGeneralSettingsPageViewModel)general;
+            model.SeekOnStartup = true;
+            model.SeekNetworkPlatforms = true;
+            model.DisplayPlatformMessageDialogs = false;
+            model.UsePmService = false;
+            ApplyIfDirty(general);
+
+            // The options dialog again, platform management page (the control of the settings' user data).
+            var pmPage = (torneTec.Common.OptionsPages.IOptionsPage)UserData.UserData.OfType<IPlatformManagementSettingsPropertyObject>().First().UserControl;
+            pmPage.Load();
+            ((torneTec.PlatformManagement.ControlLibrary.Views.PlatformManagementSettingsControl)pmPage).CheckBoxSeekOnAutomatedStartup.Checked = true;
+            ApplyIfDirty(pmPage);
+
+            Console.WriteLine("applied: " + SettingsLine(host, settings));
+            UserData.Save(userDataFile);
+            Console.WriteLine(File.ReadAllText(userDataFile));
+        }
+
+        private static void ApplyIfDirty(torneTec.Common.OptionsPages.IOptionsPage page)
+        {
+            if (page.IsDirty)
+            {
+                page.Apply();
+            }
+        }
+
+        private static string SettingsLine(FeatureManager host, IPlatformManagementSettingsInternal s) =>
+            string.Format("search on startup {0}, network {1}, on automated startup {2}, network {3}, message dialogs {4}, state overview {5}, API {6}, service {7}",
+                s.SeekOnStartup, s.SeekNetworkPlatforms, s.SeekOnAutomatedStartup, s.SeekNetworkPlatformsOnAutomatedStartup, s.DisplayPlatformMessageDialogs,
+                s.DisplayStateOverviewDialog, s.PlatformAutomationAPIVersion,
+                host.ReadSetting(torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SectionGeneralSettings, torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SettingUsePmService, 1, typeof(int)));
+
+        /// <summary>
+        /// The platform management service keeps the recent hardware of the file; platform management gets its register
+        /// info server; the user's Wake-on-LAN settings point at ADDRESS:PORT, where a listener waits; the user chooses
+        /// "Wake on LAN", checks every node in the dialog, presses Wake and closes it. Gives the nodes listed and the
+        /// packets received.
+        /// </summary>
+        public static System.Collections.Generic.List<string> WakeOnLan(FeatureManager host, string recentHardware, string address, int port)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            new torneTec.PlatformManagement.Service.Grpc.RecentHardwareManagerAccess(new torneTec.PlatformManagement.Service.Grpc.ClientInfo(), 30).Deserialize(recentHardware);
+            var server = ((torneTec.PlatformManagement.FeatureProvider.PlatformManagementServiceProvider)host.GetFeature("PlatformManagementService")).CreatePlatformRegisterInfoServer();
+            server.Initialize();
+            host.PlatformObjectManager.PlatformRegisterInfoServer = server;
+            var section = torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SectionWakeOnLan;
+            host.WriteSetting(section, torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SettingWakeOnLanAddress, address);
+            host.WriteSetting(section, torneTec.InterfaceDefinitions.PlatformManagement.PlatformManagementSettings.SettingWakeOnLanPort, port);
+
+            using (var listener = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(address), port)))
+            {
+                EventHandler user = (s, e) =>
+                {
+                    var dlg = System.Windows.Forms.Application.OpenForms.OfType<torneTec.PlatformManagement.BasicControls.Views.WakeOnLanDialog>().FirstOrDefault();
+                    if (dlg != null && dlg.Visible)
+                    {
+                        foreach (System.Windows.Forms.ListViewItem item in dlg.Nodes.Items)
+                        {
+                            lines.Add("listed: " + string.Join(" | ", item.SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Select(x => x.Text)));
+                            item.Checked = true;
+                        }
+
+                        dlg.WakeButton.PerformClick();
+                        dlg.Close();
+                    }
+                };
+                System.Windows.Forms.Application.Idle += user;
+                host.CommandManager.Execute(41086);
+                System.Windows.Forms.Application.Idle -= user;
+
+                while (listener.Client.Poll(500000, System.Net.Sockets.SelectMode.SelectRead))
+                {
+                    var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+                    var packet = listener.Receive(ref from);
+                    lines.Add(string.Format("packet: {0} bytes, MAC {1}", packet.Length, BitConverter.ToString(packet, 6, 6)));
+                }
+            }
+
+            return lines;
         }
 
         /// <summary>

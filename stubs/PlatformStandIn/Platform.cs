@@ -160,7 +160,7 @@ namespace PlatformStandIn
 
         public static Platform FromXml(XElement e)
         {
-            var platform = new Platform((string)e.Attribute("Name"));
+            var platform = e.Elements("ProcessingUnit").Any() ? new ProcessingUnitPlatform((string)e.Attribute("Name")) : new Platform((string)e.Attribute("Name"));
             var hw = platform.Hardware(e, (string)e.Attribute("Name"));
             var root = platform.tree.Add((string)e.Attribute("Type"), hw);
             if (Enum.TryParse((string)e.Attribute("Type"), out torneTec.PlatformManagement.Automation.PlatformType type))
@@ -169,6 +169,8 @@ namespace PlatformStandIn
             }
             platform.Setup(root);
             platform.AddChildren(root, e);
+            (platform as ProcessingUnitPlatform)?.Units.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
+            platform.TopologyFile = (string)e.Attribute("TopologyFile");
             return platform;
         }
 

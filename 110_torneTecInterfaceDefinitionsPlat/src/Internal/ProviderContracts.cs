@@ -30,7 +30,14 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface ICursorProvider { }
 
     /// <summary>A provider of a page of the settings dialog.</summary>
-    public interface ISettingsPageProvider { }
+    public interface ISettingsPageProvider
+    {
+        /// <summary>The page's view the options dialog shows.</summary>
+        object UserControl { get; }
+
+        /// <summary>The page the options dialog applies.</summary>
+        torneTec.Common.OptionsPages.IOptionsPage OptionsPage { get; }
+    }
 
     /// <summary>Shows the open file dialog for the other providers.</summary>
     public interface IOpenFileDialogProvider { }
@@ -102,10 +109,31 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The platform management settings.</summary>
-    public interface IPlatformManagementSettingsInternal { }
+    public interface IPlatformManagementSettingsInternal
+    {
+        bool DisplayPlatformMessageDialogs { get; set; }
+
+        bool DisplayStateOverviewDialog { get; set; }
+
+        bool SeekOnStartup { get; set; }
+
+        bool SeekNetworkPlatforms { get; set; }
+
+        bool SeekOnAutomatedStartup { get; set; }
+
+        bool SeekNetworkPlatformsOnAutomatedStartup { get; set; }
+
+        string PlatformAutomationAPIVersion { get; set; }
+
+        IEnumerable<string> SupportedAutomationAPIVersions { get; }
+    }
 
     /// <summary>The settings shown in the platform management settings page.</summary>
-    public interface IPlatformManagementSettingsPropertyObject { }
+    public interface IPlatformManagementSettingsPropertyObject
+    {
+        /// <summary>The control the host's options dialog shows for these settings.</summary>
+        object UserControl { get; set; }
+    }
 
     /// <summary>A progress bar with one activity.</summary>
     public interface ISimpleProgressProvider { }
@@ -470,7 +498,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>The user manager provider.</summary>
-    public interface IUserManagerProvider { }
+    public interface IUserManagerProvider
+    {
+        /// <summary>Registers the user data object of the COM class (by GUID) at the levels; gives the object made.</summary>
+        object RegisterUserData(int Levels, Guid UserDataObject);
+    }
 
     /// <summary>The users' data kept by the user manager.</summary>
     public interface IUserManagerData { }
