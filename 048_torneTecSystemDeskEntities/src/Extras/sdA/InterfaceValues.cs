@@ -5,25 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
     // Finding an interface element of an interface value by its name, as the connection analysis
     // pairs the elements of two compatible interfaces; null when there is none of that name.
 
-    public abstract partial class InterfaceValue
-    {
-        /// <summary>
-        /// Whether the other interface value stands for the same interface type as this one (both
-        /// parts are of one type), so the two can be connected element by element.
-        /// </summary>
-        public bool IsTypeEqualInterface(InterfaceValue other)
-        {
-            if (other == null)
-            {
-                return false;
-            }
-            InterfacePart thisPart = this.InterfaceEntityPartTarget;
-            InterfacePart otherPart = other.InterfaceEntityPartTarget;
-            return thisPart != null && otherPart != null && thisPart.EntityType != null
-                && ReferenceEquals(thisPart.EntityType, otherPart.EntityType);
-        }
-    }
-
     public partial class SenderReceiverInterfaceValue
     {
         public DataElementValue FindDataElement(string name)

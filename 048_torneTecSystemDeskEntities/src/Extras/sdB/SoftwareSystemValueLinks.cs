@@ -66,22 +66,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
     public partial class PortValue
     {
         /// <summary>
-        /// The interface of the port. A port of the newer generation has one interface; for a port
-        /// with several, the first one.
-        /// </summary>
-        public InterfaceValue InterfaceValue
-        {
-            get
-            {
-                foreach (InterfaceValue interfaceValue in InterfaceValues)
-                {
-                    return interfaceValue;
-                }
-                return null;
-            }
-        }
-
-        /// <summary>
         /// A port's library element is the port part on its component type.
         /// </summary>
         public override NamedEntity LibraryElementLink

@@ -1,16 +1,5 @@
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 {
-    public partial struct ElementCheckResult
-    {
-        /// <summary>
-        /// Throws the exception of a failed result; a passed result does nothing.
-        /// </summary>
-        public void EvaluateResultForException()
-        {
-            BaseElement.EvaluateResultForException(this);
-        }
-    }
-
     /// <summary>
     /// Checks called on strings as extension methods.
     /// </summary>

@@ -28,22 +28,3 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         }
     }
 }
-
-namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
-{
-    // A value collection finds the value of a part (the collections declare this indexer).
-    public partial interface IReadOnlyAdapterValueCollection
-    {
-        AdapterSoftwareComponentValue this[AdapterSoftwareComponentPart part] { get; }
-    }
-
-    public partial interface IReadOnlyAtomicSoftwareComponentValueCollection
-    {
-        AtomicSoftwareComponentValue this[AtomicSoftwareComponentPart part] { get; }
-    }
-
-    public partial interface IReadOnlyCompositionValueCollection
-    {
-        CompositionValue this[CompositionPart part] { get; }
-    }
-}

@@ -99,7 +99,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
             // Writeability is checked first. When it is plainly False, the base type is not
             // checked at all, so the result carries only the writeability objection.
             ElementCheckResult result = this.CheckIsWriteable();
-            if (!result.False)
+            if (!result.IsFalse())
             {
                 // The &= combines both results, so a writeable element can still be rejected here
                 // for its base type.

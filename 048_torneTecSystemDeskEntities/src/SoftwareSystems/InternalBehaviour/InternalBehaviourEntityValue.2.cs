@@ -293,7 +293,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             // A False writability result is final; the namespace check is skipped because it
             // cannot make the combined result any better.
-            if (!result.False)
+            if (!result.IsFalse())
             {
                 result = result & CheckNamespaceItem(calibrationParameter);
             }

@@ -274,7 +274,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             ElementCheckResult result = this.CheckIsNumberDataSetsWriteable();
 
-            if (!result.False)
+            if (!result.IsFalse())
             {
                 result = result & this.IsNumberDataSetsValid(value);
             }
@@ -368,7 +368,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             ElementCheckResult result = this.CheckIsWriteable();
 
-            if (!result.False)
+            if (!result.IsFalse())
             {
                 result = result & this.IsBlockSizeValid(value);
             }
@@ -831,7 +831,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             ElementCheckResult result = this.CheckIsWritingFrequencyWriteable();
 
-            if (!result.False)
+            if (!result.IsFalse())
             {
                 result = result & this.IsWritingFrequencyValid(value);
             }
