@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
     /// This exception is thrown when an list handled by the SoftwareComponents package contains wrong entities.
     /// </summary>
     [Serializable]
-    public class InvalidListItemException : SoftwareComponentsBaseException
+    public partial class InvalidListItemException : SoftwareComponentsBaseException
     {
         /// <summary>
         /// Create a new instance of the <see cref="InvalidListItemException"/> class.

@@ -36,7 +36,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 // Only a value that is neither type-library nor part-library relevant and whose
                 // part and type both resolve may sort internal behaviours; any failed check or
                 // null on the chain leaves the result false.
-                if ((base.CheckGetIsTypeLibraryRelevant(new EntityMessageContainer[0]) && !base.IsTypeLibraryRelevant) && ((base.CheckGetIsPartLibraryRelevant(new EntityMessageContainer[0]) && !base.IsPartLibraryRelevant) && (this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && (base.AtomicSoftwareComponentEntityPart.CheckGetTarget(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget != null)))) && ((this.AtomicSoftwareComponentEntityPartTarget.CheckGetAtomicSoftwareComponentEntityType(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType != null)) && this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType.AreChildsSortable(typeof(torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity))))
+                if ((base.CheckGetIsTypeLibraryRelevant(new EntityMessageContainer[0]) && !base.IsTypeLibraryRelevant) && ((base.CheckGetIsPartLibraryRelevant(new EntityMessageContainer[0]) && !base.IsPartLibraryRelevant) && (this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPart.CheckGetTarget(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget != null)))) && ((this.AtomicSoftwareComponentEntityPartTarget.CheckGetAtomicSoftwareComponentEntityType(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType != null)) && this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType.AreChildsSortable(typeof(torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity))))
                 {
                     flag = base.AreChildsSortable(type);
                 }
@@ -67,7 +67,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// </summary>
         private bool AreInternalBehaviorsSorted()
         {
-            return (base.CheckGetIsTypeLibraryRelevant(new EntityMessageContainer[0]) && !base.IsTypeLibraryRelevant && (base.CheckGetIsPartLibraryRelevant(new EntityMessageContainer[0]) && !base.IsPartLibraryRelevant) && (this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && (base.AtomicSoftwareComponentEntityPart.CheckGetTarget(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget != null)) && ((this.AtomicSoftwareComponentEntityPartTarget.CheckGetAtomicSoftwareComponentEntityType(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType != null)) && this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType.AreChildsSorted(typeof(torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity)))));
+            return (base.CheckGetIsTypeLibraryRelevant(new EntityMessageContainer[0]) && !base.IsTypeLibraryRelevant && (base.CheckGetIsPartLibraryRelevant(new EntityMessageContainer[0]) && !base.IsPartLibraryRelevant) && (this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPart.CheckGetTarget(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget != null)) && ((this.AtomicSoftwareComponentEntityPartTarget.CheckGetAtomicSoftwareComponentEntityType(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType != null)) && this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType.AreChildsSorted(typeof(torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity)))));
         }
 
         public override void SetChildsSorted(Type type, bool value)
@@ -79,7 +79,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             {
                 // The flag is forwarded only when both library flags are off and the part and its
                 // type resolve; otherwise just the base state changes.
-                if ((((base.CheckGetIsTypeLibraryRelevant(new EntityMessageContainer[0]) && !base.IsTypeLibraryRelevant) && (base.CheckGetIsPartLibraryRelevant(new EntityMessageContainer[0]) && !base.IsPartLibraryRelevant)) && ((this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && (base.AtomicSoftwareComponentEntityPart.CheckGetTarget(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget != null))) && ((this.AtomicSoftwareComponentEntityPartTarget.CheckGetAtomicSoftwareComponentEntityType(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType != null))))))
+                if ((((base.CheckGetIsTypeLibraryRelevant(new EntityMessageContainer[0]) && !base.IsTypeLibraryRelevant) && (base.CheckGetIsPartLibraryRelevant(new EntityMessageContainer[0]) && !base.IsPartLibraryRelevant)) && ((this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPart.CheckGetTarget(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget != null))) && ((this.AtomicSoftwareComponentEntityPartTarget.CheckGetAtomicSoftwareComponentEntityType(new EntityMessageContainer[0]) && (this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType != null))))))
                 {
                     this.AtomicSoftwareComponentEntityPartTarget.AtomicSoftwareComponentEntityType.SetChildsSorted(typeof(torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity), value);
                 }
@@ -93,7 +93,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             // Hooking only happens when the entity part resolves to an AtomicSoftwareComponentPart
             // and its internal behaviours can be read; otherwise no list is observed and later
             // structure changes are not forwarded.
-            bool flag = ((this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && base.AtomicSoftwareComponentEntityPart.TryTargetAs<AtomicSoftwareComponentPart>(out part)) && (part != null)) && part.CheckGetInternalBehaviours(new EntityMessageContainer[0]);
+            bool flag = ((this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && this.AtomicSoftwareComponentEntityPart.TryTargetAs<AtomicSoftwareComponentPart>(out part)) && (part != null)) && part.CheckGetInternalBehaviours(new EntityMessageContainer[0]);
             if (flag)
             {
                 // Each behaviour already present gets its implementation and runnable lists hooked
