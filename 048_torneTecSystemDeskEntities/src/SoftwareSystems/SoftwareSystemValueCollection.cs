@@ -556,7 +556,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems {
         /// Delegates to the wrapped list, which takes an untyped item.
         /// </summary>
         public int IndexOf(object item) {
-            return this.wrappedList.IndexOf(item);
+            return ((System.Collections.IList)this.wrappedList).IndexOf(item);
         }
 #endregion
 #region IReadOnlyEntityList<T> Indexer

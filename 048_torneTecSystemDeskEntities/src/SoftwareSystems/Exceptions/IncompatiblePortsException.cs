@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
     /// This exception is thrown when an attempt is made to connect two incompatible ports.
     /// </summary>
     [Serializable]
-    public class IncompatiblePortsException : SoftwareComponentsBaseException
+    public partial class IncompatiblePortsException : SoftwareComponentsBaseException
     {
         /// <summary>
         /// Placeholder order follows the constructor: {0} is the sink and {1} the source. Swapping

@@ -4,6 +4,7 @@ using  torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using  torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using  torneTec.SystemDesk.Entities.Diagrams;
 using  torneTec.SystemDesk.Entities.Simulations;
+using  torneTec.SystemDesk.Entities.Properties.EntityFoundationProperties;
 
 namespace  torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {
