@@ -17,5 +17,32 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
             newLibraryElement.SynchronizeFromValue(valueElement);
             return newLibraryElement;
         }
+
+        /// <summary>
+        /// The array width stored on the variable itself (<see cref="ArrayWidth"/> gives the data
+        /// type's width first), as the variable values copy it.
+        /// </summary>
+        internal int? LocalArrayWidth
+        {
+            get { return this.arrayWidth; }
+        }
+
+        /// <summary>
+        /// The minimum stored on the variable itself (<see cref="MinValue"/> gives the data type's
+        /// limit first), as the variable values copy it.
+        /// </summary>
+        internal Datatype.Limit? LocalMinValue
+        {
+            get { return this.minValue; }
+        }
+
+        /// <summary>
+        /// The maximum stored on the variable itself (<see cref="MaxValue"/> gives the data type's
+        /// limit first), as the variable values copy it.
+        /// </summary>
+        internal Datatype.Limit? LocalMaxValue
+        {
+            get { return this.maxValue; }
+        }
     }
 }
