@@ -105,7 +105,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>A transaction's state change: which transaction, from which state, to which.</summary>
-    public class TransactionStateEventArgs : EventArgs
+    public partial class TransactionStateEventArgs : EventArgs
     {
         public TransactionStateEventArgs(TransactionType transaction, TransactionState oldValue, TransactionState newValue)
         {

@@ -171,6 +171,7 @@ namespace PlatformStandIn
             platform.AddChildren(root, e);
             (platform as ProcessingUnitPlatform)?.Units.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
             platform.TopologyFile = (string)e.Attribute("TopologyFile");
+            platform.DriverInUse = (string)e.Attribute("Driver") == "InUse";
             return platform;
         }
 

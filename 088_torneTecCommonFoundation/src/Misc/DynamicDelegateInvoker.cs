@@ -8,7 +8,7 @@ namespace torneTec.Common.Foundation.Misc
     /// when it belongs to a control that needs that), so an event of any delegate type can be
     /// raised through one method.
     /// </summary>
-    public static class DynamicDelegateInvoker
+    public static partial class DynamicDelegateInvoker
     {
         public static void InvokeEvent(Delegate handlers, object sender, EventArgs e)
         {

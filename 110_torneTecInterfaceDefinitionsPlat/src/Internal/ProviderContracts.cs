@@ -136,10 +136,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>A progress bar with one activity.</summary>
-    public interface ISimpleProgressProvider { }
+    public partial interface ISimpleProgressProvider { }
 
     /// <summary>A progress window with several activities.</summary>
-    public interface IAdvancedProgressProvider { }
+    public partial interface IAdvancedProgressProvider { }
 
     /// <summary>Refreshes the platforms' interface connections.</summary>
     public partial interface IRefreshInterfaceConnectionProvider
@@ -398,10 +398,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
-    public interface IPlatformSeeker
+    public partial interface IPlatformSeeker
     {
         /// <summary>Whether the connections the seeker searches already cover the connection types.</summary>
-        bool CheckRefreshPlatformConnection(InterfaceConnectionType[] connectionTypes);
+        bool CheckRefreshPlatformConnection(IEnumerable<InterfaceConnectionType> connectionTypes);
     }
 
     /// <summary>Writes and reads the registered platforms (recent hardware) to and from a section stream.</summary>
