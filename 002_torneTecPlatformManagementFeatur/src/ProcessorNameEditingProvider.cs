@@ -464,7 +464,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
 								string modelCoreName = DataAccessors.Name.GetValue(core);
 								string modelProcessorName = DataAccessors.ProcessorName.GetValue(core);
 								
-								object configurationProcessorName;
+								string configurationProcessorName;
 								// Cores whose name is not a key in the board configuration, or
 								// whose stored value is null, never count as changed.
 								if(platformRegisterInfoPb.Configuration.TryGetValue(modelCoreName, out configurationProcessorName))
@@ -704,7 +704,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
 								string modelProcessorName = DataAccessors.ProcessorName.GetValue(core);
 
 								// Find the name in the configuration.
-								object configurationProcessorName; 
+								string configurationProcessorName; 
 								// Only cores already present in the board configuration are
 								// updated; cores missing from it are skipped without a message.
 								if(platformRegisterInfoPb.Configuration.TryGetValue(modelCoreName, out configurationProcessorName))
@@ -860,7 +860,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
 								if (platformRegisterInfoPb != null)
 								{
 									var configurationTemp = platformRegisterInfoPb.Configuration;
-									foreach (KeyValuePair<string, object> pair in configurationTemp)
+									foreach (KeyValuePair<string, string> pair in configurationTemp)
 									{
 										// The stored values of all registered boards of the
 										// platform are collected, and one empty value is enough

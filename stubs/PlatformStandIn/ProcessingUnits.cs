@@ -12,7 +12,7 @@ using torneTec.PlatformManagement.Foundation;
 namespace PlatformStandIn
 {
     /// <summary>A platform described with processing units.</summary>
-    public class ProcessingUnitPlatform : Platform, IProcessingUnitOwningPlatform
+    public partial class ProcessingUnitPlatform : Platform, IProcessingUnitOwningPlatform
     {
         public ProcessingUnitPlatform(string name)
             : base(name)
@@ -39,11 +39,17 @@ namespace PlatformStandIn
         public static ProcessingUnit FromXml(XElement e)
         {
             string Text(string name) => (string)e.Attribute(name) ?? string.Empty;
-            return new ProcessingUnit
+            var unit = new ProcessingUnit
             {
                 IsConnected = (bool?)e.Attribute("Connected") ?? false,
                 RegisterInfo = new PlatformRegisterInfo { Name = Text("Name"), SerialNumber = Text("SerialNumber"), DSNumber = Text("DSNumber"), MACAddress = Text("MACAddress"), Active = true },
             };
+            foreach (var core in e.Elements("Core"))
+            {
+                unit.RegisterInfo.Configuration[(string)core.Attribute("Name")] = (string)core.Attribute("ProcessorName") ?? string.Empty;
+            }
+
+            return unit;
         }
     }
 }

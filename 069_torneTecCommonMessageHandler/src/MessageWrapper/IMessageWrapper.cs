@@ -20,7 +20,7 @@ namespace torneTec.Common.MessageHandler.MessageWrapper
     /// Submits the messages of one module, nesting them under the contexts the caller opens, and
     /// shows those whose dialog format asks for a dialog.
     /// </summary>
-    public interface IMessageWrapper
+    public partial interface IMessageWrapper
     {
         /// <summary>
         /// Submits a message and, when its dialog format asks for one, displays it; returns the

@@ -10,7 +10,7 @@ namespace torneTec.Common.MessageHandler.MessageWrapper
     /// The message wrapper of one module (see <see cref="IMessageWrapper"/>). Contexts nest: each
     /// open context is the parent of what is submitted until it closes.
     /// </summary>
-    public class MessageWrapper : IMessageWrapper
+    public partial class MessageWrapper : IMessageWrapper
     {
         private readonly IMessageHandler handler;
         private readonly List<Context> contexts = new List<Context>();

@@ -193,7 +193,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IPlatformNodesBuilder { }
 
     /// <summary>A platform's hardware as a tree.</summary>
-    public interface IHardwareTree
+    public partial interface IHardwareTree
     {
         /// <summary>The platform that owns the tree.</summary>
         object OwnerPlatform { get; }
@@ -236,7 +236,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The platform management service's register info server.</summary>
-    public interface IPlatformRegisterInfoServer
+    public partial interface IPlatformRegisterInfoServer
     {
         IRecentHardwareAccess RecentHardware { get; }
 
@@ -343,7 +343,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>A platform common to several products (always counts as registered).</summary>
-    public interface ICommonPlatform
+    public partial interface ICommonPlatform
     {
         /// <summary>The kind of platform.</summary>
         torneTec.PlatformManagement.Automation.PlatformType PlatformType { get; }

@@ -4,7 +4,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
 {
     /// <summary>The member platforms of a multiprocessor system, by position.</summary>
-    public interface IMultiprocessorPlatforms : IEnumerable<IPlatformObject>
+    public partial interface IMultiprocessorPlatforms : IEnumerable<IPlatformObject>
     {
         [System.Runtime.CompilerServices.IndexerName("PlatformAt")]
         ICommonPlatform this[int index] { get; }
@@ -13,7 +13,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
     }
 
     /// <summary>A multiprocessor system made of member platforms.</summary>
-    public interface IMultiprocessorPlatform
+    public partial interface IMultiprocessorPlatform
     {
         IMultiprocessorPlatforms Platforms { get; }
     }

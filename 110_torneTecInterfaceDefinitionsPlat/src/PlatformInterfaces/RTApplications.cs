@@ -19,7 +19,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
     }
 
     /// <summary>A platform whose processing units are platforms of their own.</summary>
-    public interface IAdvancedHardwareNode<T>
+    public partial interface IAdvancedHardwareNode<T>
     {
         /// <summary>The object of the hardware node.</summary>
         T Source { get; }
