@@ -153,6 +153,10 @@ namespace torneTec.Examples
                 }
             }
 
+            else if (action == "refresh" || action == "processornames")
+            {
+                result = RunInterfaceConnection(host, action, args);
+            }
             else if (action == "firmware")
             {
                 // The installed firmware archives are those of the installation (TORNETEC_ROOT).

@@ -54,6 +54,12 @@ namespace FeatureManagerStandIn
 
             var args = new TransactionStateEventArgs(t.Type, transactionStates[transaction], newState);
             TransactionStateChanging?.Invoke(this, args);
+            if (args.Cancel)
+            {
+                TransactionLog.Add(t.Type + ": " + newState + " refused");
+                return false;
+            }
+
             transactionStates[transaction] = newState;
             TransactionLog.Add(t.Type + ": " + args.OldValue + " -> " + newState);
             TransactionStateChanged?.Invoke(this, args);

@@ -4,7 +4,7 @@
 // <Core Name="Core 1" ProcessorName=".."/> into its register info).
 using System;
 using System.Collections.Generic;
-using torneTec.Common.Foundation.BasicDataStructureInterfaces;
+using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 
 namespace PlatformStandIn

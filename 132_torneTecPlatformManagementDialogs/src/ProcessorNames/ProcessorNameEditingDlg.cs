@@ -32,14 +32,13 @@ namespace torneTec.PlatformManagement.Dialogs
             Grid.Columns.Add("ProcessorName", "Processor Name");
             Grid.Columns[0].ReadOnly = true;
             Grid.Columns[1].ReadOnly = true;
-            var ok = new Button { Text = "OK" };
             var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
             var helpButton = new Button { Text = "Help" };
-            ok.Click += (s, e) => OkClicked();
+            OkButton.Click += (s, e) => OkClicked();
             ApplyButton.Click += (s, e) => Apply();
             helpButton.Click += (s, e) => help?.Invoke();
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36 };
-            buttons.Controls.AddRange(new Control[] { ok, cancel, ApplyButton, helpButton });
+            buttons.Controls.AddRange(new Control[] { OkButton, cancel, ApplyButton, helpButton });
             Controls.Add(Grid);
             Controls.Add(info);
             Controls.Add(buttons);
@@ -50,6 +49,8 @@ namespace torneTec.PlatformManagement.Dialogs
         public DataGridView Grid { get; } = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
 
         public Button ApplyButton { get; } = new Button { Text = "Apply" };
+
+        public Button OkButton { get; } = new Button { Text = "OK" };
 
         /// <summary>Called with the model when the user applies valid names.</summary>
         public Action<IForest<IObjectBase>> ApplyModel { get; set; }
