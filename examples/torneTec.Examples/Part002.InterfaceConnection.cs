@@ -97,6 +97,9 @@ namespace torneTec.Examples
             var server = ((PlatformManagementServiceProvider)host.GetFeature("PlatformManagementServiceProvider")).CreatePlatformRegisterInfoServer();
             server.Initialize();
             host.PlatformObjectManager.PlatformRegisterInfoServer = server;
+
+            // The platforms registered with platform management are the registered ones of their recent hardware entries.
+            server.AddRegisterInfo(server.RecentHardware.GetItems(null, true).Where(i => host.PlatformObjectManager.GetPlatformObject(i.Name) != null).ToList(), false);
             return server;
         }
     }
