@@ -51,8 +51,7 @@ namespace torneTec.Tests.P002
 
             Assert.True(host.CommandManager.Execute(41031));
 
-            var expected = new[] { InterfaceConnectionType.Hardware, InterfaceConnectionType.OfflineSimulation };
-            Assert.Equal(expected, ((Platform)host.PlatformObjectManager.GetPlatformObject("MicroAutoBox")).SearchedConnections);
+            Assert.Equal("Hardware,OfflineSimulation", string.Join(",", ((Platform)host.PlatformObjectManager.GetPlatformObject("MicroAutoBox")).SearchedConnections));
             Assert.Equal("Hardware,OfflineSimulation", refreshed);
             Assert.Empty(host.Transactions);
         }
@@ -68,7 +67,7 @@ namespace torneTec.Tests.P002
             Assert.False(provider.RefreshInterfaceConnections(new[] { InterfaceConnectionType.Hardware }));
             Assert.Empty(rig.SearchedConnections);
             Assert.True(provider.RefreshInterfaceConnections(new[] { InterfaceConnectionType.Hardware }, true));
-            Assert.Equal(new[] { InterfaceConnectionType.Hardware }, rig.SearchedConnections);
+            Assert.Equal("Hardware", string.Join(",", rig.SearchedConnections));
         }
 
         [Fact]
