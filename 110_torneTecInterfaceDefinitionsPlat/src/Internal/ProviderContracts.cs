@@ -136,10 +136,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>A progress bar with one activity.</summary>
-    public interface ISimpleProgressProvider { }
+    public partial interface ISimpleProgressProvider { }
 
     /// <summary>A progress window with several activities.</summary>
-    public interface IAdvancedProgressProvider { }
+    public partial interface IAdvancedProgressProvider { }
 
     /// <summary>Refreshes the platforms' interface connections.</summary>
     public partial interface IRefreshInterfaceConnectionProvider
@@ -193,7 +193,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IPlatformNodesBuilder { }
 
     /// <summary>A platform's hardware as a tree.</summary>
-    public interface IHardwareTree
+    public partial interface IHardwareTree
     {
         /// <summary>The platform that owns the tree.</summary>
         object OwnerPlatform { get; }
@@ -236,7 +236,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>The platform management service's register info server.</summary>
-    public interface IPlatformRegisterInfoServer
+    public partial interface IPlatformRegisterInfoServer
     {
         IRecentHardwareAccess RecentHardware { get; }
 
@@ -343,7 +343,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>A platform common to several products (always counts as registered).</summary>
-    public interface ICommonPlatform
+    public partial interface ICommonPlatform
     {
         /// <summary>The kind of platform.</summary>
         torneTec.PlatformManagement.Automation.PlatformType PlatformType { get; }
@@ -398,10 +398,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
-    public interface IPlatformSeeker
+    public partial interface IPlatformSeeker
     {
         /// <summary>Whether the connections the seeker searches already cover the connection types.</summary>
-        bool CheckRefreshPlatformConnection(InterfaceConnectionType[] connectionTypes);
+        bool CheckRefreshPlatformConnection(IEnumerable<InterfaceConnectionType> connectionTypes);
     }
 
     /// <summary>Writes and reads the registered platforms (recent hardware) to and from a section stream.</summary>
