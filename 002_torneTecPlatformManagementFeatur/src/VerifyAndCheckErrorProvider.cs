@@ -57,8 +57,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
 
             if (pmInitEvents != null)
             {
-                pmInitEvents.StartingUp += new EventHandler<EventArgs>(pmInitializationEvents_StartingUp);
-                pmInitEvents.ShuttingDown += new EventHandler<EventArgs>(pmInitializationEvents_ShuttingDown);
+                pmInitEvents.StartingUp += new EventHandler(pmInitializationEvents_StartingUp);
+                pmInitEvents.ShuttingDown += new EventHandler(pmInitializationEvents_ShuttingDown);
             }
 
             this.ReadConfiguration(configuration);
@@ -312,7 +312,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
 
             if (poAccess != null)
             {
-                IEnumerable<IPlatformObject> allPlatformObjects = poAccess.GetRegisteredPlatforms(platformFilter);
+                IEnumerable<IPlatformObject> allPlatformObjects = poAccess.GetRegisteredPlatforms(platformFilter.Invoke);
 
                 lock (new object())
                 {
@@ -322,7 +322,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     IEnumerable<IPlatformObject> tempParentPOs = allPlatformObjects.Where(x =>
                     {
                         IPlatformSeeker seeker = poAccess.GetSeeker(x);
-                        return (seeker != null && (seeker as IPlatformSeeker).DriverType == torneTec.DataAccessInterface.DriverType.Master);
+                        return (seeker != null && (seeker as IPlatformSeeker).DriverType == (int)torneTec.DataAccessInterface.DriverType.Master);
                     });
 
                     // The filtered sequence is copied into a list so the seeker lookup runs only

@@ -1,4 +1,5 @@
 using torneTec;
+using torneTec.DataAccessInterface;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess;
@@ -215,9 +216,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
             if (poAccess != null)
             {
                 var registeredPlatforms =
-                    new List<IPlatformObject>(poAccess.GetRegisteredPlatforms(platformFilter));
+                    new List<IPlatformObject>(poAccess.GetRegisteredPlatforms(platformFilter.Invoke));
                 var platformObjects =
-                    new List<IPlatformObject>(poAccess.GetPlatformObjects(PlatformObjectType.Registered,
+                    new List<IPlatformObject>(poAccess.GetPlatformObjects(PlatformObjectType.RegisteredPlatform,
                     po => po is IPlatformVerification));
                 // With nothing registered, no message browser is created and nothing is checked on
                 // this pass.
@@ -272,7 +273,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                                     Where(x =>
                                     {
                                         IPlatformSeeker seeker = poAccess.GetSeeker(x);
-                                        return seeker != null && seeker.DriverType == DriverType.XilDp;
+                                        return seeker != null && seeker.DriverType == (int)DriverType.XilDp;
                                     });
                                 // These platforms are verified first and in type order, because
                                 // other targets may refer to them. The same list later removes

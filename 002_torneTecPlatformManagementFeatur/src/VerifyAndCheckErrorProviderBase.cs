@@ -241,7 +241,7 @@ namespace torneTec.PlatformManagement.FeatureProvider {
                 if (!(platformFilter is null)) {
                     // Cast throws an InvalidCastException if any returned class object is not an
                     // IPlatformSeeker.
-                    this.AreClibBasedPlatformsSupported = platformFilter.Cast<IPlatformSeeker>().Any(x => x.DriverType == PlatformDriverType.ClassB);
+                    this.AreClibBasedPlatformsSupported = platformFilter.Cast<IPlatformSeeker>().Any(x => x.DriverType == (int)PlatformDriverType.ClassB);
                 }
             }
             base.ConnectToOtherComponents(sender, e);
@@ -348,7 +348,7 @@ namespace torneTec.PlatformManagement.FeatureProvider {
             if (FeatureManager.GetPlatformObjectAccess() is IPlatformObjectManager2 pom) {
                 var platformFilter = pom.GetPlatformObjects(PlatformObjectType.Class, po => true);
                 if (!(platformFilter is null)) {
-                    this.AreClibBasedPlatformsSupported = platformFilter.Cast<IPlatformSeeker>().Any(x => x.DriverType == PlatformDriverType.ClassB);
+                    this.AreClibBasedPlatformsSupported = platformFilter.Cast<IPlatformSeeker>().Any(x => x.DriverType == (int)PlatformDriverType.ClassB);
                 }
             }
 

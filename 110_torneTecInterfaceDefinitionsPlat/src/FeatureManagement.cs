@@ -190,7 +190,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>Platform management starting up and shutting down, before and after the component life cycle.</summary>
-    public interface IPlatformManagementInitializationEvents
+    public partial interface IPlatformManagementInitializationEvents
     {
         event EventHandler StartingUp;
         event EventHandler ShuttingDown;

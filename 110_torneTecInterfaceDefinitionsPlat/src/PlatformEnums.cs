@@ -62,17 +62,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         Seeker,
     }
 
-    /// <summary>The driver of a platform.</summary>
-    public enum DriverType
-    {
-        Master,
-        XilDp,
-    }
-
-    /// <summary>The driver class of a platform.</summary>
+    /// <summary>The driver class of a platform (the number a seeker gives as its DriverType).</summary>
     public enum PlatformDriverType
     {
-        ClassB,
+        // The class-B driver reaches its platforms through the host library (CLIB): the XilDp driver.
+        ClassB = torneTec.DataAccessInterface.DriverType.XilDp,
     }
 
     /// <summary>The outcome of a verification.</summary>

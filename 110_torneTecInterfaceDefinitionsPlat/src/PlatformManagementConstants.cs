@@ -51,6 +51,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         ConnectedPlatform,
         RegisteredOrSpy,
         Platform,
+        // The platform classes: one seeker per platform type.
+        Class,
+        // The feature providers that take part in platform management (e.g. the device coordinator).
+        FeatureProvider,
     }
 
     /// <summary>The platforms platform management knows, by name.</summary>

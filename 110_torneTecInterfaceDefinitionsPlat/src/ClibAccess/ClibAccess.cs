@@ -16,7 +16,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess
     }
 
     /// <summary>Access to the platforms through the host library, per connection type.</summary>
-    public interface IClibAccessManagement { }
+    public partial interface IClibAccessManagement { }
 
     /// <summary>The platforms the host library sees on the bus and on the network.</summary>
     public partial interface IClibPlatformAccess { }

@@ -181,7 +181,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IUpdateFirmwareProvider3 { }
 
     /// <summary>Verifies the platforms and checks them for errors.</summary>
-    public interface IVerifyCheckErrorProvider { }
+    public partial interface IVerifyCheckErrorProvider { }
 
     /// <summary>Shows a wait form while a long step runs.</summary>
     public interface IWaitFormProvider { }
@@ -274,7 +274,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     }
 
     /// <summary>Advanced verification of a platform.</summary>
-    public interface IAdvancedPlatformVerification { }
+    public partial interface IAdvancedPlatformVerification { }
 
     /// <summary>The owner window given by a native window handle.</summary>
     public interface IComponentServices
@@ -398,7 +398,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     }
 
     /// <summary>Seeks the platforms of one kind on the interfaces of this machine.</summary>
-    public interface IPlatformSeeker
+    public partial interface IPlatformSeeker
     {
         /// <summary>Whether the connections the seeker searches already cover the connection types.</summary>
         bool CheckRefreshPlatformConnection(InterfaceConnectionType[] connectionTypes);
