@@ -45,6 +45,8 @@ namespace FeatureManagerStandIn
         public event EventHandler<PlatformTreeEventArgs> OnCreatePlatformTree;
         public event EventHandler StartingUp;
         public event EventHandler ShuttingDown;
+        public event EventHandler StartupFinished;
+        public event EventHandler ShutdownFinished;
 
         public ICoordinator Coordinator => this;
 
@@ -110,6 +112,7 @@ namespace FeatureManagerStandIn
             OnConnectToOtherComponents?.Invoke(this, new ComponentStateEventArgs());
             OnInsertGUIElements?.Invoke(this, new ComponentStateEventArgs());
             OnStartupCompleted?.Invoke(this, new ComponentStateEventArgs());
+            StartupFinished?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Platform management shuts down: the reverse steps of Startup.</summary>
@@ -120,6 +123,7 @@ namespace FeatureManagerStandIn
             OnRemoveGUIElements?.Invoke(this, new ComponentStateEventArgs());
             OnRemoveComponentConnections?.Invoke(this, new ComponentStateEventArgs());
             ShuttingDown?.Invoke(this, EventArgs.Empty);
+            ShutdownFinished?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>A platform is registered: platform management knows it and tells the providers.</summary>

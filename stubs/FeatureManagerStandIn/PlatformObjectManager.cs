@@ -63,7 +63,8 @@ namespace FeatureManagerStandIn
         }
 
         public IEnumerable<IPlatformObject> GetPlatformObjects(PlatformObjectType type, Func<IPlatformObject, bool> predicate) =>
-            platforms.Values.Where(p => type != PlatformObjectType.RegisteredPlatform || registered.Contains(p)).Where(predicate).ToList();
+            (type == PlatformObjectType.Class ? Seekers : type == PlatformObjectType.FeatureProvider ? Enumerable.Empty<IPlatformObject>() : platforms.Values)
+            .Where(p => type != PlatformObjectType.RegisteredPlatform || registered.Contains(p)).Where(predicate).ToList();
 
         public IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> predicate) =>
             registered.Where(predicate).ToList();

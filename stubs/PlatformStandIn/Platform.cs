@@ -32,6 +32,9 @@ namespace PlatformStandIn
         /// <summary>The version of the firmware on the hardware (none when empty).</summary>
         public string Firmware { get; set; }
 
+        /// <summary>The error the hardware is in (none when empty).</summary>
+        public string Error { get; set; }
+
         /// <summary>Programming the hardware's flash fails (a defective board).</summary>
         public bool FlashFails { get; set; }
 
@@ -171,6 +174,7 @@ namespace PlatformStandIn
             platform.AddChildren(root, e);
             (platform as ProcessingUnitPlatform)?.Units.AddRange(e.Elements("ProcessingUnit").Select(ProcessingUnit.FromXml));
             platform.TopologyFile = (string)e.Attribute("TopologyFile");
+            platform.ReadDriver(e);
             return platform;
         }
 
@@ -207,6 +211,7 @@ namespace PlatformStandIn
                 HardwareTree = this,
                 Firmware = (string)e.Attribute("Firmware"),
                 FlashFails = (bool?)e.Attribute("FlashFails") ?? false,
+                Error = (string)e.Attribute("Error"),
             };
         }
 
