@@ -20,7 +20,7 @@ namespace torneTec.Examples
     /// `settings USERDATA` (features of examples/002/settings.xml, xvfb-run) applies the options pages and saves the user data;
     /// `wakeonlan RECENTHW ADDRESS PORT` (examples/002/wakeonlan.xml, wakeonlan-platforms.xml, xvfb-run) sends the magic packets to ADDRESS:PORT;
     /// `messages TEXT` (examples/002/messages.xml) has each platform report TEXT: the messages are logged in contexts after 5 s;
-    /// `verify` (examples/002/verify.xml, verify-platforms.xml) lets the verification's timer run 5 s: lost and failing hardware is logged;
+    /// `verify` (examples/002/verify.xml, verify-platforms.xml, xvfb-run) lets the verification's timer run 5 s: lost and failing hardware is logged;
     /// `gigalink DIR` (examples/002/gigalink.xml, gigalink-platforms.xml) writes the merged topology to DIR/Topology.inf;
     /// `rename PLATFORM NEWNAME`, `recent DIR` and `filter FILTERFILE NAME=INTERFACE...` need the features of examples/002/register.xml;
     /// `firmware ROOT PLATFORM [repair]` (ROOT the installation holding Firmware/*.arc) the features of examples/002/firmware.xml
