@@ -28,8 +28,6 @@ namespace FeatureManagerStandIn
             Search(platforms.Values, new[] { InterfaceConnectionType.Hardware, InterfaceConnectionType.OfflineSimulation });
         }
 
-        public IPlatformSeeker GetSeeker(IPlatformObject platform) => platform as IPlatformSeeker;
-
         private static void Search(IEnumerable<IPlatformObject> found, IEnumerable<InterfaceConnectionType> connectionTypes)
         {
             foreach (var seeker in found.OfType<PlatformStandIn.Platform>().ToList())

@@ -76,9 +76,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     {
         /// <summary>The platform type the seeker finds.</summary>
         torneTec.PlatformManagement.Automation.PlatformType ProvidedPlatformType { get; }
-
-        /// <summary>The driver the seeker searches through; seekers of one driver share it.</summary>
-        int DriverType { get; }
     }
 
     public partial interface IPlatformObjectManager2
@@ -91,9 +88,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
         /// <summary>Drops the platforms of the hardware and the offline simulation and searches them again.</summary>
         void ClearSystem();
-
-        /// <summary>The seeker that found the platform; null when none did.</summary>
-        IPlatformSeeker GetSeeker(IPlatformObject platform);
     }
 
     public partial class TransactionStateEventArgs
