@@ -149,11 +149,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// </summary>
     /// <value>The min value.</value>
     [PropertyChangedEvent]
-    public Limit MinValue
+    public Limit? MinValue
     {
       get
       {
-        Limit value;
+        Limit? value;
         TryGetMinValue(out value);
         return value;
       }
@@ -164,7 +164,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     }
 
     /// <summary>Tries getting the value of the MinValue property in a safe way.</summary>
-    public ElementCheckResult TryGetMinValue(out Limit value)
+    public ElementCheckResult TryGetMinValue(out Limit? value)
     {
       ElementCheckResult result = CheckGetMinValue();
       value = result ? WrappedVariable.MinValue : null;
@@ -172,7 +172,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     }
 
     /// <summary>Tries setting the value of the MinValue property in a safe way.</summary>
-    public ElementCheckResult TrySetMinValue(Limit value)
+    public ElementCheckResult TrySetMinValue(Limit? value)
     {
       ElementCheckResult result = CheckSetMinValue(value);
       if (result)
@@ -180,7 +180,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
       return result;
     }
 
-    internal void SetMinValue(Limit value)
+    internal void SetMinValue(Limit? value)
     {
       if (WrappedVariable.MinValue != value)
       {
@@ -196,7 +196,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     }
 
     /// <summary>Checks if the MinValue property can be set.</summary>
-    public ElementCheckResult CheckSetMinValue(Limit value)
+    public ElementCheckResult CheckSetMinValue(Limit? value)
     {
       ElementCheckResult ret = CheckIsWriteable();
       return ret && ElementCheckResult.FromBool(WrappedVariable.CheckSetMinValue(value));
@@ -210,11 +210,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// </summary>
     /// <value>The max value.</value>
     [PropertyChangedEvent]
-    public Limit MaxValue
+    public Limit? MaxValue
     {
       get
       {
-        Limit value;
+        Limit? value;
         TryGetMaxValue(out value);
         return value;
       }
@@ -225,7 +225,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     }
 
     /// <summary>Tries getting the value of the MaxValue property in a safe way.</summary>
-    public ElementCheckResult TryGetMaxValue(out Limit value)
+    public ElementCheckResult TryGetMaxValue(out Limit? value)
     {
       ElementCheckResult result = CheckGetMaxValue();
       value = result ? WrappedVariable.MaxValue : null;
@@ -233,7 +233,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     }
 
     /// <summary>Tries setting the value of the MaxValue property in a safe way.</summary>
-    public ElementCheckResult TrySetMaxValue(Limit value)
+    public ElementCheckResult TrySetMaxValue(Limit? value)
     {
       ElementCheckResult result = CheckSetMaxValue(value);
       if (result)
@@ -241,7 +241,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
       return result;
     }
 
-    internal void SetMaxValue(Limit value)
+    internal void SetMaxValue(Limit? value)
     {
       if (WrappedVariable.MaxValue != value)
       {
@@ -257,7 +257,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     }
 
     /// <summary>Checks if the MaxValue property can be set.</summary>
-    public ElementCheckResult CheckSetMaxValue(Limit value)
+    public ElementCheckResult CheckSetMaxValue(Limit? value)
     {
       ElementCheckResult ret = CheckIsWriteable();
       if (!ret)

@@ -73,11 +73,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// <seealso cref="TryGetMinValue"/>
         /// <seealso cref="TrySetMinValue"/>
         [PropertyChangedEvent]
-        public Limit MinValue
+        public Limit? MinValue
         {
             get
             {
-                Limit localMinValue;
+                Limit? localMinValue;
                 this.TryGetMinValue(out localMinValue);
                 return localMinValue;
             }
@@ -93,7 +93,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// <returns><see cref="ElementCheckResult.Success"/> if the minimum value is available.</returns>
         /// <seealso cref="MinValue"/>
         /// <seealso cref="TrySetMinValue"/>
-        public ElementCheckResult TryGetMinValue(out Limit value)
+        public ElementCheckResult TryGetMinValue(out Limit? value)
         {
             ElementCheckResult result = this.CheckGetMinValue();
             value = result ? this.WrappedVariable.MinValue : null;
@@ -107,7 +107,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// <returns><see cref="ElementCheckResult.Success"/> if the minimum value could be set.</returns>
         /// <seealso cref="MinValue"/>
         /// <seealso cref="TryGetMinValue"/>
-        public ElementCheckResult TrySetMinValue(Limit value)
+        public ElementCheckResult TrySetMinValue(Limit? value)
         {
             ElementCheckResult result = this.CheckSetMinValue(value);
             if (result)
@@ -117,7 +117,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
             return result;
         }
 
-        internal void SetMinValue(Limit value)
+        internal void SetMinValue(Limit? value)
         {
             // Assigns and raises the change event only when the value differs. The comparison uses
             // the Limit equality operator, which is reference equality unless Limit overloads it.
@@ -142,7 +142,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// </summary>
         /// <param name="value">The new property value.</param>
         /// <returns>The check result. This method returns <see langword="null"/> if the setting would succeed.</returns>
-        public ElementCheckResult CheckSetMinValue(Limit value)
+        public ElementCheckResult CheckSetMinValue(Limit? value)
         {
             ElementCheckResult result = this.CheckIsMinValueWriteable();
             // Reads as "if the check passed": the double negation together with the cast evaluates
@@ -179,11 +179,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// <seealso cref="TryGetMaxValue"/>
         /// <seealso cref="TrySetMaxValue"/>
         [PropertyChangedEvent]
-        public Limit MaxValue
+        public Limit? MaxValue
         {
             get
             {
-                Limit localMaxValue;
+                Limit? localMaxValue;
                 this.TryGetMaxValue(out localMaxValue);
                 return localMaxValue;
             }
@@ -199,7 +199,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// <returns><see cref="ElementCheckResult.Success"/> if the maximum value is available.</returns>
         /// <seealso cref="MaxValue"/>
         /// <seealso cref="TrySetMaxValue"/>
-        public ElementCheckResult TryGetMaxValue(out Limit value)
+        public ElementCheckResult TryGetMaxValue(out Limit? value)
         {
             ElementCheckResult result = this.CheckGetMaxValue();
             value = result ? this.WrappedVariable.MaxValue : null;
@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// <returns><see cref="ElementCheckResult.Success"/> if the maximum value could be set.</returns>
         /// <seealso cref="MaxValue"/>
         /// <seealso cref="TryGetMaxValue"/>
-        public ElementCheckResult TrySetMaxValue(Limit value)
+        public ElementCheckResult TrySetMaxValue(Limit? value)
         {
             ElementCheckResult result = this.CheckSetMaxValue(value);
             if (result)
@@ -223,7 +223,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
             return result;
         }
 
-        internal void SetMaxValue(Limit value)
+        internal void SetMaxValue(Limit? value)
         {
             // Skips the assignment and the notification when the value is unchanged, as for
             // MinValue.
@@ -248,7 +248,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         /// </summary>
         /// <param name="value">The new property value.</param>
         /// <returns>The check result. This method returns <see langword="null"/> if the setting would succeed.</returns>
-        public ElementCheckResult CheckSetMaxValue(Limit value)
+        public ElementCheckResult CheckSetMaxValue(Limit? value)
         {
             ElementCheckResult result = this.CheckIsMaxValueWriteable();
                 // Same pattern as for MinValue: the variable's check runs only when the element is

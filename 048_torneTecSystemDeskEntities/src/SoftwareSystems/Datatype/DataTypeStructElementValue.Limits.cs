@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// If the data type does not provide a max value, null is returned.
         /// </remarks>
         [UncheckedGetter]
-        public Limit MaxValue
+        public Limit? MaxValue
         {
             get
             {
@@ -55,7 +55,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// If the data type does not provide a min value, null is returned.
         /// </remarks>
         [UncheckedGetter]
-        public Limit MinValue
+        public Limit? MinValue
         {
             get
             {
@@ -82,7 +82,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         [UncheckedGetter]
         [PropertyChangedEvent]
-        public Limit LocalMaxValue
+        public Limit? LocalMaxValue
         {
             get
             {
@@ -100,7 +100,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         [UncheckedGetter]
         [PropertyChangedEvent]
-        public Limit LocalMinValue
+        public Limit? LocalMinValue
         {
           get
           {
@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         /// <param name="value">New value of the <see cref="LocalMaxValue"/> property.</param>
         /// <returns>A <see cref="ElementCheckResult"/> that contains the information about the operation's result.</returns>
-        public ElementCheckResult CheckSetLocalMaxValue(Limit value)
+        public ElementCheckResult CheckSetLocalMaxValue(Limit? value)
         {
           ElementCheckResult result = this.CheckIsSynchronizedPropertyWritable();
 
@@ -138,7 +138,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         /// <param name="value">New value of the <see cref="LocalMinValue"/> property.</param>
         /// <returns>A <see cref="ElementCheckResult"/> that contains the information about the operation's result.</returns>
-        public ElementCheckResult CheckSetLocalMinValue(Limit value)
+        public ElementCheckResult CheckSetLocalMinValue(Limit? value)
         {
           ElementCheckResult result = this.CheckIsSynchronizedPropertyWritable();
 
@@ -155,7 +155,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         /// <param name="value">The new value for the max value.</param>
         /// <returns>True if the max value could be changed successfully, otherwise false.</returns>
-        public ElementCheckResult TrySetLocalMaxValue(Limit value)
+        public ElementCheckResult TrySetLocalMaxValue(Limit? value)
         {
             ElementCheckResult result = this.CheckSetLocalMaxValue(value);
 
@@ -171,10 +171,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// Sets the new value for Max value Limit after validation.
         /// </summary>
         /// <param name="value">Value to be validated and set</param>
-        internal void SetLocalMaxValue(Limit value)
+        internal void SetLocalMaxValue(Limit? value)
         {
           // The cast makes the comparison use Limit equality instead of the ORLimit field's own.
-          if ((Limit)this.localMaxValue != value)
+          if ((Limit?)this.localMaxValue != value)
           {
             this.localMaxValue = value;
             UpdateAfterPrimitiveChange("LocalMaxValue", SynchronizationRelevanceKind.UpdateCounter);
@@ -186,7 +186,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         /// <param name="value">The new value for the min value.</param>
         /// <returns>True if the min value could be changed successfully, otherwise false.</returns>
-        public ElementCheckResult TrySetLocalMinValue(Limit value)
+        public ElementCheckResult TrySetLocalMinValue(Limit? value)
         {
           ElementCheckResult result = this.CheckSetLocalMinValue(value);
 
@@ -202,9 +202,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// Sets the new value for Minimum Value Limit after validation.
         /// </summary>
         /// <param name="value">Value to be validated and set</param>
-        internal void SetLocalMinValue(Limit value)
+        internal void SetLocalMinValue(Limit? value)
         {
-          if ((Limit)this.localMinValue != value)
+          if ((Limit?)this.localMinValue != value)
           {
             this.localMinValue = value;
             UpdateAfterPrimitiveChange("LocalMinValue", SynchronizationRelevanceKind.UpdateCounter);
@@ -271,7 +271,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
                     // The local min is applied only if it is not below the type's min, so the
                     // merged range never widens; example: type min 0, local min 5 gives 5, local
                     // min -3 keeps 0.
-                    if ((resultDataType.MinValue == null) || VariableValue.CheckLimitLessOrEqual(resultDataType.MinValue.Value, this.MinValue.Value))
+                    if ((resultDataType.MinValue == null) || VariableValue.CheckLimitLessOrEqual(resultDataType.MinValue.Value.Value, this.MinValue.Value.Value))
                     {
                         resultDataType.TrySetMinValue(this.localMinValue); // both values are derived from the original one, so no problem should occur 
                     }
@@ -281,7 +281,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
                 {
                     // Likewise the local max is applied only if it does not exceed the type's max,
                     // so type max 100 with local max 50 gives 50.
-                    if ((resultDataType.MaxValue == null) || Entities.SoftwareSystems.Variables.VariableValue.CheckLimitLessOrEqual(this.MaxValue.Value, resultDataType.MaxValue.Value))
+                    if ((resultDataType.MaxValue == null) || Entities.SoftwareSystems.Variables.VariableValue.CheckLimitLessOrEqual(this.MaxValue.Value.Value, resultDataType.MaxValue.Value.Value))
                     {
                         resultDataType.TrySetMaxValue(this.localMaxValue); // both values are derived from the original one, so no problem should occur 
                     }

@@ -142,7 +142,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// <param name="minValue">The minimum value.</param>
     /// <param name="maxValue">The maximum value.</param>
     /// <param name="owner">The owner.</param>
-    public DataTypeValue(string name, BaseTypeEnum baseType, Limit minValue, Limit maxValue, ValueElement owner)
+    public DataTypeValue(string name, BaseTypeEnum baseType, Limit? minValue, Limit? maxValue, ValueElement owner)
       : base(name, owner, null)
     {
       // The limits are stored without any base-type check, and no change events are raised during
@@ -233,11 +233,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
       }
       if (!propertyStatus.MinValueAllowed)
       {
-        this.minValue = (Limit)null;
+        this.minValue = (Limit?)null;
       }
       if (!propertyStatus.MaxValueAllowed)
       {
-        this.maxValue = (Limit)null;
+        this.maxValue = (Limit?)null;
       }
       if (!propertyStatus.ScalingAllowed)
         this.scaling = null;
@@ -354,11 +354,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
           (this.maxValue.Equals(compareDataType.maxValue));
       }
 
-      // This compares against a Limit null, while the max check above compares against
-      // ORLimit.NULL. The meaning is the same: is a minimum present.
+      // As for the max above: is a minimum present.
       compatible = compatible &&
-        ((this.minValue != (Limit)null) == (compareDataType.minValue != (Limit)null));
-      if ((this.minValue != (Limit)null) && (compareDataType.minValue != (Limit)null))
+        ((this.minValue != ORLimit.NULL) == (compareDataType.minValue != ORLimit.NULL));
+      if ((this.minValue != ORLimit.NULL) && (compareDataType.minValue != ORLimit.NULL))
       {
         compatible = compatible &&
           (this.minValue.Equals(compareDataType.minValue));
@@ -545,7 +544,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
       // The tighter of the user minimum and the physical type minimum wins. For example, a user
       // minimum of -50 on sInt8 gives max(-50, -128) = -50.
       if (this.MinValue != null)
-        return Math.Max(this.MinValue.Value, intMinValue);
+        return Math.Max(this.MinValue.Value.Value, intMinValue);
       else
         return intMinValue;
     }
@@ -576,7 +575,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
       // The tighter bound wins. For example, a user maximum of 300 on uInt8 gives min(300, 255) =
       // 255.
       if (this.MaxValue != null)
-        return Math.Min(this.MaxValue.Value, intMaxValue);
+        return Math.Min(this.MaxValue.Value.Value, intMaxValue);
       else
         return intMaxValue;
     }
@@ -1554,11 +1553,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// <value>The minimum value.</value>
     [PropertyChangedEvent()]
     [global::System.ComponentModel.CategoryAttribute("Debug")]
-    public Limit MinValue
+    public Limit? MinValue
     {
       get
       {
-        Limit value;
+        Limit? value;
         this.TryGetMinValue(out value); return value;
       }
       set
@@ -1573,11 +1572,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     /// <param name="value">Receives the current property value.</param>
     /// <returns>The check result.</returns>
-    public ElementCheckResult TryGetMinValue(out Limit value)
+    public ElementCheckResult TryGetMinValue(out Limit? value)
     {
       ElementCheckResult checkResult = this.CheckGetMinValue();
       value = checkResult ?
-        (Limit)this.minValue : default(Limit);
+        (Limit?)this.minValue : default(Limit?);
       return checkResult;
     }
 
@@ -1586,7 +1585,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     /// <param name="value">The new minValue value.</param>
     /// <returns>The check result.</returns>
-    public ElementCheckResult TrySetMinValue(Limit value)
+    public ElementCheckResult TrySetMinValue(Limit? value)
     {
       ElementCheckResult checkResult = this.CheckSetMinValue(value);
       if (checkResult)
@@ -1611,7 +1610,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     /// <param name="value">The value.</param>
     /// <returns>The check result.</returns>
-    public ElementCheckResult CheckSetMinValue(Limit value)
+    public ElementCheckResult CheckSetMinValue(Limit? value)
     {
       ElementCheckResult checkResult =
         this.CheckIsMinValueWriteable();
@@ -1626,7 +1625,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
       }
       return checkResult;
     }
-    internal void SetMinValue(Limit value)
+    internal void SetMinValue(Limit? value)
     {
       // The current value is compared through the checked getter, which gives null when minimums
       // are not allowed. Setting null then raises no event, even if a value is stored.
@@ -1798,11 +1797,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// <value>The maximum value.</value>
     [PropertyChangedEvent()]
     [global::System.ComponentModel.CategoryAttribute("Debug")]
-    public Limit MaxValue
+    public Limit? MaxValue
     {
       get
       {
-        Limit value;
+        Limit? value;
         this.TryGetMaxValue(out value); return value;
       }
       set
@@ -1817,11 +1816,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     /// <param name="value">Receives the current property value.</param>
     /// <returns>The check result.</returns>
-    public ElementCheckResult TryGetMaxValue(out Limit value)
+    public ElementCheckResult TryGetMaxValue(out Limit? value)
     {
       ElementCheckResult checkResult = this.CheckGetMaxValue();
       value = checkResult ?
-        (Limit)this.maxValue : default(Limit);
+        (Limit?)this.maxValue : default(Limit?);
       return checkResult;
     }
 
@@ -1830,7 +1829,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     /// <param name="value">The new maxValue value.</param>
     /// <returns>The check result.</returns>
-    public ElementCheckResult TrySetMaxValue(Limit value)
+    public ElementCheckResult TrySetMaxValue(Limit? value)
     {
       ElementCheckResult checkResult = this.CheckSetMaxValue(value);
       if (checkResult)
@@ -1855,7 +1854,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// </summary>
     /// <param name="value">The value.</param>
     /// <returns>The check result.</returns>
-    public ElementCheckResult CheckSetMaxValue(Limit value)
+    public ElementCheckResult CheckSetMaxValue(Limit? value)
     {
       ElementCheckResult checkResult =
         this.CheckIsMaxValueWriteable();
@@ -1869,7 +1868,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
       }
       return checkResult;
     }
-    internal void SetMaxValue(Limit value)
+    internal void SetMaxValue(Limit? value)
     {
       // Same as for the minimum: the comparison uses the checked getter, so a hidden maximum
       // compares as null.
@@ -2462,11 +2461,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 
       // The library values are written straight into the fields, with no checks and no change
       // events of their own.
-      result.AddRange(SynchronizePrimitiveProperty<Limit>(
+      result.AddRange(SynchronizePrimitiveProperty<Limit?>(
          () => { return libraryLink.MinValue; },
          (item) => { this.minValue = item; }
          ));
-      result.AddRange(SynchronizePrimitiveProperty<Limit>(
+      result.AddRange(SynchronizePrimitiveProperty<Limit?>(
          () => { return libraryLink.MaxValue; },
          (item) => { this.maxValue = item; }
          ));

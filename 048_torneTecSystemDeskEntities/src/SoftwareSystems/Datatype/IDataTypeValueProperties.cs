@@ -36,7 +36,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// Min value of the element
         /// </summary>
         [Value(IsOptional = true)]
-        Limit MinValue { get; set; }
+        Limit? MinValue { get; set; }
         /// <summary>
         /// Returns whether the GetMinValue check is fulfilled.
         /// </summary>
@@ -46,22 +46,22 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// Returns whether the element passed the checks done by the SetMinValue method.
         /// </summary>
         /// <returns>ElementCheckResult object.</returns>
-        ElementCheckResult CheckSetMinValue(Limit value);
+        ElementCheckResult CheckSetMinValue(Limit? value);
         /// <summary>
         /// Tries to get MinValue.
         /// </summary>
         /// <returns>ElementCheckResult object.</returns>
-        ElementCheckResult TryGetMinValue(out Limit value);
+        ElementCheckResult TryGetMinValue(out Limit? value);
         /// <summary>
         /// Tries to set min value of the element
         /// </summary>
         /// <returns>ElementCheckResult object.</returns>
-        ElementCheckResult TrySetMinValue(Limit value);
+        ElementCheckResult TrySetMinValue(Limit? value);
         /// <summary>
         /// Max value of the element
         /// </summary>
         [Value(IsOptional = true)]
-        Limit MaxValue { get; set; }
+        Limit? MaxValue { get; set; }
         /// <summary>
         /// Returns whether the GetMaxValue check is fulfilled.
         /// </summary>
@@ -71,17 +71,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// Returns whether the element passed the checks done by the SetMaxValue method.
         /// </summary>
         /// <returns>ElementCheckResult object.</returns>
-        ElementCheckResult CheckSetMaxValue(Limit value);
+        ElementCheckResult CheckSetMaxValue(Limit? value);
         /// <summary>
         /// Tries to get MaxValue.
         /// </summary>
         /// <returns>ElementCheckResult object.</returns>
-        ElementCheckResult TryGetMaxValue(out Limit value);
+        ElementCheckResult TryGetMaxValue(out Limit? value);
         /// <summary>
         /// Tries to set max value of the element
         /// </summary>
         /// <returns>ElementCheckResult object.</returns>
-        ElementCheckResult TrySetMaxValue(Limit value);
+        ElementCheckResult TrySetMaxValue(Limit? value);
         /// <summary>
         /// Getter only. Assign it by reusing an existing element through SetScalingInstance or by
         /// creating one through SetNewScaling, and clear it through RemoveScaling, which returns

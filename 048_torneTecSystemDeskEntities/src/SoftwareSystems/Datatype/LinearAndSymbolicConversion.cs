@@ -155,7 +155,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         [UncheckedGetter]
         public Limit LinearLowerLimit
         {
-            get { return linearLowerLimit; }
+            get { return (Limit)linearLowerLimit; }
             // An invalid value raises an exception through EvaluateResultForException, while the
             // Try variant reports the same check without throwing.
             set { EvaluateResultForException(TrySetLinearLowerLimit(value)); }
@@ -209,7 +209,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         [UncheckedGetter]
         public Limit LinearUpperLimit
         {
-            get { return linearUpperLimit; }
+            get { return (Limit)linearUpperLimit; }
             set { EvaluateResultForException(TrySetLinearUpperLimit(value)); }
         }
 

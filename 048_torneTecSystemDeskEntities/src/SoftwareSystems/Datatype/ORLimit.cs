@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
    /// </summary>
    [Serializable]
    [global::Telerik.OpenAccess.PersistentAttribute()]
-         public struct ORLimit : global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
+         public partial struct ORLimit : global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
       {
       /// <summary>
       /// The infinity and NULL presets store 0 as the value, so equality between them depends only
@@ -77,7 +77,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
          /// <summary>
          /// NULL becomes null and NaN throws, so a NaN status can never come back out as a Limit.
          /// </summary>
-         public static implicit operator Limit(ORLimit value)
+         public static implicit operator Limit?(ORLimit value)
          {
             switch (OpenAccessEnhancedGetstatus(ref value))
             {

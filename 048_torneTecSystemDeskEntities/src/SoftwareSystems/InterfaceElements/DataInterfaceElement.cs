@@ -405,11 +405,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         [Category("Debug")]
         [PropertyChangedEvent]
-        public Limit MaxValue
+        public Limit? MaxValue
         {
             // A failed check yields null instead of an exception, the same as for ArrayWidth and
             // MinValue.
-            get { Limit returnValue; this.TryGetMaxValue(out returnValue); return returnValue; }
+            get { Limit? returnValue; this.TryGetMaxValue(out returnValue); return returnValue; }
             set { ElementCheckResult result = this.TrySetMaxValue(value); BaseElement.EvaluateResultForException(result); }
         }
 
@@ -435,7 +435,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         /// <returns>Empty result if the wrapped variable is supported and defined and it is writable, an ElementCheckResult
         /// representing the reasons for its failure otherwise</returns>
-        public ElementCheckResult CheckSetMaxValue(Limit value)
+        public ElementCheckResult CheckSetMaxValue(Limit? value)
         {
             ElementCheckResult result = this.CheckIsWriteable();
             if (result != false)
@@ -457,7 +457,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// Sets a new <see cref="Limit"/> maximum value object for this object.
         /// </summary>
         /// <param name="value">The new maximum value.</param>
-        internal void SetMaxValue(Limit value)
+        internal void SetMaxValue(Limit? value)
         {
             // The limit is stored on the variable, which replaces the variable's current limit
             // object.
@@ -475,7 +475,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <returns>An ElementCheckResult containing an empty result if
         /// the operation succeeded, an ElementCheckResult representing the
         /// reasons of its failure otherwise.</returns>
-        public ElementCheckResult TryGetMaxValue(out Limit value)
+        public ElementCheckResult TryGetMaxValue(out Limit? value)
         {
             ElementCheckResult result = this.CheckGetMaxValue();
             // The value is null whenever the check fails, even if the variable holds a limit.
@@ -492,7 +492,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <returns>An ElementCheckResult containing an empty result if
         /// the operation succeeded, an ElementCheckResult representing
         /// the reasons of its failure otherwise.</returns>
-        public ElementCheckResult TrySetMaxValue(Limit value)
+        public ElementCheckResult TrySetMaxValue(Limit? value)
         {
             ElementCheckResult result = this.CheckSetMaxValue(value);
             if (result)
@@ -512,10 +512,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         [Category("Debug")]
         [PropertyChangedEvent]
-        public Limit MinValue
+        public Limit? MinValue
         {
             // Same pattern as MaxValue: reads return null on failure, and writes throw.
-            get { Limit returnValue; this.TryGetMinValue(out returnValue); return returnValue; }
+            get { Limit? returnValue; this.TryGetMinValue(out returnValue); return returnValue; }
             set { ElementCheckResult result = this.TrySetMinValue(value); BaseElement.EvaluateResultForException(result); }
         }
 
@@ -541,7 +541,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         /// <returns>Empty result if the wrapped variable is supported and defined and it is writable, an ElementCheckResult
         /// representing the reasons for its failure otherwise</returns>
-        public ElementCheckResult CheckSetMinValue(Limit value)
+        public ElementCheckResult CheckSetMinValue(Limit? value)
         {
             ElementCheckResult result = this.CheckIsWriteable();
             if (result != false)
@@ -562,7 +562,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <see cref="DataInterfaceElement"/> instance.
         /// </summary>
         /// <param name="value">The new minimum value.</param>
-        internal void SetMinValue(Limit value)
+        internal void SetMinValue(Limit? value)
         {
             WrappedVariable.SetMinValue(value);
         }
@@ -579,7 +579,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <returns>An ElementCheckResult containing an empty result, if the
         /// operation succeeded, an ElementCheckResult representing the reasons
         /// of its failure otherwise.</returns>
-        public ElementCheckResult TryGetMinValue(out Limit value)
+        public ElementCheckResult TryGetMinValue(out Limit? value)
         {
             ElementCheckResult result = this.CheckGetMinValue();
             value = result ? this.WrappedVariable.MinValue : null;
@@ -595,7 +595,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <returns>An ElementCheckResult containing an empty result, if the
         /// operation succeeded, an ElementCheckResult representing the reasons
         /// of its failure otherwise.</returns>
-        public ElementCheckResult TrySetMinValue(Limit value)
+        public ElementCheckResult TrySetMinValue(Limit? value)
         {
             ElementCheckResult result = this.CheckSetMinValue(value);
             if (result)

@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         #region Implementation of IVariableWriteChecks
 
         /// <inheritdoc/>
-        public ElementCheckResult CheckSetMinValue(Limit value)
+        public ElementCheckResult CheckSetMinValue(Limit? value)
         {
             var result = CheckIsMinValueWriteable();
             if (this.DataType != null)
@@ -88,13 +88,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// <inheritdoc/>
         [Category("Debug")]
         [PropertyChangedEvent]
-        public Limit MinValue
+        public Limit? MinValue
         {
             // The getter ignores the check result and returns null when the read is not allowed;
             // the Scaling getter throws in that case instead.
             get
             {
-                Limit value;
+                Limit? value;
                 TryGetMinValue(out value);
                 return value;
             }
@@ -107,9 +107,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 
         /// <inheritdoc/>
         [UncheckedGetter]
-        internal Limit LocalMinValue
+        internal Limit? LocalMinValue
         {
-            get { return (Limit)this.minValue; }
+            get { return (Limit?)this.minValue; }
         }
 
         #endregion
@@ -117,7 +117,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         #region Implementation of IVariableTryValueProperties
 
         /// <inheritdoc/>
-        public ElementCheckResult TryGetMinValue(out Limit value)
+        public ElementCheckResult TryGetMinValue(out Limit? value)
         {
             var result = CheckGetMinValue();
             if (result)
@@ -132,7 +132,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         }
 
         /// <inheritdoc/>
-        public ElementCheckResult TrySetMinValue(Limit value)
+        public ElementCheckResult TrySetMinValue(Limit? value)
         {
             var result = CheckSetMinValue(value);
             if (result)
@@ -149,7 +149,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// <summary>
         ///  Gets the attribute element 'MinValue'.
         /// </summary>
-        private Limit GetMinValue()
+        private Limit? GetMinValue()
         {
             // ORLimit.NULL marks "no own limit", so the data type's min is inherited. The result
             // is null when the type is missing, its check fails or it has no min.
@@ -157,7 +157,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                        ? (DataType != null && DataType.CheckGetMinValue() && DataType.MinValue != null)
                              ? DataType.MinValue
                              : null
-                       : (Limit)this.minValue;
+                       : (Limit?)this.minValue;
         }
 
         #endregion
@@ -167,11 +167,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// <summary>
         /// Sets the attribute element 'MinValue' to a value.
         /// </summary>
-        internal void SetMinValue(Limit value)
+        internal void SetMinValue(Limit? value)
         {
             // Setting an equal value has no effect, so it raises no change and does not touch the
             // update counter.
-            if ((Limit)this.minValue != value)
+            if ((Limit?)this.minValue != value)
             {
                 this.minValue = (ORLimit)value;
                 UpdateAfterPrimitiveChange("MinValue",
@@ -202,7 +202,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         #region Implementation of IVariableWriteChecks
 
         /// <inheritdoc/>
-        public ElementCheckResult CheckSetMaxValue(Limit value)
+        public ElementCheckResult CheckSetMaxValue(Limit? value)
         {
             var result = CheckIsMaxValueWriteable();
             if (DataType != null)
@@ -225,11 +225,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// <inheritdoc/>
         [PropertyChangedEvent]
         [Category("Debug")]
-        public Limit MaxValue
+        public Limit? MaxValue
         {
             get
             {
-                Limit value;
+                Limit? value;
                 TryGetMaxValue(out value);
                 return value;
             }
@@ -242,9 +242,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 
         /// <inheritdoc/>
         [UncheckedGetter]
-        internal Limit LocalMaxValue
+        internal Limit? LocalMaxValue
         {
-            get { return (Limit)this.maxValue; }
+            get { return (Limit?)this.maxValue; }
         }
 
         #endregion
@@ -252,7 +252,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         #region Implementation of IVariableTryValueProperties
 
         /// <inheritdoc/>
-        public ElementCheckResult TryGetMaxValue(out Limit value)
+        public ElementCheckResult TryGetMaxValue(out Limit? value)
         {
             var result = CheckGetMaxValue();
             if (result)
@@ -267,7 +267,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         }
 
         /// <inheritdoc/>
-        public ElementCheckResult TrySetMaxValue(Limit value)
+        public ElementCheckResult TrySetMaxValue(Limit? value)
         {
             var result = CheckSetMaxValue(value);
             if (result)
@@ -284,7 +284,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// <summary>
         ///  Gets the attribute element 'MaxValue'.
         /// </summary>
-        private Limit GetMaxValue()
+        private Limit? GetMaxValue()
         {
             // ORLimit.NULL marks "no own limit", so the data type's max is inherited. The result
             // is null when the type is missing, its check fails or it has no max.
@@ -292,7 +292,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                        ? (DataType != null && DataType.CheckGetMaxValue() && DataType.MaxValue != null)
                              ? DataType.MaxValue
                              : null
-                       : (Limit)this.maxValue;
+                       : (Limit?)this.maxValue;
         }
 
         #endregion
@@ -302,9 +302,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// <summary>
         /// Sets the attribute element 'MaxValue' to a value.
         /// </summary>
-        internal void SetMaxValue(Limit value)
+        internal void SetMaxValue(Limit? value)
         {
-            if ((Limit)this.maxValue != value)
+            if ((Limit?)this.maxValue != value)
             {
                 this.maxValue = (ORLimit)value;
                 UpdateAfterPrimitiveChange("MaxValue",
@@ -1025,9 +1025,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                 if (this.minValue != ORLimit.NULL && mergedDataType.CheckGetMinValue())
                 {
                     if (mergedDataType.MinValue == null
-                        || CheckLimitLessOrEqual(mergedDataType.MinValue.Value, MinValue.Value))
+                        || CheckLimitLessOrEqual(mergedDataType.MinValue.Value.Value, MinValue.Value.Value))
                     {
-                        mergedDataType.TrySetMinValue((Limit)this.minValue);
+                        mergedDataType.TrySetMinValue((Limit?)this.minValue);
                     }
                 }
                 // The variable's max replaces the type's max only when it narrows the range. For
@@ -1036,9 +1036,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                 if (this.maxValue != ORLimit.NULL && mergedDataType.CheckGetMaxValue())
                 {
                     if (mergedDataType.MaxValue == null
-                        || CheckLimitLessOrEqual(MaxValue.Value, mergedDataType.MaxValue.Value))
+                        || CheckLimitLessOrEqual(MaxValue.Value.Value, mergedDataType.MaxValue.Value.Value))
                     {
-                        mergedDataType.TrySetMaxValue((Limit)this.maxValue);
+                        mergedDataType.TrySetMaxValue((Limit?)this.maxValue);
                     }
                 }
                 if (LocalScaling != null)
@@ -1070,11 +1070,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                     }
                     if (this.minValue != ORLimit.NULL)
                     {
-                        result = result && mergedDataType.CheckSetMinValue((Limit)this.minValue);
+                        result = result && mergedDataType.CheckSetMinValue((Limit?)this.minValue);
                     }
                     if (this.maxValue != ORLimit.NULL)
                     {
-                        result = result && mergedDataType.CheckSetMaxValue((Limit)this.maxValue);
+                        result = result && mergedDataType.CheckSetMaxValue((Limit?)this.maxValue);
                     }
                 }
             }
@@ -1329,19 +1329,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
                 {
                     // The order matters here: the variable's own min must not exceed its own max
                     // before either is compared with the data type range.
-                    result = CheckLimitLessOrEqual(LocalMinValue.Value, LocalMaxValue.Value);
+                    result = CheckLimitLessOrEqual(LocalMinValue.Value.Value, LocalMaxValue.Value.Value);
                 }
                 if (result && DataType != null)
                 {
                     // The lower bound is the merged data type's effective minimum, so the
                     // variable's own array width, limits and scaling are already applied to the
                     // type before the comparison.
-                    result = CheckLimitLessOrEqual(GetMergedDataType().GetEffectiveMinValue(), LocalMinValue.Value);
+                    result = CheckLimitLessOrEqual(GetMergedDataType().GetEffectiveMinValue(), LocalMinValue.Value.Value);
                 }
             }
             if (result && LocalMaxValue != null && DataType != null)
             {
-                result = CheckLimitLessOrEqual(LocalMaxValue.Value, GetMergedDataType().GetEffectiveMaxValue());
+                result = CheckLimitLessOrEqual(LocalMaxValue.Value.Value, GetMergedDataType().GetEffectiveMaxValue());
             }
             return result;
         }
