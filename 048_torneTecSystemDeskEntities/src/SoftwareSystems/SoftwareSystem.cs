@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
 	#endregion
 	/// <Doc path="documentation/doc2u/Document-centric_Entity/SoftwareSystem/SoftwareSystem/@Name"/>
 	[Serializable, NotificationDelegation("OwningFolder", "Namespace")]
-	public class SoftwareSystem : Namespace, IPackageElement, IContainsIcons, IBrowsableEntity
+	public partial class SoftwareSystem : Namespace, IPackageElement, IContainsIcons, IBrowsableEntity
 	{
 		#region Properties
 
@@ -1124,7 +1124,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
 		/// SetTopLevelComponent(null) creates a new empty composition named after the top-level
 		/// type.
 		/// </summary>
-		private SoftwareSystem(string name, Folder owner, SoftwareComponent.CompositionType composition, SoftwareComponent.AtomicSoftwareComponentType atomicComponent)
+		private SoftwareSystem(string name, Namespace owner, SoftwareComponent.CompositionType composition, SoftwareComponent.AtomicSoftwareComponentType atomicComponent)
 			: base(name, (Namespace)owner)
 		{
 			// The type gets no library folder. Its only owner is this system, through the
@@ -1145,11 +1145,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
 			InitializeByConstructor();
 		}
 		/// <Doc path="documentation/doc2u/Document-centric_Entity/SoftwareSystem/.ctor/2/@Name"/>
-		public SoftwareSystem(string name, Folder owner) : this(name, owner, null, null) { }
+		public SoftwareSystem(string name, Namespace owner) : this(name, owner, null, null) { }
 		/// <Doc path="documentation/doc2u/Document-centric_Entity/SoftwareSystem/.ctor/3/@Name"/>
-		public SoftwareSystem(Folder owner) : this(DefaultName(owner), owner) { }
+		public SoftwareSystem(Namespace owner) : this(DefaultName(owner), owner) { }
 		/// <Doc path="documentation/doc2u/Document-centric_Entity/SoftwareSystem/.ctor/4/@Name"/>
-		public SoftwareSystem(string name, Folder owner, CompositionType compositionType) : this(name, owner, compositionType, null) { }
+		public SoftwareSystem(string name, Namespace owner, CompositionType compositionType) : this(name, owner, compositionType, null) { }
 		/// <Doc path="documentation/doc2u/Document-centric_Entity/SoftwareSystem/.ctor/5/@Name"/>
 		public SoftwareSystem(string name, Folder owner, AtomicSoftwareComponentType componentType)
 			: this(name, owner, null, componentType)

@@ -1,6 +1,6 @@
 namespace torneTec.SystemDesk.Entities.Diagrams.Interfaces
 {
-    public interface IInterfaceInDiagram
+    public partial interface IInterfaceInDiagram
     {
     }
 

@@ -84,6 +84,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         public InterfaceClass InterfaceMode
         {
             get { return this.interfaceMode; }
+            set { this.interfaceMode = value; }
         }
         /// <summary>
         /// Internal storage of subsetted roll container 'interfaceElementValues'
