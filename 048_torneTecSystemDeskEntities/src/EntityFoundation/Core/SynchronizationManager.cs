@@ -266,7 +266,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// <summary>
       /// Only the listed value kinds can become library types; any other kind throws.
       /// </summary>
-      private static void CreateTypeForValue(LibraryFolder targetLibraryFolder, SynchronizableValueElement valueToSynchronize)
+      private static void CreateTypeForValue(LibraryFolder targetLibraryFolder, Identifiable valueToSynchronize)
       {
          if (valueToSynchronize is AdapterSoftwareComponentValue adapterSoftwareComponentValue)
             targetLibraryFolder.AddNewAdapterSoftwareComponentType(adapterSoftwareComponentValue);

@@ -21,7 +21,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 	[Serializable()]
 	[NotificationDelegation("PortDataElement", "PortDataInterfaceElement")]
     [NotificationDelegation("DataElementEntityPart", "DataInterfaceElementEntityPart")]
-    public class DataElementValue : DataInterfaceElementValue, IDataElementValue
+    public partial class DataElementValue : DataInterfaceElementValue, IDataElementValue
     {
         #region property name constants
 

@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     [Serializable()]
     [NotificationDelegation(nameof(OperationValue.PortOperation), nameof(PortInterfaceElement))]
     [NotificationDelegation(nameof(OperationValue.OperationEntityPart), nameof(InterfaceElementEntityPart))]
-    public class OperationValue : InterfaceElementValue, IOperationValue
+    public partial class OperationValue : InterfaceElementValue, IOperationValue
     {
         #region Fields
 
