@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     using System.Drawing;
 
     [NotificationDelegation("AtomicSoftwareComponentEntityPart", "SoftwareComponentEntityPart"), Serializable]
-    public class AtomicSoftwareComponentValue : SoftwareComponentValue, IAtomicSoftwareComponentValue, IAtomicSoftwareComponentInformation, ISoftwareComponentValue, ISoftwareComponentInformation, IContainsManagementInformation, INamedEntity, IIdentifiable, IEntityBase, ICloneableEntity, IContainsIcons, IEntityBaseExternal, IContainsCustomAttributes, IEntityId, IPossibleORefTarget, ISortable, IComparable, IComparable<INamedEntity>, IBrowsableEntity, IEntityValue
+    public partial class AtomicSoftwareComponentValue : SoftwareComponentValue, IAtomicSoftwareComponentValue, IAtomicSoftwareComponentInformation, ISoftwareComponentValue, ISoftwareComponentInformation, IContainsManagementInformation, INamedEntity, IIdentifiable, IEntityBase, ICloneableEntity, IContainsIcons, IEntityBaseExternal, IContainsCustomAttributes, IEntityId, IPossibleORefTarget, ISortable, IComparable, IComparable<INamedEntity>, IBrowsableEntity, IEntityValue
     {
         private const string AtomicSoftwareComponentEntityPartPropertyName = "AtomicSoftwareComponentEntityPartGui";
         private const string AtomicSoftwareComponentParentValuePropertyName = "AtomicSoftwareComponentParentValueGui";
