@@ -44,18 +44,18 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
         private static readonly int OpenAccessEnhancedInheritedFieldCount;
         private static readonly int OpenAccessEnhancedSlotCount;
 
-        protected SynchronizableValueElement(string name, Namespace owner)
+        protected SynchronizableValueElement(string name, BaseElement owner)
             : base(name, owner)
         {
             InitializeByConstructor();
         }
 
-        protected SynchronizableValueElement(Namespace owner)
-            : this(Namespace.CreateNewDefaultName(owner, null, null), owner)
+        protected SynchronizableValueElement(BaseElement owner)
+            : this(owner is Namespace ? Namespace.CreateNewDefaultName((Namespace)owner, null, null) : string.Empty, owner)
         {
         }
 
-        protected SynchronizableValueElement(string name, Namespace owner, LibraryElement libraryElement)
+        protected SynchronizableValueElement(string name, BaseElement owner, LibraryElement libraryElement)
             : base(name, owner)
         {
             if (libraryElement != null)

@@ -40,7 +40,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
         /// </summary>
         /// <param name="name">The name of the element.</param>
         /// <param name="owner">The owning namespace.</param>
-        protected ValueElement(string name, Namespace owner)
+        protected ValueElement(string name, BaseElement owner)
             : base(name, owner)
         {
             // Runs after the base constructor has set the owner, so a nested value can inherit the
