@@ -30,7 +30,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
   ElementTypeName("ECU Software Composition"), 
   ContextID(101, 0x2d0, 0x127)
   ]
-  public sealed class EcuSoftwareCompositionValue : CompositionValue, 
+  public sealed partial class EcuSoftwareCompositionValue : CompositionValue, 
     global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IStorePlainImportData, 
     global::torneTec.SystemDesk.Entities.EntityFoundation.Core.IAffectsBswConnections
   {

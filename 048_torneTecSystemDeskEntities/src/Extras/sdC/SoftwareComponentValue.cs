@@ -67,15 +67,22 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 
         /// <summary>
         /// The type this component value is an instance of (the element instances of the same
-        /// component share), or null when its part has none.
+        /// component share), or null when its part has none; a type set while the value is
+        /// synchronized (the value's library link) comes first.
         /// </summary>
-        public EntityType LibraryElementLink
+        public new EntityType LibraryElementLink
         {
             get
             {
+                EntityType linked = base.LibraryElementLink as EntityType;
+                if (linked != null)
+                {
+                    return linked;
+                }
                 EntityPart part = EntityPartTarget;
                 return part == null ? null : part.EntityType;
             }
+            set { base.LibraryElementLink = value; }
         }
     }
 }

@@ -15,7 +15,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 {
     [Serializable]
-    public abstract class InterfaceType : SoftwareSystemEntityType, IInterfaceType
+    public abstract partial class InterfaceType : SoftwareSystemEntityType, IInterfaceType
     {
         /// <summary>
         /// The union list of the interface's elements; marks the fields that hold them. The elements are
