@@ -27,6 +27,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         protected SoftwareComponentValue() : this((ORInitialize)null)
         {
         }
+
+        /// <summary>Deep copy through the copy protocol.</summary>
+        protected SoftwareComponentValue(SoftwareComponentValue source, ICopyProtocol copyProtocol)
+            : this(source, CopyKind.DeepCopy, copyProtocol)
+        {
+        }
     }
 
     public partial class SoftwareComponentPart
@@ -68,12 +74,24 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         protected InterfaceType() : this((ORInitialize)null)
         {
         }
+
+        /// <summary>Deep copy through the copy protocol.</summary>
+        protected InterfaceType(InterfaceType source, ICopyProtocol copyProtocol)
+            : this(source, CopyKind.DeepCopy, copyProtocol)
+        {
+        }
     }
 
     public abstract partial class InterfaceValue
     {
         [Obsolete("Only ORM purposes")]
         protected InterfaceValue() : this((ORInitialize)null)
+        {
+        }
+
+        /// <summary>Deep copy through the copy protocol.</summary>
+        protected InterfaceValue(InterfaceValue source, ICopyProtocol copyProtocol)
+            : this(source, CopyKind.DeepCopy, copyProtocol)
         {
         }
     }

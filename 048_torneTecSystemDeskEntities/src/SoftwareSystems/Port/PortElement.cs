@@ -590,7 +590,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         /// Any direction other than Required is treated as Provided. An interface type of a kind
         /// not handled here gives null and leaves the port unchanged.
         /// </summary>
-        public PartElement SetNewInterfacePartInstance(InterfaceType interfaceType, InterfaceClass direction)
+        public EntityPart SetNewInterfacePartInstance(InterfaceType interfaceType, InterfaceClass direction)
         {
             SenderReceiverInterfaceType senderReceiverInterfaceType = interfaceType as SenderReceiverInterfaceType;
             if (senderReceiverInterfaceType != null)
