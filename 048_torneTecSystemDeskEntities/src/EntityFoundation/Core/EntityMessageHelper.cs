@@ -34,7 +34,7 @@ public static class EntityMessageHelper {
     /// <param name="entityQualifiedName">
     /// Out parameter containing the fully qualified name of the entity (never null).
     /// </param>
-    public static void GetEntityMessageInfos(EntityBase entity, out string entityLinkInfo, out string entityName, out string entityQualifiedName) {
+    public static void GetEntityMessageInfos(BaseElement entity, out string entityLinkInfo, out string entityName, out string entityQualifiedName) {
         
         // All outputs start empty so they are assigned on every path, including a null entity.
         entityLinkInfo = "";

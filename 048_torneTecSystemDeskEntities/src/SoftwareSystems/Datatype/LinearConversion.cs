@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 /// A conversion that is generated with the order including lsb and offset (for example in the software integration model).
 /// </remarks>
 [Serializable()]
-public class LinearConversion : Conversion, IInvertableConversion
+public partial class LinearConversion : Conversion, IInvertableConversion
 {
 	#region public Methods
 	

@@ -9,7 +9,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
     [global::System.SerializableAttribute()]
-    public class SymbolicConversion : Conversion, IInvertableConversion
+    public partial class SymbolicConversion : Conversion, IInvertableConversion
     {
 
         /// <summary>

@@ -8,7 +8,7 @@ using torneTec.SystemDesk.Algorithms.Scalings;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
 	[Serializable()]
-	public  class RationalConversion : Conversion
+	public partial class RationalConversion : Conversion
 	{
 #region Primitives
 

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
         /// </summary>
         /// <param name="sink">The port to act as sink.</param>
         /// <param name="source">The port to act as source.</param>
-        public IncompatiblePortsException(IPort sink, IPort source)
+        public IncompatiblePortsException(INamedEntity sink, INamedEntity source)
             : base(string.Format(message, sink.Name, source.Name))
         {
         }

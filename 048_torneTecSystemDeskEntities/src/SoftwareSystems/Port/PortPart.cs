@@ -260,7 +260,7 @@ public abstract class PortPart : SoftwareSystemEntityPart, IPortPart
                     {
                         // For example, an owner whose path is A, holding a port named P, gives A
                         // with P appended as the last segment.
-                        return ((INamedEntity)this.Owner.Owner).VisibleQualifiedName.AppendPathSegment(this.Name);
+                        return ((NamedEntity)this.Owner.Owner).VisibleQualifiedName.AppendPathSegment(this.Name);
                     }
                     else
                     {
