@@ -489,7 +489,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems {
     /// subscribers are held by that list.
     /// </summary>
     [System.Serializable()]
-    public class ReadOnlyEntityList<T> : System.Collections.ObjectModel.ReadOnlyCollection<T>, torneTec.SystemDesk.Entities.EntityFoundation.Collections.IReadOnlyEntityList<T> where T:
+    public partial class ReadOnlyEntityList<T> : System.Collections.ObjectModel.ReadOnlyCollection<T>, torneTec.SystemDesk.Entities.EntityFoundation.Collections.IReadOnlyEntityList<T> where T:
         torneTec.SystemDesk.Entities.EntityFoundation.Core.IEntityBase {
         
         private System.Collections.Generic.List<torneTec.SystemDesk.Entities.EntityFoundation.Collections.IInternalListChangedListener> internalListChangedListener;

@@ -284,7 +284,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
 		/// Initializes a new instance of the <see cref="CalMeasElementValue" /> class.
 		/// </summary>
 		/// <param name="owner">The owner.</param>
-		protected CalMeasElementValue(Namespace owner)
+		protected CalMeasElementValue(BaseElement owner)
 			: base(null, owner, null)
 		{
 			// A newly created element always receives default names, whatever its later access

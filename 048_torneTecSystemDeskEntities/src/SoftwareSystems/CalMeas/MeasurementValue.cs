@@ -82,7 +82,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         {            
         }
 
-        public MeasurementValue(Namespace owner)
+        public MeasurementValue(BaseElement owner)
             : base(owner)
         {
         }

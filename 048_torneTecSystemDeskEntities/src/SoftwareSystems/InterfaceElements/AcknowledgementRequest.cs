@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements {
 	/// represents a <see cref="torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable"/> object containing acknownledgement request variable values.
 	/// </summary>
 	[Serializable]
-	public class AcknowledgementRequest : Identifiable {
+	public partial class AcknowledgementRequest : Identifiable {
 
 		#region properties
 

@@ -870,10 +870,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         }
 
         /// <summary>
-        /// Creates a named variable value owned by the given value element.
+        /// Creates a named variable value owned by the given element.
         /// </summary>
-        protected VariableValue(string name, ValueElement owner)
-            : base(name, (Namespace)owner, (LibraryElement)null)
+        protected VariableValue(string name, BaseElement owner)
+            : base(name, owner, (LibraryElement)null)
         {
             this.dataType = null;
         }
@@ -882,7 +882,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// Creates a named variable value owned by the given data interface element.
         /// </summary>
         public VariableValue(string name, DataInterfaceElementValue owner)
-            : base(name, (Namespace)owner, (LibraryElement)null)
+            : base(name, owner, (LibraryElement)null)
         {
         }
 
