@@ -1,3 +1,4 @@
+using torneTec.SystemDesk.Core;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -19,6 +20,27 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             List<IEnumerable> nameSets = new List<IEnumerable>(lists);
             nameSets.Add(owner.OwnedMembers);
             return CreateNewDefaultName(defaultName, defaultName, nameSets.ToArray());
+        }
+
+        /// <summary>
+        /// A default name for a new element of an owner that may be of the older model (an entity
+        /// value, not a namespace): a namespace names it as usual; any other owner gives the
+        /// proposal when none of its owned entities has that name, else the prefix with the next
+        /// free number.
+        /// </summary>
+        public static string CreateNewDefaultName(BaseElement owner, string namePrefix, string proposalName)
+        {
+            Namespace ownerNamespace = owner as Namespace;
+            if (ownerNamespace != null)
+            {
+                return CreateNewDefaultName(ownerNamespace, namePrefix, proposalName);
+            }
+            DoAssert.IfArgumentNull(owner, "owner");
+            HierarchicallyEntity hierarchicalOwner = owner as HierarchicallyEntity;
+            IEnumerable[] nameSets = hierarchicalOwner == null
+                ? new IEnumerable[0]
+                : new IEnumerable[] { hierarchicalOwner.OwnedEntities };
+            return CreateNewDefaultName(namePrefix ?? string.Empty, proposalName, nameSets);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions
         /// </summary>
         /// <param name="sink">The interface to act as sink</param>
         /// <param name="source">The interface to act as source</param>
-        public IncompatibleInterfaceException(IInterface sink, IInterface source)
+        public IncompatibleInterfaceException(INamedEntity sink, INamedEntity source)
             : base(string.Format(message, sink.Name, source.Name))
         {
         }

@@ -84,7 +84,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// <summary>
 		/// Creates a default name for a new created <see cref="ModeDeclarationValue"/> instance.
 		/// </summary>
-		static string DefaultName(EntityFoundation.Core.Namespace owner)
+		static string DefaultName(EntityFoundation.Core.BaseElement owner)
 		{
 			// The prefix comes from resources and the name is made unique within the owning group.
 			return EntityFoundation.Core.Namespace.CreateNewDefaultName(owner, SoftwareSystemsResources.ModeDeclarationPrefix, null);

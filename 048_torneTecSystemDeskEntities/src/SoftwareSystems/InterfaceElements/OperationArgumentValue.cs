@@ -114,7 +114,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		{
 			return DefaultName(namespaceContext);
 		}
-		static string DefaultName(Namespace owner)
+		static string DefaultName(BaseElement owner)
 		{
 			// The name is built from the argument prefix and made unique within the owner's
 			// namespace.

@@ -195,8 +195,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 		
 		public InternalBehaviourEntityValue(string name, AtomicSoftwareComponentValue owner)
 			:
-				// an entity is owned by a namespace object
-				base(name, (Namespace) owner, (LibraryElement) null)
+				// an entity is owned by its component value
+				base(name, owner, (LibraryElement) null)
 		{
 			InitializeByConstructor();
 		}
