@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     {
     }
 
-    public interface IInterfaceElementPart
+    public interface IInterfaceElementPart : torneTec.SystemDesk.Entities.EntityFoundation.Core.IIdentifiable
     {
     }
 

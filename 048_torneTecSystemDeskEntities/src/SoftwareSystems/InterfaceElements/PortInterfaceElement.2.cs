@@ -35,7 +35,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements {
     /// <summary>
     /// An interface element on port interface layer
     /// </summary>
-    public interface IPortInterfaceElement : IInterfaceElement {
+    public interface IPortInterfaceElement : IInterfaceElement, torneTec.SystemDesk.Entities.EntityFoundation.Core.IIdentifiable {
         /// <param name="direction">New interface direction kind to change to.</param>
         IPortInterfaceElement ChangeInterfaceDirection(InterfaceClass direction);
         /// <value>The owner interface part.</value>
