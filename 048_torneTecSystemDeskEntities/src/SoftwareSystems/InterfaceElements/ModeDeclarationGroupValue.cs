@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     [Serializable]
     [NotificationDelegation("PortModeDeclarationGroup", "PortInterfaceElement")]
     [NotificationDelegation("ModeDeclarationGroupEntityPart", "InterfaceElementEntityPart")]
-    public class ModeDeclarationGroupValue : InterfaceElementValue, IModeDeclarationGroupValue, IChildSortableEntity
+    public partial class ModeDeclarationGroupValue : InterfaceElementValue, IModeDeclarationGroupValue, IChildSortableEntity
     {
         /// <summary>
         /// These are the keys under which property errors are stored. They must match the names
