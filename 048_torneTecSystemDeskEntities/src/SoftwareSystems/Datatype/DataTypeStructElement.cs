@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// changes.
     /// </summary>
     [Serializable]
-    public class DataTypeStructElement : NamedEntity
+    public partial class DataTypeStructElement : NamedEntity
     {
         /// <summary>
         /// Name of the ArrayWidth property

@@ -739,7 +739,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
                 IObjectReference or = involvedInterfaceElementConnectionValues.GetReferenceForTarget(item);
                 if (or != null)
                 {
-                    return CheckOwnedItem(or);
+                    return CheckOwnedItem((IBaseElement)or);
                 }
             }
 

@@ -492,8 +492,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             {
                 // The message and exception are built lazily, only when the result is actually
                 // evaluated.
-                GetMessageDelegate message = () => new DataTypeMissingForInitValueMessage(Owner);
-                GetExceptionDelegate exception = () => new DataTypeMissingForInitValueException(new DataTypeMissingForInitValueMessage(Owner));
+                GetMessageDelegate message = () => new DataTypeMissingForInitValueMessage((NamedEntity)Owner);
+                GetExceptionDelegate exception = () => new DataTypeMissingForInitValueException(new DataTypeMissingForInitValueMessage((NamedEntity)Owner));
 
                 return new ElementCheckResult(message, exception);
             }

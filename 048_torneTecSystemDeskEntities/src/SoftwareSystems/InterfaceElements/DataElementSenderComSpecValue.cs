@@ -263,8 +263,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 			// because that check takes the type itself as its argument.
 			if (DataElement.DataType == null)
 			{
-				GetMessageDelegate getMessageDelegate = () => new DataTypeMissingForInitValueMessage(Owner);
-				GetExceptionDelegate getExceptionDelegate = () => new DataTypeMissingForInitValueException(new DataTypeMissingForInitValueMessage(Owner));
+				GetMessageDelegate getMessageDelegate = () => new DataTypeMissingForInitValueMessage((NamedEntity)Owner);
+				GetExceptionDelegate getExceptionDelegate = () => new DataTypeMissingForInitValueException(new DataTypeMissingForInitValueMessage((NamedEntity)Owner));
 				return new ElementCheckResult(getMessageDelegate, getExceptionDelegate);
 			}
 

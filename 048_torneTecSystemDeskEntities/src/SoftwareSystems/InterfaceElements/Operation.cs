@@ -707,7 +707,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
                 // reference as an owned item; otherwise only writeability counts.
                 IObjectReference foundReference = OpenAccessEnhancedGetpossibleErrors(this).GetReferenceForTarget(possibleError);
                 if (foundReference != null)
-                    return CheckOwnedItem(foundReference);
+                    return CheckOwnedItem((IBaseElement)foundReference);
             }
             return retVal;
         }

@@ -486,7 +486,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 if(value != null)
                 {
                     var collection = value.OperationValues;
-                    var item = collection.FirstOrDefault(operation => operation.LibraryElementLink == linkedLibraryElement.AssociatedOperation);
+                    var item = collection.FirstOrDefault(operation => operation.LibraryElementLink == linkedLibraryElement.AssociatedOperation.Target);
                     if (item != null)
                     {
                         ElementCheckResult result = this.TrySetAssociatedOperation(item);

@@ -326,7 +326,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
         if (cliSrvIfValue != null)
         {
-          IEntityList<OperationValue> operations = cliSrvIfValue.OperationValues;
+          var operations = cliSrvIfValue.OperationValues;
           // If no operation of the matched interface links to the library operation,
           // FirstOrDefault yields null. Null always passes CheckSetAssociatedOperation, so the
           // null is passed on to the setter.
