@@ -1068,7 +1068,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
         // The library mirror block is mapped to the value-side per-instance memory section whose
         // library link matches it, and the result goes through the MirrorBlock setter.
-        results.AddRange(SynchronizableValueElement.SynchronizeSinglePrimitiveObjectReference(linkedLibraryElement.MirrorBlock,
+        results.AddRange(SynchronizableValueElement.SynchronizeSinglePrimitiveObjectReference<PerInstanceMemory>(linkedLibraryElement.MirrorBlock,
                          ((InternalBehaviourEntityValue)this.Owner).PerInstanceMemorySections,
                          ((InternalBehaviourEntity)linkedLibraryElement.Owner).PerInstanceMemorySections,
                          (value) => this.MirrorBlock = value));

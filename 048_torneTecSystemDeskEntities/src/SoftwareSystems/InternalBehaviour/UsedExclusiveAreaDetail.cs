@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// Represents the detail about the usage of an exclusive area.
     /// </summary>
     [Serializable()]
-    public class UsedExclusiveAreaDetail : Identifiable
+    public partial class UsedExclusiveAreaDetail : Identifiable
     {
         #region Consts
 
