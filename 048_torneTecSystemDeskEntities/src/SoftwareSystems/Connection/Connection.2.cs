@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
 {
     [NotificationDelegation("CompositionOwner", "Owner")]
     [Serializable]
-    public abstract class Connection<FirstPortType, FirstSoftwareComponentType, SecondPortType, SecondSoftwareComponentType> : Identifiable,
+    public abstract class Connection<FirstPortType, FirstSoftwareComponentType, SecondPortType, SecondSoftwareComponentType> : LibraryElement,
         IConnection
         where FirstPortType : PortPart
         where SecondPortType : PortPart

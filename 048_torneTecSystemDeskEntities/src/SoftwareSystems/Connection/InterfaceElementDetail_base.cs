@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
     /// Base implementation for InterfaceElementDetail.
     /// </summary>
     [System.Serializable]
-    public abstract partial class InterfaceElementDetail: torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable
+    public abstract partial class InterfaceElementDetail: torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement
     {
         /// <summary>
         /// Implementation of the AssociatedInterfaceElementRef property.
