@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     [DomainClassInfo]
     [NamedPropertyChangedDelegation("LibraryLinkStatus", "ActualImage")]
     [global::Telerik.OpenAccess.PersistentAttribute()]
-    public abstract class SynchronizableValueElement : ValueElement, ISynchronizableValueElement
+    public abstract partial class SynchronizableValueElement : ValueElement, ISynchronizableValueElement
     {
         [NonSynchronized]
         private bool isLibraryLinkActive;

@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     [Serializable]
     [DomainClassInfo]
     [Persistent]
-    public abstract class ValueElement : Namespace, IValueElement
+    public abstract partial class ValueElement : Namespace, IValueElement
     {
         #region Constructors
 
