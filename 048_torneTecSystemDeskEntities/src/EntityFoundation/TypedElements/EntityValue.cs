@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
   [Serializable]
   [NotificationDelegation("ParentValue", "Owner")]
   [NotificationDelegation("IsTypePartValueCorrect", "ActualImage")]
-  public abstract class EntityValue : SynchronizableValueElement, IEntityValue, IBrowsableEntity
+  public abstract partial class EntityValue : SynchronizableValueElement, IEntityValue, IBrowsableEntity
   {
     /// <summary>
     /// Synchronizes the value's list fields from its library type; the values with such lists

@@ -60,7 +60,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		}
 
 		protected CalibrationComponentPart(CalibrationComponentType libraryReference, string name, CompositionType owner)
-			: base(libraryReference, name, owner)
+			: base(null, libraryReference, name, owner)
 		{
 		}
 
