@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     /// </summary>
     [Serializable]
     [NotificationDelegation(@"EntityPartOwner", @"Owner")]
-    public abstract class EntityType: Namespace, IEntityType
+    public abstract partial class EntityType: Namespace, IEntityType
     {
         /// <summary>
         /// Synchronizes the type's list fields from the corresponding fields of the given value;

@@ -56,7 +56,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// Needed for DeepCopy
         /// </summary>
         private CalibrationComponentType(CalibrationComponentType source, ICopyProtocol copyProtocol)
-            : base(source, copyProtocol)
+            : base(source, CopyKind.DeepCopy, copyProtocol)
         {
             // The copy starts with no package group; the source's link is not carried over to the
             // duplicate.
