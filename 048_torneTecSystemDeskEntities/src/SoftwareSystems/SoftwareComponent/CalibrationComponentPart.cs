@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 	[PersistentAttribute]
 	[DomainClassInfo]
 	[StandardIcon(typeof(SoftwareSystemsResources), "CalibrationComponentIcon")]
-	public class CalibrationComponentPart : SoftwareComponentPart, ISoftwareComponentInformation, IContainsManagementInformation, ICalibrationComponentInDiagram, ISoftwareComponentInDiagram, IEntityInDiagram, INamedEntity, IBaseElement, ICloneableEntity, IContainsIcons, IContainsCustomAttributes, IEntityId, IPossibleORefTarget, ISortable, IComparable, IComparable<INamedEntity>, IBrowsableEntity
+	public partial class CalibrationComponentPart : SoftwareComponentPart, ISoftwareComponentInformation, IContainsManagementInformation, ICalibrationComponentInDiagram, ISoftwareComponentInDiagram, IEntityInDiagram, INamedEntity, IBaseElement, ICloneableEntity, IContainsIcons, IContainsCustomAttributes, IEntityId, IPossibleORefTarget, ISortable, IComparable, IComparable<INamedEntity>, IBrowsableEntity
 	{
 		private static readonly int OpenAccessEnhancedInheritedFieldCount;
 		private static readonly int OpenAccessEnhancedSlotCount;

@@ -149,7 +149,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             // component.
             if (lastInterfaceElement != null) // never return an internal connection for calprm-component
             {
-                return new List<IInterfaceElementValue>();
+                return new List<InterfaceElementValue>();
             }
             else
             {
