@@ -1231,7 +1231,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         {
             InterfacePart interfacePart = this.interfacePart;
             // The cast expects the part's type element to be an InterfaceType.
-            if (interfacePart != null && ((InterfaceType)interfacePart.TypeElement).InterfaceElements.Contains(element))
+            if (interfacePart != null && ((InterfaceType)interfacePart.TypeElement).InterfaceElements.Contains(element as InterfaceElementPart))
             {
                 return true;
             }
@@ -1243,7 +1243,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
             // The parent part is expected to be owned by a composition; any other owner leaves
             // compositionType null.
             CompositionType compositionType = parentPart.Owner as CompositionType;
-            return compositionType.IsPortUsedInConnection(this, parentPart);
+            return compositionType.IsPortUsedInConnection(NamedObjectReference.CreateTemporaryNamedReference(this), NamedObjectReference.CreateTemporaryNamedReference(parentPart));
         }
 
         public bool ContainsInterface(torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference interfaceRef)
