@@ -32,6 +32,15 @@ namespace torneTec.Examples
 
         public static int Run(string[] args)
         {
+            // The view models carry WPF's Visibility; where the runtime has no WPF (Mono), the
+            // stand-in answers for it. Edit is compiled after that, when it is first called.
+            Part037.UseWpfStandIns();
+            return Edit(args);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static int Edit(string[] args)
+        {
             var manager = new LogicalExpressionManager();
             var nameType = new NameConditionType();
             manager.LogicalConditionTypes.Add(nameType);

@@ -191,6 +191,8 @@ namespace torneTec.Examples
             return done ? 0 : 1;
         }
 
+        private static bool wpfStandIns;
+
         /// <summary>
         /// The session and its view model are WPF code; where the runtime has no WPF (Mono), the
         /// stand-ins in the wpf folder answer for PresentationFramework and PresentationCore in
@@ -198,6 +200,11 @@ namespace torneTec.Examples
         /// </summary>
         public static void UseWpfStandIns()
         {
+            if (wpfStandIns)
+            {
+                return;
+            }
+            wpfStandIns = true;
             string wpf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wpf");
             AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
             {
