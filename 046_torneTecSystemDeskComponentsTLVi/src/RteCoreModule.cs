@@ -2,11 +2,8 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Model;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Variables;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks.Subsystems;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks.Blockset;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
 {

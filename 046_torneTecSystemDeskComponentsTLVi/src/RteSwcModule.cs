@@ -1,11 +1,9 @@
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.DataTypesAndUnits;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Properties;
-using torneTec.SystemDesk.Components.RteView.RteViewHelper;
 
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView

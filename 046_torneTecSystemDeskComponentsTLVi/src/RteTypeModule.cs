@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.BswEvents;
 using torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks.Data;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Server;

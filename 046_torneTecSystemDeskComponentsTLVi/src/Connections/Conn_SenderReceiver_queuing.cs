@@ -2,8 +2,6 @@ using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.RteView.RteViewEntities.Attributes;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Properties;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections
 {

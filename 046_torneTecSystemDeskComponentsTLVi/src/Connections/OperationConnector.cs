@@ -5,19 +5,14 @@ using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Cs;
 using torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCommunication;
-using torneTec.SystemDesk.Components.TLView.Internal.TLViewToRTE.Creator.TaskCreator;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Utils;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.TransformerUtils;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.RteViewUtils;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.Properties;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections

@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Entities;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.TransformerUtils;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Enums;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder;

@@ -7,8 +7,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.Properties;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Symbols;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.ILClassKinds;
 using torneTec.SystemDesk.Components.RteView;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factories

@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Properties;
-using torneTec.SystemDesk.DataDictionary.ObjectModel;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder
 {

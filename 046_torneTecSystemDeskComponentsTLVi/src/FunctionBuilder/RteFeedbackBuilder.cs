@@ -3,7 +3,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder.Interfaces;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Interfaces;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Imp.Connection;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Imp.Pool.DataBase;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.ModificationItem;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder

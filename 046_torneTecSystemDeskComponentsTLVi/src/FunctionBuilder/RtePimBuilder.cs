@@ -5,13 +5,11 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.RteView;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Utility.ComponentDiagnosis;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder

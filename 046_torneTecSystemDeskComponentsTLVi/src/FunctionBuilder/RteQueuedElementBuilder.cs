@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
   using System.Collections.Generic;
   using torneTec.SystemDesk.Components.RteView.RteViewEntities;
   using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-  using torneTec.SystemDesk.Components.TLView.ExportedTypes.RteView;
   using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
   using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
   using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;

@@ -6,7 +6,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
     using System.Linq;
     using torneTec.SystemDesk.Components.RteView.RteViewEntities;
     using torneTec.SystemDesk.Components.TLView.Exceptions;
-    using torneTec.SystemDesk.Components.TLView.ExportedTypes.ApiStub;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
     using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
     using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCommunication;

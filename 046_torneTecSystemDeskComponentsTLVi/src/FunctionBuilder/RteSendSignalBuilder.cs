@@ -5,11 +5,9 @@ using System.Linq;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.CommonInterfaces;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Enums;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder.Interfaces;
 

@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.CommonInterfaces;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Properties;
 

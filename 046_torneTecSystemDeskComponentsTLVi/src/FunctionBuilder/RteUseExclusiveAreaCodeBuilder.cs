@@ -1,7 +1,6 @@
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Interfaces;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Properties;

@@ -9,7 +9,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
-using torneTec.SystemDesk.Components.TLView.ComponentModel;
 using torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder

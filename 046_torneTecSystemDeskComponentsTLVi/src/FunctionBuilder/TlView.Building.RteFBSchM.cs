@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.RteView.Internal.RteViewDataModel;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder

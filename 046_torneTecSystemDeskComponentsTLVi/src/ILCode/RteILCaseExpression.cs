@@ -1,7 +1,5 @@
 using System;
-using torneTec.SystemDesk.Components.TLView.ReverseEngineer;
 using System.Xml;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
 {

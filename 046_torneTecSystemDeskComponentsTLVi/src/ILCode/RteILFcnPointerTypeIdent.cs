@@ -1,7 +1,5 @@
 using System.Xml;
 
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.SwitchTable;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Functions;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode

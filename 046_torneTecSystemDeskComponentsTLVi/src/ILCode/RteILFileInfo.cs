@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.RteView.CodeGen;
 using System;
 using System.IO;
 using System.Xml;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.TLViewAccess;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
 {

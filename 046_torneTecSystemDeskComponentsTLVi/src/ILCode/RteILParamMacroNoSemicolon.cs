@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
 using System.Xml;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
 using System;
 using System.Collections.Generic;
 using System.Xml;

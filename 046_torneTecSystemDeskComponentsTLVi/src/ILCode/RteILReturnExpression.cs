@@ -1,5 +1,3 @@
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
-using torneTec.SystemDesk.Components.TLView.ReverseEngineer;
 using System.Xml;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode

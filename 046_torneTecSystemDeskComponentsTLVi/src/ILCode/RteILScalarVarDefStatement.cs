@@ -1,8 +1,5 @@
 using System;
-using torneTec.SystemDesk.Components.TLView.ReverseEngineer;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
 using System.Xml;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode

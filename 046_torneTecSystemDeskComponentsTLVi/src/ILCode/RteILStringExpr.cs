@@ -1,5 +1,4 @@
 using System;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
 using System.Xml;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using torneTec.SystemDesk.Components.TLView.ReverseEngineer;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TargetLink.CGen;
 using System.Xml;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode

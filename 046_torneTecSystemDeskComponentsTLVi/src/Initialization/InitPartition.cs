@@ -3,21 +3,12 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Exceptions;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.AutosarInterface;
 using torneTec.SystemDesk.Components.TLView.Properties;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Module;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Utility;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Util.ArSig;
 
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Translator;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Util.Translator;
 
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.RteView.RteViewEntities.Utility;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Util.Parser;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.ContainerDef;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Initialization
 {

@@ -1,7 +1,6 @@
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Utility;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Editors;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCommunication

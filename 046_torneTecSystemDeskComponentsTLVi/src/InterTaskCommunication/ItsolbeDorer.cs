@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.TLView.DomainModel.CodeGeneration;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.TransformerUtils;
 using torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Server;

@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCo
 
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Tasks;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os

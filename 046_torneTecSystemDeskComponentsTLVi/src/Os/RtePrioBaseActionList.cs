@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.Utils;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Properties;

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
 
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Exceptions;
 using torneTec.SystemDesk.Core;
 
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;

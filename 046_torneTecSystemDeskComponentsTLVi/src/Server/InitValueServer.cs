@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.RteViewTlView;
 using torneTec.SystemDesk.Components.TLView.Properties;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ModuleBuilders;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 

@@ -1,9 +1,6 @@
 #region Using directives
 
 using System.Collections.Generic;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities.RteConfiguration.Module;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;

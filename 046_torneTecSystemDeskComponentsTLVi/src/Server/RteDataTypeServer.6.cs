@@ -1,10 +1,6 @@
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Message;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Composition;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Dis;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.AsamMCD;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;

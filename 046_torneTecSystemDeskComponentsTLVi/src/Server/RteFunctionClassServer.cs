@@ -1,18 +1,13 @@
 using System;
 using System.IO;
 
-using torneTec.Diagnostics;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.ModelingBase;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ExceptionReg;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.SwComponent;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DSArtifact;
 using dsdddotnetapi;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server {

@@ -15,7 +15,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Transformer.Ports;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.TransformerUtils;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server

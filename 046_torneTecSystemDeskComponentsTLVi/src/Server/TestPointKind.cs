@@ -1,14 +1,9 @@
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.CodeModel.Core.ElementFactories;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.CodeModel.Core.CodeElements;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.CodeModel;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Helper;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.CodeModel.VendorSpecific;
-using NamedObjectBase = torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server.NamedObjectBase;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 {

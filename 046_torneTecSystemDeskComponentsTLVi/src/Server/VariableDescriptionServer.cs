@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using dsdddotnetapi;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Base;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.TLView.Internal;

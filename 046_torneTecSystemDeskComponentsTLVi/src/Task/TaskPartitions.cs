@@ -3,18 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-using torneTec.Internal.BSI.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.Internal.DataDictionaryInterface;
-using torneTec.SystemDesk.Components.TLView.Internal.DataDictionaryInterface;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.RteView.RteViewInterface;
-using torneTec.SystemDesk.Components.RteView.Internal.RteViewInterface;
-using torneTec.SystemDesk.Components.RteView.Internal.RteViewEntitesFactory;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.DD.Tasks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.DD.Variables;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using System.Collections;

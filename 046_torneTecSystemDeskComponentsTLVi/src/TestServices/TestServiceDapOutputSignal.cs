@@ -1,7 +1,5 @@
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;

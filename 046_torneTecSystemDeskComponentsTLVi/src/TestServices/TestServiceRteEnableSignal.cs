@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using torneTec.SystemDesk.Components.RteView.RteViewEntities.DataTypes;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes;

@@ -3,15 +3,11 @@ using torneTec.SystemDesk.Components.TLView.Exceptions;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Commands;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.SystemDesk;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Errors;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Warnings;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.TransformerUtils

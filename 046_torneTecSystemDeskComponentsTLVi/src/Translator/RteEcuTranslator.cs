@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Transla
     using System.Collections.Generic;
 
     using torneTec.Common.MessageHandler;
-    using torneTec.SystemDesk.Components.RteGenerationController.ExportedTypes.Options;
     using torneTec.SystemDesk.Components.RteView.RteViewEntities;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Model;

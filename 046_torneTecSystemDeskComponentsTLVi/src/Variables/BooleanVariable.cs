@@ -1,7 +1,6 @@
 using System;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.Internal.Common.Services;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables
 {

@@ -2,14 +2,9 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.CodeModel.Core;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Editors;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Helper;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.CodeModel.Core;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.CodeModel.Core.ElementFactories;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.CodeModel.Core.CodeElements;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables
 {

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using torneTec.SystemDesk.Components.RteView.Content;
     using torneTec.SystemDesk.Components.RteView.RteViewEntities;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;

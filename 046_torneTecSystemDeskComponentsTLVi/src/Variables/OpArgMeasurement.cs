@@ -2,10 +2,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
 {
     using System.Collections.Generic;
     using System.Linq;
-    using torneTec.SystemDesk.Components.RteView.Content;
     using torneTec.SystemDesk.Components.RteView.RteViewEntities;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-    using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Expression;
     using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
     using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
     using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;

@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.RteView.RteViewEntities.Attributes;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;

@@ -2,7 +2,6 @@ using System;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
-using torneTec.SystemDesk.Components.TLView.Internal.Common.Services;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables

@@ -3,8 +3,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Editors;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Properties.Attributes;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables
 {

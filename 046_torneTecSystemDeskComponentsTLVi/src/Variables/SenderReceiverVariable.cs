@@ -4,8 +4,6 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
-using torneTec.SystemDesk.Components.TLView.Internal.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.Internal.Helper;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factories;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCommunication;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.TLViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Configuration;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 
 

@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.CustomCodeFile;
 
 using dsdddotnetapi;
 

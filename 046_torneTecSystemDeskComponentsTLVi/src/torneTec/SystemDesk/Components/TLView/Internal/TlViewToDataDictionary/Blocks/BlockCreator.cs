@@ -1,9 +1,7 @@
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Batch;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.TLObjects.InternalTypes;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 using dsdddotnetapi;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Parameters;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Model;
 using torneTec.SystemDesk.Components.TLView.Internal.TlViewToDataDictionary.Blocks;

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection
+{
+    public class OutputPort
+    {
+    }
+}
