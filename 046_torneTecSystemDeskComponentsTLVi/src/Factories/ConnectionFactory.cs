@@ -42,7 +42,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
                     SLMux mux = new SLMux(0, 1u);                    
                     triggerSubsystem.AddChildBlock(mux);
 
-                    BlockInput triggerInput = mux.GetNewInport();
+                    InputPort triggerInput = mux.GetNewInport();
                     
                     Line line = trigger.Line;
                     line.SetLineOutput(triggerInput);

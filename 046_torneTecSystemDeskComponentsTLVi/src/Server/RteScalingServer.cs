@@ -198,7 +198,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
     /// <returns></returns>
     public static DDScalingID CreateSignalScaling(RtePort[] ports)
     {
-      DDDataDictionary dd = env.DD;
+      DSDataDictionary dd = env.DD;
       List<DDScalingID> tlScalings = new List<DDScalingID>();
       Dictionary<RtePort, Dictionary<string, DDScalingID>> dataElementScalingsMap = new Dictionary<RtePort, Dictionary<string, DDScalingID>>();
 

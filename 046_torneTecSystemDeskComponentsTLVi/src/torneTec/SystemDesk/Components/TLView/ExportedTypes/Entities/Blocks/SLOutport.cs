@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
+using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
+
+namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
+{
+    /// <summary>Simulink Outport block: one input passed out of the subsystem.</summary>
+    public class SLOutport : Block
+    {
+        public SLOutport(uint dimension)
+            : this("Out", dimension)
+        {
+        }
+
+        public SLOutport(string name, uint dimension)
+            : base(BlockType.Outport, name)
+        {
+            AddInput(dimension);
+        }
+    }
+}
