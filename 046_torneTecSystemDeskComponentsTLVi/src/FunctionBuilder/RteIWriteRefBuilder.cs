@@ -140,7 +140,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 // compatibility mode without component sources; otherwise the variable keeps its
                 // own type.
                 if ((rteSwc.SupportsMultipleInstantiation && VariantPtr2ArrayBaseType) ||
-                    (CG.CgOptions.GenerationMode == CG.GenerationModes.COMPATIBILITY_MODE && !rteSwc.SwcSourceCodeAvailable))
+                    (CgOptions.GenerationMode == GenerationModes.COMPATIBILITY_MODE && !rteSwc.SwcSourceCodeAvailable))
                 {
                     RteILCastExpression theCastExpression = new RteILCastExpression(GetReturnType(), reference);
                     theBody = new RteILReturnExpression(theCastExpression);

@@ -146,7 +146,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
         public void CreateSwcTemplateCode()
         {
-            if (CG.CgOptions.RteGenerateSwcTemplateFiles)
+            if (CgOptions.RteGenerateSwcTemplateFiles)
             {
                 // Every runnable of the port's component gets an example call, regardless of
                 // whether it uses the port.
@@ -177,7 +177,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                     if (ownerRunnable.Swc.SupportsMultipleInstantiation)
                     {
-                        theCallArgumentList.Add(new RteILSymbolExpression(CG.CgOptions.InstanceParameterName));
+                        theCallArgumentList.Add(new RteILSymbolExpression(CgOptions.InstanceParameterName));
                     }
 
                     theGenFcnBody.AddStatement(new RteILCommentStatement(this.GetApiComment()));    //Code Comment

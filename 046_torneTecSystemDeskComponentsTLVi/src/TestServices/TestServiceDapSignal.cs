@@ -304,7 +304,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
             DDScalingID scaling = RteScalingServer.CreateScaling(dataElement);
             if (scaling != null)
             {
-                DDScalingID coeffValues = scaling.SourceScaling;
+                RteScaling coeffValues = scaling.SourceScaling;
                 Coefficiens coefficiens = null;
 
                 //Priority of In-/Output Scaling
@@ -319,7 +319,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
                     // Physical-to-internal coefficients are copied and transformed into the
                     // internal-to-physical direction before use.
                     coefficiens = new Coefficiens(scaling.PhysicalToInternalCoefficiens.Numerator, scaling.PhysicalToInternalCoefficiens.Denumerator, ConversionType.INT_TO_PHYS);
-                    Coefficiens.Transform(coefficiens);
+                    coefficiens = Coefficiens.Transform(coefficiens);
                 }
 
                 if (coefficiens == null)

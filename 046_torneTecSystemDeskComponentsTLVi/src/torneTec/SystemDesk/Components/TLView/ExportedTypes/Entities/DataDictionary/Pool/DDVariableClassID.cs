@@ -1,6 +1,47 @@
+using System.Collections.Generic;
+using dsdddotnetapi;
+using torneTec.SystemDesk.Components.RteView.RteViewEntities;
+
 namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool
 {
-    public class DDVariableClassID
+    /// <summary>
+    /// A variable class of the data dictionary pool: how variables of the class are declared
+    /// (scope, storage, memory section, alignment).
+    /// </summary>
+    public class DDVariableClassID : DDObjectID, IDDDeclarationStatements
     {
+        public DDVariableClassID(uint ddHandle)
+            : base(ddHandle)
+        {
+        }
+
+        public string Description { get; set; }
+
+        public StorageClassEnum? Storage { get; set; }
+
+        /// <summary>Alignment in bytes; null for the compiler's.</summary>
+        public uint? Alignment { get; set; }
+
+        /// <summary>Compiler abstraction memory class of the variables ("&lt;prefix&gt;_VAR" ...).</summary>
+        public string CompilerAbsMemClassName { get; set; }
+
+        public string GetCompilerAbsMemClassName()
+        {
+            return CompilerAbsMemClassName ?? "";
+        }
+
+        private readonly List<string> declarationStatements = new List<string>();
+
+        /// <summary>Adds a declaration statement of a kind (see <see cref="IDDDeclarationStatements"/>).</summary>
+        public void AddDeclarationStatement(string kind, string statement)
+        {
+            declarationStatements.Add(kind);
+            declarationStatements.Add(statement);
+        }
+
+        public List<string> GetDeclarationStatements()
+        {
+            return declarationStatements.Count == 0 ? null : declarationStatements;
+        }
     }
 }

@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
+{
+    public static class RteVariableServer
+    {
+    }
+}

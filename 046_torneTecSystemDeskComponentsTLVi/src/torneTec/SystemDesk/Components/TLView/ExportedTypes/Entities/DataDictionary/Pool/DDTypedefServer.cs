@@ -1,0 +1,6 @@
+namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool
+{
+    public static class DDTypedefServer
+    {
+    }
+}
