@@ -147,6 +147,15 @@ namespace dsdddotnetapi
         {
         }
 
+        public ushort SetBaseType(BaseTypeEnum baseType) { return Set("BaseType", baseType); }
+        public ushort SetCreateTypedef(bool createTypedef) { return Set("CreateTypedef", createTypedef); }
+        public ushort SetDescription(string description) { return Set("Description", description); }
+        public ushort SetModule(string module) { return Set("Module", module); }
+        public ushort SetBaseTypeRename(uint typeHandle) { return Set("BaseTypeRename", typeHandle); }
+        public ushort SetWidth(uint[] width) { return Set("Width", width); }
+        public ushort GetModule(ref string module) { return Get("Module", ref module); }
+        public ushort GetWidth(ref uint[] width) { return Get("Width", ref width); }
+        public DSCDDTypedefComponent AddComponent(string name, ref ushort error) { return AddChild<DSCDDTypedefComponent>(name, ref error, false); }
         public ushort GetBaseType(ref BaseTypeEnum baseType) { return Get("BaseType", ref baseType); }
         public ushort GetCreateTypedef(ref bool createTypedef) { return Get("CreateTypedef", ref createTypedef); }
         public ushort GetDescription(ref string description) { return Get("Description", ref description); }
@@ -172,6 +181,8 @@ namespace dsdddotnetapi
         }
 
         public DSCDDTypedef GetTypeTarget(ref ushort error) { return Target<DSCDDTypedef>("Type", ref error); }
+        public ushort SetType(uint typeHandle) { return Set("Type", typeHandle); }
+        public ushort SetWidth(int width) { return Set("Width", width); }
         public ushort GetWidth(ref int width) { return Get("Width", ref width); }
         public ushort GetNumberOfBits(ref int bits) { return Get("NumberOfBits", ref bits); }
     }

@@ -317,6 +317,26 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
+        /// <summary>
+        /// The object of kind T at a path below this one, made (with the groups on the way) when
+        /// there is none yet.
+        /// </summary>
+        public T DemandChildByPath<T>(string path, ref ushort error) where T : DSCDDObject, new()
+        {
+            if (Node == null)
+            {
+                error = DSCDDStatus.ObjectNotFound;
+                return Wrap<T>(null);
+            }
+            DDNode node = Node.Find(path, true);
+            if (node.ObjectType == null)
+            {
+                node.ObjectType = typeof(T);
+            }
+            error = DSCDDStatus.OK;
+            return Wrap<T>(node);
+        }
+
         public DSCDDObject GetChildByPath(string path, bool includeSelf)
         {
             return Wrap<DSCDDObject>(Node == null ? null : Node.Find(path, false));
