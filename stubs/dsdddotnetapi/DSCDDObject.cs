@@ -337,6 +337,12 @@ namespace dsdddotnetapi
             return Wrap<T>(node);
         }
 
+        /// <summary>The object of kind T at a path below this one; its handle is 0 when there is none.</summary>
+        public T GetChildByPath<T>(string path) where T : DSCDDObject, new()
+        {
+            return Wrap<T>(Node == null ? null : Node.Find(path, false));
+        }
+
         public DSCDDObject GetChildByPath(string path, bool includeSelf)
         {
             return Wrap<DSCDDObject>(Node == null ? null : Node.Find(path, false));
