@@ -63,7 +63,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             {
                 // Port defined arguments are added only in stub generation mode, and only when the
                 // client component is not one of this ECU's software components.
-                RteSoftwareComponent clientSwc = clientPort.Owner.Swc;
+                RteSwc clientSwc = clientPort.Owner.Swc;
                 if (!env.RTEView.Ecu.SoftwareComponents.Contains(clientSwc))
                 {
 

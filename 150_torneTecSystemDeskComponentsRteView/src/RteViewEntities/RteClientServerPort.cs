@@ -5,6 +5,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     public class RteClientServerPort : RtePort
     {
         public RteOperation Operation { get; set; }
-        public List<string> PortDefinedArgumentValues { get; set; } = new List<string>();
+        public List<RteConstant> PortDefinedArgumentValues { get; set; } = new List<RteConstant>();
     }
 }

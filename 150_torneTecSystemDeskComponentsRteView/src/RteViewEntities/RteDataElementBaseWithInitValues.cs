@@ -2,7 +2,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     public class RteDataElementBaseWithInitValues : RteEventElement
     {
-        public string InitValue { get; set; }
+        public RteConstant InitValue { get; set; }
         public bool IsPhysicalValue { get; set; }
     }
 }

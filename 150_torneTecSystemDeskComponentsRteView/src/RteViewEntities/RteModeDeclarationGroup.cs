@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteModeDeclarationGroup : RteNamedObject
+    public class RteModeDeclarationGroup : RteInterfaceElement
     {
         public string InitialMode { get; set; }
         public string ModeDeclarationGroupTypeName { get; set; }

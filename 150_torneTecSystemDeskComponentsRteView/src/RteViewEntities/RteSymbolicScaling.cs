@@ -5,6 +5,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     public class RteSymbolicScaling : RteScaling
     {
         public string DefaultValue { get; set; }
-        public Dictionary<string, string> SymbolicTable { get; set; } = new Dictionary<string, string>();
+        public Dictionary<string, RteRange> SymbolicTable { get; set; } = new Dictionary<string, RteRange>();
     }
 }

@@ -19,6 +19,9 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
 
         public StorageClassEnum? Storage { get; set; }
 
+        /// <summary>Where variables of the class are seen (global, private).</summary>
+        public ScopeEnum? Scope { get; set; }
+
         /// <summary>Alignment in bytes; null for the compiler's.</summary>
         public uint? Alignment { get; set; }
 

@@ -55,6 +55,7 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
             DDVariableClassID vc = toID(ddClass);
             vc.Description = description;
             vc.Storage = storage;
+            vc.Scope = scope;
             vc.Alignment = alignment;
             if (declarationStatements != null)
             {
