@@ -69,8 +69,20 @@ namespace dsdddotnetapi
             {
                 return DSCDDStatus.PropertyNotFound;
             }
-            width = System.Convert.ToInt32(stored);
+            System.Array widths = stored as System.Array;
+            width = System.Convert.ToInt32(widths != null ? (widths.Length > 0 ? widths.GetValue(0) : 1) : stored);
             return DSCDDStatus.OK;
+        }
+
+        public ushort GetWidth(ref uint width)
+        {
+            int value = 0;
+            ushort error = GetWidth(ref value);
+            if (error == DSCDDStatus.OK)
+            {
+                width = (uint)value;
+            }
+            return error;
         }
     }
 

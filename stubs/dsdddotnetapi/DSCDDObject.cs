@@ -348,12 +348,12 @@ namespace dsdddotnetapi
             return Wrap<DSCDDObject>(Node == null ? null : Node.Find(path, false));
         }
 
-        public ushort WriteString2DDK(string property, string value, int index)
+        public ushort WriteString2DDK(string property, string value, int index = 0)
         {
             return Set(property, value);
         }
 
-        public ushort WriteBOOLScalar2DDK(string property, bool value, int index)
+        public ushort WriteBOOLScalar2DDK(string property, bool value, int index = 0)
         {
             return Set(property, value);
         }
@@ -361,6 +361,11 @@ namespace dsdddotnetapi
         public ushort WriteStringList2DDK(string property, string[] values, int index)
         {
             return Set(property, values);
+        }
+
+        public ushort WriteStringList2DDK(string property, System.Collections.Generic.IEnumerable<string> values, int index)
+        {
+            return Set(property, System.Linq.Enumerable.ToArray(values));
         }
 
         public ushort ReadBOOLScalarFromDDK(string property, ref bool value, int index)

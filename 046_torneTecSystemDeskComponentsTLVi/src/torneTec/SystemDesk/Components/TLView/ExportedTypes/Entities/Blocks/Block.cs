@@ -89,14 +89,14 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
             return outputs[number];
         }
 
-        public uint GetNumberOfInports()
+        public int GetNumberOfInports()
         {
-            return (uint)inputs.Count;
+            return inputs.Count;
         }
 
-        public uint GetNumberOfOutports()
+        public int GetNumberOfOutports()
         {
-            return (uint)outputs.Count;
+            return outputs.Count;
         }
 
         /// <summary>Adds the next input port, of the given width.</summary>

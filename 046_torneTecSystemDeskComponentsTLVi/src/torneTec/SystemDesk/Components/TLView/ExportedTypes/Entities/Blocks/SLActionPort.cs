@@ -19,5 +19,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         }
 
         public ActionPortBehaviourEnum BehaviourOfStatesWhenExecutionIsResumed { get; set; }
+
+        /// <summary>The action input of the subsystem the block stands for; set when the block is added to it.</summary>
+        public SubsystemInput AssociatedSubsystemInput { get; internal set; }
     }
 }

@@ -16,5 +16,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
                 AddOutput((uint)outputWidth);
             }
         }
+
+        /// <summary>The outputs select bus elements rather than vector elements.</summary>
+        public bool BusSelectionMode { get; set; }
     }
 }

@@ -11,6 +11,10 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
             : base(BlockType.FunctionCallGenerator, "Function-Call Generator")
         {
             AddOutput(numberOfCalls);
+            NumberOfIterations = numberOfCalls;
         }
+
+        /// <summary>Number of function calls made per step.</summary>
+        public uint NumberOfIterations { get; set; }
     }
 }

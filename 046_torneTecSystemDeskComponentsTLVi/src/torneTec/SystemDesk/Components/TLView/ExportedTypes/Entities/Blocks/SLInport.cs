@@ -17,5 +17,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         {
             AddOutput(dimension);
         }
+
+        /// <summary>The input of the subsystem the block stands for; set when the block is added to it.</summary>
+        public SubsystemInput AssociatedSubsystemInput { get; internal set; }
     }
 }

@@ -17,5 +17,11 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         {
             AddInput(dimension);
         }
+
+        /// <summary>The output of the subsystem the block stands for; set when the block is added to it.</summary>
+        public SubsystemOutput AssociatedSubsystemOutput { get; internal set; }
+
+        /// <summary>The values output before the first write; null for the default.</summary>
+        public double[] InitialOutputValues { get; set; }
     }
 }

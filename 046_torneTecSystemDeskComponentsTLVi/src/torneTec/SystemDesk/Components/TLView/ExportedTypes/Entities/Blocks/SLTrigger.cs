@@ -15,6 +15,9 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
 
         public TriggerKindEnum TriggerKind { get; set; }
 
+        /// <summary>The trigger input of the subsystem the block stands for; set when the block is added to it.</summary>
+        public SubsystemInput AssociatedSubsystemInput { get; internal set; }
+
         /// <summary>
         /// The kind of trigger input it gives its subsystem: a task for the temporal task
         /// trigger, an event for the others.

@@ -20,5 +20,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         public FileModeEnum AddFileMode { get; private set; }
 
         public AddFileBlockVisibilityEnum Visibility { get; set; }
+
+        /// <summary>The file is included in the generated header rather than the code file.</summary>
+        public bool IncludeInHeader { get; set; }
     }
 }

@@ -23,5 +23,7 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         public bool InheritScaling { get; set; }
 
         public int[] Elements { get; set; }
+
+        public bool OmitInitializations { get; set; }
     }
 }

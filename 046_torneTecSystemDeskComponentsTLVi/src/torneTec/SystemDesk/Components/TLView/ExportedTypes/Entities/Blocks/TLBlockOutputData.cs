@@ -43,8 +43,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         /// <summary>Arbitrary (not power of two) resolution per element.</summary>
         public bool[] Arb { get; set; }
 
-        /// <summary>The value of a constant block.</summary>
-        public object Value { get; set; }
+        /// <summary>The value of a constant block, one per element.</summary>
+        public double[] Value { get; set; }
 
         /// <summary>Name of the variable in the custom code of a custom code block.</summary>
         public string CCVarName { get; set; }

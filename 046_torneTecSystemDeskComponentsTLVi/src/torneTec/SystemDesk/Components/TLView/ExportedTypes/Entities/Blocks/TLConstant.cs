@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
             : base(BlockType.Constant, name)
         {
             TlBlockData = new TLBlockOutputData();
-            TlBlockData.Value = value;
+            TlBlockData.Value = new[] { value };
             AddOutput(1);
         }
 

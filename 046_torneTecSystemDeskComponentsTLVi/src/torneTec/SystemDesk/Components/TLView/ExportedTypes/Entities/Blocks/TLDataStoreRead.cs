@@ -16,6 +16,11 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
 
         public TLDataStore DataStore { get; private set; }
 
+        public DDVariableID DataStoreVariable
+        {
+            get { return DataStore.DataStoreVariable; }
+        }
+
         public string DataStoreName
         {
             get { return DataStore.DataStoreName; }

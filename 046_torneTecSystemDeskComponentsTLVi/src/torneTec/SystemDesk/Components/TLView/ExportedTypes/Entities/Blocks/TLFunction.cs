@@ -52,6 +52,12 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
 
         public string Codefile { get; set; }
 
+        /// <summary>Linkage of the function's code file (a value of the data dictionary's linkage kinds).</summary>
+        public int ExternalCodeFileLinkage { get; set; }
+
+        /// <summary>The function is reused for all instances of the subsystem.</summary>
+        public bool Reuse { get; set; }
+
         /// <summary>Variables passed to the function by pointer.</summary>
         public List<DDVariableID> AdditionalPointerArguments
         {

@@ -26,7 +26,6 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
             : base(BlockType.Subsystem, name)
         {
             IsAtomic = true;
-            CodeGenOptions = new Dictionary<string, string>();
         }
 
         public bool IsAtomic { get; set; }
@@ -34,8 +33,12 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
         /// <summary>Mask type of the subsystem (see <see cref="MaskTypes"/>).</summary>
         public uint MaskType { get; set; }
 
-        /// <summary>Code generation options of a root subsystem.</summary>
-        public Dictionary<string, string> CodeGenOptions { get; set; }
+        /// <summary>
+        /// Handle of the data dictionary object with the code generation options of a root
+        /// subsystem: the option names are its properties, their values those of its first
+        /// child, a property value list.
+        /// </summary>
+        public uint CodeGenOptions { get; set; }
 
         /// <summary>The model the subsystem belongs to, through its root subsystem.</summary>
         public TLModel Model
@@ -91,19 +94,25 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks
             childBlocks.Add(block);
             if (block is SLInport)
             {
-                AddInputPort(new SubsystemInput(this, GetNumberOfInports(), block));
+                SubsystemInput input = new SubsystemInput(this, (uint)GetNumberOfInports(), block);
+                AddInputPort(input);
+                ((SLInport)block).AssociatedSubsystemInput = input;
             }
             else if (block is SLOutport)
             {
-                AddOutputPort(new SubsystemOutput(this, GetNumberOfOutports(), (SLOutport)block));
+                SubsystemOutput output = new SubsystemOutput(this, (uint)GetNumberOfOutports(), (SLOutport)block);
+                AddOutputPort(output);
+                ((SLOutport)block).AssociatedSubsystemOutput = output;
             }
             else if (block is SLTrigger)
             {
                 triggerPort = new SubsystemTriggerInput(this, block, ((SLTrigger)block).BlockKind);
+                ((SLTrigger)block).AssociatedSubsystemInput = triggerPort;
             }
             else if (block is SLActionPort)
             {
                 triggerPort = new SubsystemTriggerInput(this, block, TriggerBlockKind.Ifaction);
+                ((SLActionPort)block).AssociatedSubsystemInput = triggerPort;
             }
             return block;
         }

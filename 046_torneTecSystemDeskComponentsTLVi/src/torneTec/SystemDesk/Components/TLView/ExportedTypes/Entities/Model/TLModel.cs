@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using dsdddotnetapi;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 
@@ -28,7 +29,16 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Model
         public TLSubsystem CreateNewRootSubsystem(string name, Dictionary<string, string> codeGenOptions)
         {
             TLSubsystem subsystem = new TLSubsystem(name);
-            subsystem.CodeGenOptions = codeGenOptions;
+            ushort error = 0;
+            DSCDDObject root = new DSCDDObject("/", ref error);
+            DSCDDObject options = root.DemandChildByPath<DSCDDObject>("/Pool/CodeGenOptions/" + name, ref error);
+            DSCDDPropertyValueList values = options.DemandChildByPath<DSCDDPropertyValueList>("Options", ref error);
+            foreach (KeyValuePair<string, string> option in codeGenOptions)
+            {
+                options.WriteString2DDK(option.Key, option.Value);
+                values.WriteString2DDK(option.Key, option.Value);
+            }
+            subsystem.CodeGenOptions = options.Handle;
             subsystem.Model = this;
             rootSubsystems.Add(subsystem);
             return subsystem;
