@@ -131,7 +131,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 // on and the element declares an access type other than None. Once true it stays
                 // true for the connector.
                 if (
-                    CgOptions.SimulationLoggingMode != SimulationLogging.NotAvailable
+                    CgOptions.SimulationLoggingMode != SimulationLogging.NONE
                     || CgOptions.RteTlStubGenerationMode)
                 {
                     measurementAccess = true;

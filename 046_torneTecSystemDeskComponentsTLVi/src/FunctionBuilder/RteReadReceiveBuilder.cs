@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         {
             bool result = true;
 
-            if (commentKind == UpdateComment.SYSTEM_READ)
+            if (commentKind == UpdateComment.READ)
             {
                 codeblock.AddStatement(new RteILCommentStatement(RteCodeComments.CodeCommentDataElementRead));
             }

@@ -118,7 +118,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             RteDataTypeServer.CreateType(dataElement.DataType);
 
             //Argument is accessed as address of data object without taking the address in call expression
-            if (access == RteILArgumentAccess.BY_VALUE)
+            if (access == RteILArgumentAccess.READ)
             {
                 //As C-Type
                 typeIdent = new RteILSimpleTypeIdent(dataElement);
