@@ -1,6 +1,13 @@
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables
 {
-    public class InterRunnableVariableID
+    /// <summary>
+    /// Identifier of an inter-runnable variable, built from a data dictionary path.
+    /// </summary>
+    public class InterRunnableVariableID : RteVariableID
     {
+        public InterRunnableVariableID(string ddVariablePath) : base(ddVariablePath)
+        {
+
+        }
     }
 }

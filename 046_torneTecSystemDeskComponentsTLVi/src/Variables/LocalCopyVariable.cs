@@ -64,6 +64,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
             get { return this.itcData; }
         }
 
+        /// <summary>How accesses to the shared signal are protected.</summary>
+        public abstract RteProtection Protection { get; }
+
         /// <summary>Code that writes the copy back into the shared signal.</summary>
         public abstract RteILCodeBlock WriteUpdateIL(RtePort dataAccess);
 

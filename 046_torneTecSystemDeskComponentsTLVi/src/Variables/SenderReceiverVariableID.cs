@@ -1,6 +1,13 @@
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables
 {
-    public class SenderReceiverVariableID
+    /// <summary>
+    /// Identifier of a sender-receiver variable, built from a data dictionary path.
+    /// </summary>
+    public class SenderReceiverVariableID : RteVariableID
     {
+        public SenderReceiverVariableID(string ddVariablePath) : base(ddVariablePath)
+        {
+
+        }
     }
 }
