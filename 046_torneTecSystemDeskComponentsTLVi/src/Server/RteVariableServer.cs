@@ -47,6 +47,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             stdReturnVariables = new Dictionary<STD_RETURN_VARIABLES, DDVariableID>();
             stdTypeSymbols = new Dictionary<STD_TYPE_SYMBOL, DDVariableID>();
             statusFlags = new Dictionary<RTE_STATUS_FLAGS, DDVariableID>();
+            clearRegistry();
             return true;
         }
 
@@ -56,6 +57,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             stdReturnVariables = null;
             stdTypeSymbols = null;
             statusFlags = null;
+            clearRegistry();
             return true;
         }
 
