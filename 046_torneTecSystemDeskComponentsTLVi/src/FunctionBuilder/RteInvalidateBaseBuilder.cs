@@ -169,7 +169,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             {
                 // primitives are always byValue
                 DDVariableID invalidVariable
-                    = Variables.RteVariableServer.DemandInvalidValue(dataElement.DataType);
+                    = RteVariableServer.DemandInvalidValue(dataElement.DataType);
                 RteILCodePatterns.UpdateScalarSignal(fcnCode, signal, new RteILSymbolExpression(invalidVariable));
             }
             else

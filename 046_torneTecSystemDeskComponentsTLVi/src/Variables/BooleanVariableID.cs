@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
+using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using RteViewEntities = torneTec.SystemDesk.Components.RteView.RteViewEntities;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables

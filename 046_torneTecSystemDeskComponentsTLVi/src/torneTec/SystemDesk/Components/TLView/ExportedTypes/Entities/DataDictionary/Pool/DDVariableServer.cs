@@ -48,6 +48,19 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
             return register(variable, null, variableClass, type, scaling, name, null, new[] { initialValue });
         }
 
+        /// <summary>A vector variable named name, with one initial value per element.</summary>
+        public static DDVariableID DemandVector(DSDataDictionary dd, DDPathName path, DDVariableClassID variableClass, DDTypedefID type,
+                                                DDScalingID scaling, string name, double[] initialValues)
+        {
+            DDVariableID existing = Exist(dd, path);
+            if (existing != null)
+            {
+                return existing;
+            }
+            DSCDDVariable variable = DDPool.Demand<DSCDDVariable>(Area, path.ToString());
+            return register(variable, null, variableClass, type, scaling, name, new[] { (uint)initialValues.Length }, initialValues);
+        }
+
         /// <summary>A struct variable named name; its components are added with the component methods.</summary>
         public static DDVariableID DemandStruct(DSDataDictionary dd, DDPathName path, DDVariableClassID variableClass, DDTypedefID type, string name)
         {
