@@ -3,6 +3,7 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Interfaces;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
+using torneTec.SystemDesk.Components.TLView.Properties;
 using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder

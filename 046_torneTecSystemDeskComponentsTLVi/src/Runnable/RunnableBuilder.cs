@@ -16,6 +16,7 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factories;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.TransformerUtils;
+using torneTec.SystemDesk.Components.TLView.Exceptions;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Runnable
 {
@@ -117,7 +118,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Runnabl
                     string encodedInfoRteProvideClientServerPort = MessageForwarder.EncodeParameterLinkInfo("entity", providePort.SystemDeskEntity);
 
                     MessageForwarder.Submit(
-                        new ErrMsgTllViewFoundInvalidPortDefineArgumentType(providePort.Name, encodedInfoRteProvideClientServerPort));
+                        new TllViewFoundInvalidPortDefineArgumentTypeErrMessage(providePort.Name, encodedInfoRteProvideClientServerPort));
                     throw new TlViewException();
                 }
 
@@ -132,7 +133,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Runnabl
                         string encodedInfoRteProvideClientServerPort = MessageForwarder.EncodeParameterLinkInfo("entity", providePort.SystemDeskEntity);
 
                         MessageForwarder.Submit(
-                            new ErrMsgTllViewFoundInvalidPortDefineArgumentType(providePort.Name, encodedInfoRteProvideClientServerPort));
+                            new TllViewFoundInvalidPortDefineArgumentTypeErrMessage(providePort.Name, encodedInfoRteProvideClientServerPort));
                         throw new TlViewException();
                     }
 
@@ -145,7 +146,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Runnabl
                         string encodedInfoRteProvideClientServerPort = MessageForwarder.EncodeParameterLinkInfo("entity", providePort.SystemDeskEntity);
 
                         MessageForwarder.Submit(
-                            new ErrMsgTllViewFoundInvalidPortDefineArgumentType(providePort.Name, encodedInfoRteProvideClientServerPort));
+                            new TllViewFoundInvalidPortDefineArgumentTypeErrMessage(providePort.Name, encodedInfoRteProvideClientServerPort));
                         throw new TlViewException();
                     }
 
@@ -180,7 +181,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Runnabl
                     string encodedInfoRteProvideClientServerPort = MessageForwarder.EncodeParameterLinkInfo("entity", providePort.SystemDeskEntity);
 
                     MessageForwarder.Submit(
-                        new ErrMsgFoundInvalidOperationArguments(providePort.Operation, providePort.Name, encodedInfoRteProvideClientServerPort));
+                        new FoundInvalidOperationArgumentsErrMessage(providePort.Operation, providePort.Name, encodedInfoRteProvideClientServerPort));
                     throw new TlViewException();
                 }
 
@@ -196,7 +197,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Runnabl
                         string encodedInfoRteProvideClientServerPort = MessageForwarder.EncodeParameterLinkInfo("entity", providePort.SystemDeskEntity);
 
                         MessageForwarder.Submit(
-                            new ErrMsgTllViewFoundInvalidPortDefineArgumentType(providePort.Name, encodedInfoRteProvideClientServerPort));
+                            new TllViewFoundInvalidPortDefineArgumentTypeErrMessage(providePort.Name, encodedInfoRteProvideClientServerPort));
                         throw new TlViewException();
                     }
 

@@ -486,6 +486,31 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             return vc;
         }
 
+        /// <summary>The class of the values API functions return (global, in the RTE module).</summary>
+        public static DDVariableClassID DemandApiFcnReturn(DSDataDictionary dd)
+        {
+            DDPathName name = new DDPathName("RTE/API_FCN_RETURN");
+            DDVariableClassID vc = DDVariableClassServer.Exist(dd, name);
+            if (vc == null)
+            {
+                vc = DDVariableClassServer.DemandVariableClass(dd, name, "return values of RTE API functions", new ScopeEnum?(ScopeEnum.sc_GlobalPrivate), new StorageClassEnum?(StorageClassEnum.sct_AUTO), false, false, false, false, false, "", "Rte", null, new VariableClassOptimizationBitfield?(VariableClassOptimizationBitfield.vcob_none), null, null, null, null);
+            }
+            return vc;
+        }
+
+        /// <summary>The class of the mode switch queues (global or static variables, RAM, not initialized).</summary>
+        public static DDVariableClassID DemandModeQueueStruct(DSDataDictionary dd)
+        {
+            DDPathName name = new DDPathName("RTE/MODE_QUEUE_STRUCT");
+            DDVariableClassID vc = DDVariableClassServer.Exist(dd, name);
+            if (vc == null)
+            {
+                vc = DDVariableClassServer.DemandVariableClass(dd, name, "global or static variables (RAM)", new ScopeEnum?(ScopeEnum.sc_GlobalExported), new StorageClassEnum?(StorageClassEnum.sct_AUTO), false, false, false, false, false, "", "Rte", null, new VariableClassOptimizationBitfield?(VariableClassOptimizationBitfield.vcob_none), null, null, null, null);
+                addMemoryMapSections(dd, vc, MemoryMapVariableSectionNames.VAR_NOINIT.ToString(), "UNSPECIFIED");
+            }
+            return vc;
+        }
+
         public static DDVariableClassID DemandSymbolicScalingEnumerations(DSDataDictionary dd)
         {
             DDPathName name = new DDPathName("AUTOSAR/RTE_SYMBOLIC_SCALING_ENUMERATIONS");

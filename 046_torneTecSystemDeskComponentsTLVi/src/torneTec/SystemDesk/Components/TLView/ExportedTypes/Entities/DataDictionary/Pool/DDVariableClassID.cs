@@ -22,8 +22,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
         /// <summary>Where variables of the class are seen (global, private).</summary>
         public ScopeEnum? Scope { get; set; }
 
-        /// <summary>Alignment in bytes; null for the compiler's.</summary>
-        public uint? Alignment { get; set; }
+        /// <summary>Alignment in bits; -1 or null for the compiler's.</summary>
+        public int? Alignment { get; set; }
 
         /// <summary>Compiler abstraction memory class of the variables ("&lt;prefix&gt;_VAR" ...).</summary>
         public string CompilerAbsMemClassName { get; set; }

@@ -28,7 +28,7 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
         public static DDVariableClassID DemandVariableClass(DSDataDictionary dd, DDPathName name, string description,
             ScopeEnum? scope, StorageClassEnum? storage, bool isImported, bool isConst, bool isMacro, bool initAtDefinition,
             bool omitCastOfMacroValue, string nameTemplate, string module, string section,
-            VariableClassOptimizationBitfield? optimization, uint? alignment, bool? definesConstants,
+            VariableClassOptimizationBitfield? optimization, int? alignment, bool? definesConstants,
             List<string> declarationStatements, object typePrefix)
         {
             DDVariableClassID existing = Exist(dd, name);
