@@ -35,11 +35,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
 
         private RteIrvHandleEntry irvHandleEntry;
 
-        public override RteProtection Protection
-        {
-            get { return this.protection; }
-        }
-
         public RteIrvHandleEntry IrvHandleEntry
         {
             get

@@ -38,11 +38,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
             this.protection = protection;
         }
 
-        public override RteProtection Protection
-        {
-            get { return this.protection; }
-        }
-
         /// <summary>The status variable of the copy; null when the copy has none.</summary>
         public DDVariableID Status
         {

@@ -64,8 +64,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
             get { return this.itcData; }
         }
 
-        /// <summary>How accesses to the shared signal are protected.</summary>
-        public abstract RteProtection Protection { get; }
+        /// <summary>
+        /// The protection mechanism the copy's updates run in; set when updating needs a critical
+        /// section, null otherwise.
+        /// </summary>
+        public DDProtectionMechanismID Protection { get; set; }
 
         /// <summary>Code that writes the copy back into the shared signal.</summary>
         public abstract RteILCodeBlock WriteUpdateIL(RtePort dataAccess);
