@@ -74,6 +74,19 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
+        /// <summary>The width of one dimension (index 0: the first).</summary>
+        public ushort GetWidth(ref uint width, int index)
+        {
+            object stored = Node == null ? null : Node["Width"];
+            System.Array widths = stored as System.Array;
+            if (stored == null || (widths != null && index >= widths.Length))
+            {
+                return DSCDDStatus.PropertyNotFound;
+            }
+            width = System.Convert.ToUInt32(widths != null ? widths.GetValue(index) : stored);
+            return DSCDDStatus.OK;
+        }
+
         public ushort GetWidth(ref uint width)
         {
             int value = 0;
@@ -195,8 +208,26 @@ namespace dsdddotnetapi
         public DSCDDTypedef GetTypeTarget(ref ushort error) { return Target<DSCDDTypedef>("Type", ref error); }
         public ushort SetType(uint typeHandle) { return Set("Type", typeHandle); }
         public ushort SetWidth(int width) { return Set("Width", width); }
-        public ushort GetWidth(ref int width) { return Get("Width", ref width); }
-        public ushort GetNumberOfBits(ref int bits) { return Get("NumberOfBits", ref bits); }
+        public ushort GetWidth(ref uint width)
+        {
+            object stored = Node == null ? null : Node["Width"];
+            if (stored == null)
+            {
+                return DSCDDStatus.PropertyNotFound;
+            }
+            width = System.Convert.ToUInt32(stored);
+            return DSCDDStatus.OK;
+        }
+        public ushort GetNumberOfBits(ref uint bits)
+        {
+            object stored = Node == null ? null : Node["NumberOfBits"];
+            if (stored == null)
+            {
+                return DSCDDStatus.PropertyNotFound;
+            }
+            bits = System.Convert.ToUInt32(stored);
+            return DSCDDStatus.OK;
+        }
     }
 
     public class DSCDDBlockGroup : DSCDDObject

@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     {
         public List<RteDataElementBase> Components { get; set; } = new List<RteDataElementBase>();
         public RteDataType DataType { get; set; }
-        public int? Width { get; set; }
+        public uint? Width { get; set; }
         public string Description { get; set; }
         public string InterfaceName { get; set; }
         public RteMeasurement MeasurementInfo { get; set; }

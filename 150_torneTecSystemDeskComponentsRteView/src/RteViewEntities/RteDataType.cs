@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public string Description { get; set; }
         public string InvalidValue { get; set; }
         public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();
-        public int? Width { get; set; }
+        public uint? Width { get; set; }
 
         public RteDataType()
         {

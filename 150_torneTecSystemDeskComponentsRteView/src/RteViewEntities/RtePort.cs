@@ -15,12 +15,12 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public double Timeout { get; set; }
         public RteProtection Protection { get; set; }
         public List<RteViewEvent> RteViewEvents { get; set; } = new List<RteViewEvent>();
-        public int QueueLength { get; set; }
+        public int? QueueLength { get; set; }
         public string SignalGroupName { get; set; }
         public List<string> SignalNames { get; set; } = new List<string>();
         public string ComGroupIDString { get; set; }
         public List<string> ComIDStrings { get; set; } = new List<string>();
         public string ComCallbackTXErrorName { get; set; }
-        public double TXAckRequestTimeout { get; set; }
+        public double? TXAckRequestTimeout { get; set; }
     }
 }

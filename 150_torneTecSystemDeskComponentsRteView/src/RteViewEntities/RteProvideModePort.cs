@@ -5,6 +5,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     public class RteProvideModePort : RteModePort
     {
         public List<RteModeSwitchedAckEvent> ModeSwitchedAckEvents { get; set; } = new List<RteModeSwitchedAckEvent>();
-        public double ModeSwitchedAckTimeout { get; set; }
+        public double? ModeSwitchedAckTimeout { get; set; }
     }
 }
