@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
                 {
                     if(arg is RteILSymbolExpression)
                     {
-                        ((arg as RteILSymbolExpression).AddUse());
+                        (arg as RteILSymbolExpression).AddUse();
                     }
                 }
             }

@@ -30,8 +30,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
 			this.opType = opType;
 
             // Symbol operands count a use when the expression is built, not when it is written.
-            if (leftSideExpr is RteILSymbolExpression) ((leftSideExpr as RteILSymbolExpression).AddUse());
-            if (rigthSideExpr is RteILSymbolExpression) ((rigthSideExpr as RteILSymbolExpression).AddUse());
+            if (leftSideExpr is RteILSymbolExpression) (leftSideExpr as RteILSymbolExpression).AddUse();
+            if (rigthSideExpr is RteILSymbolExpression) (rigthSideExpr as RteILSymbolExpression).AddUse();
         }
 
 		public override XmlElement ToXml(XmlDocument xmlDoc, XmlNode parent)

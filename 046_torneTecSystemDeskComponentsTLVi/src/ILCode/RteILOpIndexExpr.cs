@@ -27,8 +27,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
 
             // Symbol operands are counted as used at construction, so building an index expression
             // that is later discarded still raises the use count.
-            if (this.leftSideExpr is RteILSymbolExpression) ((this.leftSideExpr as RteILSymbolExpression).AddUse());
-            if (this.rigthSideExpr is RteILSymbolExpression) ((this.rigthSideExpr as RteILSymbolExpression).AddUse());
+            if (this.leftSideExpr is RteILSymbolExpression) (this.leftSideExpr as RteILSymbolExpression).AddUse();
+            if (this.rigthSideExpr is RteILSymbolExpression) (this.rigthSideExpr as RteILSymbolExpression).AddUse();
     
 
 		}

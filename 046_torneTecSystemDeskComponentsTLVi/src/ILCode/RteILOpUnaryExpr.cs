@@ -40,7 +40,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             // written; any other operand kind is not counted.
             if (expr is RteILSymbolExpression)
             {
-                ((expr as RteILSymbolExpression).AddUse());
+                (expr as RteILSymbolExpression).AddUse();
             }
         }
 
