@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             get { return this.tag; }
         }
 
-        public RteILSimpleTypeIdent(bool anonymous, String name, String tag)
+        public RteILSimpleTypeIdent(bool anonymous, String name, String tag = "")
             : base(anonymous)
         {
             this.name = name;

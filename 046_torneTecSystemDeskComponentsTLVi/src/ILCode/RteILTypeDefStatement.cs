@@ -82,7 +82,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
         /// <param name="typeIdent">The type to be defined.</param>
         /// <param name="name">The name or the identifier of the type to be defined.</param>
         /// <param name="tag">The tag that should be assigned to the type.</param>
-        public RteILTypeDefStatement(RteILTypeIdent typeIdent, string name, string tag) : base(false){
+        public RteILTypeDefStatement(RteILTypeIdent typeIdent, string name, string tag = "") : base(false){
             this.typeIdent = typeIdent;
             this.name = name;
             this.tag = tag;

@@ -17,7 +17,8 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
 
         public string Description { get; set; }
 
-        public StorageClassEnum? Storage { get; set; }
+        /// <summary>Storage of the variables when it is static or extern; null for automatic storage.</summary>
+        public VarClassStorageEnum? Storage { get; set; }
 
         /// <summary>Where variables of the class are seen (global, private).</summary>
         public ScopeEnum? Scope { get; set; }

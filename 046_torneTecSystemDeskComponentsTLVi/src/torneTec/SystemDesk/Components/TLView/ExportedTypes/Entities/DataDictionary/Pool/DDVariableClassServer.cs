@@ -54,7 +54,7 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
 
             DDVariableClassID vc = toID(ddClass);
             vc.Description = description;
-            vc.Storage = storage;
+            vc.Storage = storage == StorageClassEnum.sct_STATIC ? VarClassStorageEnum.STATIC : (VarClassStorageEnum?)null;
             vc.Scope = scope;
             vc.Alignment = alignment;
             if (declarationStatements != null)
