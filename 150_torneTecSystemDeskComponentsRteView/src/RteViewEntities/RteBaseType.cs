@@ -5,8 +5,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public RteByteOrder ByteOrder { get; set; }
         public string CodedType { get; set; }
         public bool IsAtomicAccessible { get; set; }
-        public double? Max { get; set; }
-        public double? Min { get; set; }
+        public double Max { get; set; }
+        public double Min { get; set; }
         public RteBaseTypeEnum TypeKind { get; set; }
 
         public RteBaseType()

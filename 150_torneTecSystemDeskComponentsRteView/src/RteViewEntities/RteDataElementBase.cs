@@ -11,8 +11,8 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public string InterfaceName { get; set; }
         public RteMeasurement MeasurementInfo { get; set; }
         public RtePort Owner { get; set; }
-        public string Max { get; set; }
-        public string Min { get; set; }
+        public double? Max { get; set; }
+        public double? Min { get; set; }
         public List<RteScaling> Scalings { get; set; } = new List<RteScaling>();
 
         public void AddScaling(RteScaling scaling)

@@ -5,10 +5,16 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     public class RteDataType : RteNamedObject
     {
         public RteDataType ArrayDataType { get; set; }
-        public string Max { get; set; }
-        public string Min { get; set; }
+        public double Max { get; set; }
+        public double Min { get; set; }
         public RteBaseType BaseType { get; set; }
-        public List<RteDataElementBase> Components { get; set; } = new List<RteDataElementBase>();
+        private readonly List<KeyValuePair<string, RteDataType>> components = new List<KeyValuePair<string, RteDataType>>();
+
+        /// <summary>The components of a structure type, by name, in order.</summary>
+        public System.Collections.ObjectModel.ReadOnlyCollection<KeyValuePair<string, RteDataType>> Components
+        {
+            get { return components.AsReadOnly(); }
+        }
         public int DdHandle { get; set; }
         public string Description { get; set; }
         public string InvalidValue { get; set; }
@@ -25,9 +31,9 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
             BaseType = baseType;
         }
 
-        public void AddComponent(RteDataElementBase component)
+        public void AddComponent(string name, RteDataType componentType)
         {
-            Components.Add(component);
+            components.Add(new KeyValuePair<string, RteDataType>(name, componentType));
         }
     }
 }

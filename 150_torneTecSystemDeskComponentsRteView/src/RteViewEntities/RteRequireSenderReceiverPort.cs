@@ -4,6 +4,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     {
         public double? AliveTimeout { get; set; }
         public RteInvalidHandlingEnum HandleInvalid { get; set; }
-        public bool HandleNeverReceived { get; set; }
+        public bool? HandleNeverReceived { get; set; }
     }
 }

@@ -15,7 +15,18 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public List<RteProvideSenderReceiverPort> ProvideSenderReceiverPorts { get; set; } = new List<RteProvideSenderReceiverPort>();
         public List<RteRequireClientServerPort> RequireClientServerPorts { get; set; } = new List<RteRequireClientServerPort>();
         public List<RteRequireSenderReceiverPort> RequireSenderReceiverPorts { get; set; } = new List<RteRequireSenderReceiverPort>();
-        public List<RteViewEvent> RteViewEvents { get; set; } = new List<RteViewEvent>();
+        private readonly List<RteViewEvent> rteViewEvents = new List<RteViewEvent>();
+
+        /// <summary>The events that start the runnable.</summary>
+        public System.Collections.ObjectModel.ReadOnlyCollection<RteViewEvent> RteViewEvents
+        {
+            get { return rteViewEvents.AsReadOnly(); }
+        }
+
+        public void AddRteViewEvent(RteViewEvent rteViewEvent)
+        {
+            rteViewEvents.Add(rteViewEvent);
+        }
         public RteSwAddrMethod SwAddrMethod { get; set; }
         public RteSwc Swc { get; set; }
         public string SymbolName { get; set; }
