@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
         /// <summary>
         /// c'tor
         /// </summary>
-        public RteILCodeBlock(bool braces)
+        public RteILCodeBlock(bool braces = false)
           : base(braces)
         {
             statements = new List<RteILStatement>();

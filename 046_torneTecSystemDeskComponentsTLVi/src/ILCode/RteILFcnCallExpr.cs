@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
         #endregion
 
         #region Constructors
-        public RteILFcnCallExpr(RteILSymbolExpression symbol, RteILExpression[] args)
+        public RteILFcnCallExpr(RteILSymbolExpression symbol, params RteILExpression[] args)
         {
             this.symbol = symbol;
             this.args = args;

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
         /// Passes false to the base constructor, and the body block is created here so callers can
         /// fill it after construction.
         /// </summary>
-        public RteILForStatement(RteILExpression[] expressions)
+        public RteILForStatement(params RteILExpression[] expressions)
             : base(false)
         {
             this.expressions = expressions;
