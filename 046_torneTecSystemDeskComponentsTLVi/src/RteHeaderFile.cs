@@ -36,7 +36,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
         {
             AddCustomCode(CustomCodeSectionEnum.DEFINE, preProc);
         }
-        public void Add(RteILPreprocessor[] preProcs)
+        public void Add(params RteILPreprocessor[] preProcs)
         {
             AddCustomCode(CustomCodeSectionEnum.DEFINE, preProcs);
         }

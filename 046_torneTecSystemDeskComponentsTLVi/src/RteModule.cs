@@ -228,7 +228,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
         /// Add a preprocessors in defines section of the header file
         /// </summary>
         /// <param name="preProcs"></param>
-        public void AddDefineHeader(RteILPreprocessor[] preProcs)
+        public void AddDefineHeader(params RteILPreprocessor[] preProcs)
         {
             headerFile.AddCustomCode(CustomCodeSectionEnum.HFileMacros, preProcs);
         }

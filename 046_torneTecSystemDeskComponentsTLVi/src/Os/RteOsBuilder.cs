@@ -324,6 +324,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os
         /// </summary>
         /// <param name="protection">The exclusive area to lock.</param>
         /// <param name="defaultResourceID">An id to be used to created the resource if the exclusive area has no resource specified.</param>
+        public static RteILStatement[] CreateEnterCriticalSection(RteProtection protection)
+        {
+            // Called without a default resource: a protection that names no resource gets none.
+            return CreateEnterCriticalSection(protection, null);
+        }
+
         public static RteILStatement[] CreateEnterCriticalSection(RteProtection protection, string defaultResourceID)
         {
             DDProtectionMechanismID ddProtection = TransformProtection(protection, defaultResourceID);
@@ -456,6 +462,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os
         /// Creates the code fragment to leave/free exclusive areas.
         /// </summary>
         /// <param name="protection">The exclusive area to free.</param>
+        public static RteILStatement[] CreateLeaveCriticalSection(RteProtection protection)
+        {
+            return CreateLeaveCriticalSection(protection, null);
+        }
+
         public static RteILStatement[] CreateLeaveCriticalSection(RteProtection protection, string defaultResourceID)
         {
             DDProtectionMechanismID ddProtection = TransformProtection(protection, defaultResourceID);
