@@ -1083,7 +1083,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                         // An argument passed by reference is dereferenced, so the buffer field
                         // receives the value rather than the address.
-                        if (newValue.TranslationInfo == ExpressionKind.ARGUMENT_IS_REFERENCE)
+                        if (ExpressionKind.ARGUMENT_IS_REFERENCE.Equals(newValue.TranslationInfo))
                         {
                             argExp = new RteILOpUnaryExpr(RteILUnaryOpType.INDIRECTION_VIA_POINTER, newValue);
                         }
@@ -1096,7 +1096,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                         // pointer or scalar
                         RteILExpression argExp = newValue;
 
-                        if (newValue.TranslationInfo == ExpressionKind.ARGUMENT_IS_REFERENCE)
+                        if (ExpressionKind.ARGUMENT_IS_REFERENCE.Equals(newValue.TranslationInfo))
                         {
                             argExp = new RteILOpUnaryExpr(RteILUnaryOpType.INDIRECTION_VIA_POINTER, newValue);
                         }

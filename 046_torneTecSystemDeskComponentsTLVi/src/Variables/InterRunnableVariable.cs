@@ -28,6 +28,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
             this.scaling = RteScalingServer.CreateScaling(this.rteDataElement);
         }
 
+        /// <summary>The connector the variable belongs to.</summary>
+        public IrvConnector Connector
+        {
+            get { return (IrvConnector)connector; }
+        }
+
         /// <summary>Makes the variable in the data dictionary below RTE/InterRunnable.</summary>
         public void CreateInterRunnableVariable()
         {

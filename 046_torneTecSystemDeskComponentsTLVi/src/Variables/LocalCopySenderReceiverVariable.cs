@@ -38,6 +38,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
             this.protection = protection;
         }
 
+        /// <summary>The sender-receiver variable the copy is taken of.</summary>
+        public SenderReceiverVariable SignalVariable
+        {
+            get { return this.parentVariable; }
+        }
+
         /// <summary>The status variable of the copy; null when the copy has none.</summary>
         public DDVariableID Status
         {

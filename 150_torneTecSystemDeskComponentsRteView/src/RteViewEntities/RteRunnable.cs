@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
         public List<RteIrvInport> IrvInports { get; set; } = new List<RteIrvInport>();
         public List<RteIrvOutport> IrvOutports { get; set; } = new List<RteIrvOutport>();
         public RteSwc Owner { get; set; }
-        public List<string> PossibleErrors { get; set; } = new List<string>();
+        public List<RteApplicationError> PossibleErrors { get; set; } = new List<RteApplicationError>();
         public List<RteProvideClientServerPort> ProvideClientServerPorts { get; set; } = new List<RteProvideClientServerPort>();
         public List<RteProvideModePort> ProvideModePorts { get; set; } = new List<RteProvideModePort>();
         public List<RteProvideSenderReceiverPort> ProvideSenderReceiverPorts { get; set; } = new List<RteProvideSenderReceiverPort>();
