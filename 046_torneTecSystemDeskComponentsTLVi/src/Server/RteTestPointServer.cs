@@ -1695,10 +1695,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 RteILVectorConst testServiceComponents = new RteILVectorConst(true, components);
 
 
-                RteILSimpleTypeIdent testService = serviceFunctionType;
+                RteILSimpleTypeIdent testServiceType = serviceFunctionType;
                 String name = TestServiceNames.VarServiceTableName; // '_rteinterventiontest_services'
                 UInt32[] arraySizes = new UInt32[] { (UInt32)testPointServices.Count };
-                RteVariableServer.CreateInstance(testService, name, arraySizes, memoryLocation, testServiceComponents, null);
+                RteVariableServer.CreateInstance(testServiceType, name, arraySizes, memoryLocation, testServiceComponents, null);
 
             }
 

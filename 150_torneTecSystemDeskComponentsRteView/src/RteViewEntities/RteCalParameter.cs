@@ -4,7 +4,7 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     {
         public RtePerInstanceMemory PerInstanceMemory { get; set; }
         public RteSwAddrMethod SwAddrMethod { get; set; }
-        public string WeakMax { get; set; }
-        public string WeakMin { get; set; }
+        public double? WeakMax { get; set; }
+        public double? WeakMin { get; set; }
     }
 }

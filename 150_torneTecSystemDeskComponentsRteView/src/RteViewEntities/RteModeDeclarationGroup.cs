@@ -6,6 +6,6 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
     {
         public string InitialMode { get; set; }
         public string ModeDeclarationGroupTypeName { get; set; }
-        public Dictionary<string, int> Modes { get; set; } = new Dictionary<string, int>();
+        public List<string> Modes { get; set; } = new List<string>();
     }
 }

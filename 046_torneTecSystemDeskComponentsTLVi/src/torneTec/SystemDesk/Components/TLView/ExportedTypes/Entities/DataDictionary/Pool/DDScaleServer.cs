@@ -90,7 +90,7 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
         }
 
         /// <summary>A scaling made of several: one scaling per element of the variable, in element order.</summary>
-        public static DDScalingID CreateMixedScaling(DSDataDictionary dd, DDPathName name, List<DDScalingID> scalings)
+        public static DDScalingID CreateMixedScaling(DSDataDictionary dd, DDPathName name, IList<DDScalingID> scalings)
         {
             DSCDDScaling scaling = demand(name, ConversionTypeEnum.DSCD_CONVERSION_TYPE_TABLE, null, null);
             scaling.SetConversionTable(scalings.Select(s => s.DdHandle).ToArray());

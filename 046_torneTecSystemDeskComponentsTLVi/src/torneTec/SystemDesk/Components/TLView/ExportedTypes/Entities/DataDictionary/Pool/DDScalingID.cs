@@ -122,6 +122,12 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
             return internalValue;
         }
 
+        /// <summary>The internal value of a physical value for a variable of the base type.</summary>
+        public double? PhysicalToInternal(double physicalValue, RteBaseType baseType)
+        {
+            return PhysicalToInternal(physicalValue, baseType.TypeKind);
+        }
+
         /// <summary>Two scalings are compatible when they code values alike: same LSB, offset and unit.</summary>
         public bool IsCompatible(DDScalingID other)
         {

@@ -82,6 +82,18 @@ namespace torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDicti
             return demand(path, kind, baseType, description, module, width, true);
         }
 
+        /// <summary>
+        /// The type at the path; made when there is none with the base type given directly (an
+        /// empty struct...), marked as an alias when it only renames another type.
+        /// </summary>
+        public static DDTypedefID DemandType(DSDataDictionary dd, string path, string description, string module, BaseTypeEnum baseType,
+                                             bool createTypedef, bool isAlias)
+        {
+            DDTypedefID type = demand(path, baseType, null, description, module, null, createTypedef);
+            new DSCDDTypedef(type.DdHandle).WriteBOOLScalar2DDK("ALIAS", isAlias);
+            return type;
+        }
+
         /// <summary>The struct type at the path; made when there is none with the components in their order.</summary>
         public static DDTypedefID DemandStructType(DSDataDictionary dd, DDPathName path, string description, List<DDTypedefComponent> components, string module, bool createTypedef)
         {
