@@ -197,7 +197,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 theDefExpression = theGenFcnBody.DemandLocalScalar(RteDataTypeServer.CreateType(dataElement.DataType), new RteILSimpleTypeIdent(dataElement.DataType), dataElement.Name, InitValueServer.DemandInitValue(ports[0], dataElement));
 
                 string theDemandedName = ApiMappingServer.GetSwcFreeName(rteSwc.SwcTypeName, GetApiName());
-                RteILExpression theFcnRef = new RteILSymbolExpression(theDemandedName);
+                RteILSymbolExpression theFcnRef = new RteILSymbolExpression(theDemandedName);
 
                 List<RteILExpression> theCallArgumentList = new List<RteILExpression>();
 

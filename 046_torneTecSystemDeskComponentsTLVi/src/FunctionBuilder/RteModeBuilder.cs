@@ -171,7 +171,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                     string theDemandedName = ApiMappingServer.GetSwcFreeName(this.rteSwc.SwcTypeName, this.GetApiName());
                     #endregion
 
-                    RteILExpression theFcnRef = new RteILSymbolExpression(theDemandedName);
+                    RteILSymbolExpression theFcnRef = new RteILSymbolExpression(theDemandedName);
 
                     List<RteILExpression> theCallArgumentList = new List<RteILExpression>();
 

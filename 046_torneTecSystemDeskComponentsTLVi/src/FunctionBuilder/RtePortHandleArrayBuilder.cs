@@ -367,7 +367,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
       {
         RteILSimpleTypeIdent portTypeIdent = new RteILSimpleTypeIdent(false, this.portHandleName);
         // Create the symbolic expression for handle array
-        RteILExpression ilArrayBuilderServices = new RteILSymbolExpression(this.portHandleArrayName);
+        RteILSymbolExpression ilArrayBuilderServices = new RteILSymbolExpression(this.portHandleArrayName);
         ((RteILSymbolExpression)ilArrayBuilderServices).ArrayWidth = (uint)portBuilderList.Count;
 
         // Create the strunion const
@@ -388,7 +388,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         // declaration of the same array follows in the header.
         RteModuleServer.DemandRteCoreModule().AddVariableDefinition(ilArrayBuilderServicesDef);
 
-        RteILExpression ilPortBuilderArrayServices = new RteILSymbolExpression(this.portHandleArrayName);
+        RteILSymbolExpression ilPortBuilderArrayServices = new RteILSymbolExpression(this.portHandleArrayName);
         ((RteILSymbolExpression)ilPortBuilderArrayServices).ArrayWidth = (uint)portBuilderList.Count;
         ((RteILSymbolExpression)ilPortBuilderArrayServices).StorageClass = RteILStorage.EXTERN;
         RteILStrunionDef ilPortBuilderArrayServicesDef = new RteILStrunionDef(ilPdsTypeIdent, ilPortBuilderArrayServices, ddVariableClassId);

@@ -62,10 +62,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
             stdTypeHeaderFile.AddCustomCode(CustomCodeSectionEnum.SEC_DEFINES, new RteILCommentStatement("For OSEK compliance this define has been added."));
 
-            RteILExpression stattyped = new RteILSymbolExpression("STATUSTYPEDEFINED");
+            RteILSymbolExpression stattyped = new RteILSymbolExpression("STATUSTYPEDEFINED");
             RteILStatement StatDef = new RteILMacroDef(stattyped);
             {
-                RteILExpression eok = new RteILSymbolExpression("E_OK");
+                RteILSymbolExpression eok = new RteILSymbolExpression("E_OK");
                 // E_OK is 0 and sits inside the guard, while E_NOT_OK (1) is emitted unguarded
                 // after it.
                 RteILStatement EokDef = new RteILMacroDef(eok, new RteILLiteralNumber(RteBaseTypeEnum.kShortINT, null, 0));
