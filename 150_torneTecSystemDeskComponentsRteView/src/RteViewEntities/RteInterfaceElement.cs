@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     /// <summary>An element declared by a port interface.</summary>
-    public class RteInterfaceElement : RteNamedObject
+    public class RteInterfaceElement : RteDataElementBase
     {
     }
 }
