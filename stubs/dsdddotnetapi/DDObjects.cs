@@ -24,6 +24,9 @@ namespace dsdddotnetapi
         public ushort SetWidth(object width) { return Set("Width", width); }
         public ushort SetMin(object min) { return Set("Min", min); }
         public ushort SetMax(object max) { return Set("Max", max); }
+        /// <summary>The minimum of one element (index 0: the first, or the whole variable).</summary>
+        public ushort SetMin(double min, int index) { return index == 0 ? Set("Min", min) : Set("Min(" + index + ")", min); }
+        public ushort SetMax(double max, int index) { return index == 0 ? Set("Max", max) : Set("Max(" + index + ")", max); }
         public ushort SetExtendedMin(object min) { return Set("ExtendedMin", min); }
         public ushort SetExtendedMax(object max) { return Set("ExtendedMax", max); }
         public ushort SetValue(object value) { return Set("Value", value); }
