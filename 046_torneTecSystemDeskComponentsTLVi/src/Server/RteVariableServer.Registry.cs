@@ -119,6 +119,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             measurements.Clear();
             queuedMessages.Clear();
             queuedServerCalls.Clear();
+            signalStatus.Clear();
         }
     }
 }
