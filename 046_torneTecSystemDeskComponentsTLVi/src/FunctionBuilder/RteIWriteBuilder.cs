@@ -1,6 +1,0 @@
-namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder
-{
-    public class RteIWriteBuilder
-    {
-    }
-}
