@@ -357,6 +357,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
             return success;
         }
 
+        /// <summary>The status variable invalid data is marked in; null when no port invalidates.</summary>
+        public DDVariableID Invalidate
+        {
+            get { return HandleInvalidate || HandleInvalidateKeep ? statusVar : null; }
+        }
+
         /// <summary>The data is invalid (the invalid flag of the status is set).</summary>
         public RteILExpression CreateIsInvalidate()
         {
@@ -382,16 +388,16 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
         }
 
         /// <summary>New data arrived: it is received, valid and young.</summary>
-        public RteILCodeBlock CreateResetSignalStatus()
+        public RteILStatement[] CreateResetSignalStatus()
         {
-            RteILCodeBlock block = new RteILCodeBlock(false);
+            List<RteILStatement> statements = new List<RteILStatement>();
             if (statusVar != null)
             {
-                block.AddStatement(RteILCodePatterns.CreateSetFlag(statusVar, RTE_STATUS_FLAGS.RTE_FLAG_DATA_RECEIVED));
-                block.AddStatement(RteILCodePatterns.CreateClearFlag(statusVar, RTE_STATUS_FLAGS.RTE_FLAG_INVALID));
-                block.AddStatement(RteILCodePatterns.CreateClearFlag(statusVar, RTE_STATUS_FLAGS.RTE_FLAG_RX_TIMEOUT));
+                statements.AddRange(RteILCodePatterns.CreateSetFlag(statusVar, RTE_STATUS_FLAGS.RTE_FLAG_DATA_RECEIVED));
+                statements.AddRange(RteILCodePatterns.CreateClearFlag(statusVar, RTE_STATUS_FLAGS.RTE_FLAG_INVALID));
+                statements.AddRange(RteILCodePatterns.CreateClearFlag(statusVar, RTE_STATUS_FLAGS.RTE_FLAG_RX_TIMEOUT));
             }
-            return block;
+            return statements.ToArray();
         }
 
         /// <summary>Marks the data invalid; a function status, when given, becomes RTE_E_INVALID.</summary>

@@ -136,7 +136,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             RteILFormalArgument[] arguments = GetFunctionArguments();
             RteILSymbolExpression data = arguments[arguments.Length - 1].ArgSymbol;
             List<RteILStatement> write = new List<RteILStatement>(RteILCodePatterns.CreateAssignmentWithDDVar(connector.Signal, data));
-            write.AddRange(connector.CreateResetSignalStatus().GetAllBlockStatements());
+            write.AddRange(connector.CreateResetSignalStatus());
             List<RteILStatement> code = protect(write.ToArray());
 
             RtePrioBaseActionList actions = new RtePrioBaseActionList();

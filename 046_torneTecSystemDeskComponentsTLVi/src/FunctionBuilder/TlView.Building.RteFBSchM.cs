@@ -97,7 +97,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             return null;
         }
 
-        protected virtual bool Create(RteILStatement[] fcnCode)
+        protected virtual bool Create(params RteILStatement[] fcnCode)
         {
             return RteILFactory.CreateApiFcn(this, fcnCode, InlineAlways, OmitHookMacros);
         }

@@ -743,7 +743,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os
             return calls.ToArray();
         }
 
-        public static RteILStatement[] CreateCustomCodeWaitEvent(DDEventID[] eventID)
+        public static RteILStatement[] CreateCustomCodeWaitEvent(params DDEventID[] eventID)
         {
             var waitEvent = new RteILSymbolExpression("WaitEvent");
             // Same convention as ClearEvents: first entry required, later nulls skipped.
