@@ -440,7 +440,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         /// <param name="clientCreators">Array of callers.</param>
         /// <returns>The type declaration.</returns>
         public static RteILTypeDefStatement CreateServerBufferTypeDeclaration(string serverId,
-            RteProvideClientServerPort server, RteCallBuilder[] clientCreators)
+            RteProvideClientServerPort server, params RteCallBuilder[] clientCreators)
         {
             // data dictionary has a variable class for the buffer type definition
             //Note: Task IDs have to be unique for on dataDictionary.

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Transla
         /// <param name="acualArgs">Arguments for the runnable call</param>
         /// <param name="currentModeOnTransition">Current mode (only for mode switching)</param>
         /// <returns>Generated code for the runnable call</returns>
-        public static RteILStatement[] CreateRunnableCall(RteRunnable runnable, RteILExpression[] acualArgs, RteILExpression assignTo, KeyValuePair<DDVariableID, RteILExpression>? currentModeOnTransition)
+        public static RteILStatement[] CreateRunnableCall(RteRunnable runnable, RteILExpression[] acualArgs = null, RteILExpression assignTo = null, KeyValuePair<DDVariableID, RteILExpression>? currentModeOnTransition = null)
         {
             // Statements go out in a fixed order: enter critical sections, start hook, start
             // comment, the call, return hook, leave critical sections. If a mode guard applies,
