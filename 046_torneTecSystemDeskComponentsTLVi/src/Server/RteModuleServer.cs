@@ -142,6 +142,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             return demandHeader("Std_Types.h");
         }
 
+        public static RteHeaderFile DemandPlatformTypesHeader()
+        {
+            return demandHeader("Platform_Types.h");
+        }
+
         /// <summary>The template source of a component's implementation, the runnable's component's "&lt;type&gt;.c".</summary>
         public static RteSourceFile DemandSwcImplementation(RteRunnable runnable)
         {
