@@ -19,6 +19,7 @@ namespace dsdddotnetapi
         }
 
         public ushort SetType(uint typeHandle) { return Set("Type", typeHandle); }
+        public ushort GetType(ref uint typeHandle) { return Get("Type", ref typeHandle); }
         public ushort SetClass(uint classHandle) { return Set("Class", classHandle); }
         public ushort SetScaling(uint scalingHandle) { return Set("Scaling", scalingHandle); }
         public ushort SetWidth(object width) { return Set("Width", width); }

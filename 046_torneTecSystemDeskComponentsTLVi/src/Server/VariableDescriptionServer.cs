@@ -87,7 +87,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             AddSrcRef(ddVariable, info);
         }
 
-        public static void AddSrcRef(uint ddVariable, RteCalParameter[] parameter)
+        public static void AddSrcRef(uint ddVariable, params RteCalParameter[] parameter)
         {
             SrcRefInfo info = new SrcRefInfo(parameter);
             AddSrcRef(ddVariable, info);
@@ -491,7 +491,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 {
                     string uniqueName = measuremntInfo.UniqueName;
                     var ddRteVariableHandle = ddRteVariableHandles[i];
-                    uniqueName = replaceDataElementNamingMacros(uniqueName, swc, dataElement, ((RtePortElement)dataElement).Owner.Element as RteDataElementBase, ddRteVariableHandle, scalingIndex);
+                    uniqueName = replaceDataElementNamingMacros(uniqueName, swc, (RtePortElement)dataElement, ((RtePortElement)dataElement).Owner.Element as RteDataElementBase, ddRteVariableHandle, scalingIndex);
 
                     // check uniqueness
                     if (variableDic.ContainsKey(uniqueName))
@@ -518,7 +518,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                     DSCDDVariable ddTlVariable = new DSCDDVariable(ddRteVariableHandle);
                     var rteScalings = RteScalingServer.GetRteScalings(dataElement);
                     setVariableProperties(swc, dataElement, ((RtePortElement)dataElement).Owner.Element as RteDataElementBase, measuremntInfo, rteScalings, scalingIndex, ddMeasurement, ddTlVariable, null);
-                    var asap2MeasurementGroups = getCalMeasGroups(swc, dataElement, ddTlVariable.Handle);
+                    var asap2MeasurementGroups = getCalMeasGroups(swc, (RtePortElement)dataElement, ddTlVariable.Handle);
                     foreach (var ddAsap2Group in asap2MeasurementGroups)
                     {
                         addMeasurementToGroup(ddAsap2Group, ddMeasurement.Handle);
@@ -550,7 +550,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             if (!string.IsNullOrEmpty(measurementInfo.DisplayIdentifier))
             {
                 var displayId = measurementInfo.DisplayIdentifier;
-                displayId = replaceDataElementNamingMacros(displayId, swc, rteDataElement, rootRteDataElement, ddSymbolVariable.Handle, scalingIndex);
+                displayId = replaceDataElementNamingMacros(displayId, swc, (RtePortElement)rteDataElement, rootRteDataElement, ddSymbolVariable.Handle, scalingIndex);
                 ddASAPVariable.SetDisplayIdentifier(displayId);
             }
 
