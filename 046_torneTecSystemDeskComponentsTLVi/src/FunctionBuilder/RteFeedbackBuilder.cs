@@ -157,14 +157,14 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                     // Only the first wakeup entry and its first event are used.
                     TlViewWaitPoint waitPoint = new TlViewWaitPoint(connector.WakeupOnSendCompleted[0],
-                                                                    connector.WakeupOnSendCompleted[0].RteViewEvents[0]);
+                                                                    (RteDataSendCompletedEvent)connector.WakeupOnSendCompleted[0].RteViewEvents[0]);
 
                     // With a positive timeout the OS builder moves currentBranch into the branch
                     // reached after a successful wait; without one the wait blocks until the event
                     // comes.
                     if (waitPoint.Timeout > 0)
                     {
-                        RteILSymbolExpression eventExp = null;
+                        RteILCodeBlock eventExp = null;
                         currentBranch.AddStatement(new RteILCommentStatement(RteCodeComments.CodeCommentWaitpointWithTimeout));
                         RteOsBuilder.CreateCustomCodeWaitEventWithTimeout(currentBranch, waitPoint, statusVariable,
                             STD_RETURN_VARIABLES.RTE_E_NO_DATA, false, out eventExp, out currentBranch);

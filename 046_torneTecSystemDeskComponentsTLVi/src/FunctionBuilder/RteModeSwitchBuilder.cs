@@ -402,7 +402,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         RteILSymbolExpression memberStructureSymbolExpression = new RteILSymbolExpression(modeSwitchVariable.Queue.GetShortName());
         RteILComponentAccess indexVariable = new RteILComponentAccess(RteILComponentAccessType.MEMBER_OF_STRUCTURE, memberStructureVariable, memberStructureSymbolExpression);
         // A one-entry queue is always read at index zero, so no read index is needed.
-        nextMode = new RteILOpIndexExpr(indexVariable, new RteILLiteralNumber(RteBaseTypeEnum.UINT8));
+        nextMode = new RteILOpIndexExpr(indexVariable, new RteILLiteralNumber(RteBaseTypeEnum.UINT8, null, 0));
       }
       else
       {

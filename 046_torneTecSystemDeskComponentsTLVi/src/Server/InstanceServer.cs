@@ -238,7 +238,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                         {
                             // The "as" casts assume every builder whose API kind is "CData" is an
                             // RteCDataBuilder. Any other builder throws here.
-                            bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.CALIBRATION ||
+                            bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE ||
                                 (fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE_NVRAM);
 
                             if (printNotNull)
@@ -314,7 +314,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                         {
                             case "CData":
                                 {
-                                    bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.CALIBRATION ||
+                                    bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE ||
                                        (fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE_NVRAM);
                                     if (printNotNull)
                                     {

@@ -41,5 +41,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
         internal static string ArgTpIndexName = "index";
         internal static string ArgTpArraySizeName = "size";
         internal static string ArgTpValueName = "value";
+        /// <summary>The index a signal array is written at: the service's index argument.</summary>
+        internal static string ArrSignalCounter = ArgTpIndexName;
     }
 }

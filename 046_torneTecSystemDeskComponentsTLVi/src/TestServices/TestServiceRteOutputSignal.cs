@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
                 // array size; the cast to RteDataElementBase yields null for other element kinds.
                 RteViewEntities.RteDataElementBase rteViewDataElement = ts.TestPointIds[0].Port.Element as RteViewEntities.RteDataElementBase;
                 DataDictionary.Pool.DDTypedefID baseType = RteViewToTlView.Server.RteDataTypeServer.CreateBaseType(rteViewDataElement);
-                ILCode.RteILPointerTypeIdent pointerToBaseType = new ILCode.RteILPointerTypeIdent(isConst: false, baseTypeIdent: new ILCode.RteILSimpleTypeIdent(baseType));
+                ILCode.RteILPointerTypeIdent pointerToBaseType = new ILCode.RteILPointerTypeIdent(false, new ILCode.RteILSimpleTypeIdent(baseType));
                 // In case of array
                 uint? dataTypeArraySize = RteViewToTlView.Server.RteDataTypeServer.GetArraySize(rteViewDataElement);
                 if (dataTypeArraySize != null)
