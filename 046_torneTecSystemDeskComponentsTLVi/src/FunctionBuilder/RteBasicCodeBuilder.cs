@@ -7,7 +7,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
     /// <summary>
     /// Object providing basic helper functions for code builders.
     /// </summary>
-    internal class RteBasicCodeBuilder
+    internal partial class RteBasicCodeBuilder
     {
         #region protected members
         protected string swcPortId;

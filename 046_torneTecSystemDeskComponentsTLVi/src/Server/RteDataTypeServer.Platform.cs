@@ -23,6 +23,22 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             { BaseTypeEnum.BTENUM_FLOAT, "float" },
         };
 
+        /// <summary>The standard return type, demanded in the given data dictionary.</summary>
+        public static DDTypedefID DemandStdReturnType(ExportedTypes.Entities.DataDictionary.DSDataDictionary dataDictionary)
+        {
+            return DDTypedefServer.DemandType(dataDictionary,
+                "AUTOSAR/Std_Types/Std_ReturnType",
+                "The Std_ReturnType defines the applicationError and error values returned by API functions",
+                "Std_Types",
+                DDTypedefServer.DemandUInt8(dataDictionary));
+        }
+
+        /// <summary>The type of a primitive data type, made in the given data dictionary.</summary>
+        public static DDTypedefID CreatePrimitiveType(ExportedTypes.Entities.DataDictionary.DSDataDictionary dataDictionary, RteDataType dataType)
+        {
+            return CreatePrimitiveType(dataType);
+        }
+
         /// <summary>
         /// Fills the platform types header: a typedef of each platform type (module
         /// Platform_Types) to the C type of its base type, in the order the types were made.

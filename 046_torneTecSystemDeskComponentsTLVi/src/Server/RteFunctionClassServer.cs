@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server 
    /// <summary>
    /// Klasse, bzw. Server, für die funktionsspezifischen Attribute für den RTE Code.
    /// </summary>
-   class RteFunctionClassServer {
+   partial class RteFunctionClassServer {
 
       /// <summary>
       /// Set by Boot. The Demand methods dereference it when memory mapping is enabled and throw if
