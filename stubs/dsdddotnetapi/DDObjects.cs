@@ -19,11 +19,15 @@ namespace dsdddotnetapi
         }
 
         public ushort SetType(uint typeHandle) { return Set("Type", typeHandle); }
+        public ushort GetType(ref uint typeHandle) { return Get("Type", ref typeHandle); }
         public ushort SetClass(uint classHandle) { return Set("Class", classHandle); }
         public ushort SetScaling(uint scalingHandle) { return Set("Scaling", scalingHandle); }
         public ushort SetWidth(object width) { return Set("Width", width); }
         public ushort SetMin(object min) { return Set("Min", min); }
         public ushort SetMax(object max) { return Set("Max", max); }
+        /// <summary>The minimum of one element (index 0: the first, or the whole variable).</summary>
+        public ushort SetMin(double min, int index) { return index == 0 ? Set("Min", min) : Set("Min(" + index + ")", min); }
+        public ushort SetMax(double max, int index) { return index == 0 ? Set("Max", max) : Set("Max(" + index + ")", max); }
         public ushort SetExtendedMin(object min) { return Set("ExtendedMin", min); }
         public ushort SetExtendedMax(object max) { return Set("ExtendedMax", max); }
         public ushort SetValue(object value) { return Set("Value", value); }
@@ -69,8 +73,33 @@ namespace dsdddotnetapi
             {
                 return DSCDDStatus.PropertyNotFound;
             }
-            width = System.Convert.ToInt32(stored);
+            System.Array widths = stored as System.Array;
+            width = System.Convert.ToInt32(widths != null ? (widths.Length > 0 ? widths.GetValue(0) : 1) : stored);
             return DSCDDStatus.OK;
+        }
+
+        /// <summary>The width of one dimension (index 0: the first).</summary>
+        public ushort GetWidth(ref uint width, int index)
+        {
+            object stored = Node == null ? null : Node["Width"];
+            System.Array widths = stored as System.Array;
+            if (stored == null || (widths != null && index >= widths.Length))
+            {
+                return DSCDDStatus.PropertyNotFound;
+            }
+            width = System.Convert.ToUInt32(widths != null ? widths.GetValue(index) : stored);
+            return DSCDDStatus.OK;
+        }
+
+        public ushort GetWidth(ref uint width)
+        {
+            int value = 0;
+            ushort error = GetWidth(ref value);
+            if (error == DSCDDStatus.OK)
+            {
+                width = (uint)value;
+            }
+            return error;
         }
     }
 
@@ -147,6 +176,15 @@ namespace dsdddotnetapi
         {
         }
 
+        public ushort SetBaseType(BaseTypeEnum baseType) { return Set("BaseType", baseType); }
+        public ushort SetCreateTypedef(bool createTypedef) { return Set("CreateTypedef", createTypedef); }
+        public ushort SetDescription(string description) { return Set("Description", description); }
+        public ushort SetModule(string module) { return Set("Module", module); }
+        public ushort SetBaseTypeRename(uint typeHandle) { return Set("BaseTypeRename", typeHandle); }
+        public ushort SetWidth(uint[] width) { return Set("Width", width); }
+        public ushort GetModule(ref string module) { return Get("Module", ref module); }
+        public ushort GetWidth(ref uint[] width) { return Get("Width", ref width); }
+        public DSCDDTypedefComponent AddComponent(string name, ref ushort error) { return AddChild<DSCDDTypedefComponent>(name, ref error, false); }
         public ushort GetBaseType(ref BaseTypeEnum baseType) { return Get("BaseType", ref baseType); }
         public ushort GetCreateTypedef(ref bool createTypedef) { return Get("CreateTypedef", ref createTypedef); }
         public ushort GetDescription(ref string description) { return Get("Description", ref description); }
@@ -172,8 +210,28 @@ namespace dsdddotnetapi
         }
 
         public DSCDDTypedef GetTypeTarget(ref ushort error) { return Target<DSCDDTypedef>("Type", ref error); }
-        public ushort GetWidth(ref int width) { return Get("Width", ref width); }
-        public ushort GetNumberOfBits(ref int bits) { return Get("NumberOfBits", ref bits); }
+        public ushort SetType(uint typeHandle) { return Set("Type", typeHandle); }
+        public ushort SetWidth(int width) { return Set("Width", width); }
+        public ushort GetWidth(ref uint width)
+        {
+            object stored = Node == null ? null : Node["Width"];
+            if (stored == null)
+            {
+                return DSCDDStatus.PropertyNotFound;
+            }
+            width = System.Convert.ToUInt32(stored);
+            return DSCDDStatus.OK;
+        }
+        public ushort GetNumberOfBits(ref uint bits)
+        {
+            object stored = Node == null ? null : Node["NumberOfBits"];
+            if (stored == null)
+            {
+                return DSCDDStatus.PropertyNotFound;
+            }
+            bits = System.Convert.ToUInt32(stored);
+            return DSCDDStatus.OK;
+        }
     }
 
     public class DSCDDBlockGroup : DSCDDObject

@@ -317,17 +317,43 @@ namespace dsdddotnetapi
             return DSCDDStatus.OK;
         }
 
+        /// <summary>
+        /// The object of kind T at a path below this one, made (with the groups on the way) when
+        /// there is none yet.
+        /// </summary>
+        public T DemandChildByPath<T>(string path, ref ushort error) where T : DSCDDObject, new()
+        {
+            if (Node == null)
+            {
+                error = DSCDDStatus.ObjectNotFound;
+                return Wrap<T>(null);
+            }
+            DDNode node = Node.Find(path, true);
+            if (node.ObjectType == null)
+            {
+                node.ObjectType = typeof(T);
+            }
+            error = DSCDDStatus.OK;
+            return Wrap<T>(node);
+        }
+
+        /// <summary>The object of kind T at a path below this one; its handle is 0 when there is none.</summary>
+        public T GetChildByPath<T>(string path) where T : DSCDDObject, new()
+        {
+            return Wrap<T>(Node == null ? null : Node.Find(path, false));
+        }
+
         public DSCDDObject GetChildByPath(string path, bool includeSelf)
         {
             return Wrap<DSCDDObject>(Node == null ? null : Node.Find(path, false));
         }
 
-        public ushort WriteString2DDK(string property, string value, int index)
+        public ushort WriteString2DDK(string property, string value, int index = 0)
         {
             return Set(property, value);
         }
 
-        public ushort WriteBOOLScalar2DDK(string property, bool value, int index)
+        public ushort WriteBOOLScalar2DDK(string property, bool value, int index = 0)
         {
             return Set(property, value);
         }
@@ -335,6 +361,11 @@ namespace dsdddotnetapi
         public ushort WriteStringList2DDK(string property, string[] values, int index)
         {
             return Set(property, values);
+        }
+
+        public ushort WriteStringList2DDK(string property, System.Collections.Generic.IEnumerable<string> values, int index)
+        {
+            return Set(property, System.Linq.Enumerable.ToArray(values));
         }
 
         public ushort ReadBOOLScalarFromDDK(string property, ref bool value, int index)

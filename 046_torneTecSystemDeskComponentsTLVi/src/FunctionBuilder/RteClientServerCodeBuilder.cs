@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
@@ -64,7 +63,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             {
                 // Port defined arguments are added only in stub generation mode, and only when the
                 // client component is not one of this ECU's software components.
-                RteSoftwareComponent clientSwc = clientPort.Owner.Swc;
+                RteSwc clientSwc = clientPort.Owner.Swc;
                 if (!env.RTEView.Ecu.SoftwareComponents.Contains(clientSwc))
                 {
 
@@ -441,7 +440,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         /// <param name="clientCreators">Array of callers.</param>
         /// <returns>The type declaration.</returns>
         public static RteILTypeDefStatement CreateServerBufferTypeDeclaration(string serverId,
-            RteProvideClientServerPort server, RteCallBuilder[] clientCreators)
+            RteProvideClientServerPort server, params RteCallBuilder[] clientCreators)
         {
             // data dictionary has a variable class for the buffer type definition
             //Note: Task IDs have to be unique for on dataDictionary.

@@ -3,6 +3,7 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode.Interfaces;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
+using torneTec.SystemDesk.Components.TLView.Properties;
 using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder
@@ -169,7 +170,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             {
                 // primitives are always byValue
                 DDVariableID invalidVariable
-                    = Variables.RteVariableServer.DemandInvalidValue(dataElement.DataType);
+                    = RteVariableServer.DemandInvalidValue(dataElement.DataType);
                 RteILCodePatterns.UpdateScalarSignal(fcnCode, signal, new RteILSymbolExpression(invalidVariable));
             }
             else

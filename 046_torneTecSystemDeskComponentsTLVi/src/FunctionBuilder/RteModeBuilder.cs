@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Imp.Connection;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connections;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Imp.Pool.DataBase;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.ModificationItem;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder
@@ -149,7 +146,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
         public void CreateSwcTemplateCode()
         {
-            if (CG.CgOptions.RteGenerateSwcTemplateFiles)
+            if (CgOptions.RteGenerateSwcTemplateFiles)
             {
                 // Every runnable of the port's component gets an example call, regardless of
                 // whether it uses the port.
@@ -174,13 +171,13 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                     string theDemandedName = ApiMappingServer.GetSwcFreeName(this.rteSwc.SwcTypeName, this.GetApiName());
                     #endregion
 
-                    RteILExpression theFcnRef = new RteILSymbolExpression(theDemandedName);
+                    RteILSymbolExpression theFcnRef = new RteILSymbolExpression(theDemandedName);
 
                     List<RteILExpression> theCallArgumentList = new List<RteILExpression>();
 
                     if (ownerRunnable.Swc.SupportsMultipleInstantiation)
                     {
-                        theCallArgumentList.Add(new RteILSymbolExpression(CG.CgOptions.InstanceParameterName));
+                        theCallArgumentList.Add(new RteILSymbolExpression(CgOptions.InstanceParameterName));
                     }
 
                     theGenFcnBody.AddStatement(new RteILCommentStatement(this.GetApiComment()));    //Code Comment

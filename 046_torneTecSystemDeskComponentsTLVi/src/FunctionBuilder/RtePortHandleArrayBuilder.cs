@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
 using torneTec.SystemDesk.Components.TLView.Exceptions;
-using torneTec.SystemDesk.Components.TLView.ExportedTypes.Helpers;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 
@@ -368,7 +367,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
       {
         RteILSimpleTypeIdent portTypeIdent = new RteILSimpleTypeIdent(false, this.portHandleName);
         // Create the symbolic expression for handle array
-        RteILExpression ilArrayBuilderServices = new RteILSymbolExpression(this.portHandleArrayName);
+        RteILSymbolExpression ilArrayBuilderServices = new RteILSymbolExpression(this.portHandleArrayName);
         ((RteILSymbolExpression)ilArrayBuilderServices).ArrayWidth = (uint)portBuilderList.Count;
 
         // Create the strunion const
@@ -389,7 +388,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         // declaration of the same array follows in the header.
         RteModuleServer.DemandRteCoreModule().AddVariableDefinition(ilArrayBuilderServicesDef);
 
-        RteILExpression ilPortBuilderArrayServices = new RteILSymbolExpression(this.portHandleArrayName);
+        RteILSymbolExpression ilPortBuilderArrayServices = new RteILSymbolExpression(this.portHandleArrayName);
         ((RteILSymbolExpression)ilPortBuilderArrayServices).ArrayWidth = (uint)portBuilderList.Count;
         ((RteILSymbolExpression)ilPortBuilderArrayServices).StorageClass = RteILStorage.EXTERN;
         RteILStrunionDef ilPortBuilderArrayServicesDef = new RteILStrunionDef(ilPdsTypeIdent, ilPortBuilderArrayServices, ddVariableClassId);

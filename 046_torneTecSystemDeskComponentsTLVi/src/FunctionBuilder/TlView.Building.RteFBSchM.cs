@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.RteView.Internal.RteViewDataModel;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.FunctionBuilder
@@ -98,7 +97,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             return null;
         }
 
-        protected virtual bool Create(RteILStatement[] fcnCode)
+        protected virtual bool Create(params RteILStatement[] fcnCode)
         {
             return RteILFactory.CreateApiFcn(this, fcnCode, InlineAlways, OmitHookMacros);
         }

@@ -1,10 +1,8 @@
 using System;
 using System.Xml;
-using torneTec.SystemDesk.Components.DataDictionary;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server;
-using torneTec.SystemDesk.Components.TLViewAccess;
 
 namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
 {
@@ -120,7 +118,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             RteDataTypeServer.CreateType(dataElement.DataType);
 
             //Argument is accessed as address of data object without taking the address in call expression
-            if (access == RteILArgumentAccess.BY_VALUE)
+            if (access == RteILArgumentAccess.READ)
             {
                 //As C-Type
                 typeIdent = new RteILSimpleTypeIdent(dataElement);

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variables;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionary.Pool;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
-using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ModuleBuilders;
 using torneTec.SystemDesk.Components.TLView.Properties;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
 
@@ -239,7 +238,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                         {
                             // The "as" casts assume every builder whose API kind is "CData" is an
                             // RteCDataBuilder. Any other builder throws here.
-                            bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.CALIBRATION ||
+                            bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE ||
                                 (fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE_NVRAM);
 
                             if (printNotNull)
@@ -315,7 +314,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                         {
                             case "CData":
                                 {
-                                    bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.CALIBRATION ||
+                                    bool printNotNull = ((fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE ||
                                        (fcnBuilder as RteCDataBuilder).ParameterType == CalParameterType.PER_INSTANCE_NVRAM);
                                     if (printNotNull)
                                     {

@@ -1,9 +1,6 @@
 #region Using directives
 
 using System.Collections.Generic;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities.DataDictionary;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities.DataDictionary.Pool;
-using torneTec.SystemDesk.Components.RteView.ExportedTypes.Entities.RteConfiguration.Module;
 using torneTec.SystemDesk.Components.RteView.RteViewEntities;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
@@ -65,10 +62,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
             stdTypeHeaderFile.AddCustomCode(CustomCodeSectionEnum.SEC_DEFINES, new RteILCommentStatement("For OSEK compliance this define has been added."));
 
-            RteILExpression stattyped = new RteILSymbolExpression("STATUSTYPEDEFINED");
+            RteILSymbolExpression stattyped = new RteILSymbolExpression("STATUSTYPEDEFINED");
             RteILStatement StatDef = new RteILMacroDef(stattyped);
             {
-                RteILExpression eok = new RteILSymbolExpression("E_OK");
+                RteILSymbolExpression eok = new RteILSymbolExpression("E_OK");
                 // E_OK is 0 and sits inside the guard, while E_NOT_OK (1) is emitted unguarded
                 // after it.
                 RteILStatement EokDef = new RteILMacroDef(eok, new RteILLiteralNumber(RteBaseTypeEnum.kShortINT, null, 0));

@@ -2,9 +2,9 @@ namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
     public class RteCalParameter : RteDataElementBaseWithInitValues
     {
-        public bool PerInstanceMemory { get; set; }
+        public RtePerInstanceMemory PerInstanceMemory { get; set; }
         public RteSwAddrMethod SwAddrMethod { get; set; }
-        public string WeakMax { get; set; }
-        public string WeakMin { get; set; }
+        public double? WeakMax { get; set; }
+        public double? WeakMin { get; set; }
     }
 }

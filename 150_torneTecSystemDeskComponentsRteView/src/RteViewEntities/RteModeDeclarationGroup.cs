@@ -2,10 +2,10 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.RteView.RteViewEntities
 {
-    public class RteModeDeclarationGroup : RteNamedObject
+    public class RteModeDeclarationGroup : RteInterfaceElement
     {
         public string InitialMode { get; set; }
         public string ModeDeclarationGroupTypeName { get; set; }
-        public Dictionary<string, int> Modes { get; set; } = new Dictionary<string, int>();
+        public List<string> Modes { get; set; } = new List<string>();
     }
 }
