@@ -15,13 +15,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
     /// </summary>
     [Serializable]
     [NotificationDelegation(@"EntityPartOwner", @"Owner")]
-    public abstract partial class EntityType: Namespace, IEntityType
+    public abstract partial class EntityType: LibraryElement, IEntityType
     {
         /// <summary>
         /// Synchronizes the type's list fields from the corresponding fields of the given value;
         /// the types with such lists (calibration interfaces) add theirs. Returns the conflicts found.
         /// </summary>
-        protected virtual List<ElementCheckResult> InternalSynchronizeFromValue(SynchronizableValueElement value)
+        protected override List<ElementCheckResult> InternalSynchronizeFromValue(SynchronizableValueElement value)
         {
             return new List<ElementCheckResult>();
         }

@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// changes.
     /// </summary>
     [Serializable]
-    public partial class DataTypeStructElement : NamedEntity
+    public partial class DataTypeStructElement : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement
     {
         /// <summary>
         /// Name of the ArrayWidth property
