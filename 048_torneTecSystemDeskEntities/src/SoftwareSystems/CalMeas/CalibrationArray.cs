@@ -418,7 +418,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     public ElementCheckResult TryGetScaling(out ScalingElement value)
     {
       ElementCheckResult result = CheckGetScaling();
-      value = result ? WrappedVariable.Scaling : null;
+      value = result ? WrappedVariable.LocalScaling : null;
       return result;
     }
 
@@ -426,7 +426,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
 
     internal void SetScaling(ScalingElement value)
     {
-      WrappedVariable.Scaling = value;
+      WrappedVariable.LocalScaling = value;
       NotifyPropertyChanged("Scaling");
     }
 
@@ -436,7 +436,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     /// </summary>
     public ScalingElement SetNewScaling()
     {
-      return WrappedVariable.SetNewScaling();
+      return WrappedVariable.SetNewLocalScaling();
     }
 
     /// <summary>
@@ -474,7 +474,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
       if (!ret)
         return ret;
 
-      return WrappedVariable.CheckSetScaling(value);
+      return WrappedVariable.CheckSetLocalScaling(value);
     }
     #endregion
 
@@ -490,7 +490,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     {
       get
       {
-        return wrappedVariable.DataType;
+        return wrappedVariable.DataType == null ? null : wrappedVariable.DataType.DataTypeEntityType;
       }
       set
       {
@@ -510,7 +510,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
 
     internal void SetDataType(DataType value)
     {
-      WrappedVariable.DataType = value;
+      WrappedVariable.DataType = value == null ? null : new DataTypePart(value);
       NotifyPropertyChanged("DataType");
     }
 
@@ -574,7 +574,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
       if (!ret)
         return ret;
 
-      return ret && WrappedVariable.CheckSetDataType(value);
+      return ret && ElementCheckResult.FromBool(WrappedVariable.CheckSetDataType(value == null ? null : new DataTypePart(value)));
     }
 
     #endregion

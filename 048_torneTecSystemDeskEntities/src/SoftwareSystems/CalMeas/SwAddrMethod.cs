@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     [IsSearchable]
     [DomainClassInfo]
     [Persistent]
-    public class SwAddrMethod : TypeElement
+    public partial class SwAddrMethod : TypeElement
     {
         #region Properties
 

@@ -27,18 +27,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 
             printMessages.AddRange(SynchronizableValueElement.SynchronizePrimitiveProperty(
                           delegate { return libraryLink.LocalMinValue; },
-                          delegate(Limit item) { this.localMinValue = item; }));
+                          delegate(Limit? item) { this.localMinValue = item; }));
 
             printMessages.AddRange(SynchronizableValueElement.SynchronizePrimitiveProperty(
                           delegate { return libraryLink.LocalMaxValue; },
-                          delegate(Limit item) { this.localMaxValue = item; }));
+                          delegate(Limit? item) { this.localMaxValue = item; }));
 
             // synchronize referenced values
             // element has a reference + value
             printMessages.AddRange(this.SynchronizeEntityProperty<DataTypeValue, Datatype.DataType>(
                 () => this.dataType
                 , null
-                , () => libraryLink.DataType
+                , () => libraryLink.DataType == null ? null : libraryLink.DataType.DataTypeEntityType
                 , this.CheckSetDataTypeInstance
                 , item => this.SetNewDataTypeInstance(item)));
 

@@ -2454,7 +2454,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
       result.AddRange(this.SynchronizeEntityProperty<ScalingValue, ScalingElement>(
          new ValueElementPropertyGetter<ScalingValue>(() => { return this.scaling; }),
          null,
-         new LibraryElementPropertyGetter<ScalingElement>(() => { return libraryLink.Scaling; }),
+         new LibraryElementPropertyGetter<ScalingElement>(() => { return libraryLink.ScalingElement; }),
          null,
          new ValueElementBaseElementListItemAdderReturn<ScalingElement>(SetNewScalingInstance)
          ));

@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 	/// This is to handle units.
 	/// </summary>
 	[Serializable()]
-	public class Unit : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement, IUnit
+	public partial class Unit : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement, IUnit
 	{
 		#region Properties Ampere (INT32)
 
