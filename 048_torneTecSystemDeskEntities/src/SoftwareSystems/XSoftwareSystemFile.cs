@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems {
          /// A software system file contains documentation of the development of a software system, metadata or a level of abstraction of the software system.
          /// </summary>
         [Serializable()] 
-        public  class XSoftwareSystemFile : torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable 
+        public  partial class XSoftwareSystemFile : torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable 
         {
         /// <summary>
         /// These constants are the GUI property names under which the check methods store and clear

@@ -131,7 +131,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// Constructor for generating a calibration interface without a given name in a library root folder.
         /// </summary>
         /// <param name="owner"> parent folder where the object belongs </param>
-        public CalibrationInterfaceType(LibraryFolder owner) : base(owner)
+        public CalibrationInterfaceType(LibraryFolder owner) : base(Namespace.CreateNewDefaultName(owner, CalibrationInterfacePrefix, null), owner)
         {
             this.InitializeByConstructor();
         }

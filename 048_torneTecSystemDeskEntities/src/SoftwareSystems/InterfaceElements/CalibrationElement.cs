@@ -243,7 +243,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             var synchMessages = base.InternalSynchronizeFromValue(value);
             // The parameter is synchronized as an owned entity: SetNewCalibrationParameter creates
             // a new one from the value, and the last delegate assigns an existing library item.
-            synchMessages.AddRange(this.SynchronizeEntityProperty(
+            synchMessages.AddRange(this.SynchronizeEntityProperty<CalibrationParameterBase, CalibrationParameterBaseValue>(
                 () => ((CalibrationElementValue)value).CalibrationParameter,
                 SetNewCalibrationParameter,
                 libraryItem => this.calibrationParameter = libraryItem)

@@ -1076,7 +1076,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             DomainClassInfo result = base.CreateDomainClassInfo();
             result.AddElementScalarFieldInfo("providedComSpec", ElementScalarFieldGetter_providedComSpec, ElementScalarFieldSetter_providedComSpec, OwnedEntitiesAttribute.ID);
             result.AddElementScalarFieldInfo("calibrationParameter", ElementScalarFieldGetter_calibrationParameter, ElementScalarFieldSetter_calibrationParameter, Namespace.OwnedMembersAttribute.ID);
-            result.AddListFieldInfo("involvedInterfaceElementConnectionValues", ElementListFieldGetter_involvedInterfaceElementConnectionValues, OwnedEntitiesAttribute.ID);
+            result.AddListFieldInfo<ObjectReference>("involvedInterfaceElementConnectionValues", ElementListFieldGetter_involvedInterfaceElementConnectionValues, OwnedEntitiesAttribute.ID);
             result.AddElementScalarFieldInfo("involvedExternallyDefinedInterfaceElementConnectionValueReference", ElementScalarFieldGetter_involvedExternallyDefinedInterfaceElementConnectionValueReference, ElementScalarFieldSetter_involvedExternallyDefinedInterfaceElementConnectionValueReference, OwnedEntitiesAttribute.ID);
             return result;
         }

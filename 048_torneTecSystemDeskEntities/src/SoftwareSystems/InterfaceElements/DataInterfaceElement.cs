@@ -286,7 +286,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             {
                 // The variable enforces the data type change rules, for example rejecting a type
                 // it still references elsewhere.
-                result &= WrappedVariable.CheckSetDataType(value);
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckSetDataType(value == null ? null : new DataTypePart(value)));
             }
 
             return result;
@@ -299,7 +299,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// <param name="value">The new DataType object.</param>
         internal void SetDataType(DataType value)
 		{
-            WrappedVariable.SetDataType(value);
+            WrappedVariable.SetDataType(value == null ? null : new DataTypePart(value));
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             ElementCheckResult result = this.CheckGetDataType();
             // A null value here can also mean the element has no own data type and relies on the
             // container's; GetMergedDataType resolves that case.
-            value = result ? this.WrappedVariable.DataType : null;
+            value = result && this.WrappedVariable.DataType != null ? this.WrappedVariable.DataType.DataTypeEntityType : null;
             return result;
         }
 
@@ -352,7 +352,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             // This forwards without IsWrappedVariableAvailable, so a present wrapped variable is a
             // precondition here, unlike the Try methods. It returns null when the replacement
             // fails.
-            return WrappedVariable.SetNewDataType();
+            return WrappedVariable.SetNewDataType().DataTypeEntityType;
         }
 
         /// <summary>
@@ -614,11 +614,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// </summary>
         [Category("Debug")]
         [PropertyChangedEvent]
-        public virtual ScalingElement Scaling
+        public virtual ScalingPart Scaling
         {
             // Scaling throws on a failed read, like DataType but unlike the limit properties. It
             // is virtual, so subclasses may redirect it along with TryGetScaling and SetScaling.
-            get { ScalingElement returnValue; ElementCheckResult result = this.TryGetScaling(out returnValue); BaseElement.EvaluateResultForException(result); return returnValue; }
+            get { ScalingPart returnValue; ElementCheckResult result = this.TryGetScaling(out returnValue); BaseElement.EvaluateResultForException(result); return returnValue; }
             set { ElementCheckResult result = this.TrySetScaling(value); BaseElement.EvaluateResultForException(result); }
         }
 
@@ -644,7 +644,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         /// <returns>Empty result if the wrapped variable is supported and defined and it is writable, an ElementCheckResult
         /// representing the reasons for its failure otherwise</returns>
-        public ElementCheckResult CheckSetScaling(ScalingElement value)
+        public ElementCheckResult CheckSetScaling(ScalingPart value)
         {
             ElementCheckResult result = this.CheckIsWriteable();
             if (result != false)
@@ -653,7 +653,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             }
             if (result != false)
             {
-                result &= WrappedVariable.CheckSetScaling(value);
+                result &= ElementCheckResult.FromBool(WrappedVariable.CheckSetScaling(value));
             }
 
             return result;
@@ -665,7 +665,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// instance.
 		/// </summary>
 		/// <param name="value">The new scaling.</param>
-        internal virtual void SetScaling(ScalingElement value)
+        internal virtual void SetScaling(ScalingPart value)
 		{
             // The scaling object is stored on the variable and shared with it, so changes made
             // through either one are visible through both.
@@ -682,7 +682,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <returns>An ElementCheckResult containing an empty result, if the
         /// operation succeeded, an ElementCheckResult representing the reasons
         /// of its failure otherwise.</returns>
-        public virtual ElementCheckResult TryGetScaling(out ScalingElement value)
+        public virtual ElementCheckResult TryGetScaling(out ScalingPart value)
         {
             ElementCheckResult result = this.CheckGetScaling();
             // Overrides of TryGetScaling change what the Scaling property returns, because the
@@ -699,7 +699,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// <returns>An ElementCheckResult containing an empty result, if the
         /// operation succeeded, an ElementCheckResult representing the reasons
         /// of its failure otherwise.</returns>
-        public ElementCheckResult TrySetScaling(ScalingElement value)
+        public ElementCheckResult TrySetScaling(ScalingPart value)
         {
             ElementCheckResult result = this.CheckSetScaling(value);
             if (result)
@@ -716,7 +716,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// The new Scaling object is returned.
         /// </summary>
         /// <returns>Returns the new Scaling object; null if the method failed.</returns>
-        public ScalingElement SetNewScaling()
+        public ScalingPart SetNewScaling()
         {
             // A present wrapped variable is a precondition here. The old scaling reference is
             // dropped before the new scaling and LUT objects are returned, or null is returned on

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     /// </summary>
     [Serializable]
     [NotificationDelegation("ModeDeclarationGroupNamespace", "Namespace")]
-    public partial class ModeDeclaration : NamedEntity
+    public partial class ModeDeclaration : LibraryElement
     {
         #region skeleton functions
 

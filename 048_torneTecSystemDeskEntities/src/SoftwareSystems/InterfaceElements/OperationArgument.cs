@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 	/// </summary>
 	[Serializable]
 	[NotificationDelegation("OperationNamespace", "Namespace")]
-	public class OperationArgument : Variable, IContainsCustomAttributes, IScaleable
+	public partial class OperationArgument : Variable, IContainsCustomAttributes, IScaleable
 	{
 		#region "Member variables"
 

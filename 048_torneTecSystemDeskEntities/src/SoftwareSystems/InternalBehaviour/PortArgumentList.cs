@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// </summary>
     [Serializable]
     [NotificationDelegation("PortArgumentListOwner", "Owner")]
-    public class PortArgumentList
+    public partial class PortArgumentList
     : EntityFoundation.TypedElements.LibraryElement
     {
 

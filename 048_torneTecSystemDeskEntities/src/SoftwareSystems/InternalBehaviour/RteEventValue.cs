@@ -756,8 +756,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // The list is rebuilt from scratch: every current entry is removed, and only
                 // library modes that resolve in the component are added back.
                 ClearDisabledModes();
-                foreach (DependentOnModeIRef disabledModeIRef in libraryElement.DisabledModes)
+                foreach (ObjectReference disabledModeRef in libraryElement.DisabledModes)
                 {
+                    DependentOnModeIRef disabledModeIRef = (DependentOnModeIRef)disabledModeRef.Target;
                     ModeDeclarationValue disabledModeValue = GetFittingModeValue(atomicComponent, disabledModeIRef);
                     if(disabledModeValue != null)
                     {

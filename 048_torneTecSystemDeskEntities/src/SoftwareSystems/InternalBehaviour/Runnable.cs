@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// </summary>
     [Serializable]
     [NotificationDelegation("RunnableNamespace", "Namespace")]
-    public class Runnable : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement, IRunnable, torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity
+    public partial class Runnable : torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.LibraryElement, IRunnable, torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity
     {
         #region Fields
 

@@ -225,7 +225,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                         
             results.AddRange(SynchronizePrimitiveProperty(() => libraryLink.SupportsMultipleInstantiation, item => OpenAccessEnhancedSetsupportsMultipleInstantiation(this, item)));
             
-            results.AddRange(SynchronizePrimitiveProperty(() => libraryLink.VariablePool, item => this.OpenAccessEnhancedSetvariablePool(this, item)));
+            results.AddRange(SynchronizePrimitiveProperty(() => libraryLink.VariablePool, item => OpenAccessEnhancedSetvariablePool(this, item)));
             
             
     		// Service needs are synchronized one by one only after the list synchronization above,

@@ -520,7 +520,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         
                 // Synchronization of the interface value is reported as finished only after
                 // this.interfacePart holds the new part, so the manager sees the final part.
-                SynchronizationManager.Finished(this.interfacePart, portValue.InterfaceValue);
+                IOrResolvableLibraryElement resolvableInterfaceType = this.interfacePart.EntityType as IOrResolvableLibraryElement;
+                if (resolvableInterfaceType != null)
+                {
+                    SynchronizationManager.Finished(resolvableInterfaceType, portValue.InterfaceValue);
+                }
             }
             
             return results;
