@@ -28,7 +28,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 	/// </summary>
 	[Serializable]
 	[NotificationDelegation("ImplementationOwner", "Owner")]
-	public class ImplementationEntity :
+	public partial class ImplementationEntity :
         EntityFoundation.TypedElements.LibraryElement, 
         IImplementation, torneTec.SystemDesk.Entities.EntityFoundation.IBrowsableEntity
     {
