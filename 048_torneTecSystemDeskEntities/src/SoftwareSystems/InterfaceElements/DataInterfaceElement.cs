@@ -606,7 +606,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         }
 
         /// <summary>
-		/// Gets the <see cref="ScalingElement"/> object that describes the
+		/// Gets the <see cref="ScalingPart"/> object that describes the
 		/// value scaling of the <see cref="DataInterfaceElement"/> instance.
 		/// The <see cref="Scaling"/> object of the wrapped variable is share with the
         /// the <see cref="Scaling"/> object of the <see cref="DataInterfaceElement"/> instance
@@ -673,7 +673,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         }
 
         /// <summary>
-		/// Gets the <see cref="ScalingElement"/> object that describes the
+		/// Gets the <see cref="ScalingPart"/> object that describes the
 		/// value scaling of the <see cref="DataInterfaceElement"/> instance.
         /// If the returned <see cref="ElementCheckResult"/> evaluates to
         /// 'false' the out parameter is null.
