@@ -1224,7 +1224,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
             return CheckRemoveInterfacePart();
         }
 
-        public bool HasCompatibleInterfaceForReceiver(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart receiver, torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart.CompatibilityTestMethod testMethod, List<torneTec.SystemDesk.Core.RawMessage> checkConnectionSubMessages)
+        public bool HasCompatibleInterfaceForReceiver(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart receiver, torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionSubMessages)
         {
             InterfacePart interfacePart = InterfacePart;
             // A port with no part is never compatible; the test method is not called then.
