@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.Entities.EcuConfigurations
 {
@@ -66,17 +67,17 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
         /// <param name="referenceValues">The reference values.</param>
         /// <param name="packageName">Name of the package.</param>
 
-        private static void UpdateReferenceValues(IEntityList<ReferenceValue> referenceValues, string packageName)
+        private static void UpdateReferenceValues(INamedObjectReferenceList referenceValues, string packageName)
         {
             if (referenceValues == null)
             {
                 return;
             }
-            foreach (ReferenceValue referenceValue in referenceValues)
+            foreach (NamedObjectReference referenceValue in referenceValues)
             {
                 // The rewritten path is written back through the value reference; an unchanged
                 // path is assigned back as the same string.
-                referenceValue.ValueReference.TargetPath = UpdateReferenceValue(referenceValue.ValueReference.TargetPath, packageName);
+                referenceValue.SetValuePath(UpdateReferenceValue(referenceValue.GetValuePath(), packageName));
             }
         }
 

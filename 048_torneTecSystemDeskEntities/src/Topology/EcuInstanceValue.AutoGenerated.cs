@@ -535,41 +535,44 @@ namespace torneTec.SystemDesk.Entities.Topology
 			{
                 List<SoftwareComponent> myList = new List<SoftwareComponent>();
 
-				foreach (SwcToEcuMappingValue swcToEcuMapping in composition.GetSwcToEcuMappings())
+				foreach (SoftwareComponentValue componentValue in composition.ComponentValues)
 				{
-					// A mapping counts only if its component is also in this ECU's live mapped
+					// A component of the composition counts only if it is also in this ECU's live mapped
 					// list. If the "as" cast gives null for a component of another type, Contains
 					// tests for null and normally finds nothing.
-					if (EcuInstanceValue.OpenAccessEnhancedGetmappedSoftwareComponents(this).AliveTargets.Contains(swcToEcuMapping.SwComponent as SoftwareComponent))
+					if (EcuInstanceValue.OpenAccessEnhancedGetmappedSoftwareComponents(this).AliveTargets.Contains(componentValue as SoftwareComponent))
 					{
-						myList.Add(swcToEcuMapping.SwComponent as SoftwareComponent); 
+						myList.Add(componentValue as SoftwareComponent); 
 					}
 				}
 
 				if (recurseForSWCs)
 				{
-					// Only instances whose component is itself a composition are followed. Atomic
-					// instances nested in a composition are picked up through that composition's
-					// SWC-to-ECU mappings above, not through this walk.
-					foreach (SwcInstanceInCompositionValue instanceInComposition in (from instance in composition.Components where instance.Component is CompositionValue select instance))
+					// Only the compositions among the components are followed. Atomic
+					// components nested in a composition are picked up through the mapped-list
+					// check above, not through this walk.
+					foreach (CompositionValue instanceInComposition in composition.CompositionValues)
 					{
 						// The recursion has no visited set. A composition that contains itself,
 						// directly or indirectly, would recurse without end.
 						myList.AddRange(getMappedSoftwareComponentsRecursive(
 							recurseForSWCs,
 							recurseForCalPrms,
-							(instanceInComposition.Component as CompositionValue)));
+							instanceInComposition));
 					}
 				}
 
-				if (recurseForCalPrms)
+				// Both walks follow the same compositions, so with both asked for it runs once.
+				if (recurseForCalPrms && !recurseForSWCs)
 				{
-					foreach (CalPrmInstanceInCompositionValue calPrmInstanceInComposition in (from instance in composition.CalibrationParameters where instance.Component is CompositionValue select instance))
+					// Calibration components nested in a composition are picked up through the
+					// mapped-list check above when the walk reaches their composition.
+					foreach (CompositionValue calPrmInstanceInComposition in composition.CompositionValues)
 					{
 						myList.AddRange(getMappedSoftwareComponentsRecursive(
 							recurseForSWCs,
 							recurseForCalPrms,
-							(calPrmInstanceInComposition.Component as CompositionValue)));
+							calPrmInstanceInComposition));
 					}
 				}
 

@@ -55,13 +55,13 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
       {
         if (osTaskContainer.DefinitionReference.EndsWith("OsTask"))
         {
-          foreach (ReferenceValue referenceValue2 in osTaskContainer.ReferenceValues)
+          foreach (NamedObjectReference referenceValue2 in osTaskContainer.ReferenceValues)
           {
             // A task counts as extended once one OsTaskEventRef reference resolves to a target. An
             // event reference whose target is null does not count.
             if (ReferenceEndsWith(referenceValue2, "OsTaskEventRef"))
             {
-              if (referenceValue2.ValueReference.TargetObject != null)
+              if (referenceValue2.GetValueTarget() != null)
               {
                 result = true;
                 break;
@@ -159,10 +159,10 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
       return result;
     }
 
-    private static bool ReferenceEndsWith(ReferenceValue referenceValue, string referenceEnding)
+    private static bool ReferenceEndsWith(NamedObjectReference referenceValue, string referenceEnding)
     {
       bool result = false;
-      string definitonReference = referenceValue.DefinitionReference;
+      string definitonReference = referenceValue.GetDefinitionReference();
       if (!string.IsNullOrEmpty(definitonReference))
       {
         if (definitonReference.EndsWith(referenceEnding))

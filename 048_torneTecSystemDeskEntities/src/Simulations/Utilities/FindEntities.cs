@@ -976,9 +976,9 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
                 {
                     // The loop does not stop on a match, so a later matching reference overwrites
                     // an earlier result. That includes overwriting it with null.
-                    if (reference.DefinitionReference.EndsWith(definitionReferenceEnding))
+                    if (reference.GetDefinitionReference().EndsWith(definitionReferenceEnding))
                     {
-                        foundContainer = reference.ValueReference.TargetObject as EcuConfigurationContainer;
+                        foundContainer = reference.GetValueTarget() as EcuConfigurationContainer;
                         // If the reference does not resolve directly, the code falls back to
                         // searching by target path under the parent module whose definition
                         // reference ends with "Os". This throws if the container has no such
@@ -988,7 +988,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
                             var parentModuleConfiguration = FindParentModuleConfiguration(container, "Os");
                             foreach (var rootContainer in parentModuleConfiguration.Container)
                             {
-                                foundContainer = FindContainerByName(rootContainer, reference.ValueReference.TargetPath);
+                                foundContainer = FindContainerByName(rootContainer, reference.GetValuePath());
                                 if (foundContainer != null)
                                 {
                                     break;
@@ -1160,14 +1160,14 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// <param name="appModeContainer">AppMode container that should be checked.</param>
         /// <param name="appMode">AppMode to check.</param>
         /// <returns><c>true</c> when appMode exists; otherwise <c>false</c>.</returns>
-        private static bool CanUseAppMode(IEnumerable<EcuConfigurationContainer> appModeContainer, ReferenceValue appMode)
+        private static bool CanUseAppMode(IEnumerable<EcuConfigurationContainer> appModeContainer, NamedObjectReference appMode)
         {
             var appModeRelevant = false;
             var appModeFound = false;
 
             EcuConfigurationContainer defaultappModeContainer = null;
             // A reference whose target does not resolve always counts as not relevant.
-            if (appMode.ValueReference != null && appMode.ValueReference.TargetObject != null)
+            if (appMode.GetValueTarget() != null)
             {
                 // The scan stops at the first container named OSDEFAULTAPPMODE. Any matches after
                 // it are not seen, and only the containers before it can set appModeFound.
@@ -1179,7 +1179,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
                         break;
                     }
 
-                    if (appModeContainerItem.Equals(appMode.ValueReference.TargetObject))
+                    if (appModeContainerItem.Equals(appMode.GetValueTarget()))
                     {
                         appModeFound = true;
                     }
@@ -1190,7 +1190,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
                 // do.
                 if (defaultappModeContainer != null)
                 {
-                    if (defaultappModeContainer.Equals(appMode.ValueReference.TargetObject))
+                    if (defaultappModeContainer.Equals(appMode.GetValueTarget()))
                     {
                         appModeRelevant = true;
                     }
@@ -1365,13 +1365,13 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// <param name="container">Container of reference values.</param>
         /// <param name="nameEnding">Definition reference ending.</param>
         /// <returns>Reference value of the container or <c>null</c>.</returns>
-        private static ReferenceValue GetReferenceValue(EcuConfigurationContainer container, string nameEnding)
+        private static NamedObjectReference GetReferenceValue(EcuConfigurationContainer container, string nameEnding)
         {
-            ReferenceValue referenceValue = null;
+            NamedObjectReference referenceValue = null;
 
             if (container != null)
             {
-                referenceValue = container.ReferenceValues.FirstOrDefault(currentParameter => currentParameter.DefinitionReference.EndsWith(nameEnding));
+                referenceValue = container.ReferenceValues.FirstOrDefault(currentParameter => currentParameter.GetDefinitionReference().EndsWith(nameEnding));
             }
 
             return referenceValue;
