@@ -726,7 +726,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 currentEcu.EcuComPorts.ListChanged -= this.EcuComPortsListEventHandler;
                 UndoRedoWrapper.CreateEventAddCommand(this, "internalListChanged", this.EcuComPortsListEventHandler);
                 currentEcu.EcuConfigurations.ListChanged -= this.EcuConfigurationsOfEcuListChanged;
-                UndoRedoWrapper.CreateEventAddCommand(this, "internalListChanged", this.EcuConfigurationsOfEcuListChanged);
+                UndoRedoWrapper.CreateEventAddCommand(this, "internalListChanged", new ListChangedEventHandler(this.EcuConfigurationsOfEcuListChanged));
             }
         }
 
@@ -814,7 +814,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 currentEcu.EcuComPorts.ListChanged += this.EcuComPortsListEventHandler;
                 UndoRedoWrapper.CreateEventAddCommand(this, "internalListChanged", this.EcuComPortsListEventHandler);
                 currentEcu.EcuConfigurations.ListChanged += this.EcuConfigurationsOfEcuListChanged;
-                UndoRedoWrapper.CreateEventRemoveCommand(this, "internalListChanged", this.EcuConfigurationsOfEcuListChanged);
+                UndoRedoWrapper.CreateEventRemoveCommand(this, "internalListChanged", new ListChangedEventHandler(this.EcuConfigurationsOfEcuListChanged));
             }
 
             newHardwareSystem.Buses.ListChanged += this.BusesListEventHandler;

@@ -1390,7 +1390,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
       // identifier, and each kind has a different one. Changing one changes what every new or
       // ORMapper-initialized instance carries.
       osResources = new NamedObjectReferenceList(new Guid("{CA418CCA-DED5-4884-A0BA-67D95D91A43F}"));
-      osCounters = new NamedObjectReferenceList(new Guid("{66TELRINIA495-CE5D-484d-BA82-905657B4DC8C}"));
+      osCounters = new NamedObjectReferenceList(new Guid("{6600A495-CE5D-484d-BA82-905657B4DC8C}"));
       osEvents = new NamedObjectReferenceList(new Guid("{4B46F64E-4E8D-4be4-BC00-0CB6864CB7AB}"));
       osTasks = new NamedObjectReferenceList(new Guid("{F7120E02-FCC9-440a-901B-FB81FC76C27A}"));
       osMessages = new NamedObjectReferenceList(new Guid("{98602B2B-7B10-459f-9E82-FEBCF827C403}"));

@@ -1998,7 +1998,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 
 				this.autoStartModes = new NamedObjectReferenceList(new Guid("{16455574-FA09-46f1-B1F0-1C3B0B778284}"));
 
-				this.osEvents = new NamedObjectReferenceList(new Guid("{DC052BEF-6GALMEREX-4a29-ADDD-0B9B4E8CC070}"));
+				this.osEvents = new NamedObjectReferenceList(new Guid("{DC052BEF-6000-4a29-ADDD-0B9B4E8CC070}"));
 
 				this.osResources = new NamedObjectReferenceList(new Guid("{082590C6-D1BB-40fe-A8A1-3CF0CDC8E418}"));
 
