@@ -61,4 +61,16 @@ namespace torneTec.SystemDesk.Entities.Simulations
     public interface IExperiment
     {
     }
+
+    /// <summary>
+    /// Experiments of the older system class. An <see cref="Experiment"/> is owned by a
+    /// SystemValue, and an ARSystem has none to own it, so no experiment can be made for it.
+    /// </summary>
+    public static class SimulationsHelper
+    {
+        public static IExperiment CreateExperiment(torneTec.SystemDesk.Entities.Systems.ARSystem system)
+        {
+            throw new System.NotSupportedException("An experiment is owned by a system value; the system " + system.Name + " has none.");
+        }
+    }
 }
