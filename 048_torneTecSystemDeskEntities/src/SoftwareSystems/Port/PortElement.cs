@@ -520,7 +520,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         
                 // Synchronization of the interface value is reported as finished only after
                 // this.interfacePart holds the new part, so the manager sees the final part.
-                SynchronizationManager.Finished(this.interfacePart, portValue.InterfaceValue);
+                IOrResolvableLibraryElement resolvableInterfaceType = this.interfacePart.EntityType as IOrResolvableLibraryElement;
+                if (resolvableInterfaceType != null)
+                {
+                    SynchronizationManager.Finished(resolvableInterfaceType, portValue.InterfaceValue);
+                }
             }
             
             return results;
@@ -1220,7 +1224,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
             return CheckRemoveInterfacePart();
         }
 
-        public bool HasCompatibleInterfaceForReceiver(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart receiver, torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart.CompatibilityTestMethod testMethod, List<torneTec.SystemDesk.Core.RawMessage> checkConnectionSubMessages)
+        public bool HasCompatibleInterfaceForReceiver(torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart receiver, torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart.CompatibilityTestMethod testMethod, CheckConnectionWarningSubMessage checkConnectionSubMessages)
         {
             InterfacePart interfacePart = InterfacePart;
             // A port with no part is never compatible; the test method is not called then.
