@@ -34,7 +34,7 @@ namespace torneTec.Examples
         {
             // The view models carry WPF's Visibility; where the runtime has no WPF (Mono), the
             // stand-in answers for it. Edit is compiled after that, when it is first called.
-            Part037.UseWpfStandIns();
+            Part037.UseWpfStandIns("PresentationCore");
             return Edit(args);
         }
 

@@ -191,27 +191,35 @@ namespace torneTec.Examples
             return done ? 0 : 1;
         }
 
-        private static bool wpfStandIns;
+        private static readonly HashSet<string> wpfStandIns = new HashSet<string>();
 
         /// <summary>
         /// The session and its view model are WPF code; where the runtime has no WPF (Mono), the
-        /// stand-ins in the wpf folder answer for PresentationFramework and PresentationCore in
-        /// this process (no WPF application runs in it, so the code takes its no-window branches).
+        /// stand-ins in the wpf folder answer for PresentationFramework and PresentationCore (or
+        /// those of them named) in this process (no WPF application runs in it, so the code takes
+        /// its no-window branches).
         /// </summary>
-        public static void UseWpfStandIns()
+        public static void UseWpfStandIns(params string[] assemblies)
         {
-            if (wpfStandIns)
+            lock (wpfStandIns)
             {
-                return;
+                if (wpfStandIns.Count == 0)
+                {
+                    string wpf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wpf");
+                    AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+                    {
+                        string name = new AssemblyName(e.Name).Name;
+                        string file = Path.Combine(wpf, name + ".dll");
+                        bool standIn;
+                        lock (wpfStandIns)
+                        {
+                            standIn = wpfStandIns.Contains(name);
+                        }
+                        return standIn && File.Exists(file) ? Assembly.LoadFrom(file) : null;
+                    };
+                }
+                wpfStandIns.UnionWith(assemblies.Length > 0 ? assemblies : new[] { "PresentationFramework", "PresentationCore" });
             }
-            wpfStandIns = true;
-            string wpf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wpf");
-            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
-            {
-                string name = new AssemblyName(e.Name).Name;
-                string file = Path.Combine(wpf, name + ".dll");
-                return (name == "PresentationFramework" || name == "PresentationCore") && File.Exists(file) ? Assembly.LoadFrom(file) : null;
-            };
         }
 
         private static IEnumerable<string> AppFiles(string binDir)

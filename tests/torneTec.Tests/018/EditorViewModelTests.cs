@@ -11,8 +11,6 @@ namespace torneTec.Tests.P018
     /// </summary>
     public class EditorViewModelTests
     {
-        public EditorViewModelTests() => torneTec.Examples.Part037.UseWpfStandIns();
-
         private static LogicalExpressionManagerViewModel Editor(int conditions)
         {
             var manager = new LogicalExpressionManager();
