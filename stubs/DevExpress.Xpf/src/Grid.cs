@@ -77,3 +77,11 @@ namespace DevExpress.Xpf.Grid
         }
     }
 }
+
+namespace DevExpress.Xpf.Grid
+{
+    /// <summary>A grid whose rows form a tree.</summary>
+    public class TreeListControl : DataControlBase
+    {
+    }
+}

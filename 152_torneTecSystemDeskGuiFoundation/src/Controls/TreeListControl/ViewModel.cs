@@ -1,0 +1,154 @@
+// Part of the modelling tool's GUI foundation that the ECU configuration component (part 005) calls: the view
+// model behind a tree list.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
+
+namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
+{
+    /// <summary>The view model of a tree list.</summary>
+    public interface IViewModel : IDisposable
+    {
+        ObservableCollection<ITreeNode> Elements { get; }
+    }
+
+    /// <summary>
+    /// The view model behind a tree list: its root nodes, the selected nodes, locating an element's node and the
+    /// handlers the tree list calls for focus, editing, keys, drag and drop and the context menu.
+    /// </summary>
+    public abstract class ViewModel : IViewModel
+    {
+        public ObservableCollection<ITreeNode> Elements { get; } = new ObservableCollection<ITreeNode>();
+
+        /// <summary>The selected nodes, in selection order.</summary>
+        public ObservableCollection<ITreeNode> SelectedElements { get; } = new ObservableCollection<ITreeNode>();
+
+        public virtual bool CanSort => false;
+
+        public virtual bool CanSortViaDragDrop => false;
+
+        protected bool IsDisposed { get; private set; }
+
+        /// <summary>Builds the root nodes for the owner element.</summary>
+        protected virtual void CreateTree(IBaseElement owner)
+        {
+        }
+
+        /// <summary>The node of the tree that shows the element, null when there is none.</summary>
+        public virtual ITreeNode LocateElement(object element, bool exactMatch)
+        {
+            foreach (ITreeNode root in Elements)
+            {
+                ITreeNode node = root.LocateElement(element, exactMatch);
+                if (node != null)
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Makes the node the only selected one, expanding its owners.</summary>
+        public virtual void SelectElement(ITreeNode node)
+        {
+            foreach (ITreeNode selected in SelectedElements.ToList())
+            {
+                selected.IsSelected = false;
+            }
+            SelectedElements.Clear();
+            if (node == null)
+            {
+                return;
+            }
+            for (TreeNode owner = node.Owner; owner != null; owner = owner.Owner)
+            {
+                owner.IsExpanded = true;
+            }
+            node.IsSelected = true;
+            SelectedElements.Add(node);
+        }
+
+        public virtual void GotFocus()
+        {
+        }
+
+        public virtual void LostFocus()
+        {
+        }
+
+        public virtual void HiddenEditor()
+        {
+        }
+
+        public virtual void ModifyContextMenu(ItemCollection contextMenuItems)
+        {
+            (SelectedElements.LastOrDefault() as TreeNode)?.ModifyContextMenu(contextMenuItems);
+        }
+
+        public virtual void PreviewKeyDown(KeyEventArgs e)
+        {
+            (SelectedElements.LastOrDefault() as TreeNode)?.PreviewKeyDown(e);
+        }
+
+        public virtual DragDropEffects GetDragAction()
+        {
+            return DragDropEffects.None;
+        }
+
+        public virtual DataObject GetDataObject()
+        {
+            return new DataObject(typeof(ITreeNode[]), SelectedElements.ToArray());
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!IsDisposed)
+            {
+                IsDisposed = true;
+                foreach (ITreeNode element in Elements)
+                {
+                    element.Dispose();
+                }
+                Elements.Clear();
+            }
+        }
+    }
+
+    /// <summary>The view of a tree list: in-place editing of the focused row.</summary>
+    public class TreeListView
+    {
+        public bool IsEditing { get; set; }
+
+        /// <summary>Ends the edit, keeping the value; false when the value can't be taken.</summary>
+        public bool CommitEditing()
+        {
+            IsEditing = false;
+            return true;
+        }
+
+        public void CancelRowEdit()
+        {
+            IsEditing = false;
+        }
+    }
+
+    /// <summary>An entry of the selection list (combo box) above a tree list.</summary>
+    public abstract class BaseSelectionItem : IDisposable
+    {
+        public virtual string DisplayName { get; set; }
+
+        public virtual void Dispose()
+        {
+        }
+    }
+}
