@@ -19,9 +19,15 @@ namespace torneTec.SystemDesk.ComponentFoundation
         /// </summary>
         public static void RegisterService<T>(T service) where T : class
         {
+            RegisterService(typeof(T), service);
+        }
+
+        /// <summary>Registers a service under the contract type.</summary>
+        public static void RegisterService(Type contract, object service)
+        {
             lock (services)
             {
-                services[typeof(T)] = service;
+                services[contract] = service;
                 foreach (var port in ports)
                 {
                     port.ClearBufferedServices();

@@ -61,5 +61,7 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes
     /// <summary>The preference manager as other components reach it.</summary>
     public interface IPreferenceManager
     {
+        /// <summary>Adds a page to the preference dialog; the control is created when the page is first shown.</summary>
+        void RegisterPreferenceControl(string title, string description, System.Func<torneTec.SystemDesk.GuiFoundation.PreferenceControlBase> createControl);
     }
 }

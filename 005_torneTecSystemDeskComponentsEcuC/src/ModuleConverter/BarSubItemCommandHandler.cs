@@ -14,6 +14,7 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
+using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 

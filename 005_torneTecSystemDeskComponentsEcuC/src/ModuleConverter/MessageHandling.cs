@@ -1,5 +1,6 @@
 using torneTec.SystemDesk.Core.MessageHelper;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
+using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.CustomEventArgs;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
 using System;

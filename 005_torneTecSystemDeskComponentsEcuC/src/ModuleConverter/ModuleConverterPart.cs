@@ -18,7 +18,7 @@ using System.IO;
 using System.Windows.Controls;
 using IEcucModuleConfigurationValues = torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues;
 using IEcucModuleDef = torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef;
-using FullyQualifiedModuleDefinition = torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.FullyQualifiedModuleDefinition;
+using FullyQualifiedModuleDefinition = torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter.FullyQualifiedModuleDefinition;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter;
 

@@ -13,6 +13,7 @@ using torneTec.SystemDesk.Core.Helper;
 using torneTec.SystemDesk.Core.Special;
 using torneTec.SystemDesk.Core.WorkingDirectory;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
+using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleDefinitionAutoAssignment
@@ -32,7 +33,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleDefinitio
         private System.DateTime XmlFileLastWriteTimeUtc { get; set; }
         private string ProjectFile { get; set; }
         internal string XmlFilePath { get; }
-        private System.Collections.Generic.Dictionary<torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.FullyQualifiedModuleDefinition, System.Collections.Generic.ISet<string>> DefinitionToFileDictionary { get; }
+        private System.Collections.Generic.Dictionary<torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter.FullyQualifiedModuleDefinition, System.Collections.Generic.ISet<string>> DefinitionToFileDictionary { get; }
         public static AvailableDefinitions Instance => lazyInstance.Value;
 
         private AvailableDefinitions()

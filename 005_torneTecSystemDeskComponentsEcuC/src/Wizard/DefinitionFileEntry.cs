@@ -10,7 +10,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors.DXErrorProvider;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.SystemDesk.Components.BswPluginManagerComponentAccess;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Services;

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Scripting.Utils;
 using Microsoft.Win32;
-using torneTec.SystemDesk.Components.BswPluginManagerComponentAccess;
 using torneTec.SystemDesk.Components.EcuConfigurationManager;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;

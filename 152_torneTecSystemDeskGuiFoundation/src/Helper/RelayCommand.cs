@@ -1,0 +1,62 @@
+// Part of the modelling tool's GUI foundation that the ECU configuration component (part 005) calls.
+using System;
+using System.Windows.Input;
+
+namespace torneTec.SystemDesk.GuiFoundation.Helper
+{
+    /// <summary>A command that runs a delegate, enabled as its predicate says.</summary>
+    public class RelayCommand : ICommand
+    {
+        private readonly Action<object> execute;
+        private readonly Predicate<object> canExecute;
+
+        public RelayCommand(Action<object> execute, Predicate<object> canExecute = null)
+        {
+            this.execute = execute;
+            this.canExecute = canExecute;
+        }
+
+        public RelayCommand(Action execute, Func<bool> canExecute = null)
+            : this(_ => execute(), canExecute == null ? (Predicate<object>)null : _ => canExecute())
+        {
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return canExecute == null || canExecute(parameter);
+        }
+
+        public void Execute(object parameter)
+        {
+            execute(parameter);
+        }
+    }
+
+    /// <summary>A lazily computed value that can be reset to be computed again on its next read.</summary>
+    public class ResettableLazy<T>
+    {
+        private readonly Func<T> factory;
+        private Lazy<T> lazy;
+
+        public ResettableLazy(Func<T> factory)
+        {
+            this.factory = factory;
+            Reset();
+        }
+
+        public T Value => lazy.Value;
+
+        public bool IsValueCreated => lazy.IsValueCreated;
+
+        public void Reset()
+        {
+            lazy = new Lazy<T>(factory);
+        }
+    }
+}

@@ -1,0 +1,95 @@
+// Stand-in for the contracts of the modelling tool's components that the ECU configuration component (part 005)
+// calls: dialog manager, AUTOSAR serializer, diagram manager, variable description services, BSW plug-in manager.
+using System;
+using System.Collections.Generic;
+using System.Windows.Controls;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
+using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
+using torneTec.SystemDesk.GuiFoundation.Helper.Dialogs;
+using torneTec.SystemDesk.GuiFoundation.Helper.Dialogs.PersistentFile;
+
+namespace torneTec.SystemDesk.Components.DialogManager.ExportedTypes
+{
+    /// <summary>The dialog manager: shows dialogs of view models and property dialogs of elements.</summary>
+    public interface IDialogManager
+    {
+        int OpenedDialogsCount { get; }
+
+        /// <summary>Shows the dialog of a view model, or the property dialog of an element.</summary>
+        bool? ShowDialog(object viewModelOrElement, object context = null, bool? modal = null);
+
+        OpenFileDialogResult ShowOpenFileDialog(PersistentFileDialogCategories category, object configuration, string title = null);
+
+        SaveFileDialogResult ShowSaveFileDialog(PersistentFileDialogCategories category, object configuration, string title = null);
+
+        SelectionDialogResult<T> ShowSelectionDialog<T>(object configuration) where T : class;
+
+        SelectionDialogResult ShowSelectionDialog(object selectionViewModel, object configuration);
+    }
+}
+
+namespace torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes
+{
+    /// <summary>The settings of an ARXML import.</summary>
+    public interface IImportSettings
+    {
+    }
+
+    /// <summary>The settings of an ARXML export.</summary>
+    public interface IExportSettings
+    {
+    }
+
+    /// <summary>The AUTOSAR serializer: ARXML import and export, module definitions of module configurations.</summary>
+    public interface IAutosarSerializer
+    {
+        void BeginBulkImport();
+
+        void EndBulkImport();
+
+        IImportSettings GetNewImportSettings();
+
+        IExportSettings GetNewExportSettings();
+
+        void ImportElements(IImportSettings settings);
+
+        void ExportElements(IExportSettings settings);
+
+        void LocateInAutosarProjectFiles(IBaseElement element);
+    }
+}
+
+namespace torneTec.SystemDesk.Components.DiagramManager.ExportedTypes
+{
+    /// <summary>The diagram manager.</summary>
+    public interface IDiagramManager
+    {
+        bool IsDiagramEmpty(IBaseElement diagram);
+
+        void ShowDialogFindDiagrams(IBaseElement element);
+    }
+}
+
+namespace torneTec.SystemDesk.Components.VariableDescriptionServices.ExportedTypes
+{
+    /// <summary>The variable description services (A2L import and export).</summary>
+    public interface IVariableDescriptionServices
+    {
+    }
+}
+
+namespace torneTec.SystemDesk.Components.BswPluginManager.ExportedTypes
+{
+    /// <summary>The BSW code generator.</summary>
+    public interface IBswGenerator
+    {
+        void ModifyContextMenu(IBaseElement element, ItemCollection contextMenuItems);
+    }
+
+    /// <summary>The BSW module scripts.</summary>
+    public interface IBswModuleScriptManager
+    {
+        void GenerateBswModuleScript(IEcucModuleConfigurationValues moduleConfiguration);
+    }
+}
