@@ -5,13 +5,8 @@ using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Components.PreferenceManager
 {
-    /// <summary>A page group of the preference dialog with its collections.</summary>
-    public interface IPreferenceTab
-    {
-    }
-
-    /// <summary>A named collection of preference elements.</summary>
-    public interface IPreferenceCollection
+    /// <summary>A default ECU configuration: a name and its modules.</summary>
+    public interface IEcuDefaultConfiguration
     {
     }
 
@@ -24,12 +19,7 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
 namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPreferences
 {
     /// <summary>A default ECU configuration: a name and its modules.</summary>
-    public interface IEcuDefaultConfiguration
-    {
-    }
-
-    /// <summary>A default ECU configuration: a name and its modules.</summary>
-    public class EcuDefaultConfiguration : IEcuDefaultConfiguration
+    public class EcuDefaultConfiguration : torneTec.SystemDesk.Components.PreferenceManager.IEcuDefaultConfiguration
     {
     }
 
@@ -47,6 +37,16 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPrefe
 
 namespace torneTec.SystemDesk.Components.PreferenceManager.Exceptions
 {
+    /// <summary>A page group of the preference dialog with its collections.</summary>
+    public interface IPreferenceTab
+    {
+    }
+
+    /// <summary>A named collection of preference elements.</summary>
+    public interface IPreferenceCollection
+    {
+    }
+
     /// <summary>Thrown when a preference element can't be found or stored.</summary>
     public class PreferenceException : Exception
     {

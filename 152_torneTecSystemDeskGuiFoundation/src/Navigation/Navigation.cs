@@ -9,9 +9,19 @@ namespace torneTec.SystemDesk.GuiFoundation.Navigation
     public interface INavigationElement
     {
     }
+}
 
+namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
+{
     /// <summary>A navigation place that is a node of a tree list.</summary>
-    public abstract class TreeNodeNavigationElement : INavigationElement
+    public abstract class TreeNodeNavigationElement : torneTec.SystemDesk.GuiFoundation.Navigation.INavigationElement
     {
+        protected TreeNodeNavigationElement(ITreeNode node)
+        {
+            Node = node;
+        }
+
+        /// <summary>The node to navigate back to.</summary>
+        public ITreeNode Node { get; }
     }
 }

@@ -54,3 +54,12 @@ namespace DevExpress.Mvvm.Native
         }
     }
 }
+
+namespace DevExpress.Utils
+{
+    /// <summary>Marks a parameter or member that is never null.</summary>
+    [System.AttributeUsage(System.AttributeTargets.All)]
+    public sealed class NotNullAttribute : System.Attribute
+    {
+    }
+}

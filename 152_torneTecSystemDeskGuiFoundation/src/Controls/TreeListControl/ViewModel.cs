@@ -141,7 +141,10 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             IsEditing = false;
         }
     }
+}
 
+namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
+{
     /// <summary>An entry of the selection list (combo box) above a tree list.</summary>
     public abstract class BaseSelectionItem : IDisposable
     {
