@@ -15,6 +15,7 @@ namespace torneTec.SystemDesk.Core
         ERROR = Error,
         eError = Error,
         SD_Error = Error,
+        Failure = Error,
         ErrState = Error,
         SevereError = MH.Severity.Fatal,
     }

@@ -1,42 +1,8 @@
-using System.Windows.Controls;
-
+// Part of the modelling tool's GUI foundation that the ECU configuration component (part 005) calls.
 namespace torneTec.SystemDesk.GuiFoundation
 {
-    /// <summary>
-    /// Base of a WPF page of the host's preference dialog. The dialog calls Initialize when the page is shown,
-    /// asks CanApply before Apply, Apply/Ok/Cancel from its buttons, CanClose before closing and Help from the
-    /// help button.
-    /// </summary>
-    public class PreferenceControlBase : UserControl
+    /// <summary>A WPF page of the host's preference dialog (see the preference manager's page base).</summary>
+    public class PreferenceControlBase : torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes.PreferenceControlBase
     {
-        public virtual void Initialize()
-        {
-        }
-
-        public virtual bool CanApply()
-        {
-            return true;
-        }
-
-        public virtual void Apply()
-        {
-        }
-
-        public virtual bool CanClose()
-        {
-            return true;
-        }
-
-        public virtual void Ok()
-        {
-        }
-
-        public virtual void Cancel()
-        {
-        }
-
-        public virtual void Help()
-        {
-        }
     }
 }

@@ -30,7 +30,12 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPrefe
     }
 
     /// <summary>A module of a default ECU configuration.</summary>
-    public class ModuleDefinition
+    public interface IModuleDefinition
+    {
+    }
+
+    /// <summary>A module of a default ECU configuration.</summary>
+    public class ModuleDefinition : IModuleDefinition
     {
     }
 }
@@ -62,6 +67,6 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes
     public interface IPreferenceManager
     {
         /// <summary>Adds a page to the preference dialog; the control is created when the page is first shown.</summary>
-        void RegisterPreferenceControl(string title, string description, System.Func<torneTec.SystemDesk.GuiFoundation.PreferenceControlBase> createControl);
+        void RegisterPreferenceControl(string title, string description, System.Func<PreferenceControlBase> createControl);
     }
 }

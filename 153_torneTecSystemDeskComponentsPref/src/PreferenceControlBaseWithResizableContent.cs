@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using torneTec.SystemDesk.GuiFoundation;
+using torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes;
 
 namespace torneTec.SystemDesk.Components.PreferenceManager
 {

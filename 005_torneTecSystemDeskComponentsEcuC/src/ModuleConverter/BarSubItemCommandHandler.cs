@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
     internal class BarSubItemCommandHandler
     {
         private DevExpress.Xpf.Bars.BarSubItem convertModuleConfigurationBarSubItem;
-        private readonly torneTec.SystemDesk.Components.ModuleConverter.ModuleConverterPart moduleConverterPart;
+        private readonly torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ModuleConverterPart moduleConverterPart;
         private static torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.BarSubItemCommandHandler instance;
         /// <summary>
         /// Lazy creation is not synchronized; it is only expected to run on the UI thread.

@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper
     }
 
     /// <summary>A lazily computed value that can be reset to be computed again on its next read.</summary>
-    public class ResettableLazy<T>
+    public class ResettableLazy<T> : torneTec.SystemDesk.Core.Helper.IValueProvider<T>
     {
         private readonly Func<T> factory;
         private Lazy<T> lazy;

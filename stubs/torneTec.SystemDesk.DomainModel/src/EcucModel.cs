@@ -132,6 +132,12 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         public string DefinitionReference { get; }
 
         public IEcucContainerValues Containers { get; }
+
+        EntityFoundation.IAttributeAccessor<string> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.ShortName => new Attribute<string>(ShortName);
+
+        string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => "/" + ShortName;
+
+        EntityFoundation.IAttributeAccessor<AUTOSAR.AsamHdo.AdminData.IAdminData> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AdminData => new Attribute<AUTOSAR.AsamHdo.AdminData.IAdminData>(null);
     }
 
     public class EcucContainerValue : EcucDefinedObject, IEcucContainerValue

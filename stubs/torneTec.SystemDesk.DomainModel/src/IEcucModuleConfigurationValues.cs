@@ -1,13 +1,10 @@
 // Stand-in for the modelling tool's domain model: the entity of an ECU module configuration.
-using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
 
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
 {
     /// <summary>The domain-model entity of one module configuration.</summary>
-    public interface IEcucModuleConfigurationValues : IBaseElement
+    public interface IEcucModuleConfigurationValues : IIdentifiable
     {
-        string ShortName { get; }
-
-        string DefinitionReference { get; }
     }
 }

@@ -30,6 +30,7 @@ using torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore;
 using torneTec.SystemDesk.DomainModel.Diagram;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
+using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.DomainModel.Services;
 using torneTec.SystemDesk.SystemAnalysis.ConnectionAnalysis;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;

@@ -5,7 +5,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.Viva32_
 	using System.Xml.Serialization;
 	using torneTec.CmnEcuConfigBaseServices;
 	using EcuConfigurationManager = torneTec.SystemDesk.Components.EcuConfigurationManager;
-	using WrapperExceptions = torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.WrapperExceptions;
 	using System.CodeDom.Compiler;
 	
 	
@@ -230,7 +229,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.Viva34_
 	using System.Xml.Serialization;
 	using torneTec.CmnEcuConfigBaseServices;
 	using EcuConfigurationManager = torneTec.SystemDesk.Components.EcuConfigurationManager;
-	using WrapperExceptions = torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.WrapperExceptions;
 	using System.CodeDom.Compiler;
 	
 	

@@ -6,7 +6,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.Viva34
 	using System.Xml.Serialization;
 	using torneTec.CmnEcuConfigBaseServices;
 	using EcuConfigurationManager = torneTec.SystemDesk.Components.EcuConfigurationManager;
-	using WrapperExceptions = torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.WrapperExceptions;
 	using System.CodeDom.Compiler;
 	
 	

@@ -171,8 +171,11 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
 
         protected virtual bool CanLocateTypeProjectManager => false;
 
-        /// <summary>Creates the children.</summary>
-        protected abstract IEnumerable<ITreeNode> GetChildren();
+        /// <summary>Creates the children; a node without children has none.</summary>
+        protected virtual IEnumerable<ITreeNode> GetChildren()
+        {
+            return Enumerable.Empty<ITreeNode>();
+        }
 
         public void LoadChildren()
         {

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.GuiFoundation.ViewModels.Dialogs
     {
         public virtual string DialogTitle { get; set; }
 
-        public virtual Image Icon { get; set; }
+        public virtual System.Windows.Media.ImageSource Icon { get; set; }
 
         public double DialogHeight { get; set; }
 

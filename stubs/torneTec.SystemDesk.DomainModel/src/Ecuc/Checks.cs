@@ -1,0 +1,42 @@
+// Stand-in for the modelling tool's domain model: the result of checking whether an element may be added or
+// found, and the static helpers of ECU configurations.
+namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
+{
+    /// <summary>The result of a check: true when it passed, else with the message saying why not.</summary>
+    public struct ElementCheckResult
+    {
+        public ElementCheckResult(bool success, string messageText)
+        {
+            Success = success;
+            MessageText = messageText;
+        }
+
+        public bool Success { get; }
+
+        public string MessageText { get; }
+
+        public static implicit operator bool(ElementCheckResult result)
+        {
+            return result.Success;
+        }
+    }
+
+    /// <summary>Checks of element paths.</summary>
+    public static class ElementCheckResultHelper
+    {
+        /// <summary>Whether the text is an absolute AUTOSAR path (/Package/Element...).</summary>
+        public static ElementCheckResult CheckAbsoluteAUTOSARPathToElement(string path)
+        {
+            if (string.IsNullOrEmpty(path) || !path.StartsWith("/") || path.EndsWith("/") || path.Contains("//"))
+            {
+                return new ElementCheckResult(false, string.Format("'{0}' is not an absolute AUTOSAR path.", path));
+            }
+            return new ElementCheckResult(true, string.Empty);
+        }
+    }
+
+    /// <summary>The static helpers of ECU configurations.</summary>
+    public static class EcuConfigurationStatic
+    {
+    }
+}
