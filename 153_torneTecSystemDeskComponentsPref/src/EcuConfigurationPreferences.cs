@@ -10,9 +10,27 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
     {
     }
 
-    /// <summary>Base of a collection of preference elements.</summary>
-    public abstract class PreferenceCollection
+    /// <summary>Base of a collection of preference elements; a collection has no sub-collections unless it says so.</summary>
+    public abstract class PreferenceCollection : torneTec.SystemDesk.Components.PreferenceManager.Exceptions.IPreferenceCollection
     {
+        public abstract string Name { get; }
+
+        public abstract string[] Preferences { get; }
+
+        public abstract string[] Elements { get; }
+
+        public abstract void AddElement(string name, object value);
+
+        public abstract void RemoveElement(string name);
+
+        public abstract void SetPreference(string collectionElement, string preferenceName, object preferenceValue);
+
+        public abstract object GetPreference(string collectionElement, string preferenceName);
+
+        public virtual torneTec.SystemDesk.Components.PreferenceManager.Exceptions.IPreferenceCollection GetCollection(string collectionElement, string collectionName)
+        {
+            return null;
+        }
     }
 }
 
@@ -42,14 +60,64 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPrefe
 
 namespace torneTec.SystemDesk.Components.PreferenceManager.Exceptions
 {
-    /// <summary>A page group of the preference dialog with its collections.</summary>
-    public interface IPreferenceTab
+    /// <summary>Names of preferences as automation sees them.</summary>
+    public static class PreferenceHelper
     {
+        /// <summary>The preference name of a display text: its letters and digits, each word capitalized.</summary>
+        public static string ConvertToPreferenceName(string text)
+        {
+            var name = new System.Text.StringBuilder();
+            bool startOfWord = true;
+            foreach (char c in text ?? string.Empty)
+            {
+                if (char.IsLetterOrDigit(c))
+                {
+                    name.Append(startOfWord ? char.ToUpperInvariant(c) : c);
+                    startOfWord = false;
+                }
+                else
+                {
+                    startOfWord = true;
+                }
+            }
+            return name.ToString();
+        }
     }
 
-    /// <summary>A named collection of preference elements.</summary>
+    /// <summary>A page of the preference dialog as automation reaches it: its preferences by name and its collections.</summary>
+    public interface IPreferenceTab
+    {
+        string Name { get; }
+
+        string[] Preferences { get; }
+
+        void SetPreference(string name, object value);
+
+        object GetPreference(string name);
+
+        void CallMethod(string name, object[] parameters);
+
+        IPreferenceCollection GetCollection(string name);
+    }
+
+    /// <summary>A named collection of preference elements, each with the same preferences.</summary>
     public interface IPreferenceCollection
     {
+        string Name { get; }
+
+        string[] Preferences { get; }
+
+        string[] Elements { get; }
+
+        void AddElement(string name, object value);
+
+        void RemoveElement(string name);
+
+        void SetPreference(string collectionElement, string preferenceName, object preferenceValue);
+
+        object GetPreference(string collectionElement, string preferenceName);
+
+        IPreferenceCollection GetCollection(string collectionElement, string collectionName);
     }
 
     /// <summary>Thrown when a preference element can't be found or stored.</summary>

@@ -80,7 +80,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleDefinitionAutoAssignment
 {
-    using torneTec.SystemDesk.Core.MessageHelper;
+    using static torneTec.SystemDesk.Core.MessageHelper;
 
     /// <summary>The outcome of assigning its definition to a module configuration automatically.</summary>
     public interface IAutoAssignmentResult

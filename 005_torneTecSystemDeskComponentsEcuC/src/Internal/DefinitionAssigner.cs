@@ -1,7 +1,7 @@
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.CmnEcuConfigBaseServices.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
-using torneTec.SystemDesk.Core.MessageHelper;
+using static torneTec.SystemDesk.Core.MessageHelper;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;

@@ -1,4 +1,4 @@
-using torneTec.SystemDesk.Core.MessageHelper;
+using static torneTec.SystemDesk.Core.MessageHelper;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
 using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.CustomEventArgs;

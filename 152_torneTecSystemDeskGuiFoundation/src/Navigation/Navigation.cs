@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.GuiFoundation.Navigation
 namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
 {
     /// <summary>A navigation place that is a node of a tree list.</summary>
-    public abstract class TreeNodeNavigationElement : torneTec.SystemDesk.GuiFoundation.Navigation.INavigationElement
+    public abstract class TreeNodeNavigationElement : torneTec.SystemDesk.GuiFoundation.Navigation.INavigationElement, IDisposable
     {
         protected TreeNodeNavigationElement(ITreeNode node)
         {
@@ -22,6 +22,26 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
         }
 
         /// <summary>The node to navigate back to.</summary>
-        public ITreeNode Node { get; }
+        public ITreeNode Node { get; private set; }
+
+        public override bool Equals(object obj)
+        {
+            return obj is TreeNodeNavigationElement other && other.GetType() == GetType() && Equals(other.Node, Node);
+        }
+
+        public override int GetHashCode()
+        {
+            return Node == null ? 0 : Node.GetHashCode();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            Node = null;
+        }
     }
 }

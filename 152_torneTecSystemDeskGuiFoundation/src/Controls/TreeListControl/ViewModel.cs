@@ -26,7 +26,10 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
         public ObservableCollection<ITreeNode> Elements { get; } = new ObservableCollection<ITreeNode>();
 
         /// <summary>The selected nodes, in selection order.</summary>
-        public ObservableCollection<ITreeNode> SelectedElements { get; } = new ObservableCollection<ITreeNode>();
+        public ObservableCollection<ITreeNode> SelectedElements => SelectedElementsInternal;
+
+        /// <summary>The selected nodes, as the deriving view model changes them.</summary>
+        protected ObservableCollection<ITreeNode> SelectedElementsInternal { get; } = new ObservableCollection<ITreeNode>();
 
         public virtual bool CanSort => false;
 
@@ -148,10 +151,25 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
     /// <summary>An entry of the selection list (combo box) above a tree list.</summary>
     public abstract class BaseSelectionItem : IDisposable
     {
+        /// <summary>The element the entry stands for.</summary>
+        public abstract torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement Entity { get; }
+
         public virtual string DisplayName { get; set; }
 
-        public virtual void Dispose()
+        public virtual string ToolTip => DisplayName;
+
+        public virtual System.Windows.Media.ImageSource ImageSource => null;
+
+        public bool IsDisposed { get; private set; }
+
+        public void Dispose()
         {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            IsDisposed = true;
         }
     }
 }
