@@ -11,6 +11,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTempla
     /// <summary>An AUTOSAR package.</summary>
     public interface IARPackage : IIdentifiable
     {
+        System.Collections.Generic.IList<IARPackage> ArPackages { get; }
+
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> Elements { get; }
     }
 }
 
@@ -19,6 +22,37 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
     /// <summary>An ECU configuration of the project (its ECU, source system and module configurations).</summary>
     public interface IEcuConfiguration : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucValueCollection> EcucValueCollectionRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.ISystem> SourceSystemRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.ISystem> EcuExtractSystemRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore.IEcuInstance> EcuInstanceRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<bool> IsAsync { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<AsyncReasonEnum> AsyncReason { get; }
+
+        string Name { get; }
+
+        string Description { get; }
+
+        string RunnableMappingAbstractionFilename { get; set; }
+
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage> ArPackages { get; }
+
+        /// <summary>The composition type of the ECU's flat view, null when there is none.</summary>
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType GetEcuFlatViewType();
+
+        /// <summary>Whether the element was taken over from the source system rather than added to the ECU configuration.</summary>
+        bool IsDerivedFromSourceSystem(IBaseElement element);
+
+        bool CanBeAddedToEcuFlatView { get; }
+
+        System.Tuple<string, string, string> GetOriginalSwcMsgParams(IBaseElement element);
+
+        System.Tuple<string, string, string> GetOriginalDelegationPortMsgParams(IBaseElement element);
     }
 }
 
@@ -35,6 +69,13 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
     /// <summary>A system.</summary>
     public interface ISystem : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FibexElements { get; }
+
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> Mappings { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType> GetRootSoftwareCompositionTref();
+
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore.IEcuInstance AddNewEcuInstance();
     }
 }
 
@@ -43,11 +84,13 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore
     /// <summary>An ECU instance of a system.</summary>
     public interface IEcuInstance : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        string SdDescription { get; }
     }
 
     /// <summary>A conditional reference to a FIBEX element.</summary>
     public interface IFibexElementRefConditional : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FibexElementRef { get; }
     }
 }
 
@@ -56,11 +99,17 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Compositio
     /// <summary>A software component prototype in a composition.</summary>
     public interface ISwComponentPrototype : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.ISwComponentType> TypeTref { get; }
     }
 
     /// <summary>A composition software component type.</summary>
     public interface ICompositionSwComponentType : torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.ISwComponentType
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.Diagram.IGraphicalCompositionDiagram> DefaultDiagram { get; }
+
+        System.Collections.Generic.IList<ISwComponentPrototype> Components { get; }
+
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.Diagram.IGraphicalServiceConnectionDiagram> ServiceConnectionDiagrams { get; }
     }
 }
 
@@ -69,11 +118,13 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
     /// <summary>A software component type.</summary>
     public interface ISwComponentType : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        System.Collections.Generic.IList<IPortPrototype> Ports { get; }
     }
 
     /// <summary>An atomic software component type.</summary>
     public interface IAtomicSwComponentType : ISwComponentType
     {
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior.ISwcInternalBehavior> InternalBehaviors { get; }
     }
 
     /// <summary>A port of a software component type.</summary>
@@ -135,6 +186,11 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInterna
     /// <summary>The internal behavior of a software component type.</summary>
     public interface ISwcInternalBehavior : torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.InternalBehavior.IInternalBehavior
     {
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcImplementation.ISwcImplementation> Implementations { get; }
+
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping.ISwcBswMapping> SwcBswMappings { get; }
+
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable> Runnables { get; }
     }
 }
 
@@ -143,6 +199,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcImpleme
     /// <summary>The implementation of a software component type.</summary>
     public interface ISwcImplementation : torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.Implementation.IImplementation
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior.ISwcInternalBehavior> BehaviorRef { get; }
     }
 }
 
@@ -151,6 +208,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswOverview
     /// <summary>A BSW module description.</summary>
     public interface IBswModuleDescription : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior.IBswInternalBehavior> InternalBehaviors { get; }
     }
 }
 
@@ -159,6 +217,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior
     /// <summary>The internal behavior of a BSW module.</summary>
     public interface IBswInternalBehavior : torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.InternalBehavior.IInternalBehavior
     {
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplementation.IBswImplementation> Implementations { get; }
+
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping.ISwcBswMapping> SwcBswMappings { get; }
     }
 }
 
@@ -167,6 +228,11 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplement
     /// <summary>The implementation of a BSW module.</summary>
     public interface IBswImplementation : torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.Implementation.IImplementation
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior.IBswInternalBehavior> BehaviorRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> VendorApiInfix { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<ulong?> VendorId { get; }
     }
 }
 
@@ -175,6 +241,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping
     /// <summary>A mapping between a software component and a BSW module.</summary>
     public interface ISwcBswMapping : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior.IBswInternalBehavior> BswBehaviorRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior.ISwcInternalBehavior> SwcBehaviorRef { get; }
     }
 }
 
@@ -183,11 +252,15 @@ namespace torneTec.SystemDesk.DomainModel.Diagram
     /// <summary>A graphical composition diagram.</summary>
     public interface IGraphicalCompositionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
+        string Name { get; }
+
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType Composition { get; }
     }
 
     /// <summary>A graphical service connection diagram.</summary>
     public interface IGraphicalServiceConnectionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
+        string Name { get; }
     }
 }
 
@@ -196,6 +269,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
     /// <summary>The ECUC values of an ECU configuration.</summary>
     public interface IEcucValueCollection : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> EcucValues { get; }
     }
 
     /// <summary>A container value of a module configuration.</summary>
