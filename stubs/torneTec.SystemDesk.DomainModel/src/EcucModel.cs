@@ -30,6 +30,37 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public event EventHandler NotifyDeleted;
 
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public IBaseElement Owner => Parent as IBaseElement;
+
+        public AUTOSAR.AutosarTopLevelStructure.IAutosar RootAutosar => BaseElementBehavior.RootAutosarOf(this);
+
+        public string ElementType => GetType().Name;
+
+        public IEnumerable<IBaseElement> ReferringEntities => Enumerable.Empty<IBaseElement>();
+
+        public System.Windows.Controls.Image ActualWpfImage { get; } = new System.Windows.Controls.Image();
+
+        public EntityFoundation.IProject GetProject() => null;
+
+        public bool CheckIsAlive() => !IsDeleted;
+
+        public ElementCheckResult CheckDelete() => BaseElementBehavior.CheckDelete(this);
+
+        public ElementCheckResult CheckIsWriteable() => BaseElementBehavior.CheckDelete(this);
+
+        void IBaseElement.Delete() => MarkDeleted();
+
+        public void DeleteForComfortableAccess() => MarkDeleted();
+
+        public Core.IHelpContext GetHelpContext() => BaseElementBehavior.HelpContext;
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
         internal virtual void MarkDeleted()
         {
             IsDeleted = true;
@@ -134,6 +165,38 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         public IEcucContainerValues Containers { get; }
 
         EntityFoundation.IAttributeAccessor<string> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.ShortName => new Attribute<string>(ShortName);
+
+        public EntityFoundation.IEntityReference<AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef> DefinitionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef>();
+
+        public EntityFoundation.IEntityAttribute<string> DefinitionFilename { get; } = new EntityFoundation.EntityAttribute<string>();
+
+        public EntityFoundation.IEntityAttribute<string> EcucDefEdition { get; } = new EntityFoundation.EntityAttribute<string>();
+
+        public EntityFoundation.IEntityReference<AUTOSAR.BswModuleTemplate.BswOverview.IBswModuleDescription> ModuleDescriptionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.BswModuleTemplate.BswOverview.IBswModuleDescription>();
+
+        public EntityFoundation.IEntityAttribute<string> RefinedModuleDefinition { get; } = new EntityFoundation.EntityAttribute<string>();
+
+        public IList<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; } = new List<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues>();
+
+        public string AutosarType => "ECUC-MODULE-CONFIGURATION-VALUES";
+
+        /// <summary>The containers and values under this configuration that are of the type, depth first.</summary>
+        public IEnumerable<T> GetTypeFromSubtree<T>() where T : class
+        {
+            var pending = new Stack<EcucContainerValue>(Containers.OfType<EcucContainerValue>().Reverse());
+            while (pending.Count > 0)
+            {
+                EcucContainerValue container = pending.Pop();
+                if (container is T match)
+                {
+                    yield return match;
+                }
+                foreach (var sub in container.SubContainers.OfType<EcucContainerValue>().Reverse())
+                {
+                    pending.Push(sub);
+                }
+            }
+        }
 
         string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => "/" + ShortName;
 

@@ -1,10 +1,47 @@
 // Stand-in for the modelling tool's domain model: the entity of an ECU module configuration.
+using System.Collections.Generic;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswOverview;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
+using torneTec.SystemDesk.DomainModel.EntityFoundation;
 
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
 {
-    /// <summary>The domain-model entity of one module configuration.</summary>
+    /// <summary>The domain-model entity of one module configuration: its definition (by reference and file), edition and inactive alternatives.</summary>
     public interface IEcucModuleConfigurationValues : IIdentifiable
     {
+        /// <summary>The module definition the configuration follows.</summary>
+        IEntityReference<IEcucModuleDef> DefinitionRef { get; }
+
+        /// <summary>The file the definition was taken from.</summary>
+        IEntityAttribute<string> DefinitionFilename { get; }
+
+        IEntityAttribute<string> EcucDefEdition { get; }
+
+        IEntityReference<IBswModuleDescription> ModuleDescriptionRef { get; }
+
+        IEntityAttribute<string> RefinedModuleDefinition { get; }
+
+        /// <summary>The configurations of the same module kept inactive beside this one.</summary>
+        IList<IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; }
+
+        /// <summary>The AUTOSAR element kind of the configuration.</summary>
+        string AutosarType { get; }
+
+        /// <summary>The contained values of the type, at any depth.</summary>
+        IEnumerable<T> GetTypeFromSubtree<T>() where T : class;
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
+{
+    /// <summary>Reading a module configuration's definition reference.</summary>
+    public static class EcucModuleConfigurationValuesExtensions
+    {
+        /// <summary>The AUTOSAR path of the module definition the configuration refers to; null when it refers to none.</summary>
+        public static string DefinitionReference(this IEcucModuleConfigurationValues moduleConfiguration)
+        {
+            return moduleConfiguration.DefinitionRef.AUTOSARReference.Path;
+        }
     }
 }

@@ -176,7 +176,43 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public Guid SdId { get; } = Guid.NewGuid();
 
-        public event EventHandler NotifyDeleted { add { } remove { } }
+        public event EventHandler NotifyDeleted;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged { add { } remove { } }
+
+        /// <summary>Definitions are read from their file; the stand-in keeps no owner objects for them.</summary>
+        public EntityFoundation.Core.IBaseElement Owner => null;
+
+        public bool IsDeleted { get; private set; }
+
+        public AUTOSAR.AutosarTopLevelStructure.IAutosar RootAutosar => null;
+
+        public string ElementType => AutosarType;
+
+        public IEnumerable<EntityFoundation.Core.IBaseElement> ReferringEntities => Enumerable.Empty<EntityFoundation.Core.IBaseElement>();
+
+        public System.Windows.Controls.Image ActualWpfImage { get; } = new System.Windows.Controls.Image();
+
+        public EntityFoundation.IProject GetProject() => null;
+
+        public bool CheckIsAlive() => !IsDeleted;
+
+        public EntityFoundation.Core.ElementCheckResult CheckDelete() => EntityFoundation.Core.BaseElementBehavior.CheckDelete(this);
+
+        public EntityFoundation.Core.ElementCheckResult CheckIsWriteable() => EntityFoundation.Core.BaseElementBehavior.CheckDelete(this);
+
+        public void Delete()
+        {
+            if (!IsDeleted)
+            {
+                IsDeleted = true;
+                NotifyDeleted?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void DeleteForComfortableAccess() => Delete();
+
+        public torneTec.SystemDesk.Core.IHelpContext GetHelpContext() => EntityFoundation.Core.BaseElementBehavior.HelpContext;
 
         public IAttributeAccessor<string> ShortName { get; }
 

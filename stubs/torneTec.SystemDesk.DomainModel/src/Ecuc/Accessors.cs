@@ -22,6 +22,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
     public interface IEntityReference<T> : IEntityAttribute<T>
     {
         IAutosarReference AUTOSARReference { get; }
+
+        /// <summary>Points the reference at the AUTOSAR path (of an element of the destination kind) without a resolved target.</summary>
+        bool Set(string path, string dest);
     }
 
     /// <summary>A reference by AUTOSAR path and its resolved target.</summary>
@@ -30,6 +33,58 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         string Path { get; }
 
         object Target { get; }
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.EntityFoundation
+{
+    /// <summary>An attribute or reference kept in memory: its value, or the path it points at.</summary>
+    public sealed class EntityAttribute<T> : IEntityReference<T>, IAutosarReference
+    {
+        private T value;
+        private string path;
+
+        public EntityAttribute()
+        {
+        }
+
+        public EntityAttribute(T value)
+        {
+            this.value = value;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public T Value => value;
+
+        public IAutosarReference AUTOSARReference => this;
+
+        public string Path => path ?? (value as AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)?.AUTOSARPathName;
+
+        public object Target => value;
+
+        public string Dest { get; private set; }
+
+        public bool Set(T newValue)
+        {
+            value = newValue;
+            path = null;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+            return true;
+        }
+
+        public bool TrySet(T newValue) => Set(newValue);
+
+        public bool Set(string newPath, string dest)
+        {
+            value = default(T);
+            path = newPath;
+            Dest = dest;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+            return true;
+        }
+
+        public void Clear() => Set(default(T));
     }
 }
 
