@@ -10,20 +10,6 @@ using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.Components.ModuleConverter
 {
-    /// <summary>The module converter: its conversion scripts and new conversions.</summary>
-    public interface IModuleConverter
-    {
-        IEnumerable<IModuleConversionFile> AvailableConversionFiles { get; }
-
-        IModuleConversion GetNewModuleConversion();
-    }
-
-    /// <summary>A component that adds entries to the context menu of a selected element.</summary>
-    public interface ICanModifyContextMenu
-    {
-        void ModifyContextMenu(IBaseElement selectedElement, ItemCollection itemCollection);
-    }
-
     /// <summary>A conversion script file: the definitions it converts from and to.</summary>
     public interface IModuleConversionFile
     {
@@ -117,5 +103,19 @@ namespace torneTec.SystemDesk.Components.ModuleConverter
         public override FullyQualifiedModuleDefinition Fqmd => new FullyQualifiedModuleDefinition(DefinitionRef, string.Empty, string.Empty, DefinitionFile);
 
         public override string ModuleConfigurationString => AutosarPath;
+    }
+}
+
+namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
+{
+    using System.Collections.Generic;
+    using torneTec.SystemDesk.Components.ModuleConverter;
+
+    /// <summary>The module converter: its conversion scripts and new conversions.</summary>
+    public interface IModuleConverter
+    {
+        IEnumerable<IModuleConversionFile> AvailableConversionFiles { get; }
+
+        IModuleConversion GetNewModuleConversion();
     }
 }

@@ -36,6 +36,20 @@ namespace DevExpress.Xpf.Grid
 
         public void RefreshData() => Items.Refresh();
 
+        private int dataUpdateLock;
+
+        /// <summary>Stops refreshing the rows until the matching EndDataUpdate.</summary>
+        public void BeginDataUpdate() => dataUpdateLock++;
+
+        /// <summary>Ends a BeginDataUpdate; the last one refreshes the rows.</summary>
+        public void EndDataUpdate()
+        {
+            if (dataUpdateLock > 0 && --dataUpdateLock == 0)
+            {
+                Items.Refresh();
+            }
+        }
+
         public void RefreshRow(int rowHandle) => Items.Refresh();
     }
 

@@ -33,15 +33,15 @@ namespace torneTec.SystemDesk.Components
     /// <summary>Access to the AutomationFacade component's services.</summary>
     public class AutomationFacadeComponentAccess : MultiPort
     {
-        private static torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes.IAutomationFacade automationFacade;
+        private static torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade automationFacade;
 
-        public static torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes.IAutomationFacade AutomationFacade
+        public static torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade AutomationFacade
         {
             get
             {
                 if (automationFacade == null)
                 {
-                    automationFacade = GetService<torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes.IAutomationFacade>(new AutomationFacadeComponentAccess());
+                    automationFacade = GetService<torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade>(new AutomationFacadeComponentAccess());
                 }
                 return automationFacade;
             }

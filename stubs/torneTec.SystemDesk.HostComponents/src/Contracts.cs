@@ -204,7 +204,7 @@ namespace torneTec.SystemDesk.Components.ModuleConfigurationEditor.ExportedTypes
     }
 }
 
-namespace torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes
+namespace torneTec.SystemDesk.Components.AutomationFacade
 {
     /// <summary>The automation facade: the automation objects of model entities.</summary>
     public interface IAutomationFacade

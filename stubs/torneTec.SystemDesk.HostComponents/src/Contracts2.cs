@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Components.DialogManager.ExportedTypes
     }
 }
 
-namespace torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes
+namespace torneTec.SystemDesk.Components.AutosarSerializer
 {
     /// <summary>The settings of an ARXML import.</summary>
     public interface IImportSettings
@@ -40,6 +40,11 @@ namespace torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes
     public interface IExportSettings
     {
     }
+}
+
+namespace torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes
+{
+    using torneTec.SystemDesk.Components.AutosarSerializer;
 
     /// <summary>The AUTOSAR serializer: ARXML import and export, module definitions of module configurations.</summary>
     public interface IAutosarSerializer

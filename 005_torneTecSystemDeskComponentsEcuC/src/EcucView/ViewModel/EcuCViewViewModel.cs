@@ -49,6 +49,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using static torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EcuConfigurationStatic;
 using EcuConfigurationManagerComponent = torneTec.SystemDesk.Components.EcuConfigurationManagerComponent;
+using TreeListControl = torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel
 {
@@ -57,7 +58,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
     /// Selection items are kept in sync with the project's systems and their fibex elements, and
     /// the tree is disabled while any shown configuration is marked async.
     /// </summary>
-    internal sealed class EcuCViewViewModel : torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl.ViewModel
+    internal sealed class EcuCViewViewModel : TreeListControl.ViewModel
     {
         private bool hasFocus;
         private bool treeListEnabled;

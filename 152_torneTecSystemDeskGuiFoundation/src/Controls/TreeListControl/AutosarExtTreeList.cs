@@ -50,3 +50,23 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
         }
     }
 }
+
+namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
+{
+    /// <summary>Keeps a grid from updating its rows until disposed (changes made meanwhile show at once after).</summary>
+    public sealed class BeginEndDataUpdateMonitor : IDisposable
+    {
+        private readonly DevExpress.Xpf.Grid.DataControlBase control;
+
+        public BeginEndDataUpdateMonitor(DevExpress.Xpf.Grid.DataControlBase control)
+        {
+            this.control = control;
+            control.BeginDataUpdate();
+        }
+
+        public void Dispose()
+        {
+            control.EndDataUpdate();
+        }
+    }
+}

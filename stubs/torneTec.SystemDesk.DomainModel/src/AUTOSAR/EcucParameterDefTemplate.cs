@@ -19,8 +19,18 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
 
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses
 {
+    /// <summary>An AUTOSAR element.</summary>
+    public interface IARObject : IBaseElement
+    {
+    }
+
+    /// <summary>An element that can stand in an AUTOSAR package.</summary>
+    public interface IPackageableElement : IIdentifiable
+    {
+    }
+
     /// <summary>An element with a short name and its AUTOSAR path.</summary>
-    public interface IReferrable : IBaseElement
+    public interface IReferrable : IARObject
     {
         IAttributeAccessor<string> ShortName { get; }
 
