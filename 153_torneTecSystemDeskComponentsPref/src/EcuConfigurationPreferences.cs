@@ -120,6 +120,56 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.Exceptions
         IPreferenceCollection GetCollection(string collectionElement, string collectionName);
     }
 
+    /// <summary>Thrown when a page or collection has no preference of the name.</summary>
+    public class PropertyNotFoundException : Exception
+    {
+        public PropertyNotFoundException(string name)
+            : base(string.Format("There is no preference '{0}'.", name))
+        {
+        }
+
+        public PropertyNotFoundException(string collection, string element, string name)
+            : base(string.Format("Element '{1}' of collection '{0}' has no preference '{2}'.", collection, element, name))
+        {
+        }
+    }
+
+    /// <summary>Thrown when a collection has no element of the name.</summary>
+    public class CollectionElementNotFoundException : Exception
+    {
+        public CollectionElementNotFoundException(string collection, string element)
+            : base(string.Format("Collection '{0}' has no element '{1}'.", collection, element))
+        {
+        }
+    }
+
+    /// <summary>Thrown when there is no collection of the name.</summary>
+    public class CollectionNotFoundException : Exception
+    {
+        public CollectionNotFoundException(string name)
+            : base(string.Format("There is no collection '{0}'.", name))
+        {
+        }
+    }
+
+    /// <summary>Thrown when a page has no method of the name.</summary>
+    public class MethodNotFoundException : Exception
+    {
+        public MethodNotFoundException(string name)
+            : base(string.Format("There is no method '{0}'.", name))
+        {
+        }
+    }
+
+    /// <summary>Thrown when an element of the name already exists.</summary>
+    public class ElementWithNameAlreadyExistsException : Exception
+    {
+        public ElementWithNameAlreadyExistsException(string name)
+            : base(string.Format("An element named '{0}' already exists.", name))
+        {
+        }
+    }
+
     /// <summary>Thrown when a preference element can't be found or stored.</summary>
     public class PreferenceException : Exception
     {

@@ -1,7 +1,9 @@
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.CmnEcuConfigBaseServices.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
+using torneTec.SystemDesk.Core;
 using static torneTec.SystemDesk.Core.MessageHelper;
+using torneTec.SystemDesk.Core.WorkingDirectory;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;

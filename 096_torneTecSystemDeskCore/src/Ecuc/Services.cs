@@ -107,6 +107,15 @@ namespace torneTec.SystemDesk.Core
         }
     }
 
+    /// <summary>Thrown when a path names a macro that has no value.</summary>
+    public class MacroResolveException : Exception
+    {
+        public MacroResolveException(string message)
+            : base(message)
+        {
+        }
+    }
+
     /// <summary>Stores application settings.</summary>
     public static class SettingsManager
     {
@@ -148,14 +157,15 @@ namespace torneTec.SystemDesk.Core.WorkingDirectory
         string InstallationDirMacro { get; }
 
         /// <summary>The path with its macros replaced by their values.</summary>
-        string ResolveWorkingDirectory(string path, string projectDirectory, string projectName, string ecuName, string systemName, string applicationName, string moduleName, string userName);
+        string ResolveWorkingDirectory(string path, string projectDirectory = "", string projectName = "", string ecuName = "", string systemName = "", string applicationName = "", string moduleName = "", string userName = "");
 
         /// <summary>The path with the installation directory macro replaced by the installation directory.</summary>
         string ResolveInstallationDirMacro(string path);
 
         /// <summary>The path with the macro's value replaced by the macro.</summary>
-        string ReplaceMacroValueByMacro(string path, string macro, string projectDirectory, string projectName);
+        string ReplaceMacroValueByMacro(string path, string macro = null, string projectDirectory = "", string projectName = "");
     }
+
 }
 
 namespace torneTec.SystemDesk.Core.Special

@@ -98,3 +98,15 @@ namespace torneTec.SystemDesk.Components.BswPluginManager.ExportedTypes
         void GenerateBswModuleScript(IEcucModuleConfigurationValues moduleConfiguration);
     }
 }
+
+namespace torneTec.SystemDesk.Components.AutosarSerializer.Exceptions
+{
+    /// <summary>Thrown when the AUTOSAR serializer can't read or write a file.</summary>
+    public class AutosarSerializerException : Exception
+    {
+        public AutosarSerializerException(string message)
+            : base(message)
+        {
+        }
+    }
+}
