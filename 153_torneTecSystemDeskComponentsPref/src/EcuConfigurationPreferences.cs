@@ -2,12 +2,20 @@
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace torneTec.SystemDesk.Components.PreferenceManager
 {
-    /// <summary>A default ECU configuration: a name and its modules.</summary>
+    /// <summary>A default ECU configuration: its name, the modules a new ECU configuration gets and where its flat view goes.</summary>
     public interface IEcuDefaultConfiguration
     {
+        string Name { get; }
+
+        string EcuFlatViewPath { get; }
+
+        string RunnableMappingAbstractionFilename { get; }
+
+        IEnumerable<EcuConfigurationPreferences.IModuleDefinition> ModulesList { get; }
     }
 
     /// <summary>Base of a collection of preference elements; a collection has no sub-collections unless it says so.</summary>
@@ -36,26 +44,119 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
 
 namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPreferences
 {
-    /// <summary>A default ECU configuration: a name and its modules.</summary>
+    /// <summary>A module of a default ECU configuration: its name, definition (file, reference, namespace) and build action manifests.</summary>
+    public interface IModuleDefinition
+    {
+        string Name { get; }
+
+        string DefinitionFileName { get; }
+
+        /// <summary>The definition reference (AUTOSAR path) of the module.</summary>
+        string ModuleType { get; }
+
+        string NameSpace { get; }
+
+        bool ImportToProject { get; }
+
+        bool UseBuildActionManifestFilesFromModuleDefinition { get; }
+
+        IList<string> BuildActionManifestFiles { get; }
+
+        IEnumerable<string> BuildActionManifestFilesList { get; }
+
+        void TriggerPropertyChanges();
+    }
+
+    /// <summary>A module of a default ECU configuration, as the settings keep it.</summary>
+    [Serializable]
+    public class ModuleDefinition : IModuleDefinition, System.ComponentModel.INotifyPropertyChanged
+    {
+        public ModuleDefinition()
+        {
+        }
+
+        public ModuleDefinition(string name, string definitionFileName, string moduleType, string nameSpace, bool importToProject, bool useBuildActionManifestFilesFromModuleDefinition, IEnumerable<string> buildActionManifestFiles)
+        {
+            Name = name;
+            DefinitionFileName = definitionFileName;
+            ModuleType = moduleType;
+            NameSpace = nameSpace;
+            ImportToProject = importToProject;
+            UseBuildActionManifestFilesFromModuleDefinition = useBuildActionManifestFilesFromModuleDefinition;
+            BuildActionManifestFiles = new List<string>(buildActionManifestFiles ?? new string[0]);
+        }
+
+        [field: NonSerialized]
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public string Name { get; set; }
+
+        public string DefinitionFileName { get; set; }
+
+        public string ModuleType { get; set; }
+
+        public string NameSpace { get; set; }
+
+        public bool ImportToProject { get; set; }
+
+        public bool UseBuildActionManifestFilesFromModuleDefinition { get; set; }
+
+        public List<string> BuildActionManifestFiles { get; set; } = new List<string>();
+
+        IList<string> IModuleDefinition.BuildActionManifestFiles => BuildActionManifestFiles;
+
+        public IEnumerable<string> BuildActionManifestFilesList => BuildActionManifestFiles;
+
+        /// <summary>Tells the views that every property may have changed.</summary>
+        public void TriggerPropertyChanges()
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(string.Empty));
+        }
+    }
+
+    /// <summary>A default ECU configuration, as the settings keep it.</summary>
+    [Serializable]
     public class EcuDefaultConfiguration : torneTec.SystemDesk.Components.PreferenceManager.IEcuDefaultConfiguration
     {
+        public EcuDefaultConfiguration()
+        {
+        }
+
+        public EcuDefaultConfiguration(string name)
+        {
+            Name = name;
+        }
+
+        /// <summary>A copy of the configuration and its modules.</summary>
+        public EcuDefaultConfiguration(EcuDefaultConfiguration original)
+        {
+            Name = original.Name;
+            Description = original.Description;
+            EcuFlatViewPath = original.EcuFlatViewPath;
+            RunnableMappingAbstractionFilename = original.RunnableMappingAbstractionFilename;
+            Modules = original.Modules.Select(m => new ModuleDefinition(m.Name, m.DefinitionFileName, m.ModuleType, m.NameSpace, m.ImportToProject, m.UseBuildActionManifestFilesFromModuleDefinition, m.BuildActionManifestFiles)).ToList();
+        }
+
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public string EcuFlatViewPath { get; set; }
+
+        public string RunnableMappingAbstractionFilename { get; set; }
+
+        public List<ModuleDefinition> Modules { get; set; } = new List<ModuleDefinition>();
+
+        IEnumerable<IModuleDefinition> torneTec.SystemDesk.Components.PreferenceManager.IEcuDefaultConfiguration.ModulesList => Modules;
     }
 
     /// <summary>The default ECU configurations of the preferences.</summary>
+    [Serializable]
     public class EcuDefaultConfigurations
     {
         public List<EcuDefaultConfiguration> Configurations { get; set; } = new List<EcuDefaultConfiguration>();
     }
 
-    /// <summary>A module of a default ECU configuration.</summary>
-    public interface IModuleDefinition
-    {
-    }
-
-    /// <summary>A module of a default ECU configuration.</summary>
-    public class ModuleDefinition : IModuleDefinition
-    {
-    }
 }
 
 namespace torneTec.SystemDesk.Components.PreferenceManager.Exceptions

@@ -60,16 +60,46 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager
         string Filename { get; set; }
 
         bool IsSelected { get; set; }
+
+        bool IsValidDefinitionFile { get; }
+
+        bool IsAR4Definition { get; }
     }
 
     /// <summary>A module definition the wizard creates module configurations for.</summary>
     public interface IDefinitionEntry
     {
+        string Definition { get; }
+
+        string DisplayText { get; }
+
+        IDefinitionFileEntry DefinitionFile { get; }
+
+        IEcucModuleDef ModuleDefinition { get; }
+
+        IEnumerable<IModuleEntry> CurrentModules { get; }
+
+        bool WillBeMultiplyInstanciated { get; }
+
+        bool ImportToProject { get; set; }
+
+        bool UseDefaultBamf { get; set; }
+
+        IEnumerable<string> BamfFiles { get; }
     }
 
     /// <summary>A module configuration the wizard creates for a definition.</summary>
     public interface IModuleEntry
     {
+        IDefinitionEntry ParentDefinition { get; set; }
+
+        string Definition { get; }
+
+        string ModuleName { get; set; }
+
+        uint VendorID { get; set; }
+
+        string VendorApiInfix { get; set; }
     }
 
     /// <summary>A build action manifest file linked to a definition in the wizard.</summary>

@@ -50,6 +50,15 @@ namespace torneTec.SystemDesk.Components.ModuleConverter
         /// <summary>The target as the conversion messages name it.</summary>
         public abstract string ModuleConfigurationString { get; }
 
+        /// <summary>The file of the target's definition.</summary>
+        public abstract string DefinitionFile { get; }
+
+        /// <summary>The reference (AUTOSAR path) of the target's definition.</summary>
+        public abstract string DefinitionRef { get; }
+
+        /// <summary>The target's definition from the project, null when it is taken from the file.</summary>
+        public abstract IEcucModuleDef Definition { get; }
+
         /// <summary>Sets the project the target is resolved in.</summary>
         public void SetProject(IProject project)
         {
@@ -74,7 +83,13 @@ namespace torneTec.SystemDesk.Components.ModuleConverter
 
         public override FullyQualifiedModuleDefinition Fqmd => torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util.DocRevisions.GetFullyQualifiedModuleDef(ModuleConfiguration);
 
-        public override string ModuleConfigurationString => ((DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)ModuleConfiguration).AUTOSARPathName;
+        public override string ModuleConfigurationString => ModuleConfiguration.AUTOSARPathName;
+
+        public override string DefinitionFile => ModuleConfiguration.DefinitionFilename.Value;
+
+        public override string DefinitionRef => ModuleConfiguration.DefinitionReference();
+
+        public override IEcucModuleDef Definition => ModuleConfiguration.DefinitionRef.Value;
     }
 
     /// <summary>A new module configuration at an AUTOSAR path, for a definition of a definition file, as the target.</summary>
@@ -89,12 +104,20 @@ namespace torneTec.SystemDesk.Components.ModuleConverter
 
         public string AutosarPath { get; }
 
-        public string DefinitionFile { get; }
+        public override string DefinitionFile { get; }
 
-        public string DefinitionRef { get; }
+        public override string DefinitionRef { get; }
 
         /// <summary>The definition from the project, when the target uses one instead of the file.</summary>
-        public IEcucModuleDef Definition { get; set; }
+        public override IEcucModuleDef Definition => definition;
+
+        private IEcucModuleDef definition;
+
+        /// <summary>Makes the target use the project's definition instead of the file's.</summary>
+        public void SetDefinition(IEcucModuleDef moduleDefinition)
+        {
+            definition = moduleDefinition;
+        }
 
         public bool UseBuildActionManifestFilesFromModuleDefinition { get; set; }
 

@@ -27,6 +27,59 @@ namespace torneTec.SystemDesk.Core
 
             /// <summary>The submitted message.</summary>
             public MH.IMessage Message { get; }
+
+            /// <summary>Whether the message or one under it is an error (or worse).</summary>
+            public bool AnyError => IsError(Message);
+
+            /// <summary>Ends the context this message was made (the messages submitted after go where they went before).</summary>
+            public void RemoveContext()
+            {
+                MessageForwarder.RemoveContext();
+            }
+
+            private static bool IsError(MH.IMessage message)
+            {
+                if (message == null)
+                {
+                    return false;
+                }
+                if (message.Data.Severity >= MH.Severity.Error)
+                {
+                    return true;
+                }
+                foreach (MH.IMessage child in message.Children)
+                {
+                    if (IsError(child))
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
+        }
+
+        /// <summary>Makes the submitted message the context of the messages submitted after it (until RemoveContext).</summary>
+        public static SubmittedMessageAdapter SetAsContext(this MH.IMessage message)
+        {
+            MessageForwarder.SetContext(message);
+            return new SubmittedMessageAdapter(message);
+        }
+
+        /// <summary>A new message of the tool with the submitted message's severity, format, code, parameters and children.</summary>
+        public static RawMessage ToRawMessage(this MH.IMessage message)
+        {
+            var raw = new RawMessage((Severity)message.Data.Severity)
+            {
+                DialogFormat = (DialogFormat)message.Data.DialogFormat,
+                ModuleName = message.Data.ModuleName,
+                MessageCode = message.Data.MessageCode?.Code ?? 0,
+            };
+            raw.Parameters.AddRange(message.Data.Parameters);
+            foreach (MH.IMessage child in message.Children)
+            {
+                raw.AddChild(child.ToRawMessage());
+            }
+            return raw;
         }
 
         /// <summary>A message parameter: its text and what it links to (an entity, a URL or nothing).</summary>

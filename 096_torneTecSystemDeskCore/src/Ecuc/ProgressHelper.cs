@@ -16,6 +16,36 @@ namespace torneTec.SystemDesk.Core.Progress
 
         public bool ShowProgress { get; }
 
+        private double step;
+        private double position;
+
+        /// <summary>The text the bar shows.</summary>
+        public string Status
+        {
+            get { return ProgressBar.ProgressBarText; }
+            set { ProgressBar.ProgressBarText = value; }
+        }
+
+        /// <summary>The bar's value.</summary>
+        public int Value
+        {
+            get { return ProgressBar.ProgressBarValue; }
+            set { position = value; ProgressDialogManager.ReportProgress(ProgressBar, value); }
+        }
+
+        /// <summary>Divides what is left of the bar into the number of steps.</summary>
+        public void CalcStep(int steps)
+        {
+            step = steps <= 0 ? 0 : (ProgressBar.Settings.Maximum - position) / steps;
+        }
+
+        /// <summary>Advances the bar by one step.</summary>
+        public void NextStep()
+        {
+            position += step;
+            ProgressDialogManager.ReportProgress(ProgressBar, (int)position);
+        }
+
         public void Report(string text, int value)
         {
             ProgressDialogManager.ReportProgress(ProgressBar, text, value);

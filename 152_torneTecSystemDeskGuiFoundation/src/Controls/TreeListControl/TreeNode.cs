@@ -30,6 +30,22 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
 
         bool IsSelected { get; set; }
 
+        bool IsDisposed { get; }
+
+        TreeNode Root { get; }
+
+        bool CanDelete { get; }
+
+        bool CanRename { get; }
+
+        bool HasDefaultMenu { get; }
+
+        void ConnectEvents();
+
+        void SuspendUpdate();
+
+        void ResumeUpdate();
+
         ITreeNode LocateElement(object element, bool exactMatch);
     }
 
@@ -285,6 +301,26 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             {
                 Children.Move(index, index + 1);
                 SetSorting(Entity, Children.Select(c => c.Id).ToList());
+            }
+        }
+
+        private int updateSuspensions;
+
+        /// <summary>Whether updates of the node from its entity are suspended.</summary>
+        public bool IsUpdateSuspended => updateSuspensions > 0;
+
+        /// <summary>Stops updating the node from its entity until ResumeUpdate.</summary>
+        public void SuspendUpdate()
+        {
+            updateSuspensions++;
+        }
+
+        /// <summary>Ends a SuspendUpdate; the last one refreshes the node.</summary>
+        public void ResumeUpdate()
+        {
+            if (updateSuspensions > 0 && --updateSuspensions == 0)
+            {
+                RefreshData();
             }
         }
 

@@ -15,6 +15,18 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
     public interface IViewModel : IDisposable
     {
         ObservableCollection<ITreeNode> Elements { get; }
+
+        ITreeNode LocateElement(object element, bool exactMatch);
+
+        void SelectElement(ITreeNode node);
+
+        void GotFocus();
+
+        void LostFocus();
+
+        void SuspendUpdate();
+
+        void ResumeUpdate();
     }
 
     /// <summary>
@@ -74,6 +86,26 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             }
             node.IsSelected = true;
             SelectedElements.Add(node);
+        }
+
+        private int updateSuspensions;
+
+        /// <summary>Whether the tree's updates are suspended.</summary>
+        public bool IsUpdateSuspended => updateSuspensions > 0;
+
+        /// <summary>Stops updating the tree until ResumeUpdate (for bulk changes of the model).</summary>
+        public void SuspendUpdate()
+        {
+            updateSuspensions++;
+        }
+
+        /// <summary>Ends a SuspendUpdate; the last one lets the tree update again.</summary>
+        public void ResumeUpdate()
+        {
+            if (updateSuspensions > 0)
+            {
+                updateSuspensions--;
+            }
         }
 
         public virtual void GotFocus()
@@ -161,6 +193,44 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
         public virtual System.Windows.Media.ImageSource ImageSource => null;
 
         public bool IsDisposed { get; private set; }
+
+        /// <summary>The entry this one is listed under; null for a top entry.</summary>
+        public BaseSelectionItem Owner { get; private set; }
+
+        /// <summary>The entries listed under this one.</summary>
+        public ObservableCollection<BaseSelectionItem> Children { get; } = new ObservableCollection<BaseSelectionItem>();
+
+        public bool IsSelected { get; set; }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>Raised when the element mapping the entry stands for no longer holds.</summary>
+        public event EventHandler NotifyMappingInvalid;
+
+        public void AddChild(BaseSelectionItem child)
+        {
+            child.Owner = this;
+            Children.Add(child);
+        }
+
+        public void RemoveChild(BaseSelectionItem child)
+        {
+            if (Children.Remove(child))
+            {
+                child.Owner = null;
+            }
+        }
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>Tells that the mapping of the element is no longer valid.</summary>
+        protected void FireMappingInvalid(object element)
+        {
+            NotifyMappingInvalid?.Invoke(element, EventArgs.Empty);
+        }
 
         public void Dispose()
         {

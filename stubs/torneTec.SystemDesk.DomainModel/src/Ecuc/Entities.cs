@@ -34,9 +34,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<AsyncReasonEnum> AsyncReason { get; }
 
-        string Name { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Name { get; }
 
-        string Description { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Description { get; }
 
         string RunnableMappingAbstractionFilename { get; set; }
 
@@ -252,7 +252,7 @@ namespace torneTec.SystemDesk.DomainModel.Diagram
     /// <summary>A graphical composition diagram.</summary>
     public interface IGraphicalCompositionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
-        string Name { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Name { get; }
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType Composition { get; }
     }
@@ -260,7 +260,7 @@ namespace torneTec.SystemDesk.DomainModel.Diagram
     /// <summary>A graphical service connection diagram.</summary>
     public interface IGraphicalServiceConnectionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
-        string Name { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Name { get; }
     }
 }
 
