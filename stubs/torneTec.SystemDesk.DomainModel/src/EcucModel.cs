@@ -164,7 +164,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public IEcucContainerValues Containers { get; }
 
-        EntityFoundation.IAttributeAccessor<string> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.ShortName => new Attribute<string>(ShortName);
+        EntityFoundation.IEntityAttribute<string> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.ShortName => new EntityFoundation.DelegateAttribute<string>(() => ShortName, value => ShortName = value);
 
         public EntityFoundation.IEntityReference<AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef> DefinitionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef>();
 

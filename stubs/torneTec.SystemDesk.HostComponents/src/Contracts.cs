@@ -209,6 +209,10 @@ namespace torneTec.SystemDesk.Components.AutomationFacade
     /// <summary>The automation facade: the automation objects of model entities.</summary>
     public interface IAutomationFacade
     {
+        bool AllowAutomationUseWithModalExtraDialog { get; set; }
+
+        bool DisableCreationOfUserTransactions { get; set; }
+
         object GetAutomationEntity(IBaseElement entity);
 
         void ReleaseAutomationEntity(IBaseElement entity);

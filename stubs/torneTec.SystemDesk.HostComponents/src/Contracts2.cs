@@ -62,6 +62,21 @@ namespace torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes
         void ExportElements(IExportSettings settings);
 
         void LocateInAutosarProjectFiles(IBaseElement element);
+
+        /// <summary>The definition of a module configuration, read into a temporary model.</summary>
+        torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.ITemporaryDomainModelAccess<IEcucModuleDef> GetModuleDefinition(IEcucModuleConfigurationValues moduleConfiguration);
+
+        /// <summary>The definition of the reference in the definition file, read into a temporary model.</summary>
+        torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.ITemporaryDomainModelAccess<IEcucModuleDef> GetModuleDefinition(string definitionFile, string definitionReference);
+
+        void ProcessImportedElements(IBaseElement target, List<IBaseElement> importedElements);
+
+        bool ImportElementsUserDriven(torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar target, out IImportSettings importSettings);
+
+        void ExportElementsUserDriven(IEnumerable<IBaseElement> packages, IEnumerable<IBaseElement> elements, IBaseElement autosarRoot);
+
+        /// <summary>Whether the file is an ECU configuration file; gives its language and configuration XML parts.</summary>
+        bool IsEcuConfigurationFile(string fileName, out string languageIsoCode, out string certificateConfigurationXml, out string releaseConfigurationXml);
     }
 }
 
@@ -73,6 +88,22 @@ namespace torneTec.SystemDesk.Components.DiagramManager.ExportedTypes
         bool IsDiagramEmpty(IBaseElement diagram);
 
         void ShowDialogFindDiagrams(IBaseElement element);
+
+        torneTec.SystemDesk.DomainModel.Diagram.IGraphicalServiceConnectionDiagram CreateServiceConnectionDiagram(IBaseElement composition, IBaseElement ecuConfiguration, bool open = false, IBaseElement user = null);
+
+        void OpenGraphicalComponentDiagram(IBaseElement diagram, IBaseElement ecuConfiguration);
+
+        void OpenGraphicalServiceConnectionDiagram(torneTec.SystemDesk.DomainModel.Diagram.IGraphicalServiceConnectionDiagram diagram, IBaseElement ecuConfiguration, IBaseElement user, bool activate = false);
+
+        void ExportDiagram(IBaseElement diagram, bool interactive);
+
+        void ImportDiagram(IBaseElement diagram, bool interactive);
+
+        void ExportCompositionDiagramAsPng(IBaseElement diagram);
+
+        void ExportCompositionDiagramAsXps(IBaseElement diagram);
+
+        List<IBaseElement> GetDiagramElementsForValidation(IBaseElement diagram, object filter);
     }
 }
 

@@ -67,14 +67,27 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
     }
 
     /// <summary>An attribute holding a fixed value.</summary>
-    internal sealed class Attribute<T> : IAttributeAccessor<T>
+    internal sealed class Attribute<T> : IEntityAttribute<T>
     {
         public Attribute(T value)
         {
             Value = value;
         }
 
-        public T Value { get; }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public T Value { get; private set; }
+
+        public bool Set(T value)
+        {
+            Value = value;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(Value)));
+            return true;
+        }
+
+        public bool TrySet(T value) => Set(value);
+
+        public void Clear() => Set(default(T));
     }
 
     /// <summary>A formula given as plain text; its value is the text parsed, "*" meaning unbounded.</summary>
@@ -214,7 +227,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public torneTec.SystemDesk.Core.IHelpContext GetHelpContext() => EntityFoundation.Core.BaseElementBehavior.HelpContext;
 
-        public IAttributeAccessor<string> ShortName { get; }
+        public IEntityAttribute<string> ShortName { get; }
 
         public string AUTOSARPathName { get; }
 

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTempla
     /// <summary>An element with a short name and its AUTOSAR path.</summary>
     public interface IReferrable : IARObject
     {
-        IAttributeAccessor<string> ShortName { get; }
+        IEntityAttribute<string> ShortName { get; }
 
         string AUTOSARPathName { get; }
 

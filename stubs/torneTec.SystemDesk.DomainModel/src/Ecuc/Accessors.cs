@@ -25,6 +25,37 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
 
         /// <summary>Points the reference at the AUTOSAR path (of an element of the destination kind) without a resolved target.</summary>
         bool Set(string path, string dest);
+
+        /// <summary>Resolves the path to its target now.</summary>
+        void ForceResolve();
+    }
+
+    /// <summary>An attribute read and written through the entity's own property.</summary>
+    public sealed class DelegateAttribute<T> : IEntityAttribute<T>
+    {
+        private readonly System.Func<T> get;
+        private readonly System.Action<T> set;
+
+        public DelegateAttribute(System.Func<T> get, System.Action<T> set)
+        {
+            this.get = get;
+            this.set = set;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public T Value => get();
+
+        public bool Set(T value)
+        {
+            set(value);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+            return true;
+        }
+
+        public bool TrySet(T value) => Set(value);
+
+        public void Clear() => Set(default(T));
     }
 
     /// <summary>A reference by AUTOSAR path and its resolved target.</summary>
@@ -85,6 +116,11 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         }
 
         public void Clear() => Set(default(T));
+
+        /// <summary>The stand-in keeps no index of paths: a reference set by path keeps its path and no target.</summary>
+        public void ForceResolve()
+        {
+        }
     }
 }
 
