@@ -93,6 +93,9 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager
     {
         IDefinitionEntry ParentDefinition { get; set; }
 
+        /// <summary>The module configuration the entry stands for when it exists already; null for a new one.</summary>
+        IEcucModuleConfigurationValues ExistingModule { get; }
+
         string Definition { get; }
 
         string ModuleName { get; set; }

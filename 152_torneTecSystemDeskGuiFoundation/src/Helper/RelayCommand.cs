@@ -5,10 +5,11 @@ using System.Windows.Input;
 namespace torneTec.SystemDesk.GuiFoundation.Helper
 {
     /// <summary>A command that runs a delegate, enabled as its predicate says.</summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : ICommand, IDisposable
     {
         private readonly Action<object> execute;
         private readonly Predicate<object> canExecute;
+        private readonly System.Collections.Generic.List<EventHandler> handlers = new System.Collections.Generic.List<EventHandler>();
 
         public RelayCommand(Action<object> execute, Predicate<object> canExecute = null)
         {
@@ -23,8 +24,18 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper
 
         public event EventHandler CanExecuteChanged
         {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
+            add { CommandManager.RequerySuggested += value; handlers.Add(value); }
+            remove { CommandManager.RequerySuggested -= value; handlers.Remove(value); }
+        }
+
+        /// <summary>Stops telling the views when the command may have become enabled or disabled.</summary>
+        public void Dispose()
+        {
+            foreach (EventHandler handler in handlers)
+            {
+                CommandManager.RequerySuggested -= handler;
+            }
+            handlers.Clear();
         }
 
         public bool CanExecute(object parameter)

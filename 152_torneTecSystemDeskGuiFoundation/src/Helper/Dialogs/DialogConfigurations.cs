@@ -24,6 +24,8 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs.PersistentFile
 
         public string InitialDirectory { get; set; }
 
+        public string DefaultFileName { get; set; }
+
         public bool CheckFileExists { get; set; } = true;
 
         public bool CheckPathExists { get; set; } = true;
@@ -39,6 +41,8 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs.PersistentFile
         public string Filter { get; set; }
 
         public string InitialDirectory { get; set; }
+
+        public string DefaultFileName { get; set; }
     }
 }
 

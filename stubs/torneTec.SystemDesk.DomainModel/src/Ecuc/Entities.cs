@@ -69,6 +69,10 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
     /// <summary>A system.</summary>
     public interface ISystem : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
+
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType GetRootSoftwareComposition();
+
         System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FibexElements { get; }
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> Mappings { get; }
@@ -136,7 +140,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.RPortPrototypeSubtypes
 {
     /// <summary>The required interface reference of a require port.</summary>
-    public interface IRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
+    public interface IRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface>
     {
     }
 }
@@ -144,7 +148,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PPortPrototypeSubtypes
 {
     /// <summary>The provided interface reference of a provide port.</summary>
-    public interface IProvidedInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
+    public interface IProvidedInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface>
     {
     }
 }
@@ -152,7 +156,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PRPortPrototypeSubtypes
 {
     /// <summary>The interface reference of a provide-require port.</summary>
-    public interface IProvidedRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
+    public interface IProvidedRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface>
     {
     }
 }
@@ -186,6 +190,8 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInterna
     /// <summary>The internal behavior of a software component type.</summary>
     public interface ISwcInternalBehavior : torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.InternalBehavior.IInternalBehavior
     {
+        torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
+
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcImplementation.ISwcImplementation> Implementations { get; }
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping.ISwcBswMapping> SwcBswMappings { get; }
@@ -217,6 +223,10 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior
     /// <summary>The internal behavior of a BSW module.</summary>
     public interface IBswInternalBehavior : torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.InternalBehavior.IInternalBehavior
     {
+        torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
+
+        System.Collections.Generic.IEnumerable<IBswModuleEntity> Entitys { get; }
+
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplementation.IBswImplementation> Implementations { get; }
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping.ISwcBswMapping> SwcBswMappings { get; }
@@ -269,6 +279,10 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
     /// <summary>The ECUC values of an ECU configuration.</summary>
     public interface IEcucValueCollection : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
+
+        System.Collections.Generic.IEnumerable<IEcucModuleConfigurationValues> GetModulesByDefinitionRef(string definitionRef);
+
         System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> EcucValues { get; }
     }
 
@@ -291,5 +305,10 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure
     /// <summary>The AUTOSAR root of a model.</summary>
     public interface IAutosar : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage> ArPackages { get; }
+
+        /// <summary>Whether this is the AUTOSAR root of the project (not of an ECU configuration).</summary>
+        bool IsAUTOSAR { get; }
+
     }
 }

@@ -15,7 +15,23 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
 
         IAttributeAccessor<IAutosar> RootAUTOSAR { get; }
 
-        IList<IEcuConfiguration> EcuConfigurations { get; }
+        IEntityList<IEcuConfiguration> EcuConfigurations { get; }
+
+        IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IVEcu> AdaptiveVEcus { get; }
+
+        IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu> ClassicVEcus { get; }
+
+        /// <summary>The element last picked in the selection box of the id.</summary>
+        IBaseElement GetComboBoxSelectionElement(ComboBoxSelectionElementIdEnum id);
+
+        void SetComboBoxSelectionElement(IBaseElement element, ComboBoxSelectionElementIdEnum id);
+
+        /// <summary>The order of the owner's children the view keeps; null when it keeps none.</summary>
+        IList<Guid> GetSortingOfChildren(IBaseElement owner, torneTec.SystemDesk.Core.Enumerations.CustomSortingElementViewIdEnum view);
+
+        void SetSortingOfChildren(IBaseElement owner, IList<Guid> children, torneTec.SystemDesk.Core.Enumerations.CustomSortingElementViewIdEnum view);
+
+        void ClearSortingOfChildren(IBaseElement owner, torneTec.SystemDesk.Core.Enumerations.CustomSortingElementViewIdEnum view);
 
         int SDPVersion { get; }
 
@@ -31,5 +47,18 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         IDisposable DelayTargetResolve();
 
         bool IsDialogOpen();
+    }
+
+    /// <summary>The selection boxes whose picked element the project keeps.</summary>
+    public enum ComboBoxSelectionElementIdEnum
+    {
+        EcuConfigurationComboBoxSelectionElementId,
+    }
+
+    /// <summary>A list of entities that says when it changes and makes new entries.</summary>
+    public interface IEntityList<T> : IList<T>, System.Collections.Specialized.INotifyCollectionChanged
+    {
+        /// <summary>Adds a new entity and returns it.</summary>
+        T AddNew();
     }
 }
