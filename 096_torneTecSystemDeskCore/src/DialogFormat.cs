@@ -78,5 +78,7 @@ namespace torneTec.SystemDesk.Core
         Information = Standard,
         Red = Standard,
         Both = Standard,
+        DetailedMessageAndLog = MH.DialogFormat.TipAndLog,
+        ApplicationLog = MH.DialogFormat.ShowToolLog,
     }
 }

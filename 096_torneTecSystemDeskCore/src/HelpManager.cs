@@ -35,6 +35,12 @@ namespace torneTec.SystemDesk.Core
         /// </summary>
         public static event Action<IHelpContext> ShowHelp;
 
+        /// <summary>Shows the index page of the help (the context of no topic).</summary>
+        public static void ShowIndexPage()
+        {
+            CreateHelpContext(0, 0, 0).Show();
+        }
+
         public static IHelpContext CreateHelpContext(int mainModul, int subModul, int contextId)
         {
             return new HelpContext(mainModul, subModul, contextId);

@@ -16,6 +16,9 @@ namespace torneTec.SystemDesk.Core
         eError = Error,
         SD_Error = Error,
         Failure = Error,
+        None = MH.Severity.None,
+        Question = MH.Severity.Question,
+        Exception = Error,
         ErrState = Error,
         SevereError = MH.Severity.Fatal,
     }

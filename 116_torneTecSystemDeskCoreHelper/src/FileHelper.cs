@@ -10,6 +10,11 @@ namespace torneTec.SystemDesk.Core
         /// Returns the full path of a file name (relative names against the working folder);
         /// throws ArgumentException for an empty name or one with characters no path may hold.
         /// </summary>
+        public static void ValidatePath(string fileName)
+        {
+            GetFullPathAndValidate(fileName);
+        }
+
         public static string GetFullPathAndValidate(string fileName)
         {
             if (string.IsNullOrWhiteSpace(fileName))

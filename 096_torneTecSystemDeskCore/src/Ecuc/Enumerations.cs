@@ -32,13 +32,6 @@ namespace torneTec.SystemDesk.Core.Enumerations
         Write = 524288,
     }
 
-    /// <summary>The views that keep their own order of an owner's children.</summary>
-    public enum CustomSortingElementViewIdEnum
-    {
-        EcuConfigurationManager,
-        EcucValue,
-    }
-
     /// <summary>What a message parameter links to.</summary>
     public enum LinkType
     {

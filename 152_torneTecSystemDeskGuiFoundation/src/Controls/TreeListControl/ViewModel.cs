@@ -33,8 +33,15 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
     /// The view model behind a tree list: its root nodes, the selected nodes, locating an element's node and the
     /// handlers the tree list calls for focus, editing, keys, drag and drop and the context menu.
     /// </summary>
-    public abstract class ViewModel : IViewModel
+    public abstract class ViewModel : IViewModel, System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
         public ObservableCollection<ITreeNode> Elements { get; } = new ObservableCollection<ITreeNode>();
 
         /// <summary>The selected nodes, in selection order.</summary>
@@ -201,6 +208,8 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
         public ObservableCollection<BaseSelectionItem> Children { get; } = new ObservableCollection<BaseSelectionItem>();
 
         public bool IsSelected { get; set; }
+
+        public bool IsExpanded { get; set; }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

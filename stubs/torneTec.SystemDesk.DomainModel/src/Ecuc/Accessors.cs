@@ -130,7 +130,7 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
     public enum AsyncReasonEnum
     {
         None,
-        Synchronizing,
-        Generating,
+        Scheduled,
+        UpdateError,
     }
 }

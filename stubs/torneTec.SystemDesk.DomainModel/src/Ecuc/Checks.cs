@@ -35,8 +35,15 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
         }
     }
 
-    /// <summary>The static helpers of ECU configurations.</summary>
+    /// <summary>The properties of ECU configurations, each telling when it changes on any ECU configuration.</summary>
     public static class EcuConfigurationStatic
     {
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor EcuInstanceRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(EcuInstanceRef));
+
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor SourceSystemRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(SourceSystemRef));
+
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor IsAsync { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(IsAsync));
+
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor AsyncReason { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(AsyncReason));
     }
 }

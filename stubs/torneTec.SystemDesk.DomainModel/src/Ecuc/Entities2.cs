@@ -66,6 +66,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.SWmapping
     /// <summary>A mapping of software components to an ECU.</summary>
     public interface ISwcToEcuMapping : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore.IEcuInstance> EcuInstanceRef { get; }
+
+        System.Collections.Generic.IList<IComponentInSystemInstanceRef> ComponentIrefs { get; }
     }
 
     /// <summary>An instance reference to a component in a system.</summary>

@@ -27,11 +27,11 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         void SetComboBoxSelectionElement(IBaseElement element, ComboBoxSelectionElementIdEnum id);
 
         /// <summary>The order of the owner's children the view keeps; null when it keeps none.</summary>
-        IList<Guid> GetSortingOfChildren(IBaseElement owner, torneTec.SystemDesk.Core.Enumerations.CustomSortingElementViewIdEnum view);
+        IList<Guid> GetSortingOfChildren(IBaseElement owner, CustomSortingElementViewIdEnum view);
 
-        void SetSortingOfChildren(IBaseElement owner, IList<Guid> children, torneTec.SystemDesk.Core.Enumerations.CustomSortingElementViewIdEnum view);
+        void SetSortingOfChildren(IBaseElement owner, IList<Guid> children, CustomSortingElementViewIdEnum view);
 
-        void ClearSortingOfChildren(IBaseElement owner, torneTec.SystemDesk.Core.Enumerations.CustomSortingElementViewIdEnum view);
+        void ClearSortingOfChildren(IBaseElement owner, CustomSortingElementViewIdEnum view);
 
         int SDPVersion { get; }
 
@@ -49,16 +49,27 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         bool IsDialogOpen();
     }
 
-    /// <summary>The selection boxes whose picked element the project keeps.</summary>
-    public enum ComboBoxSelectionElementIdEnum
-    {
-        EcuConfigurationComboBoxSelectionElementId,
-    }
 
     /// <summary>A list of entities that says when it changes and makes new entries.</summary>
     public interface IEntityList<T> : IList<T>, System.Collections.Specialized.INotifyCollectionChanged
     {
         /// <summary>Adds a new entity and returns it.</summary>
         T AddNew();
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
+{
+    /// <summary>The selection boxes whose picked element the project keeps.</summary>
+    public enum ComboBoxSelectionElementIdEnum
+    {
+        EcuConfigurationComboBoxSelectionElementId,
+    }
+
+    /// <summary>The views that keep their own order of an owner's children.</summary>
+    public enum CustomSortingElementViewIdEnum
+    {
+        EcuConfigurationManager,
+        EcucValue,
     }
 }
