@@ -36,7 +36,14 @@ namespace torneTec.SystemDesk.Core.Progress
         /// <summary>Divides what is left of the bar into the number of steps.</summary>
         public void CalcStep(int steps)
         {
-            step = steps <= 0 ? 0 : (ProgressBar.Settings.Maximum - position) / steps;
+            CalcStep(steps, 1.0);
+        }
+
+        /// <summary>Divides the share of the bar's range into the number of steps.</summary>
+        public void CalcStep(int steps, double share)
+        {
+            double range = (ProgressBar.Settings.Maximum - ProgressBar.Settings.Minimum) * share;
+            step = steps <= 0 ? 0 : range / steps;
         }
 
         /// <summary>Advances the bar by one step.</summary>

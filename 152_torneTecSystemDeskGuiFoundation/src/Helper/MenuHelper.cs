@@ -25,16 +25,16 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper
         }
 
         /// <summary>Adds an entry that runs the handler when clicked, with its icon and the key gesture it shows.</summary>
-        public static MenuItem AddMenuItem(ItemCollection items, string header, RoutedEventHandler click, Image icon = null, string inputGestureText = null)
+        public static MenuItem AddMenuItem(ItemCollection items, string header, RoutedEventHandler click, Image imageSource = null, string shortcut = null)
         {
-            MenuItem item = AddMenuItem(items, header, icon);
+            MenuItem item = AddMenuItem(items, header, imageSource);
             if (click != null)
             {
                 item.Click += click;
             }
-            if (inputGestureText != null)
+            if (shortcut != null)
             {
-                item.InputGestureText = inputGestureText;
+                item.InputGestureText = shortcut;
             }
             return item;
         }

@@ -74,7 +74,7 @@ namespace torneTec.SystemDesk.Components.ProjectManager.ExportedTypes
 
         IPropertiesView PropertiesView { get; }
 
-        void New(string path, bool temporary);
+        IProject New(string path, bool temporary);
 
         void CloseByAutomation(bool save);
     }
@@ -94,7 +94,7 @@ namespace torneTec.SystemDesk.Components.ProjectManager.ExportedTypes
     /// <summary>The navigation history (back/forward).</summary>
     public interface INavigationManager
     {
-        void AddToNavigationHistory<T>(T element, Action<T> navigate) where T : torneTec.SystemDesk.GuiFoundation.Navigation.INavigationElement;
+        void AddToNavigationHistory<T>(T element, Func<T, bool> navigate) where T : torneTec.SystemDesk.GuiFoundation.Navigation.INavigationElement;
 
         void ActivateUndoRedoNavigationTracking(object trackingObject);
 
@@ -142,7 +142,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager.ExportedTypes
     /// <summary>The validation manager.</summary>
     public interface IValidationManager
     {
-        void ValidateUserDriven(IEnumerable<IBaseElement> elements);
+        void ValidateUserDriven(IEnumerable<IBaseElement> elements, object configuration = null);
     }
 }
 

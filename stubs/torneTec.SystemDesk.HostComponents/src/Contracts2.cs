@@ -31,14 +31,45 @@ namespace torneTec.SystemDesk.Components.DialogManager.ExportedTypes
 
 namespace torneTec.SystemDesk.Components.AutosarSerializer
 {
-    /// <summary>The settings of an ARXML import.</summary>
+    /// <summary>The settings of an ARXML import: the files, which elements and where they go.</summary>
     public interface IImportSettings
     {
+        string[] FilePaths { get; set; }
+
+        bool SelectAllElements { get; set; }
+
+        /// <summary>The AUTOSAR path of the one element to import when not all are.</summary>
+        string ElementSelection { get; set; }
+
+        bool ImportDiagrams { get; set; }
+
+        /// <summary>The element the import goes under; null for the project's AUTOSAR root.</summary>
+        IBaseElement AutosarRoot { get; set; }
+
+        /// <summary>The elements the import changed, per file; null before the import.</summary>
+        IChangedElements[] GetChangedElements();
     }
 
-    /// <summary>The settings of an ARXML export.</summary>
+    /// <summary>The elements an import changed in one file.</summary>
+    public interface IChangedElements
+    {
+        IEnumerable<IBaseElement> AllElements { get; }
+    }
+
+    /// <summary>The settings of an ARXML export: the file, the elements and packages and what else goes with them.</summary>
     public interface IExportSettings
     {
+        string FilePath { get; set; }
+
+        bool ExportReferencedElements { get; set; }
+
+        bool ExportImplementations { get; set; }
+
+        IBaseElement AutosarRoot { get; set; }
+
+        IList<IBaseElement> Elements { get; }
+
+        IList<IBaseElement> Packages { get; }
     }
 }
 
@@ -57,7 +88,7 @@ namespace torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes
 
         IExportSettings GetNewExportSettings();
 
-        void ImportElements(IImportSettings settings);
+        bool ImportElements(IImportSettings settings);
 
         void ExportElements(IExportSettings settings);
 

@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
 
         void SuspendUpdate();
 
-        void ResumeUpdate();
+        void ResumeUpdate(bool hideEditor = false);
     }
 
     /// <summary>
@@ -40,6 +40,33 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
         protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
+        protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> property)
+        {
+            OnPropertyChanged(((System.Linq.Expressions.MemberExpression)property.Body).Member.Name);
+        }
+
+        /// <summary>Raised when the selected nodes change.</summary>
+        public event EventHandler SelectionChanged;
+
+        protected void OnSelectionChanged()
+        {
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Raised when a node is to be renamed in place.</summary>
+        public event EventHandler<ITreeNode> EditElementRequested;
+
+        /// <summary>Selects the node and opens its name for editing.</summary>
+        protected void EditElement(ITreeNode node)
+        {
+            SelectElement(node);
+            if (node is TreeNode treeNode && treeNode.CanRename)
+            {
+                treeNode.IsEditing = true;
+                EditElementRequested?.Invoke(this, node);
+            }
         }
 
         public ObservableCollection<ITreeNode> Elements { get; } = new ObservableCollection<ITreeNode>();
@@ -62,7 +89,7 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
         }
 
         /// <summary>The node of the tree that shows the element, null when there is none.</summary>
-        public virtual ITreeNode LocateElement(object element, bool exactMatch)
+        public virtual ITreeNode LocateElement(object element, bool exactMatch = false)
         {
             foreach (ITreeNode root in Elements)
             {
@@ -106,9 +133,16 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             updateSuspensions++;
         }
 
-        /// <summary>Ends a SuspendUpdate; the last one lets the tree update again.</summary>
-        public void ResumeUpdate()
+        /// <summary>Ends a SuspendUpdate; the last one lets the tree update again (closing an open editor when asked).</summary>
+        public void ResumeUpdate(bool hideEditor = false)
         {
+            if (hideEditor)
+            {
+                foreach (TreeNode node in SelectedElementsInternal.OfType<TreeNode>())
+                {
+                    node.HiddenEditor();
+                }
+            }
             if (updateSuspensions > 0)
             {
                 updateSuspensions--;
@@ -213,8 +247,19 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
-        /// <summary>Raised when the element mapping the entry stands for no longer holds.</summary>
+        /// <summary>Raised (with <see cref="InvalidMappingEventArgs"/>) when the mapping of an element under the entry no longer holds.</summary>
         public event EventHandler NotifyMappingInvalid;
+
+        /// <summary>The element whose mapping no longer holds.</summary>
+        public class InvalidMappingEventArgs : EventArgs
+        {
+            public InvalidMappingEventArgs(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement element)
+            {
+                Element = element;
+            }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement Element { get; }
+        }
 
         public void AddChild(BaseSelectionItem child)
         {
@@ -230,15 +275,15 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
             }
         }
 
-        protected void OnPropertyChanged(string propertyName)
+        public void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>Tells that the mapping of the element is no longer valid.</summary>
-        protected void FireMappingInvalid(object element)
+        protected void FireMappingInvalid(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement element)
         {
-            NotifyMappingInvalid?.Invoke(element, EventArgs.Empty);
+            NotifyMappingInvalid?.Invoke(this, new InvalidMappingEventArgs(element));
         }
 
         public void Dispose()

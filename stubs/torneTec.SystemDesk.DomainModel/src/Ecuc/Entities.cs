@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Description { get; }
 
-        string RunnableMappingAbstractionFilename { get; set; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> RunnableMappingAbstractionFilename { get; }
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage> ArPackages { get; }
 
@@ -268,9 +268,8 @@ namespace torneTec.SystemDesk.DomainModel.Diagram
     }
 
     /// <summary>A graphical service connection diagram.</summary>
-    public interface IGraphicalServiceConnectionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
+    public interface IGraphicalServiceConnectionDiagram : IGraphicalCompositionDiagram
     {
-        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Name { get; }
     }
 }
 
