@@ -56,7 +56,8 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
     public abstract class TreeNode : ITreeNode, INotifyPropertyChanged
     {
         private ObservableCollection<ITreeNode> children;
-        private string displayName;
+        /// <summary>The name shown; deriving nodes set it from their entity.</summary>
+        protected string displayName;
         private bool isExpanded;
         private bool isSelected;
 
@@ -258,6 +259,30 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
 
         protected virtual void SetSorting(IBaseElement owner, IList<Guid> children)
         {
+        }
+
+        /// <summary>Orders the children as the stored sorting says.</summary>
+        protected void LoadSorting()
+        {
+            SortChildren();
+        }
+
+        /// <summary>Stores the children's current order as the entity's sorting.</summary>
+        protected void SaveSorting()
+        {
+            SetSorting(Entity, Children.Select(child => child.Id).ToList());
+        }
+
+        /// <summary>Drops the entity's stored sorting.</summary>
+        protected void ClearSorting()
+        {
+            SetSorting(Entity, null);
+        }
+
+        /// <summary>Follows a change of the entity's child list: the children are made again.</summary>
+        protected virtual void EntityCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            ReloadChildren();
         }
 
         /// <summary>Orders the children as the stored sorting of the entity says.</summary>

@@ -43,65 +43,96 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.EntityDescriptors
         }
     }
 
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplementation
+{
     /// <summary>The descriptors of BswImplementation.</summary>
     public static class BswImplementationStatic
     {
-        public static PropertyDescriptor BehaviorRef { get; } = new PropertyDescriptor(nameof(BehaviorRef));
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor BehaviorRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(BehaviorRef));
     }
+}
 
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping
+{
     /// <summary>The descriptors of SwcBswMapping.</summary>
     public static class SwcBswMappingStatic
     {
-        public static PropertyDescriptor BswBehaviorRef { get; } = new PropertyDescriptor(nameof(BswBehaviorRef));
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor BswBehaviorRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(BswBehaviorRef));
 
-        public static PropertyDescriptor SwcBehaviorRef { get; } = new PropertyDescriptor(nameof(SwcBehaviorRef));
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor SwcBehaviorRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(SwcBehaviorRef));
     }
+}
 
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
+{
     /// <summary>The descriptors of EcucModuleConfigurationValuesRefConditional.</summary>
     public static class EcucModuleConfigurationValuesRefConditionalStatic
     {
-        public static PropertyDescriptor EcucModuleConfigurationValuesRef { get; } = new PropertyDescriptor(nameof(EcucModuleConfigurationValuesRef));
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor EcucModuleConfigurationValuesRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(EcucModuleConfigurationValuesRef));
     }
+}
 
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
+{
     /// <summary>The descriptors of EcucModuleConfigurationValues.</summary>
     public static class EcucModuleConfigurationValuesStatic
     {
-        public static PropertyDescriptor ModuleDescriptionRef { get; } = new PropertyDescriptor(nameof(ModuleDescriptionRef));
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor ModuleDescriptionRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(ModuleDescriptionRef));
     }
+}
 
-    /// <summary>The descriptors of FibexElementRefConditional.</summary>
-    public static class FibexElementRefConditionalStatic
-    {
-        public static PropertyDescriptor FibexElementRef { get; } = new PropertyDescriptor(nameof(FibexElementRef));
-    }
-
-    /// <summary>The descriptors of Implementation.</summary>
-    public static class ImplementationStatic
-    {
-        public static PropertyDescriptor SwcBswMappingRef { get; } = new PropertyDescriptor(nameof(SwcBswMappingRef));
-    }
-
-    /// <summary>The descriptors of RootSwCompositionPrototype.</summary>
-    public static class RootSwCompositionPrototypeStatic
-    {
-        public static PropertyDescriptor SoftwareCompositionTref { get; } = new PropertyDescriptor(nameof(SoftwareCompositionTref));
-    }
-
-    /// <summary>The descriptors of SwComponentPrototype.</summary>
-    public static class SwComponentPrototypeStatic
-    {
-        public static PropertyDescriptor TypeTref { get; } = new PropertyDescriptor(nameof(TypeTref));
-    }
-
-    /// <summary>The descriptors of BswModuleDescription.</summary>
-    public static class BswModuleDescriptionStatic
-    {
-        public static CollectionDescriptor InternalBehaviors { get; } = new CollectionDescriptor(nameof(InternalBehaviors));
-    }
-
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
+{
     /// <summary>The descriptors of EcucValueCollection.</summary>
     public static class EcucValueCollectionStatic
     {
-        public static CollectionDescriptor EcucValues { get; } = new CollectionDescriptor(nameof(EcucValues));
+        public static EntityFoundation.EntityDescriptors.CollectionDescriptor EcucValues { get; } = new EntityFoundation.EntityDescriptors.CollectionDescriptor(nameof(EcucValues));
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore
+{
+    /// <summary>The descriptors of FibexElementRefConditional.</summary>
+    public static class FibexElementRefConditionalStatic
+    {
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor FibexElementRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(FibexElementRef));
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.Implementation
+{
+    /// <summary>The descriptors of Implementation.</summary>
+    public static class ImplementationStatic
+    {
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor SwcBswMappingRef { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(SwcBswMappingRef));
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
+{
+    /// <summary>The descriptors of RootSwCompositionPrototype.</summary>
+    public static class RootSwCompositionPrototypeStatic
+    {
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor SoftwareCompositionTref { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(SoftwareCompositionTref));
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition
+{
+    /// <summary>The descriptors of SwComponentPrototype.</summary>
+    public static class SwComponentPrototypeStatic
+    {
+        public static EntityFoundation.EntityDescriptors.PropertyDescriptor TypeTref { get; } = new EntityFoundation.EntityDescriptors.PropertyDescriptor(nameof(TypeTref));
+    }
+}
+
+namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswOverview
+{
+    /// <summary>The descriptors of BswModuleDescription.</summary>
+    public static class BswModuleDescriptionStatic
+    {
+        public static EntityFoundation.EntityDescriptors.CollectionDescriptor InternalBehaviors { get; } = new EntityFoundation.EntityDescriptors.CollectionDescriptor(nameof(InternalBehaviors));
     }
 }
