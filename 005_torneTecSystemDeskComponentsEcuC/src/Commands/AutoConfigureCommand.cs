@@ -3,7 +3,6 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
-using torneTec.SystemDesk.SystemAnalysis;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
 {

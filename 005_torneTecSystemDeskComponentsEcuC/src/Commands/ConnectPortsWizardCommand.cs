@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Components.AutomationFacade;
-using torneTec.SystemDesk.Components.AutomationFacade.Internal;
 using torneTec.SystemDesk.Components.BarKeeper;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.DomainModel.Diagram;

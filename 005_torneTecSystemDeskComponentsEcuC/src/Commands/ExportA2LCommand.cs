@@ -1,7 +1,6 @@
 using torneTec.SystemDesk.Components.BarKeeper;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
-using torneTec.SystemDesk.Components.VariableDescriptionServices.A2lHandling;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;

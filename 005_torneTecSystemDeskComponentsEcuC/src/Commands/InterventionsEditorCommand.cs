@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Components.BarKeeper;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
-using torneTec.SystemDesk.LMCouple;
 
 #region
 

@@ -1,13 +1,9 @@
 using torneTec.SystemDesk.Core.Enumerations;
-using torneTec.SystemDesk.Core.Interfaces;
 using torneTec.SystemDesk.Core.Messages;
 using torneTec.SystemDesk.Core.Services;
-using torneTec.SystemDesk.Core.Services.ExceptionHandling.Fatal;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
-using torneTec.SystemDesk.DomainModel.Constants;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
-using torneTec.SystemDesk.DomainModel.MetaInformation;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
 {

@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Components.BarKeeper;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.ARXMLStructure_ARPackage;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;

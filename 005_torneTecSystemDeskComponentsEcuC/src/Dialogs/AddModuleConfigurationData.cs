@@ -5,12 +5,8 @@ using torneTec.SystemDesk.BSWPluginBase.PluginInterface;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.WorkingDirectory;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.ArTypedPerInstanceMemorys;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.ARPackages;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.ImplementationValues;
-using torneTec.SystemDesk.DomainModel.App;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.GuiFoundation.Helper.Dialogs.PersistentFile;
@@ -18,7 +14,6 @@ using torneTec.SystemDesk.GuiFoundation.Helper.Dialogs;
 
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.ExternalReferences;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Dialogs
 {

@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Dialogs
     using System.Windows.Input;
 
     using torneTec.SystemDesk.BSWPluginBase;
-    using torneTec.SystemDesk.Components.AutosarSerializer.GeneralTemplateClasses;
     using torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel;
     using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
     using torneTec.SystemDesk.Core;

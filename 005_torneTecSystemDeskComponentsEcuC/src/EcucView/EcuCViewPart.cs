@@ -11,15 +11,11 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.Navigation;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
-using torneTec.SystemDesk.Core.UndoRedo;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit;
 using torneTec.SystemDesk.GuiFoundation.Navigation;
-using torneTec.SystemDesk.GuiFoundation.Properties;
-using torneTec.SystemDesk.GuiFoundation.Properties.LocalizedResources;
-using torneTec.SystemDesk.UserInterface.ResourceAccess;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView
 {

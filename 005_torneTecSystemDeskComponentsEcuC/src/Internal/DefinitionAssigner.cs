@@ -10,8 +10,6 @@ using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateCl
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.ImportExport;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.MetaModel.ModuleHelper;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 using System;
 using System.Collections.Generic;

@@ -6,8 +6,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Messages
     using torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.InternalBehavior;
     using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
     using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
-    using torneTec.SystemDesk.LMCouple;
-    using torneTec.SystemDesk.LMCouple.DslImplementation;
 
     /// <summary>
     /// Provides methods which has the responsibly to create messages for EcuConfigurationManager.

@@ -18,7 +18,6 @@ using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.DomainModel.VEcu;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Messages;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using torneTec.SystemDesk.Components.ModuleConverter;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Services;
-using torneTec.SystemDesk.DomainDialogs.EntityFoundation.FolderLayout;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;

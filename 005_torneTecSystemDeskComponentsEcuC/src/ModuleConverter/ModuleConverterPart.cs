@@ -1,6 +1,5 @@
 #nullable enable
 using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
-using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ProcessHandling;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ScriptGeneration;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Components.ModuleConverter;
@@ -10,8 +9,6 @@ using torneTec.SystemDesk.Core.Progress;
 using torneTec.SystemDesk.Core.Scripting;
 using torneTec.SystemDesk.Core.Special;
 using torneTec.SystemDesk.GuiFoundation.Helper;
-using torneTec.SystemDesk.GuiFoundation.Helper.Icons;
-using torneTec.SystemDesk.ProjectManagerContract;
 using System;
 using System.Collections.Generic;
 using System.IO;

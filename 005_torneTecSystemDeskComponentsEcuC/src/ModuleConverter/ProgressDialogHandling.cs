@@ -1,7 +1,6 @@
 #nullable enable
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.CustomEventArgs;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
-using torneTec.SystemDesk.GuiFoundation.MessageHandlers;
 using System;
 using System.IO;
 using ProgressBarSet = torneTec.SystemDesk.Core.Progress.ProgressBarSet;

@@ -1,6 +1,4 @@
 using torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.EcucParameterDef.StaticModelImplementation;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.MultiEcuSystemExtract.Text;
 using torneTec.SystemDesk.GuiFoundation.Navigation;
 using System;
 

@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.DomainModel.Datas;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit;
 using System;

@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleDefinitionAut
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.Macros;
 using torneTec.SystemDesk.Core.WorkingDirectory;
 using torneTec.SystemDesk.GuiFoundation.Dialogs.MacroConfigurationDialog;
 using torneTec.SystemDesk.GuiFoundation.Helper;

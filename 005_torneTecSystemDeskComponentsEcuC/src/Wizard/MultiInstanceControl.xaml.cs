@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Internal;
-using torneTec.SystemDesk.GuiFoundation.Controls.TreeList;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard
 {

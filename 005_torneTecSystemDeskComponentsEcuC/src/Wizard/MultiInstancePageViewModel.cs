@@ -2,7 +2,6 @@ using torneTec.SystemDesk.GuiFoundation.Controls.Dialogs.WizardControl.ViewModel
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text.RegularExpressions;
-using torneTec.SystemDesk.Components.EcuConfigurationManager.Core.MessageEvent;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Internal;
 using torneTec.SystemDesk.GuiFoundation.Helper;
 using DomModel = torneTec.SystemDesk.DomainModel.AUTOSAR;

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.GuiFoundation.Controls.TreeList;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard
 {

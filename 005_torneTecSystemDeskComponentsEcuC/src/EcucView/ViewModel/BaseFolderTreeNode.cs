@@ -6,7 +6,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
   using System.Windows.Media;
   using torneTec.SystemDesk.Core;
   using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
-  using torneTec.SystemDesk.DomainModel.Properties;
   using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 
   /// <summary>A file folder tree node.</summary>

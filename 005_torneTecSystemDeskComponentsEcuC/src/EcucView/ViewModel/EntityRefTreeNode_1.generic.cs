@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
   using torneTec.SystemDesk.Core;
   using torneTec.SystemDesk.Core.Enumerations;
   using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
-  using torneTec.SystemDesk.DomainModel.Properties;
   using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
   using torneTec.SystemDesk.GuiFoundation.Helper;
 

@@ -9,13 +9,11 @@ using System.Windows.Media;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Commands;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
-using torneTec.SystemDesk.Core.Handlers;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition;
 using torneTec.SystemDesk.DomainModel.Diagram;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 using torneTec.SystemDesk.GuiFoundation.Helper;
-using torneTec.SystemDesk.SystemConfigurator;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel
 {

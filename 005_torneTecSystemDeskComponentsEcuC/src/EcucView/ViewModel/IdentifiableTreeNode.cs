@@ -1,7 +1,4 @@
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.SupportingTypes;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.SupportingTypes.Blueprints;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.VehicleAPISupportingTypes.ArchitecturalPartitioning;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Commands;

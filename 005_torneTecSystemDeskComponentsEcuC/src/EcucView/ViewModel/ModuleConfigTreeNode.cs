@@ -1,9 +1,7 @@
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Commands;
-using torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.FilterPatterns;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel.Treenodes;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
-using torneTec.SystemDesk.Components.EcuConfigurationManager.UseCases;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplementation;

@@ -15,7 +15,6 @@ using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.RPo
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PRPortPrototypeSubtypes;
 using torneTec.SystemDesk.GuiFoundation.Helper;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface;
-using torneTec.SystemDesk.AutosarSerializer;
 using System.ComponentModel;
 using torneTec.SystemDesk.Components.ARView;
 using torneTec.SystemDesk.Components.SystemView;

@@ -13,12 +13,9 @@ using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.RunnableMapping;
 using torneTec.SystemDesk.GuiFoundation.Helper;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.BswBehavContext;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.InternalBehavior;
-using torneTec.SystemDesk.AutosarSerializer;
 using System.ComponentModel;
 using System.Diagnostics;
 

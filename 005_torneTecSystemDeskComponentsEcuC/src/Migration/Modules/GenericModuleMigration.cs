@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DomainModel.AUTOSAR;
-using torneTec.SystemDesk.DomainModel.AUTOSAR.ARXMLStructure_ARPackage;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;

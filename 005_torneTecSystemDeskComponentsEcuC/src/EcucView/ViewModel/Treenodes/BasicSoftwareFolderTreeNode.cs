@@ -15,8 +15,6 @@ using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcImplementation;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
-using torneTec.SystemDesk.DomainModel.Helpers;
-using torneTec.SystemDesk.DomainModel.Properties;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 using torneTec.SystemDesk.GuiFoundation.Helper;
 using System;

@@ -6,8 +6,6 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.Internal;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.Viva34;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.ImportExport;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Messages;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Migration.Modules.Specific
 {

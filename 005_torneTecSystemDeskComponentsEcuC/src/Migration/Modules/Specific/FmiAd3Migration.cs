@@ -6,8 +6,6 @@ using torneTec.CmnEcuConfigBaseServices.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Internal;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.ImportExport;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Messages;
 using Viva32Fmi3 = torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.Viva32_Fmi3;
 using Viva34Fmi3 = torneTec.SystemDesk.Components.EcuConfigurationManager.Wrapper.Viva34_Fmi3;
 
