@@ -168,7 +168,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard
                                      Filter = "AUTOSAR XML Files|*.arxml;*.bmd|All Files|*.*",
                                      Multiselect = true,
                                      CheckFileExists = true,
-                                     InitialDirectory = BswPluginManager.BswDefinitionFolder
+                                     InitialDirectory = BswPluginManagerComponentAccess.BswPluginManager.BswDefinitionFolder
                                  };
             if (openFileDialog.ShowDialog() == true)
             {

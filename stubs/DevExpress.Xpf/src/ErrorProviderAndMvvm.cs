@@ -63,3 +63,52 @@ namespace DevExpress.Utils
     {
     }
 }
+
+namespace DevExpress.Mvvm
+{
+    /// <summary>A service that asks the user for a folder.</summary>
+    public interface IFolderBrowserDialogService
+    {
+        /// <summary>Shows the dialog; true when the user picked a folder.</summary>
+        bool ShowDialog();
+
+        /// <summary>The folder picked.</summary>
+        string ResultPath { get; }
+    }
+}
+
+namespace DevExpress.Mvvm.UI
+{
+    /// <summary>
+    /// The folder dialog: with a WPF application the folder is picked in the Windows Forms folder browser; without
+    /// one (no window system) the start path is taken as picked when it exists.
+    /// </summary>
+    public class FolderBrowserDialogService : IFolderBrowserDialogService
+    {
+        public string Description { get; set; }
+
+        public bool ShowNewFolderButton { get; set; } = true;
+
+        public string StartPath { get; set; }
+
+        public string ResultPath { get; private set; }
+
+        public bool ShowDialog()
+        {
+            if (System.Windows.Application.Current == null)
+            {
+                ResultPath = StartPath;
+                return !string.IsNullOrEmpty(StartPath) && System.IO.Directory.Exists(StartPath);
+            }
+            using (var dialog = new System.Windows.Forms.FolderBrowserDialog { Description = Description, ShowNewFolderButton = ShowNewFolderButton, SelectedPath = StartPath ?? string.Empty })
+            {
+                if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {
+                    return false;
+                }
+                ResultPath = dialog.SelectedPath;
+                return true;
+            }
+        }
+    }
+}

@@ -9,6 +9,7 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.Commands;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Dialogs;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Navigation;
 using torneTec.SystemDesk.Components.ModuleConfigurationEditor.ExportedTypes;
+using torneTec.SystemDesk.Components.PreferenceManager;
 using torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes;
 using torneTec.SystemDesk.Components.ProjectManager.ExportedTypes;
 using torneTec.SystemDesk.Components.RteInterventions.ExportedTypes;

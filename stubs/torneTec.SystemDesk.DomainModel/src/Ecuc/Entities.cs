@@ -50,9 +50,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
 
         bool CanBeAddedToEcuFlatView { get; }
 
-        System.Tuple<string, string, string> GetOriginalSwcMsgParams(IBaseElement element);
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.InstanceRefTuple GetOriginalSwcMsgParams(IBaseElement element);
 
-        System.Tuple<string, string, string> GetOriginalDelegationPortMsgParams(IBaseElement element);
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.InstanceRefTuple GetOriginalDelegationPortMsgParams(IBaseElement element);
     }
 }
 
@@ -119,6 +119,15 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Compositio
 
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 {
+    /// <summary>Where an element of an ECU configuration came from: the system's name, the element in the system and the element in the AUTOSAR view.</summary>
+    public class InstanceRefTuple : System.Tuple<string, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement>
+    {
+        public InstanceRefTuple(string systemName, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement systemElement, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement arElement)
+            : base(systemName, systemElement, arElement)
+        {
+        }
+    }
+
     /// <summary>A software component type.</summary>
     public interface ISwComponentType : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
