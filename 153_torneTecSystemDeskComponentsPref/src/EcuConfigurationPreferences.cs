@@ -283,7 +283,7 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.Exceptions
 namespace torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes
 {
     /// <summary>The preference manager as other components reach it.</summary>
-    public interface IPreferenceManager
+    public interface IPreferenceManager : torneTec.SystemDesk.Components.IPreference
     {
         /// <summary>Adds a page to the preference dialog; the control is created when the page is first shown.</summary>
         void RegisterPreferenceControl(string title, string description, System.Func<PreferenceControlBase> createControl);

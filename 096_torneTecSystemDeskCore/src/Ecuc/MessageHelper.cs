@@ -104,6 +104,12 @@ namespace torneTec.SystemDesk.Core
                 return new ParameterLinkItem(linkType, text, text);
             }
 
+            /// <summary>A parameter that shows the value as text.</summary>
+            public static ParameterLinkItem Create(LinkType linkType, object value)
+            {
+                return new ParameterLinkItem(linkType, value, System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
+            }
+
             public static ParameterLinkItem Create(LinkType linkType, object target, string text)
             {
                 return new ParameterLinkItem(linkType, target, text);

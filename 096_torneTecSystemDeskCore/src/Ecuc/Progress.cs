@@ -68,6 +68,11 @@ namespace torneTec.SystemDesk.Core.Progress
             set.ProgressBarValue = value < set.Settings.Minimum ? set.Settings.Minimum : value > set.Settings.Maximum ? set.Settings.Maximum : value;
         }
 
+        public static void ReportProgress(ProgressBarSet set, double value)
+        {
+            ReportProgress(set, (int)value);
+        }
+
         public static void ReportProgress(ProgressBarSet set, string text, int value)
         {
             set.ProgressBarText = text;

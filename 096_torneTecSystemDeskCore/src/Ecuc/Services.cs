@@ -58,7 +58,7 @@ namespace torneTec.SystemDesk.Core
         /// <summary>Whether the visual feedback of transactions is paused.</summary>
         public static bool IsVisualFeedbackPaused => feedbackPauses > 0;
 
-        public static UserTransaction CreateTransaction(string name, string description = null, UserTransactionType type = UserTransactionType.Default, bool visualFeedback = true, bool raiseEvents = true)
+        public static UserTransaction CreateTransaction(string name, string description = null, UserTransactionType type = UserTransactionType.Default, bool visualFeedback = true, bool preventNestedTransactions = true)
         {
             var transaction = new UserTransaction(name, description ?? name, type, visualFeedback);
             open.Add(transaction);

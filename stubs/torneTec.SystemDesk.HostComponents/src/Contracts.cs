@@ -134,6 +134,9 @@ namespace torneTec.SystemDesk.Components.SystemView.ExportedTypes
         void Locate(object element, bool activate = false);
 
         void SelectSystem(object system);
+
+        /// <summary>Shows the element of the system's ECU instance.</summary>
+        void Locate(object system, object ecuInstance, bool activate);
     }
 }
 

@@ -61,10 +61,10 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
         private bool isExpanded;
         private bool isSelected;
 
-        protected TreeNode(TreeNode owner)
+        protected TreeNode(ITreeNode owner)
         {
-            Owner = owner;
-            ViewModel = owner?.ViewModel;
+            Owner = owner as TreeNode;
+            ViewModel = Owner?.ViewModel;
         }
 
         protected TreeNode(ViewModel viewModel)
@@ -414,6 +414,11 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> property)
+        {
+            OnPropertyChanged(((System.Linq.Expressions.MemberExpression)property.Body).Member.Name);
+        }
+
         public virtual void Dispose()
         {
             Dispose(true);
@@ -433,7 +438,7 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
     /// <summary>A tree node that shows one model element (or none, as a root node).</summary>
     public abstract class BaseElementTreeNode : TreeNode
     {
-        protected BaseElementTreeNode(TreeNode owner)
+        protected BaseElementTreeNode(ITreeNode owner)
             : base(owner)
         {
         }

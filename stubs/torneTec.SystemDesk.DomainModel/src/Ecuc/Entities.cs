@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTempla
 namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
 {
     /// <summary>An ECU configuration of the project (its ECU, source system and module configurations).</summary>
-    public interface IEcuConfiguration : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
+    public interface IEcuConfiguration : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable, torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.IModuleConfigurationCollection
     {
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucValueCollection> EcucValueCollectionRef { get; }
 

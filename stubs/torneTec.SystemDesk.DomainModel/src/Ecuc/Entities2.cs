@@ -106,7 +106,7 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
 namespace torneTec.SystemDesk.DomainModel.VEcu
 {
     /// <summary>A virtual ECU.</summary>
-    public interface IVEcu : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
+    public interface IVEcu : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable, torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.IModuleConfigurationCollection
     {
     }
 
