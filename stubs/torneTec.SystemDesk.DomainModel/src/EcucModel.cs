@@ -180,6 +180,20 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public string AutosarType => "ECUC-MODULE-CONFIGURATION-VALUES";
 
+        public EcuConfigurationHelper.IModuleConfigurationCollection GetModuleConfigurationCollection()
+        {
+            for (IBaseElement owner = Owner; owner != null; owner = owner.Owner)
+            {
+                if (owner is EcuConfigurationHelper.IModuleConfigurationCollection collection)
+                {
+                    return collection;
+                }
+            }
+            return null;
+        }
+
+        public EntityFoundation.Core.IEcuConfiguration GetEcuConfiguration() => GetModuleConfigurationCollection() as EntityFoundation.Core.IEcuConfiguration;
+
         /// <summary>The containers and values under this configuration that are of the type, depth first.</summary>
         public IEnumerable<T> GetTypeFromSubtree<T>() where T : class
         {

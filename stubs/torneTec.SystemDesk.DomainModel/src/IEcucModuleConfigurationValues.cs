@@ -28,6 +28,12 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
         /// <summary>The AUTOSAR element kind of the configuration.</summary>
         string AutosarType { get; }
 
+        /// <summary>The collection (ECU configuration or V-ECU) the configuration is in; null when it is in none.</summary>
+        EcuConfigurationHelper.IModuleConfigurationCollection GetModuleConfigurationCollection();
+
+        /// <summary>The ECU configuration the configuration is in; null when it is in none.</summary>
+        EntityFoundation.Core.IEcuConfiguration GetEcuConfiguration();
+
         /// <summary>The contained values of the type, at any depth.</summary>
         IEnumerable<T> GetTypeFromSubtree<T>() where T : class;
     }

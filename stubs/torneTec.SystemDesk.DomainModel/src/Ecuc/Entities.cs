@@ -61,6 +61,12 @@ namespace torneTec.SystemDesk.DomainModel.EcuConfigurationHelper
     /// <summary>A collection of module configurations (the ECUC values of an ECU configuration).</summary>
     public interface IModuleConfigurationCollection : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
     {
+        /// <summary>The module configurations of the collection; with inactive ones when asked.</summary>
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> GetModuleConfigurationValues(bool includeInactive);
+
+        /// <summary>The module configurations that follow the definition at the path.</summary>
+        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> GetModuleConfigurationsByDefinitionPath(string definitionPath);
+
     }
 }
 
@@ -73,7 +79,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType GetRootSoftwareComposition();
 
-        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FibexElements { get; }
+        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore.IFibexElementRefConditional> FibexElements { get; }
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> Mappings { get; }
 

@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu> ClassicVEcus { get; }
 
         /// <summary>The element last picked in the selection box of the id.</summary>
-        IBaseElement GetComboBoxSelectionElement(ComboBoxSelectionElementIdEnum id);
+        IComboBoxSelectionElement GetComboBoxSelectionElement(ComboBoxSelectionElementIdEnum id);
 
         void SetComboBoxSelectionElement(IBaseElement element, ComboBoxSelectionElementIdEnum id);
 
@@ -64,6 +64,12 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
     public enum ComboBoxSelectionElementIdEnum
     {
         EcuConfigurationComboBoxSelectionElementId,
+    }
+
+    /// <summary>The element a selection box of the project last showed.</summary>
+    public interface IComboBoxSelectionElement
+    {
+        IBaseElement Element { get; }
     }
 
     /// <summary>The views that keep their own order of an owner's children.</summary>
