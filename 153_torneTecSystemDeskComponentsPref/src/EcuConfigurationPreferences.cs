@@ -21,6 +21,12 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
     /// <summary>Base of a collection of preference elements; a collection has no sub-collections unless it says so.</summary>
     public abstract class PreferenceCollection : torneTec.SystemDesk.Components.PreferenceManager.Exceptions.IPreferenceCollection
     {
+        /// <summary>The collection whose element this collection belongs to; null for a top collection.</summary>
+        public torneTec.SystemDesk.Components.PreferenceManager.Exceptions.IPreferenceCollection ParentCollection { get; protected set; }
+
+        /// <summary>The element of the parent collection this collection belongs to.</summary>
+        public string ParentCollectionElementName { get; protected set; }
+
         public abstract string Name { get; }
 
         public abstract string[] Preferences { get; }

@@ -5,6 +5,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
   using System.Windows.Controls;
   using System.Windows.Media;
   using torneTec.SystemDesk.Core;
+  using torneTec.SystemDesk.DomainModel.Properties;
   using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
   using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 

@@ -19,6 +19,7 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel.
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
+using torneTec.SystemDesk.DomainModel.Properties;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate;

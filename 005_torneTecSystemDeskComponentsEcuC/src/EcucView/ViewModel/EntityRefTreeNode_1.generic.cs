@@ -6,6 +6,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
   using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
   using torneTec.SystemDesk.Core;
   using torneTec.SystemDesk.Core.Enumerations;
+  using torneTec.SystemDesk.DomainModel.Properties;
   using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
   using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
   using torneTec.SystemDesk.GuiFoundation.Helper;

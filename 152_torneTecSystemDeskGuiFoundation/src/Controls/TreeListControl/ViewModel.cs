@@ -280,6 +280,20 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>Follows the deletion of the element the entry stands for: the entry goes away.</summary>
+        protected virtual void OnNotifyDeleted(object sender, EventArgs e)
+        {
+            Owner?.RemoveChild(this);
+            Dispose();
+        }
+
+        /// <summary>Follows a change of the element the entry stands for: its name and picture may have changed.</summary>
+        protected virtual void OnElementPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            OnPropertyChanged(nameof(DisplayName));
+            OnPropertyChanged(nameof(ToolTip));
+        }
+
         /// <summary>Tells that the mapping of the element is no longer valid.</summary>
         protected void FireMappingInvalid(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement element)
         {

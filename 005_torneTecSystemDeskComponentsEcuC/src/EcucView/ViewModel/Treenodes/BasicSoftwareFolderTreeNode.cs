@@ -2,6 +2,7 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Enumerations;
+using torneTec.SystemDesk.DomainModel.Properties;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplementation;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswOverview;
