@@ -176,7 +176,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public EntityFoundation.IEntityAttribute<string> RefinedModuleDefinition { get; } = new EntityFoundation.EntityAttribute<string>();
 
-        public IList<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; } = new List<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues>();
+        public ISet<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; } = new HashSet<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues>();
 
         public string AutosarType => "ECUC-MODULE-CONFIGURATION-VALUES";
 

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
         IEntityAttribute<string> RefinedModuleDefinition { get; }
 
         /// <summary>The configurations of the same module kept inactive beside this one.</summary>
-        IList<IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; }
+        ISet<IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; }
 
         /// <summary>The AUTOSAR element kind of the configuration.</summary>
         string AutosarType { get; }

@@ -26,8 +26,8 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         /// <summary>Points the reference at the AUTOSAR path (of an element of the destination kind) without a resolved target.</summary>
         bool Set(string path, string dest);
 
-        /// <summary>Resolves the path to its target now.</summary>
-        void ForceResolve();
+        /// <summary>Resolves the path to its target now; true when the reference has a target.</summary>
+        bool ForceResolve();
     }
 
     /// <summary>An attribute read and written through the entity's own property.</summary>
@@ -118,8 +118,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         public void Clear() => Set(default(T));
 
         /// <summary>The stand-in keeps no index of paths: a reference set by path keeps its path and no target.</summary>
-        public void ForceResolve()
+        public bool ForceResolve()
         {
+            return value != null;
         }
     }
 }

@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         IBaseElement FindTargetByAbsolutePath(string path);
 
         /// <summary>Delays resolving references until the returned scope is disposed.</summary>
-        IDisposable DelayTargetResolve();
+        torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.ITargetResolveMonitor DelayTargetResolve();
 
         bool IsDialogOpen();
     }
