@@ -40,8 +40,6 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public IEnumerable<IBaseElement> ReferringEntities => Enumerable.Empty<IBaseElement>();
 
-        public System.Windows.Controls.Image ActualWpfImage { get; } = new System.Windows.Controls.Image();
-
         public EntityFoundation.IProject GetProject() => null;
 
         public bool CheckIsAlive() => !IsDeleted;

@@ -29,8 +29,6 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
         /// <summary>The entities that refer to this one.</summary>
         IEnumerable<IBaseElement> ReferringEntities { get; }
 
-        System.Windows.Controls.Image ActualWpfImage { get; }
-
         /// <summary>The project the entity is in; null for an entity in no project.</summary>
         IProject GetProject();
 

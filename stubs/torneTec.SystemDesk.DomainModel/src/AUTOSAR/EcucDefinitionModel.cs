@@ -204,8 +204,6 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public IEnumerable<EntityFoundation.Core.IBaseElement> ReferringEntities => Enumerable.Empty<EntityFoundation.Core.IBaseElement>();
 
-        public System.Windows.Controls.Image ActualWpfImage { get; } = new System.Windows.Controls.Image();
-
         public EntityFoundation.IProject GetProject() => null;
 
         public bool CheckIsAlive() => !IsDeleted;

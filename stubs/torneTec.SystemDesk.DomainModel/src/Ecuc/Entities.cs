@@ -22,6 +22,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
     /// <summary>An ECU configuration of the project (its ECU, source system and module configurations).</summary>
     public interface IEcuConfiguration : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable, torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.IModuleConfigurationCollection
     {
+        /// <summary>The picture the views show for the element.</summary>
+        System.Windows.Controls.Image ActualWpfImage { get; }
+
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucValueCollection> EcucValueCollectionRef { get; }
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.ISystem> SourceSystemRef { get; }
@@ -75,6 +78,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
     /// <summary>A system.</summary>
     public interface ISystem : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        /// <summary>The picture the views show for the element.</summary>
+        System.Windows.Controls.Image ActualWpfImage { get; }
+
         torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType GetRootSoftwareComposition();
@@ -94,6 +100,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore
     /// <summary>An ECU instance of a system.</summary>
     public interface IEcuInstance : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        /// <summary>The picture the views show for the element.</summary>
+        System.Windows.Controls.Image ActualWpfImage { get; }
+
         string SdDescription { get; }
     }
 
@@ -277,6 +286,9 @@ namespace torneTec.SystemDesk.DomainModel.Diagram
     /// <summary>A graphical composition diagram.</summary>
     public interface IGraphicalCompositionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
+        /// <summary>The picture the views show for the element.</summary>
+        System.Windows.Controls.Image ActualWpfImage { get; }
+
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Name { get; }
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType Composition { get; }
