@@ -204,6 +204,11 @@ namespace torneTec.SystemDesk.Components.ModuleConfigurationEditor.ExportedTypes
     /// <summary>The module configuration editor.</summary>
     public interface IModuleConfigurationEditor
     {
+        /// <summary>Opens the editor on the module configurations.</summary>
+        void OpenModuleConfigurationEditor(IEnumerable<IBaseElement> moduleConfigurations);
+
+        /// <summary>Closes the editor when it shows the module configuration.</summary>
+        void CloseEditor(IBaseElement moduleConfiguration);
     }
 }
 

@@ -143,6 +143,11 @@ namespace torneTec.SystemDesk.Components.VariableDescriptionServices.ExportedTyp
     /// <summary>The variable description services (A2L import and export).</summary>
     public interface IVariableDescriptionServices
     {
+        /// <summary>Asks for a file and exports the A2L variable description of the element into it.</summary>
+        void ExportA2LFileInteractive(IBaseElement element);
+
+        /// <summary>Asks for an A2L file and imports it for the element.</summary>
+        void ImportA2LFileInteractive(IBaseElement element);
     }
 }
 

@@ -55,6 +55,9 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs
         public bool? Result { get; }
 
         public IList<object> SelectedItems { get; }
+
+        /// <summary>The elements the user picked.</summary>
+        public IEnumerable<object> GetSelectedElements() => SelectedItems;
     }
 
     /// <summary>The outcome of a selection dialog over elements of one type.</summary>
@@ -69,5 +72,8 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs
         public bool? Result { get; }
 
         public IList<T> SelectedItems { get; }
+
+        /// <summary>The elements the user picked.</summary>
+        public IEnumerable<T> GetSelectedElements() => SelectedItems;
     }
 }

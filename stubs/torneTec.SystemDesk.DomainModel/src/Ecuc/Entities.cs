@@ -64,6 +64,11 @@ namespace torneTec.SystemDesk.DomainModel.EcuConfigurationHelper
     /// <summary>A collection of module configurations (the ECUC values of an ECU configuration).</summary>
     public interface IModuleConfigurationCollection : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
     {
+        string DisplayName { get; }
+
+        /// <summary>The elements of the type in the collection, at any depth.</summary>
+        System.Collections.Generic.IEnumerable<T> GetTypeFromSubtree<T>() where T : class;
+
         /// <summary>The module configurations of the collection; with inactive ones when asked.</summary>
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> GetModuleConfigurationValues(bool includeInactive);
 
@@ -124,6 +129,21 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Compositio
     /// <summary>A composition software component type.</summary>
     public interface ICompositionSwComponentType : torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.ISwComponentType
     {
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.IServiceSwComponentType AddNewServiceSwComponentType();
+
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.IAtomicSwComponentType AddNewComplexDeviceDriverSwComponentType();
+
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.IAtomicSwComponentType AddNewEcuAbstractionSwComponentType();
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ElementCheckResult CheckAddNewServiceSwComponentType();
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ElementCheckResult CheckAddNewComplexDeviceDriverSwComponentType();
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ElementCheckResult CheckAddNewEcuAbstractionSwComponentType();
+
+        /// <summary>Adds a prototype of the type to the composition; null when the type can't be added.</summary>
+        ISwComponentPrototype TryAddNewComponentPrototype(torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.ISwComponentType type);
+
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.Diagram.IGraphicalCompositionDiagram> DefaultDiagram { get; }
 
         System.Collections.Generic.IList<ISwComponentPrototype> Components { get; }

@@ -47,6 +47,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.ITargetResolveMonitor DelayTargetResolve();
 
         bool IsDialogOpen();
+
+        /// <summary>Deletes the elements with what only they use; false when the user or the model refuses.</summary>
+        bool DeleteElementsForComfortableAccess(IEnumerable<IBaseElement> elements, DeletionConfirmationMode confirmation = DeletionConfirmationMode.Prompt);
     }
 
 
@@ -64,6 +67,13 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
     public enum ComboBoxSelectionElementIdEnum
     {
         EcuConfigurationComboBoxSelectionElementId,
+    }
+
+    /// <summary>How a deletion that takes further elements with it is confirmed.</summary>
+    public enum DeletionConfirmationMode
+    {
+        Prompt,
+        JustInformUser,
     }
 
     /// <summary>The element a selection box of the project last showed.</summary>
