@@ -156,12 +156,18 @@ namespace torneTec.SystemDesk.Components.BswPluginManager.ExportedTypes
     /// <summary>The BSW code generator.</summary>
     public interface IBswGenerator
     {
+        /// <summary>Generates the BSW code of the module configurations of the collection (into the folder; empty for the default one).</summary>
+        void StartGeneration(torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.IModuleConfigurationCollection collection, string outputFolder);
+
         void ModifyContextMenu(IBaseElement element, ItemCollection contextMenuItems);
     }
 
     /// <summary>The BSW module scripts.</summary>
     public interface IBswModuleScriptManager
     {
+        /// <summary>Loads and runs the BSW module scripts of the ECU configuration.</summary>
+        void LoadBswModuleScriptsForEcuConfiguration(IBaseElement ecuConfiguration);
+
         void GenerateBswModuleScript(IEcucModuleConfigurationValues moduleConfiguration);
     }
 }

@@ -63,6 +63,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
     {
         string Path { get; }
 
+        /// <summary>The path as it was first read (before any target was resolved).</summary>
+        string OriginalAUTOSARPath { get; }
+
         object Target { get; }
     }
 }
@@ -93,6 +96,8 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         public string Path => path ?? (value as AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)?.AUTOSARPathName;
 
         public object Target => value;
+
+        public string OriginalAUTOSARPath => path ?? Path;
 
         public string Dest { get; private set; }
 

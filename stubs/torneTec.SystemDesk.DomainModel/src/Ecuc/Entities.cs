@@ -178,6 +178,10 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
     /// <summary>A port of a software component type.</summary>
     public interface IPortPrototype : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ElementCheckResult CheckSetInterface(torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface portInterface);
+
+        bool TrySetInterface(torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface portInterface);
+
     }
 }
 
@@ -343,6 +347,11 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.BuildActionMa
     /// <summary>An element that depends on build action manifest files.</summary>
     public interface IBuildActionManifestFileDependent : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
     {
+        /// <summary>The source file the element depends on and the reason it was set; false when it has none.</summary>
+        bool GetSourceFile(out string path, out string reason);
+
+        void SetSourceFile(string path, string reason);
+
     }
 }
 

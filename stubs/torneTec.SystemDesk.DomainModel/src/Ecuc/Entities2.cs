@@ -37,6 +37,8 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
     /// <summary>A reference value of a container.</summary>
     public interface IEcucReferenceValue : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.IValueRef> ValueRef { get; }
+
     }
 }
 
@@ -61,6 +63,8 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.SWmapping
     /// <summary>The mappings of a system.</summary>
     public interface ISystemMapping : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        System.Collections.Generic.IEnumerable<ISwcToEcuMapping> SwMappings { get; }
+
     }
 
     /// <summary>A mapping of software components to an ECU.</summary>
@@ -74,6 +78,8 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.SWmapping
     /// <summary>An instance reference to a component in a system.</summary>
     public interface IComponentInSystemInstanceRef : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ISwComponentPrototype> TargetComponentRef { get; }
+
     }
 }
 
