@@ -15,6 +15,10 @@ namespace torneTec.SystemDesk.Core
         ERROR = Error,
         eError = Error,
         SD_Error = Error,
+        Failure = Error,
+        None = MH.Severity.None,
+        Question = MH.Severity.Question,
+        Exception = Error,
         ErrState = Error,
         SevereError = MH.Severity.Fatal,
     }

@@ -1,15 +1,15 @@
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.CmnEcuConfigBaseServices.Messages;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Messages;
-using torneTec.SystemDesk.Core.MessageHelper;
+using torneTec.SystemDesk.Core;
+using static torneTec.SystemDesk.Core.MessageHelper;
+using torneTec.SystemDesk.Core.WorkingDirectory;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.ImportExport;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.MetaModel.ModuleHelper;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 using System;
 using System.Collections.Generic;

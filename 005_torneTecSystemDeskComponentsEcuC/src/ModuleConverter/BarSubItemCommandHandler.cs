@@ -14,6 +14,7 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
+using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
 using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util;
 
@@ -26,7 +27,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
     internal class BarSubItemCommandHandler
     {
         private DevExpress.Xpf.Bars.BarSubItem convertModuleConfigurationBarSubItem;
-        private readonly torneTec.SystemDesk.Components.ModuleConverter.ModuleConverterPart moduleConverterPart;
+        private readonly torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ModuleConverterPart moduleConverterPart;
         private static torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.BarSubItemCommandHandler instance;
         /// <summary>
         /// Lazy creation is not synchronized; it is only expected to run on the UI thread.

@@ -1,6 +1,5 @@
 #nullable enable
 using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;
-using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ProcessHandling;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ScriptGeneration;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Properties;
 using torneTec.SystemDesk.Components.ModuleConverter;
@@ -10,15 +9,13 @@ using torneTec.SystemDesk.Core.Progress;
 using torneTec.SystemDesk.Core.Scripting;
 using torneTec.SystemDesk.Core.Special;
 using torneTec.SystemDesk.GuiFoundation.Helper;
-using torneTec.SystemDesk.GuiFoundation.Helper.Icons;
-using torneTec.SystemDesk.ProjectManagerContract;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Controls;
 using IEcucModuleConfigurationValues = torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues;
 using IEcucModuleDef = torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef;
-using FullyQualifiedModuleDefinition = torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.FullyQualifiedModuleDefinition;
+using FullyQualifiedModuleDefinition = torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter.FullyQualifiedModuleDefinition;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter;
 

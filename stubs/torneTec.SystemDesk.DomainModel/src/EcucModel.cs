@@ -30,6 +30,35 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public event EventHandler NotifyDeleted;
 
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public IBaseElement Owner => Parent as IBaseElement;
+
+        public AUTOSAR.AutosarTopLevelStructure.IAutosar RootAutosar => BaseElementBehavior.RootAutosarOf(this);
+
+        public string ElementType => GetType().Name;
+
+        public IEnumerable<IBaseElement> ReferringEntities => Enumerable.Empty<IBaseElement>();
+
+        public EntityFoundation.IProject GetProject() => null;
+
+        public bool CheckIsAlive() => !IsDeleted;
+
+        public ElementCheckResult CheckDelete() => BaseElementBehavior.CheckDelete(this);
+
+        public ElementCheckResult CheckIsWriteable() => BaseElementBehavior.CheckDelete(this);
+
+        void IBaseElement.Delete() => MarkDeleted();
+
+        public void DeleteForComfortableAccess() => MarkDeleted();
+
+        public Core.IHelpContext GetHelpContext() => BaseElementBehavior.HelpContext;
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
         internal virtual void MarkDeleted()
         {
             IsDeleted = true;
@@ -132,6 +161,58 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         public string DefinitionReference { get; }
 
         public IEcucContainerValues Containers { get; }
+
+        EntityFoundation.IEntityAttribute<string> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.ShortName => new EntityFoundation.DelegateAttribute<string>(() => ShortName, value => ShortName = value);
+
+        public EntityFoundation.IEntityReference<AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef> DefinitionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.ECUCParameterDefTemplate.IEcucModuleDef>();
+
+        public EntityFoundation.IEntityAttribute<string> DefinitionFilename { get; } = new EntityFoundation.EntityAttribute<string>();
+
+        public EntityFoundation.IEntityAttribute<string> EcucDefEdition { get; } = new EntityFoundation.EntityAttribute<string>();
+
+        public EntityFoundation.IEntityReference<AUTOSAR.BswModuleTemplate.BswOverview.IBswModuleDescription> ModuleDescriptionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.BswModuleTemplate.BswOverview.IBswModuleDescription>();
+
+        public EntityFoundation.IEntityAttribute<string> RefinedModuleDefinition { get; } = new EntityFoundation.EntityAttribute<string>();
+
+        public ISet<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> InactiveModuleConfigurations { get; } = new HashSet<AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues>();
+
+        public string AutosarType => "ECUC-MODULE-CONFIGURATION-VALUES";
+
+        public EcuConfigurationHelper.IModuleConfigurationCollection GetModuleConfigurationCollection()
+        {
+            for (IBaseElement owner = Owner; owner != null; owner = owner.Owner)
+            {
+                if (owner is EcuConfigurationHelper.IModuleConfigurationCollection collection)
+                {
+                    return collection;
+                }
+            }
+            return null;
+        }
+
+        public EntityFoundation.Core.IEcuConfiguration GetEcuConfiguration() => GetModuleConfigurationCollection() as EntityFoundation.Core.IEcuConfiguration;
+
+        /// <summary>The containers and values under this configuration that are of the type, depth first.</summary>
+        public IEnumerable<T> GetTypeFromSubtree<T>() where T : class
+        {
+            var pending = new Stack<EcucContainerValue>(Containers.OfType<EcucContainerValue>().Reverse());
+            while (pending.Count > 0)
+            {
+                EcucContainerValue container = pending.Pop();
+                if (container is T match)
+                {
+                    yield return match;
+                }
+                foreach (var sub in container.SubContainers.OfType<EcucContainerValue>().Reverse())
+                {
+                    pending.Push(sub);
+                }
+            }
+        }
+
+        string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => "/" + ShortName;
+
+        EntityFoundation.IAttributeAccessor<AUTOSAR.AsamHdo.AdminData.IAdminData> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AdminData => new Attribute<AUTOSAR.AsamHdo.AdminData.IAdminData>(null);
     }
 
     public class EcucContainerValue : EcucDefinedObject, IEcucContainerValue

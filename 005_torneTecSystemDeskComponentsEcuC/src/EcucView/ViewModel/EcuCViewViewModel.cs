@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.AutomationFacade.ExportedTypes;
 using torneTec.SystemDesk.Components.AutosarSerializer.ExportedTypes;
 using torneTec.SystemDesk.Components.ARView.ExportedTypes;
 using torneTec.SystemDesk.Components.BarKeeper.ExportedTypes;
@@ -10,11 +9,11 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.Commands;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Dialogs;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.Navigation;
 using torneTec.SystemDesk.Components.ModuleConfigurationEditor.ExportedTypes;
+using torneTec.SystemDesk.Components.PreferenceManager;
 using torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes;
 using torneTec.SystemDesk.Components.ProjectManager.ExportedTypes;
 using torneTec.SystemDesk.Components.RteInterventions.ExportedTypes;
 using torneTec.SystemDesk.Components.RunnableMappingEditor.ExportedTypes;
-using torneTec.SystemDesk.Components.CmnEcuConfigBaseServices.ExportedTypes;
 using torneTec.SystemDesk.Components.SystemConfigurator.ExportedTypes;
 using torneTec.SystemDesk.Components.SystemView.ExportedTypes;
 using torneTec.SystemDesk.Components.ValidationManager.ExportedTypes;
@@ -30,8 +29,7 @@ using torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore;
 using torneTec.SystemDesk.DomainModel.Diagram;
 using torneTec.SystemDesk.DomainModel.EntityFoundation;
-using torneTec.SystemDesk.DomainModel.Services;
-using torneTec.SystemDesk.SystemAnalysis.ConnectionAnalysis;
+using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 using torneTec.SystemDesk.GuiFoundation.Controls.TreeViewPopupEdit;
 using torneTec.SystemDesk.GuiFoundation.Helper;
@@ -47,7 +45,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using static torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EcuConfigurationStatic;
-using EcuConfigurationManagerComponent = torneTec.SystemDesk.Components.EcuConfigurationManager.EcuConfigurationManagerComponent;
+using EcuConfigurationManagerComponent = torneTec.SystemDesk.Components.EcuConfigurationManagerComponent;
+using TreeListControl = torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl;
 
 namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel
 {

@@ -67,14 +67,27 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
     }
 
     /// <summary>An attribute holding a fixed value.</summary>
-    internal sealed class Attribute<T> : IAttributeAccessor<T>
+    internal sealed class Attribute<T> : IEntityAttribute<T>
     {
         public Attribute(T value)
         {
             Value = value;
         }
 
-        public T Value { get; }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public T Value { get; private set; }
+
+        public bool Set(T value)
+        {
+            Value = value;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(Value)));
+            return true;
+        }
+
+        public bool TrySet(T value) => Set(value);
+
+        public void Clear() => Set(default(T));
     }
 
     /// <summary>A formula given as plain text; its value is the text parsed, "*" meaning unbounded.</summary>
@@ -176,9 +189,43 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public Guid SdId { get; } = Guid.NewGuid();
 
-        public event EventHandler NotifyDeleted { add { } remove { } }
+        public event EventHandler NotifyDeleted;
 
-        public IAttributeAccessor<string> ShortName { get; }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged { add { } remove { } }
+
+        /// <summary>Definitions are read from their file; the stand-in keeps no owner objects for them.</summary>
+        public EntityFoundation.Core.IBaseElement Owner => null;
+
+        public bool IsDeleted { get; private set; }
+
+        public AUTOSAR.AutosarTopLevelStructure.IAutosar RootAutosar => null;
+
+        public string ElementType => AutosarType;
+
+        public IEnumerable<EntityFoundation.Core.IBaseElement> ReferringEntities => Enumerable.Empty<EntityFoundation.Core.IBaseElement>();
+
+        public EntityFoundation.IProject GetProject() => null;
+
+        public bool CheckIsAlive() => !IsDeleted;
+
+        public EntityFoundation.Core.ElementCheckResult CheckDelete() => EntityFoundation.Core.BaseElementBehavior.CheckDelete(this);
+
+        public EntityFoundation.Core.ElementCheckResult CheckIsWriteable() => EntityFoundation.Core.BaseElementBehavior.CheckDelete(this);
+
+        public void Delete()
+        {
+            if (!IsDeleted)
+            {
+                IsDeleted = true;
+                NotifyDeleted?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void DeleteForComfortableAccess() => Delete();
+
+        public torneTec.SystemDesk.Core.IHelpContext GetHelpContext() => EntityFoundation.Core.BaseElementBehavior.HelpContext;
+
+        public IEntityAttribute<string> ShortName { get; }
 
         public string AUTOSARPathName { get; }
 

@@ -19,10 +19,20 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
 
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses
 {
-    /// <summary>An element with a short name and its AUTOSAR path.</summary>
-    public interface IReferrable : IBaseElement
+    /// <summary>An AUTOSAR element.</summary>
+    public interface IARObject : IBaseElement
     {
-        IAttributeAccessor<string> ShortName { get; }
+    }
+
+    /// <summary>An element that can stand in an AUTOSAR package.</summary>
+    public interface IPackageableElement : IIdentifiable
+    {
+    }
+
+    /// <summary>An element with a short name and its AUTOSAR path.</summary>
+    public interface IReferrable : IARObject
+    {
+        IEntityAttribute<string> ShortName { get; }
 
         string AUTOSARPathName { get; }
 
