@@ -17,6 +17,15 @@ namespace torneTec.Examples
     {
         public static int Run(string[] args)
         {
+            string[] rest = args.Skip(1).ToArray();
+            switch (args.Length > 0 ? args[0] : string.Empty)
+            {
+                case "architecture": return Part048Architecture.Architecture(rest);
+                case "convert": return Part048Architecture.Convert(rest);
+                case "check": return Part048Architecture.Check(rest);
+                case "name": return Part048Architecture.Name(rest);
+                case "copy": return Part048Architecture.Copy(rest);
+            }
             if (args.Length < 1)
             {
                 Console.Error.WriteLine("usage: 048 MessageClass [value ...]");

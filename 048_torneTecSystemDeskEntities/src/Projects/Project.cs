@@ -208,6 +208,7 @@ namespace torneTec.SystemDesk.Entities.Projects
             // The cut flag is set even when nothing was added, so an empty clipboard can still
             // report a cut result.
             Project.clipboardContainsCutResult = true;
+            Clipboard.ProjectClipboard.SetClipboardDataFromCut(data as IBaseElement);
         }
 
         /// <summary>
@@ -225,6 +226,7 @@ namespace torneTec.SystemDesk.Entities.Projects
                 Project.clipboardData.Add(data.Id, data);
             }
             Project.clipboardContainsCutResult = true;
+            Clipboard.ProjectClipboard.SetClipboardDataFromCut(System.Linq.Enumerable.OfType<IBaseElement>(dataEnumerable));
         }
 
         /// <summary>
@@ -241,6 +243,7 @@ namespace torneTec.SystemDesk.Entities.Projects
             }
             // A copy always resets the cut flag, so a following paste sees copy semantics.
             Project.clipboardContainsCutResult = false;
+            Clipboard.ProjectClipboard.SetClipboardDataFromCopy(data as IBaseElement);
         }
 
         /// <summary>
@@ -256,6 +259,7 @@ namespace torneTec.SystemDesk.Entities.Projects
                 Project.clipboardData.Add(data.Id, data);
             }
             Project.clipboardContainsCutResult = false;
+            Clipboard.ProjectClipboard.SetClipboardDataFromCopy(System.Linq.Enumerable.OfType<IBaseElement>(dataEnumerable));
         }
 
 
@@ -280,6 +284,7 @@ namespace torneTec.SystemDesk.Entities.Projects
             // Clearing the data does not reset the cut flag; only the SetClipboardData methods
             // change it.
             Project.clipboardData.Clear();
+            Clipboard.ProjectClipboard.ClearClipboardData();
         } 
 
         /// <summary>
