@@ -148,17 +148,16 @@ namespace torneTec.Examples
         }
 
         /// <summary>
-        /// J4: a library folder holding a component type is copied to the project clipboard and
-        /// pasted twice into the root library (each copy gets a free copy name); then the
-        /// component type is cut and pasted into another folder.
+        /// J4: a library folder holding a component type is copied to the project clipboard (as
+        /// the project's copy command does) and pasted twice into the root library; each copy
+        /// gets a free copy name and a deep copy of the folder's content. A calibration component
+        /// is then cut from the folder and pasted into the first copy.
         /// </summary>
         public static int Copy(string[] args)
         {
             var root = new LibraryFolder { Name = "Library" };
             var sensors = new LibraryFolder { Name = args.Length > 0 ? args[0] : "Sensors" };
-            var target = new LibraryFolder { Name = "Target" };
             root.ChildLibraryFolders.Add(sensors);
-            root.ChildLibraryFolders.Add(target);
             var sensor = new AtomicSoftwareComponentType("SpeedSensor", sensors);
             sensors.AtomicSoftwareComponentTypes.Add(sensor);
 
@@ -171,12 +170,13 @@ namespace torneTec.Examples
             }
             Print(root);
 
-            Project.SetClipboardDataFromCut(sensor);
-            OperationDelegate moveInto = element => ElementCheckResult.FromBool(
-                ((EntityList<AtomicSoftwareComponentType>)sensors.AtomicSoftwareComponentTypes).MoveTo((AtomicSoftwareComponentType)element, (EntityList<AtomicSoftwareComponentType>)target.AtomicSoftwareComponentTypes, -1));
-            ElementCheckResult moved = CutCopyPasteHelper.CutAndPaste(sensor.Id, target, moveInto);
-            Console.WriteLine("cut pasted: {0}", moved ? "ok" : moved.MessageText);
-            Print(root);
+            // Cut and paste: a calibration component moves from the folder into its first copy.
+            var calibration = new CalibrationComponentType("Calibration", sensors);
+            LibraryFolder firstCopy = root.ChildLibraryFolders[1];
+            Project.SetClipboardDataFromCut(calibration);
+            OperationDelegate moveInto = element => ElementCheckResult.FromBool(((CalibrationComponentType)element).TrySetOwner(firstCopy));
+            ElementCheckResult moved = CutCopyPasteHelper.CutAndPaste(calibration.Id, firstCopy, moveInto);
+            Console.WriteLine("cut pasted: {0}; {1} is now in {2}", moved ? "ok" : moved.MessageText, calibration.Name, ((NamedEntity)calibration.Owner).Name);
             return 0;
         }
 

@@ -1,0 +1,58 @@
+using System.Linq;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.Projects.Clipboard;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using Xunit;
+
+namespace torneTec.Tests.P048
+{
+    [Collection("048 clipboard")]
+    public class CopyPasteTests
+    {
+        [Fact]
+        public void CopiedFolderIsPastedUnderAFreeCopyName()
+        {
+            var root = new LibraryFolder { Name = "Library" };
+            var sensors = new LibraryFolder { Name = "Sensors" };
+            root.ChildLibraryFolders.Add(sensors);
+            sensors.AtomicSoftwareComponentTypes.Add(new AtomicSoftwareComponentType("SpeedSensor", sensors));
+            Project.SetClipboardDataFromCopy(sensors);
+
+            OperationDelegate paste = e => ElementCheckResult.FromBool(root.ChildLibraryFolders.TryAdd((LibraryFolder)e));
+            Assert.True(CutCopyPasteHelper.CopyAndPaste(sensors.Id, root, paste));
+            Assert.True(CutCopyPasteHelper.CopyAndPaste(sensors.Id, root, paste));
+
+            var copies = root.ChildLibraryFolders.Skip(1).ToList();
+            Assert.Equal(2, copies.Select(f => f.Name).Distinct().Count());
+            Assert.All(copies, f => Assert.EndsWith("Sensors", f.Name));
+            Assert.All(copies, f => Assert.Equal("SpeedSensor", f.AtomicSoftwareComponentTypes.Single().Name));
+            Assert.NotSame(sensors.AtomicSoftwareComponentTypes.Single(), copies[0].AtomicSoftwareComponentTypes.Single());
+        }
+
+        [Fact]
+        public void PasteOfAGuidNotOnTheClipboardDoesNothing()
+        {
+            var root = new LibraryFolder();
+            Project.ClearClipboardData();
+            bool called = false;
+
+            ElementCheckResult result = CutCopyPasteHelper.CopyAndPaste(root.Id, root, e => { called = true; return ElementCheckResult.Empty; });
+
+            Assert.True(result);
+            Assert.False(called);
+            Assert.Empty(ProjectClipboard.ClipboardData);
+        }
+
+        [Fact]
+        public void DefaultNameIsOneAboveTheHighestNumberInUse()
+        {
+            var inUse = new[] { "Port", "Port2", "Port7" }.Select(n => new LibraryFolder { Name = n }).ToList();
+
+            Assert.Equal("Port8", Namespace.CreateNewDefaultName("Port", "Port", inUse));
+            Assert.Equal("Port1", Namespace.CreateNewDefaultName("Port", "Port", inUse.Take(1).ToList()));
+            Assert.Equal("Speed", Namespace.CreateNewDefaultName("Port", "Speed", inUse));
+            Assert.Equal("Port8", Namespace.CreateNewDefaultName("Port", null, inUse));
+        }
+    }
+}
