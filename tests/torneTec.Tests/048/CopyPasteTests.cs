@@ -31,6 +31,20 @@ namespace torneTec.Tests.P048
         }
 
         [Fact]
+        public void CutElementIsMovedByTheDelegate()
+        {
+            var source = new LibraryFolder();
+            var target = new LibraryFolder();
+            var calibration = new CalibrationComponentType("Calibration", source);
+            Project.SetClipboardDataFromCut(calibration);
+            Assert.True(ProjectClipboard.ClipboardContainsCutResult);
+
+            OperationDelegate move = e => ElementCheckResult.FromBool(((CalibrationComponentType)e).TrySetOwner(target));
+            Assert.True(CutCopyPasteHelper.CutAndPaste(calibration.Id, target, move));
+            Assert.Same(target, calibration.Owner);
+        }
+
+        [Fact]
         public void PasteOfAGuidNotOnTheClipboardDoesNothing()
         {
             var root = new LibraryFolder();
