@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
     [Persistent()]
     [NamedPropertyChangedDelegation("IsActiveExperiment", "ActualImage")]
     [DomainClassInfo]
-    public sealed class Experiment : ExperimentSimulationEntityBase, IChildSortableEntity
+    public sealed partial class Experiment : ExperimentSimulationEntityBase, IChildSortableEntity
     {
         /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
         public bool AreChildsSortable(System.Type type) { return global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.ChildSorting.AreChildsSortable(this, type); }

@@ -6,6 +6,17 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     public abstract partial class Namespace
     {
         /// <summary>
+        /// Registers the namespace's member list under OwnedEntities, so the union lists nested in it
+        /// (a value element's Values, a type element's parts) find their parent.
+        /// </summary>
+        protected override DomainClassInfo CreateDomainClassInfo()
+        {
+            DomainClassInfo info = base.CreateDomainClassInfo();
+            info.AddUnionList(OwnedMembersAttribute.ID, OwnedMembersAttribute.ID.ContainingUnionList);
+            return info;
+        }
+
+        /// <summary>
         /// The union list of the named members of a namespace; marks the fields that hold them.
         /// The members are owned entities of the namespace, so the list is nested in BaseElement's
         /// OwnedEntities.
