@@ -17,6 +17,10 @@ namespace torneTec.Examples
     {
         public static int Run(string[] args)
         {
+            if (args.Length > 0 && args[0] == "project") return Part048Model.Project(args.Skip(1).ToArray());
+            if (args.Length > 0 && args[0] == "analyze") return Part048Model.Analyze(args.Skip(1).ToArray());
+            if (args.Length > 0 && args[0] == "topology") return Part048Model.Topology(args.Skip(1).ToArray());
+            if (args.Length > 0 && args[0] == "simulation") return Part048Model.Simulation(args.Skip(1).ToArray());
             if (args.Length < 1)
             {
                 Console.Error.WriteLine("usage: 048 MessageClass [value ...]");
