@@ -21,6 +21,7 @@ namespace torneTec.Examples
             if (args.Length > 0 && args[0] == "analyze") return Part048Model.Analyze(args.Skip(1).ToArray());
             if (args.Length > 0 && args[0] == "topology") return Part048Model.Topology(args.Skip(1).ToArray());
             if (args.Length > 0 && args[0] == "simulation") return Part048Model.Simulation(args.Skip(1).ToArray());
+            if (args.Length > 0 && args[0] == "diagram") return Part048Model.Diagram(args.Skip(1).ToArray());
             if (args.Length < 1)
             {
                 Console.Error.WriteLine("usage: 048 MessageClass [value ...]");

@@ -1,8 +1,12 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using torneTec.SystemDesk.Entities.Diagrams;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Simulations;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis;
 
@@ -15,6 +19,7 @@ namespace torneTec.Examples
     ///   048 analyze SystemName                   connection analysis of a system value
     ///   048 topology SystemName                  adding a hardware topology and network communication (licensed)
     ///   048 simulation SystemName SampleTime StartTime StopTime   experiment, simulation system, signal generator
+    ///   048 diagram CompositionName X Y         composition diagrams of a composition type with a notice
     /// </summary>
     public static class Part048Model
     {
@@ -74,6 +79,19 @@ namespace torneTec.Examples
             Console.WriteLine("start time {0}:  {1}", Arg(args, 2, "0"), Result(generator.TrySetStartTime(double.Parse(Arg(args, 2, "0"), System.Globalization.CultureInfo.InvariantCulture))));
             Console.WriteLine("stop time {0}:   {1}", Arg(args, 3, "10"), Result(generator.TrySetStopTime(double.Parse(Arg(args, 3, "10"), System.Globalization.CultureInfo.InvariantCulture))));
             Console.WriteLine("generator:         {0} .. {1} every {2}", generator.StartTime, generator.StopTime, generator.SampleTimeInterval);
+            return 0;
+        }
+
+        public static int Diagram(string[] args)
+        {
+            var project = new Project { Name = "Demo" };
+            var composition = new CompositionType(Arg(args, 0, "Composition"), null as LibraryFolder);
+            GraphicalCompositionTypeDiagram first = composition.CompositionDiagrams.AddNewCompositionDiagram();
+            GraphicalCompositionTypeDiagram second = composition.CompositionDiagrams.AddNewCompositionDiagram();
+            GraphicalDiagramNotice notice = first.AddNewDiagramNotice(new PointF(float.Parse(Arg(args, 1, "10"), CultureInfo.InvariantCulture), float.Parse(Arg(args, 2, "20"), CultureInfo.InvariantCulture)));
+            Console.WriteLine("composition: {0}, diagrams: {1}", composition.Name, string.Join(" | ", composition.CompositionDiagrams.Select(d => d.Name)));
+            Console.WriteLine("default:     {0}", composition.CompositionDiagrams.DefaultDiagram == first ? first.Name : second.Name);
+            Console.WriteLine("notice:      at {0},{1} on the first diagram: {2}", notice.Position.X, notice.Position.Y, first.DiagramNotice == notice);
             return 0;
         }
 

@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
                 {
                     // The pool is prepared for this system id before any entity is changed by the
                     // analysis.
-                    BaseElement.Pool.PrepareForConnectionAnalysis(system.Id, true);
+                    BaseElement.Pool?.PrepareForConnectionAnalysis(system.Id, true);
 
                     using (LoggingMonitor.GetInstance<PerformanceLoggingMonitor>("ConnectionAnalyse ausführen"))
                     {
