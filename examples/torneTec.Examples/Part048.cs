@@ -11,7 +11,9 @@ namespace torneTec.Examples
     /// messages. This creates one of the model's message classes by name with the given values,
     /// hands it on through the tool's message forwarder (no host is connected, so the message
     /// handler writes it to the console) and prints what it carries.
-    /// Usage: 048 MessageClass [value ...]
+    /// Usage: 048 MessageClass [value ...]; the model's jobs: 048 architecture | convert | check |
+    /// name | copy (Part048Architecture), 048 project | analyze | topology | simulation | diagram
+    /// (Part048Model).
     /// </summary>
     public static class Part048
     {
@@ -25,6 +27,11 @@ namespace torneTec.Examples
                 case "check": return Part048Architecture.Check(rest);
                 case "name": return Part048Architecture.Name(rest);
                 case "copy": return Part048Architecture.Copy(rest);
+                case "project": return Part048Model.Project(rest);
+                case "analyze": return Part048Model.Analyze(rest);
+                case "topology": return Part048Model.Topology(rest);
+                case "simulation": return Part048Model.Simulation(rest);
+                case "diagram": return Part048Model.Diagram(rest);
             }
             if (args.Length < 1)
             {
