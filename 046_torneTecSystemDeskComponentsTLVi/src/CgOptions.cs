@@ -570,8 +570,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
             get
             {
                 // CodeGeneratorRoot is combined with a backslash, so the default path follows
-                // Windows conventions.
-                return getString("StyleDefinitionFile", env.CodeGeneratorRoot + @"\config\cconfig.xml");
+                // Windows conventions. The folder is Config, as the C code controller names it.
+                return getString("StyleDefinitionFile", env.CodeGeneratorRoot + @"\Config\cconfig.xml");
             }
         }
 

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Components.RteView.RteViewEntities;
+using torneTec.SystemDesk.Components.TLView;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Blocks;
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Connection;
@@ -8,6 +12,7 @@ using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.DataDictionar
 using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities.Model;
 using torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Helper.TopologicalDependencySorter;
 using torneTec.SystemDesk.Components.TLView.Internal.TlViewToDataDictionary;
+using torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode;
 using torneTec.SystemDesk.Components.TLView.Internal.TlViewToMatlab;
 
 namespace torneTec.Examples
@@ -19,6 +24,11 @@ namespace torneTec.Examples
     ///   046 matlab &lt;dir&gt; [file.m]           writes a small TL view (a root subsystem passing an
     ///                                      input through a TargetLink inport) as a MATLAB script
     ///   046 dd &lt;file.dd&gt;                     exports the same view into a data dictionary file
+    ///   046 translate [option=value]...       translates a small RTE view (one component with one runnable
+    ///                                      writing a sender/receiver port, mapped to a 10 ms task) into its
+    ///                                      code view through the controller on the component's ppTLView port,
+    ///                                      with the code options given; prints the code files and messages
+    ///   046 ccode &lt;outdir&gt; [option=value]... writes the same view's RTE C code (.c/.h) into outdir
     /// </summary>
     public static class Part046
     {
@@ -41,6 +51,10 @@ namespace torneTec.Examples
                     new TlViewToDataDictionaryController().ExportAndSave(createView(), args[1]);
                     Console.WriteLine(File.ReadAllText(args[1]));
                     return 0;
+                case "translate":
+                    return translate(args);
+                case "ccode":
+                    return ccode(args);
                 default:
                     Console.WriteLine("unknown job " + args[0]);
                     return 1;
@@ -71,6 +85,78 @@ namespace torneTec.Examples
             types.Reverse();
             Console.WriteLine(string.Join(", ", types.ConvertAll(t => t.Name)));
             return 0;
+        }
+
+        private static int translate(string[] args)
+        {
+            // the host creates the component, connects its ports and looks the controller up on ppTLView
+            var component = new TLViewComponent();
+            component.ConnectProvided();
+            var controller = (IRteViewToTlView)component.PpTLView.GetService(typeof(IRteViewToTlView));
+            controller.CodeGeneratorRoot = Path.Combine(Path.GetDirectoryName(typeof(TLViewComponent).Assembly.Location), "CodeGen");
+            controller.DelegateMessageSubmit = m => Console.WriteLine(m);
+            controller.DelegateEncodeParameterLinkInfo = e => e == null ? "" : e.ToString();
+            TLViewEntry view = controller.Translate(CreateRteView(), options(args, 1));
+            if (view == null)
+            {
+                Console.WriteLine("translation failed");
+                return 1;
+            }
+            foreach (var module in view.CustomCodefiles)
+            {
+                Console.WriteLine(module.Key + ": " + string.Join(", ", module.Value.Keys));
+            }
+            return 0;
+        }
+
+        private static int ccode(string[] args)
+        {
+            string[] files;
+            bool ok = TlViewToCCodeController.RteViewToCCode(CreateRteView(), options(args, 2), Path.GetFullPath(args[1]),
+                m => Console.WriteLine(m), e => e == null ? "" : e.ToString(), out files);
+            foreach (string file in files)
+            {
+                Console.WriteLine("---- " + file);
+                Console.WriteLine(File.ReadAllText(file));
+            }
+            Console.WriteLine(ok ? "ok" : "failed");
+            return ok ? 0 : 1;
+        }
+
+        private static Dictionary<string, string> options(string[] args, int first)
+        {
+            var opts = new Dictionary<string, string>();
+            foreach (string arg in args.Skip(first))
+            {
+                int eq = arg.IndexOf('=');
+                opts[arg.Substring(0, eq)] = arg.Substring(eq + 1);
+            }
+            return opts;
+        }
+
+        /// <summary>
+        /// A small RTE view: component Ctrl (instance Ctrl_1) with runnable Step, started every 10 ms by a timing
+        /// event and mapped to basic task Task_10ms, writing data element Speed (UInt8) on its sender port PpSpeed.
+        /// </summary>
+        public static RteViewRoot CreateRteView()
+        {
+            var uint8 = new RteBaseType(RteBaseTypeEnum.uint8) { Name = "uint8", Min = 0, Max = 255 };
+            var speedType = new RteDataType("UInt8", uint8) { Min = 0, Max = 255 };
+            var rteView = new RteViewRoot { SystemName = "System", EcuConfigurationName = "EcuConfig", Ecu = new RteEcu { Name = "Ecu" } };
+            rteView.BaseTypeInfo.Add(uint8);
+            rteView.PackageDataTypes.Add(speedType);
+            var swc = new RteSwc { Name = "Ctrl", SwcTypeName = "Ctrl", SwcInstanceName = "Ctrl_1", SwcType = RteSwcType.Atomic, SwcSourceCodeAvailable = true, Owner = rteView.Ecu };
+            rteView.Ecu.SoftwareComponents.Add(swc);
+            var task = new RteTask { Name = "Task_10ms", TaskType = RteTaskType.BASIC_TASK, SampleTime = 0.01, Priority = 1 };
+            rteView.Ecu.Tasks.Add(task);
+            var runnable = new RteRunnable { Name = "Step", SymbolName = "Ctrl_Step", Swc = swc, Owner = swc, Task = task };
+            runnable.AddRteViewEvent(new RteTimingEvent { Name = "Every10ms", CycleTime = 0.01 });
+            swc.Runnables.Add(runnable);
+            task.Runnables.Add(runnable);
+            var port = new RteProvideSenderReceiverPort { Name = "PpSpeed", AccessType = RteAccessType.Explicit, Direction = RtePortDirection.Provide, Owner = runnable, Swc = swc };
+            port.Element = new RteDataElement("Speed") { DataType = speedType, Owner = port, InitValue = new RteConstant { Values = { 0 } } };
+            runnable.ProvideSenderReceiverPorts.Add(port);
+            return rteView;
         }
 
         /// <summary>A view with one root subsystem: In -> TargetLink InPort -> Out.</summary>
