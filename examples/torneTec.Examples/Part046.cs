@@ -147,7 +147,7 @@ namespace torneTec.Examples
             rteView.PackageDataTypes.Add(speedType);
             var swc = new RteSwc { Name = "Ctrl", SwcTypeName = "Ctrl", SwcInstanceName = "Ctrl_1", SwcType = RteSwcType.Atomic, SwcSourceCodeAvailable = true, Owner = rteView.Ecu };
             rteView.Ecu.SoftwareComponents.Add(swc);
-            var task = new RteTask { Name = "Task_10ms", TaskType = RteTaskType.BASIC_TASK, SampleTime = 0.01, Priority = 1 };
+            var task = new RteTask { Name = "Task_10ms", TaskType = RteTaskType.Basic, SampleTime = 0.01, Priority = 1 };
             rteView.Ecu.Tasks.Add(task);
             var runnable = new RteRunnable { Name = "Step", SymbolName = "Ctrl_Step", Swc = swc, Owner = swc, Task = task };
             runnable.AddRteViewEvent(new RteTimingEvent { Name = "Every10ms", CycleTime = 0.01 });

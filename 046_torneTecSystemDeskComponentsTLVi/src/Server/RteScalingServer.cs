@@ -67,10 +67,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
       scalingDictionary = new Dictionary<RteScaling, DDScalingID>();
       mixedScalingDictionary = new Dictionary<string, DDScalingID>();
       // The default scaling is the identity: factor 1, offset 0, with an empty name. It is
-      // pre-registered so that elements without any scaling map straight to this entry and never
-      // create a new dictionary scaling.
+      // pre-registered so that elements without any scaling map straight to this entry, the
+      // dictionary's void scaling (RegisterScaling takes a scaling without a handle as failed).
       defaultScaling = new RteLinearScaling("", 1, 0);
-      scalingDictionary.Add(defaultScaling, new DDScalingID(1, 0, null, "%g"));
+      scalingDictionary.Add(defaultScaling, DDScaleServer.CreateVoidScaling(env.DD));
       symbolicScalingCheckList = new Dictionary<string, RteSymbolicScaling>();
       scalingIDs = new List<RteScaling>();
 
