@@ -45,6 +45,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
                 case RteBaseTypeEnum.UINT8:
                 case RteBaseTypeEnum.UINT16:
                 case RteBaseTypeEnum.UINT32:
+                case RteBaseTypeEnum.UNSIGNED_LONG:
                     this.internalValueString = internalValue.ToString();
                     // Only integer types record the physical value, so only they later emit a
                     // scaled-value attribute next to value.
@@ -54,6 +55,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
                 case RteBaseTypeEnum.INT8:
                 case RteBaseTypeEnum.INT16:
                 case RteBaseTypeEnum.INT32:
+                case RteBaseTypeEnum.kShortINT:
                     this.internalValueString = internalValue.ToString();
                     this.physicalValueString = physicalValue.ToString("R", CultureInfo.InvariantCulture);
                     break;
