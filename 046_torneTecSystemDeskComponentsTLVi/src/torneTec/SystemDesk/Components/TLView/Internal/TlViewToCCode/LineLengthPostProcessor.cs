@@ -428,9 +428,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
             while ( !TokenFound && ( CurrentPosition < StringLength ) )
             {
                 current = pSourceCode[ (int)CurrentPosition ];
-                // Reads one character ahead. Callers rely on the text ending in a newline, so the
-                // lookahead stays inside the string.
-                next = pSourceCode[ (int)( CurrentPosition + 1 ) ];
+                // Reads one character ahead; past the last character it reads the terminating
+                // zero of the C string this was written for.
+                next = ( CurrentPosition + 1 < StringLength ) ? pSourceCode[ (int)( CurrentPosition + 1 ) ] : (char)0;
 
                 // Single-character starts are checked only while the position is before the last
                 // character. At the last character, the token type branch below finishes the
