@@ -41,8 +41,15 @@
     <xsl:if test="TL:model-info">
       <xsl:value-of select="concat(' *** ', TL:model-info/@info, $nl)"/>
     </xsl:if>
-    <xsl:for-each select="TL:cg-greet | TL:generation-date | TL:version-info | TL:copyright-info">
+    <xsl:for-each select="TL:cg-greet">
       <xsl:value-of select="concat(' ***', @text, $nl)"/>
+    </xsl:for-each>
+    <xsl:for-each select="TL:generation-date">
+      <xsl:value-of select="concat(' ***', @text)"/>
+    </xsl:for-each>
+    <xsl:value-of select="TL:version-info/@text"/>
+    <xsl:for-each select="TL:copyright-info">
+      <xsl:value-of select="concat(' *** ', @text, $nl)"/>
     </xsl:for-each>
     <xsl:value-of select="concat(' ', ../@fill-comment-line, '/', $nl, $nl)"/>
   </xsl:template>

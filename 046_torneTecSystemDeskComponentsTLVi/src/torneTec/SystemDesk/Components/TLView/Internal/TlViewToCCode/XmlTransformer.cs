@@ -164,7 +164,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
             System.Xml.XmlReader reader = System.Xml.XmlReader.Create(inStringReader, readerSettings2);
 
             xslCompiledTransform.Transform(reader, null, strWriter);
-            return strWriter.ToString();
+            // The text output ends its lines with the platform's new line; the line length
+            // post-processor reads CR LF as a line end.
+            return strWriter.ToString().Replace(Environment.NewLine, "\r\n");
         }
 
         public void ValidationEvent(object sender, System.Xml.Schema.ValidationEventArgs e)
