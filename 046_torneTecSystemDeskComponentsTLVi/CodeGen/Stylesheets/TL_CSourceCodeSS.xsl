@@ -16,11 +16,14 @@
 
   <!-- ===================================================================== documents -->
   <xsl:template match="/">
-    <xsl:apply-templates select="*"/>
-  </xsl:template>
-
-  <xsl:template match="/TL:expression">
-    <xsl:apply-templates select="." mode="x"/>
+    <xsl:choose>
+      <xsl:when test="TL:c-source-file | TL:statement | TL:statement-comment">
+        <xsl:apply-templates select="*"/>
+      </xsl:when>
+      <xsl:otherwise>
+        <xsl:apply-templates select="*" mode="x"/>
+      </xsl:otherwise>
+    </xsl:choose>
   </xsl:template>
 
   <xsl:template match="TL:c-source-file">
@@ -130,16 +133,7 @@
     <xsl:param name="block" select="TL:block[1]"/>
     <xsl:call-template name="indent"/>
     <xsl:value-of select="concat('{', $nl)"/>
-    <xsl:for-each select="$block">
-      <xsl:choose>
-        <xsl:when test="@braces = 'yes'">
-          <xsl:apply-templates select="."/>
-        </xsl:when>
-        <xsl:otherwise>
-          <xsl:apply-templates select="*"/>
-        </xsl:otherwise>
-      </xsl:choose>
-    </xsl:for-each>
+    <xsl:apply-templates select="$block/*"/>
     <xsl:call-template name="indent"/>
     <xsl:value-of select="concat('}', $nl)"/>
   </xsl:template>
@@ -147,7 +141,14 @@
   <xsl:template match="TL:statement-comment">
     <xsl:for-each select="TL:simple/TL:line">
       <xsl:call-template name="indent"/>
-      <xsl:value-of select="concat('/* ', @text, ' */', $nl)"/>
+      <xsl:choose>
+        <xsl:when test="starts-with(@text, '/*')">
+          <xsl:value-of select="concat(@text, $nl)"/>
+        </xsl:when>
+        <xsl:otherwise>
+          <xsl:value-of select="concat('/* ', @text, ' */', $nl)"/>
+        </xsl:otherwise>
+      </xsl:choose>
     </xsl:for-each>
     <xsl:if test="TL:fragmented">
       <xsl:call-template name="indent"/>
@@ -640,7 +641,9 @@
     <xsl:text>}</xsl:text>
   </xsl:template>
 
-  <xsl:template match="TL:const-expr" mode="x"/>
+  <xsl:template match="TL:const-expr" mode="x">
+    <xsl:apply-templates select="*" mode="x"/>
+  </xsl:template>
 
   <xsl:template match="TL:return-expr" mode="x">
     <xsl:text>return</xsl:text>

@@ -117,16 +117,17 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
       this.codeSections = new Dictionary<CustomCodeSectionEnum, Dictionary<TL.IDDDeclarationStatements, List<RteILCodeSection>>>();
       foreach (CustomCodeSectionEnum sectionType in codeFile.CustomCode.Keys)
       {
-        // This guard covers a key that is already present. The dictionary is new here, so each add
-        // runs once per key.
-        if (!this.codeSections.ContainsKey(sectionType)) { this.codeSections.Add(sectionType, new Dictionary<TL.IDDDeclarationStatements, List<RteILCodeSection>>()); }
+        // This guard covers a key that is already present.
+        // Several custom code sections share one file section (RteILCodeFileSections).
+        CustomCodeSectionEnum fileSection = RteILCodeFileSections.FileSection(sectionType);
+        if (!this.codeSections.ContainsKey(fileSection)) { this.codeSections.Add(fileSection, new Dictionary<TL.IDDDeclarationStatements, List<RteILCodeSection>>()); }
         foreach (TL.IDDDeclarationStatements declarationStatement in codeFile.CustomCode[sectionType].Keys)
         {
-          if (!this.codeSections[sectionType].ContainsKey(declarationStatement))
+          if (!this.codeSections[fileSection].ContainsKey(declarationStatement))
           {
-            this.codeSections[sectionType].Add(declarationStatement, new List<RteILCodeSection>());
+            this.codeSections[fileSection].Add(declarationStatement, new List<RteILCodeSection>());
           }
-          this.codeSections[sectionType][declarationStatement].Add(codeFile.CustomCode[sectionType][declarationStatement]);
+          this.codeSections[fileSection][declarationStatement].Add(codeFile.CustomCode[sectionType][declarationStatement]);
         }
       }
     }
