@@ -156,6 +156,9 @@ namespace torneTec.Examples
             var port = new RteProvideSenderReceiverPort { Name = "PpSpeed", AccessType = RteAccessType.Explicit, Direction = RtePortDirection.Provide, Owner = runnable, Swc = swc };
             port.Element = new RteDataElement("Speed") { DataType = speedType, Owner = port, InitValue = new RteConstant { Values = { 0 } } };
             runnable.ProvideSenderReceiverPorts.Add(port);
+            var connector = new RteConnector();
+            connector.AddInput(port);
+            port.Connectors.Add(connector);
             return rteView;
         }
 

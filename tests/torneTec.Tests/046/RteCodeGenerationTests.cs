@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using torneTec.Examples;
+using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Components.RteView.RteViewEntities;
+using torneTec.SystemDesk.Components.TLView;
+using torneTec.SystemDesk.Components.TLView.Exceptions;
+using torneTec.SystemDesk.Components.TLView.ExportedTypes.Entities;
+using torneTec.SystemDesk.Components.TLView.ExportedTypes.Messages;
+using torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode;
+using Xunit;
+
+namespace torneTec.Tests.P046
+{
+    /// <summary>
+    /// RTE view -> code view -> C code on the small RTE view of the example (component Ctrl, runnable
+    /// Step on task Task_10ms, sender port PpSpeed). The generator's servers are static, so these
+    /// tests share one class and run one after the other.
+    /// </summary>
+    public class RteCodeGenerationTests
+    {
+        private static IRteViewToTlView controller(List<BaseMessage> messages)
+        {
+            var component = new TLViewComponent();
+            component.ConnectProvided();
+            var ctrl = (IRteViewToTlView)component.PpTLView.GetService(typeof(IRteViewToTlView));
+            ctrl.CodeGeneratorRoot = Path.Combine(Path.GetDirectoryName(typeof(TLViewComponent).Assembly.Location), "CodeGen");
+            ctrl.DelegateMessageSubmit = messages.Add;
+            return ctrl;
+        }
+
+        private static string generate(Dictionary<string, string> options, out string[] files)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p046_" + Guid.NewGuid().ToString("N"));
+            Assert.True(TlViewToCCodeController.RteViewToCCode(Part046.CreateRteView(), options, dir, m => { }, e => "", out files));
+            return dir;
+        }
+
+        [Fact]
+        public void TranslateGivesTheModulesOfTheView()
+        {
+            TLViewEntry view = controller(new List<BaseMessage>()).Translate(Part046.CreateRteView(), new Dictionary<string, string>());
+
+            Assert.Contains("Rte_Ctrl.c", view.CustomCodefiles["Rte_Ctrl"].Keys);
+            Assert.Contains("Task_10ms", view.CustomCodefiles["Rte"]["Rte.c"].OuterXml);
+        }
+
+        [Fact]
+        public void RteViewToCCodeWritesTheTaskAndTheSendApi()
+        {
+            string[] files;
+            string dir = generate(new Dictionary<string, string>(), out files);
+
+            Assert.Equal(10, files.Length);
+            string rte = File.ReadAllText(Path.Combine(dir, "Rte.c"));
+            Assert.Contains("TASK(Task_10ms)\r\n{\r\n    /* runnable start*/\r\n    Ctrl_Step();", rte);
+            Assert.Contains("Std_ReturnType Rte_Send_Ctrl_PpSpeed_Speed(UInt8 Speed)", File.ReadAllText(Path.Combine(dir, "Rte_Ctrl.c")));
+            Assert.Contains("#define Rte_Send_PpSpeed_Speed(Speed) Rte_Send_Ctrl_PpSpeed_Speed(Speed)", File.ReadAllText(Path.Combine(dir, "Rte_Ctrl.h")));
+            Assert.False(File.Exists(Path.Combine(dir, "Rte.c.xml")));
+        }
+
+        [Fact]
+        public void CodeOptionsKeepTheCodeModelAndWrapLongLines()
+        {
+            string[] files;
+            string dir = generate(new Dictionary<string, string> { { "RteGenerateXmlFiles", "true" }, { "RteLineBreakLimit", "80" } }, out files);
+
+            Assert.True(File.Exists(Path.Combine(dir, "Rte.c.xml")));
+            foreach (string line in File.ReadAllLines(Path.Combine(dir, "Rte.c")))
+            {
+                Assert.True(line.Length <= 80, line);
+            }
+        }
+
+        [Fact]
+        public void RunnableWithoutSymbolStopsTheTranslation()
+        {
+            var messages = new List<BaseMessage>();
+            RteViewRoot rteView = Part046.CreateRteView();
+            rteView.Ecu.SoftwareComponents[0].Runnables[0].SymbolName = null;
+
+            Assert.Throws<TlViewException>(() => controller(messages).Translate(rteView, null));
+            Assert.Contains(messages, m => m is TheRunnableSymbolNameIsNotSpezifiedErrMessage);
+        }
+
+        [Fact]
+        public void MissingLayoutConfigurationIsReported()
+        {
+            var messages = new List<BaseMessage>();
+            IRteViewToTlView ctrl = controller(messages);
+            ctrl.CodeGeneratorRoot = Path.GetTempPath();
+
+            Assert.ThrowsAny<Exception>(() => ctrl.Translate(Part046.CreateRteView(), null));
+            Assert.Contains(messages, m => m is FileNotFoundErrMessage);
+        }
+    }
+}
