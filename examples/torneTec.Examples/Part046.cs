@@ -36,7 +36,7 @@ namespace torneTec.Examples
         {
             if (args.Length == 0)
             {
-                Console.WriteLine("usage: 046 sort <name[:component,...]>... | matlab <dir> [file.m] | dd <file.dd>");
+                Console.WriteLine("usage: 046 sort <name[:component,...]>... | matlab <dir> [file.m] | dd <file.dd> | translate [option=value]... | ccode <outdir> [option=value]...");
                 return 1;
             }
             switch (args[0])
