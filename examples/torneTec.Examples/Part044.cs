@@ -38,8 +38,6 @@ namespace torneTec.Examples
                 key.SetValue("InstalledInstances", new[] { "SYSTEMDESK110" });
             }
             EnvironmentManager.ApplicationRoot = installation;
-            EnvironmentManager.ApplicationLocalTempPath = Path.Combine(Path.GetTempPath(), "torneTec044");
-            Directory.CreateDirectory(EnvironmentManager.ApplicationLocalTempPath);
 
             PoolComponent component = new PoolComponent();
             MultiPort basicServices = new MultiPort("ppBasicServices", "Host", "IBasicServices");

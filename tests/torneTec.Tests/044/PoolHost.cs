@@ -9,7 +9,7 @@ namespace torneTec.Tests.P044
 {
     /// <summary>
     /// The modelling tool's part for the pool tests: the database server instance and folders of the
-    /// installation (template and bin/updates.sql from examples/044, temp folder of its own), the pool
+    /// installation (template and bin/updates.sql from examples/044; the user's temp folder), the pool
     /// component created, connected to a preference manager and started.
     /// </summary>
     internal sealed class PoolHost : IDisposable
@@ -18,7 +18,6 @@ namespace torneTec.Tests.P044
         {
             Folder = Path.Combine(Path.GetTempPath(), "p044_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Folder, "bin"));
-            Directory.CreateDirectory(Path.Combine(Folder, "temp"));
             string examples = FindExamples();
             Template = Path.Combine(examples, "SystemDesk.SDT");
             if (withUpdateFile)
@@ -30,7 +29,6 @@ namespace torneTec.Tests.P044
                 key.SetValue("InstalledInstances", new[] { "SYSTEMDESK110" });
             }
             EnvironmentManager.ApplicationRoot = Folder;
-            EnvironmentManager.ApplicationLocalTempPath = Path.Combine(Folder, "temp");
 
             Preferences = new HostPreferences();
             Component = new PoolComponent();
@@ -55,7 +53,7 @@ namespace torneTec.Tests.P044
 
         internal string TempDatabase
         {
-            get { return Path.Combine(Folder, "temp", "sdTemp.sdp"); }
+            get { return Path.Combine(EnvironmentManager.ApplicationLocalTempPath, "sdTemp.sdp"); }
         }
 
         internal string PathOf(string fileName)
