@@ -244,6 +244,11 @@ namespace Wilson.ORMapper
         public object GetCollection(Type collectionType, Type objectType, string where, string sort)
         {
             IList collection = (IList)Activator.CreateInstance(collectionType, true);
+            // "noQuery": the tool's entity lists take an empty mapper list as their storage, with no query run.
+            if (where == "noQuery")
+            {
+                return collection;
+            }
             foreach (object entity in Select(objectType, where))
             {
                 collection.Add(entity);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Components.Pool.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -210,22 +211,26 @@ namespace torneTec.Tests.P044
             {
                 NewProject(host, host.PathOf("preferences.sdp"));
                 Assert.Equal("Pool", host.Preferences.Nodes[0].Name);
-                PreferenceDialog page = (PreferenceDialog)host.Preferences.Nodes[0].Control;
-                page.Initialize();
-                System.Windows.Forms.CheckBox autoSave = (System.Windows.Forms.CheckBox)page.Controls.Find("enableAutoSaveCheckBox", true)[0];
+                // The test project has no reference to System.Windows.Forms: the page is driven by reflection.
+                object page = host.Preferences.Nodes[0].Control;
+                Type pageType = page.GetType();
+                Assert.Equal("PreferenceDialog", pageType.Name);
+                pageType.GetMethod("Initialize").Invoke(page, null);
+                object autoSave = pageType.GetField("enableAutoSaveCheckBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                PropertyInfo isChecked = autoSave.GetType().GetProperty("Checked");
                 try
                 {
-                    autoSave.Checked = false;
+                    isChecked.SetValue(autoSave, false);
                     Assert.True(host.Preferences.PreferencesModified);
-                    page.Apply();
+                    pageType.GetMethod("Apply").Invoke(page, null);
 
                     Assert.False(host.Preferences.PreferencesModified);
                     Assert.False(host.Pool.IsLastSessionCrashed());
                 }
                 finally
                 {
-                    autoSave.Checked = true;
-                    page.Apply();
+                    isChecked.SetValue(autoSave, true);
+                    pageType.GetMethod("Apply").Invoke(page, null);
                 }
                 Assert.True(host.Pool.IsLastSessionCrashed());
             }
