@@ -17,7 +17,8 @@ namespace torneTec.Examples
     /// basic-services port to the host's preference manager, starts it and takes IPool from its
     /// provided port. Then it creates a project from the template, makes a package persistent, saves,
     /// closes and opens the project again, gets the package back, searches entity infos by name and
-    /// keeps the package in the in-memory FallbackPool too.
+    /// keeps the package in the in-memory FallbackPool too. The search runs on a folder of that name in the
+    /// project's root folder.
     /// Usage: 044 project.sdp packageName [searchText]   (template and bin/updates.sql: examples/044)
     /// </summary>
     public static class Part044
@@ -56,7 +57,13 @@ namespace torneTec.Examples
             Package package = new Package();
             package.Name = args[1];
             pool.MakePersistent(package);
-            pool.CreateEntityInfo(package, package.Name, "");
+            // A folder in the project's root folder: the entity search finds what lies in the project.
+            pool.MakePersistent(project.Root);
+            Folder folder = new Folder();
+            folder.Name = args[1];
+            project.Root.ChildFolders.Add(folder);
+            pool.MakePersistent(folder);
+            pool.CreateEntityInfo(folder, folder.Name, "");
             pool.SaveProject(project);
             pool.CloseProject(project);
             Console.WriteLine("created, saved and closed {0} ({1} bytes)", projectPath, new FileInfo(projectPath).Length);

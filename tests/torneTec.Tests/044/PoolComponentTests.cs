@@ -111,9 +111,14 @@ namespace torneTec.Tests.P044
             {
                 string path = host.PathOf("search.sdp");
                 Project project = NewProject(host, path);
+                host.Pool.MakePersistent(project.Root);
                 foreach (string name in new[] { "Engine", "EngineSpeed", "Brake" })
                 {
-                    host.Pool.CreateEntityInfo(NewPackage(host, name), name, string.Empty);
+                    Folder folder = new Folder();
+                    folder.Name = name;
+                    project.Root.ChildFolders.Add(folder);
+                    host.Pool.MakePersistent(folder);
+                    host.Pool.CreateEntityInfo(folder, name, string.Empty);
                 }
                 host.Pool.SaveProject(project);
                 host.Pool.CloseProject(project);
