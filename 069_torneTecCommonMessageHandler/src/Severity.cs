@@ -16,6 +16,7 @@ namespace torneTec.Common.MessageHandler
         INFORM = Information,
         SEV_INFORMATION = Information,
         Message = Information,
+        Normal = Information,
         Hint = 7,
         Question = 6,
         Yes = Question,

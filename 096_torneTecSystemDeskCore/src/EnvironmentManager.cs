@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.Core
     /// <summary>
     /// Where the tool and the open project live, and settings of the tool's user interface.
     /// </summary>
-    public static class EnvironmentManager
+    public static partial class EnvironmentManager
     {
         private static string applicationRoot;
         private static string workingDirectory;

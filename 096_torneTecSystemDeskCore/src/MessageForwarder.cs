@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Core
     /// the tool. A context set with <see cref="SetContext"/> makes the messages submitted after it
     /// its children until <see cref="RemoveContext"/> takes it away again; contexts nest.
     /// </summary>
-    public static class MessageForwarder
+    public static partial class MessageForwarder
     {
         private static readonly object sync = new object();
         private static readonly Stack<IMessage> contexts = new Stack<IMessage>();

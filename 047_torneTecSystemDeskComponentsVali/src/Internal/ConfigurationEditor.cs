@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using torneTec.SystemDesk.Components.ValidationManager.Messages;
 using torneTec.SystemDesk.ValidationRulesBase;
+using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Components.ValidationManager.Internal
 {

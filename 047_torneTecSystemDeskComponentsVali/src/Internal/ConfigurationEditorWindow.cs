@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Components.ValidationManager.Messages;
 using torneTec.SystemDesk.Core;
+using torneTec.Common.MessageHandler;
 
 namespace torneTec.SystemDesk.Components.ValidationManager.Internal
 {
@@ -359,7 +360,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Internal
             if (this.configurationEditor.RuleConfiguration.Changed)
             {
                 RawMessage message = new ValidationChangesNotSavedWarnMessage(this.configurationFilePath);
-                DialogResultCode dialogResultCode = message.Submit().Display().DialogResult;
+                DialogResultCode dialogResultCode = message.Submit().Display();
                 switch (dialogResultCode)
                 {
                     case DialogResultCode.Yes:

@@ -51,7 +51,8 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Internal
                 if (displayModalDialog)
                 {
                     // show modal messagebox
-                    retValue = MessageForwarder.SubmitDisplay(message);
+                    retValue = MessageForwarder.Submit(message);
+                    MessageForwarder.DisplayMessage(retValue);
                 }
                 else
                 {

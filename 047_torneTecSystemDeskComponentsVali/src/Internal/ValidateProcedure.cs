@@ -8,11 +8,7 @@ using torneTec.SystemDesk.Components.ValidationManager.Properties;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Components.ValidationManager.Messages;
 using torneTec.SystemDesk.Components.Foundation;
-using torneTec.SystemDesk.Components.Foundation.Service;
-using torneTec.SystemDesk.Components.Foundation.MenuItems;
-using torneTec.SystemDesk.Components.Interpreter;
 using System.Windows.Forms;
-using torneTec.SystemDesk.Components.AutomationFacade.Entities;
 using torneTec.SystemDesk.Components.ValidationManager;
 
 namespace torneTec.SystemDesk.Components.ValidationManager.Internal
@@ -22,7 +18,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Internal
     /// report, and the counters the run fills in. The static fields form one rule-loading cache
     /// shared by every instance.
     /// </summary>
-    public class ValidateProcedure : IValidateProcedure
+    public partial class ValidateProcedure : IValidateProcedure
     {
         public enum ValidateProcedureType
         {

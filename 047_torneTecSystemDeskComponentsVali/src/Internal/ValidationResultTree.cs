@@ -109,7 +109,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Internal
                 // This opens a message context, and it must be closed by the RemoveContext call at
                 // the end of the method. The calls for the children happen in between, so their
                 // messages nest under this entity.
-                ValidationSingleElementStartInfoMessage msgRoot = new ValidationSingleElementStartInfoMessage(this.entity);
+                ValidationElementBranchStartInfoMessage msgRoot = new ValidationElementBranchStartInfoMessage(this.entity);
                 MessageBrowserWrapper.SetContext(msgRoot, procedure, true);
             }
 

@@ -1,3 +1,5 @@
+using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
+using Severity = torneTec.Common.MessageHandler.Severity;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Messages;
 

@@ -1,3 +1,4 @@
+using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

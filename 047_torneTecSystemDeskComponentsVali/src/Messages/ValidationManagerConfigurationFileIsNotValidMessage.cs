@@ -1,3 +1,4 @@
+using Severity = torneTec.Common.MessageHandler.Severity;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Messages;
 

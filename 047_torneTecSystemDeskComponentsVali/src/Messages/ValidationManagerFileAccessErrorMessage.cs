@@ -1,3 +1,4 @@
+using Severity = torneTec.SystemDesk.Core.Severity;
 using torneTec.SystemDesk.Core;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Components.ValidationManager.Properties;
@@ -9,7 +10,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Messages
     /// Severity is Error or Warning depending on severityError. Parameters are text, file name with
     /// url link, and details, always three; code 1090.
     /// </summary>
-    internal class ValidationManagerFileAccessErrorMessage : BaseMessage
+    internal class ValidationManagerFileAccessErrorMessage : RawMessage
     {
         #region overrides
 

@@ -1,3 +1,4 @@
+using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
 using System;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Core.Messages;
