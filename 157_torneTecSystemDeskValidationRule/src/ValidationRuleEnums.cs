@@ -10,6 +10,18 @@ namespace torneTec.SystemDesk.ValidationRulesBase
     {
         ValidateIfParentSucceeds = 0,
         ValidateAlways = 1,
+
+        // levels the rule library gives its rules (the depth of the check); a rule's level does
+        // not change when the manager runs it
+        Normal = ValidateIfParentSucceeds,
+        Standard = ValidateIfParentSucceeds,
+        SingleEntity = ValidateIfParentSucceeds,
+        Information = ValidateIfParentSucceeds,
+        Error = ValidateIfParentSucceeds,
+        Incomplete = ValidateIfParentSucceeds,
+        BaseDb = ValidateIfParentSucceeds,
+        Model = ValidateAlways,
+        file = ValidateAlways,
     }
 
     /// <summary>Severity of the messages a rule gives.</summary>
@@ -19,5 +31,33 @@ namespace torneTec.SystemDesk.ValidationRulesBase
         Warning = 1,
         Error = 2,
         SevereError = 3,
+        info = Info,
+        warning = Warning,
+        error = Error,
+    }
+
+    /// <summary>Options a rule is created with.</summary>
+    [Flags]
+    public enum ValidationOptions
+    {
+        None = 0,
+    }
+
+    /// <summary>The group a rule belongs to (shown in the configuration).</summary>
+    public enum ValidationRuleCategory
+    {
+        Checks,
+        Consistency,
+        ConsistencyCheck,
+        GdeModelDependent,
+        Logic,
+        ModelingRulesCheck,
+        SoftwareSystem,
+        SoftwareSystemsRules,
+        Systems,
+        ValRules_Category_User_Checks,
+        ValidationRulesCommunicationSystems,
+        ValidationRulesEcuConfigurationsRteConfigurations,
+        vanillaSE,
     }
 }

@@ -14,6 +14,42 @@ namespace torneTec.SystemDesk.ValidationRulesBase
         {
         }
 
+        /// <summary>
+        /// A rule of the library named after its class, enabled in the default configuration.
+        /// </summary>
+        protected ValidationRuleNormalBase(string ruleId, Type entityType, ValidationOptions validationOptions,
+            ValidationRuleSeverity ruleSeverity, string ruleDescription)
+            : this(ruleId, entityType, validationOptions, ruleSeverity, true, ruleDescription)
+        {
+        }
+
+        protected ValidationRuleNormalBase(string ruleId, Type entityType, ValidationOptions validationOptions,
+            ValidationRuleSeverity ruleSeverity, bool enabledForDefaultConfiguration, string ruleDescription)
+            : base(ruleId, entityType, null, ruleDescription, ruleSeverity, ValidationRuleType.Normal)
+        {
+            RuleName = GetType().Name;
+            ValidationOptions = validationOptions;
+            EnabledForDefaultConfiguration = enabledForDefaultConfiguration;
+            Enabled = enabledForDefaultConfiguration;
+        }
+
+        protected ValidationRuleNormalBase(string ruleId, Type entityType, string ruleName, string ruleDescription,
+            ValidationRuleLevel ruleLevel, ValidationRuleSeverity ruleSeverity, ValidationRuleCategory ruleCategory)
+            : base(ruleId, entityType, ruleName, ruleDescription, ruleSeverity, ValidationRuleType.Normal)
+        {
+            RuleLevel = ruleLevel;
+            RuleCategory = ruleCategory;
+        }
+
+        /// <summary>Options the rule was created with.</summary>
+        public ValidationOptions ValidationOptions { get; private set; }
+
+        /// <summary>Level the library gives the rule.</summary>
+        public ValidationRuleLevel RuleLevel { get; private set; }
+
+        /// <summary>Group the rule belongs to.</summary>
+        public ValidationRuleCategory RuleCategory { get; private set; }
+
         /// <summary>Checks the entity; the result holds one message per finding.</summary>
         public abstract ValidationRuleResult Execute(BaseElement entity);
     }

@@ -62,7 +62,7 @@ namespace torneTec.Tests.P047
             Assert.Equal(1, procedure.RulesWarningCount);
             Assert.Equal(1, procedure.RulesErrorCount);
             Assert.Equal(2, procedure.RulesNormalExecutedCount);
-            var error = procedure.ErrorMessages.Messages.Single(m => m.Severity == Severity.Error);
+            var error = procedure.ErrorMessages.Messages.Single(m => m.Severity == torneTec.Common.MessageHandler.Severity.Error);
             Assert.Contains("R2", error.Parameters[0].Value.ToString());
         }
 

@@ -133,5 +133,103 @@ namespace torneTec.SystemDesk.ValidationRules.RulesEntities.EcuConfigurations {
                 return ResourceManager.GetString("RuleDescriptionTimingEventPeriod", resourceCulture);
             }
         }
+            /// <summary>
+        ///   Looks up a localized string similar to Bus Interface Presence.
+        /// </summary>
+        internal static string RuleDescriptionBusInterfacePresence {
+            get {
+                return ResourceManager.GetString("RuleDescriptionBusInterfacePresence", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Check Bsw Connection Validity.
+        /// </summary>
+        internal static string RuleDescriptionCheckBswConnectionValidity {
+            get {
+                return ResourceManager.GetString("RuleDescriptionCheckBswConnectionValidity", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Com Configuration.
+        /// </summary>
+        internal static string RuleDescriptionComConfiguration {
+            get {
+                return ResourceManager.GetString("RuleDescriptionComConfiguration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dem Configuration.
+        /// </summary>
+        internal static string RuleDescriptionDemConfiguration {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDemConfiguration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ecu Configuration.
+        /// </summary>
+        internal static string RuleDescriptionEcuConfiguration {
+            get {
+                return ResourceManager.GetString("RuleDescriptionEcuConfiguration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Module Implementation.
+        /// </summary>
+        internal static string RuleDescriptionModuleImplementation {
+            get {
+                return ResourceManager.GetString("RuleDescriptionModuleImplementation", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Multiple Swc Instances.
+        /// </summary>
+        internal static string RuleDescriptionMultipleSwcInstances {
+            get {
+                return ResourceManager.GetString("RuleDescriptionMultipleSwcInstances", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nv MConfiguration.
+        /// </summary>
+        internal static string RuleDescriptionNvMConfiguration {
+            get {
+                return ResourceManager.GetString("RuleDescriptionNvMConfiguration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to OSConfiguration.
+        /// </summary>
+        internal static string RuleDescriptionOSConfiguration {
+            get {
+                return ResourceManager.GetString("RuleDescriptionOSConfiguration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Rte Configuration.
+        /// </summary>
+        internal static string RuleDescriptionRteConfiguration {
+            get {
+                return ResourceManager.GetString("RuleDescriptionRteConfiguration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Working Directory.
+        /// </summary>
+        internal static string RuleDescriptionWorkingDirectory {
+            get {
+                return ResourceManager.GetString("RuleDescriptionWorkingDirectory", resourceCulture);
+            }
+        }
     }
 }

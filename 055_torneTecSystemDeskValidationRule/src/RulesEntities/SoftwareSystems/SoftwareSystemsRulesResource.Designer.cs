@@ -663,5 +663,211 @@ namespace torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems {
                 return ResourceManager.GetString("RuleErrorUpperLimitExceededOpenInterval", resourceCulture);
             }
         }
+            /// <summary>
+        ///   Looks up a localized string similar to Element Name Unknown.
+        /// </summary>
+        internal static string ElementNameUnknown {
+            get {
+                return ResourceManager.GetString("ElementNameUnknown", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Port Api Option Primitive Short Name.
+        /// </summary>
+        internal static string PortApiOptionPrimitiveShortName {
+            get {
+                return ResourceManager.GetString("PortApiOptionPrimitiveShortName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Calibration Array Unsupported Category.
+        /// </summary>
+        internal static string RuleDescriptionCalibrationArrayUnsupportedCategory {
+            get {
+                return ResourceManager.GetString("RuleDescriptionCalibrationArrayUnsupportedCategory", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Calibration Element Value Init Value Of Connected Ports.
+        /// </summary>
+        internal static string RuleDescriptionCalibrationElementValueInitValueOfConnectedPorts {
+            get {
+                return ResourceManager.GetString("RuleDescriptionCalibrationElementValueInitValueOfConnectedPorts", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Client Server Interface Operation Application Error Suffix.
+        /// </summary>
+        internal static string RuleDescriptionClientServerInterfaceOperationApplicationErrorSuffix {
+            get {
+                return ResourceManager.GetString("RuleDescriptionClientServerInterfaceOperationApplicationErrorSuffix", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data Element Value Init Value Of Connected Ports.
+        /// </summary>
+        internal static string RuleDescriptionDataElementValueInitValueOfConnectedPorts {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDataElementValueInitValueOfConnectedPorts", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Floating Point Init Value Integer Base Type.
+        /// </summary>
+        internal static string RuleDescriptionFloatingPointInitValueIntegerBaseType {
+            get {
+                return ResourceManager.GetString("RuleDescriptionFloatingPointInitValueIntegerBaseType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Init Value Structure Fits To Data Type.
+        /// </summary>
+        internal static string RuleDescriptionInitValueStructureFitsToDataType {
+            get {
+                return ResourceManager.GetString("RuleDescriptionInitValueStructureFitsToDataType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Value Fits Init Value.
+        /// </summary>
+        internal static string RuleDescriptionInvalidValueFitsInitValue {
+            get {
+                return ResourceManager.GetString("RuleDescriptionInvalidValueFitsInitValue", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Linear Scaling Inversion Consistency.
+        /// </summary>
+        internal static string RuleDescriptionLinearScalingInversionConsistency {
+            get {
+                return ResourceManager.GetString("RuleDescriptionLinearScalingInversionConsistency", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nv MService Need Block Length.
+        /// </summary>
+        internal static string RuleDescriptionNvMServiceNeedBlockLength {
+            get {
+                return ResourceManager.GetString("RuleDescriptionNvMServiceNeedBlockLength", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Port Argument And Simple Type.
+        /// </summary>
+        internal static string RuleDescriptionPortArgumentAndSimpleType {
+            get {
+                return ResourceManager.GetString("RuleDescriptionPortArgumentAndSimpleType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Port Arguments.
+        /// </summary>
+        internal static string RuleDescriptionPortArguments {
+            get {
+                return ResourceManager.GetString("RuleDescriptionPortArguments", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Scaling Conversion Table.
+        /// </summary>
+        internal static string RuleDescriptionScalingConversionTable {
+            get {
+                return ResourceManager.GetString("RuleDescriptionScalingConversionTable", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Symbolic Scaling.
+        /// </summary>
+        internal static string RuleDescriptionSymbolicScaling {
+            get {
+                return ResourceManager.GetString("RuleDescriptionSymbolicScaling", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validation Rule Base Data Element Has Base Type Name.
+        /// </summary>
+        internal static string RuleDescriptionValidationRuleBaseDataElementHasBaseTypeName {
+            get {
+                return ResourceManager.GetString("RuleDescriptionValidationRuleBaseDataElementHasBaseTypeName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validation Rule Rte Event Without Interface Reference.
+        /// </summary>
+        internal static string RuleDescriptionValidationRuleRteEventWithoutInterfaceReference {
+            get {
+                return ResourceManager.GetString("RuleDescriptionValidationRuleRteEventWithoutInterfaceReference", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Variable Consistency Check.
+        /// </summary>
+        internal static string RuleDescriptionVariableConsistencyCheck {
+            get {
+                return ResourceManager.GetString("RuleDescriptionVariableConsistencyCheck", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Array Width Zero.
+        /// </summary>
+        internal static string ValidationRuleArrayWidthZero {
+            get {
+                return ResourceManager.GetString("ValidationRuleArrayWidthZero", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data Type Invalid Value Fits Base Type.
+        /// </summary>
+        internal static string ValidationRuleDataTypeInvalidValueFitsBaseType {
+            get {
+                return ResourceManager.GetString("ValidationRuleDataTypeInvalidValueFitsBaseType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Display Format.
+        /// </summary>
+        internal static string ValidationRuleDisplayFormat {
+            get {
+                return ResourceManager.GetString("ValidationRuleDisplayFormat", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Port Api Option Simple Constant.
+        /// </summary>
+        internal static string ValidationRulePortApiOptionSimpleConstant {
+            get {
+                return ResourceManager.GetString("ValidationRulePortApiOptionSimpleConstant", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Unique Sw Addr Method Per Ecu.
+        /// </summary>
+        internal static string ValidationRuleUniqueSwAddrMethodPerEcu {
+            get {
+                return ResourceManager.GetString("ValidationRuleUniqueSwAddrMethodPerEcu", resourceCulture);
+            }
+        }
     }
 }

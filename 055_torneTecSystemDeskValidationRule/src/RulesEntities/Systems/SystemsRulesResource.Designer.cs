@@ -71,5 +71,103 @@ namespace torneTec.SystemDesk.ValidationRules.RulesEntities.Systems {
                 return ResourceManager.GetString("RuleDescriptionUniqueFramePartId", resourceCulture);
             }
         }
+            /// <summary>
+        ///   Looks up a localized string similar to Complex Signal Mapping Needs Manual Checking.
+        /// </summary>
+        internal static string RuleDescriptionComplexSignalMappingNeedsManualChecking {
+            get {
+                return ResourceManager.GetString("RuleDescriptionComplexSignalMappingNeedsManualChecking", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Complex Signal Mapping Needs Manual Checking For Rte.
+        /// </summary>
+        internal static string RuleDescriptionComplexSignalMappingNeedsManualCheckingForRte {
+            get {
+                return ResourceManager.GetString("RuleDescriptionComplexSignalMappingNeedsManualCheckingForRte", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data Element Primitive Types Match Signal Group Types.
+        /// </summary>
+        internal static string RuleDescriptionDataElementPrimitiveTypesMatchSignalGroupTypes {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDataElementPrimitiveTypesMatchSignalGroupTypes", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data Element Primitive Types Scalings Suit Signal Group Scalings.
+        /// </summary>
+        internal static string RuleDescriptionDataElementPrimitiveTypesScalingsSuitSignalGroupScalings {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDataElementPrimitiveTypesScalingsSuitSignalGroupScalings", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data Element Scaling Suits Signal Scaling.
+        /// </summary>
+        internal static string RuleDescriptionDataElementScalingSuitsSignalScaling {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDataElementScalingSuitsSignalScaling", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dataelement Fits Into Signal.
+        /// </summary>
+        internal static string RuleDescriptionDataelementFitsIntoSignal {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDataelementFitsIntoSignal", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dataelement Type Matches Signal Type.
+        /// </summary>
+        internal static string RuleDescriptionDataelementTypeMatchesSignalType {
+            get {
+                return ResourceManager.GetString("RuleDescriptionDataelementTypeMatchesSignalType", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sender Elements Cover Receiver Elements.
+        /// </summary>
+        internal static string RuleDescriptionSenderElementsCoverReceiverElements {
+            get {
+                return ResourceManager.GetString("RuleDescriptionSenderElementsCoverReceiverElements", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Signal Group Fits Receiving Elements.
+        /// </summary>
+        internal static string RuleDescriptionSignalGroupFitsReceivingElements {
+            get {
+                return ResourceManager.GetString("RuleDescriptionSignalGroupFitsReceivingElements", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validation Rule System Signal Not Contained In ISignal To IPdu Mapping.
+        /// </summary>
+        internal static string RuleDescriptionValidationRuleSystemSignalNotContainedInISignalToIPduMapping {
+            get {
+                return ResourceManager.GetString("RuleDescriptionValidationRuleSystemSignalNotContainedInISignalToIPduMapping", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Data Element Primitive Types Fit Into Signals Of Group.
+        /// </summary>
+        internal static string RulleDescriptionDataElementPrimitiveTypesFitIntoSignalsOfGroup {
+            get {
+                return ResourceManager.GetString("RulleDescriptionDataElementPrimitiveTypesFitIntoSignalsOfGroup", resourceCulture);
+            }
+        }
     }
 }
