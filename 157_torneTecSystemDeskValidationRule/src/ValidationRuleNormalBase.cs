@@ -50,7 +50,22 @@ namespace torneTec.SystemDesk.ValidationRulesBase
         /// <summary>Group the rule belongs to.</summary>
         public ValidationRuleCategory RuleCategory { get; private set; }
 
-        /// <summary>Checks the entity; the result holds one message per finding.</summary>
-        public abstract ValidationRuleResult Execute(BaseElement entity);
+        /// <summary>
+        /// Checks the entity; the result holds one message per finding. A rule overrides this or
+        /// <see cref="Execute(BaseElement)"/>; unless overridden it hands the entity on to that.
+        /// </summary>
+        public virtual ValidationRuleResult Execute(EntityBase entity)
+        {
+            return Execute((BaseElement)entity);
+        }
+
+        /// <summary>
+        /// Checks the element; the result holds one message per finding. A rule that checks
+        /// entities only overrides <see cref="Execute(EntityBase)"/> instead.
+        /// </summary>
+        public virtual ValidationRuleResult Execute(BaseElement entity)
+        {
+            throw new NotSupportedException(GetType().Name + " does not check " + (entity == null ? "null" : entity.GetType().Name));
+        }
     }
 }
