@@ -113,6 +113,24 @@ namespace torneTec.Tests.P047
             Assert.Equal(2, procedure.RulesBranchFollowedCount);
             Assert.Equal(3, procedure.RulesWarningCount);
         }
+
+        [Fact]
+        public void PythonRule_RunsWhenCustomRulesAreImported()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "p047_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "naming.py"),
+                "class ValidationRuleNamed(object):\n    RuleId = 'P047'\n    Severity = 'Warning'\n    EntityType = 'DataTypeValue'\n"
+                + "    def Execute(self, entity):\n        return ['named ' + entity.Name]\n");
+            var procedure = Procedure(DataType("Speed"), false, null, "P047");
+            procedure.ImportCustomRules = true;
+            procedure.CustomRulesPath = new StringCollection { folder };
+
+            procedure.Do();
+
+            Assert.Equal(1, procedure.RulesScriptExecutedCount);
+            Assert.Equal(1, procedure.RulesWarningCount);
+        }
     }
 
     /// <summary>Leads the validation of a data type to the children registered for it.</summary>
