@@ -72,6 +72,9 @@ namespace torneTec.Tests.P044
         public void Dispose()
         {
             Component.StartShutDown();
+            // The entity model's pool goes with the component; the 048 tests (same collection) run
+            // the model without one.
+            torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityBase.Pool = null;
             Directory.Delete(Folder, true);
         }
 

@@ -11,6 +11,7 @@ using Xunit;
 
 namespace torneTec.Tests.P048
 {
+    [Collection("Pool component")]
     public class ArchitectureTests
     {
         [Fact]

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace torneTec.Tests.P048
 {
+    [Collection("Pool component")]
     public class CheckResultTests
     {
         private static ElementCheckResult NameReserved(string name)

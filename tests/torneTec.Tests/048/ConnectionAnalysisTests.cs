@@ -6,6 +6,7 @@ using AnalysisType = torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis.Con
 
 namespace torneTec.Tests.P048
 {
+    [Collection("Pool component")]
     public class ConnectionAnalysisTests
     {
         private static SystemValue NewSystem()

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace torneTec.Tests.P048
 {
-    [Collection("048 clipboard")]
+    [Collection("Pool component")]
     public class CopyPasteTests
     {
         [Fact]

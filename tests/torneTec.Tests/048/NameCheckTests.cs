@@ -4,6 +4,7 @@ using Xunit;
 
 namespace torneTec.Tests.P048
 {
+    [Collection("Pool component")]
     public class NameCheckTests
     {
         private static ElementCheckResult Check(string name)

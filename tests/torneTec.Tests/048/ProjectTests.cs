@@ -5,6 +5,7 @@ using Xunit;
 
 namespace torneTec.Tests.P048
 {
+    [Collection("Pool component")]
     public class ProjectTests
     {
         [Fact]

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace torneTec.Tests.P048
 {
+    [Collection("Pool component")]
     public class TopologyTests
     {
         private static SystemValue NewSystem(string name)
