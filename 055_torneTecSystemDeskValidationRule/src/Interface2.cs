@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using torneTec.Common.MessageHandler.MessageService.Export;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
@@ -10,14 +9,13 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.SystemDesk.ValidationRules.Exceptions;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.ValidationRules.Properties;
-using torneTec.SystemDesk.Entities.ExportedTypes;
 
 
 

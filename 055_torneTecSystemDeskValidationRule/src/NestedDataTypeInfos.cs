@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.AbstractImplementation;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

@@ -1,10 +1,7 @@
 using System.Reflection;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Navigation;
-using torneTec.SystemDesk.Rules.RuleFramework.Serializations;
-using torneTec.SystemDesk.Rules.Property;
-using torneTec.SystemDesk.ValidationRules.Exceptions;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
 using torneTec.SystemDesk.ValidationRules.Properties;
 using torneTec.SystemDesk.ValidationRulesBase;

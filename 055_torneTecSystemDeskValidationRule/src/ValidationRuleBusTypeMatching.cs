@@ -2,10 +2,8 @@ namespace torneTec.SystemDesk.ValidationRules {
   using System;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Schemas;
   using torneTec.SystemDesk.Entities.Systems;
-  using torneTec.SystemDesk.Utilities;
-  using torneTec.SystemDesk.ValidationRules.Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using torneTec.SystemDesk.ValidationRules.Properties;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.Systems;
   using torneTec.SystemDesk.ValidationRulesBase;

@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRules.Properties;
-using torneTec.SystemDesk.ValidationRules.Topology;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.Communication;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;

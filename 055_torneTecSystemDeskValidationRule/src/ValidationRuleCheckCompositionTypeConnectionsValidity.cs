@@ -1,7 +1,7 @@
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.ValidationRules.Exceptions;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.ValidationRules.Properties;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
 using torneTec.SystemDesk.ValidationRulesBase;

@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Entities.CommunicationSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.ValidationRules.RulesEntities.CommunicationSystems;
 using torneTec.SystemDesk.ValidationRulesBase;
 using System.Reflection;
 

@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.WrapperEntityImportExport;
 using torneTec.SystemDesk.ValidationRules.EcuConfigurations;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRules.Properties;

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRules.Properties;
-using torneTec.SystemDesk.ValidationRules.Tools;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.Systems;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 

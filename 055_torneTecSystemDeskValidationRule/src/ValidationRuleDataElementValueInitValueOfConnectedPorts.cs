@@ -6,7 +6,6 @@ using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Constraints;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.ValidationRulesBase;

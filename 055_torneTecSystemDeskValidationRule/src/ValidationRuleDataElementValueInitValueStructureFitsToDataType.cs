@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.ValidationRules
   using Entities.SoftwareSystems.InternalBehaviour;
   using Entities.SoftwareSystems.InterfaceElements;
   using Entities.SoftwareSystems.Variables;
-  using Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using Properties;
   using ValidationRulesBase;
   using RulesEntities = ValidationRules.RulesEntities;

@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.ValidationRules
   using Entities.SoftwareSystems;
   using Entities.SoftwareSystems.InterfaceElements;
   using Entities.SoftwareSystems.Variables;
-  using Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using ValidationRulesBase;
   using RulesEntities = ValidationRules.RulesEntities;
 

@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Extensions;
-using torneTec.SystemDesk.Entities.Libraries;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
-using torneTec.SystemDesk.Entities.Basics;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.ValidationRules
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.HardwareSystems;
-  using torneTec.SystemDesk.ValidationRules.Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.HardwareSystems;
   using torneTec.SystemDesk.ValidationRulesBase;
 

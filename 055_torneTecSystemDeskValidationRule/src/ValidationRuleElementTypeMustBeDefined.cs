@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.ValidationRules
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-  using torneTec.SystemDesk.ValidationRules.Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.EntityFoundation;
   using torneTec.SystemDesk.ValidationRulesBase;
 

@@ -2,16 +2,12 @@ using System;
 using System.Reflection;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.IO.Structure.Serialization;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Navigation;
-using torneTec.SystemDesk.Rules.Property;
-using torneTec.SystemDesk.Rules.RuleFramework.Serializations;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
 using torneTec.SystemDesk.ValidationRulesBase;
-using torneTec.SystemDesk.ValidationRules.Exceptions;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.ValidationRules.Properties;
 
 namespace torneTec.SystemDesk.ValidationRules

@@ -2,7 +2,6 @@ using System;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Diagnostic;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
@@ -11,9 +10,6 @@ using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.ValidationRules.RulesEntities.InternalBehaviour;
-using torneTec.SystemDesk.ValidationRules.RulesEntities.HwAndOs;
-using torneTec.SystemDesk.ValidationRules.RulesEntities.A2l;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

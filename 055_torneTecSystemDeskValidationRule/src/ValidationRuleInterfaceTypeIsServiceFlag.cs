@@ -4,7 +4,7 @@ using System.Reflection;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.ValidationRules.Exceptions;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
 using torneTec.SystemDesk.ValidationRulesBase;
 

@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.ValidationRules
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-    using torneTec.SystemDesk.ValidationRules.Exceptions;
+    using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
     using torneTec.SystemDesk.ValidationRules.Properties;
     using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
     using torneTec.SystemDesk.ValidationRulesBase;

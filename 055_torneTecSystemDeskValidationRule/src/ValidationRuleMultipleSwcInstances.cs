@@ -5,12 +5,10 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.Extensions;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Basics;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

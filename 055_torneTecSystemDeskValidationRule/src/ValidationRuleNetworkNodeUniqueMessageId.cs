@@ -5,14 +5,11 @@ namespace torneTec.SystemDesk.ValidationRules
   using System;
   using System.Collections.Generic;
   using System.Linq;
-  using torneTec.Runtime.Utility;
   using torneTec.SystemDesk.Entities.CommunicationSystems;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Schemas;
-  using torneTec.SystemDesk.Utilities;
-  using torneTec.SystemDesk.ValidationRules.Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using torneTec.SystemDesk.ValidationRules.Properties;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.Systems;
   using torneTec.SystemDesk.ValidationRulesBase;

@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.ValidationRules
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-    using torneTec.SystemDesk.ValidationRules.Exceptions;
+    using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
     using torneTec.SystemDesk.ValidationRules.Properties;
     using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
     using torneTec.SystemDesk.ValidationRulesBase;

@@ -1,11 +1,7 @@
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.CmnEcuConfigBaseServices.Messages;
-using torneTec.CmnEcuConfigBaseServices.SystemDeskServices;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Extensions;
-using torneTec.SystemDesk.Entities.Libraries;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.WrapperEntityImportExport;
 using torneTec.SystemDesk.ValidationRules.EcuConfigurations;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRulesBase;
@@ -14,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using torneTec.SystemDesk.Entities.Basics;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

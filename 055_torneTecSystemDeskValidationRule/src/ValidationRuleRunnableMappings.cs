@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.CmnEcuConfigBaseServices.Messages;
-using torneTec.SystemDesk.Libraries.EcuConfigurationServices.WrapperEntityImportExport;
 using torneTec.SystemDesk.ValidationRules.EcuConfigurations;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRules.Properties;
@@ -11,7 +10,6 @@ using torneTec.SystemDesk.ValidationRules.RulesEntities.EcuConfigurations;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Support;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 

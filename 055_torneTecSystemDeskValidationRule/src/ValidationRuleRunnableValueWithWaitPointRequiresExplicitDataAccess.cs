@@ -5,9 +5,7 @@ using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.EcuConfigurations;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ImplementationData;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.Support;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

@@ -2,14 +2,11 @@ namespace torneTec.SystemDesk.ValidationRules {
   #region Using Directives
 
   using System;
-  using torneTec.Runtime.Utility;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Schemas;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-  using torneTec.SystemDesk.Utilities;
-  using torneTec.SystemDesk.ValidationRules.Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using torneTec.SystemDesk.ValidationRules.Properties;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
   using torneTec.SystemDesk.ValidationRulesBase;

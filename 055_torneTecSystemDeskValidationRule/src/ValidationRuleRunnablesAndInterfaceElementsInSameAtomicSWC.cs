@@ -3,14 +3,12 @@ namespace torneTec.SystemDesk.ValidationRules {
 
   using System;
   using System.Linq;
-  using torneTec.Runtime.Utility;
   using torneTec.SystemDesk.Entities.EntityFoundation;
   using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
   using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-  using torneTec.SystemDesk.Utilities;
-  using torneTec.SystemDesk.ValidationRules.Exceptions;
+  using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using torneTec.SystemDesk.ValidationRules.Properties;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems;
   using torneTec.SystemDesk.ValidationRulesBase;

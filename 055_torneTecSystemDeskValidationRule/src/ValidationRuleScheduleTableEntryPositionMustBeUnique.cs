@@ -6,7 +6,6 @@ using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Basics;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

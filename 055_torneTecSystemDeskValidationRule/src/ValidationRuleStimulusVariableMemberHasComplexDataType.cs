@@ -2,12 +2,9 @@ namespace torneTec.SystemDesk.ValidationRules
 {
   using System;
   using torneTec.SystemDesk.Core;
-  using torneTec.SystemDesk.Entities.RuleMessages;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.AbstractImplementation;
   using torneTec.SystemDesk.Entities.Simulations;
   using torneTec.SystemDesk.ValidationRules.RulesEntities.Simulations;
-  using torneTec.SystemDesk.Entities.SoftwareSystems.Variables.RulesUtilities;
   using torneTec.SystemDesk.Entities.Simulations.Utilities;
   using torneTec.SystemDesk.ValidationRules.Messages;
   using torneTec.SystemDesk.ValidationRulesBase;

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.ValidationRules.RulesEntities.Communication;
 using torneTec.SystemDesk.ValidationRulesBase;
 using System;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
-using torneTec.SystemDesk.Entities.Communication.Enums;
 using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.ValidationRules

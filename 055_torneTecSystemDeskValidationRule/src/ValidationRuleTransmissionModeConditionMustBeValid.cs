@@ -4,7 +4,6 @@ using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.Basics;
 using torneTec.SystemDesk.ValidationRulesBase.Messages;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation;

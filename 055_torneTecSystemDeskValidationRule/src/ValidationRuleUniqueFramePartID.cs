@@ -2,9 +2,8 @@ namespace torneTec.SystemDesk.ValidationRules
 {
     using torneTec.SystemDesk.Entities.CommunicationSystems;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ModelChecking;
     using torneTec.SystemDesk.Entities.Systems;
-    using torneTec.SystemDesk.ValidationRules.Exceptions;
+    using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
     using torneTec.SystemDesk.ValidationRules.Properties;
     using torneTec.SystemDesk.ValidationRules.RulesEntities.Systems;
     using torneTec.SystemDesk.ValidationRulesBase;

@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Entities.Simulations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Modeling;
 using torneTec.SystemDesk.ValidationRules.Properties;
 using torneTec.SystemDesk.ValidationRules.RulesEntities.Simulations;
 using torneTec.SystemDesk.ValidationRulesBase;

@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
     using torneTec.SystemDesk.Core.Messages;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
     using torneTec.SystemDesk.ValidationRulesBase;
     using torneTec.SystemDesk.ValidationRules.Properties;
 

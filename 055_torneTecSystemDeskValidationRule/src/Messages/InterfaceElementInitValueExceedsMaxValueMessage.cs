@@ -1,7 +1,6 @@
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
 using torneTec.SystemDesk.ValidationRulesBase;
 
 namespace torneTec.SystemDesk.ValidationRules.Messages

@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Core.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Systems.InterfaceElements;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.ValidationRules.Properties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;

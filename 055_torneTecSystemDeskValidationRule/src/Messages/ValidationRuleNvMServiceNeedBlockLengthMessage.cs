@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Utilities;
 
 namespace torneTec.SystemDesk.ValidationRules.Messages
 {
