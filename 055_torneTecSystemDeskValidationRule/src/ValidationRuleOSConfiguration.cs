@@ -6,7 +6,6 @@ using System.IO;
 
 using torneTec.CmnEcuConfigBaseServices;
 using torneTec.CmnEcuConfigBaseServices.Messages;
-using torneTec.CmnEcuConfigBaseServices.Parameter;
 using torneTec.SystemDesk.ValidationRules.EcuConfigurations;
 using torneTec.SystemDesk.ValidationRules.Messages;
 using torneTec.SystemDesk.ValidationRules.Properties;
