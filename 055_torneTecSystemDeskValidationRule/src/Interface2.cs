@@ -92,7 +92,7 @@ namespace torneTec.SystemDesk.ValidationRules
 				{
 					// Only INT base types get the warning. Other base types without limits produce
 					// no message, and neither does a type whose base type cannot be read.
-					if (baseTyp == BaseTypeEnum.INT)
+					if (baseTyp == BaseTypeEnum.signed_integer)
 					{
 						// Add message LEAST-LIMITS-NOT-DEFINED
 						ruleResult.AddMessage(SoftwareSystemsRulesResource.RuleErrorDataIntLeastLimitsNotDefined, ValidationRuleSeverity.warning);
@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						{
 							isDataTypeOK = true;
 							BaseTypeEnum baseType;
-							if ((dataType.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.INT))
+							if ((dataType.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.signed_integer))
 							{
 								// The INT flag is set only after the data type has resolved, so
 								// the "int not allowed" message can only come together with a
@@ -219,7 +219,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						{
 							isDataTypeOK = true;
 							BaseTypeEnum baseType;
-							if ((dataType.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.INT))
+							if ((dataType.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.signed_integer))
 							{
 								isIntLeastNotAllowed = true;
 							}
@@ -242,7 +242,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						{
 							isDataTypeOK = true;
 							BaseTypeEnum baseType;
-							if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.INT))
+							if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.signed_integer))
 							{
 								isIntLeastNotAllowed = true;
 							}
@@ -264,7 +264,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						{
 							isDataTypeOK = true;
 							BaseTypeEnum baseType;
-							if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.INT))
+							if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.signed_integer))
 							{
 								isIntLeastNotAllowed = true;
 							}
@@ -286,7 +286,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						{
 							isDataTypeOK = true;
 							BaseTypeEnum baseType;
-							if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.INT))
+							if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.signed_integer))
 							{
 								isIntLeastNotAllowed = true;
 							}
@@ -313,7 +313,7 @@ namespace torneTec.SystemDesk.ValidationRules
 							{
 								isDataTypeOK = true;
 								BaseTypeEnum baseType;
-								if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.INT))
+								if ((dtObj.TryGetBaseType(out baseType)) && (baseType == BaseTypeEnum.signed_integer))
 								{
 									isIntLeastNotAllowed = true;
 								}

@@ -79,7 +79,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             else
             {
-                throw new Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+                throw new ValidationRulesBase.Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
             }
 
             return resultObject;

@@ -45,7 +45,7 @@ namespace torneTec.SystemDesk.ValidationRules
             {
                 // Only ClusterSignal entities may reach this rule; any other type is an internal
                 // error, not a violation.
-                throw new Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+                throw new ValidationRulesBase.Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
             }
 
             return resultObject;

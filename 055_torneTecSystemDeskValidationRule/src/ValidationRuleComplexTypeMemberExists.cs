@@ -58,7 +58,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 }
 
                 // Non-struct types are not reported here, even when a member name is set.
-                if (type.BaseType == BaseTypeEnum.Struct)
+                if (type.BaseType == BaseTypeEnum.structure)
                 {
                     // Check whether the member exists at all.
                     var memberDataType = DataTypeHelpers.DetermineDataTypeForComplexMember(type, complexTypeMemberName);

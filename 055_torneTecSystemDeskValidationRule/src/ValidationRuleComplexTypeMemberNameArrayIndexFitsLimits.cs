@@ -56,7 +56,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
                 // Stops when the type is neither a struct nor an array with a positive width; a
                 // struct always goes on to member resolution.
-                if ((visibleDataType.BaseType != BaseTypeEnum.Struct) && ((!visibleDataType.CheckGetArrayWidth()) || (!visibleDataType.ArrayWidth.HasValue) || (visibleDataType.ArrayWidth <= 0)))
+                if ((visibleDataType.BaseType != BaseTypeEnum.structure) && ((!visibleDataType.CheckGetArrayWidth()) || (!visibleDataType.ArrayWidth.HasValue) || (visibleDataType.ArrayWidth <= 0)))
                 {
                     // Wrong or insufficient data type: Nothing to check.
                     return ruleResult;
@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 // For a non-struct array the member name is checked against the variable's own
                 // type.
                 var memberDataType = visibleDataType;
-                if (visibleDataType.BaseType == BaseTypeEnum.Struct)
+                if (visibleDataType.BaseType == BaseTypeEnum.structure)
                 {
                     memberDataType = DataTypeHelpers.DetermineDataTypeForComplexMember(visibleDataType, complexTypeMemberName);
                 }

@@ -15,7 +15,6 @@ namespace torneTec.SystemDesk.ValidationRules
   using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using Properties;
   using ValidationRulesBase;
-  using RulesEntities = ValidationRules.RulesEntities;
 
   /// <summary>
   /// A rule that checks whether the <see cref="T:torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElementValue.InitValue">init value</see> is valid with regard to its <see cref="T:torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElementValue.DataType">data type</see>.

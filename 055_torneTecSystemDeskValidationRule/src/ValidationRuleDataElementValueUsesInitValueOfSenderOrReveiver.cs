@@ -12,7 +12,6 @@ namespace torneTec.SystemDesk.ValidationRules
   using Entities.SoftwareSystems.Variables;
   using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
   using ValidationRulesBase;
-  using RulesEntities = ValidationRules.RulesEntities;
 
   /// <summary>
   /// A rule that checks whether exactly one <see cref="T:torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElementValue.InitValue">init value</see> is set for the data elements in the communication pair.

@@ -148,9 +148,9 @@ namespace torneTec.SystemDesk.ValidationRules
                 // type leaves nothing to compare against, so these count as handled without a
                 // message.
                 if (dataTypeAssociatedConstant.DataType == null ||
-                    dataTypeAssociatedConstant.DataType.BaseType == BaseTypeEnum.BOOLEAN ||
-                    dataTypeAssociatedConstant.DataType.BaseType == BaseTypeEnum.FLOAT ||
-                    dataTypeAssociatedConstant.DataType.BaseType == BaseTypeEnum.STRING)
+                    dataTypeAssociatedConstant.DataType.BaseType == BaseTypeEnum.boolean ||
+                    dataTypeAssociatedConstant.DataType.BaseType == BaseTypeEnum.float32 ||
+                    dataTypeAssociatedConstant.DataType.BaseType == BaseTypeEnum.String)
                 {
                     return true;
                 }
@@ -188,7 +188,7 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             // Types that cannot truncate, or a missing type, end the check early; the scaling case
             // is handled later in the truncation test itself.
-            if (dataType == null || dataType.BaseType == BaseTypeEnum.BOOLEAN || dataType.BaseType == BaseTypeEnum.FLOAT)
+            if (dataType == null || dataType.BaseType == BaseTypeEnum.boolean || dataType.BaseType == BaseTypeEnum.float32)
             {
                 return;
             }
@@ -270,8 +270,8 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             // A scaled type maps the stored value through its conversion, so fractional physical
             // values are expected there and are never reported.
-            if (resultingType.BaseType == BaseTypeEnum.FLOAT ||
-                resultingType.BaseType == BaseTypeEnum.BOOLEAN ||
+            if (resultingType.BaseType == BaseTypeEnum.float32 ||
+                resultingType.BaseType == BaseTypeEnum.boolean ||
                 resultingType.Scaling != null)
             {
                 return false;

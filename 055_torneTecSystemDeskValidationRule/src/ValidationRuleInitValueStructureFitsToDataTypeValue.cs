@@ -128,7 +128,7 @@ namespace torneTec.SystemDesk.ValidationRules
                         // Strings, structures, unions and types with a fixed array width are not
                         // simple values, so an associated constant of such a type is reported as
                         // the wrong kind and no limit check is done.
-                        if (dataTypeValue.DataType.BaseType == BaseTypeEnum.STRING ||
+                        if (dataTypeValue.DataType.BaseType == BaseTypeEnum.String ||
                             dataTypeValue.DataType.BaseType == BaseTypeEnum.STRUCT ||
                             dataTypeValue.DataType.BaseType == BaseTypeEnum.UNION ||
                             (dataTypeValue.DataType.CheckGetArrayWidth() == true &&

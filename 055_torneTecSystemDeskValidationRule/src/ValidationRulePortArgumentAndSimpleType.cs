@@ -75,8 +75,8 @@ namespace torneTec.SystemDesk.ValidationRules
                        // identical messages.
                        if (argType != null
                         && ((argType.BaseType == BaseTypeEnum.RECORD
-                           || argType.BaseType == BaseTypeEnum.STRING
-                           || argType.BaseType == BaseTypeEnum.FLOAT)
+                           || argType.BaseType == BaseTypeEnum.String
+                           || argType.BaseType == BaseTypeEnum.float32)
                         || (argType.CheckGetArrayWidth() == true
                         && argType.ArrayWidth != null)))
                         {
@@ -99,8 +99,8 @@ namespace torneTec.SystemDesk.ValidationRules
                         // DataTypeValue instead of DataType.
                         if (argValueType != null
                          && ((argValueType.BaseType == BaseTypeEnum.RECORD
-                            || argValueType.BaseType == BaseTypeEnum.STRING
-                            || argValueType.BaseType == BaseTypeEnum.FLOAT)
+                            || argValueType.BaseType == BaseTypeEnum.String
+                            || argValueType.BaseType == BaseTypeEnum.float32)
                          || (argValueType.CheckGetArrayWidth() == true
                          && argValueType.ArrayWidth != null)))
                         {

@@ -62,7 +62,7 @@ namespace torneTec.SystemDesk.ValidationRules
             {
                 // Only RteConfiguration entities may reach this rule; any other type is an
                 // internal error.
-                throw new Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+                throw new ValidationRulesBase.Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
             }
             return resultObject;
         }

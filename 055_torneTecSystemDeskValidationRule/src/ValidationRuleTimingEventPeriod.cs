@@ -48,7 +48,7 @@ namespace torneTec.SystemDesk.ValidationRules
             {
                 // Only TimingEvent entities may reach this rule; any other type is an internal
                 // error.
-                throw new Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
+                throw new ValidationRulesBase.Exceptions.ValidationRulesInternalErrorException(Properties.Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
             }
 
             return resultObject;

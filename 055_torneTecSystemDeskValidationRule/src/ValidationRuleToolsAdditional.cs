@@ -80,27 +80,27 @@ namespace torneTec.SystemDesk.ValidationRules
             switch (baseType)
             {
 
-                case BaseTypeEnum.BOOLEAN:
+                case BaseTypeEnum.boolean:
                     return 1d;
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     return (double)(Single.MaxValue);
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     return (double)(Double.MaxValue);
-                case BaseTypeEnum.INT_16:
+                case BaseTypeEnum.sint16:
                     return (double)(Int16.MaxValue);                    
-                case BaseTypeEnum.INT_32:
+                case BaseTypeEnum.sint32:
                     return (double)(Int32.MaxValue);                   
-                case BaseTypeEnum.INT_8:
+                case BaseTypeEnum.sint8:
                     return (double)(sbyte.MaxValue);                    
-                case BaseTypeEnum.UINT_16:
+                case BaseTypeEnum.uint16:
                     return (double)(UInt16.MaxValue);                    
 
-                case BaseTypeEnum.UINT_32:
+                case BaseTypeEnum.uint32:
                     return (double)(UInt32.MaxValue);                    
-                case BaseTypeEnum.UINT_8:
-                case BaseTypeEnum.UCHAR:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.String:
                     return (double)(byte.MaxValue);                   
-                case BaseTypeEnum.F_BIT:
+                case BaseTypeEnum.bitfield:
                     // For F_BIT the maximum is 2 to the power of numberOfBits, for example 256 for
                     // 8 bits. No other base type uses numberOfBits.
                     return Math.Pow(2, numberOfBits);
@@ -123,26 +123,26 @@ namespace torneTec.SystemDesk.ValidationRules
             switch (baseType)
             {
 
-                case BaseTypeEnum.BOOLEAN:
+                case BaseTypeEnum.boolean:
                     return 0d;
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     return (double)(Single.MinValue);
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     return (double)(Double.MinValue);
-                case BaseTypeEnum.INT_16:
+                case BaseTypeEnum.sint16:
                     return (double)(Int16.MinValue);
-                case BaseTypeEnum.INT_32:
+                case BaseTypeEnum.sint32:
                     return (double)(Int32.MinValue);
-                case BaseTypeEnum.INT_8:
+                case BaseTypeEnum.sint8:
                     return (double)(sbyte.MinValue);
-                case BaseTypeEnum.UINT_16:
+                case BaseTypeEnum.uint16:
                     return (double)(UInt16.MinValue);
 
-                case BaseTypeEnum.UINT_32:
+                case BaseTypeEnum.uint32:
                     return (double)(UInt32.MinValue);
-                case BaseTypeEnum.UINT_8:
+                case BaseTypeEnum.uint8:
                     return (double)(byte.MinValue);
-                case BaseTypeEnum.F_BIT:
+                case BaseTypeEnum.bitfield:
                     return (double)(ulong.MinValue);
                 default:
                     return Double.NaN;
@@ -446,7 +446,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     // A complex constant needs a STRUCTURE base type with at least one element and
                     // exactly as many elements as the constant has portions. Only the first
                     // failing condition is reported.
-                    if (dataType.BaseType != BaseTypeEnum.STRUCTURE)
+                    if (dataType.BaseType != BaseTypeEnum.structure)
                     {
                         ruleResult.AddMessage(new ValidationRuleDataTypeBaseTypeNotStructureMessage(ruleName, element, nestedDataTypeInfos.GetNestedDataTypeNames()));
                         isValid = false;
@@ -510,7 +510,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
             // These three structural checks are exclusive. Only the first failing one is reported,
             // and limits and base-type ranges are skipped once any of them fails.
-            if (dataType.BaseType == BaseTypeEnum.STRUCTURE)
+            if (dataType.BaseType == BaseTypeEnum.structure)
             {
                 ruleResult.AddMessage(new ValidationRuleDataTypeDataTypeInvalidStructureAndScalarMessage(ruleName, element, nestedDataTypeInfos.GetNestedDataTypeNames()));
                 isValid = false;
@@ -937,31 +937,31 @@ namespace torneTec.SystemDesk.ValidationRules
 
             switch (baseType)
             {
-                case BaseTypeEnum.BOOLEAN:
+                case BaseTypeEnum.boolean:
                     return (internalValue>=0);
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     return (internalValue>=Single.MinValue);
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     return (internalValue >= Double.MinValue);
-                case BaseTypeEnum.INT_16:
+                case BaseTypeEnum.sint16:
                     return (internalValue >= Int16.MinValue);
 
-                case BaseTypeEnum.INT_32:
+                case BaseTypeEnum.sint32:
                     return (internalValue >= Int32.MinValue);
 
-                case BaseTypeEnum.INT_8:
+                case BaseTypeEnum.sint8:
                     return (internalValue >= sbyte.MinValue);
 
-                case BaseTypeEnum.UINT_16:
+                case BaseTypeEnum.uint16:
                     return (internalValue >= UInt16.MinValue);
 
 
-                case BaseTypeEnum.UINT_32:
+                case BaseTypeEnum.uint32:
                     return (internalValue >= UInt32.MinValue);
-                case BaseTypeEnum.UINT_8:
-                case BaseTypeEnum.UCHAR:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.String:
                     return (internalValue >= byte.MinValue);                                        
-                case BaseTypeEnum.F_BIT:
+                case BaseTypeEnum.bitfield:
                     return (internalValue >= 0);   
 
                 default:
@@ -1005,31 +1005,31 @@ namespace torneTec.SystemDesk.ValidationRules
 
             switch (baseType)
             {
-                case BaseTypeEnum.BOOLEAN:
+                case BaseTypeEnum.boolean:
                     return (internalValue <= 1);
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     return (internalValue <= Single.MaxValue);
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     return (internalValue <= Double.MaxValue);
-                case BaseTypeEnum.INT_16:
+                case BaseTypeEnum.sint16:
                     return (internalValue <= Int16.MaxValue);
 
-                case BaseTypeEnum.INT_32:
+                case BaseTypeEnum.sint32:
                     return (internalValue <= Int32.MaxValue);
 
-                case BaseTypeEnum.INT_8:
+                case BaseTypeEnum.sint8:
                     return (internalValue <= sbyte.MaxValue);
 
-                case BaseTypeEnum.UINT_16:
+                case BaseTypeEnum.uint16:
                     return (internalValue <= UInt16.MaxValue);
 
 
-                case BaseTypeEnum.UINT_32:
+                case BaseTypeEnum.uint32:
                     return (internalValue <= UInt32.MaxValue);
-                case BaseTypeEnum.UINT_8:
-                case BaseTypeEnum.UCHAR:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.String:
                     return (internalValue <= byte.MaxValue);
-                case BaseTypeEnum.F_BIT:
+                case BaseTypeEnum.bitfield:
                     // The upper bound for F_BIT is inclusive of 2 to the power of numberOfBits.
                     // With 3 bits, 8 passes and 9 fails. The value matches GetBaseTypeMaximum for
                     // F_BIT.
@@ -1124,33 +1124,33 @@ namespace torneTec.SystemDesk.ValidationRules
             // instead.
             switch (baseType)
             {
-                case BaseTypeEnum.BOOLEAN:
+                case BaseTypeEnum.boolean:
                     // BOOLEAN is not rounded, so only exactly 0 or exactly 1 is valid. A value of
                     // 0.5 or 1.0001 is rejected.
                     isValid = ((internalValue==1) || (internalValue==0))?(true):(false);
                     break;
-                case BaseTypeEnum.INT_8:
+                case BaseTypeEnum.sint8:
                     isValid = ((internalValue <= sbyte.MaxValue) && (internalValue >= sbyte.MinValue));
                     break;
-                case BaseTypeEnum.UINT_8:
-                case BaseTypeEnum.UCHAR:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.String:
                     isValid = ((internalValue <= byte.MaxValue) && (internalValue >= byte.MinValue));
                     break;
-                case BaseTypeEnum.INT_16:
+                case BaseTypeEnum.sint16:
                     isValid = ((internalValue <= Int16.MaxValue) && (internalValue >= Int16.MinValue));
                     break;
-                case BaseTypeEnum.UINT_16:
+                case BaseTypeEnum.uint16:
                     isValid = ((internalValue <= UInt16.MaxValue) && (internalValue >= UInt16.MinValue));
                     break;
 
-                case BaseTypeEnum.INT_32:
+                case BaseTypeEnum.sint32:
                     isValid = ((internalValue <= Int32.MaxValue) && (internalValue >= Int32.MinValue));
                     break;
 
-                case BaseTypeEnum.UINT_32:
+                case BaseTypeEnum.uint32:
                     isValid = ((internalValue <= UInt32.MaxValue) && (internalValue >= UInt32.MinValue));
                     break;
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     // For FLOAT, NaN and both infinities count as valid. Only finite values
                     // outside the single-precision range are rejected.
                     if (Double.IsNaN(internalValue) || Double.IsNegativeInfinity(internalValue) || Double.IsPositiveInfinity(internalValue))
@@ -1162,11 +1162,11 @@ namespace torneTec.SystemDesk.ValidationRules
                         isValid = ((internalValue <= Single.MaxValue) && (internalValue >= Single.MinValue));
                     }
                     break;
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     // Every double value is valid for DOUBLE, including NaN and infinities.
                     isValid = true;
                     break;
-                case BaseTypeEnum.F_BIT:
+                case BaseTypeEnum.bitfield:
                     // For F_BIT the range is 0 up to and including 2 to the power of numberOfBits.
                     // For 4 bits that is 0 to 16.
                     isValid = ((internalValue >= 0) && (internalValue <= Math.Pow(2,numberOfBits)));
@@ -1188,12 +1188,12 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             switch (baseType)
             {
-                case BaseTypeEnum.INT_8:
-                case BaseTypeEnum.INT_16:
-                case BaseTypeEnum.INT_32:
-                case BaseTypeEnum.UINT_8:
-                case BaseTypeEnum.UINT_16:
-                case BaseTypeEnum.UINT_32:
+                case BaseTypeEnum.sint8:
+                case BaseTypeEnum.sint16:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.uint16:
+                case BaseTypeEnum.uint32:
                     return true;
                 default:
                     return false;

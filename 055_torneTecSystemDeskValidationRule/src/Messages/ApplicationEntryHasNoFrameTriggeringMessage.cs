@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1170 identifies this warning; keep it unique within these messages.
       this.MessageCode = 1170;
       // Warning severity, matching the WarningMessage base class.
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

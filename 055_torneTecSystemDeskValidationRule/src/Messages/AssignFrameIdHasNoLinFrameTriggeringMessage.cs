@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1171 identifies this warning under the shared module numbers.
       this.MessageCode = 1171;
       // Warning severity, matching the WarningMessage base class.
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1172 identifies this warning; the module numbers are the same in all these messages.
       this.MessageCode = 1172;
       // Warning severity, matching the WarningMessage base class.
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

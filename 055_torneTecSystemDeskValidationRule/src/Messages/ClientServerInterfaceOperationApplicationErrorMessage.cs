@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.SubModuleNumber = 1000;
       // Code 1226 identifies this error under the shared module numbers.
       this.MessageCode = 1226;
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

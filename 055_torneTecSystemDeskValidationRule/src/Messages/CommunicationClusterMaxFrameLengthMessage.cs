@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1250;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             // The three out values are a display key (kvp), a reference for the element link
@@ -64,7 +64,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1251;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -121,7 +121,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1265;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -179,7 +179,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1252;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             String kvp, refId, id;
             // The ECU is linked here and again after the group. Both links are counted as
@@ -246,7 +246,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1268;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
 
@@ -373,7 +373,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1205;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -405,7 +405,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1204;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -441,7 +441,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1208;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -479,7 +479,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1201;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // Only the id of the first element is kept, so the trailing id belongs to the checked
             // element and not to the timing event linked last.
@@ -528,7 +528,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1234;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -561,7 +561,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1202;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // The local is named entityKvp so that it does not hide the kvp parameter, which is
             // the caller's module configuration text.
@@ -599,7 +599,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1209;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String entityKvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out entityKvp, out refId, out id);
@@ -633,7 +633,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1233;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -666,7 +666,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1203;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -699,7 +699,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1207;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -733,7 +733,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1253;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(runnable, out kvp, out refId, out id);
@@ -765,7 +765,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1254;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(runnable, out kvp, out refId, out id);
@@ -797,7 +797,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1284;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -830,7 +830,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1287;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -894,7 +894,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1288;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             String kvp, refId, id;
             EntityMessageHelper.GetEntityMessageInfos(entity, out kvp, out refId, out id);
@@ -929,7 +929,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1293;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             String kvp1, refId1, id1, kvp2, refId2, id2;
             // Both lookups run first, with separate variables, so neither result overwrites the
@@ -973,7 +973,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1306;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // As in code 1201, the trailing id is the first element's, through the returned value.
             String id = AddElementLink(entity);

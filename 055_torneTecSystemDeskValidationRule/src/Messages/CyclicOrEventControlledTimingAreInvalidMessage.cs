@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1184 identifies this error; keep it unique within these messages.
       this.MessageCode = 1184;
       // Error severity, matching the ErrorMessage base class.
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

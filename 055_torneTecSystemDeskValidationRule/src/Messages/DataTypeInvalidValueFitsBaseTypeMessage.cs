@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1262 together with main module 100 and sub module 1000 identifies this message,
             // so it must stay unique among the validation messages.
             this.MessageCode = 1262;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string parameterText;
             string parameterTypeText;
             string visibleQualifiedName;

@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.SubModuleNumber = 1000;
       // Code 1241 identifies this error, next to 1242, which is used for the last-bit check.
       this.MessageCode = 1241;
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

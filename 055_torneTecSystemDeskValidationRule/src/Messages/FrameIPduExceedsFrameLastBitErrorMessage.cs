@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.SubModuleNumber = 1000;
       // Code 1242 identifies this error, next to 1241, which is used for the first-bit check.
       this.MessageCode = 1242;
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

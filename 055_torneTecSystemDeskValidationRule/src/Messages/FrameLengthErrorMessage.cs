@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1245 is this message's identifier under the shared module numbers.
       this.MessageCode = 1245;
       // Error severity, matching the ErrorMessage base class.
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1189 must stay unique among these messages, since the module numbers are shared.
       this.MessageCode = 1189;
       // This is a warning, which matches the WarningMessage base class; keep the two consistent.
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1190 identifies this warning; the module and sub module numbers are the same in all
       // these messages.
       this.MessageCode = 1190;
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

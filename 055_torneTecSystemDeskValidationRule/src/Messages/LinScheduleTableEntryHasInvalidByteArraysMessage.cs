@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // message.
       this.MessageCode = 1192;
       // This is reported as a warning, not an error, which matches the base class.
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

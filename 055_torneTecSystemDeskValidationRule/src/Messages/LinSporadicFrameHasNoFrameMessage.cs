@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.SubModuleNumber = 1000;
       // Code 1193 is this message's identifier within the shared module numbers.
       this.MessageCode = 1193;
-      this.Severity = Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       string entityTypeName;
       string messageParameter;
       string entityName;

@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1140;
-			Severity = torneTec.SystemDesk.Core.Severity.Abort;
+			Severity = torneTec.Common.MessageHandler.Severity.Fatal;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			// GetEntityMessageInfos fills all three out values from the entity.
@@ -49,7 +49,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1213;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			// If the name comes back null or empty, only the module name is added. The entity
@@ -75,7 +75,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1212;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -97,7 +97,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1218;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -123,7 +123,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1222;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -145,7 +145,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1221;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -167,7 +167,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1220;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -189,7 +189,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1219;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -211,7 +211,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1217;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -237,7 +237,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1223;
-			Severity = torneTec.SystemDesk.Core.Severity.Warning;
+			Severity = torneTec.Common.MessageHandler.Severity.Warning;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -263,7 +263,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1235;
-			Severity = torneTec.SystemDesk.Core.Severity.Warning;
+			Severity = torneTec.Common.MessageHandler.Severity.Warning;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -285,7 +285,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1214;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -307,7 +307,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1215;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -329,7 +329,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1216;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -351,7 +351,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1211;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -373,7 +373,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1224;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -395,7 +395,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1210;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -446,7 +446,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1308;
-			Severity = torneTec.SystemDesk.Core.Severity.Warning;
+			Severity = torneTec.Common.MessageHandler.Severity.Warning;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -475,7 +475,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1309;
-			Severity = torneTec.SystemDesk.Core.Severity.Warning;
+			Severity = torneTec.Common.MessageHandler.Severity.Warning;
 			
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(element, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -510,7 +510,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1200;
-			Severity = torneTec.SystemDesk.Core.Severity.Warning;
+			Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -540,7 +540,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1239;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -569,7 +569,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1240;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -601,7 +601,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1238;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -626,7 +626,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1185;
-			Severity = torneTec.SystemDesk.Core.Severity.Warning;
+			Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -654,7 +654,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1186;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -678,7 +678,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1180;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -702,7 +702,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1187;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -730,7 +730,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1320;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);
@@ -759,7 +759,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			MainModuleNumber = 100;
 			SubModuleNumber = 1000;
 			MessageCode = 1183;
-			Severity = torneTec.SystemDesk.Core.Severity.Error;
+			Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 			string entityName, entityModuleName, entityModuleNumberInfo;
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityMessageHelper.GetEntityMessageInfos(entity, out entityName, out entityModuleName, out entityModuleNumberInfo);

@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.SubModuleNumber = 1000;
       // Code 1228 is separate from this message's neighbours; only the code tells messages apart.
       this.MessageCode = 1228;
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 				this.MainModuleNumber = 100;
 	            this.SubModuleNumber = 1000;
 	            this.MessageCode = 1299;
-	            this.DialogFormat = DialogFormat.HtmlFormatted;
+	            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
 	            
 				string parameterName, parameterType, QName;
 	            // QName holds the composition's qualified name.

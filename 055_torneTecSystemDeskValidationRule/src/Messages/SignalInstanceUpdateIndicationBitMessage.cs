@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1248 is this message's identifier within the shared module numbers.
       this.MessageCode = 1248;
       // Error severity, matching the ErrorMessage base class.
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

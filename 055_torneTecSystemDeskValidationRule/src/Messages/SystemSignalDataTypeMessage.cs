@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // Code 1247 is this message's identifier, next to 1248, which is used for the signal
       // instance check.
       this.MessageCode = 1247;
-      this.Severity = Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       string entityTypeName;
       string messageParameter;
       string entityName;

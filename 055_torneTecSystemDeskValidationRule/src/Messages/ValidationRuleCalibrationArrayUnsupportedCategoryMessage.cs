@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
    public class ValidationRuleCalibrationArrayUnsupportedCategoryMessage : RawMessage
    {
       public ValidationRuleCalibrationArrayUnsupportedCategoryMessage(BaseElement testedEntity, string ruleName, string pathToElement, string category)
-         : base(Severity.SDStateError)
+         : base(torneTec.SystemDesk.Core.Severity.Error)
       {
          ModuleName = Resources.SystemDeskComponentName;
          MainModuleNumber = 100;

@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             SubModuleNumber = 1000;
             MessageCode = 1229;
             // Warning severity, so this finding does not count as an error.
-            Severity = Severity.SDStateWarning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // add message parameters:
             string messageKey, messageEntry, pathToElement;

@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 
             MessageCode = 1264;
 
-			 Severity = Severity.Error;
+			 Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityMessageName;
 

@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
     {
       // The base constructor runs first and sets Warning. Assigning Error here overrides it, while
       // the parameters and the code 1305 stay the same as in the base message.
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
     }
     #endregion
   }

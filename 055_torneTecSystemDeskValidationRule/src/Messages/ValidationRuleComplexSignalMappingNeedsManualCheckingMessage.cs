@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 
       // Warning is the default severity here. The RTE subclass raises it to Error after this
       // constructor has run.
-      this.Severity = torneTec.SystemDesk.Core.Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       
       string entityName;
       string entityPath;

@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1087;
-            Severity = Severity.SDStateError;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // add message parameters:
             string messageKey, messageEntry, pathToElement;

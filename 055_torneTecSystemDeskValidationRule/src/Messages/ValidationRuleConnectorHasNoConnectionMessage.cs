@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // 1057 identifies this message. It is reported as a warning, not as an error.
       this.MessageCode = 1057;
 
-      this.Severity = torneTec.SystemDesk.Core.Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       
       string entityName;
       string entityPath;

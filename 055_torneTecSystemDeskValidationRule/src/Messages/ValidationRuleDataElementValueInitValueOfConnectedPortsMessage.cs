@@ -23,7 +23,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MessageCode = 1230;
             // Warning severity, unlike most messages here, so this finding does not count as an
             // error.
-            Severity = Severity.SDStateWarning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // add message parameters:
             string messageKey, messageEntry, pathToElement;

@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 
             //rocket registration based message logging only needs the message code
             this.MessageCode = 1006;
-            this.Severity = Severity.Warning;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // These are filled from the entity by GetEntityMessageInfos.
             string moduleName = null;

@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.SubModuleNumber = 1000;
       this.MessageCode = 1047;
 
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       
       string entityName;
       string entityPath;

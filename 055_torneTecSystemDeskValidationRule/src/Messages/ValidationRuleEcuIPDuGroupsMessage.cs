@@ -30,7 +30,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // in this set.
       this.MessageCode = 1266;
 
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       
       string entityName;
       string entityPath;

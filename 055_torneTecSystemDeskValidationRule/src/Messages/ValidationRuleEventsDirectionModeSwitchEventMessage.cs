@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // 1067 is the lowest code among these messages. It uses module 100 and sub-module 1000
             // like the rest.
             this.MessageCode = 1067;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

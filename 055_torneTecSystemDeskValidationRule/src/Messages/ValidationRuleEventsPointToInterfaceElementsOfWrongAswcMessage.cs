@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.SubModuleNumber = 1000;
             // Code 1121, for events that point to interface elements of the wrong Aswc.
             this.MessageCode = 1121;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.SubModuleNumber = 1000;
             // Code 1122. Severity is fixed at Error, in step with the ErrorMessage base.
             this.MessageCode = 1122;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // 1068 is the lower-limit partner of 1074 for init values checked against the base
             // type.
             this.MessageCode = 1068;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.SubModuleNumber = 1000;
             // 1070 is the open-interval max message; 1069 is its closed counterpart.
             this.MessageCode = 1070;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // 1071 is the closed interval and 1072 the open one. Callers choose the class; nothing
             // here checks which interval kind applies.
             this.MessageCode = 1071;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.MessageCode = 1232;
             // Severity and the InfoMessage base express the same level, so keep them in step when
             // changing either.
-            this.Severity = torneTec.SystemDesk.Core.Severity.Info;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Info;
             string reference;
             string caption;
             string details;

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1074, for an init value above the base type's upper limit. 1068 is the
             // lower-limit counterpart.
             this.MessageCode = 1074;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

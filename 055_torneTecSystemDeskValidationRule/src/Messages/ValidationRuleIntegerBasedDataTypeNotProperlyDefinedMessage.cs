@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.MainModuleNumber = 100;
             this.SubModuleNumber = 1000;
             this.MessageCode = 1126;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Warning;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
             string reference;
             string caption;
             string details;

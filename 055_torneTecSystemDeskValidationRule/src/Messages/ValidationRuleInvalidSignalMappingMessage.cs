@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // in this set.
       this.MessageCode = 1267;
 
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       
       string entityName;
       string entityPath;

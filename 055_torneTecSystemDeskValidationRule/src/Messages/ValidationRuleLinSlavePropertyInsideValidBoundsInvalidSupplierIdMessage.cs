@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.MessageCode = 1051;
 
       // This message derives from WarningMessage and also sets its severity to Warning explicitly.
-      this.Severity = torneTec.SystemDesk.Core.Severity.Warning;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
       
       string entityName;
       string entityPath;

@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.SubModuleNumber = 1000;
             // Code 1076, the upper-limit partner of 1075 for the maximum value.
             this.MessageCode = 1076;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

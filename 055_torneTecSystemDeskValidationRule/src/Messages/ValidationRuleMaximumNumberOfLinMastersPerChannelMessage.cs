@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.MessageCode = 1055;
 
       // This is an error, not a warning like the LIN slave bounds messages.
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       
       string entityName;
       string entityPath;

@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // 1077 is the lower-limit counterpart of 1078. Swapping the two codes would attach
             // each code to the other limit.
             this.MessageCode = 1077;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

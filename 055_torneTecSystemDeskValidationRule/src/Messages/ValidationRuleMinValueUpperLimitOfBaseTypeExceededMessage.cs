@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.SubModuleNumber = 1000;
             // 1078 pairs with 1077, the lower-limit variant for the minimum value.
             this.MessageCode = 1078;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1116. Giving another message the same code would make the two indistinguishable
             // by code.
             this.MessageCode = 1116;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

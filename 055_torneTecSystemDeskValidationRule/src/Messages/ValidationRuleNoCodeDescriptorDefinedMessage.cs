@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1123. The base class and the Severity value express the same level, so change
             // them together.
             this.MessageCode = 1123;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Warning;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
             string reference;
             string caption;
             string details;

@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1117. Module numbers 100 and 1000 are the same for every validation rule
             // message shown.
             this.MessageCode = 1117;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

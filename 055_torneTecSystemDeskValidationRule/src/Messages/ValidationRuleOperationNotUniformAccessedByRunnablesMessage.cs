@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.MainModuleNumber = 100;
             this.SubModuleNumber = 1000;
             this.MessageCode = 1119;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

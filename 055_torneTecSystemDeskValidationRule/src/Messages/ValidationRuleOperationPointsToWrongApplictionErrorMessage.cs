@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1102. The severity below is set explicitly to Error, in step with the
             // ErrorMessage base class.
             this.MessageCode = 1102;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

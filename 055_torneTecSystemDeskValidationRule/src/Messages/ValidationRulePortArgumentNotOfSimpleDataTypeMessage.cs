@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // Code 1115 has to stay distinct from the other codes that share module 100 and
             // sub-module 1000.
             this.MessageCode = 1115;
-            this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Error;
             string reference;
             string caption;
             string details;

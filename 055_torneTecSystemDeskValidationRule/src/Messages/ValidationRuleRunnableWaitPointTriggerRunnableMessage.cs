@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 
             //rocket registration based message logging only needs the message code
             this.MessageCode = 1107;
-            this.Severity = Severity.Warning;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // These locals are reused below for the wait point, the RTE event and the second
             // runnable, so each lookup overwrites the previous values.

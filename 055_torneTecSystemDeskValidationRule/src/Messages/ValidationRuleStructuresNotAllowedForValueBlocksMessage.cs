@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 
             //rocket registration based message logging only needs the message code
             this.MessageCode = 1099;
-            this.Severity = Severity.Warning;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // These are filled from the entity by GetEntityMessageInfos.
             string moduleName = null;

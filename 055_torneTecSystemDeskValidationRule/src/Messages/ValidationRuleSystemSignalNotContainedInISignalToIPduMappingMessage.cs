@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       // meant.
       this.MessageCode = 1048;
 
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       
       string entityName;
       string entityPath;

@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
       this.MessageCode = 1058;
 
       // This is an error-level message, unlike the unconnected-connector warning (1057).
-      this.Severity = torneTec.SystemDesk.Core.Severity.Error;
+      this.Severity = torneTec.Common.MessageHandler.Severity.Error;
       
       string entityName;
       string entityPath;

@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             this.MainModuleNumber = 100;
             this.SubModuleNumber = 1000;
             this.MessageCode = 1244;
-            this.Severity = Severity.Warning;
+            this.Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // These are filled by GetEntityMessageInfos for the simulation system. Only its
             // element reference is used, as the last parameter.

@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1311;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // This leading parameter is always added, even as an empty string for other entity
             // kinds, so the entity parameter that follows always stays in the second position of
@@ -80,7 +80,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1312;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // Parameters are positional. The order here is kind of the first entity, the first
             // entity, the task name, the kind of the second entity, then the second entity.
@@ -157,7 +157,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1313;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             // The entity parameter comes first, then the rule name, then the property name. The
             // same order is used by most messages in this file.
@@ -195,7 +195,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1316;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -229,7 +229,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1317;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -261,7 +261,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1318;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             // str [Path to the definition file]
             AddParameter(moduleConfiguration.DefinitionFilename);
@@ -300,7 +300,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1322;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -356,7 +356,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1323;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -393,7 +393,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1024;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -428,7 +428,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1023;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -463,7 +463,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1022;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -498,7 +498,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1021;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -533,7 +533,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1020;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -568,7 +568,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1019;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -603,7 +603,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1018;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -638,7 +638,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1017;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -673,7 +673,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1016;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -708,7 +708,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1015;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -743,7 +743,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1014;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -778,7 +778,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1013;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
@@ -813,7 +813,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1012;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 
             string entityName;
@@ -849,7 +849,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1011;
-            Severity= Severity.Warning;
+            Severity= torneTec.Common.MessageHandler.Severity.Warning;
 
 
             string entityName;
@@ -888,7 +888,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1010;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
 
             string entityName;
@@ -927,7 +927,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1009;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
             string entityName;
             string entityType;
@@ -964,7 +964,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MessageCode = 1008;
             // This is the only message in this file with info severity. The parameter layout is
             // the same as in the error and warning messages built from a rule name and an entity.
-            Severity = Severity.Info;
+            Severity = torneTec.Common.MessageHandler.Severity.Info;
 
             string entityName;
             string entityType;
@@ -1035,7 +1035,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1007;
-            Severity = Severity.Error;
+            Severity = torneTec.Common.MessageHandler.Severity.Error;
 
   
             string entityName;
@@ -1074,7 +1074,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             MainModuleNumber = 100;
             SubModuleNumber = 1000;
             MessageCode = 1236;
-            Severity = Severity.Warning;
+            Severity = torneTec.Common.MessageHandler.Severity.Warning;
 
             string entityName;
             string entityType;
