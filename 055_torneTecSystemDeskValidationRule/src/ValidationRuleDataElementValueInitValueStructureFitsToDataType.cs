@@ -358,21 +358,21 @@ namespace torneTec.SystemDesk.ValidationRules
       switch (dataType.BaseType) {
         case BaseTypeEnum.boolean:
           return 0 <= value;
-        case BaseTypeEnum.float32Bit:
+        case BaseTypeEnum.float32:
           return float.MinValue <= value;
-        case BaseTypeEnum.float64Bit:
+        case BaseTypeEnum.float64:
           return double.MinValue <= value;
-        case BaseTypeEnum.int16Bit:
+        case BaseTypeEnum.sint16:
           return short.MinValue <= value;
-        case BaseTypeEnum.int32Bit:
+        case BaseTypeEnum.sint32:
           return int.MinValue <= value;
-        case BaseTypeEnum.int8Bit:
+        case BaseTypeEnum.sint8:
           return sbyte.MinValue <= value;
-        case BaseTypeEnum.uint16Bit:
+        case BaseTypeEnum.uint16:
           return 0 <= value;
-        case BaseTypeEnum.uint32Bit:
+        case BaseTypeEnum.uint32:
           return 0 <= value;
-        case BaseTypeEnum.uint8Bit:
+        case BaseTypeEnum.uint8:
           return 0 <= value;
         case BaseTypeEnum.dataTypeReference:
         case BaseTypeEnum.enumeration:
@@ -393,21 +393,21 @@ namespace torneTec.SystemDesk.ValidationRules
       switch (dataType.BaseType) {
         case BaseTypeEnum.boolean:
           return 1 >= value;
-        case BaseTypeEnum.float32Bit:
+        case BaseTypeEnum.float32:
           return float.MaxValue >= value;
-        case BaseTypeEnum.float64Bit:
+        case BaseTypeEnum.float64:
           return double.MaxValue >= value;
-        case BaseTypeEnum.int16Bit:
+        case BaseTypeEnum.sint16:
           return short.MaxValue >= value;
-        case BaseTypeEnum.int32Bit:
+        case BaseTypeEnum.sint32:
           return int.MaxValue >= value;
-        case BaseTypeEnum.int8Bit:
+        case BaseTypeEnum.sint8:
           return sbyte.MaxValue >= value;
-        case BaseTypeEnum.uint16Bit:
+        case BaseTypeEnum.uint16:
           return ushort.MaxValue >= value;
-        case BaseTypeEnum.uint32Bit:
+        case BaseTypeEnum.uint32:
           return uint.MaxValue >= value;
-        case BaseTypeEnum.uint8Bit:
+        case BaseTypeEnum.uint8:
           return byte.MaxValue >= value;
         case BaseTypeEnum.dataTypeReference:
         case BaseTypeEnum.enumeration:

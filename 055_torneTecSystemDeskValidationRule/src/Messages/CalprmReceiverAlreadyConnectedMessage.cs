@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 				this.MainModuleNumber = 100;
 	            this.SubModuleNumber = 1000;
 	            this.MessageCode = 1303;
-	            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+	            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
                 
 				string parameterName, parameterType, QName;
 	            // QName receives the composition's qualified name.

@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 				this.MainModuleNumber = 100;
 	            this.SubModuleNumber = 1000;
 	            this.MessageCode = 1302;
-	            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+	            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
 	            
 				string parameterName, parameterType, QName;
 	            // The composition's qualified name becomes the last parameter.

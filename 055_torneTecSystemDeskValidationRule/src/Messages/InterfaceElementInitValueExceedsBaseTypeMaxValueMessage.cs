@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1274;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// The part's qualified name is kept in QName for the last parameter.
 			string parameterName;

@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
             // The numbers 100 and 1000 are shared across this module, so only the code must be
             // unique.
             this.MessageCode = 1271;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// The part's qualified name goes into QName and is reused as the last parameter.
 			string parameterName;

@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1272;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// QName holds the owning part's qualified name for the final parameter.
 			string parameterName;

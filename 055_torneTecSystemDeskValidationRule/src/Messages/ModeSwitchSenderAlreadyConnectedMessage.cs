@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			this.MainModuleNumber = 100;
             this.SubModuleNumber = 1000;
             this.MessageCode = 1298;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			string parameterName, parameterType, QName;
             // The composition's qualified name goes into QName for the final parameter.

@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1275;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// The event's qualified name becomes the last parameter.
 			string parameterName;

@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 				this.MainModuleNumber = 100;
 				this.SubModuleNumber = 1000;
                 this.MessageCode = 1283;
-                this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+                this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
                 
 				string parameterName;
 				string parameterType;

@@ -27,7 +27,7 @@ public class UniqueSwAddrMethodPerEcu1Message : RawMessage
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1289;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// The ECU and each element carry link info under the key "entity", so each one can be
 			// linked to from the message.

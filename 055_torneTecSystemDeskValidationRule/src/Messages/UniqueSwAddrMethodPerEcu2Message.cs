@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1290;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// Linked parameters use "entity" as the link key, as in the other variants.
 			this.AddParameter(validatedEcu.Name, MessageForwarder.EncodeParameterLinkInfo("entity", validatedEcu));

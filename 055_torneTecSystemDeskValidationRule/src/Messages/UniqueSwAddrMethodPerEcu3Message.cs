@@ -30,7 +30,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1291;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// The ECU is linked under the key "entity".
 			this.AddParameter(validatedEcu.Name, MessageForwarder.EncodeParameterLinkInfo("entity", validatedEcu));

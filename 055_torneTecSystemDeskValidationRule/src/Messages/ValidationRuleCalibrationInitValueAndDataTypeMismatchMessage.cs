@@ -26,7 +26,7 @@ public class ValidationRuleCalibrationInitValueAndDataTypeMismatchMessage : RawM
 			this.MainModuleNumber = 100;
 			this.SubModuleNumber = 1000;
             this.MessageCode = 1270;
-            this.DialogFormat = (torneTec.Common.MessageHandler.DialogFormat)torneTec.SystemDesk.Core.DialogFormat.Html;
+            this.DialogFormat = torneTec.SystemDesk.Core.DialogFormat.Html;
             
 			// QName is kept from the interface part, not from the element, and it becomes the
 			// final parameter.
