@@ -47,7 +47,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
          // ToLower is redundant with the ignore-case comparison; the match is exact on the whole
          // reference, so a Dem module under any other path is skipped and yields an empty result.
-         if (demModuleConfiguration.DefinitionReference.ToLower().Equals(@"/tornetec_sim/dem", StringComparison.InvariantCultureIgnoreCase))
+         if (demModuleConfiguration.DefinitionReference.FullPath.ToLower().Equals(@"/tornetec_sim/dem", StringComparison.InvariantCultureIgnoreCase))
          {
             // A failed wrapper is still used afterwards; load or import problems are only reported
             // as messages, and a missing definition file gives null here.
@@ -103,7 +103,7 @@ namespace torneTec.SystemDesk.ValidationRules
          }
          else
          {
-            if (EntityImport.Import(moduleConfiguration, configurationClass, false) != EnumImportExportResult.IMPORT_Ok)
+            if (EntityImport.Import(moduleConfiguration, configurationClass, false) != EnumImportExportResult.Ok)
                ruleResult.AddMessage(new ValidationRuleCreateWrapperFailedErrorMessage(RuleName, moduleConfiguration));
          }
          return configurationClass;

@@ -485,7 +485,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						// considered; targets that resolve to another type are ignored. The loop
 						// stops at the first implicit one, so a runnable gets at most one message
 						// however many variables it uses.
-						if (variableDetail.AssociatedVariable.TryTargetAs<InterRunnableVariable>(out interVar) && (interVar.CommunicationApproach == CommunicationApproachType.IMPLICIT))
+						if (variableDetail.AssociatedVariable.TryTargetAs<InterRunnableVariable>(out interVar) && (interVar.CommunicationApproach == CommunicationApproachType.Implicit))
 						{
 							ruleResult.AddMessage(RuleDescription);
 							break;
@@ -710,21 +710,21 @@ namespace torneTec.SystemDesk.ValidationRules
 							// The server call return event, data received event and receive error
 							// event are only valid on an element whose mode is REQUIRE. Any other
 							// mode, PROVIDE included, adds a message.
-							if (interfacePart.InterfaceMode != InterfaceClass.REQUIRE)
+							if (interfacePart.InterfaceMode != InterfaceClass.Required)
 							{
 								AddMessage(rteEvent, interfacePart, ruleResult, SoftwareSystemsRulesResource.RuleErrorEventsDirectionAsynchronousServerCallReturnEvent);
 							}
 						}
 						else if (generalType == typeof(DataReceivedEvent))
 						{
-							if (interfacePart.InterfaceMode != InterfaceClass.REQUIRE)
+							if (interfacePart.InterfaceMode != InterfaceClass.Required)
 							{
 								AddMessage(rteEvent, interfacePart, ruleResult, SoftwareSystemsRulesResource.RuleErrorEventsDirectionDataReceivedEvent);
 							}
 						}
 						else if (generalType == typeof(DataReceiveErrorEvent))
 						{
-							if (interfacePart.InterfaceMode != InterfaceClass.REQUIRE)
+							if (interfacePart.InterfaceMode != InterfaceClass.Required)
 							{
 								AddMessage(rteEvent, interfacePart, ruleResult, SoftwareSystemsRulesResource.RuleErrorEventsDirectionDataReceiveErrorEvent);
 							}
@@ -733,14 +733,14 @@ namespace torneTec.SystemDesk.ValidationRules
 						{
 							// The send completed event is the only one checked here that must be
 							// on a PROVIDE element.
-							if (interfacePart.InterfaceMode != InterfaceClass.PROVIDE)
+							if (interfacePart.InterfaceMode != InterfaceClass.Provided)
 							{
 								AddMessage(rteEvent, interfacePart, ruleResult, SoftwareSystemsRulesResource.RuleErrorEventsDirectionDataSendCompletedEvent);
 							}
 						}
 						else if (generalType == typeof(ModeSwitchEvent))
 						{
-							if (interfacePart.InterfaceMode != InterfaceClass.REQUIRE)
+							if (interfacePart.InterfaceMode != InterfaceClass.Required)
 							{
 								AddMessage(rteEvent, interfacePart, ruleResult, SoftwareSystemsRulesResource.RuleErrorEventsDirectionModeSwitchEvent);
 							}

@@ -42,9 +42,9 @@ namespace torneTec.SystemDesk.ValidationRules
       {
         // Matching includes the slash, so only a reference whose last segment is exactly "CanIf"
         // counts, and only the first match is used.
-        var idCanIfModCfg = ecuInstance.Modules.FirstOrDefault(m => m.DefinitionReference.EndsWith("/CanIf", StringComparison.InvariantCulture));
+        var idCanIfModCfg = ecuInstance.Modules.FirstOrDefault(m => m.DefinitionReference.FullPath.EndsWith("/CanIf", StringComparison.InvariantCulture));
 
-        var idBusIfModCfg = ecuInstance.Modules.FirstOrDefault(m => m.DefinitionReference.EndsWith("/DsIdBusIf", StringComparison.InvariantCulture));
+        var idBusIfModCfg = ecuInstance.Modules.FirstOrDefault(m => m.DefinitionReference.FullPath.EndsWith("/DsIdBusIf", StringComparison.InvariantCulture));
 
         var connectsCan = false;
         var connectsLin = false;

@@ -98,7 +98,7 @@ namespace torneTec.SystemDesk.ValidationRules
          }
          else
          {
-            if (EntityImport.Import(moduleConfiguration, configurationClass, false) != EnumImportExportResult.IMPORT_Ok)
+            if (EntityImport.Import(moduleConfiguration, configurationClass, false) != EnumImportExportResult.Ok)
                ruleResult.AddMessage(new ValidationRuleCreateWrapperFailedErrorMessage(RuleName, moduleConfiguration));
          }
          return configurationClass;

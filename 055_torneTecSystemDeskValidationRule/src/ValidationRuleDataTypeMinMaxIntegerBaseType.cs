@@ -77,9 +77,9 @@ namespace torneTec.SystemDesk.ValidationRules
                         case BaseTypeEnum.Int8:
                         case BaseTypeEnum.Int16:
                         case BaseTypeEnum.Int32:
-                        case BaseTypeEnum.Uint8:
+                        case BaseTypeEnum.uint8:
                         case BaseTypeEnum.Uint16:
-                        case BaseTypeEnum.Uint32:
+                        case BaseTypeEnum.uint32:
                             isIntegerBaseType = true;
                             break;
                     }

@@ -53,7 +53,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
             if (dataType != null)
             {
-                if (dataType.BaseType == BaseTypeEnum.Structure)
+                if (dataType.BaseType == BaseTypeEnum.structure)
                 {
                     DataTypePart dataTypePart;
                     // Only direct elements are examined, one level deep. A structure whose element
@@ -66,7 +66,7 @@ namespace torneTec.SystemDesk.ValidationRules
                             {
                                 if (dataTypePart != null)
                                 {
-                                    if (dataTypePart.BaseType == BaseTypeEnum.Structure)
+                                    if (dataTypePart.BaseType == BaseTypeEnum.structure)
                                     {
                                         ruleResult.AddMessage(RuleDescription);
                                         // One message per data type is enough, so the scan stops

@@ -152,7 +152,7 @@ namespace torneTec.SystemDesk.ValidationRules
         // first-bit error.
         switch (byteOrder)
         {
-          case ByteOrderEnum.mostSignificantByteLast:
+          case ByteOrderEnum.MsbLast:
             order++;
             if (0 == order % 8)
             {
@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             
             break;
-          case ByteOrderEnum.mostSignificantByteFirst:
+          case ByteOrderEnum.MsbFirst:
             order++;
             break;
           default:

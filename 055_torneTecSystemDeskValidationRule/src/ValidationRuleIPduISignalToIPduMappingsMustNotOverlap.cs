@@ -274,7 +274,7 @@ namespace torneTec.SystemDesk.ValidationRules
         // then 0-5.
         switch (byteOrder)
         {
-          case ByteOrderEnum.mostSignificantByteLast:
+          case ByteOrderEnum.MsbLast:
             order++;
             if (0 == order % 8)
             {
@@ -282,7 +282,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             
             break;
-          case ByteOrderEnum.mostSignificantByteFirst:
+          case ByteOrderEnum.MsbFirst:
             order++;
             break;
           default:

@@ -54,7 +54,7 @@ namespace torneTec.SystemDesk.ValidationRules
         {
           validationRuleResult.AddMessage(new ValidationRuleNoDefinitionFilenameWarningMessage(RuleName, entity));
         } 
-        else if (moduleConfiguration.DefinitionReference.ToLower().Equals("/tornetec_sim/nvm", StringComparison.InvariantCultureIgnoreCase))
+        else if (moduleConfiguration.DefinitionReference.FullPath.ToLower().Equals("/tornetec_sim/nvm", StringComparison.InvariantCultureIgnoreCase))
         {
           // The NvM wrapper is built first, so its failure messages appear even when Rte or SchM
           // is absent.
@@ -117,7 +117,7 @@ namespace torneTec.SystemDesk.ValidationRules
       {
         ruleResult.AddMessage(new ValidationRuleCreateWrapperFailedErrorMessage(RuleName, moduleConfiguration));
       }
-      else if (EntityImport.Import(moduleConfiguration, module, false) != EnumImportExportResult.Successful)
+      else if (EntityImport.Import(moduleConfiguration, module, false) != EnumImportExportResult.Ok)
       {
         ruleResult.AddMessage(new ValidationRuleCreateWrapperFailedErrorMessage(RuleName, moduleConfiguration));
       }

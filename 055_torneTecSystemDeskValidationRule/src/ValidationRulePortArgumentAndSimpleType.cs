@@ -74,7 +74,7 @@ namespace torneTec.SystemDesk.ValidationRules
                        // message is added per offending argument, so a single list can get several
                        // identical messages.
                        if (argType != null
-                        && ((argType.BaseType == BaseTypeEnum.RECORD
+                        && ((argType.BaseType == BaseTypeEnum.structure
                            || argType.BaseType == BaseTypeEnum.String
                            || argType.BaseType == BaseTypeEnum.float32)
                         || (argType.CheckGetArrayWidth() == true
@@ -98,7 +98,7 @@ namespace torneTec.SystemDesk.ValidationRules
                         // This is the same condition applied to the value side of the model, using
                         // DataTypeValue instead of DataType.
                         if (argValueType != null
-                         && ((argValueType.BaseType == BaseTypeEnum.RECORD
+                         && ((argValueType.BaseType == BaseTypeEnum.structure
                             || argValueType.BaseType == BaseTypeEnum.String
                             || argValueType.BaseType == BaseTypeEnum.float32)
                          || (argValueType.CheckGetArrayWidth() == true

@@ -123,7 +123,7 @@ namespace torneTec.SystemDesk.ValidationRules
             {
                 ruleResult.AddMessage(new ValidationRuleCreateWrapperFailedErrorMessage(RuleName, moduleConfiguration));
             }
-            else if (EntityImport.Import(moduleConfiguration, wrapperComponent, false) != EnumImportExportResult.Success)
+            else if (EntityImport.Import(moduleConfiguration, wrapperComponent, false) != EnumImportExportResult.Ok)
             {
                 // A failed import adds a message but still returns the partly filled wrapper.
                 ruleResult.AddMessage(new ValidationRuleCreateWrapperFailedErrorMessage(RuleName, moduleConfiguration));

@@ -93,9 +93,9 @@ namespace torneTec.SystemDesk.ValidationRules
                     // Only a named member of a complex type whose own type is not complex is keyed
                     // by the member type's Id; an empty member name falls through to the element
                     // check.
-                    if (stimulusVariable.TryGetDataType(out dataType) && (dataType != null) && (dataType.BaseType == BaseTypeEnum.ComplexType) &&
+                    if (stimulusVariable.TryGetDataType(out dataType) && (dataType != null) && (dataType.BaseType == BaseTypeEnum.structure) &&
                         stimulusVariable.TryGetDataTypeOfComplexTypeMember(out dataTypeOfComplexDataTypeMember) && (stimulusVariable.ComplexTypeMemberName != String.Empty)
-                        && (dataTypeOfComplexDataTypeMember.BaseType != BaseTypeEnum.ComplexType))
+                        && (dataTypeOfComplexDataTypeMember.BaseType != BaseTypeEnum.structure))
                     {
                         // Dictionary.Add throws ArgumentException on a duplicate key; catching it
                         // is how a repeated definition is detected.

@@ -84,7 +84,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     foreach (var module in stimulusVariable.Vpu.EcuConfiguration.Modules)
                     {                        
                         //VPU module that corresponds to RTE CDF
-                        if (!String.IsNullOrEmpty(module.DefinitionReference) && module.DefinitionReference.EndsWith("Rte", StringComparison.InvariantCultureIgnoreCase))
+                        if (!String.IsNullOrEmpty(module.DefinitionReference) && module.DefinitionReference.FullPath.EndsWith("Rte", StringComparison.InvariantCultureIgnoreCase))
                         {
                             //Handle RTE module without any container
                             if (module.Container == null)
@@ -98,7 +98,7 @@ namespace torneTec.SystemDesk.ValidationRules
                             {
                                 // Only the first container whose reference ends in "RteGeneration"
                                 // is evaluated; the inner break calls below stop at it.
-                                if (!String.IsNullOrEmpty(container.DefinitionReference) && container.DefinitionReference.EndsWith("RteGeneration", StringComparison.InvariantCultureIgnoreCase))
+                                if (!String.IsNullOrEmpty(container.DefinitionReference) && container.DefinitionReference.FullPath.EndsWith("RteGeneration", StringComparison.InvariantCultureIgnoreCase))
                                 {
                                     // Handle RTEGeneration container without any parameterValue
                                     if (container.ParameterValues == null)
@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.ValidationRules
                                         }
 
                                         // check for simulation and stimulation condition
-                                        if (parameterValue.DefinitionReference.EndsWith("RteSimulationLogging", StringComparison.InvariantCultureIgnoreCase))
+                                        if (parameterValue.DefinitionReference.FullPath.EndsWith("RteSimulationLogging", StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             // Stored as raw text; a missing parameter leaves null,
                                             // which String.Compare treats as not equal to the
@@ -127,7 +127,7 @@ namespace torneTec.SystemDesk.ValidationRules
                                             warningConditionSimulationAndStimulate = parameterValue.ValueString;
                                         }
                                         // check for RTE function optimization
-                                        else if (parameterValue.DefinitionReference.EndsWith("RteFunctionOptimization", StringComparison.InvariantCultureIgnoreCase))
+                                        else if (parameterValue.DefinitionReference.FullPath.EndsWith("RteFunctionOptimization", StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             warningConditionOptimization = parameterValue.ValueString;
                                         }

@@ -67,7 +67,7 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             // Only a complex base type raises the message, and it is added at most once per
             // variable.
-            if (nestedDataType.BaseType == BaseTypeEnum.kComplexBaseType)
+            if (nestedDataType.BaseType == BaseTypeEnum.structure)
             {
                 result.AddMessage(new ValidationRuleStimulusVariableMemberHasComplexDataTypeMessage(this.RuleName, stimVar));
             }
