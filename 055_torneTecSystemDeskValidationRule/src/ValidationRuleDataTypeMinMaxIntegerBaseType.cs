@@ -74,11 +74,11 @@ namespace torneTec.SystemDesk.ValidationRules
                     // check, and so does a type whose base type cannot be read.
                     switch (baseType)
                     {
-                        case BaseTypeEnum.Int8:
-                        case BaseTypeEnum.Int16:
-                        case BaseTypeEnum.Int32:
+                        case BaseTypeEnum.sint8:
+                        case BaseTypeEnum.sint16:
+                        case BaseTypeEnum.sint32:
                         case BaseTypeEnum.uint8:
-                        case BaseTypeEnum.Uint16:
+                        case BaseTypeEnum.uint16:
                         case BaseTypeEnum.uint32:
                             isIntegerBaseType = true;
                             break;

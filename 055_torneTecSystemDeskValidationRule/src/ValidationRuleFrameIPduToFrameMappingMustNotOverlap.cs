@@ -152,7 +152,7 @@ namespace torneTec.SystemDesk.ValidationRules
         // first-bit error.
         switch (byteOrder)
         {
-          case ByteOrderEnum.MsbLast:
+          case ByteOrderEnum.LittleEndian:
             order++;
             if (0 == order % 8)
             {
@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             
             break;
-          case ByteOrderEnum.MsbFirst:
+          case ByteOrderEnum.BigEndian:
             order++;
             break;
           default:

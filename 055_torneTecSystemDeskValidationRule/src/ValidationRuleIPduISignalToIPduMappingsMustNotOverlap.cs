@@ -274,7 +274,7 @@ namespace torneTec.SystemDesk.ValidationRules
         // then 0-5.
         switch (byteOrder)
         {
-          case ByteOrderEnum.MsbLast:
+          case ByteOrderEnum.LittleEndian:
             order++;
             if (0 == order % 8)
             {
@@ -282,7 +282,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             
             break;
-          case ByteOrderEnum.MsbFirst:
+          case ByteOrderEnum.BigEndian:
             order++;
             break;
           default:

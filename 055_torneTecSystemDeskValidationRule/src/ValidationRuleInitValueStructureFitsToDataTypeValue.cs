@@ -129,7 +129,7 @@ namespace torneTec.SystemDesk.ValidationRules
                         // simple values, so an associated constant of such a type is reported as
                         // the wrong kind and no limit check is done.
                         if (dataTypeValue.DataType.BaseType == BaseTypeEnum.String ||
-                            dataTypeValue.DataType.BaseType == BaseTypeEnum.STRUCT ||
+                            dataTypeValue.DataType.BaseType == BaseTypeEnum.structure ||
                             dataTypeValue.DataType.BaseType == BaseTypeEnum.UNION ||
                             (dataTypeValue.DataType.CheckGetArrayWidth() == true &&
                              dataTypeValue.DataType.ArrayWidth.HasValue == true))

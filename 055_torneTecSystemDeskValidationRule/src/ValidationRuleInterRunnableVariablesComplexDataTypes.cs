@@ -93,7 +93,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
                         if (dataType.TryGetBaseType(out baseType))
                         {
-                            if (baseType == BaseTypeEnum.ComplexBaseType)
+                            if (baseType == BaseTypeEnum.structure)
                             {
                                 result.AddMessage(this.RuleDescription);
                                 // Marks the variable as already reported, so the array width check

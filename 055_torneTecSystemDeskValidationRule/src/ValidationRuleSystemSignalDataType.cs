@@ -43,7 +43,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 if (dataType != null)
                 {
                     // Complex and opaque base types are reported; every other base type passes.
-                    if (dataType.BaseType == BaseTypeEnum.COMPLEX ||
+                    if (dataType.BaseType == BaseTypeEnum.structure ||
                         dataType.BaseType == BaseTypeEnum.OPAQUE)
                     {
                         result.AddMessage(new SystemSignalDataTypeMessage(RuleName, systemSignal));
