@@ -843,7 +843,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
         /// Constructs an instance of the <see cref="ValidationRulePhysicalValueNotExceedsWeakLimitsMessage"/> class.
         /// </summary>
         /// <param name="entity"> Entity the message refers to.</param>
-        internal ValidationRulePhysicalValueNotExceedsWeakLimitsMessage(string ruleName, BaseElement entity, int? valueIndex)
+        internal ValidationRulePhysicalValueNotExceedsWeakLimitsMessage(string ruleName, BaseElement entity, int? valueIndex = null)
         {
             ModuleName = Resources.SystemDeskComponentName;
             MainModuleNumber = 100;
@@ -882,7 +882,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
         /// Constructs an instance of the <see cref="ValidationRulePhysicalValueNotExceedsHardLimitsMessage"/> class.
         /// </summary>
         /// <param name="entity"> Entity the message refers to.</param>
-        internal ValidationRulePhysicalValueNotExceedsHardLimitsMessage(string ruleName, BaseElement entity, int? valueIndex)
+        internal ValidationRulePhysicalValueNotExceedsHardLimitsMessage(string ruleName, BaseElement entity, int? valueIndex = null)
         {
             ModuleName = Resources.SystemDeskComponentName;
             MainModuleNumber = 100;
@@ -1029,7 +1029,7 @@ namespace torneTec.SystemDesk.ValidationRules.Messages
         /// Constructs an instance of the <see cref="ValidationRuleInternalValueNotExceedsBaseTypeRangeMessage"/> class.
         /// </summary>
         /// <param name="entity"> Entity the message refers to.</param>
-        internal ValidationRuleInternalValueNotExceedsBaseTypeRangeMessage(string ruleName, BaseElement entity, int? valueIndex)
+        internal ValidationRuleInternalValueNotExceedsBaseTypeRangeMessage(string ruleName, BaseElement entity, int? valueIndex = null)
         {
             ModuleName = Resources.SystemDeskComponentName;
             MainModuleNumber = 100;
