@@ -1,6 +1,5 @@
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataTypes;
 
 namespace torneTec.SystemDesk.AutosarExport.Messages
 {

@@ -1,27 +1,17 @@
 using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.AovrLib;
-using torneTec.SystemDesk.Entities.AovrLib.BehaviourDescriptor;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataTypes;
-using torneTec.SystemDesk.Entities.EntityFoundation.References;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataDeclarations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SwMapping;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.PortInterfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.SenderReceiverInterface;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.Autosar20Export.Internal;
 using torneTec.SystemDesk.ImportExportBasics;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.ClientServerInterfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.CompuMethods;
 
 namespace torneTec.SystemDesk.ImportExport.Autosar20Export
 {

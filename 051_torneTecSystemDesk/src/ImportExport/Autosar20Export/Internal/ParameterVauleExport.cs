@@ -2,9 +2,7 @@ using System;
 using System.Globalization;
 using System.Xml;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.EcuConfigurations.Arrays;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-using torneTec.SystemDesk.Entities.EcuConfigurations.TimingAndValues;
 
 namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 {

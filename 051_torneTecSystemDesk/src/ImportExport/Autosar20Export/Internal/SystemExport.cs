@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using torneTec.SystemDesk;
-using torneTec.SystemDesk.Plugins;
 using torneTec.SystemDesk.Entities.Systems;
 
 
