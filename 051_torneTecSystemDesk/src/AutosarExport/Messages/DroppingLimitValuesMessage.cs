@@ -1,5 +1,4 @@
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.AutosarExport.Messages
 {

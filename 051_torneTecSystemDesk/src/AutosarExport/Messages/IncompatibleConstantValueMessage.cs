@@ -1,5 +1,4 @@
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 

@@ -1,5 +1,4 @@
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
 namespace torneTec.SystemDesk.AutosarExport.Messages

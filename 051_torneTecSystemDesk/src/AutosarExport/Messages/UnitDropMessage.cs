@@ -1,5 +1,4 @@
 using torneTec.Common.MessageHandler;
-using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.AutosarExport.Messages

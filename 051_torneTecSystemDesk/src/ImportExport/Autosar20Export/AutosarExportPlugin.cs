@@ -57,7 +57,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
         {
             this.converter = new Internal.BasicsExport(this);
             this.fileSelector = new ArExportConfigurator(this);
-            this.preValidator = new Internal.PreValidator(this);
+            this.preValidator = new PreValidator(this);
         }
 
         #endregion

@@ -1,5 +1,6 @@
 using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -127,7 +128,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
         }
         else if (child is InternalBehaviourEntity || child is ImplementationEntity)
         {
-          // Internal behaviours and implementations are skipped when the export depth is NoUnits.
+          // Internal behaviours and implementations are skipped when the export depth is MainElement.
           if (ValidateIbImplCollision(node, child))
             continue;
 
@@ -145,7 +146,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
 
     private bool ValidateIbImplCollision(ConflictNode node, HierarchicallyEntity entity)
     {
-      if (entity == null || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.NoUnits)
+      if (entity == null || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.MainElement)
       {
         return true;
       }
@@ -157,8 +158,8 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
     private bool ValidateEntityPartCollision(ConflictNode node, EntityPart entity)
     {
       // Parts whose type cannot be resolved are ignored, as they are when the export depth is
-      // NoUnits.
-      if (entity == null || !entity.CheckGetEntityType() || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.NoUnits)
+      // MainElement.
+      if (entity == null || !entity.CheckGetEntityType() || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.MainElement)
       {
         return true;
       }

@@ -72,7 +72,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             // otherwise no reference element is written.
             if (entity.CheckGetIPdu() && entity.IPdu.IsAlive)
                 ReferenceValueExport.ExportReference(node, fallbackDef + "/ComNetworkSignalIPduRef",
-                    parent.Parent.CreateReference(entity.IPdu));
+                    parent.Parent.CreateReference(entity.IPdu, true));
             if (entity.ComUpdate != null)
                 ExportComUpdate(entity.ComUpdate, node, fallbackDef);
         }
@@ -171,10 +171,10 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             ParameterVauleExport.ExportIntegerParam(entity.HandleID, node, fallbackDef + "/ComRxIPduHandleId");
             if (entity.CheckGetIPduGroup() && entity.IPduGroup.CheckGetTarget())
                 ReferenceValueExport.ExportReference(node, fallbackDef + "/ComIPduGroupRef",
-                    parent.Parent.CreateReference(entity.IPduGroup));
+                    parent.Parent.CreateReference(entity.IPduGroup, true));
             if (entity.CheckGetPdu() && entity.Pdu.CheckGetTarget())
                 ReferenceValueExport.ExportReference(node, fallbackDef + "/PduIdRef",
-                    parent.Parent.CreateReference(entity.Pdu));
+                    parent.Parent.CreateReference(entity.Pdu, true));
             // The last argument picks the wrapper name: false gives ComTransmissionModeTrue and
             // true gives ComTransmissionModeFalse.
             ExportComTxMode(entity.TxModeTrue, node, fallbackDef, false);

@@ -110,10 +110,10 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                 Common.CreateXmlElement(valueNode, "SUPPORTS-MULTIPLE-INSTANTIATION", "false");
 
 
-			// Implementations are exported only when the depth is above None. Data types for
+			// Implementations are exported only when the depth is above MainElement. Data types for
 			// inter-runnable variables, by contrast, need the depth to be exactly
 			// ReferencedElements.
-			if (parent.Parent.ExportDepth > AutosarExportPlugin.ReferenceExportDepth.None)
+			if (parent.Parent.ExportDepth > AutosarExportPlugin.ReferenceExportDepth.MainElement)
 			{
                 foreach (ImplementationEntity impl in entity.Implementations)
                 {

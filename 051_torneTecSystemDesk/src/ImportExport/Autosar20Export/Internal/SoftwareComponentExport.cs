@@ -656,7 +656,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             parent.SwSystemExport.PortExport.ExportPorts(entity.AssemblyPorts, aswcNode);
 
             //internal behavior
-            if ((int)parent.Parent.ExportDepth >= (int)ExportDepth.SoftwareComponents)
+            if ((int)parent.Parent.ExportDepth >= (int)AutosarExportPlugin.ReferenceExportDepth.ChildElements)
             {
                 //internal behavior
                 foreach (var item in entity.InternalBehaviours)

@@ -130,9 +130,9 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             }
 
             // MD07 
-            if (parent.Parent.ExportDepth >= AutosarExportPlugin.ReferenceExportDepth.Referenced)
+            if (parent.Parent.ExportDepth >= AutosarExportPlugin.ReferenceExportDepth.ReferencedElements)
             {
-                // ECU configurations are skipped below the Referenced depth. At that depth and
+                // ECU configurations are skipped below the ReferencedElements depth. At that depth and
                 // above, only the ones the RTE did not generate are exported.
                 foreach (torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration config in entity.EcuConfigurations)
                 {
