@@ -1,4 +1,7 @@
 using torneTec.Common.MessageHandler;
+using torneTec.SystemDesk.Core;
+using Severity = torneTec.Common.MessageHandler.Severity;
+using DialogFormat = torneTec.Common.MessageHandler.DialogFormat;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 

@@ -845,7 +845,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         /// Returns the ELEMENTS node for the entity's package path and creates missing AR-PACKAGE
         /// levels on the way. Entities with no name or no path go into the main package.
         /// </summary>
-        internal XmlElement CreateOrGetPackageStructure(IPackageElement entity)
+        internal XmlElement CreateOrGetPackageStructure(INamedEntity entity)
         {
             NamedEntity packageElement = entity as NamedEntity;
             if (packageElement == null)
@@ -995,7 +995,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         /// identical VALUE content is reused. A differing one forces a numbered name. The reference
         /// has the form package path + name + "/" + name, for example "/Pkg/C1/C1".
         /// </summary>
-        internal string ExportInitValue(IPackageElement owner, ConstantValue value, DataType type)
+        internal string ExportInitValue(INamedEntity owner, ConstantValue value, DataType type)
         {
             if (value == null) { return String.Empty; }
 
