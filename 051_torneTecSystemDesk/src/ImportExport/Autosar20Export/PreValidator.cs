@@ -1,27 +1,18 @@
 using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.AovrLib;
-using torneTec.SystemDesk.Entities.AovrLib.BehaviourDescriptor;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataTypes;
-using torneTec.SystemDesk.Entities.EntityFoundation.References;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataDeclarations;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SwMapping;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.PortInterfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.SenderReceiverInterface;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.Autosar20Export.Internal;
 using torneTec.SystemDesk.ImportExportBasics;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.ClientServerInterfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types.CompuMethods;
 
 namespace torneTec.SystemDesk.ImportExport.Autosar20Export
 {
@@ -137,7 +128,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
         }
         else if (child is InternalBehaviourEntity || child is ImplementationEntity)
         {
-          // Internal behaviours and implementations are skipped when the export depth is NoUnits.
+          // Internal behaviours and implementations are skipped when the export depth is MainElement.
           if (ValidateIbImplCollision(node, child))
             continue;
 
@@ -155,7 +146,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
 
     private bool ValidateIbImplCollision(ConflictNode node, HierarchicallyEntity entity)
     {
-      if (entity == null || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.NoUnits)
+      if (entity == null || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.MainElement)
       {
         return true;
       }
@@ -167,8 +158,8 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
     private bool ValidateEntityPartCollision(ConflictNode node, EntityPart entity)
     {
       // Parts whose type cannot be resolved are ignored, as they are when the export depth is
-      // NoUnits.
-      if (entity == null || !entity.CheckGetEntityType() || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.NoUnits)
+      // MainElement.
+      if (entity == null || !entity.CheckGetEntityType() || parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.MainElement)
       {
         return true;
       }

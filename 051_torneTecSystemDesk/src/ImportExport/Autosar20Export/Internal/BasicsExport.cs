@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Text;
 using torneTec.Common.MessageHandler;
-using ProjectRootEntity = torneTec.SystemDesk.Entities.Projects.ProjectRoot;
 using TargetEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityBase;
 using Identifiable = torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable;
 using PackageElement = torneTec.SystemDesk.Entities.EntityFoundation.Core.INamedEntity;
@@ -12,7 +11,6 @@ using NamedEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEnti
 using AdapterSoftwareComponentType = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AdapterSoftwareComponentType;
 using AtomicSoftwareComponentType = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentType;
 using DataElementType = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElementType;
-using SoftwareComponentEntity = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentEntity;
 using SoftwareComponentValue = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentValue;
 using ClientServerInterfaceType = torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfaceType;
 using LibraryFolder = torneTec.SystemDesk.Entities.Projects.LibraryFolder;
@@ -27,15 +25,9 @@ using EcuConfiguration = torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfi
 using ModuleConfiguration = torneTec.SystemDesk.Entities.EcuConfigurations.ModuleConfiguration;
 using ARSystem = torneTec.SystemDesk.Entities.Systems.ARSystem;
 using OperationType = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.OperationType;
-using OperationArgumentType = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.OperationArgumentType;
-using NonQueuedReceiverComSpec = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.NonQueuedReceiverComSpec;
-using InvalidationPolicyType = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InvalidationPolicyType;
 using EventMessageType = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.EventMessageType;
-using PortTypeValue = torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortTypeValue;
 using PortValue = torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortValue;
 using InterfaceElementValue = torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementValue;
-using ModuleValue = torneTec.SystemDesk.Entities.EcuConfigurations.ModuleValue;
-using EntityList = torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityList;
 using IIdentifiable = torneTec.SystemDesk.Entities.EntityFoundation.Core.IIdentifiable;
 using HierarchicallyNamedEntity = torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity;
 using Interface=torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
@@ -47,10 +39,8 @@ using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.ImportExport.Autosar20Export.Internal;
 using StringAttribute = torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes.StringAttribute;
-using PortContextElementReference = torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortContextElementReference;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using SystemEntity = torneTec.SystemDesk.Entities.Systems.SystemEntity;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -855,7 +845,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         /// Returns the ELEMENTS node for the entity's package path and creates missing AR-PACKAGE
         /// levels on the way. Entities with no name or no path go into the main package.
         /// </summary>
-        internal XmlElement CreateOrGetPackageStructure(IPackageElement entity)
+        internal XmlElement CreateOrGetPackageStructure(INamedEntity entity)
         {
             NamedEntity packageElement = entity as NamedEntity;
             if (packageElement == null)
@@ -1005,7 +995,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         /// identical VALUE content is reused. A differing one forces a numbered name. The reference
         /// has the form package path + name + "/" + name, for example "/Pkg/C1/C1".
         /// </summary>
-        internal string ExportInitValue(IPackageElement owner, ConstantValue value, DataType type)
+        internal string ExportInitValue(INamedEntity owner, ConstantValue value, DataType type)
         {
             if (value == null) { return String.Empty; }
 
