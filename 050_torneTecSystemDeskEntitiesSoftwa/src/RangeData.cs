@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             set
             {
                 maxDataNullable = value;
-                NotifyPropertyChanged(maxDataNullable.ToString());
+                NotifyPropertyChanged("MaxValueNullable");
             }
      
         }    
@@ -58,7 +58,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             set
             {
                 minDataNullable = value;
-                NotifyPropertyChanged(minDataNullable.ToString());
+                NotifyPropertyChanged("MinValueNullable");
             }
         }       
 
@@ -71,7 +71,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             set
             {
                 maxJitter = value;
-                NotifyPropertyChanged(maxJitter.ToString());
+                NotifyPropertyChanged("MaxJitter");
             }
         }
 
@@ -84,7 +84,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             set
             {
                 maxTrasfer = value;
-                NotifyPropertyChanged(maxTrasfer.ToString());
+                NotifyPropertyChanged("MaxTransfer");
             }
         }
         

@@ -321,7 +321,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         public override void OnButtonCancelClicked(object sender, System.EventArgs e)
         {
             // Set unchanged entity before closing.
-            iPool.CancelDialog();
+            iPool?.CancelDialog();
             base.OnButtonCancelClicked(sender, e);
         }
 
@@ -339,7 +339,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // Otherwise the working copy stays open for further editing.
             if (result == true)
             {
-                iPool.CancelDialog();
+                iPool?.CancelDialog();
             }
 
             return result;
@@ -368,7 +368,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 Cursor.Current = Cursors.WaitCursor;
                 Cursor.Show();
                 // Apply changes to the entity.
-                iPool.ApplyDialog();
+                iPool?.ApplyDialog();
 
                 // Disable Apply button.
                 ButtonApply.Enabled = false;

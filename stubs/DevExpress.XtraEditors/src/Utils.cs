@@ -1,0 +1,112 @@
+// Stand-in for DevExpress.Utils / DevExpress.Data / DevExpress.LookAndFeel (DevExpress WinForms suite):
+// the enums, appearance options, shortcuts and tool-tip controller the dialogs of part 050 call.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseTextOptions { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseFont { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Font Font { get; set; }
+    }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; }
+    }
+
+    /// <summary>A keyboard shortcut held as WinForms keys.</summary>
+    public class KeyShortcut
+    {
+        public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
+        public KeyShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+        public override string ToString() { return Key == Keys.None ? string.Empty : Key.ToString(); }
+    }
+
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo() { }
+        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
+        public object Object { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, Point point) { SelectedControl = control; ControlMousePosition = point; }
+        public Control SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    /// <summary>Asks its handlers for the tool tip of the point under the mouse and shows it with a WinForms ToolTip.</summary>
+    public class ToolTipController : System.ComponentModel.Component
+    {
+        private readonly ToolTip toolTip = new ToolTip();
+        public ToolTipController() { }
+        public ToolTipController(System.ComponentModel.IContainer container) { container?.Add(this); }
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        public int InitialDelay { get => toolTip.InitialDelay; set => toolTip.InitialDelay = value; }
+        public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
+
+        public void Attach(Control control)
+        {
+            control.MouseMove += (s, e) =>
+            {
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
+                GetActiveObjectInfo?.Invoke(this, args);
+                string text = args.Info?.Text;
+                if (toolTip.GetToolTip(control) != (text ?? string.Empty))
+                    toolTip.SetToolTip(control, text);
+            };
+        }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+
+    public class UserLookAndFeel
+    {
+        public LookAndFeelStyle Style { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+    }
+}
