@@ -1,0 +1,235 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using torneTec.SystemDesk.Components;
+
+namespace torneTec.SystemDesk.DialogFoundation.DialogBase
+{
+    /// <summary>Which buttons the dialog's button strip shows.</summary>
+    public enum ButtonStripContent
+    {
+        /// <summary>OK, Cancel, Apply and Help.</summary>
+        All,
+        AcceptCancelHelp,
+        ButtonAcceptAndCancel,
+        OK,
+        OkCancelHelp,
+        OwnerSelect
+    }
+
+    /// <summary>
+    /// The base of all property dialogs: a content area above a button strip with OK (Accept), Cancel, Apply and
+    /// Help. Derived dialogs override the OnButton...Clicked handlers; Apply is enabled by ActivateApply when the
+    /// user changes data.
+    /// </summary>
+    public class GenericDialog : Form
+    {
+        private readonly FlowLayoutPanel buttonStrip;
+        private ButtonStripContent buttonStripContentState = ButtonStripContent.All;
+        private object dataObject;
+        private IList dataObjects;
+
+        /// <summary>Set false by a failed Apply; true while the input is usable.</summary>
+        protected bool isValid = true;
+
+        public GenericDialog()
+        {
+            ButtonAccept = new Button { Name = "ButtonAccept", Text = "OK", Width = 80 };
+            ButtonCancel = new Button { Name = "ButtonCancel", Text = "Cancel", Width = 80, DialogResult = DialogResult.None };
+            ButtonApply = new Button { Name = "ButtonApply", Text = "Apply", Width = 80, Enabled = false };
+            ButtonHelp = new Button { Name = "ButtonHelp", Text = "Help", Width = 80 };
+            buttonStrip = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36, Name = "buttonStrip" };
+            buttonStrip.Controls.AddRange(new Control[] { ButtonHelp, ButtonApply, ButtonCancel, ButtonAccept });
+            Controls.Add(buttonStrip);
+
+            ButtonAccept.Click += (s, e) =>
+            {
+                if (OnButtonAcceptClicked(s, e))
+                {
+                    DialogResult = DialogResult.OK;
+                    Close();
+                }
+            };
+            ButtonCancel.Click += (s, e) => OnButtonCancelClicked(s, e);
+            ButtonApply.Click += (s, e) => OnButtonApplyClicked(s, e);
+            ButtonHelp.Click += (s, e) => OnButtonHelpClicked(s, e);
+
+            AcceptButton = ButtonAccept;
+            CancelButton = ButtonCancel;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+        }
+
+        public Button ButtonAccept { get; }
+
+        public Button ButtonCancel { get; }
+
+        public Button ButtonApply { get; }
+
+        public Button ButtonHelp { get; }
+
+        /// <summary>The help topic key of the dialog.</summary>
+        public string HelpKey { get; set; }
+
+        /// <summary>Which buttons the strip shows.</summary>
+        public ButtonStripContent ButtonStripContentState
+        {
+            get { return buttonStripContentState; }
+            set
+            {
+                buttonStripContentState = value;
+                ButtonApply.Visible = value == ButtonStripContent.All;
+                ButtonHelp.Visible = value != ButtonStripContent.ButtonAcceptAndCancel && value != ButtonStripContent.OK && value != ButtonStripContent.OwnerSelect;
+                ButtonCancel.Visible = value != ButtonStripContent.OK;
+            }
+        }
+
+        /// <summary>The entity (or its wrapper) the dialog shows.</summary>
+        public virtual object DataObject
+        {
+            get { return dataObject; }
+            set { dataObject = value; }
+        }
+
+        /// <summary>The entities a list dialog shows.</summary>
+        public virtual IList DataObjects
+        {
+            get { return dataObjects; }
+            set { dataObjects = value; }
+        }
+
+        /// <summary>Whether the input can be applied; a derived dialog returns false for bad input.</summary>
+        public virtual bool IsValid
+        {
+            get { return isValid; }
+        }
+
+        /// <summary>Enables Apply after a change of the dialog's data.</summary>
+        public virtual void ActivateApply(object sender, EventArgs e)
+        {
+            ButtonApply.Enabled = true;
+        }
+
+        /// <summary>Writes pending control values into their data sources.</summary>
+        public virtual void Apply()
+        {
+            ValidateChildren();
+        }
+
+        /// <summary>Accept: applies pending changes and reports whether the dialog may close.</summary>
+        public virtual bool OnButtonAcceptClicked(object sender, EventArgs e)
+        {
+            if (!IsValid)
+            {
+                return false;
+            }
+
+            if (ButtonApply.Enabled)
+            {
+                OnButtonApplyClicked(sender, e);
+            }
+
+            return IsValid;
+        }
+
+        /// <summary>Apply: the base writes pending values and disables Apply when the input is valid.</summary>
+        public virtual void OnButtonApplyClicked(object sender, EventArgs e)
+        {
+            Apply();
+            if (IsValid)
+            {
+                ButtonApply.Enabled = false;
+            }
+        }
+
+        /// <summary>Cancel: closes the dialog without applying.</summary>
+        public virtual void OnButtonCancelClicked(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>Help: the base opens the topic given by HelpKey, if any.</summary>
+        public virtual void OnButtonHelpClicked(object sender, EventArgs e)
+        {
+            if (!string.IsNullOrEmpty(HelpKey))
+            {
+                Help.ShowHelp(this, HelpKey);
+            }
+        }
+
+        /// <summary>Opens the property dialog of a related entity through the dialog manager.</summary>
+        public virtual DialogResult ShowSubDialog(object entity)
+        {
+            IDialogManager manager = (this as IPropertiesDialog)?.DialogManager;
+            return manager != null ? manager.ShowDialog(entity, this) : DialogResult.Cancel;
+        }
+
+        /// <summary>Updates the controls for a read-only (library-linked) entity; the base has nothing to update.</summary>
+        public virtual void UpdateLibraryLinkStatus()
+        {
+        }
+    }
+
+    /// <summary>A dialog whose content is one tab control without predefined pages.</summary>
+    public class EmptyTabDialog : GenericDialog
+    {
+        protected TabControl tabControlInternal;
+
+        public EmptyTabDialog()
+        {
+            tabControlInternal = new TabControl { Name = "tabControlInternal", Dock = DockStyle.Fill };
+            Controls.Add(tabControlInternal);
+            tabControlInternal.BringToFront();
+        }
+    }
+
+    /// <summary>A tab dialog with a General page.</summary>
+    public class GeneralTabDialog : EmptyTabDialog
+    {
+        protected TabPage tabPageGeneral;
+
+        protected ComplexControls.NameDescriptionControl nameDescriptionControl;
+
+        public GeneralTabDialog()
+        {
+            tabPageGeneral = new TabPage { Name = "tabPageGeneral", Text = "General", UseVisualStyleBackColor = true };
+            nameDescriptionControl = new ComplexControls.NameDescriptionControl { Name = "nameDescriptionControl", Dock = DockStyle.Top, Height = 100 };
+            tabPageGeneral.Controls.Add(nameDescriptionControl);
+            tabControlInternal.TabPages.Add(tabPageGeneral);
+            nameDescriptionControl.DataChanged += ActivateApply;
+        }
+
+        /// <summary>Setting the data object also shows its name and description.</summary>
+        public override object DataObject
+        {
+            get { return base.DataObject; }
+            set
+            {
+                base.DataObject = value;
+                nameDescriptionControl.DataObject = value;
+            }
+        }
+    }
+
+    /// <summary>A tab dialog with a General and an (empty) Advanced page.</summary>
+    public class GeneralEmptyAdvancedTabDialog : GeneralTabDialog
+    {
+        protected TabPage tabPageAdvanced;
+
+        public GeneralEmptyAdvancedTabDialog()
+        {
+            tabPageAdvanced = new TabPage { Name = "tabPageAdvanced", Text = "Advanced", UseVisualStyleBackColor = true };
+            tabControlInternal.TabPages.Add(tabPageAdvanced);
+        }
+    }
+
+    /// <summary>A tab dialog with a General and an Advanced page.</summary>
+    public class GeneralAdvancedTabDialog : GeneralEmptyAdvancedTabDialog
+    {
+    }
+}
