@@ -127,6 +127,7 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public event EventHandler EditValueChanged;
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;

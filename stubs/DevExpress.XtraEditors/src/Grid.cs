@@ -17,6 +17,34 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
+    public class NavigatorButton
+    {
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton First { get; } = new NavigatorButton();
+        public NavigatorButton Last { get; } = new NavigatorButton();
+        public NavigatorButton Next { get; } = new NavigatorButton();
+        public NavigatorButton NextPage { get; } = new NavigatorButton();
+        public NavigatorButton Prev { get; } = new NavigatorButton();
+        public NavigatorButton PrevPage { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+    }
+
+    /// <summary>The record navigator under the grid (hidden unless UseEmbeddedNavigator).</summary>
+    public class ControlNavigator
+    {
+        public string Name { get; set; }
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+    }
+
     public class GridLevelNode
     {
         public BaseView LevelTemplate { get; set; }
@@ -86,6 +114,8 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool EmbeddedNavigatorVisible { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public void BeginInit() { }
