@@ -478,6 +478,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 Table.Columns.Clear();
+                if (Columns.Count == 0 && GridControl.DataSource != null)
+                {
+                    // Like the grid: without designed columns, one column per property of the list's items.
+                    int index = 0;
+                    foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(GridControl.DataSource))
+                        Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName, VisibleIndex = p.IsBrowsable ? index++ : -1 });
+                    Table.Columns.Clear();
+                }
                 var visible = new List<GridColumn>();
                 foreach (GridColumn c in Columns) if (c.Visible) visible.Add(c);
                 visible.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
