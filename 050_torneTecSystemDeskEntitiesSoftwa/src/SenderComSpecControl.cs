@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
   /// <summary>
   /// Control to change the communication specification of data element senders of provided interfaces.
   /// </summary>
-  public class SenderComSpecControl : DialogFoundation.Controls.BaseUserControl
+  public partial class SenderComSpecControl : DialogFoundation.Controls.BaseUserControl
   {
     #region DataChanged event
 
