@@ -43,11 +43,6 @@ namespace torneTec.SystemDesk.Components.ValidationManager
         /// <summary>The main window of the host; null when there is none (no progress dialog).</summary>
         public Form MainWindow { get; set; }
 
-        internal ConfigurationManager ConfigurationManager
-        {
-            get { return configurationManager; }
-        }
-
         #region validation
 
         /// <summary>
@@ -426,12 +421,6 @@ namespace torneTec.SystemDesk.Components.ValidationManager
         #endregion
 
         #region configurations
-
-        /// <summary>The configuration files known and which is active.</summary>
-        internal ConfigurationManager Configurations
-        {
-            get { return configurationManager; }
-        }
 
         /// <summary>Opens the configuration editor on the procedure's configuration file.</summary>
         internal bool EditConfig(ValidateProcedure procedure)
