@@ -22,6 +22,8 @@ namespace torneTec.Tests.P047
         {
             // the example's rule library (R1, R2) takes part in the rule loading
             GC.KeepAlive(typeof(Part047WarningRule));
+            // the schema that ships beside the part; other tests move the installation folder
+            EnvironmentManager.XmlSchemaRoot = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XmlSchemas");
             var component = new ValidationManagerComponent();
             component.ConnectProvided();
             component.ConnectRequired();
