@@ -522,5 +522,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation
         WithoutGuiMessage = None,
         WriteInMessageParameter = None,
         WriteMessage = None,
+        TryResolveReferencesAndContinueEvaluationInError = None,
     }
 }

@@ -184,8 +184,8 @@ namespace torneTec.SystemDesk.ValidationRules
             return null;
 
          // Assumes RteUsedOsActivation exists and is non-null; otherwise the cast or loop throws.
-         var usedOsActivation = (IContainerHome)Reflector.GetProperty(osInteraction, "RteUsedOsActivation");
-         foreach (IContainerHome osActivation in usedOsActivation.Containers)
+         var usedOsActivation = (System.Collections.IEnumerable)Reflector.GetProperty(osInteraction, "RteUsedOsActivation");
+         foreach (IContainerHome osActivation in usedOsActivation)
          {
             // Compares the task reference ordinally and case-sensitively; the first matching
             // activation wins.

@@ -164,8 +164,8 @@ namespace torneTec.SystemDesk.ValidationRules
     /// Null when the data type is not an array.
     /// </summary>
     public int? ArrayWidth;
-    public Limit LocalMinValue;
-    public Limit LocalMaxValue;
+    public Limit? LocalMinValue;
+    public Limit? LocalMaxValue;
   }
 
   #endregion

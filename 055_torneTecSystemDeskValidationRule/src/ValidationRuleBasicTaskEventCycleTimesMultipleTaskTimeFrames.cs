@@ -1,3 +1,5 @@
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.ValidationRules.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -22,6 +24,26 @@ namespace torneTec.SystemDesk.ValidationRules
             
         }
 
+        /// <summary>
+        /// Runs the rule on the runnable mappings of the RTE configuration of the ECU the RTE
+        /// module configuration belongs to (called by the RTE configuration rule); its findings
+        /// go to <paramref name="ruleResult"/>.
+        /// </summary>
+        internal static void DoCheck(ValidationRuleResult ruleResult, IOs osConfiguration, IRte rteConfiguration, string ruleName, ModuleConfiguration rteModuleConfiguration)
+        {
+            EcuConfiguration ecuConfiguration = rteModuleConfiguration.Owner as EcuConfiguration;
+            RteConfiguration rte;
+            if (ecuConfiguration == null || !ecuConfiguration.TryGetRte(out rte) || rte == null || rte.RunnableMappings == null)
+            {
+                return;
+            }
+            ValidationRuleBasicTaskEventCycleTimesMultipleTaskTimeFrames rule = new ValidationRuleBasicTaskEventCycleTimesMultipleTaskTimeFrames("R0128", typeof(RunnableMapping));
+            foreach (RunnableMapping runnableMapping in rte.RunnableMappings)
+            {
+                ruleResult.Messages.AddRange(rule.Execute(runnableMapping).Messages);
+            }
+        }
+
         /// <inheritdoc />
         public override ValidationRuleResult Execute(EntityBase entity)
         {
@@ -44,7 +66,7 @@ namespace torneTec.SystemDesk.ValidationRules
                             {
                                 // Only category 1 and AUTOSAR-category runnables are checked;
                                 // other categories are ignored.
-                                if (runnableObject.Category == RunnableCategoryEnum.RunnableCategory1 || runnableObject.Category == RunnableCategoryEnum.RunnableCategoryAUTOSAR)
+                                if (runnableObject.Category == RunnableCategoryEnum.Cat1a || runnableObject.Category == RunnableCategoryEnum.Cat1b)
                                 {
                                     foreach (RteEvent rteEvent in runnableObject.TriggerEvents.AliveTargets)
                                     {

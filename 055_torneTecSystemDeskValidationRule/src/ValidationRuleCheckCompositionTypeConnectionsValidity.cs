@@ -127,6 +127,14 @@ namespace torneTec.SystemDesk.ValidationRules
         }
 
         /// <summary>
+        /// The unconnected elements as the text of one message parameter: their names, separated by commas.
+        /// </summary>
+        internal static string BuildUnconnectedElementText(System.Collections.Generic.List<string> unconnectedElements)
+        {
+            return string.Join(", ", unconnectedElements.ToArray());
+        }
+
+        /// <summary>
         /// Connections to ports with in or out port variation point connectivity are treated as valid.
         /// </summary>
         /// <param name="checkConnectionResult">Result of check connection.</param>

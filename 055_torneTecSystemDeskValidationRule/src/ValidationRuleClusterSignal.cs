@@ -2,6 +2,7 @@ using torneTec.SystemDesk.Entities.CommunicationSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ValidationRulesBase;
 using System.Reflection;
+using torneTec.SystemDesk.ValidationRules.RulesEntities.CommunicationSystems;
 
 namespace torneTec.SystemDesk.ValidationRules
 {

@@ -80,7 +80,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 {
                     // An unconnected element has nothing to compare against, so the rule passes
                     // with an empty result.
-                    List<IInterfaceElementValue> dataElementValues = dataElementValue.GetAllConnectedAtomicInterfaceElements();
+                    List<IInterfaceElementValue> dataElementValues = ((IInterfaceElementValue)dataElementValue).GetAllConnectedAtomicInterfaceElements();
                     if (0 < dataElementValues.Count)
                     {
                         // This gets the peers of the first connected element, so it holds the
@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.ValidationRules
                         }
                         // This builds a four-part name from three owner levels, so it expects each
                         // element to be nested at least three levels deep.
-                        elementList.Append(deValue.Owner.Owner.Owner.Name + "." + deValue.Owner.Owner.Name + "." + deValue.Owner.Name + "." + deValue.Name);
+                        elementList.Append(((INamedEntity)deValue.Owner.Owner.Owner).Name + "." + ((INamedEntity)deValue.Owner.Owner).Name + "." + ((INamedEntity)deValue.Owner).Name + "." + deValue.Name);
                     }
                 }
             }

@@ -42,7 +42,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 // here; GetInternalValue must cope with that.
                 limitsValue.TryGetScaling(out scalingValue);
 
-                Limit minLimit;
+                Limit? minLimit;
                 // Min and max are checked independently, so one entity can yield up to two
                 // messages, one for each limit.
                 if (limitsValue.TryGetMinValue(out minLimit))
@@ -51,13 +51,13 @@ namespace torneTec.SystemDesk.ValidationRules
                     {
                         // NaN is reported on its own because every comparison with NaN is false,
                         // so the range checks would neither pass nor fail it meaningfully.
-                        if (double.IsNaN(minLimit.Value))
+                        if (double.IsNaN(minLimit.Value.Value))
                         {
                             result.AddMessage(new ValidationRuleDataTypeMinMaxValueNotANumberMessage(RuleName, entity));
                         }
                         else
                         {
-                            double providedPhysValue = minLimit.Value;
+                            double providedPhysValue = minLimit.Value.Value;
                             double internalMinLimit;
 
                             // give negative infinity physical value a pass.
@@ -86,24 +86,24 @@ namespace torneTec.SystemDesk.ValidationRules
                     } // end if (minLimit != null)
                 } // end if getMinLimit()
 
-                Limit maxLimit;
+                Limit? maxLimit;
                 // Same sequence as for the minimum, except that positive infinity is the value let
                 // through unchecked.
                 if (limitsValue.TryGetMaxValue(out maxLimit))
                 {
                     if (maxLimit != null)
                     {
-                        if (double.IsNaN(maxLimit.Value))
+                        if (double.IsNaN(maxLimit.Value.Value))
                         {
                             result.AddMessage(new ValidationRuleDataTypeMinMaxValueNotANumberMessage(RuleName, entity));
                         }
                         else
                         {
-                            double providedPhysValue = maxLimit.Value;
+                            double providedPhysValue = maxLimit.Value.Value;
                             double internalMaxLimit;
 
                             // give positive infinity physical value a pass.
-                            if (maxLimit.Value != double.PositiveInfinity)
+                            if (maxLimit.Value.Value != double.PositiveInfinity)
                             {
                                 bool internalValueOk = ValidationRuleToolsAdditional.GetInternalValue(providedPhysValue, scalingValue, out internalMaxLimit);
 

@@ -49,7 +49,7 @@ namespace torneTec.SystemDesk.ValidationRules
 						// Only the part's InterfaceMode decides; a part that cannot be resolved
 						// passes.
 						var senderReceiverInterfacePart = ValidationRuleTools.GetEntityPart(senderReceiverInterfaceValue) as SenderReceiverInterfacePart;
-						if ((senderReceiverInterfacePart != null) && (senderReceiverInterfacePart.InterfaceMode == InterfaceClass.Server))
+						if ((senderReceiverInterfacePart != null) && (senderReceiverInterfacePart.InterfaceMode == InterfaceClass.Required))
 						{
 							// Zero and negative lengths are both flagged, so only a length of at
 							// least 1 passes on the server side.

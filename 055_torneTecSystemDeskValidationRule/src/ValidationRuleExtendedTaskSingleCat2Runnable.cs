@@ -1,3 +1,5 @@
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.ValidationRules.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -22,6 +24,26 @@ namespace torneTec.SystemDesk.ValidationRules
             
         }
 
+        /// <summary>
+        /// Runs the rule on the runnable mappings of the RTE configuration of the ECU the RTE
+        /// module configuration belongs to (called by the RTE configuration rule); its findings
+        /// go to <paramref name="ruleResult"/>.
+        /// </summary>
+        internal static void DoCheck(ValidationRuleResult ruleResult, IOs osConfiguration, IRte rteConfiguration, string ruleName, ModuleConfiguration rteModuleConfiguration)
+        {
+            EcuConfiguration ecuConfiguration = rteModuleConfiguration.Owner as EcuConfiguration;
+            RteConfiguration rte;
+            if (ecuConfiguration == null || !ecuConfiguration.TryGetRte(out rte) || rte == null || rte.RunnableMappings == null)
+            {
+                return;
+            }
+            ValidationRuleExtendedTaskSingleCat2Runnable rule = new ValidationRuleExtendedTaskSingleCat2Runnable("R0103", typeof(RunnableMapping));
+            foreach (RunnableMapping runnableMapping in rte.RunnableMappings)
+            {
+                ruleResult.Messages.AddRange(rule.Execute(runnableMapping).Messages);
+            }
+        }
+
         /// <inheritdoc />
         public override ValidationRuleResult Execute(EntityBase entity)
         {
@@ -39,7 +61,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     foreach (var runnable in runnableMapping.Runnables.AliveTargets)
                     {
                         Runnable runnableObject = runnable as Runnable;
-                        if (runnableObject != null && runnableObject.Category == RunnableCategoryEnum.RunnableCategory2)
+                        if (runnableObject != null && runnableObject.Category == RunnableCategoryEnum.Cat2)
                         {
                             // A category 2 runnable on a basic task is always reported.
                             if (osTask.OSTaskType == OSTaskTypeEnum.Basic)

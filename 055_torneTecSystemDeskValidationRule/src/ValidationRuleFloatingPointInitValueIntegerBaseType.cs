@@ -155,7 +155,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     return true;
                 }
                 
-                if (ConstantIsTruncated(dataTypeAssociatedConstant.Constant, dataTypeAssociatedConstant.DataType))
+                if (ConstantIsTruncated(dataTypeAssociatedConstant.Constant, dataTypeAssociatedConstant.DataType.DataTypeEntityType))
                 {
                     ruleResult.AddMessage(new ValidationRuleDataTypeFloatingPointDataTypeAssociatedConstantIntegerBaseTypeMessage(RuleName, dataTypeAssociatedConstant, dataTypeAssociatedConstant.DataType.VisibleQualifiedName));
                 }

@@ -198,14 +198,14 @@ namespace torneTec.SystemDesk.ValidationRules
         private static bool ConstantExceedsLimits(double value, DataType resultingType, ValidationRuleResult ruleResult, BaseElement irvOrInterfacePart, BaseElement interfaceElement, string ruleName)
         {
             // first of all, check against limits of the data type
-            if (resultingType.MinValue != null && resultingType.MinValue.Value > value
+            if (resultingType.MinValue != null && resultingType.MinValue.Value.Value > value
                 && (!ValidationRuleToolsAdditional.ValueHitsSymbolicScale(value, resultingType.Scaling)))
             {
                 // With an interface element the message names it; for an inter-runnable variable a
                 // data type message is used instead.
                 if (interfaceElement != null)
                 {
-                    ruleResult.AddMessage(new InterfaceElementInitValueExceedsMinValueMessage(irvOrInterfacePart, interfaceElement, (resultingType.MinValue.Value).ToString(), ruleName));
+                    ruleResult.AddMessage(new InterfaceElementInitValueExceedsMinValueMessage(irvOrInterfacePart, interfaceElement, (resultingType.MinValue.Value.Value).ToString(), ruleName));
                 }
                 else
                 {
@@ -214,12 +214,12 @@ namespace torneTec.SystemDesk.ValidationRules
                 return true;
             }
 
-            if (resultingType.MaxValue != null && resultingType.MaxValue.Value < value
+            if (resultingType.MaxValue != null && resultingType.MaxValue.Value.Value < value
                  && (!ValidationRuleToolsAdditional.ValueHitsSymbolicScale(value, resultingType.Scaling)))
             {
                 if (interfaceElement != null)
                 {
-                    ruleResult.AddMessage(new InterfaceElementInitValueExceedsMaxValueMessage(irvOrInterfacePart, interfaceElement, (resultingType.MaxValue.Value).ToString(), ruleName));
+                    ruleResult.AddMessage(new InterfaceElementInitValueExceedsMaxValueMessage(irvOrInterfacePart, interfaceElement, (resultingType.MaxValue.Value.Value).ToString(), ruleName));
                 }
                 else
                 {

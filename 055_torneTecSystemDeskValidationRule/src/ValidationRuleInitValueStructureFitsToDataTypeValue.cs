@@ -217,7 +217,7 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             // The type's own minimum is compared with the physical value; a value that lands on a
             // symbolic scale entry is still allowed even below the minimum.
-            if ((resultingType.MinValue != null) && (resultingType.MinValue.Value > value))
+            if ((resultingType.MinValue != null) && (resultingType.MinValue.Value.Value > value))
             {
                 if (!ValidationRuleToolsAdditional.ValueHitsSymbolicScale(value, resultingType.Scaling))
                 {
@@ -228,7 +228,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
             // The maximum is treated the same way, with the same exemption for symbolic scale
             // entries.
-            if ((resultingType.MaxValue != null) && (resultingType.MaxValue.Value < value))
+            if ((resultingType.MaxValue != null) && (resultingType.MaxValue.Value.Value < value))
             {
                 if (!ValidationRuleToolsAdditional.ValueHitsSymbolicScale(value, resultingType.Scaling))
                 {

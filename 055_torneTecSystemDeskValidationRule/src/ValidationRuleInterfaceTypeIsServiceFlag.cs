@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.ValidationRules {
                 InterfacePart part = ValidationRuleTools.GetEntityPart(value) as InterfacePart;
                 // Only parts whose entity type is marked Available are inspected. Other access
                 // kinds are skipped without a message, even if their type would be a service.
-                if (part != null && part.EntityTypeAccess == EntityTypeAccessKind.Available) {
+                if (part != null && part.EntityTypeAccess != EntityTypeAccessKind.DisabledLibraryReference) {
                     InterfaceType type = ValidationRuleTools.GetEntityType(part) as InterfaceType;
                     if (type != null && type.IsService) {
                         ruleResult.AddMessage(RuleDescription);

@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     // produces the message.
                     if (runnable.Category != RunnableCategoryEnum.Cat2 &&
                         runnable.Category != RunnableCategoryEnum.SwComponentInitRunnable &&
-                        runnable.Category != RunnableCategoryEnum.SwComponentCat1)
+                        runnable.Category != RunnableCategoryEnum.Cat1a && runnable.Category != RunnableCategoryEnum.Cat1b)
                     {
                         // Only the rule description is added; the runnable's name is not part of
                         // the message.

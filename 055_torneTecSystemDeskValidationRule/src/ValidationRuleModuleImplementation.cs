@@ -50,7 +50,7 @@ namespace torneTec.SystemDesk.ValidationRules
       {
         // With no '/', LastIndexOf gives -1 and the whole reference is used. For example, "/X/NvM"
         // yields "NvM".
-        var moduleReference = moduleConfiguration.DefinitionReference.Substring(moduleConfiguration.DefinitionReference.LastIndexOf('/') + 1);
+        var moduleReference = moduleConfiguration.DefinitionReference.FullPath.Substring(moduleConfiguration.DefinitionReference.FullPath.LastIndexOf('/') + 1);
         // Both branches need this result, so it is computed before branching.
         var existsCodeDescriptorFile = CodeDescriptorFileExists(moduleConfiguration);
 

@@ -107,17 +107,17 @@ namespace torneTec.SystemDesk.ValidationRules
             {
                 //check condition: The corresponding AtomicSoftwareComponentType may not be nonexistent. 
                 // This means that the AtomicSoftwareInstance must have a library element link.
-                if (swc.LibraryLinkStatus != LibraryLinkStatusEnum.Nonexistent && swc.LibraryElementLink != null)
+                if (swc.LibraryLinkStatus != LibraryLinkStatusEnum.None && swc.LibraryElementLink != null)
                 {
                     // An instance joins the mapping only when it is in sync or its local version
                     // equals that of its library element.
-                    if (swc.LibraryLinkStatus == LibraryLinkStatusEnum.Synchronous)
+                    if (swc.LibraryLinkStatus == LibraryLinkStatusEnum.Enabled)
                     {
                         if (swc.IsElementInSync || swc.LocalVersion == swc.LibraryElementLink.LocalVersion)
                             AddSwc((AtomicSoftwareComponentType)swc.LibraryElementLink, swc);
                     }
                     // check asynchronous library link
-                    else if (swc.LibraryLinkStatus == LibraryLinkStatusEnum.Asynchronous)
+                    else if (swc.LibraryLinkStatus == LibraryLinkStatusEnum.Disabled)
                     {
                         // Out-of-sync asynchronous instances are left out of the mapping, so they
                         // never count towards multiple instantiation.

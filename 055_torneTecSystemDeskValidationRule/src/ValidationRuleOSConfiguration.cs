@@ -132,7 +132,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
                     if (!hasAlarmAutoStart)
                     {
-                        ruleResult.AddMessage(new ValidationRuleOsAlarmAutostartModeMessage(RuleName, testEntity, alarm.GetName()));
+                        ruleResult.AddMessage(new ValidationRuleOsAlarmAutostartModeMessage(RuleName, testEntity, alarm.Name));
                     }
                 }
             }

@@ -174,18 +174,18 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             if (dataTypeValue != null && dataTypeValue.CheckGetMinValue())
             {
-                Limit minValue = dataTypeValue.MinValue;
-                if ((minValue != null) && (minValue.Value != Double.NegativeInfinity))
+                Limit? minValue = dataTypeValue.MinValue;
+                if ((minValue != null) && (minValue.Value.Value != Double.NegativeInfinity))
                 {
                     // IsValueIncluded selects a closed or open bound; with a limit of 0, the value
                     // 0 passes when included and fails when excluded.
-                    if (minValue.IsValueIncluded)
+                    if (minValue.Value.IsValueIncluded)
                     {
-                        return physicalValue >= minValue.Value;
+                        return physicalValue >= minValue.Value.Value;
                     }
                     else
                     {
-                        return physicalValue > minValue.Value;
+                        return physicalValue > minValue.Value.Value;
                     }
                 }
             }
@@ -201,19 +201,19 @@ namespace torneTec.SystemDesk.ValidationRules
         {
             if (dataTypeValue != null && dataTypeValue.CheckGetMaxValue())
             {
-                Limit maxValue = dataTypeValue.MaxValue;
+                Limit? maxValue = dataTypeValue.MaxValue;
 
-                if ((maxValue != null) && (maxValue.Value != Double.PositiveInfinity))
+                if ((maxValue != null) && (maxValue.Value.Value != Double.PositiveInfinity))
                 {
-                    if (maxValue.IsValueIncluded)
+                    if (maxValue.Value.IsValueIncluded)
                     {
                         // With an included maximum of 100, the value 100 passes; with an excluded
                         // maximum it fails.
-                        return physicalValue <= maxValue.Value;
+                        return physicalValue <= maxValue.Value.Value;
                     }
                     else
                     {
-                        return physicalValue < maxValue.Value;
+                        return physicalValue < maxValue.Value.Value;
                     }
                 }
             }

@@ -144,16 +144,16 @@ namespace torneTec.SystemDesk.ValidationRules
                 return false;
             }
             // A null limit or negative infinity leaves the lower side unbounded.
-            Limit minValue = calibrationArrayValue.MinValue;
-            if ((minValue != null) && (minValue.Value != Double.NegativeInfinity))
+            Limit? minValue = calibrationArrayValue.MinValue;
+            if ((minValue != null) && (minValue.Value.Value != Double.NegativeInfinity))
             {
-                if (minValue.IsValueIncluded)
+                if (minValue.Value.IsValueIncluded)
                 {
-                    isPhysicalValueInAllowedRange = physicalValue >= minValue.Value;
+                    isPhysicalValueInAllowedRange = physicalValue >= minValue.Value.Value;
                 }
                 else
                 {
-                    isPhysicalValueInAllowedRange = physicalValue > minValue.Value;
+                    isPhysicalValueInAllowedRange = physicalValue > minValue.Value.Value;
                 }
             }
 
@@ -165,16 +165,16 @@ namespace torneTec.SystemDesk.ValidationRules
             }
 
 
-            Limit maxValue = calibrationArrayValue.MaxValue;
-            if ((maxValue != null) && (maxValue.Value != Double.PositiveInfinity))
+            Limit? maxValue = calibrationArrayValue.MaxValue;
+            if ((maxValue != null) && (maxValue.Value.Value != Double.PositiveInfinity))
             {
-                if (maxValue.IsValueIncluded)
+                if (maxValue.Value.IsValueIncluded)
                 {
-                    isPhysicalValueInAllowedRange = physicalValue <= maxValue.Value;
+                    isPhysicalValueInAllowedRange = physicalValue <= maxValue.Value.Value;
                 }
                 else
                 {
-                    isPhysicalValueInAllowedRange = physicalValue < maxValue.Value;
+                    isPhysicalValueInAllowedRange = physicalValue < maxValue.Value.Value;
                 }
             }
 

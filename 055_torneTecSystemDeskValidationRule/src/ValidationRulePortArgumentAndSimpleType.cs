@@ -67,7 +67,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 {
                    foreach (DataTypeAssociatedConstant arg in argList.Arguments)
                    {
-                       DataType argType = arg.DataType;
+                       DataType argType = arg.DataType?.DataTypeEntityType;
 
                        // An argument is flagged if its base type is record, string or float, or if
                        // it has an array width. An argument with no data type is skipped. One

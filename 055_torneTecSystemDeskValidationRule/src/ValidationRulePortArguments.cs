@@ -55,7 +55,7 @@ namespace torneTec.SystemDesk.ValidationRules
             // if there is none.
             foreach (PortArgumentList argList in argumentLists)
             {
-                if (argList.InterfacePart == csInterfacePart)
+                if (argList.ClientServerInterfacePartTarget == csInterfacePart)
                 {
                     return argList;
                 }
@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 // provided CS interfaces.
                 foreach (PortArgumentList argList in iBehaviour.PortArgumentLists)
                 {
-                    ClientServerInterfacePart csInterface = argList.InterfacePart as ClientServerInterfacePart;
+                    ClientServerInterfacePart csInterface = argList.ClientServerInterfacePartTarget as ClientServerInterfacePart;
                     if (null != csInterface && csInterface.InterfaceMode == InterfaceClass.Provided)
                     {
                         List<PortArgumentList> argumentListList;

@@ -55,8 +55,8 @@ namespace torneTec.SystemDesk.ValidationRules
                     // else is skipped silently rather than reported.
                     ClientServerInterfaceValue csInterfaceReference = entry.InterfaceValue as ClientServerInterfaceValue;
                     // in IB only for not RTE Applications
-                    if (csInterfaceReference != null && csInterfaceReference.LibraryLinkStatus == LibraryLinkStatusEnum.OK 
-                        && csInterfaceReference.LibraryElementLink != null && csInterfaceReference.InterfaceMode == InterfaceClass.ClientServer)
+                    if (csInterfaceReference != null && csInterfaceReference.LibraryLinkStatus == LibraryLinkStatusEnum.Enabled 
+                        && csInterfaceReference.LibraryElementLink != null && csInterfaceReference.InterfaceMode == InterfaceClass.Provided)
                     {
                         List<PortArgumentListValue> metaList;
                         // The cast assumes the library link of a client-server interface value is
@@ -81,8 +81,8 @@ namespace torneTec.SystemDesk.ValidationRules
                     ClientServerInterfaceValue csInterfaceReference = port.InterfaceValue as ClientServerInterfaceValue;
                     List<PortArgumentListValue> currentCSInterfaceList;
                     // in IB only for not RTE Applications
-                    if (csInterfaceReference != null && csInterfaceReference.LibraryLinkStatus == LibraryLinkStatusEnum.OK 
-                        && csInterfaceReference.LibraryElementLink != null && csInterfaceReference.InterfaceMode == InterfaceClass.ClientServer
+                    if (csInterfaceReference != null && csInterfaceReference.LibraryLinkStatus == LibraryLinkStatusEnum.Enabled 
+                        && csInterfaceReference.LibraryElementLink != null && csInterfaceReference.InterfaceMode == InterfaceClass.Provided
                         && portArgumentLists.TryGetValue((ClientServerInterfaceType)csInterfaceReference.LibraryElementLink, out currentCSInterfaceList))
                     {
                         // The lookup compares interface values by reference, so a port counts as
@@ -154,7 +154,7 @@ namespace torneTec.SystemDesk.ValidationRules
         /// <param name="baseElement">Element to receive port names.</param>
         /// <param name="iEntityList">IEntity list with port names.</param>
         /// <returns>String with the port names.</returns>
-        private static string BuildPortList(NamedEntity baseElement, IEntityList<PortValue> iEntityList)
+        private static string BuildPortList(NamedEntity baseElement, System.Collections.Generic.IEnumerable<PortValue> iEntityList)
         {
             string sResult = string.Empty;
             bool first = true;

@@ -72,8 +72,8 @@ namespace torneTec.SystemDesk.ValidationRules
       {
         // The type form needs both the sender-receiver interface part and the data element; a
         // missing part alone is enough to report it.
-        if (ifRelEvt.AssociatedSenderReceiverInterfacePart == null
-          || ifRelEvt.AssociatedDataInterfaceElement == null)
+        if (ifRelEvt.AssociatedInterfaceElementTarget == null
+          || ifRelEvt.AssociatedInterfaceElementTarget.OwnerSenderReceiver == null)
         {
 
           RteEventWithoutInterfaceElementReferenceMessage message
@@ -106,8 +106,8 @@ namespace torneTec.SystemDesk.ValidationRules
         = entity as OperationRelatedRteEvent;
       if (opRelEvt != null)
       {
-        if (opRelEvt.AssociatedClientServerInterfacePart == null
-          || opRelEvt.AssociatedOperation == null)
+        if (opRelEvt.AssociatedOperationTarget == null
+          || opRelEvt.AssociatedOperationTarget.OwnerClientServerPart == null)
         {
 
           RteEventWithoutOperationReferenceMessage message
@@ -187,8 +187,8 @@ namespace torneTec.SystemDesk.ValidationRules
       {
         // A mode switch event is reported when any one of interface, mode declaration group or
         // mode is missing, while its value form below checks only the mode.
-        if (modeSwitchEvt.ModeSwitchInterface == null
-          || modeSwitchEvt.ModeDeclarationGroup == null
+        if (modeSwitchEvt.ModeTarget == null
+          || modeSwitchEvt.ModeTarget.ModeDeclarationGroupNamespace == null
           || modeSwitchEvt.Mode == null)
         {
           RteEventWithoutModeDeclarationGroupMessage message

@@ -101,7 +101,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     if (interfacePart != null)
                     {
                         // Sender interfaces require a write access, either explicit or implicit.
-                        if (interfacePart.InterfaceMode == InterfaceClass.Sender)
+                        if (interfacePart.InterfaceMode == InterfaceClass.Provided)
                         {
                             // Any access type other than the two write kinds, including ones added
                             // to DataAccessTypeEnum later, fails on a sender interface.

@@ -86,7 +86,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     InterfacePart interfacePart = ValidationRuleTools.GetInterfacePartOfOperationAccessDetail(operationAccess);
                     // Any interface mode other than Receiver, not just Sender, counts as a
                     // violation.
-                    if (interfacePart != null && interfacePart.InterfaceMode != InterfaceClass.Receiver)
+                    if (interfacePart != null && interfacePart.InterfaceMode != InterfaceClass.Required)
                     {
                         InterfaceModeOK = false;
                         // The first violating access decides the result, so later accesses are not

@@ -73,7 +73,7 @@ namespace torneTec.SystemDesk.ValidationRules
                   // only flags mismatched access types and never a missing one.
                   if ((dataAccessDetail.AssociatedInterfaceElement.EqualsTarget(relatedPortDataInterface))
                       && (dataAccessDetail.AccessType != DataAccessTypeEnum.Invalidate)
-                      && (dataAccessDetail.AccessType != DataAccessTypeEnum.Read))
+                      && (dataAccessDetail.AccessType != DataAccessTypeEnum.ExplicitRead))
                   {
                     result.AddMessage(this.RuleDescription);
                   }
@@ -85,7 +85,7 @@ namespace torneTec.SystemDesk.ValidationRules
               DataAccessDetail dataAccessDetail;
               // The send point is tested directly; if it does not resolve to a data access detail,
               // the event adds no message.
-              if (((DataSendCompletedEvent) waitPointEvent).DataSendPoint.TryTargetAs(out dataAccessDetail) && (dataAccessDetail.AccessType != DataAccessTypeEnum.Invalidate) && (dataAccessDetail.AccessType != DataAccessTypeEnum.Read))
+              if (((DataSendCompletedEvent) waitPointEvent).DataSendPoint.TryTargetAs(out dataAccessDetail) && (dataAccessDetail.AccessType != DataAccessTypeEnum.Invalidate) && (dataAccessDetail.AccessType != DataAccessTypeEnum.ExplicitRead))
               {
                 result.AddMessage(this.RuleDescription);
               }

@@ -66,13 +66,13 @@ namespace torneTec.SystemDesk.ValidationRules
                             {
                                 // A null label is not checked as an identifier, yet its value
                                 // still takes part in the uniqueness check.
-                                if (symbol.Label != null)
+                                if (symbol.SymbolValue != null)
                                 {
-                                    ElementCheckResult result = Namespace.CheckSetCIdentifierString(symbol.Label);
+                                    ElementCheckResult result = Namespace.CheckSetCIdentifierString(symbol.SymbolValue);
 
                                     if (!(bool)result)
                                     {
-                                        returnCode.AddMessage(new ValidationRuleSymbolicScalingCIdentifiersMessage(this.RuleName, entity, symbol.Label));
+                                        returnCode.AddMessage(new ValidationRuleSymbolicScalingCIdentifiersMessage(this.RuleName, entity, symbol.SymbolValue));
 
                                         break;
                                     }

@@ -5,6 +5,8 @@ namespace torneTec.SystemDesk.ValidationRules
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+    using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
+    using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
     /// <summary>
     /// Helpers shared by the rules and their messages: the part and type behind a value, the
@@ -36,6 +38,52 @@ namespace torneTec.SystemDesk.ValidationRules
         internal static HierarchicallyEntity GetAtomicSwcOfInterfacePart(InterfacePart interfacePart)
         {
             return interfacePart.OwnerType;
+        }
+
+        /// <summary>
+        /// The interface part of the port element that the data access reads or writes; null when
+        /// the access names no element.
+        /// </summary>
+        internal static InterfacePart GetInterfacePartOfDataAccessDetail(DataAccessDetail dataAccess)
+        {
+            PortDataInterfaceElement element = dataAccess.AssociatedInterfaceElementTarget;
+            return element != null ? element.OwnerInterfacePart : null;
+        }
+
+        /// <summary>
+        /// The interface part of the operation that the operation access calls; null when the
+        /// access names no operation.
+        /// </summary>
+        internal static InterfacePart GetInterfacePartOfOperationAccessDetail(OperationAccessDetail operationAccess)
+        {
+            PortOperation operation = operationAccess.AssociatedOperationTarget;
+            return operation != null ? operation.OwnerInterfacePart : null;
+        }
+
+        /// <summary>
+        /// The interface part of the element or operation an RTE event of the internal behaviour
+        /// is triggered by; null for events without one (timing, mode switch ...) and without a
+        /// behaviour.
+        /// </summary>
+        internal static InterfacePart GetInterfacePartOfRteEvent(InternalBehaviourEntity internalBehaviour, RteEvent rteEvent)
+        {
+            if (internalBehaviour == null || rteEvent == null)
+            {
+                return null;
+            }
+            InterfaceElementRelatedRteEvent elementEvent = rteEvent as InterfaceElementRelatedRteEvent;
+            if (elementEvent != null)
+            {
+                PortDataInterfaceElement element = elementEvent.AssociatedInterfaceElementTarget;
+                return element != null ? element.OwnerInterfacePart : null;
+            }
+            OperationRelatedRteEvent operationEvent = rteEvent as OperationRelatedRteEvent;
+            if (operationEvent != null)
+            {
+                PortOperation operation = operationEvent.AssociatedOperationTarget;
+                return operation != null ? operation.OwnerInterfacePart : null;
+            }
+            return null;
         }
 
         /// <summary>

@@ -357,7 +357,7 @@ namespace torneTec.SystemDesk.ValidationRules
         /// True if the constant has the same structure as the given DataType definition (same number of elements and same array sizes), 
         /// otherwise false.
         /// </returns>
-        internal static bool CheckInitValueStructureFitsToDataType(string ruleName, DS.BaseElement element, ConstantValueBase initValue, DataTypeValue dataType, ScalingValue scaling, int? arrayWidth, Limit localMinValue, Limit localMaxValue, ValidationRuleResult ruleResult)
+        internal static bool CheckInitValueStructureFitsToDataType(string ruleName, DS.BaseElement element, ConstantValueBase initValue, DataTypeValue dataType, ScalingValue scaling, int? arrayWidth, Limit? localMinValue, Limit? localMaxValue, ValidationRuleResult ruleResult)
         {
             NestedDataTypeInfos nestedDataTypeInfos = new NestedDataTypeInfos();
             // The top-level name path starts with the data type name, and the top level is checked
@@ -383,7 +383,7 @@ namespace torneTec.SystemDesk.ValidationRules
         /// <param name="ruleResult">The validation rule result.</param>
         /// <returns>True if the constant has the same structure as the given DataType definition (same number of elements and same array sizes), 
         /// otherwise false.</returns>
-        private static bool CheckInitValueStructureFitsToDataTypeRecursive(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, string nestedName, ConstantValueBase initValue, DataTypeValue dataType, ScalingValue scaling, int? arrayWidth, Limit localMinValue, Limit localMaxValue, bool isArrayOrStructure, ValidationRuleResult ruleResult)
+        private static bool CheckInitValueStructureFitsToDataTypeRecursive(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, string nestedName, ConstantValueBase initValue, DataTypeValue dataType, ScalingValue scaling, int? arrayWidth, Limit? localMinValue, Limit? localMaxValue, bool isArrayOrStructure, ValidationRuleResult ruleResult)
         {
             bool isValid = true;
             // A null initial value is treated as valid, with no message.
@@ -504,7 +504,7 @@ namespace torneTec.SystemDesk.ValidationRules
         /// <param name="isArrayOrStructure">If isArrayOrStructure is false and arrayWidth has no value, arrayWidth is set to DataType.arrayWdith</param>
         /// <param name="ruleResult">The validation rule result.</param>
         /// <returns>True if the constant is valid for the provided DataType, false otherwise.</returns>
-        internal static bool CheckScalarInitValueFitsToDataType(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, double initValueConstant, DataTypeValue dataType, ScalingValue scaling, Limit localMinValue, Limit localMaxValue, bool isArrayOrStructure, ValidationRuleResult ruleResult)
+        internal static bool CheckScalarInitValueFitsToDataType(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, double initValueConstant, DataTypeValue dataType, ScalingValue scaling, Limit? localMinValue, Limit? localMaxValue, bool isArrayOrStructure, ValidationRuleResult ruleResult)
         {
             bool isValid = true;
 
@@ -542,7 +542,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     dataType.TryGetScaling(out scaling);
                 }
 
-                Limit minValue = null;
+                Limit? minValue = null;
                 // Limits are read only when the data type marks them available. Otherwise they
                 // stay null and their check is a no-op.
                 if (dataType.IsMinValueAvailable)
@@ -550,7 +550,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
                     dataType.TryGetMinValue(out minValue); 
                 }
-                Limit maxValue = null;
+                Limit? maxValue = null;
                 if (dataType.IsMaxValueAvailable)
                 {
 
@@ -686,15 +686,15 @@ namespace torneTec.SystemDesk.ValidationRules
         /// a multi-threaded environment a test has to be added from the caller that no other 
         /// thread has modified the DataType.IsMaxValueIncluded and DataType.MaxValue attributes.
         /// </returns>
-        private static bool CheckInitValueMaxValue(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, ValidationRuleResult ruleResult, double initValue, Limit dataTypeMaxValue, IScaling scaling)
+        private static bool CheckInitValueMaxValue(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, ValidationRuleResult ruleResult, double initValue, Limit? dataTypeMaxValue, IScaling scaling)
         {
         	bool isValid = true;
         	
             if (dataTypeMaxValue != null)
             {
-                double dataTypeMaxValueValue = dataTypeMaxValue.Value;
+                double dataTypeMaxValueValue = dataTypeMaxValue.Value.Value;
                 
-	       		if (dataTypeMaxValue.IsValueIncluded)
+	       		if (dataTypeMaxValue.Value.IsValueIncluded)
 	       		{
 	                // With an included maximum the interval is closed. For a maximum of 100, an
 	                // initial value of 100 passes and 100.1 fails. Any value that hits an entry of
@@ -740,14 +740,14 @@ namespace torneTec.SystemDesk.ValidationRules
         /// a multi-threaded environment a test has to be added from the caller that no other 
         /// thread has modified the DataType.IsMinValueIncluded and DataType.MinValue attributes.
         /// </returns>
-        private static bool CheckInitValueMinValue(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, ValidationRuleResult ruleResult, double initValue, Limit dataTypeMinValue, IScaling scaling)
+        private static bool CheckInitValueMinValue(string ruleName, DS.BaseElement element, NestedDataTypeInfos nestedDataTypeInfos, ValidationRuleResult ruleResult, double initValue, Limit? dataTypeMinValue, IScaling scaling)
         {
             bool isValid = true;
 
             if (dataTypeMinValue != null)
             {
-                double dataTypeMinValueValue = dataTypeMinValue.Value;
-                if (dataTypeMinValue.IsValueIncluded)
+                double dataTypeMinValueValue = dataTypeMinValue.Value.Value;
+                if (dataTypeMinValue.Value.IsValueIncluded)
                 {
                     // With an included minimum, -10 passes against a minimum of -10 and -10.5
                     // fails. Values found in the symbolic scale are exempt.
@@ -1269,7 +1269,7 @@ namespace torneTec.SystemDesk.ValidationRules
             // is null.
             if (ecuConfiguration != null)
             {
-                torneTec.SystemDesk.Entities.EntityFoundation.Collections.IEntityList<BswConnection> bswConnections = ecuConfiguration.BswConnections;
+                System.Collections.Generic.IList<BswConnection> bswConnections = ecuConfiguration.BswConnections;
 
                 // The first connection that has the port on either side wins. The port on the
                 // other side is returned, and it may itself be null.

@@ -102,7 +102,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     // A duplicate is reported only for plain elements or library outputs; a
                     // library-linked input sharing its source's UUID stays silent but is still not
                     // registered.
-                    if (synch == null || synch.LibraryLinkStatus == LibraryLinkStatusEnum.LibraryOutput)
+                    if (synch == null || synch.LibraryLinkStatus == LibraryLinkStatusEnum.None)
                     {
                         ruleResult.AddMessage(new ValidationRuleUUIDNotUniqueMessage(ruleName, entity, existingElem, CreatePath(entity)));
                     }

@@ -93,13 +93,13 @@ namespace torneTec.SystemDesk.ValidationRules
         /// Returns true when a limit pair is incomplete. Example: local min 0 with type min -10
         /// passes; local max 300 with type max 255 fails.
         /// </summary>
-        private static bool CheckLimitConsistency(Limit localMin, Limit localMax, Limit typeMin, Limit typeMax)
+        private static bool CheckLimitConsistency(Limit? localMin, Limit? localMax, Limit? typeMin, Limit? typeMax)
         {
             // Check whether localMin and typeMin are not null
             if (localMin != null && typeMin != null)
             {
                 // The local min value has to be greater than or equal to the data type's one. Otherwise we are inconsistent.
-                if (localMin.Value < typeMin.Value)
+                if (localMin.Value.Value < typeMin.Value.Value)
                 {
                     return false;
                 }
@@ -109,7 +109,7 @@ namespace torneTec.SystemDesk.ValidationRules
             if (localMax != null && typeMax != null)
             {
                 // The local max value has to be lower than or equal to the data type's one. Otherwise we are inconsistent.
-                if (localMax.Value > typeMax.Value)
+                if (localMax.Value.Value > typeMax.Value.Value)
                 {
                     return false;
                 }

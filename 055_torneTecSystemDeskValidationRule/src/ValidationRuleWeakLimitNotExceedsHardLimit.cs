@@ -104,8 +104,8 @@ namespace torneTec.SystemDesk.ValidationRules
                     var checkLimits = true;
 
                     // Low limit (weakLimit >= hardLimit)
-                    Limit weakLimit;
-                    Limit hardLimit;
+                    Limit? weakLimit;
+                    Limit? hardLimit;
 
                     // Check only if both exists
                     if (calibrationArray.CheckGetMinValue())
@@ -118,7 +118,7 @@ namespace torneTec.SystemDesk.ValidationRules
                             {
                                 // Fails when the weak minimum lies below the hard one, for example
                                 // weak -10 against hard 0; equal values pass.
-                                checkLimits = weakLimit.Value < hardLimit.Value ? false : true;
+                                checkLimits = weakLimit.Value.Value < hardLimit.Value.Value ? false : true;
                             }
                         }
                     }
@@ -134,7 +134,7 @@ namespace torneTec.SystemDesk.ValidationRules
                             {
                                 // Fails when the weak maximum lies above the hard one, for example
                                 // weak 300 against hard 255; equal values pass.
-                                checkLimits = weakLimit.Value > hardLimit.Value ? false : true;
+                                checkLimits = weakLimit.Value.Value > hardLimit.Value.Value ? false : true;
                             }
                         }
                     }

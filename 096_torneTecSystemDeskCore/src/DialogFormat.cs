@@ -80,5 +80,8 @@ namespace torneTec.SystemDesk.Core
         Both = Standard,
         DetailedMessageAndLog = MH.DialogFormat.TipAndLog,
         ApplicationLog = MH.DialogFormat.ShowToolLog,
+        Local = Standard,
+        MessageWindow = Standard,
+        MultiLine = Standard,
     }
 }

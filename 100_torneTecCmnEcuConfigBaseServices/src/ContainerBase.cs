@@ -9,7 +9,7 @@ namespace torneTec.CmnEcuConfigBaseServices
     /// <summary>
     /// Base of the generated container classes: a named container below a module or another container.
     /// </summary>
-    public abstract class ContainerBase : IModuleContainer, IContainerSource, IModulePart, IApplyCancel, IUserAttributeProvider
+    public abstract partial class ContainerBase : IModuleContainer, IContainerSource, IModulePart, IApplyCancel, IUserAttributeProvider
     {
         private static readonly Regex ShortNamePattern = new Regex("^[A-Za-z][A-Za-z0-9_]{0,127}$");
 

@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.ValidationRulesBase
     /// <summary>
     /// A rule that checks one entity and returns its findings.
     /// </summary>
-    public abstract class ValidationRuleNormalBase : ValidationRuleBase
+    public abstract partial class ValidationRuleNormalBase : ValidationRuleBase
     {
         protected ValidationRuleNormalBase(string ruleId, Type entityType, string ruleName, string ruleDescription,
             ValidationRuleSeverity ruleSeverity)

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.ValidationRulesBase
     /// The findings of one rule on one entity: a list of message hierarchies (a message and the
     /// messages that explain it) and their counts by severity.
     /// </summary>
-    public class ValidationRuleResult
+    public partial class ValidationRuleResult
     {
         private readonly List<BaseMessageHierarchy> messages = new List<BaseMessageHierarchy>();
 

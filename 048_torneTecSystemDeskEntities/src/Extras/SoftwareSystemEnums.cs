@@ -31,6 +31,12 @@ namespace torneTec.SystemDesk.Entities.Simulations
         InterRunnableVariable,
         Operation,
         DsVarDesc,
+        StaticValue,
+        CalPrmInstance,
+        CalSwInterface,
+        EcuMemory,
+        CalMeasModel,
+        CalEditModel,
     }
 
     /// <summary>Direction of a port of a VPU.</summary>

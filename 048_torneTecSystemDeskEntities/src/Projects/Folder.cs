@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.Entities.Projects
   [Serializable()]
   [NotificationDelegation("Project", "Owner")]
   [NotificationDelegation("ParentFolder", "Namespace")]
-  public class Folder : FolderBase, IChildSortableEntity
+  public partial class Folder : FolderBase, IChildSortableEntity
   {
     // property names
     private const string PackageGroupReferencePropertyName = "PackageGroupReferenceGui";

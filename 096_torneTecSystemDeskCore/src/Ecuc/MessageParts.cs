@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Core
     }
 
     /// <summary>Ids of the tool's components in its messages.</summary>
-    public static class Constants
+    public static partial class Constants
     {
         public static class EcucConstants
         {

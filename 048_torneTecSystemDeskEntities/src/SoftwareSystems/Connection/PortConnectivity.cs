@@ -70,6 +70,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         PortsBelongToSameSelector,
 
         /// <summary>The two ports are already connected.</summary>
-        ConnectionExists
+        ConnectionExists,
+        // results of the older generation's connection checks
+        NoError,
+        UnconnectedPortsCanConnectOutsideDeicedApplication,
+        InPortVariationPoint,
+        OutPortVariationPoint,
+        DelegationProvidedUnconnected,
+        DelegationRequiredUnconnected,
     }
 }

@@ -53,6 +53,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// <summary>
         /// Character string; it has the value range of uint8 (see DataTypeValue).
         /// </summary>
-        String
+        String,
+        // base types of the older generation
+        opaque,
+        OPAQUE = opaque,
+        union,
+        UNION = union,
+        enumeration,
+        dataTypeReference,
+        vfile_t,
     }
 }

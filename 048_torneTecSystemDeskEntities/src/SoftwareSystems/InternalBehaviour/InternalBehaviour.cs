@@ -184,6 +184,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Defines a measure point in open execution.
         /// </summary>
         Open = 3,
+        // older categories the validation rules exempt
+        INIT = 4,
+        SwComponentInitRunnable = INIT,
+        BACKGROUND = 5,
     }
     
     /// <summary>
@@ -278,6 +282,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// The older generation's name of <see cref="Undefined"/>.
         /// </summary>
         Unknown = Undefined,
+        // the access that invalidates a data element (older generation)
+        Invalidate = 7,
     }
     
     /// <summary>

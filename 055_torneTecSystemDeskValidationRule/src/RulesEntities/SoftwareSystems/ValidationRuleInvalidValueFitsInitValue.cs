@@ -51,7 +51,7 @@ namespace torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems
             {
                 // Only receivers that fall back to the default value on invalid data are reported,
                 // since then the init value would also look invalid.
-                if (receiver.RequiredComSpec.ReceiverHandleInvalid == HandleInvalidTypeEnum.DEFAULT_VALUE)
+                if (receiver.RequiredComSpec.ReceiverHandleInvalid == HandleInvalidTypeEnum.replace)
                 {
                     if (receiver.RequiredComSpec.InitValue != null && receiver.DataType != null)
                     {
@@ -79,7 +79,7 @@ namespace torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems
 
             SenderReceiverInterfacePart interfacePart = port.InterfacePart as SenderReceiverInterfacePart;
             // Only interface parts in DSR mode are examined; other modes produce an empty result.
-            if (interfacePart != null && interfacePart.InterfaceMode == InterfaceClass.DSR)
+            if (interfacePart != null && interfacePart.InterfaceMode == InterfaceClass.Required)
             {
                 foreach (var receiver in interfacePart.RequiredDataElementComSpecs)
                 {
@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.ValidationRules.RulesEntities.SoftwareSystems
 
         private void TestInvalidValueVsInitValue(DataElementReceiverComSpec requiredDataElementComSpec, PortElement port, ValidationRuleResult result)
         {
-            if (requiredDataElementComSpec.ReceiverHandleInvalid == HandleInvalidTypeEnum.DEFAULT_VALUE)
+            if (requiredDataElementComSpec.ReceiverHandleInvalid == HandleInvalidTypeEnum.replace)
             {
                 if (requiredDataElementComSpec.InitValue != null && requiredDataElementComSpec.DataElement != null && requiredDataElementComSpec.DataElement.DataType != null)
                 {

@@ -5,7 +5,7 @@ namespace torneTec.SystemDesk.Core
     /// <summary>
     /// Value checks that answer instead of throwing.
     /// </summary>
-    public static class DoCheck
+    public static partial class DoCheck
     {
         /// <summary>
         /// Relative tolerance within which two doubles count as equal (rounding of stored and

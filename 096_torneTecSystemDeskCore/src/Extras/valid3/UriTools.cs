@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+
+namespace torneTec.SystemDesk.Core
+{
+    /// <summary>
+    /// File names as URIs: the model keeps the files it refers to as URIs, relative to a base
+    /// folder (the working directory of a module or project).
+    /// </summary>
+    public static class UriTools
+    {
+        /// <summary>
+        /// The file URI of a path; a folder ends with a separator so that relative URIs resolve
+        /// inside it.
+        /// </summary>
+        public static Uri GetFileUri(string path)
+        {
+            return new Uri(Path.GetFullPath((path ?? string.Empty).Replace('\\', Path.DirectorySeparatorChar)), UriKind.Absolute);
+        }
+
+        /// <summary>
+        /// The local file name of a URI: an absolute URI as it is, a relative one taken from the
+        /// base URI. Null without a URI.
+        /// </summary>
+        public static string GetAbsoluteFileName(Uri baseUri, Uri fileUri)
+        {
+            if (fileUri == null)
+                return null;
+            Uri absolute = fileUri.IsAbsoluteUri ? fileUri : new Uri(baseUri, Uri.UnescapeDataString(fileUri.OriginalString).Replace('\\', '/'));
+            return absolute.IsFile ? absolute.LocalPath : absolute.OriginalString;
+        }
+    }
+}
