@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using torneTec.Common.MessageHandler;
+using torneTec.SystemDesk.Components.ValidationManager;
+using torneTec.SystemDesk.Components.ValidationManager.Internal;
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.CommunicationSystems;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.HardwareSystems;
+using torneTec.SystemDesk.Entities.EntityFoundation;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.ValidationRules;
+using torneTec.SystemDesk.ValidationRulesBase;
+using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
+using Xunit;
+
+namespace torneTec.Tests.P055
+{
+    public class ValidationRulesTests
+    {
+        private static ValidationRuleArrayWidthZero ArrayWidthRule()
+        {
+            return new ValidationRuleArrayWidthZero("R0027", typeof(DataTypeValue), ValidationOptions.None, ValidationRuleSeverity.Error);
+        }
+
+        private static DataTypeValue Buffer(int? arrayWidth)
+        {
+            var dataType = new DataTypeValue("Buffer", BaseTypeEnum.uint8, (ValueElement)null);
+            dataType.ArrayWidth = arrayWidth;
+            return dataType;
+        }
+
+        private static ValidateProcedure Procedure(EntityBase root, string configuration, params string[] ruleIds)
+        {
+            GC.KeepAlive(typeof(ValidationRuleArrayWidthZero));
+            var component = new ValidationManagerComponent();
+            component.ConnectProvided();
+            component.ConnectRequired();
+            var part = (ValidationManagerPart)component.PpValidationManager.GetService(typeof(ValidationManagerPart));
+            var limit = new StringCollection();
+            limit.AddRange(ruleIds);
+            var procedure = new ValidateProcedure(part, root, false, null, limit, configuration, false, null,
+                true, false, false, true, ValidateProcedure.ValidateProcedureType.UnitTest);
+            procedure.ForceRulesReload = true;
+            return procedure;
+        }
+
+        // J1: data types
+        [Fact]
+        public void ArrayWidthZero_WidthZero_GivesOneError()
+        {
+            ValidationRuleResult result = ArrayWidthRule().Execute((BaseElement)Buffer(0));
+
+            Assert.Single(result.Messages);
+            Assert.Equal(1, result.ErrorMessageCountRecursive);
+        }
+
+        [Fact]
+        public void ArrayWidthZero_NoWidth_GivesNone()
+        {
+            Assert.Empty(ArrayWidthRule().Execute((BaseElement)Buffer(null)).Messages);
+        }
+
+        [Fact]
+        public void ArrayWidthZero_OtherElement_IsInternalError()
+        {
+            Assert.Throws<ValidationRulesInternalErrorException>(() => ArrayWidthRule().Execute((BaseElement)new ModuleConfiguration()));
+        }
+
+        // J1 through the validation manager, which loads the rule library
+        [Fact]
+        public void Validate_FractionalLimitOfIntegerType_GivesOneWarning()
+        {
+            var procedure = Procedure(new DataType("Speed", BaseTypeEnum.sint16, new Limit(0.5), new Limit(100)), null, "R0154");
+
+            Assert.True(procedure.Do());
+            Assert.Equal(1, procedure.RulesWarningCount);
+            Assert.Equal(1, procedure.RulesNormalExecutedCount);
+        }
+
+        [Fact]
+        public void Validate_IntegralLimits_GiveNoWarning()
+        {
+            var procedure = Procedure(new DataType("Speed", BaseTypeEnum.sint16, new Limit(0), new Limit(100)), null, "R0154");
+
+            Assert.True(procedure.Do());
+            Assert.Equal(0, procedure.RulesWarningCount);
+        }
+
+        // J2: communication
+        [Fact]
+        public void ClusterSignal_BeyondFrameEnd_IsReported()
+        {
+            var frame = new FramePart { FrameLength = 8 };
+            var inside = new ClusterSignal(frame) { StartPosition = 56, SignalLength = 8 };
+            var beyond = new ClusterSignal(frame) { StartPosition = 60, SignalLength = 8 };
+            var rule = new ValidationRuleClusterSignal("R0142", typeof(ClusterSignal));
+
+            Assert.Empty(rule.Execute(inside).Messages);
+            Assert.Single(rule.Execute(beyond).Messages);
+        }
+
+        // J3: ECU configuration
+        [Fact]
+        public void NvMConfiguration_WithoutDefinitionFile_Warns()
+        {
+            var rule = new ValidationRuleNvMConfiguration("R0200", typeof(ModuleConfiguration), ValidationOptions.None, ValidationRuleSeverity.Error);
+
+            ValidationRuleResult result = rule.Execute((BaseElement)new ModuleConfiguration());
+
+            Assert.Single(result.Messages);
+            Assert.Equal(1, result.WarningMessageCountRecursive);
+        }
+
+        [Fact]
+        public void NvMConfiguration_MissingDefinitionFile_IsReported()
+        {
+            var rule = new ValidationRuleNvMConfiguration("R0200", typeof(ModuleConfiguration), ValidationOptions.None, ValidationRuleSeverity.Error);
+            var nvm = new ModuleConfiguration
+            {
+                DefinitionFilename = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".arxml"),
+                DefinitionReference = new Pathname("/torneTec_Sim/NvM"),
+            };
+
+            ValidationRuleResult result = rule.Execute((BaseElement)nvm);
+
+            Assert.Single(result.Messages);
+            Assert.Equal(1, result.ErrorMessageCountRecursive);
+        }
+
+        // J4: topology (an ECU needs a platform whose target configuration exists)
+        [Fact]
+        public void EcuPlatformExists_EcuWithoutPlatform_IsReported()
+        {
+            var rule = new ValidationRuleEcuPlatformExists("R0113", typeof(Ecu));
+
+            ValidationRuleResult result = rule.Execute(new Ecu());
+
+            Assert.Single(result.Messages);
+        }
+    }
+}
