@@ -53,6 +53,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// <summary>
         /// Character string; it has the value range of uint8 (see DataTypeValue).
         /// </summary>
-        String
+        String,
+
+        // Types of the AUTOSAR 2.x export that this generation has no member for.
+        SintFixed32,
+        SQWord,
+        UQWord,
+        BaseTypeOpaque
     }
 }

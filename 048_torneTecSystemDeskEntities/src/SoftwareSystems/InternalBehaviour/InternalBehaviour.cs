@@ -310,6 +310,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Direct memory access.
         /// </summary>
         Implicit = 1,
+        /// <summary>
+        /// AUTOSAR 2.x: the runnable can enter the area.
+        /// </summary>
+        CanEnter = 2,
+        /// <summary>
+        /// AUTOSAR 2.x: the runnable runs inside the area.
+        /// </summary>
+        Within = 3,
     }
     
     /// <summary>

@@ -166,15 +166,15 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export
 
       // With ChildElements depth, entities reached only through a library reference are not
       // exported, so they cannot collide.
-      if (entity.EntityTypeAccess == EntityTypeAccessKind.IndirecteEntityType && parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.ChildElements)
+      if (entity.EntityTypeAccess == EntityTypeAccessKind.LibraryReference && parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.ChildElements)
       {
         return true;
       }
-      else if (entity.EntityTypeAccess == EntityTypeAccessKind.IndirecteEntityType && !entity.LibraryReference.CheckGetTarget())
+      else if (entity.EntityTypeAccess == EntityTypeAccessKind.LibraryReference && !entity.LibraryReference.CheckGetTarget())
       {
         return true;
       }
-      else if (entity.EntityTypeAccess == EntityTypeAccessKind.IndirecteEntityType)
+      else if (entity.EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
       {
         return ValidateCollision(node, entity.LibraryReferenceTarget);
       }

@@ -896,7 +896,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         {
             // Children are exported when the part is read-write and child export is enabled, or
             // whenever referenced entity export is on.
-            return (entityPart.EntityTypeAccess == EntityTypeAccessKind.ReadWrite && this.parent.ExportChildElements) || this.parent.ExportReferecedEntities;
+            return (entityPart.EntityTypeAccess == EntityTypeAccessKind.LocalType && this.parent.ExportChildElements) || this.parent.ExportReferecedEntities;
         }
 
         internal Dictionary<Guid, Identifiable> AlreadyExported

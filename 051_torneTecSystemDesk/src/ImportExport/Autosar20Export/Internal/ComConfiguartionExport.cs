@@ -109,7 +109,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         /// </summary>
         private static string ComSignalTypeToString(ComSignalTypeEnum entity)
         {
-            if (entity == ComSignalTypeEnum.UInt8_N)
+            if (entity == ComSignalTypeEnum.UInt8Array)
                 return "UInt8_n";
             return entity.ToString();
         }
@@ -185,9 +185,9 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         {
             switch (direction)
             {
-                case ComDirectionEnum.Receive:
+                case ComDirectionEnum.Received:
                     return "Received";
-                case ComDirectionEnum.Send:
+                case ComDirectionEnum.Transmitted:
                     return "Sent";
                 // Any direction other than Receive or Send yields an empty enum value.
                 default:

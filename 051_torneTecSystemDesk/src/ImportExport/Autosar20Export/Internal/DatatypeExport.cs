@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 			// Arrays of numbers become ARRAY-TYPE plus an auxiliary element type. Strings, chars
 			// and bit fields carry ArrayWidth as their own length instead, and take the primitive
 			// path.
-			if (dataType.ArrayWidth > 0 && !IsStringOrChar(dataType) && dataType.BaseType != BaseTypeEnum.Bits) // app. array
+			if (dataType.ArrayWidth > 0 && !IsStringOrChar(dataType) && dataType.BaseType != BaseTypeEnum.bitfield) // app. array
 			{
 				ExportArrayTypes(dataType, node, null);
 				return;
@@ -61,7 +61,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 
 		internal static bool IsStringOrChar(DataType dataType)
 		{
-			return dataType.BaseType == BaseTypeEnum.UInt8 &&
+			return dataType.BaseType == BaseTypeEnum.uint8 &&
 				!string.IsNullOrEmpty(dataType.Encoding);
 		}
 
@@ -78,7 +78,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 
 			switch (dataType.BaseType)
 			{
-				case BaseTypeEnum.UInt8:
+				case BaseTypeEnum.uint8:
 					if (IsStringOrChar(dataType))
 						ExportCharTypes(dataType, parentNode, divergingName);
 					else 
@@ -86,27 +86,27 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 						ExportIntTypes(dataType, parentNode, divergingName);
 					}
 					break;
-				case BaseTypeEnum.Sint8:
-				case BaseTypeEnum.Sint16:
-				case BaseTypeEnum.Sint32:
-				case BaseTypeEnum.Uint16:
-				case BaseTypeEnum.Uint32:
+				case BaseTypeEnum.sint8:
+				case BaseTypeEnum.sint16:
+				case BaseTypeEnum.sint32:
+				case BaseTypeEnum.uint16:
+				case BaseTypeEnum.uint32:
 				case BaseTypeEnum.SintFixed32:
-				case BaseTypeEnum.SintUnknown32:
-				case BaseTypeEnum.UintUnknown32:
+				case BaseTypeEnum.signed_integer:
+				case BaseTypeEnum.unsigned_integer:
 					ExportIntTypes(dataType, parentNode, divergingName);
 					break;
-				case BaseTypeEnum.Float32:
-				case BaseTypeEnum.Float64:
+				case BaseTypeEnum.float32:
+				case BaseTypeEnum.float64:
 					ExportFloatTypes(dataType, parentNode, divergingName);
 					break;
-				case BaseTypeEnum.Boolean:
+				case BaseTypeEnum.boolean:
 					ExportBoolType(dataType, parentNode, divergingName);
 					break;
-				case BaseTypeEnum.Struct:
+				case BaseTypeEnum.structure:
 					EportRecord(dataType, parentNode);
 					break;
-				case BaseTypeEnum.Bits:
+				case BaseTypeEnum.bitfield:
 					ExportBitFieldBaseTypes(dataType, parentNode, divergingName);
 					break;
 			}
@@ -363,29 +363,29 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 			switch (type)
 			{
 				// SInts are inclusive -2^31..2^31-1
-				case BaseTypeEnum.Sint8:
+				case BaseTypeEnum.sint8:
 					return new Limit(127, true);
-				case BaseTypeEnum.Sint16:
+				case BaseTypeEnum.sint16:
 					return new Limit(32767, true);
-				case BaseTypeEnum.Sint32:
+				case BaseTypeEnum.sint32:
 					return new Limit(2147483647, true);
 				case BaseTypeEnum.SintFixed32:
 					return new Limit(2147483647, true);
-				case BaseTypeEnum.SintUnknown32:
+				case BaseTypeEnum.signed_integer:
 					return new Limit(2147483647, true);
 				// UInts are inclusive 0..2^32-1
-				case BaseTypeEnum.Uint16:
+				case BaseTypeEnum.uint16:
 					return new Limit(65535, true);
-				case BaseTypeEnum.Uint32:
+				case BaseTypeEnum.uint32:
 					return new Limit(4294967295, true);
-				case BaseTypeEnum.UInt8:
+				case BaseTypeEnum.uint8:
 					return new Limit(255, true);
-				case BaseTypeEnum.UintUnknown32:
+				case BaseTypeEnum.unsigned_integer:
 					return new Limit(4294967295, true);
 				// Floats are exclusive ±infinity
-				case BaseTypeEnum.Float32:
+				case BaseTypeEnum.float32:
 					return new Limit(Double.PositiveInfinity, false);
-				case BaseTypeEnum.Float64:
+				case BaseTypeEnum.float64:
 					return new Limit(Double.PositiveInfinity, false);
 				default:
 					return new Limit(2147483647, true);
@@ -396,29 +396,29 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 			switch (type)
 			{
 				// SInts are inclusive -2^31..2^31-1
-				case BaseTypeEnum.Sint8:
+				case BaseTypeEnum.sint8:
 					return new Limit(-128, true);
-				case BaseTypeEnum.Sint16:
+				case BaseTypeEnum.sint16:
 					return new Limit(-32768, true);
-				case BaseTypeEnum.Sint32:
+				case BaseTypeEnum.sint32:
 					return new Limit(-2147483648, true);
 				case BaseTypeEnum.SintFixed32:
 					return new Limit(-2147483648, true);
-				case BaseTypeEnum.SintUnknown32:
+				case BaseTypeEnum.signed_integer:
 					return new Limit(-2147483648, true);
 				// UInts are inclusive 0..2^32-1
-				case BaseTypeEnum.Uint16:
+				case BaseTypeEnum.uint16:
 					return new Limit(0, true);
-				case BaseTypeEnum.Uint32:
+				case BaseTypeEnum.uint32:
 					return new Limit(0, true);
-				case BaseTypeEnum.UInt8:
+				case BaseTypeEnum.uint8:
 					return new Limit(0, true);
-				case BaseTypeEnum.UintUnknown32:
+				case BaseTypeEnum.unsigned_integer:
 					return new Limit(0, true);
 				// Floats are exclusive ±infinity
-				case BaseTypeEnum.Float32:
+				case BaseTypeEnum.float32:
 					return new Limit(Double.NegativeInfinity, false);
-				case BaseTypeEnum.Float64:
+				case BaseTypeEnum.float64:
 					return new Limit(Double.NegativeInfinity, false);
 				default:
 					return null;
@@ -512,7 +512,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 			Common.CreateXmlElement(parentNode, "STRING-TYPE", string.Empty);
 			parent.ExportNamedEntity(dataType, parentNode.LastChild as XmlElement);
 
-			if(dataType.BaseType == BaseTypeEnum.UInt8)
+			if(dataType.BaseType == BaseTypeEnum.uint8)
 			{
 				Common.CreateXmlElement(parentNode.LastChild as XmlElement, "ENCODING", dataType.Encoding);
 				Common.CreateXmlElement(parentNode.LastChild as XmlElement, "MAX-NUMBER-OF-CHARS", dataType.ArrayWidth.ToString());
@@ -547,11 +547,11 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 				Common.CreateXmlElement(node, "ALLOW-NAN", "true");
 			}
 
-			if (dataType.BaseType == BaseTypeEnum.Float32)
+			if (dataType.BaseType == BaseTypeEnum.float32)
 			{
 				Common.CreateXmlElement(node, "ENCODING", "SINGLE");
 			}
-			else if (dataType.BaseType == BaseTypeEnum.Float64)
+			else if (dataType.BaseType == BaseTypeEnum.float64)
 			{
 				Common.CreateXmlElement(node, "ENCODING", "DOUBLE");
 			}
@@ -747,26 +747,26 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 		{
 			switch (baseTypeEnum)
 			{
-				case BaseTypeEnum.Boolean:
+				case BaseTypeEnum.boolean:
 					return "B";
-				case BaseTypeEnum.Float32:
+				case BaseTypeEnum.float32:
 					return "F32";
-				case BaseTypeEnum.Float64:
+				case BaseTypeEnum.float64:
 					return "F64";
-				case BaseTypeEnum.Sint32:
-				case BaseTypeEnum.SintUnknown32:
+				case BaseTypeEnum.sint32:
+				case BaseTypeEnum.signed_integer:
 				case BaseTypeEnum.SintFixed32:
 					return "S32";
-				case BaseTypeEnum.Sint16:
+				case BaseTypeEnum.sint16:
 					return "S16";
-				case BaseTypeEnum.Sint8:
+				case BaseTypeEnum.sint8:
 					return "S8";
-				case BaseTypeEnum.Uint16:
+				case BaseTypeEnum.uint16:
 					return "U16";
-				case BaseTypeEnum.UintUnknown32:
-				case BaseTypeEnum.Uint32:
+				case BaseTypeEnum.unsigned_integer:
+				case BaseTypeEnum.uint32:
 					return "U32";
-				case BaseTypeEnum.UInt8:
+				case BaseTypeEnum.uint8:
 					return "U8";
 				default:
 					return string.Empty;
@@ -777,29 +777,29 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 		{
 			switch (baseType)
 			{
-				case BaseTypeEnum.Boolean:
+				case BaseTypeEnum.boolean:
 					return "/autosar/Boolean";
-				case BaseTypeEnum.Float32:
+				case BaseTypeEnum.float32:
 					return "/autosar/Float";
-				case BaseTypeEnum.Float64:
+				case BaseTypeEnum.float64:
 					return "/autosar/Double";
-				case BaseTypeEnum.Sint32:
+				case BaseTypeEnum.sint32:
 					return "/autosar/SInt32";
-				case BaseTypeEnum.SintUnknown32:
+				case BaseTypeEnum.signed_integer:
 					return "/autosar/SInt32";
-				case BaseTypeEnum.Sint16:
+				case BaseTypeEnum.sint16:
 					return "/autosar/SInt16";
 				case BaseTypeEnum.SintFixed32:
 					return "/autosar/SInt32";
-				case BaseTypeEnum.Sint8:
+				case BaseTypeEnum.sint8:
 					return "/autosar/SInt8";
-				case BaseTypeEnum.Uint16:
+				case BaseTypeEnum.uint16:
 					return "/autosar/UInt16";
-				case BaseTypeEnum.Uint32:
+				case BaseTypeEnum.uint32:
 					return "/autosar/UInt32";
-				case BaseTypeEnum.UInt8:
+				case BaseTypeEnum.uint8:
 					return "/autosar/UInt8";
-				case BaseTypeEnum.UintUnknown32:
+				case BaseTypeEnum.unsigned_integer:
 					return "/autosar/UInt32";
 				default:
 					return string.Empty;

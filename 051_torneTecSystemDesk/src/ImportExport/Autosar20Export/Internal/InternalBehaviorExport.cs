@@ -868,16 +868,16 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         {
             switch (accessDetail.AccessType)
             {
-                case DataAccessTypeEnum.Read:
+                case DataAccessTypeEnum.ImplicitRead:
                     ExportDataAccess("DATA-READ-ACCESS", accessDetail, readNode);
                     break;
-                case DataAccessTypeEnum.Receive:
+                case DataAccessTypeEnum.ExplicitRead:
                     ExportDataAccess("DATA-RECEIVE-POINT", accessDetail, receiveNode);
                     break;
-                case DataAccessTypeEnum.Send:
+                case DataAccessTypeEnum.ExplicitWrite:
                     ExportDataAccess("DATA-SEND-POINT", accessDetail, sendNode);
                     break;
-                case DataAccessTypeEnum.Write:
+                case DataAccessTypeEnum.ImplicitWrite:
                     ExportDataAccess("DATA-WRITE-ACCESS", accessDetail, writeNode);
                     break;
             }
@@ -1048,13 +1048,13 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 
             switch (child.AccessType)
             {
-                case DataAccessTypeEnum.Receive:
+                case DataAccessTypeEnum.ExplicitRead:
                     builder.Append("DRP_");
                     break;
-                case DataAccessTypeEnum.Send:
+                case DataAccessTypeEnum.ExplicitWrite:
                     builder.Append("JALRENOR_");
                     break;
-                case DataAccessTypeEnum.Read:
+                case DataAccessTypeEnum.ImplicitRead:
                     builder.Append("DRA_");
                     break;
                 // Every access type other than Receive, Send or Read is given the write prefix.

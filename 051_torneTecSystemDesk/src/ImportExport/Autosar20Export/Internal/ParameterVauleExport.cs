@@ -22,19 +22,19 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             string type = null;
             switch (entity.EmbeddedType)
             {
-                case ParameterType.Boolean:
+                case ParameterType.BooleanParameter:
                     type = "BOOLEAN-VALUE";
                     break;
-                case ParameterType.Enumeration:
+                case ParameterType.EnumParameter:
                     type = "ENUMERATION-VALUE";
                     break;
-                case ParameterType.Float:
+                case ParameterType.FloatParameter:
                     type = "FLOAT-VALUE";
                     break;
-                case ParameterType.Integer:
+                case ParameterType.IntegerParameter:
                     type = "INTEGER-VALUE";
                     break;
-                case ParameterType.String:
+                case ParameterType.StringParameter:
                     type = "STRING-VALUE";
                     break;
                 default:

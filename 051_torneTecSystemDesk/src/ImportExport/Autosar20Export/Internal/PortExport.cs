@@ -66,7 +66,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                     interfacePart = portType.Interfaces[0];
                     // The direction of the single interface decides between P-PORT-PROTOTYPE and
                     // R-PORT-PROTOTYPE.
-                    isProvidedPort = interfacePart.InterfaceMode == InterfaceClass.ProvidedInterface;
+                    isProvidedPort = interfacePart.InterfaceMode == InterfaceClass.Provided;
                 }
             }
 
@@ -125,7 +125,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             {
                 // The direction is chosen separately for each interface, so a single multiport can
                 // yield both provided and required elements.
-                XmlElement portNode = ExportPortPrototypeNode(interfacePart.InterfaceMode == InterfaceClass.ProvidedInterface, parentNode);
+                XmlElement portNode = ExportPortPrototypeNode(interfacePart.InterfaceMode == InterfaceClass.Provided, parentNode);
 
                 string portName = interfacePart.ARPortName;
 
@@ -208,11 +208,11 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 
             var interfaceElement = interfacePart.EntityType as InterfaceType;
 
-            string nodeName = interfacePart.InterfaceMode == InterfaceClass.ProvidedInterface ? "PROVIDED-INTERFACE-TREF" : "REQUIRED-INTERFACE-TREF";
+            string nodeName = interfacePart.InterfaceMode == InterfaceClass.Provided ? "PROVIDED-INTERFACE-TREF" : "REQUIRED-INTERFACE-TREF";
 
             // The boolean argument tells CreateReference whether the interface type is accessed
             // locally.
-            Common.CreateXmlElement(node, nodeName, parent.CreateReference(interfaceElement, interfacePart.EntityTypeAccess == EntityTypeAccessKind.Local));
+            Common.CreateXmlElement(node, nodeName, parent.CreateReference(interfaceElement, interfacePart.EntityTypeAccess == EntityTypeAccessKind.LocalType));
 
             // The interface definition itself is exported only when CheckChildExport allows it;
             // otherwise only the reference is written.

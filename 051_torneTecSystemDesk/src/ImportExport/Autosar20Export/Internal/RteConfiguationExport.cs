@@ -82,21 +82,21 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             paramValue1.MakeTransient();
             paramValue1.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteVfbTrace");
             paramValue1.ValueString = "0";
-            paramValue1.EmbeddedType = ParameterType.INTEGER;
+            paramValue1.EmbeddedType = ParameterType.IntegerParameter;
             container.ParameterValues.Add(paramValue1);
 
             ParameterValue paramValue2 = new ParameterValue();
             paramValue2.MakeTransient();
             paramValue2.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteDevErrorDetect");
             paramValue2.ValueString = "false";
-            paramValue2.EmbeddedType = ParameterType.BOOLEAN;
+            paramValue2.EmbeddedType = ParameterType.BooleanParameter;
             container.ParameterValues.Add(paramValue2);
 
             ParameterValue paramValue3 = new ParameterValue();
             paramValue3.MakeTransient();
             paramValue3.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteGenerationMode");
             paramValue3.ValueString = "CompatibilityMode";
-            paramValue3.EmbeddedType = ParameterType.ENUMERATION;
+            paramValue3.EmbeddedType = ParameterType.EnumParameter;
             container.ParameterValues.Add(paramValue3);
 
             parent.ExportContainer(container, node, parentDef + "/RteGeneration", true);

@@ -409,7 +409,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                     return "ALWAYS";
                 case DataFilterKind.MaskedNewDiffersMaskedOld:
                     return "MASKED-NEW-DIFFERS-MASKED-OLD";
-                case DataFilterKind.MaskedNewDifferX:
+                case DataFilterKind.MaskedNewDiffersX:
                     return "MASKED-NEW-DIFFERS-X";
                 case DataFilterKind.MaskedNewEqualsMaskedOld:
                     return "MASKED-NEW-EQUALS-MASKED-OLD";

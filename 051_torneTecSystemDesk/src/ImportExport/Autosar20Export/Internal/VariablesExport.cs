@@ -75,24 +75,24 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
       // Base types missing from this switch write nothing at all.
       switch (type.BaseType)
       {
-        case BaseTypeEnum.Struct:
+        case BaseTypeEnum.structure:
           // The value is still computed above, but records use only their portions and ignore it.
           this.ExportRecordConstant(entity as ComplexConstantValue, typeRef, parentNode, name, type);
           break;
-        case BaseTypeEnum.Bool:
+        case BaseTypeEnum.boolean:
             this.CreateConstant(entity, result != 0.0 ? "true" : "false", typeRef, "BOOLEAN-LITERAL", parentNode, name);
             break;
-        case BaseTypeEnum.SByte:
-        case BaseTypeEnum.UByte:
-        case BaseTypeEnum.SWord:
-        case BaseTypeEnum.UWord:
-        case BaseTypeEnum.SDWord:
-        case BaseTypeEnum.UDWord:
+        case BaseTypeEnum.sint8:
+        case BaseTypeEnum.uint8:
+        case BaseTypeEnum.sint16:
+        case BaseTypeEnum.uint16:
+        case BaseTypeEnum.sint32:
+        case BaseTypeEnum.uint32:
         case BaseTypeEnum.SQWord:
         case BaseTypeEnum.UQWord:
             this.CreateConstant(entity, value, typeRef, "INTEGER-LITERAL", parentNode, name);
             break;
-        case BaseTypeEnum.PlatformDependingInteger:
+        case BaseTypeEnum.int_least:
             if (DataTypeExport.IsStringOrChar(type))
             {
                 // A width of 1 marks a single character: the rounded internal value is taken as a
@@ -108,8 +108,8 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             else
                 this.CreateConstant(entity, value, typeRef, "INTEGER-LITERAL", parentNode, name);
             break;
-        case BaseTypeEnum.FloatType:
-        case BaseTypeEnum.DoubleType:
+        case BaseTypeEnum.float32:
+        case BaseTypeEnum.float64:
             this.CreateConstant(entity, value, typeRef, "REAL-LITERAL", parentNode, name);
             break;
         case BaseTypeEnum.BaseTypeOpaque:
@@ -196,7 +196,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
       // The dummy type has no name, so constants given this type are written without TYPE-TREF.
       ORInitialize initialize = default(ORInitialize);
       DataType dt = new DataType(initialize);
-      dt.BaseType = BaseTypeEnum.SDWord;
+      dt.BaseType = BaseTypeEnum.sint32;
       return dt;
     }
 
@@ -250,9 +250,9 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
     {
       // No rounding for floating point, opaque and struct types
       if (baseType == BaseTypeEnum.BaseTypeOpaque
-        || baseType == BaseTypeEnum.DoubleType
-        || baseType == BaseTypeEnum.FloatType
-        || baseType == BaseTypeEnum.Struct)
+        || baseType == BaseTypeEnum.float64
+        || baseType == BaseTypeEnum.float32
+        || baseType == BaseTypeEnum.structure)
       {
         return result;
       }
