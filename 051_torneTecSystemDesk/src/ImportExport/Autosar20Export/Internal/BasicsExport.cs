@@ -92,13 +92,13 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         public override bool ExportGroup(torneTec.SystemDesk.ImportExportBasics.ExportGroupInformation groupInfo, string fileName)
         {
             // In non-interactive mode a failed name-collision check stops the export before any
-            // XML is built. The message defaults to Cancel, and the method returns whether the
-            // shown message came back as Cancel.
+            // XML is built. The message defaults to Cancel, which ends the export as failed; as in
+            // the dialog, OK goes on with the export.
             if ((!parent.Interactive) && (!parent.PreValidate.ValidateNameCollisions(groupInfo)))
             {
                 IMessage messageId = MessageForwarder.Submit(new FinalNameCollisionMessage());
                 messageId.DefaultButton = DialogResultCode.Cancel;
-                return (MessageForwarder.DisplayMessage(messageId) == DialogResultCode.Cancel);
+                if (MessageForwarder.DisplayMessage(messageId) == DialogResultCode.Cancel) return false;
             }
 
             XmlDocument xmlDocument = new XmlDocument();

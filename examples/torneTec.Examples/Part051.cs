@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.ImportExport.Autosar20Export;
+
+namespace torneTec.Examples
+{
+    /// <summary>
+    /// Part 051 (AUTOSAR 2.0 export plug-in), doing the import/export framework's part: it makes a
+    /// project with a package holding a data type, creates the plug-in, asks whether it can export
+    /// the type, sets the export depth by script property (no dialog) and exports the type to the
+    /// file given, then prints the file.
+    ///   051 OutFile [TypeName] [PackageName] [ExportDepth]
+    ///   (defaults: UInt8Type, Types, exportchildren)
+    /// </summary>
+    public static class Part051
+    {
+        public static int Run(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: 051 OutFile [TypeName] [PackageName] [ExportDepth]");
+                return 1;
+            }
+            string file = Path.GetFullPath(args[0]);
+            DataType dataType = MakeModel(Arg(args, 1, "UInt8Type"), Arg(args, 2, "Types"));
+
+            var plugin = new AutosarExportPlugin { Interactive = false, FileName = file };
+            Console.WriteLine("plug-in:    {0} ({1})", plugin.Name, plugin.Description);
+            Console.WriteLine("can export: {0}", plugin.CanExport(dataType));
+            plugin.AddAdvancedProperty("EXPORTDEPTH", Arg(args, 3, "exportchildren"));
+            Console.WriteLine("depth:      main only {0}, children {1}, all referenced {2}",
+                plugin.ExportMainElementOnly, plugin.ExportChildElements, plugin.ExportReferecedEntities);
+            bool done = plugin.Export(dataType);
+            Console.WriteLine("exported:   {0} -> {1}", done, file);
+            if (done)
+            {
+                Console.WriteLine(File.ReadAllText(file));
+            }
+            return done ? 0 : 2;
+        }
+
+        /// <summary>
+        /// A project "Demo" with the package and a package group in it that holds an unsigned 8 bit
+        /// data type 0..255, as the modelling tool keeps them.
+        /// </summary>
+        internal static DataType MakeModel(string typeName, string packageName)
+        {
+            var project = new Project { Name = "Demo" };
+            var package = new Package { Name = packageName };
+            project.RootPackage.SubPackages.Add(package);
+            var group = new PackageGroup { Name = packageName + "Group" };
+            group.GroupOwner = package;
+            var dataType = new DataType(typeName, BaseTypeEnum.uint8, new Limit(0, true), new Limit(255, true));
+            dataType.PackageGroupReference.Target = group;
+            return dataType;
+        }
+
+        private static string Arg(string[] args, int index, string fallback)
+        {
+            return args.Length > index ? args[index] : fallback;
+        }
+    }
+}
