@@ -25,9 +25,11 @@ namespace torneTec.Examples
                 return 1;
             }
             string file = Path.GetFullPath(args[0]);
-            DataType dataType = MakeModel(Arg(args, 1, "UInt8Type"), Arg(args, 2, "Types"));
+            Project project;
+            DataType dataType = MakeModel(Arg(args, 1, "UInt8Type"), Arg(args, 2, "Types"), out project);
 
-            var plugin = new AutosarExportPlugin { Interactive = false, FileName = file };
+            // The framework hands the plug-in the project of the selection.
+            var plugin = new AutosarExportPlugin { Interactive = false, FileName = file, ProjectRoot = project };
             Console.WriteLine("plug-in:    {0} ({1})", plugin.Name, plugin.Description);
             Console.WriteLine("can export: {0}", plugin.CanExport(dataType));
             plugin.AddAdvancedProperty("EXPORTDEPTH", Arg(args, 3, "exportchildren"));
@@ -46,15 +48,15 @@ namespace torneTec.Examples
         /// A project "Demo" with the package and a package group in it that holds an unsigned 8 bit
         /// data type 0..255, as the modelling tool keeps them.
         /// </summary>
-        internal static DataType MakeModel(string typeName, string packageName)
+        internal static DataType MakeModel(string typeName, string packageName, out Project project)
         {
-            var project = new Project { Name = "Demo" };
+            project = new Project { Name = "Demo" };
             var package = new Package { Name = packageName };
             project.RootPackage.SubPackages.Add(package);
             var group = new PackageGroup { Name = packageName + "Group" };
             group.GroupOwner = package;
             var dataType = new DataType(typeName, BaseTypeEnum.uint8, new Limit(0, true), new Limit(255, true));
-            dataType.PackageGroupReference.Target = group;
+            group.AddElementToPackageGroup(dataType);
             return dataType;
         }
 
