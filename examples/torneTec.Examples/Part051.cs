@@ -48,7 +48,7 @@ namespace torneTec.Examples
         /// A project "Demo" with the package and a package group in it that holds an unsigned 8 bit
         /// data type 0..255, as the modelling tool keeps them.
         /// </summary>
-        internal static DataType MakeModel(string typeName, string packageName, out Project project)
+        public static DataType MakeModel(string typeName, string packageName, out Project project)
         {
             project = new Project { Name = "Demo" };
             var package = new Package { Name = packageName };

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using torneTec.Examples;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.ImportExport.Autosar20Export;
+using torneTec.SystemDesk.ImportExportBasics;
+using Xunit;
+
+namespace torneTec.Tests.P051
+{
+    [Collection("Pool component")]
+    public class Autosar20ExportTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "p051_" + Guid.NewGuid().ToString("N") + ".arxml");
+
+        public void Dispose()
+        {
+            File.Delete(this.file);
+        }
+
+        private AutosarExportPlugin Plugin(Project project)
+        {
+            return new AutosarExportPlugin { Interactive = false, FileName = this.file, ProjectRoot = project };
+        }
+
+        [Fact]
+        public void CanExportDataTypesButNotProjects()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("UInt8Type", "Types", out project);
+            AutosarExportPlugin plugin = this.Plugin(project);
+
+            Assert.True(plugin.CanExport(type));
+            Assert.False(plugin.CanExport(project));
+            Assert.False(plugin.CanExport(null));
+        }
+
+        [Fact]
+        public void ExportDepthIsSetByScriptProperty()
+        {
+            AutosarExportPlugin plugin = new AutosarExportPlugin();
+
+            plugin.AddAdvancedProperty("EXPORTDEPTH", "exportchildren");
+            Assert.True(plugin.ExportChildElements);
+            Assert.False(plugin.ExportMainElementOnly);
+
+            plugin.AddAdvancedProperty("ExportDepth", "ElementOnly");
+            Assert.True(plugin.ExportMainElementOnly);
+            Assert.False(plugin.ExportChildElements);
+        }
+
+        [Fact]
+        public void UnknownPropertyOrDepthIsRejected()
+        {
+            AutosarExportPlugin plugin = new AutosarExportPlugin();
+
+            Assert.Throws<UnsupportedExportSettingException>(() => plugin.AddAdvancedProperty("COLOUR", "red"));
+            Assert.Throws<UnsupportedExportSettingException>(() => plugin.AddAdvancedProperty("EXPORTDEPTH", "everything"));
+        }
+
+        [Fact]
+        public void DataTypeIsWrittenIntoItsPackage()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("UInt8Type", "Types", out project);
+            AutosarExportPlugin plugin = this.Plugin(project);
+            plugin.AddAdvancedProperty("EXPORTDEPTH", "exportchildren");
+
+            Assert.True(plugin.Export(type));
+
+            string text = File.ReadAllText(this.file);
+            Assert.Contains("<AR-PACKAGE>\r\n      <SHORT-NAME>Types</SHORT-NAME>".Replace("\r\n", Environment.NewLine), text);
+            Assert.Contains("<SHORT-NAME>UInt8Type</SHORT-NAME>", text);
+            Assert.Contains("<UPPER-LIMIT INTERVAL-TYPE=\"CLOSED\">255</UPPER-LIMIT>", text);
+        }
+
+        [Fact]
+        public void DoubleTypeIsARealTypeWithDoubleEncoding()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("Speed", "Types", out project);
+            type.BaseType = BaseTypeEnum.float64;
+            type.MinValue = null;
+            type.MaxValue = null;
+
+            Assert.True(this.Plugin(project).Export(type));
+
+            string text = File.ReadAllText(this.file);
+            Assert.Contains("<REAL-TYPE>", text);
+            Assert.Contains("<ENCODING>DOUBLE</ENCODING>", text);
+        }
+
+        [Fact]
+        public void NameCollisionInAGroupStopsTheExport()
+        {
+            Project project;
+            DataType first = Part051.MakeModel("Speed", "Types", out project);
+            PackageGroup group = first.PackageGroupReferenceTarget;
+            group.AddElementToPackageGroup(new DataType("Speed", BaseTypeEnum.uint16));
+
+            Assert.False(this.Plugin(project).Export(group));
+            Assert.False(File.Exists(this.file));
+        }
+    }
+}
