@@ -10,7 +10,7 @@ namespace torneTec.SystemDesk.ImportExportBasics
     /// its converter, target file selector and pre-export validator; <see cref="Export"/> runs them
     /// in that order: ask for the file, validate, convert.
     /// </summary>
-    public abstract class ExportBase
+    public abstract class ExportBase : IExport
     {
         protected ExportConverterBase converter;
         protected ExportTargetFileSelector fileSelector;
@@ -110,6 +110,26 @@ namespace torneTec.SystemDesk.ImportExportBasics
                 return false;
             }
             return this.converter.DoExport(entity, file);
+        }
+
+        BaseElement IExport.EntityToExport
+        {
+            get { return this.EntityToExport; }
+            set { this.EntityToExport = value as EntityBase; }
+        }
+
+        /// <summary>
+        /// Exports <see cref="EntityToExport"/> to <see cref="FileName"/> as a script does: no
+        /// dialogs, the messages under the root message given (if any).
+        /// </summary>
+        public bool DoExportNonInteractive(IMessage rootMessage)
+        {
+            this.Interactive = false;
+            if (rootMessage != null)
+            {
+                this.RootMessage = rootMessage;
+            }
+            return this.Export(this.EntityToExport);
         }
 
         /// <summary>

@@ -10,7 +10,6 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.ImportExport.AutosarExport.Properties;
-using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
@@ -1339,10 +1338,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
             switch (dataType.BaseType)
             {
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Boolean:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.boolean:
                     return "BOOLEAN-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Float32:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Float64:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float32:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float64:
                     return "REAL-TYPE";
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int8:
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int8:
@@ -1360,7 +1359,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                         return "CHAR-TYPE";
                     }
                     return "INTEGER-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Struct:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.structure:
                     return "RECORD-TYPE";
                 default:
                     return string.Empty;

@@ -7,7 +7,7 @@ using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using ReferenceExportDepth = torneTec.SystemDesk.ImportExport.AutosarExport.AutosarExportPlugin.ReferenceExportDepth;
+using ReferenceExportDepth = torneTec.SystemDesk.ImportExport.AutosarExport.Internal.AutosarExportPlugin.ReferenceExportDepth;
 
 
 namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
@@ -50,7 +50,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         internal static bool IsStringOrChar(DataType dataType)
         {
             // Only 8- and 16-bit unsigned types that have an encoding are treated as text.
-            if ((dataType.BaseType == BaseTypeEnum.UInt8 ||
+            if ((dataType.BaseType == BaseTypeEnum.uint8 ||
                 dataType.BaseType == BaseTypeEnum.UInt16) &&
                 !String.IsNullOrEmpty(dataType.Encoding))
                 return true;
@@ -68,7 +68,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             PtwsExportConflict(parentNode, dataType, fromPtws);
             switch (dataType.BaseType)
             {
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                 case BaseTypeEnum.UInt16:
                     if (IsStringOrChar(dataType))
                         ExportCharTypes(dataType, parentNode);
@@ -86,12 +86,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     ExportIntTypes(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Float32:
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float32:
+                case BaseTypeEnum.float64:
                     ExportFloatTypes(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Boolean:
+                case BaseTypeEnum.boolean:
                     ExportBoolType(dataType, parentNode);
                     break;
 
@@ -433,13 +433,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 case BaseTypeEnum.UInt32Z:
                     return new Limit((double)UInt32.MaxValue, true);
 
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return new Limit((double)Byte.MaxValue, true);
 
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return new Limit(double.PositiveInfinity, false);
 
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return new Limit(double.PositiveInfinity, false);
                 default:
                     return new Limit((double)Int32.MaxValue, true);
@@ -468,13 +468,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 case BaseTypeEnum.UInt32Z:
                     return new Limit(0.0, true);
 
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return new Limit(0.0, true) ;
 
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return new Limit(double.NegativeInfinity, false);
 
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return new Limit(double.NegativeInfinity, false);
 
                 default:
@@ -512,7 +512,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 switch (baseType)
                 {
-                    case BaseTypeEnum.Boolean:
+                    case BaseTypeEnum.boolean:
                         return "/AUTOSAR/SwBaseTypes/Boolean";
                     case BaseTypeEnum.Int16:
                         return "/AUTOSAR/SwBaseTypes/SInt16";
@@ -525,7 +525,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                         return "/AUTOSAR/SwBaseTypes/UInt16";
                     case BaseTypeEnum.UInt32:
                         return "/AUTOSAR/SwBaseTypes/UInt32";
-                    case BaseTypeEnum.UInt8:
+                    case BaseTypeEnum.uint8:
                         return "/AUTOSAR/SwBaseTypes/UInt8";
                 }
             }
@@ -533,7 +533,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 switch (baseType)
                 {
-                    case BaseTypeEnum.Boolean:
+                    case BaseTypeEnum.boolean:
                         return "/BaseTypeGeneric/boolean";
                     case BaseTypeEnum.Int16:
                         return "/BaseTypeGeneric/int16";
@@ -546,7 +546,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                         return "/BaseTypeGeneric/uint16";
                     case BaseTypeEnum.UInt32:
                         return "/BaseTypeGeneric/uint32";
-                    case BaseTypeEnum.UInt8:
+                    case BaseTypeEnum.uint8:
                         return "/BaseTypeGeneric/uint8";
                 }
             }
@@ -630,7 +630,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             Common.CreateXmlElement(parentNode, "STRING-TYPE", String.Empty);
             parent.ExportNamedEntity(dataType, parentNode.LastChild as XmlElement);
             
-            if (dataType.BaseType == BaseTypeEnum.UInt8)
+            if (dataType.BaseType == BaseTypeEnum.uint8)
             {
                 Common.CreateXmlElement(parentNode.LastChild as XmlElement, "ENCODING", dataType.Encoding);
                 Common.CreateXmlElement(parentNode.LastChild as XmlElement, "MAX-NUMBER-OF-CHARS", dataType.ArrayWidth.ToString());
@@ -661,11 +661,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 Common.CreateXmlElement(thisNode, "ALLOW-NAN", "true");
             }
 
-            if (dataType.BaseType == BaseTypeEnum.Float32)
+            if (dataType.BaseType == BaseTypeEnum.float32)
             {
                 Common.CreateXmlElement(thisNode, "ENCODING", "SINGLE");
             }
-            else if (dataType.BaseType == BaseTypeEnum.Float64)
+            else if (dataType.BaseType == BaseTypeEnum.float64)
             {
                 Common.CreateXmlElement(thisNode, "ENCODING", "DOUBLE");
             }
@@ -774,11 +774,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (baseTypeEnum)
             {
-                case BaseTypeEnum.Boolean:
+                case BaseTypeEnum.boolean:
                     return "B";
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return "F32";
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return "F64";
                 case BaseTypeEnum.Int32Z:
                 case BaseTypeEnum.Int32:
@@ -793,7 +793,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 case BaseTypeEnum.UInt32:
                 case BaseTypeEnum.UInt32Z:
                     return "U32";
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return "U8";
                 default:
                     return String.Empty;
@@ -804,11 +804,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (baseType)
             {
-                case BaseTypeEnum.Boolean:
+                case BaseTypeEnum.boolean:
                     return "/AUTOSAR/DataTypes/Boolean";
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return "/AUTOSAR/DataTypes/Float";
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return "/AUTOSAR/DataTypes/Double";
                 case BaseTypeEnum.Int32Z:
                     return "/AUTOSAR/DataTypes/SInt32";
@@ -824,7 +824,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     return "/AUTOSAR/DataTypes/UInt16";
                 case BaseTypeEnum.UInt32:
                     return "/AUTOSAR/DataTypes/UInt32";
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return "/AUTOSAR/DataTypes/UInt8";
                 case BaseTypeEnum.UInt32Z:
                     return "/AUTOSAR/DataTypes/UInt32";

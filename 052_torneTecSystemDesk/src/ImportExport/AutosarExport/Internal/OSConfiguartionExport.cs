@@ -3,15 +3,12 @@ using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using System.Xml;
 
-using torneTec.Common.MessageHandler.MessageService.Export;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityMessageGenerator.Linking;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.ImportExport.AutosarExport.ECUCValueExport;
 using torneTec.SystemDesk.ImportExportBasics;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal

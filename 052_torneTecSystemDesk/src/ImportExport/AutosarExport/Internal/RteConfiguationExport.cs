@@ -188,31 +188,31 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             pv = new ParameterValue();
             pv.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteVfbTrace");
             pv.ValueString = "0";
-            pv.EmbeddedType = ParameterType.INTEGER;
+            pv.EmbeddedType = ParameterType.IntegerParameter;
             container.ParameterValues.Add(pv);
 
             pv = new ParameterValue();
             pv.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteMeasurementSupport");
             pv.ValueString = "false";
-            pv.EmbeddedType = ParameterType.BOOLEAN;
+            pv.EmbeddedType = ParameterType.BooleanParameter;
             container.ParameterValues.Add(pv);
 
             pv = new ParameterValue();
             pv.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteCalibrationSupport");
             pv.ValueString = "none";
-            pv.EmbeddedType = ParameterType.ENUMERATION;
+            pv.EmbeddedType = ParameterType.EnumParameter;
             container.ParameterValues.Add(pv);
 
             pv = new ParameterValue();
             pv.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteOptimizationMode");
             pv.ValueString = "Memory";
-            pv.EmbeddedType = ParameterType.ENUMERATION;
+            pv.EmbeddedType = ParameterType.EnumParameter;
             container.ParameterValues.Add(pv);
 
             pv = new ParameterValue();
             pv.DefinitionReference = new Pathname(parentDef + "/RteGeneration/RteGenerationMode");
             pv.ValueString = "CompatibilityMode";
-            pv.EmbeddedType = ParameterType.ENUMERATION;
+            pv.EmbeddedType = ParameterType.EnumParameter;
             container.ParameterValues.Add(pv);
 
             parent.ExportContainer(container, node, parentDef + "/RteGeneration", true);

@@ -1,5 +1,4 @@
 using System.Xml;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PackageStructure;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using System.Globalization;
