@@ -80,5 +80,12 @@ namespace torneTec.SystemDesk.Core
         Both = Standard,
         DetailedMessageAndLog = MH.DialogFormat.TipAndLog,
         ApplicationLog = MH.DialogFormat.ShowToolLog,
+
+        // The AUTOSAR export's names (052).
+        YesNo = ButtonYes,
+        YesNoCancel = MH.DialogFormat.YesNoCancel,
+        ThreeButtons = YesNoCancel,
+        One = ButtonOk,
+        SingleLine = Standard,
     }
 }

@@ -59,6 +59,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         SintFixed32,
         SQWord,
         UQWord,
-        BaseTypeOpaque
+        BaseTypeOpaque,
+        String_UTF8
     }
 }

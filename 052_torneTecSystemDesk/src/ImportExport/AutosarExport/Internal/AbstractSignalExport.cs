@@ -57,7 +57,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 return;
             }
-            XmlElement systemSignalNode = parent.CreateAndOrderXmlElement(parentNode, "SYSTEM-SIGNAL", entityToExport.Name);
+            XmlElement systemSignalNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "SYSTEM-SIGNAL", entityToExport.Name);
             parent.ExportNamedEntity(entityToExport, systemSignalNode);
 
             DataType dataType = null;
@@ -85,7 +85,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 // kind written as the DEST attribute.
                 XmlElement initValueNode = Common.CreateXmlElement(systemSignalNode, "INIT-VALUE-REF",  
                      parent.ExportInitValue(entityToExport, entityToExport.InitValue, dataType, null,
-                     dataType == null ? null : dataType.Scaling, dataType == null ? BaseTypeEnum.UINT8 : dataType.BaseType, 
+                     dataType == null ? null : dataType.Scaling, dataType == null ? BaseTypeEnum.uint8 : dataType.BaseType, 
                      dataType == null ? null : dataType.ArrayWidth, out dest));
                 Common.CreateAttribute(initValueNode, "DEST", dest);                   
             }
@@ -99,7 +99,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         internal void ExportSystemSignalGroup(SystemSignalGroupValue entityToExport, XmlElement parentNode)
         {
-            XmlElement signalGroupNode = parent.CreateAndOrderXmlElement(parentNode, "SYSTEM-SIGNAL-GROUP", entityToExport.Name);
+            XmlElement signalGroupNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "SYSTEM-SIGNAL-GROUP", entityToExport.Name);
             parent.ExportNamedEntity(entityToExport, signalGroupNode);                        
 
             // An empty group gets no SYSTEM-SIGNAL-REFS wrapper at all rather than an empty one.

@@ -180,6 +180,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         }
 
         /// <summary>
+        /// System-Exporter for export of systems and their communication
+        /// </summary>
+        internal SystemExport SystemExport
+        {
+            get
+            {
+                return systemExport;
+            }
+        }
+
+        /// <summary>
         /// Ecu-Exporter for export of ecu parts
         /// </summary>
         public EcuSystemExport EcuSystemExport
@@ -516,6 +527,18 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// <param name="attributes">attribute list</param>
         /// <param name="node">target node</param>
         /// <param name="elmentName">name of autosar element to be exported</param>
+        /// <summary>
+        /// Exports the unsupported data an element keeps for an AUTOSAR element of the given
+        /// release (as imported from a file of that release) to a given XMLElement.
+        /// </summary>
+        internal static void ExportUnsupportedData(Entities.EntityFoundation.Core.Identifiable entity, XmlElement node, string elmentName, string release)
+        {
+            if (entity != null)
+            {
+                ExportUnsupportedData(entity.CustomStringAttributes, node, elmentName);
+            }
+        }
+
         internal static void ExportUnsupportedData(Entities.EntityFoundation.Collections.IEntityList<Entities.EntityFoundation.CustomAttributes.StringAttribute> attributes, XmlElement node, string elmentName)
         {
             if (attributes == null)
@@ -1319,14 +1342,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             // Raw base types map to an opaque type unless arrays are being expanded. A width
             // greater than 1 makes an array, except for strings with an encoding, which stay a
             // single string type.
-            if (ignoreArray == false && dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.Raw)
+            if (ignoreArray == false && dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.BaseTypeOpaque)
             {
                 return "OPAQUE-TYPE";
             }
 
             if (ignoreArray == false && dataType.ArrayWidth != null && dataType.ArrayWidth.Value > 1)
             {
-                if (dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_USASCII || dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_UTF8)
+                if (dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String || dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_UTF8)
                 {// String for fixed dimension 1
                     if (string.IsNullOrEmpty(dataType.Encoding) == false)
                     {
@@ -1343,16 +1366,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float32:
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float64:
                     return "REAL-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int16:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int32:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.U_Int8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.U_Int16:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.U_Int32:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint8:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint8:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint16:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint32:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint8:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint16:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint32:
                     return "INTEGER-TYPE";
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_UTF8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_USASCII:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.String:
                     // Strings without an encoding are exported as integer types.
                     if (string.IsNullOrEmpty(dataType.Encoding) == false)
                     {

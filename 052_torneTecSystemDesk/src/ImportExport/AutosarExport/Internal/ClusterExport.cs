@@ -64,7 +64,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 // Any other cluster kind gets the generic COMMUNICATION-CLUSTER element with
                 // non-FlexRay channels.
-                XmlElement communicationCluster = this.parent.CreateAndOrderXmlElement(parentNode, "COMMUNICATION-CLUSTER", entityToExport.Name);
+                XmlElement communicationCluster = BasicsExport.CreateAndOrderXmlElement(parentNode, "COMMUNICATION-CLUSTER", entityToExport.Name);
                 this.ExportCommunicationClusterProperties(entityToExport, communicationCluster, false);
             }
         }
@@ -127,7 +127,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         private void ExportCanCluster(CanClusterValue entityToExport, XmlElement parentNode)
         {
-            XmlElement canCluster = this.parent.CreateAndOrderXmlElement(parentNode, "CAN-CLUSTER", entityToExport.Name);
+            XmlElement canCluster = BasicsExport.CreateAndOrderXmlElement(parentNode, "CAN-CLUSTER", entityToExport.Name);
             this.ExportCommunicationClusterProperties(entityToExport, canCluster, false);
             BasicsExport.ExportUnsupportedData(entityToExport, canCluster, "NM-BUS-LOAD-REDUCTION-ACTIVE", "AR3");
             BasicsExport.ExportUnsupportedData(entityToExport, canCluster, "NM-BUS-LOAD-REDUCTION-ENABLED", "AR3");
@@ -153,7 +153,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         private void ExportLinCluster(LinClusterValue entityToExport, XmlElement parentNode)
         {
-            XmlElement linClusterElement = this.parent.CreateAndOrderXmlElement(parentNode, "LIN-CLUSTER", entityToExport.Name);
+            XmlElement linClusterElement = BasicsExport.CreateAndOrderXmlElement(parentNode, "LIN-CLUSTER", entityToExport.Name);
             this.ExportCommunicationClusterProperties(entityToExport, linClusterElement, false);
             
             // export schedule tables
@@ -210,7 +210,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         private void ExportFlexrayCluster(FlexrayClusterValue entityToExport, XmlElement parentNode)
         {
-            XmlElement flexrayCluster = this.parent.CreateAndOrderXmlElement(parentNode, "FLEXRAY-CLUSTER", entityToExport.Name);
+            XmlElement flexrayCluster = BasicsExport.CreateAndOrderXmlElement(parentNode, "FLEXRAY-CLUSTER", entityToExport.Name);
 
             // && binds tighter than ||. FlexRay channel elements are used for versions from v1000
             // up to, but not including, v2005, and for versions above v2101. Versions from v2005
@@ -384,7 +384,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             string schemaType = flexRay ? "FLEXRAY-PHYSICAL-CHANNEL" : "PHYSICAL-CHANNEL";
 
-            XmlElement channel = this.parent.CreateAndOrderXmlElement(parentNode, schemaType, entityToExport.Name);
+            XmlElement channel = BasicsExport.CreateAndOrderXmlElement(parentNode, schemaType, entityToExport.Name);
 
             this.parent.ExportNamedEntity(entityToExport, channel);
 

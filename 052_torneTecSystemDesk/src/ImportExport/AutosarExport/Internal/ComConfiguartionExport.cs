@@ -348,7 +348,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			{
 			case ComDirectionEnum.Received:
 				return "Received";
-			case ComDirectionEnum.Sent:
+			case ComDirectionEnum.Transmitted:
 				return "Sent";
 			default:
 				return string.Empty;

@@ -11,6 +11,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// Always appends as the last child. Null or empty text leaves the element with no text
         /// node.
         /// </summary>
+        public static XmlElement CreateXmlElement(XmlElement parentElement, string elementName)
+        {
+            return CreateXmlElement(parentElement, elementName, string.Empty);
+        }
+
         public static XmlElement CreateXmlElement(XmlElement parentElement, string elementName,
                                                 string innerText)
         {

@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             // ArrayWidth, as their character count, and bitfields use it as their bit count, so
             // those two always go to the primitive export instead.
             if (dataType.ArrayWidth > 0 && dataType.ArrayWidth != null && !IsStringOrChar(dataType)
-                && dataType.BaseType != BaseTypeEnum.Bitfield)
+                && dataType.BaseType != BaseTypeEnum.bitfield)
                 ExportArrayTypes(dataType, package, false);
             else
                 ExportPrimitiveTypes(dataType, package,false);
@@ -51,7 +51,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             // Only 8- and 16-bit unsigned types that have an encoding are treated as text.
             if ((dataType.BaseType == BaseTypeEnum.uint8 ||
-                dataType.BaseType == BaseTypeEnum.UInt16) &&
+                dataType.BaseType == BaseTypeEnum.uint16) &&
                 !String.IsNullOrEmpty(dataType.Encoding))
                 return true;
             else
@@ -69,20 +69,20 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             switch (dataType.BaseType)
             {
                 case BaseTypeEnum.uint8:
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     if (IsStringOrChar(dataType))
                         ExportCharTypes(dataType, parentNode);
                     else
                         ExportIntTypes(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int8:
-                case BaseTypeEnum.Int16:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.LongSInt:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint8:
+                case BaseTypeEnum.sint16:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.SintFixed32:
+                case BaseTypeEnum.unsigned_integer:
                     ExportIntTypes(dataType, parentNode);
                     break;
 
@@ -95,11 +95,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     ExportBoolType(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Record:
+                case BaseTypeEnum.structure:
                     EportRecord(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Bitfield:
+                case BaseTypeEnum.bitfield:
                     ExportBitFieldBaseTypes(dataType, parentNode);
                     break;
             }
@@ -415,22 +415,22 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (type)
             {
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.SintFixed32:
                     return new Limit((double)Int32.MaxValue, true);
 
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return new Limit((double)Int16.MaxValue, true);
 
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return new Limit((double)SByte.MaxValue, true);
 
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return new Limit((double)UInt16.MaxValue, true);
 
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.unsigned_integer:
                     return new Limit((double)UInt32.MaxValue, true);
 
                 case BaseTypeEnum.uint8:
@@ -450,22 +450,22 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (type)
             {                
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.SintFixed32:
                     return new Limit((double)Int32.MinValue, true);
 
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return new Limit((double)Int16.MinValue, true);
 
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return new Limit((double)SByte.MinValue, true);
 
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return new Limit(0.0, true);
 
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.unsigned_integer:
                     return new Limit(0.0, true);
 
                 case BaseTypeEnum.uint8:
@@ -514,16 +514,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 {
                     case BaseTypeEnum.boolean:
                         return "/AUTOSAR/SwBaseTypes/Boolean";
-                    case BaseTypeEnum.Int16:
+                    case BaseTypeEnum.sint16:
                         return "/AUTOSAR/SwBaseTypes/SInt16";
-                    case BaseTypeEnum.Int32:
-                    case BaseTypeEnum.LongSInt:
+                    case BaseTypeEnum.sint32:
+                    case BaseTypeEnum.SintFixed32:
                         return "/AUTOSAR/SwBaseTypes/SInt32";
-                    case BaseTypeEnum.Int8:
+                    case BaseTypeEnum.sint8:
                         return "/AUTOSAR/SwBaseTypes/SInt8";
-                    case BaseTypeEnum.UInt16:
+                    case BaseTypeEnum.uint16:
                         return "/AUTOSAR/SwBaseTypes/UInt16";
-                    case BaseTypeEnum.UInt32:
+                    case BaseTypeEnum.uint32:
                         return "/AUTOSAR/SwBaseTypes/UInt32";
                     case BaseTypeEnum.uint8:
                         return "/AUTOSAR/SwBaseTypes/UInt8";
@@ -535,16 +535,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 {
                     case BaseTypeEnum.boolean:
                         return "/BaseTypeGeneric/boolean";
-                    case BaseTypeEnum.Int16:
+                    case BaseTypeEnum.sint16:
                         return "/BaseTypeGeneric/int16";
-                    case BaseTypeEnum.Int32:
-                    case BaseTypeEnum.LongSInt:
+                    case BaseTypeEnum.sint32:
+                    case BaseTypeEnum.SintFixed32:
                         return "/BaseTypeGeneric/int32";
-                    case BaseTypeEnum.Int8:
+                    case BaseTypeEnum.sint8:
                         return "/BaseTypeGeneric/int8";
-                    case BaseTypeEnum.UInt16:
+                    case BaseTypeEnum.uint16:
                         return "/BaseTypeGeneric/uint16";
-                    case BaseTypeEnum.UInt32:
+                    case BaseTypeEnum.uint32:
                         return "/BaseTypeGeneric/uint32";
                     case BaseTypeEnum.uint8:
                         return "/BaseTypeGeneric/uint8";
@@ -780,18 +780,18 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     return "F32";
                 case BaseTypeEnum.float64:
                     return "F64";
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.SintFixed32:
                     return "S32";
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return "S16";
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return "S8";
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return "U16";
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.unsigned_integer:
                     return "U32";
                 case BaseTypeEnum.uint8:
                     return "U8";
@@ -810,23 +810,23 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     return "/AUTOSAR/DataTypes/Float";
                 case BaseTypeEnum.float64:
                     return "/AUTOSAR/DataTypes/Double";
-                case BaseTypeEnum.Int32Z:
+                case BaseTypeEnum.signed_integer:
                     return "/AUTOSAR/DataTypes/SInt32";
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.SintFixed32:
                     return "/AUTOSAR/DataTypes/SInt32";
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return "/AUTOSAR/DataTypes/SInt16";
-                case BaseTypeEnum.Int32:
+                case BaseTypeEnum.sint32:
                     return "/AUTOSAR/DataTypes/SInt32";
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return "/AUTOSAR/DataTypes/SInt8";
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return "/AUTOSAR/DataTypes/UInt16";
-                case BaseTypeEnum.UInt32:
+                case BaseTypeEnum.uint32:
                     return "/AUTOSAR/DataTypes/UInt32";
                 case BaseTypeEnum.uint8:
                     return "/AUTOSAR/DataTypes/UInt8";
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.unsigned_integer:
                     return "/AUTOSAR/DataTypes/UInt32";
                 default:
                     return String.Empty;

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       }
 
       XmlElement ecuParent = this.parent.CreateOrGetPackageStructure(entityToExport);
-      XmlElement node = this.parent.CreateAndOrderXmlElement(ecuParent, "ECU-INSTANCE", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(ecuParent, "ECU-INSTANCE", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
 
       // When communication is excluded, only the named-entity part of the ECU instance is written;
@@ -135,7 +135,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       }
       else
       {
-        XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "COMMUNICATION-CONTROLLER", entityToExport.Name);
+        XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "COMMUNICATION-CONTROLLER", entityToExport.Name);
         this.parent.ExportNamedEntity(entityToExport, node);
         this.ExportCommunicationControllerProperties(entityToExport, node);
       }
@@ -148,7 +148,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
     private void ExportCanController(CanCommunicationControllerValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "CAN-COMMUNICATION-CONTROLLER", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "CAN-COMMUNICATION-CONTROLLER", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       this.ExportCommunicationControllerProperties((CommunicationControllerValue)entityToExport, node);
 
@@ -200,7 +200,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
     }
     private void ExportLinSlaveController(LinSlaveValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "LIN-SLAVE", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "LIN-SLAVE", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       this.ExportCommunicationControllerProperties(entityToExport, node);
       Common.CreateXmlElement(node, "CONFIGURED-NAD", entityToExport.ConfiguredNad.ToString());
@@ -217,7 +217,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
     private void ExportLinMasterController(LinMasterValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "LIN-MASTER", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "LIN-MASTER", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       this.ExportCommunicationControllerProperties(entityToExport, node);
       if (entityToExport.TimeBase != null)
@@ -232,7 +232,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
     private void ExportFlexrayController(FlexrayCommunicationControllerValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "FLEXRAY-COMMUNICATION-CONTROLLER", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "FLEXRAY-COMMUNICATION-CONTROLLER", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       this.ExportCommunicationControllerProperties(entityToExport, node);
 
@@ -328,7 +328,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
     private void ExportCommConnectorPort(CommConnectorPortValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, GetCommConnectorPortTagName(entityToExport), entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, GetCommConnectorPortTagName(entityToExport), entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       // Any direction other than In is written as OUT.
       if (entityToExport.CommunicationDirection == CommunicationDirectionType.In)
@@ -354,13 +354,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
     }
     private void ExportGeneralCommunicationConnector(CommunicationConnectorValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "COMMUNICATION-CONNECTOR", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "COMMUNICATION-CONNECTOR", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       this.ExportCommunicationConnectorProperties(entityToExport, node);
     }
     private void ExportFlexrayCommunicationConnector(FlexrayCommunicationConnectorValue entityToExport, XmlElement parentNode)
     {
-      XmlElement node = this.parent.CreateAndOrderXmlElement(parentNode, "FLEX-RAY-COMMUNICATION-CONNECTOR", entityToExport.Name);
+      XmlElement node = BasicsExport.CreateAndOrderXmlElement(parentNode, "FLEX-RAY-COMMUNICATION-CONNECTOR", entityToExport.Name);
       this.parent.ExportNamedEntity(entityToExport, node);
       this.ExportCommunicationConnectorProperties(entityToExport, node);
 

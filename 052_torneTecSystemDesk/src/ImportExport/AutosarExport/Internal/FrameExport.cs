@@ -70,7 +70,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         private void ExportGeneralFrame(FrameValue entityToExport, XmlElement parentNode)
         { 
             // Create General Frame
-            XmlElement frame = parent.CreateAndOrderXmlElement(parentNode, NameTable.Frame, entityToExport.Name);
+            XmlElement frame = BasicsExport.CreateAndOrderXmlElement(parentNode, NameTable.Frame, entityToExport.Name);
             parent.ExportNamedEntity(entityToExport, frame);
             // Export FrameLength Property
             Common.CreateXmlElement(frame, NameTable.FrameLength, entityToExport.FrameLength.ToString());
@@ -135,7 +135,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         private void ExportLinEventTriggeredFrame(LinEventTriggeredFrameValue entityToExport, XmlElement parentNode)
         {
             // Create SubstitutionFrame
-            XmlElement frame = parent.CreateAndOrderXmlElement(parentNode, NameTable.SubstitutionFrame, entityToExport.Name);
+            XmlElement frame = BasicsExport.CreateAndOrderXmlElement(parentNode, NameTable.SubstitutionFrame, entityToExport.Name);
             parent.ExportNamedEntity(entityToExport, frame);
             // Export mandatory 'FrameLength' Property
             Common.CreateXmlElement(frame, NameTable.FrameLength, ((FrameValue)entityToExport).FrameLength.ToString());
@@ -167,7 +167,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         private void ExportLinSporadicFrame(LinSporadicFrameValue entityToExport, XmlElement parentNode)
         {
             // Create SubstitutionFrame
-            XmlElement frame = parent.CreateAndOrderXmlElement(parentNode, NameTable.SubstitutionFrame, entityToExport.Name);
+            XmlElement frame = BasicsExport.CreateAndOrderXmlElement(parentNode, NameTable.SubstitutionFrame, entityToExport.Name);
             parent.ExportNamedEntity(entityToExport, frame);
             // Export mandatory 'FrameLength' Property
             Common.CreateXmlElement(frame, NameTable.FrameLength, ((FrameValue)entityToExport).FrameLength.ToString());

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
 
             XmlElement packageNode = this.parent.CreateOrGetPackageStructure(entityToExport);
-            XmlElement pduGroupNode = this.parent.CreateAndOrderXmlElement(packageNode, "I-PDU-GROUP", entityToExport.Name);
+            XmlElement pduGroupNode = BasicsExport.CreateAndOrderXmlElement(packageNode, "I-PDU-GROUP", entityToExport.Name);
 
             this.parent.ExportNamedEntity(entityToExport, pduGroupNode);
             // Inbound maps to IN. Every other direction value maps to OUT.

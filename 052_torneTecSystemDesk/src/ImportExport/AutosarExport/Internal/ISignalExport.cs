@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
 
             XmlElement packageNode = this.parent.CreateOrGetPackageStructure(entityToExport);
-            XmlElement signalNode = this.parent.CreateAndOrderXmlElement(packageNode, "I-SIGNAL", entityToExport.Name);
+            XmlElement signalNode = BasicsExport.CreateAndOrderXmlElement(packageNode, "I-SIGNAL", entityToExport.Name);
             this.parent.ExportNamedEntity(entityToExport, signalNode);
 
             if (entityToExport.SystemSignal != null)

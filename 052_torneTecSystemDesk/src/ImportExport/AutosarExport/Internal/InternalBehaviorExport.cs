@@ -867,7 +867,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			XmlElement childNode = null;
 			foreach (UsedExclusiveAreaDetail detail in areas)
 			{
-				if (detail.UsageType == ExclusiveAreaUsageEnum.UsesExclusiveArea)
+				if (detail.UsageType == ExclusiveAreaUsageEnum.CanEnter)
 				{
 					if (xmlNode == null)
 						xmlNode = Common.CreateOrGetElement(node, "USES-EXCLUSIVE-AREAS");
@@ -891,7 +891,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			XmlElement childNode = null;
 			foreach (UsedExclusiveAreaDetail detail in areas)
 			{
-				if (detail.UsageType == ExclusiveAreaUsageEnum.RunsInsideExclusiveArea)
+				if (detail.UsageType == ExclusiveAreaUsageEnum.Within)
 				{
 					if (xmlNode == null)
 						xmlNode = Common.CreateOrGetElement(node, "INSIDE-EXCLUSIVE-AREAS");

@@ -22,23 +22,23 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             DefinitionReferenceType refType = DefinitionReferenceType.IntegerParameterTarget;
             switch (entity.EmbeddedType)
             {
-                case ParameterType.BooleanValue:
+                case ParameterType.BooleanParameter:
                     elementName = "BOOLEAN-VALUE";
                     refType = DefinitionReferenceType.BooleanParameterTarget;
                     break;
-                case ParameterType.EnumerationValue:
+                case ParameterType.EnumParameter:
                     elementName = "ENUMERATION-VALUE";
                     refType = DefinitionReferenceType.EnumerationParameterTarget;
                     break;
-                case ParameterType.FloatValue:
+                case ParameterType.FloatParameter:
                     elementName = "FLOAT-VALUE";
                     refType = DefinitionReferenceType.FloatParameterTarget;
                     break;
-                case ParameterType.IntegerValue:
+                case ParameterType.IntegerParameter:
                     elementName = "INTEGER-VALUE";
                     refType = DefinitionReferenceType.IntegerParameterTarget;
                     break;
-                case ParameterType.StringValue:
+                case ParameterType.StringParameter:
                     elementName = "STRING-VALUE";
                     refType = DefinitionReferenceType.StringParameterTarget;
                     break;

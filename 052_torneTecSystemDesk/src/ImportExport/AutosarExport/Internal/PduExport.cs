@@ -81,7 +81,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportNmPduValue(NmPduValue entityToExport, XmlElement parentNode)
         {
-			XmlElement nmPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "NM-PDU", entityToExport.Name);
+			XmlElement nmPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "NM-PDU", entityToExport.Name);
             this.parent.ExportNamedEntity(entityToExport, nmPduNode);
 
 			if (entityToExport.SignalToPduMappings.Count > 0)
@@ -113,7 +113,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportNPduValue(NPduValue entityToExport, XmlElement parentNode)
         {
-			XmlElement nPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "N-PDU", entityToExport.Name);
+			XmlElement nPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "N-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, nPduNode);
 			// N-PDUs get no LENGTH or UNUSED-BIT-PATTERN for schemas from Autosar314 up to but not
 			// including Autosar3_2, nor for anything older than Autosar2_0. Only the named-entity
@@ -139,7 +139,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
         private void ExportSignalIPdu(SignalIPduValue entityToExport, XmlElement parentNode)
         {
-			XmlElement signalIPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "SIGNAL-I-PDU", entityToExport.Name);
+			XmlElement signalIPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "SIGNAL-I-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, signalIPduNode);
 
 			ExportIPduProperties(entityToExport, signalIPduNode);
@@ -165,7 +165,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 		/// </summary>
 		private void ExportSignalToPduMapping(ISignalToIPduMappingValue entityToExport, XmlElement parentNode)
 		{
-			XmlElement signalToIPduMappingNode = this.parent.CreateAndOrderXmlElement(parentNode, "I-SIGNAL-TO-I-PDU-MAPPING", entityToExport.Name);
+			XmlElement signalToIPduMappingNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "I-SIGNAL-TO-I-PDU-MAPPING", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, signalToIPduMappingNode);
 
 			// LSBFirst maps to MOST-SIGNIFICANT-BYTE-LAST. Every other value, MSBFirst included,
@@ -306,7 +306,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportMultiplexedIPdu(MultiplexedIPduValue entityToExport, XmlElement parentNode)
 		{
-			XmlElement multiplexedIPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "MULTIPLEXED-I-PDU", entityToExport.Name);
+			XmlElement multiplexedIPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "MULTIPLEXED-I-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, multiplexedIPduNode);
 
             this.ExportIPduProperties(entityToExport, multiplexedIPduNode);
@@ -579,7 +579,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportDcmIPdu(DcmIPduValue entityToExport, XmlElement parentNode)
 		{
-            XmlElement dcmIPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "DCM-I-PDU", entityToExport.Name);
+            XmlElement dcmIPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "DCM-I-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, dcmIPduNode);
 
 			this.ExportIPduProperties(entityToExport, dcmIPduNode);

@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
       private void ExportCanFrameTriggering(CanFrameTriggeringValue entityToExport, XmlElement parentNode)
       {
-         XmlElement parent = this.parent.CreateAndOrderXmlElement(parentNode, "CAN-FRAME-TRIGGERING", entityToExport.Name);
+         XmlElement parent = BasicsExport.CreateAndOrderXmlElement(parentNode, "CAN-FRAME-TRIGGERING", entityToExport.Name);
          this.ExportFrameTriggeringProperties(entityToExport, parent);
 
          // The enum name is upper-cased to produce the XML enumeration literal.
@@ -101,7 +101,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
       private void ExportLinFrameTriggering(LinFrameTriggeringValue entityToExport, XmlElement parentNode)
       {
-         XmlElement parent = this.parent.CreateAndOrderXmlElement(parentNode, "LIN-FRAME-TRIGGERING", entityToExport.Name);
+         XmlElement parent = BasicsExport.CreateAndOrderXmlElement(parentNode, "LIN-FRAME-TRIGGERING", entityToExport.Name);
          this.ExportFrameTriggeringProperties(entityToExport, parent);
 
          Common.CreateXmlElement(parent, "CHECKSUM-TYPE", entityToExport.ChecksumType.ToString().ToUpper());
@@ -279,7 +279,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
       private void ExportFlexrayFrameTriggering(FlexrayFrameTriggeringValue entityToExport, XmlElement parentNode)
       {
-         XmlElement parent = this.parent.CreateAndOrderXmlElement(parentNode, "FLEXRAY-FRAME-TRIGGERING", entityToExport.Name);
+         XmlElement parent = BasicsExport.CreateAndOrderXmlElement(parentNode, "FLEXRAY-FRAME-TRIGGERING", entityToExport.Name);
          this.ExportFrameTriggeringProperties(entityToExport, parent);
 
          if (entityToExport.AbsolutelyScheduledTimings.Count > 0)
@@ -360,7 +360,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       /// </summary>
       internal void ExportIPduTriggering(IPduTriggeringValue entityToExport, XmlElement parentNode)
       {
-         XmlElement parent = this.parent.CreateAndOrderXmlElement(parentNode, "I-PDU-TRIGGERING", entityToExport.Name);
+         XmlElement parent = BasicsExport.CreateAndOrderXmlElement(parentNode, "I-PDU-TRIGGERING", entityToExport.Name);
          this.parent.ExportNamedEntity(entityToExport, parent);
 
          if (entityToExport.IPduPorts.Count > 0)
@@ -399,7 +399,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
       internal void ExportISignalTriggering(ISignalTriggeringValue entityToExport, XmlElement parentNode)
       {
-         XmlElement parent = this.parent.CreateAndOrderXmlElement(parentNode, "I-SIGNAL-TRIGGERING", entityToExport.Name);
+         XmlElement parent = BasicsExport.CreateAndOrderXmlElement(parentNode, "I-SIGNAL-TRIGGERING", entityToExport.Name);
          this.parent.ExportNamedEntity(entityToExport, parent);
 
          // Timings are written before the port and signal references. Moving them changes the

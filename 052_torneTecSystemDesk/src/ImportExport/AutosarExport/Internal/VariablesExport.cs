@@ -61,20 +61,20 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
          switch (type.BaseType)
          {
-            case BaseTypeEnum.OPAQUE:
+            case BaseTypeEnum.BaseTypeOpaque:
                constantType = "OPAQUE-LITERAL";
                CreateConstant(entity, stringValue, typeRef, constantType, parentNode, name, type);
                break;
-            case BaseTypeEnum.BOOLEAN:
+            case BaseTypeEnum.boolean:
                constantType = "BOOLEAN-LITERAL";
                CreateConstant(entity, value != 0 ? "true" : "false", typeRef, constantType, parentNode, name, type);
                break;
-            case BaseTypeEnum.FLOAT32:
-            case BaseTypeEnum.FLOAT64:
+            case BaseTypeEnum.float32:
+            case BaseTypeEnum.float64:
                constantType = "REAL-LITERAL";
                CreateConstant(entity, stringValue, typeRef, constantType, parentNode, name, type);
                break;
-            case BaseTypeEnum.CHAR:
+            case BaseTypeEnum.String:
                if(IsStringOrChar(type))
                {
                   // A CHAR type with an array width of exactly one becomes a single character
@@ -98,18 +98,18 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                   CreateConstant(entity, stringValue, typeRef, constantType, parentNode, name, type);
                }
                break;
-            case BaseTypeEnum.UINT8:
-            case BaseTypeEnum.UINT16:
-            case BaseTypeEnum.UINT32:
-            case BaseTypeEnum.UINT64:
-            case BaseTypeEnum.INT8:
-            case BaseTypeEnum.INT16:
-            case BaseTypeEnum.INT32:
-            case BaseTypeEnum.INT64:
+            case BaseTypeEnum.uint8:
+            case BaseTypeEnum.uint16:
+            case BaseTypeEnum.uint32:
+            case BaseTypeEnum.UQWord:
+            case BaseTypeEnum.sint8:
+            case BaseTypeEnum.sint16:
+            case BaseTypeEnum.sint32:
+            case BaseTypeEnum.SQWord:
                constantType = "INTEGER-LITERAL";
                CreateConstant(entity, stringValue, typeRef, constantType, parentNode, name, type);
                break;
-            case BaseTypeEnum.STRUCT:
+            case BaseTypeEnum.structure:
                constantType = "RECORD-SPECIFICATION";
                ExportRecordConstant(entity as ComplexConstantValue, typeRef, parentNode, name, type);
                break;
@@ -176,7 +176,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       private static DataType GetDummyIntegerType()
       {
          DataType dummyInteger = new DataType(default(ORInitialize));
-         dummyInteger.BaseType = BaseTypeEnum.UINT8;
+         dummyInteger.BaseType = BaseTypeEnum.uint8;
          return dummyInteger;
       }
 
@@ -256,7 +256,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       {
          // Opaque, floating-point and struct values keep their fraction; all other base types are
          // rounded to a whole number.
-         if  (baseType == BaseTypeEnum.OPAQUE || baseType == BaseTypeEnum.FLOAT32 || baseType == BaseTypeEnum.FLOAT64 || baseType == BaseTypeEnum.STRUCT)
+         if  (baseType == BaseTypeEnum.BaseTypeOpaque || baseType == BaseTypeEnum.float32 || baseType == BaseTypeEnum.float64 || baseType == BaseTypeEnum.structure)
          {
             return result;
          }
