@@ -278,6 +278,22 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// The older generation's name of <see cref="Undefined"/>.
         /// </summary>
         Unknown = Undefined,
+        /// <summary>
+        /// AUTOSAR 2.x: data received through an argument of the runnable.
+        /// </summary>
+        DataReceivePointByArgument = 7,
+        /// <summary>
+        /// AUTOSAR 2.x: data sent through an argument of the runnable.
+        /// </summary>
+        DataSendPointByArgument = 8,
+        /// <summary>
+        /// AUTOSAR 2.x: access to the data of an inter-runnable variable.
+        /// </summary>
+        AccessData = 9,
+        /// <summary>
+        /// AUTOSAR 2.x: access to a per-instance memory.
+        /// </summary>
+        PerInstanceMemory = 10,
     }
     
     /// <summary>

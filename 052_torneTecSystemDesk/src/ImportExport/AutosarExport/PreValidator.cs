@@ -143,7 +143,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport
     {
       // With export depth None, behaviours and implementations are not checked for clashes.
       if ((entity == null) ||
-          (this.parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.None))
+          (this.parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.MainElement))
         return true;
 
       return ValidateCollision(node, entity);
@@ -156,20 +156,20 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport
     {
       if ((entity == null) ||
           !entity.CheckGetEntityType() ||
-          (this.parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.None))
+          (this.parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.MainElement))
         return true;
 
       // Referenced library types are left out at ChildElements depth and when the library target
       // does not resolve.
-      if ((entity.EntityTypeAccess == EntityTypeAccessKind.Referenced) &&
+      if ((entity.EntityTypeAccess == EntityTypeAccessKind.LibraryReference) &&
           (parent.ExportDepth == AutosarExportPlugin.ReferenceExportDepth.ChildElements))
         return true;
 
-      if ((entity.EntityTypeAccess == EntityTypeAccessKind.Referenced) &&
+      if ((entity.EntityTypeAccess == EntityTypeAccessKind.LibraryReference) &&
           (!entity.LibraryReference.CheckGetTarget()))
         return true;
 
-      if (entity.EntityTypeAccess == EntityTypeAccessKind.Referenced)
+      if (entity.EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
         return ValidateCollision(node, entity.LibraryReferenceTarget);
       else
         return ValidateCollision(node, entity.EntityType);

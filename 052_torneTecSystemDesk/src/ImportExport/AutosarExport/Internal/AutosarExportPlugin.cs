@@ -396,6 +396,52 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 		private bool copyBaseTypeFile;
 		private bool exportInternalLimits;
 
+		/// <summary>
+		/// The AUTOSAR schema the export writes: 2.1.2 when <see cref="Use212Schema"/> is set, else 2.1.4.
+		/// </summary>
+		internal SchemaVersion SchemaVersion
+		{
+			get { return this.use212Schema ? SchemaVersion.Autosar212 : SchemaVersion.Autosar214; }
+		}
+
+		/// <summary>
+		/// The release number of the schema written, as messages name it.
+		/// </summary>
+		internal string AutosarVersionString
+		{
+			get { return this.use212Schema ? "2.1.2" : "2.1.4"; }
+		}
+
+		/// <summary>
+		/// Leaves clusters, frames, PDUs, signals and ECU instances out of the export.
+		/// </summary>
+		public bool ExcludeCommunication { get; set; }
+
+		/// <summary>
+		/// Hands a message of the export on under the export's root message.
+		/// </summary>
+		internal torneTec.Common.MessageHandler.IMessage SubmitMessage(torneTec.Common.MessageHandler.BaseMessage message)
+		{
+			return MessageForwarder.Submit(message, this.RootMessage);
+		}
+
+		/// <summary>
+		/// The schema releases by the names the exporters compare with.
+		/// </summary>
+		internal static class AutosarSchemaVersion
+		{
+			internal const SchemaVersion Autosar2_0 = SchemaVersion.Autosar2_0;
+			internal const SchemaVersion Autosar2_1 = SchemaVersion.Autosar2_1;
+			internal const SchemaVersion Autosar306 = SchemaVersion.Autosar306;
+			internal const SchemaVersion Autosar314 = SchemaVersion.Autosar314;
+			internal const SchemaVersion Autosar314dai = SchemaVersion.Autosar314dai;
+			internal const SchemaVersion Autosar3_2 = SchemaVersion.Autosar3_2;
+			internal const SchemaVersion Autosar321 = SchemaVersion.Autosar321;
+			internal const SchemaVersion Autosar4_0R3 = SchemaVersion.Autosar4_0R3;
+			internal const SchemaVersion Autosar42 = SchemaVersion.Autosar42;
+			internal const SchemaVersion Autosar4_2 = SchemaVersion.Autosar42;
+		}
+
 		internal enum ReferenceExportDepth
 		{
 			MainElement,

@@ -707,7 +707,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         /// <param name="entity">Entity to create path for</param>
         /// <returns>export path to package root or xmlRootNode + CreateOrGetPackage</returns>
-        internal XmlElement CreateOrGetPackageStructure(Entities.EntityFoundation.Core.IPackageElement entity)
+        internal XmlElement CreateOrGetPackageStructure(Entities.EntityFoundation.Core.INamedEntity entity)
         {
             Entities.EntityFoundation.Core.NamedEntity namedEntity = entity as Entities.EntityFoundation.Core.NamedEntity;
             if( namedEntity == null )
@@ -768,7 +768,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             // Child elements of the usage-style kind are exported when child export is enabled.
             // Exporting referenced entities enables every part, whatever its kind.
-            if ((entityPart.EntityTypeAccess == Entities.EntityFoundation.TypedElements.EntityTypeAccessKind.UsageStyleChildElement)
+            if ((entityPart.EntityTypeAccess == Entities.EntityFoundation.TypedElements.EntityTypeAccessKind.LocalType)
                 && parent.ExportChildElements)
             {
                 return true;

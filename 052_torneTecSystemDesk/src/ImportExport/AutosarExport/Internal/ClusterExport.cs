@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                         {
                             Common.CreateXmlElement(scheduletableElement, "RUN-MODE", "RUN-ONCE");
                         }
-                        else if (scheduletable.RunMode == RunMode.RunContinous)
+                        else if (scheduletable.RunMode == RunMode.RunContinuous)
                         {
                             // The schema spells this value RUN-CONTINUOUS, although the enum
                             // member is spelled RunContinous.

@@ -105,7 +105,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       Common.CreateXmlElement(node, "WAKE-UP-OVER-BUS-SUPPORTED", entityToExport.WakeUpOverBusSupported.ToString().ToLower());
 
       // Linked ECU configurations are followed only at the second export depth or deeper.
-      if (parent.Parent.ExportDepth >= ExportDepth.Second)
+      if (parent.Parent.ExportDepth >= AutosarExportPlugin.ReferenceExportDepth.ChildElements)
       {
         foreach (var config in entityToExport.EcuConfigurations)
         {

@@ -102,7 +102,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
             // Any byte order other than MostSignificantByteLast is written as
             // MostSignificantByteFirst.
-            if (entityToExport.PackingByteOrder == ByteOrderEnum.MostSignificantByteLast)
+            if (entityToExport.PackingByteOrder == ByteOrderEnum.LittleEndian)
             {
                 Common.CreateXmlElement(pduToFrameMapping, NameTable.PackingByteOrder, NameTable.MostSignificantByteLast);
             }

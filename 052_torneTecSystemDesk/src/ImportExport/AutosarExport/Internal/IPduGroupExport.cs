@@ -77,7 +77,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         
         private void ExportCommunicationDirection(XmlElement parentNode, CommunicationDirectionType communicationDirection)
         {
-			if (communicationDirection == CommunicationDirectionType.Inbound) 
+			if (communicationDirection == CommunicationDirectionType.In) 
 			{
                 Common.CreateXmlElement(parentNode, "COMMUNICATION-DIRECTION", "IN");
 			}

@@ -530,7 +530,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 parent.ExportNamedEntity(descriptor, local);
 
                 // Object files map to "OBJ". Every other code type is exported as "SRC".
-                if (descriptor.CodeType == CodeTypeEnum.CodeObjectFile)
+                if (descriptor.CodeType == CodeTypeEnum.ObjectCode)
                 {
                     Common.CreateXmlElement(local, "TYPE", "OBJ");
                 }

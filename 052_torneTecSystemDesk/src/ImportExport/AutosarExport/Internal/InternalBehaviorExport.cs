@@ -102,7 +102,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			{
 				Common.CreateXmlElement(thisNode, "SUPPORTS-MULTIPLE-INSTANTIATION", "false");
 			}
-			if (parent.Parent.ExportDepth > AutosarExportPlugin.ReferenceExportDepth.NamesOnly)
+			if (parent.Parent.ExportDepth > AutosarExportPlugin.ReferenceExportDepth.MainElement)
 			{
 				foreach (ImplementationEntity implementationEntity in entity.Implementations)
 				{

@@ -170,7 +170,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 			// LSBFirst maps to MOST-SIGNIFICANT-BYTE-LAST. Every other value, MSBFirst included,
 			// maps to MOST-SIGNIFICANT-BYTE-FIRST.
-			if (entityToExport.PackingByteOrder == ByteOrderEnum.LSBFirst)
+			if (entityToExport.PackingByteOrder == ByteOrderEnum.LittleEndian)
 			{
 				Common.CreateXmlElement(signalToIPduMappingNode, "PACKING-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -196,7 +196,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 				// For Pritatro (MSBFirst) packing, the model's start position is converted by the
 				// bus helper into the signal's most significant bit, and that bit is exported. The
 				// cast assumes that the mapping's owner is a SignalIPduValue.
-				if (entityToExport.PackingByteOrder == ByteOrderEnum.MSBFirst)
+				if (entityToExport.PackingByteOrder == ByteOrderEnum.BigEndian)
 				{
 					BusImportSignalAllocation signalAllocation =
 						BusImportSignalHelper.GetSignalAllocation((int)entityToExport.StartPosition,
@@ -270,7 +270,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 					}
 					break;
 
-				case TransferPropertyType.TriggeredWithoutRepetitions:
+				case TransferPropertyType.TriggeredWithoutRepetition:
 					if (this.parent.Parent.SchemaVersion >= AutosarExportPlugin.AutosarSchemaVersion.Autosar4_2)
 					{
 						return "TRIGGERED-WITHOUT-REPETITION";
@@ -330,7 +330,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 }
             }
 
-			if (entityToExport.SelectorFieldByteOrder == ByteOrderEnum.LSBFirst)
+			if (entityToExport.SelectorFieldByteOrder == ByteOrderEnum.LittleEndian)
 			{	
 			  Common.CreateXmlElement(multiplexedIPduNode, "SELECTOR-FIELD-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -420,7 +420,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 			// This method is called only when DynamicParts is not empty, so index 0 exists.
 			DynamicPartValue firstDynamicPart = entityToExport.DynamicParts[0];
-			if (firstDynamicPart.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LSBFirst)
+			if (firstDynamicPart.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LittleEndian)
 			{
 				Common.CreateXmlElement(segmentPositionNode, "SEGMENT-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -526,7 +526,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 }
             } 
 			
-			if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LSBFirst)
+			if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LittleEndian)
             {
 					Common.CreateXmlElement(node, "PDU-MULTIPLEXER-DATA-PART-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
             }
@@ -564,7 +564,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 				segmentPositionNode = Common.CreateXmlElement(segmentPositionsNode, "SEGMENT-POSITION", string.Empty);
 			}
 
-            if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LSBFirst)
+            if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LittleEndian)
 			{
                 Common.CreateXmlElement(segmentPositionNode, "SEGMENT-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}

@@ -320,7 +320,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     {
                         if (dataInterfaceElementEntityPart.CheckGetTarget())
                         {
-                            torneTec.SystemDesk.Entities.SoftwareSystems.Data.DataPart dataPart = value.DataInterfaceElementEntityPartTarget;
+                            DataInterfaceElementPart dataPart = value.DataInterfaceElementEntityPartTarget;
                             {
                                 if (dataPart.CheckGetDataEntityType())
                                 {
@@ -378,7 +378,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     {
                         if (dataInterfaceElementEntityPart.CheckGetTarget())
                         {
-                            torneTec.SystemDesk.Entities.SoftwareSystems.Data.DataPart dataPart = value.DataInterfaceElementEntityPartTarget;
+                            DataInterfaceElementPart dataPart = value.DataInterfaceElementEntityPartTarget;
                             {
                                 if (dataPart.CheckGetDataEntityType())
                                 {

@@ -364,7 +364,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             parent.ExportNamedEntity(entity, aswcNode);
             parent.SwSystemExport.PortExport.ExportPorts(entity.AssemblyPorts, aswcNode);
             //Internal Behavior
-            if (parent.Parent.ExportDepth >= ExportDepth.Depth1)
+            if (parent.Parent.ExportDepth >= AutosarExportPlugin.ReferenceExportDepth.ChildElements)
             {
                 foreach (InternalBehaviourEntity internalBehaviorType in entity.InternalBehaviours)
                     parent.SwSystemExport.InternalBehaviorExport.ExportInternalBehaviourType(internalBehaviorType);

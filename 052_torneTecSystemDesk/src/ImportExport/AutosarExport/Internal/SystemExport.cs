@@ -32,6 +32,21 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         internal SystemExport(BasicsExport parent)
         {
             this.parent = parent;
+            this.communicationExport = new CommunicationExport(parent);
+            this.topologyExport = new TopologyExport(parent);
+        }
+
+        private CommunicationExport communicationExport;
+        private TopologyExport topologyExport;
+
+        internal CommunicationExport CommunicationExport
+        {
+            get { return this.communicationExport; }
+        }
+
+        internal TopologyExport TopologyExport
+        {
+            get { return this.topologyExport; }
         }
 
         #endregion Constructor

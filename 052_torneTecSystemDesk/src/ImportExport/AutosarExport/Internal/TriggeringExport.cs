@@ -335,17 +335,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       {
          switch (cycleRepetitionType)
          {
-            case CycleRepetitionType._1:
+            case CycleRepetitionType.CycleRepetition1:
                return "CYCLE-REPETITION-1";
-            case CycleRepetitionType._2:
+            case CycleRepetitionType.CycleRepetition2:
                return "CYCLE-REPETITION-2";
-            case CycleRepetitionType._4:
+            case CycleRepetitionType.CycleRepetition4:
                return "CYCLE-REPETITION-4";
-            case CycleRepetitionType._8:
+            case CycleRepetitionType.CycleRepetition8:
                return "CYCLE-REPETITION-8";
-            case CycleRepetitionType._16:
+            case CycleRepetitionType.CycleRepetition16:
                return "CYCLE-REPETITION-16";
-            case CycleRepetitionType._32:
+            case CycleRepetitionType.CycleRepetition32:
                return "CYCLE-REPETITION-32";
             default:
                return "CYCLE-REPETITION-64";
