@@ -6,6 +6,7 @@ using System.IO;
 
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.ImportExportBasics;
+using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.AutosarExport.Messages;
@@ -531,11 +532,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// Exports the unsupported data an element keeps for an AUTOSAR element of the given
         /// release (as imported from a file of that release) to a given XMLElement.
         /// </summary>
-        internal static void ExportUnsupportedData(Entities.EntityFoundation.Core.Identifiable entity, XmlElement node, string elmentName, string release)
+        internal static void ExportUnsupportedData(object entity, XmlElement node, string elmentName, string release)
         {
-            if (entity != null)
+            if (entity is Entities.EntityFoundation.Core.Identifiable)
             {
-                ExportUnsupportedData(entity.CustomStringAttributes, node, elmentName);
+                ExportUnsupportedData(((Entities.EntityFoundation.Core.Identifiable)entity).CustomStringAttributes, node, elmentName);
             }
         }
 
@@ -924,7 +925,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// <param name="type">xml structure to export literals to</param>
         /// <param name="literalName">returns reference to literal</param>
         /// <returns>reference to constant specification</returns>
-        internal string ExportInitValue(Entities.EntityFoundation.Core.IPackageElement owner, Entities.SoftwareSystems.Variables.ConstantValue value,
+        internal string ExportInitValue(Entities.EntityFoundation.Core.INamedEntity owner, Entities.SoftwareSystems.Variables.ConstantValue value,
             Entities.SoftwareSystems.Datatype.DataType type, out string literalName)
         {
             // Add behaviour attribute for value
@@ -1366,7 +1367,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float32:
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float64:
                     return "REAL-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint8:
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint8:
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint16:
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint32:

@@ -182,6 +182,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// used to export module configuration, usually at root level and define(DefRef) is
         /// inside CONTAINER node
         /// </summary>
+        internal XmlElement ExportContainer(EcuConfigurationContainer entity, XmlElement parentNode, string fallbackDef, bool inModule)
+        {
+            return ExportContainer(entity, parentNode, fallbackDef, inModule, DefinitionReferenceType.ContainerTarget);
+        }
+
         internal XmlElement ExportContainer(EcuConfigurationContainer entity, XmlElement parentNode,
                                                 string fallbackDef, bool inModule, DefinitionReferenceType type)
         {

@@ -5,6 +5,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 	using torneTec.SystemDesk.Entities;
 	using torneTec.SystemDesk.Entities.Communication;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+	using torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper;
     
    /// <summary>
    /// Writes I-SIGNAL elements, each with a reference to its system signal.

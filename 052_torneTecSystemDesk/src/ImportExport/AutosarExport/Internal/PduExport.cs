@@ -6,6 +6,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 	using torneTec.SystemDesk.Entities.Communication;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Plugins.AutosarExport.Messages;
+	using torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper;
 
 	/// <summary>
 	/// Writes PDU entities of the model as AUTOSAR XML elements, choosing element names and content

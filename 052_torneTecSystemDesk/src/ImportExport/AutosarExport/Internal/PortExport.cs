@@ -235,7 +235,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             Common.CreateXmlElement(filterNode, filterKind, System.String.Empty);
         }
 
-        string ConvertFilterKind(DataFilterKind dataFilterKind)
+        /// <summary>
+        /// Writes a data filter under the element name given (e.g. DATA-FILTER of a transmission
+        /// mode condition) with its kind as an empty child element.
+        /// </summary>
+        internal static void ExportFilter(DataFilter dataFilter, XmlElement parentNode, string elementName)
+        {
+            XmlElement filterNode = Common.CreateXmlElement(parentNode, elementName, System.String.Empty);
+            Common.CreateXmlElement(filterNode, ConvertFilterKind(dataFilter.FilterKind), System.String.Empty);
+        }
+
+        static string ConvertFilterKind(DataFilterKind dataFilterKind)
         {
             switch (dataFilterKind)
             {

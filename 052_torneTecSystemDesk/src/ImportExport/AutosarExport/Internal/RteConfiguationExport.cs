@@ -466,7 +466,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
 
 
-            dRTC.EcuConfiguration ecuConfig = rte.EcuConfiguration;
+            torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration ecuConfig = rte.EcuConfiguration;
             return ecuConfig.MappedRunnables;
         }
 

@@ -169,12 +169,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 foreach (AtomicSoftwareComponentPart swComponent in entity.AtomicSoftwareComponents)
                     foreach (AssemblyPortPart port in swComponent.AssemblyPorts)
                     {
-                        string servicePortReference = parent.CreateReference(swComponent);
+                        string servicePortReference = parent.CreateReference(swComponent, true);
                         // The context list holds the reference path from the partner composition
                         // down to the component; its first entry is always the partner
                         // composition.
                         var context = new List<string>();
-                        context.Add(parent.CreateReference(partnerComposition));
+                        context.Add(parent.CreateReference(partnerComposition, true));
                         RecursiveServiceConnectorExport(connectorNode, port, servicePortReference, partnerComposition, context, ref index);
                     }
         }
@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             foreach (CompositionPart composition in partnerComposition.Compositions)
                 if (composition.CheckGetEntityType())
                 {
-                    string reference = parent.CreateReference(composition);
+                    string reference = parent.CreateReference(composition, true);
                     // The reference is pushed before the recursion and removed afterwards, so
                     // sibling compositions never see each other's path entries.
                     context.Add(reference);
@@ -205,7 +205,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         private void ExportPortServiceConnector(XmlElement targetNode, AssemblyPortPart portName, SoftwareComponentPart swcPart,
             string serviceComponentReference, List<string> context, ref int index)
         {
-            string reference = parent.CreateReference(swcPart);
+            string reference = parent.CreateReference(swcPart, true);
             // This part is added to the path only while its ports are written, then removed so the
             // caller's context stays as it was.
             context.Add(reference);

@@ -108,7 +108,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 XmlElement swSysNode = Common.CreateXmlElement(parentNode, "SOFTWARE-COMPOSITION", string.Empty);
                 this.parent.ExportNamedEntity(entity.SoftwareSystemTarget, swSysNode);
-                XmlElement swSysRefNode = Common.CreateXmlElement(swSysNode, "SOFTWARE-COMPOSITION-TREF", parent.CreateReference(entity.SoftwareSystem));
+                XmlElement swSysRefNode = Common.CreateXmlElement(swSysNode, "SOFTWARE-COMPOSITION-TREF", parent.CreateReference(entity.SoftwareSystem, true));
                 Common.CreateAttribute(swSysRefNode, "DEST", "COMPOSITION-TYPE");
                 // Referenced entities are written into their own packages only when the plugin
                 // asks for it. Otherwise only the TREF is written.
@@ -211,7 +211,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
                 BasicsExport.GetReferenceNamesByType(entity.GetType(), entity, out swcPrefixName, out swcPrefixDest);
                 XmlElement swcTargetRefNode = Common.CreateXmlElement(componentiRefNode, targetName,
-                    parent.CreateReference(entity.EntityPartTarget));
+                    parent.CreateReference(entity.EntityPartTarget, true));
                 Common.CreateAttribute(swcTargetRefNode, "DEST", swcPrefixDest);
             }
         }
@@ -320,7 +320,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                                 // searches the IREF children that call has just written.
                                 AdjustPortElementName(senderReceiverToSignalMappingNode);
 
-                                string destRef = this.parent.CreateReference(connectionInfo.ClusterSignal);
+                                string destRef = this.parent.CreateReference(connectionInfo.ClusterSignal, true);
                                 XmlElement signalRefNode = Common.CreateXmlElement(senderReceiverToSignalMappingNode, "SIGNAL-REF", destRef);
 
                                 // add dest attribute to signal-ref
