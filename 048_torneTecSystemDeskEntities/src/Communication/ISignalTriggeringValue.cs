@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.Communication
   [global::Telerik.OpenAccess.PersistentAttribute]
   [IsSearchable]
   [DomainClassInfo]
-  public sealed class ISignalTriggeringValue: global::torneTec.SystemDesk.Entities.Communication.TriggeringValue,
+  public sealed partial class ISignalTriggeringValue: global::torneTec.SystemDesk.Entities.Communication.TriggeringValue,
     IChildSortableEntity, global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable
   {
       /// <summary>Child sorting through the ordered child lists (see ChildSorting).</summary>
