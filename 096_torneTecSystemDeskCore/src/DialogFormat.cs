@@ -83,5 +83,12 @@ namespace torneTec.SystemDesk.Core
         Local = Standard,
         MessageWindow = Standard,
         MultiLine = Standard,
+
+        // The AUTOSAR export's names (052).
+        YesNo = ButtonYes,
+        YesNoCancel = MH.DialogFormat.YesNoCancel,
+        ThreeButtons = YesNoCancel,
+        One = ButtonOk,
+        SingleLine = Standard,
     }
 }

@@ -62,5 +62,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         enumeration,
         dataTypeReference,
         vfile_t,
+
+        // Types of the AUTOSAR 2.x export that this generation has no member for.
+        SintFixed32,
+        SQWord,
+        UQWord,
+        BaseTypeOpaque = opaque,
+        String_UTF8
     }
 }

@@ -29,5 +29,22 @@ namespace torneTec.SystemDesk.Core
             Uri absolute = fileUri.IsAbsoluteUri ? fileUri : new Uri(baseUri, Uri.UnescapeDataString(fileUri.OriginalString).Replace('\\', '/'));
             return absolute.IsFile ? absolute.LocalPath : absolute.OriginalString;
         }
+
+        /// <summary>
+        /// The file a URI names: the local path of a file URI, the unescaped path of any other
+        /// absolute URI, the text of a relative one; empty for none.
+        /// </summary>
+        public static string GetVersionControlFileFromUri(Uri uri)
+        {
+            if (uri == null)
+            {
+                return string.Empty;
+            }
+            if (!uri.IsAbsoluteUri)
+            {
+                return Uri.UnescapeDataString(uri.OriginalString);
+            }
+            return uri.IsFile ? uri.LocalPath : Uri.UnescapeDataString(uri.AbsolutePath);
+        }
     }
 }

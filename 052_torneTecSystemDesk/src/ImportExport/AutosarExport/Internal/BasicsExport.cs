@@ -6,11 +6,11 @@ using System.IO;
 
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.ImportExportBasics;
+using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.ImportExport.AutosarExport.Properties;
-using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
@@ -177,6 +177,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             get
             {
                 return swSystemExport;
+            }
+        }
+
+        /// <summary>
+        /// System-Exporter for export of systems and their communication
+        /// </summary>
+        internal SystemExport SystemExport
+        {
+            get
+            {
+                return systemExport;
             }
         }
 
@@ -517,6 +528,18 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// <param name="attributes">attribute list</param>
         /// <param name="node">target node</param>
         /// <param name="elmentName">name of autosar element to be exported</param>
+        /// <summary>
+        /// Exports the unsupported data an element keeps for an AUTOSAR element of the given
+        /// release (as imported from a file of that release) to a given XMLElement.
+        /// </summary>
+        internal static void ExportUnsupportedData(object entity, XmlElement node, string elmentName, string release)
+        {
+            if (entity is Entities.EntityFoundation.Core.Identifiable)
+            {
+                ExportUnsupportedData(((Entities.EntityFoundation.Core.Identifiable)entity).CustomStringAttributes, node, elmentName);
+            }
+        }
+
         internal static void ExportUnsupportedData(Entities.EntityFoundation.Collections.IEntityList<Entities.EntityFoundation.CustomAttributes.StringAttribute> attributes, XmlElement node, string elmentName)
         {
             if (attributes == null)
@@ -685,7 +708,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         /// <param name="entity">Entity to create path for</param>
         /// <returns>export path to package root or xmlRootNode + CreateOrGetPackage</returns>
-        internal XmlElement CreateOrGetPackageStructure(Entities.EntityFoundation.Core.IPackageElement entity)
+        internal XmlElement CreateOrGetPackageStructure(Entities.EntityFoundation.Core.INamedEntity entity)
         {
             Entities.EntityFoundation.Core.NamedEntity namedEntity = entity as Entities.EntityFoundation.Core.NamedEntity;
             if( namedEntity == null )
@@ -746,7 +769,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             // Child elements of the usage-style kind are exported when child export is enabled.
             // Exporting referenced entities enables every part, whatever its kind.
-            if ((entityPart.EntityTypeAccess == Entities.EntityFoundation.TypedElements.EntityTypeAccessKind.UsageStyleChildElement)
+            if ((entityPart.EntityTypeAccess == Entities.EntityFoundation.TypedElements.EntityTypeAccessKind.LocalType)
                 && parent.ExportChildElements)
             {
                 return true;
@@ -902,7 +925,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// <param name="type">xml structure to export literals to</param>
         /// <param name="literalName">returns reference to literal</param>
         /// <returns>reference to constant specification</returns>
-        internal string ExportInitValue(Entities.EntityFoundation.Core.IPackageElement owner, Entities.SoftwareSystems.Variables.ConstantValue value,
+        internal string ExportInitValue(Entities.EntityFoundation.Core.INamedEntity owner, Entities.SoftwareSystems.Variables.ConstantValue value,
             Entities.SoftwareSystems.Datatype.DataType type, out string literalName)
         {
             // Add behaviour attribute for value
@@ -1320,14 +1343,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             // Raw base types map to an opaque type unless arrays are being expanded. A width
             // greater than 1 makes an array, except for strings with an encoding, which stay a
             // single string type.
-            if (ignoreArray == false && dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.Raw)
+            if (ignoreArray == false && dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.BaseTypeOpaque)
             {
                 return "OPAQUE-TYPE";
             }
 
             if (ignoreArray == false && dataType.ArrayWidth != null && dataType.ArrayWidth.Value > 1)
             {
-                if (dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_USASCII || dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_UTF8)
+                if (dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String || dataType.BaseType == Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_UTF8)
                 {// String for fixed dimension 1
                     if (string.IsNullOrEmpty(dataType.Encoding) == false)
                     {
@@ -1339,28 +1362,27 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
             switch (dataType.BaseType)
             {
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Boolean:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.boolean:
                     return "BOOLEAN-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Float32:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Float64:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float32:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.float64:
                     return "REAL-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int16:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.S_Int32:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.U_Int8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.U_Int16:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.U_Int32:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint8:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint16:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint32:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint8:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint16:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint32:
                     return "INTEGER-TYPE";
                 case Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_UTF8:
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.String_USASCII:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.String:
                     // Strings without an encoding are exported as integer types.
                     if (string.IsNullOrEmpty(dataType.Encoding) == false)
                     {
                         return "CHAR-TYPE";
                     }
                     return "INTEGER-TYPE";
-                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.Struct:
+                case Entities.SoftwareSystems.Datatype.BaseTypeEnum.structure:
                     return "RECORD-TYPE";
                 default:
                     return string.Empty;

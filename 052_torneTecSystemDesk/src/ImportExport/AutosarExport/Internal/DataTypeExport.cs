@@ -7,7 +7,7 @@ using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using ReferenceExportDepth = torneTec.SystemDesk.ImportExport.AutosarExport.AutosarExportPlugin.ReferenceExportDepth;
+using ReferenceExportDepth = torneTec.SystemDesk.ImportExport.AutosarExport.Internal.AutosarExportPlugin.ReferenceExportDepth;
 
 
 namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             // ArrayWidth, as their character count, and bitfields use it as their bit count, so
             // those two always go to the primitive export instead.
             if (dataType.ArrayWidth > 0 && dataType.ArrayWidth != null && !IsStringOrChar(dataType)
-                && dataType.BaseType != BaseTypeEnum.Bitfield)
+                && dataType.BaseType != BaseTypeEnum.bitfield)
                 ExportArrayTypes(dataType, package, false);
             else
                 ExportPrimitiveTypes(dataType, package,false);
@@ -50,8 +50,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         internal static bool IsStringOrChar(DataType dataType)
         {
             // Only 8- and 16-bit unsigned types that have an encoding are treated as text.
-            if ((dataType.BaseType == BaseTypeEnum.UInt8 ||
-                dataType.BaseType == BaseTypeEnum.UInt16) &&
+            if ((dataType.BaseType == BaseTypeEnum.uint8 ||
+                dataType.BaseType == BaseTypeEnum.uint16) &&
                 !String.IsNullOrEmpty(dataType.Encoding))
                 return true;
             else
@@ -68,38 +68,38 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             PtwsExportConflict(parentNode, dataType, fromPtws);
             switch (dataType.BaseType)
             {
-                case BaseTypeEnum.UInt8:
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint8:
+                case BaseTypeEnum.uint16:
                     if (IsStringOrChar(dataType))
                         ExportCharTypes(dataType, parentNode);
                     else
                         ExportIntTypes(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int8:
-                case BaseTypeEnum.Int16:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.LongSInt:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint8:
+                case BaseTypeEnum.sint16:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.SintFixed32:
+                case BaseTypeEnum.unsigned_integer:
                     ExportIntTypes(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Float32:
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float32:
+                case BaseTypeEnum.float64:
                     ExportFloatTypes(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Boolean:
+                case BaseTypeEnum.boolean:
                     ExportBoolType(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Record:
+                case BaseTypeEnum.structure:
                     EportRecord(dataType, parentNode);
                     break;
 
-                case BaseTypeEnum.Bitfield:
+                case BaseTypeEnum.bitfield:
                     ExportBitFieldBaseTypes(dataType, parentNode);
                     break;
             }
@@ -415,31 +415,31 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (type)
             {
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.SintFixed32:
                     return new Limit((double)Int32.MaxValue, true);
 
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return new Limit((double)Int16.MaxValue, true);
 
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return new Limit((double)SByte.MaxValue, true);
 
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return new Limit((double)UInt16.MaxValue, true);
 
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.unsigned_integer:
                     return new Limit((double)UInt32.MaxValue, true);
 
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return new Limit((double)Byte.MaxValue, true);
 
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return new Limit(double.PositiveInfinity, false);
 
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return new Limit(double.PositiveInfinity, false);
                 default:
                     return new Limit((double)Int32.MaxValue, true);
@@ -450,31 +450,31 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (type)
             {                
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.SintFixed32:
                     return new Limit((double)Int32.MinValue, true);
 
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return new Limit((double)Int16.MinValue, true);
 
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return new Limit((double)SByte.MinValue, true);
 
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return new Limit(0.0, true);
 
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.unsigned_integer:
                     return new Limit(0.0, true);
 
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return new Limit(0.0, true) ;
 
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return new Limit(double.NegativeInfinity, false);
 
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return new Limit(double.NegativeInfinity, false);
 
                 default:
@@ -512,20 +512,20 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 switch (baseType)
                 {
-                    case BaseTypeEnum.Boolean:
+                    case BaseTypeEnum.boolean:
                         return "/AUTOSAR/SwBaseTypes/Boolean";
-                    case BaseTypeEnum.Int16:
+                    case BaseTypeEnum.sint16:
                         return "/AUTOSAR/SwBaseTypes/SInt16";
-                    case BaseTypeEnum.Int32:
-                    case BaseTypeEnum.LongSInt:
+                    case BaseTypeEnum.sint32:
+                    case BaseTypeEnum.SintFixed32:
                         return "/AUTOSAR/SwBaseTypes/SInt32";
-                    case BaseTypeEnum.Int8:
+                    case BaseTypeEnum.sint8:
                         return "/AUTOSAR/SwBaseTypes/SInt8";
-                    case BaseTypeEnum.UInt16:
+                    case BaseTypeEnum.uint16:
                         return "/AUTOSAR/SwBaseTypes/UInt16";
-                    case BaseTypeEnum.UInt32:
+                    case BaseTypeEnum.uint32:
                         return "/AUTOSAR/SwBaseTypes/UInt32";
-                    case BaseTypeEnum.UInt8:
+                    case BaseTypeEnum.uint8:
                         return "/AUTOSAR/SwBaseTypes/UInt8";
                 }
             }
@@ -533,20 +533,20 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 switch (baseType)
                 {
-                    case BaseTypeEnum.Boolean:
+                    case BaseTypeEnum.boolean:
                         return "/BaseTypeGeneric/boolean";
-                    case BaseTypeEnum.Int16:
+                    case BaseTypeEnum.sint16:
                         return "/BaseTypeGeneric/int16";
-                    case BaseTypeEnum.Int32:
-                    case BaseTypeEnum.LongSInt:
+                    case BaseTypeEnum.sint32:
+                    case BaseTypeEnum.SintFixed32:
                         return "/BaseTypeGeneric/int32";
-                    case BaseTypeEnum.Int8:
+                    case BaseTypeEnum.sint8:
                         return "/BaseTypeGeneric/int8";
-                    case BaseTypeEnum.UInt16:
+                    case BaseTypeEnum.uint16:
                         return "/BaseTypeGeneric/uint16";
-                    case BaseTypeEnum.UInt32:
+                    case BaseTypeEnum.uint32:
                         return "/BaseTypeGeneric/uint32";
-                    case BaseTypeEnum.UInt8:
+                    case BaseTypeEnum.uint8:
                         return "/BaseTypeGeneric/uint8";
                 }
             }
@@ -630,7 +630,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             Common.CreateXmlElement(parentNode, "STRING-TYPE", String.Empty);
             parent.ExportNamedEntity(dataType, parentNode.LastChild as XmlElement);
             
-            if (dataType.BaseType == BaseTypeEnum.UInt8)
+            if (dataType.BaseType == BaseTypeEnum.uint8)
             {
                 Common.CreateXmlElement(parentNode.LastChild as XmlElement, "ENCODING", dataType.Encoding);
                 Common.CreateXmlElement(parentNode.LastChild as XmlElement, "MAX-NUMBER-OF-CHARS", dataType.ArrayWidth.ToString());
@@ -661,11 +661,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 Common.CreateXmlElement(thisNode, "ALLOW-NAN", "true");
             }
 
-            if (dataType.BaseType == BaseTypeEnum.Float32)
+            if (dataType.BaseType == BaseTypeEnum.float32)
             {
                 Common.CreateXmlElement(thisNode, "ENCODING", "SINGLE");
             }
-            else if (dataType.BaseType == BaseTypeEnum.Float64)
+            else if (dataType.BaseType == BaseTypeEnum.float64)
             {
                 Common.CreateXmlElement(thisNode, "ENCODING", "DOUBLE");
             }
@@ -774,26 +774,26 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (baseTypeEnum)
             {
-                case BaseTypeEnum.Boolean:
+                case BaseTypeEnum.boolean:
                     return "B";
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return "F32";
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return "F64";
-                case BaseTypeEnum.Int32Z:
-                case BaseTypeEnum.Int32:
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.signed_integer:
+                case BaseTypeEnum.sint32:
+                case BaseTypeEnum.SintFixed32:
                     return "S32";
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return "S16";
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return "S8";
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return "U16";
-                case BaseTypeEnum.UInt32:
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.unsigned_integer:
                     return "U32";
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return "U8";
                 default:
                     return String.Empty;
@@ -804,29 +804,29 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             switch (baseType)
             {
-                case BaseTypeEnum.Boolean:
+                case BaseTypeEnum.boolean:
                     return "/AUTOSAR/DataTypes/Boolean";
-                case BaseTypeEnum.Float32:
+                case BaseTypeEnum.float32:
                     return "/AUTOSAR/DataTypes/Float";
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float64:
                     return "/AUTOSAR/DataTypes/Double";
-                case BaseTypeEnum.Int32Z:
+                case BaseTypeEnum.signed_integer:
                     return "/AUTOSAR/DataTypes/SInt32";
-                case BaseTypeEnum.LongSInt:
+                case BaseTypeEnum.SintFixed32:
                     return "/AUTOSAR/DataTypes/SInt32";
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     return "/AUTOSAR/DataTypes/SInt16";
-                case BaseTypeEnum.Int32:
+                case BaseTypeEnum.sint32:
                     return "/AUTOSAR/DataTypes/SInt32";
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     return "/AUTOSAR/DataTypes/SInt8";
-                case BaseTypeEnum.UInt16:
+                case BaseTypeEnum.uint16:
                     return "/AUTOSAR/DataTypes/UInt16";
-                case BaseTypeEnum.UInt32:
+                case BaseTypeEnum.uint32:
                     return "/AUTOSAR/DataTypes/UInt32";
-                case BaseTypeEnum.UInt8:
+                case BaseTypeEnum.uint8:
                     return "/AUTOSAR/DataTypes/UInt8";
-                case BaseTypeEnum.UInt32Z:
+                case BaseTypeEnum.unsigned_integer:
                     return "/AUTOSAR/DataTypes/UInt32";
                 default:
                     return String.Empty;

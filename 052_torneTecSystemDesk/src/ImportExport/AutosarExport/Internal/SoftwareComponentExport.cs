@@ -8,10 +8,8 @@ using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PackageStructure;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Service;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.AutosarExport.Messages;
 using torneTec.SystemDesk.Core;
@@ -171,12 +169,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 foreach (AtomicSoftwareComponentPart swComponent in entity.AtomicSoftwareComponents)
                     foreach (AssemblyPortPart port in swComponent.AssemblyPorts)
                     {
-                        string servicePortReference = parent.CreateReference(swComponent);
+                        string servicePortReference = parent.CreateReference(swComponent, true);
                         // The context list holds the reference path from the partner composition
                         // down to the component; its first entry is always the partner
                         // composition.
                         var context = new List<string>();
-                        context.Add(parent.CreateReference(partnerComposition));
+                        context.Add(parent.CreateReference(partnerComposition, true));
                         RecursiveServiceConnectorExport(connectorNode, port, servicePortReference, partnerComposition, context, ref index);
                     }
         }
@@ -195,7 +193,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             foreach (CompositionPart composition in partnerComposition.Compositions)
                 if (composition.CheckGetEntityType())
                 {
-                    string reference = parent.CreateReference(composition);
+                    string reference = parent.CreateReference(composition, true);
                     // The reference is pushed before the recursion and removed afterwards, so
                     // sibling compositions never see each other's path entries.
                     context.Add(reference);
@@ -207,7 +205,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         private void ExportPortServiceConnector(XmlElement targetNode, AssemblyPortPart portName, SoftwareComponentPart swcPart,
             string serviceComponentReference, List<string> context, ref int index)
         {
-            string reference = parent.CreateReference(swcPart);
+            string reference = parent.CreateReference(swcPart, true);
             // This part is added to the path only while its ports are written, then removed so the
             // caller's context stays as it was.
             context.Add(reference);
@@ -366,7 +364,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             parent.ExportNamedEntity(entity, aswcNode);
             parent.SwSystemExport.PortExport.ExportPorts(entity.AssemblyPorts, aswcNode);
             //Internal Behavior
-            if (parent.Parent.ExportDepth >= ExportDepth.Depth1)
+            if (parent.Parent.ExportDepth >= AutosarExportPlugin.ReferenceExportDepth.ChildElements)
             {
                 foreach (InternalBehaviourEntity internalBehaviorType in entity.InternalBehaviours)
                     parent.SwSystemExport.InternalBehaviorExport.ExportInternalBehaviourType(internalBehaviorType);
