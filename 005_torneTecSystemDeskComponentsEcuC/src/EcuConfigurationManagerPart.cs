@@ -1005,7 +1005,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager
                         string serviceOutSignalRef = null;
                         if (serv.RteInterventionServiceInput.NullableChoiceRteInterventionServiceInput != null)
                         {
-                            if (serv.RteInterventionServiceInput.NullableChoiceRteInterventionServiceInput == ChoiceRteInterventionServiceInput.RteInterventionServiceInput_DataAccessPoint)
+                            if (serv.RteInterventionServiceInput.NullableChoiceRteInterventionServiceInput == EnumRteInterventionServiceInput.DataAccessPoint)
                             {
                                 // Only the first data access point of a service input or output is
                                 // compared.
@@ -1015,7 +1015,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager
 
                         if (serv.RteInterventionServiceOutput.NullableChoiceRteInterventionServiceOutput != null)
                         {
-                            if (serv.RteInterventionServiceOutput.NullableChoiceRteInterventionServiceOutput == Wrapper.RteInterventions.ChoiceRteInterventionServiceOutput.RteInterventionServiceOutput_DataAccessPoint)
+                            if (serv.RteInterventionServiceOutput.NullableChoiceRteInterventionServiceOutput == Wrapper.RteInterventions.EnumRteInterventionServiceOutput.DataAccessPoint)
                             {
                                 serviceOutSignalRef = serv.RteInterventionServiceOutput.DataAccessPoint[0].DapSignalRef;
                             }

@@ -33,7 +33,7 @@ namespace torneTec.CmnEcuConfigBaseServices
     }
 
     /// <summary>Root of one module configuration.</summary>
-    public interface IModule : IContainerHome, IModulePart
+    public partial interface IModule : IContainerHome, IModulePart
     {
         ModuleManager ModuleManager { get; }
         Type ImplementedInterface { get; }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace torneTec.CmnEcuConfigBaseServices
 {
     /// <summary>Keeps the modules created for one ECU configuration.</summary>
-    public class ModuleManager
+    public partial class ModuleManager
     {
         private readonly List<IModule> modules = new List<IModule>();
 

@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.ComponentFoundation
     /// creates its parts and publishes each under its contracts, so other components reach them through their
     /// access ports), then PrepareToStart once all components are there.
     /// </summary>
-    public abstract class ComponentBase
+    public abstract partial class ComponentBase
     {
         private readonly List<object> parts = new List<object>();
 
@@ -63,7 +63,7 @@ namespace torneTec.SystemDesk.ComponentFoundation
     }
 
     /// <summary>Base of a part of a component: the component it belongs to.</summary>
-    public abstract class ComponentPartBase<TComponent>
+    public abstract partial class ComponentPartBase<TComponent>
         where TComponent : ComponentBase
     {
     }

@@ -45,7 +45,7 @@ namespace torneTec.SystemDesk.Core.Scripting
     }
 
     /// <summary>A loaded script file and the scope it runs in.</summary>
-    public class PythonScript
+    public partial class PythonScript
     {
         private readonly ScriptEngine engine;
         private readonly ScriptScope scope;

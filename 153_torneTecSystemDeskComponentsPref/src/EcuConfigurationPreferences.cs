@@ -53,18 +53,18 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPrefe
     /// <summary>A module of a default ECU configuration: its name, definition (file, reference, namespace) and build action manifests.</summary>
     public interface IModuleDefinition
     {
-        string Name { get; }
+        string Name { get; set; }
 
-        string DefinitionFileName { get; }
+        string DefinitionFileName { get; set; }
 
         /// <summary>The definition reference (AUTOSAR path) of the module.</summary>
-        string ModuleType { get; }
+        string ModuleType { get; set; }
 
-        string NameSpace { get; }
+        string NameSpace { get; set; }
 
-        bool ImportToProject { get; }
+        bool ImportToProject { get; set; }
 
-        bool UseBuildActionManifestFilesFromModuleDefinition { get; }
+        bool UseBuildActionManifestFilesFromModuleDefinition { get; set; }
 
         IList<string> BuildActionManifestFiles { get; }
 
@@ -293,5 +293,33 @@ namespace torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes
     {
         /// <summary>Adds a page to the preference dialog; the control is created when the page is first shown.</summary>
         void RegisterPreferenceControl(string title, string description, System.Func<PreferenceControlBase> createControl);
+    }
+}
+
+namespace torneTec.SystemDesk.Components.PreferenceManager.EcuConfigurationPreferences
+{
+    using System.Collections.Generic;
+    using torneTec.SystemDesk.Components.PreferenceManager.Exceptions;
+
+    /// <summary>The preference pages that automation reaches by name.</summary>
+    public static class PreferenceTabRegistration
+    {
+        private static readonly Dictionary<string, IPreferenceTab> tabs = new Dictionary<string, IPreferenceTab>();
+
+        /// <summary>Registers the page with the preference manager; a page of the same name is replaced.</summary>
+        public static void RegisterPreferenceTab(this torneTec.SystemDesk.Components.IPreference preferenceManager, IPreferenceTab tab)
+        {
+            tabs[tab.Name] = tab;
+        }
+
+        /// <summary>The registered page of the name.</summary>
+        public static IPreferenceTab GetPreferenceTab(string name)
+        {
+            if (!tabs.TryGetValue(name, out var tab))
+            {
+                throw new PreferenceException("No preference page named " + name + " is registered.");
+            }
+            return tab;
+        }
     }
 }

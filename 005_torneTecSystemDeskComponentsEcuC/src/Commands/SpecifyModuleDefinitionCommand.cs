@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
                 conversion.Source = selectedNode.Entity;
                 // No conversion file is preset, so the wizard starts without one.
                 conversion.ConversionFile = null;
-                var wizard = new Wizard(conversion, EcuConfigurationManagerComponent.ModuleConverterPart);
+                var wizard = new ModuleConverter.Wizard(conversion, EcuConfigurationManagerComponent.ModuleConverterPart);
                 wizard.Start();
             }
             catch (Exception ex)

@@ -267,7 +267,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView
         /// </summary>
         /// <param name="element">The element of an EcuConfigView class.</param>
         /// <param name="exactMatch">Flag to indicate wheter the given string has to match exactly with the path of the element.</param>
-        public void Locate(object element, bool exactMatch)
+        public void Locate(object element, bool exactMatch = false)
         {
             // Check if the EcuC View pane is openend or needs to be opened
             viewWindow.BringToFront();

@@ -102,6 +102,13 @@ namespace torneTec.SystemDesk.Components.ModuleConverter
             DefinitionRef = definitionRef;
         }
 
+        /// <summary>A new module configuration at the path for the project's definition.</summary>
+        public NewTarget(string autosarPath, IEcucModuleDef definition)
+            : this(autosarPath, null, definition?.AUTOSARPathName)
+        {
+            SetDefinition(definition);
+        }
+
         public string AutosarPath { get; }
 
         public override string DefinitionFile { get; }
@@ -121,7 +128,7 @@ namespace torneTec.SystemDesk.Components.ModuleConverter
 
         public bool UseBuildActionManifestFilesFromModuleDefinition { get; set; }
 
-        public IList<string> BuildActionManifestFiles { get; } = new List<string>();
+        public List<string> BuildActionManifestFiles { get; } = new List<string>();
 
         public override FullyQualifiedModuleDefinition Fqmd => new FullyQualifiedModuleDefinition(DefinitionRef, string.Empty, string.Empty, DefinitionFile);
 

@@ -68,14 +68,14 @@ public static class DefinitionAssigner
     /// Converts the stored values to the given definition without submitting anything; the caller
     /// decides what to do with the collected messages.
     /// </summary>
-    internal static void PlainAssignment(IEcucModuleConfigurationValues moduleConfiguration, IEcucModuleDef newModuleDefinition, out List<IMessage> messages)
+    internal static bool PlainAssignment(IEcucModuleConfigurationValues moduleConfiguration, IEcucModuleDef newModuleDefinition, out List<IMessage> messages)
     {
         EntityImportExportHelper.GenerateModuleDefinitionXml(newModuleDefinition, out XmlNode moduleDefinitionXml);
         // Without definition XML nothing is changed and an empty message list is returned.
         if (moduleDefinitionXml == null)
         {
             messages = new List<IMessage>();
-            return;
+            return false;
         }
 
         // On a null module the messages from wrapper creation are returned and the configuration
@@ -83,7 +83,7 @@ public static class DefinitionAssigner
         IModule newModule = WrapperGenerator.CreateNewModuleClassFromXml(moduleDefinitionXml, null, out messages);
         if (newModule == null)
         {
-            return;
+            return false;
         }
 
         // The edition is cleared before the configuration is serialized, so the old edition does
@@ -96,7 +96,7 @@ public static class DefinitionAssigner
         newModule.QualifiedName = moduleConfiguration.AUTOSARPathName;
         try
         {
-            ModuleConverter.Convert(configXml, newModule, out List<IMessage> convertMessages);
+            torneTec.CmnEcuConfigBaseServices.ModuleConverter.Convert(configXml, newModule, out List<IMessage> convertMessages);
             if (convertMessages.Any())
             {
                 messages.AddRange(convertMessages);
@@ -115,6 +115,7 @@ public static class DefinitionAssigner
         moduleConfiguration.RefinedModuleDefinition.Set(newModule.RefinedModuleDefinition);
         EntityExport.Export(moduleConfiguration, newModule);
         messages.AddRange(newModule.ImportExportResult.Messages);
+        return true;
     }
 
     /// <summary>
@@ -157,7 +158,7 @@ public static class DefinitionAssigner
     /// Unlike the model-based variant, messages from wrapper creation are kept even when a module
     /// is returned.
     /// </summary>
-    internal static void PlainAssignment(IEcucModuleConfigurationValues moduleConfiguration, string newDefinitionFile, string newDefinitionReference, out List<IMessage> messages)
+    internal static bool PlainAssignment(IEcucModuleConfigurationValues moduleConfiguration, string newDefinitionFile, string newDefinitionReference, out List<IMessage> messages)
     {
         string resolvedDefinitionFile = ServiceProvider.TryGetService<IWorkingDirectoryManager>().ResolveWorkingDirectory(newDefinitionFile);
         List<IMessage> allMessages = new List<IMessage>();
@@ -170,7 +171,7 @@ public static class DefinitionAssigner
         if (newModule == null)
         {
             messages = allMessages;
-            return;
+            return false;
         }
 
         moduleConfiguration.EcucDefEdition.Set(null);
@@ -179,7 +180,7 @@ public static class DefinitionAssigner
         newModule.QualifiedName = moduleConfiguration.AUTOSARPathName;
         try
         {
-            ModuleConverter.Convert(configXml, newModule, out List<IMessage> conversionMessages);
+            torneTec.CmnEcuConfigBaseServices.ModuleConverter.Convert(configXml, newModule, out List<IMessage> conversionMessages);
             if (conversionMessages.Any())
             {
                 allMessages.AddRange(conversionMessages);
@@ -200,6 +201,7 @@ public static class DefinitionAssigner
         EntityExport.Export(moduleConfiguration, newModule);
         allMessages.AddRange(newModule.ImportExportResult.Messages);
         messages = allMessages;
+        return true;
     }
 
     /// <summary>

@@ -153,11 +153,11 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Migration
         /// <summary>
         /// Throws with the creator's failure reason instead of returning null.
         /// </summary>
-        public static T PrepareWrapperFromModule<T>(IEcucModuleConfigurationValues moduleConfiguration, bool import)
+        public static T PrepareWrapperFromModule<T>(IEcucModuleConfigurationValues moduleConfiguration, bool enableEditing)
             where T : class, IModule
         {
             var createWrapperConfig = new CreateWrapperConfig();
-            createWrapperConfig.PerformImport = import;
+            createWrapperConfig.PerformImport = enableEditing;
             var wrapper = WrapperCreator.CreateWrapper<T>(moduleConfiguration, createWrapperConfig);
             if (wrapper == null)
             {
@@ -174,8 +174,8 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Migration
         public static T PrepareNewWrapper<T>(IEcucModuleConfigurationValues moduleConfiguration, string paramDef, out List<IMessage> messages)
         {
             var wrapper = WrapperGenerator.CreateNewModuleClass(paramDef, moduleConfiguration.DefinitionReference(), typeof(T), null, out messages);
-            ((Module)wrapper).ARPath = moduleConfiguration.AUTOSARPathName;
-            ((Module)wrapper).QualifiedName = moduleConfiguration.AUTOSARPathName;
+            ((IModule)wrapper).ARPath = moduleConfiguration.AUTOSARPathName;
+            ((IModule)wrapper).QualifiedName = moduleConfiguration.AUTOSARPathName;
             return (T)wrapper;
         }
 

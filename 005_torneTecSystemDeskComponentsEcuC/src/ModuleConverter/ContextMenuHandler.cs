@@ -123,7 +123,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
             FullyQualifiedModuleDefinition targetDefinition, IEcucModuleConfigurationValues inactiveModConf, string conversionFilePath)
         {
 #pragma warning disable CS0618 // Part of internal API | Type or member is obsolete
-            ModuleConversion mc = ModuleConverter.GetNewModuleConversion();
+            ModuleConversion mc = (ModuleConversion)ModuleConverter.GetNewModuleConversion();
 #pragma warning restore CS0618
             mc.Source = sourceModConf;
             mc.ConversionFile = conversionFilePath;

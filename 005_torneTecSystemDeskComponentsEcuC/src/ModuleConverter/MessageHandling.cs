@@ -1,3 +1,4 @@
+using torneTec.SystemDesk.Core;
 using static torneTec.SystemDesk.Core.MessageHelper;
 using torneTec.SystemDesk.DomainModel.EcuConfigurationHelper;
 using torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter;

@@ -649,7 +649,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
             // configuration that was inactive before.
             _ = Target.InactiveModuleConfigurations.Add(Source);
             //remove source from ECU configuration if needed
-            if (Source.RootAutosar is IEcuConfiguration ecuConfiguration)
+            if (Source.RootAutosar is DomainModel.EntityFoundation.Core.IEcuConfiguration ecuConfiguration)
             {
                 var ecucValueCollection = ecuConfiguration.EcucValueCollectionRef.Value;
                 foreach (var ecucValues in ecucValueCollection.EcucValues.ToList())

@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleDefinitio
 			// but failed assignment.
 			if (string.IsNullOrEmpty(ModuleConfiguration.DefinitionReference()))
 			{
-				SubmittedMessageAdapter message = EcuConfigurationManagerMessages.AutoAssignMissingDefinitionRef(ModuleConfiguration).Submit();
+				SubmittedMessageAdapter message = new SubmittedMessageAdapter(EcuConfigurationManagerMessages.AutoAssignMissingDefinitionRef(ModuleConfiguration).Submit());
 				return new AutoAssignmentResult
 				{
 					ModuleConfiguration = ModuleConfiguration,
@@ -59,13 +59,13 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleDefinitio
 			{
 				autoAssignmentResult2.AssignmentPerformed = false;
 				autoAssignmentResult2.FailureReason = FailureReason.NoMatchingDefinitionFound;
-				autoAssignmentResult2.Message = EcuConfigurationManagerMessages.AutoAssignFoundNoMatchingDefinition(ModuleConfiguration, GetDefinitionInfo()).Submit();
+				autoAssignmentResult2.Message = new SubmittedMessageAdapter(EcuConfigurationManagerMessages.AutoAssignFoundNoMatchingDefinition(ModuleConfiguration, GetDefinitionInfo()).Submit());
 			}
 			else if (availableDefinitionFiles.Count > 1)
 			{
 				autoAssignmentResult2.AssignmentPerformed = false;
 				autoAssignmentResult2.FailureReason = FailureReason.MoreThanOneDefinitionFound;
-				autoAssignmentResult2.Message = EcuConfigurationManagerMessages.AutoAssignFoundMoreThanOneMatchingDefinition(ModuleConfiguration, GetDefinitionInfo()).Submit();
+				autoAssignmentResult2.Message = new SubmittedMessageAdapter(EcuConfigurationManagerMessages.AutoAssignFoundMoreThanOneMatchingDefinition(ModuleConfiguration, GetDefinitionInfo()).Submit());
 			}
 			else
 			{

@@ -218,7 +218,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences
 				{
 					UserTransactionManager.PauseVisualFeedback();
 					if (EcuConfigurationManagerMessages.LargeAmountOfFilesQuestionMessage(list2.Count).Submit().Display()
-						.DialogResult != DialogResultCode.Yes)
+						!= torneTec.Common.MessageHandler.DialogResultCode.Yes)
 					{
 						return;
 					}

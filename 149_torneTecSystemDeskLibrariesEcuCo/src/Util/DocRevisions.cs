@@ -5,7 +5,7 @@ using torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateCl
 namespace torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util
 {
     /// <summary>Document revisions of model elements (module definitions).</summary>
-    public static class DocRevisions
+    public static partial class DocRevisions
     {
         /// <summary>
         /// The definition a module configuration follows, fully qualified: its reference, and the issuer and revision

@@ -20,6 +20,12 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper
             data.SetData(DomainElementsFormat, nodes.Select(node => node.Tag).OfType<IBaseElement>().ToArray());
         }
 
+        /// <summary>Puts the model elements into the drag data.</summary>
+        public static void SetDomainElements(DataObject data, IEnumerable<IBaseElement> elements)
+        {
+            data.SetData(DomainElementsFormat, elements.ToArray());
+        }
+
         /// <summary>The model elements in the drag data; empty when there are none.</summary>
         public static IBaseElement[] GetDomainElements(this IDataObject data)
         {

@@ -50,6 +50,15 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.PropertyChanged
             return true;
         }
 
+        /// <summary>Sets the field and notifies the change of the property the expression names.</summary>
+        protected bool SetValue<T>(ref T field, T value, Expression<Func<T>> property)
+        {
+            return SetValue(ref field, value, ((MemberExpression)property.Body).Member.Name);
+        }
+
+        /// <summary>The error of the named property, null when it has none.</summary>
+        public string this[string propertyName] => GetError(propertyName);
+
         /// <summary>Records the error of a property (one per property).</summary>
         protected void AddError(string propertyName, string message, Severity severity = Severity.Error)
         {

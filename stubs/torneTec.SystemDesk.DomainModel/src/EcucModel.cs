@@ -143,7 +143,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class EcucModuleConfigurationValues : EcucObject, Components.AutomationFacade.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues,
+    public partial class EcucModuleConfigurationValues : EcucObject, Components.AutomationFacade.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues,
         AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues
     {
         public EcucModuleConfigurationValues(string shortName, string definitionReference)
@@ -170,7 +170,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public EntityFoundation.IEntityAttribute<string> EcucDefEdition { get; } = new EntityFoundation.EntityAttribute<string>();
 
-        public EntityFoundation.IEntityReference<AUTOSAR.BswModuleTemplate.BswOverview.IBswModuleDescription> ModuleDescriptionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.BswModuleTemplate.BswOverview.IBswModuleDescription>();
+        public EntityFoundation.IEntityReference<AUTOSAR.BswModuleTemplate.BswImplementation.IBswImplementation> ModuleDescriptionRef { get; } = new EntityFoundation.EntityAttribute<AUTOSAR.BswModuleTemplate.BswImplementation.IBswImplementation>();
 
         public EntityFoundation.IEntityAttribute<string> RefinedModuleDefinition { get; } = new EntityFoundation.EntityAttribute<string>();
 

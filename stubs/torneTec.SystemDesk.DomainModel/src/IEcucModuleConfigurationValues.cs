@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
 
         IEntityAttribute<string> EcucDefEdition { get; }
 
-        IEntityReference<IBswModuleDescription> ModuleDescriptionRef { get; }
+        IEntityReference<BswModuleTemplate.BswImplementation.IBswImplementation> ModuleDescriptionRef { get; }
 
         IEntityAttribute<string> RefinedModuleDefinition { get; }
 
@@ -36,6 +36,18 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
 
         /// <summary>The contained values of the type, at any depth.</summary>
         IEnumerable<T> GetTypeFromSubtree<T>() where T : class;
+
+        /// <summary>The working directory of the configuration's code generation (may hold macros).</summary>
+        IEntityAttribute<string> WorkingDirectory { get; }
+
+        /// <summary>The build action manifests the configuration uses.</summary>
+        IList<GenericStructure.BuildActionManifest.IBuildActionManifestFileDependent> BuildActionManifests { get; }
+
+        /// <summary>The text with the macros of the configuration's project resolved.</summary>
+        string ResolveMacros(string text);
+
+        /// <summary>Writes the configuration's content (its elements under its own element) as AUTOSAR XML.</summary>
+        void WriteToXml(System.Xml.XmlWriter writer, object context, bool withChildren);
     }
 }
 
@@ -48,6 +60,24 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
         public static string DefinitionReference(this IEcucModuleConfigurationValues moduleConfiguration)
         {
             return moduleConfiguration.DefinitionRef.AUTOSARReference.Path;
+        }
+
+        /// <summary>The AUTOSAR path of the container definition the container refers to.</summary>
+        public static string DefinitionReference(this IEcucContainerValue container)
+        {
+            return container.DefinitionRef.AUTOSARReference.Path;
+        }
+
+        /// <summary>The AUTOSAR path of the parameter definition the value refers to.</summary>
+        public static string DefinitionReference(this IEcucParameterValue value)
+        {
+            return value.DefinitionRef.AUTOSARReference.Path;
+        }
+
+        /// <summary>The AUTOSAR path of the reference definition the value refers to.</summary>
+        public static string DefinitionReference(this IEcucAbstractReferenceValue value)
+        {
+            return value.DefinitionRef.AUTOSARReference.Path;
         }
     }
 }

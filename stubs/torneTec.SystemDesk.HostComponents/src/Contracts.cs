@@ -136,7 +136,7 @@ namespace torneTec.SystemDesk.Components.SystemView.ExportedTypes
         void SelectSystem(object system);
 
         /// <summary>Shows the element of the system's ECU instance.</summary>
-        void Locate(object system, object ecuInstance, bool activate);
+        void Locate(object system, object ecuInstance, bool activate = false);
     }
 }
 
@@ -188,6 +188,9 @@ namespace torneTec.SystemDesk.Components.VEcuManager.ExportedTypes
     public interface IVEcuManager
     {
         void AddNewModuleConfiguration(object ecuConfiguration, IEcucModuleConfigurationValues moduleConfiguration);
+
+        /// <summary>Adds a module configuration of the definition (from the definition file) to the V-ECU implementation; returns its module configuration file entry.</summary>
+        torneTec.SystemDesk.DomainModel.VEcu.IModuleConfigurationFile AddNewModuleConfiguration(torneTec.SystemDesk.DomainModel.VEcu.IVEcuImplementation vEcuImplementation, string moduleDefinition, string definitionFile, string moduleName, bool importDefinition, System.Collections.Generic.IEnumerable<string> buildActionManifestFiles);
     }
 }
 

@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.Components.AutosarSerializer
         bool SelectAllElements { get; set; }
 
         /// <summary>The AUTOSAR path of the one element to import when not all are.</summary>
-        string ElementSelection { get; set; }
+        string[] ElementSelection { get; set; }
 
         bool ImportDiagrams { get; set; }
 
@@ -148,6 +148,16 @@ namespace torneTec.SystemDesk.Components.VariableDescriptionServices.ExportedTyp
 
         /// <summary>Asks for an A2L file and imports it for the element.</summary>
         void ImportA2LFileInteractive(IBaseElement element);
+    }
+}
+
+namespace torneTec.SystemDesk.Components.VariableDescriptionServices
+{
+    /// <summary>The variable description services' access to importing A2L files for internal behaviors.</summary>
+    public interface IAccessVariableDescriptionServices
+    {
+        /// <summary>Asks for an A2L file and imports its variables for the internal behavior.</summary>
+        void ImportA2LFileInteractive(torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior.ISwcInternalBehavior internalBehavior);
     }
 }
 

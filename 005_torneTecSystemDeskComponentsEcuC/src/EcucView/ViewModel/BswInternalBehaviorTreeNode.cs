@@ -261,7 +261,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
                                     || Messages.EcuConfigurationManagerMessages.ImplementationAlreadyMappedMessage(
                                         implementation,
                                         implementation.BehaviorRef.Value,
-                                        this.Entity).Submit().Display().DialogResult == DialogResultCode.Yes)
+                                        this.Entity).Submit().Display() == torneTec.Common.MessageHandler.DialogResultCode.Yes)
                                 {
                                     // and accept the element
                                     implementation.BehaviorRef.Set(this.Entity);

@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
     /// basic-software folder, then one node per module configuration. The move and sort logic below
     /// keeps that order.
     /// </summary>
-    internal sealed class EcuConfigRootTreeNode : RootTreeNode, IExtendedTreeNode
+    internal sealed partial class EcuConfigRootTreeNode : RootTreeNode, IExtendedTreeNode
     {
         /// <summary>
         /// Captured once in the constructor and never updated. DisplayName appends it while type

@@ -232,7 +232,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
                                 if (implement.BehaviorRef.Value == null ||
                                     EcuConfigurationManagerMessages.
                                         ImplementationAlreadyMappedMessage(implement, implement.BehaviorRef.Value,
-                                                                            Entity).Submit().Display().DialogResult == Core.DialogResultCode.Yes)
+                                                                            Entity).Submit().Display() == torneTec.Common.MessageHandler.DialogResultCode.Yes)
                                 {
                                     implement.BehaviorRef.Set(Entity);
                                 }

@@ -29,7 +29,11 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Migration.Modul
     /// <summary>
     /// FMI3 namespace version 33.
     /// </summary>
-    Fmi3_33
+    Fmi3_33,
+    /// <summary>
+    /// The version could not be detected.
+    /// </summary>
+    Undefined,
   }
 
   public interface IModuleSpecificMigration

@@ -329,6 +329,27 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             }
         }
 
+        /// <summary>Moves the child one place up (the view's Move Up).</summary>
+        internal void MoveChildUp(TreeNode child) => MoveUpChild(child);
+
+        /// <summary>Moves the child one place down (the view's Move Down).</summary>
+        internal void MoveChildDown(TreeNode child) => MoveDownChild(child);
+
+        /// <summary>Orders the children by their names and drops the stored order (the view's Sort).</summary>
+        internal void SortChildrenByName()
+        {
+            ClearSorting();
+            List<ITreeNode> sorted = Children.OrderBy(child => child.DisplayName, StringComparer.OrdinalIgnoreCase).ToList();
+            for (int i = 0; i < sorted.Count; i++)
+            {
+                int old = Children.IndexOf(sorted[i]);
+                if (old != i)
+                {
+                    Children.Move(old, i);
+                }
+            }
+        }
+
         private int updateSuspensions;
 
         /// <summary>Whether updates of the node from its entity are suspended.</summary>

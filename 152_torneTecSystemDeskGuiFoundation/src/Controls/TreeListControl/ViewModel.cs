@@ -102,6 +102,44 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             return null;
         }
 
+        /// <summary>Orders the children of the selected nodes by name.</summary>
+        public virtual void Sort()
+        {
+            foreach (TreeNode node in SelectedElementsInternal.OfType<TreeNode>().ToList())
+            {
+                node.SortChildrenByName();
+            }
+        }
+
+        /// <summary>Moves the selected nodes one place up among their siblings.</summary>
+        public virtual void MoveUpSelection()
+        {
+            foreach (TreeNode node in SelectedElementsInternal.OfType<TreeNode>().Where(n => n.Owner != null).OrderBy(n => n.Owner.Children.IndexOf(n)).ToList())
+            {
+                node.Owner.MoveChildUp(node);
+            }
+        }
+
+        /// <summary>Moves the selected nodes one place down among their siblings.</summary>
+        public virtual void MoveDownSelection()
+        {
+            foreach (TreeNode node in SelectedElementsInternal.OfType<TreeNode>().Where(n => n.Owner != null).OrderByDescending(n => n.Owner.Children.IndexOf(n)).ToList())
+            {
+                node.Owner.MoveChildDown(node);
+            }
+        }
+
+        /// <summary>The node of the tree that shows what the navigation element's node showed; null when there is none.</summary>
+        public virtual ITreeNode LocateByNavigationElement(TreeNodeNavigationElement navigationElement)
+        {
+            ITreeNode node = navigationElement?.Node;
+            if (node == null)
+            {
+                return null;
+            }
+            return node.IsDisposed ? LocateElement(node.Tag, true) : node;
+        }
+
         /// <summary>Makes the node the only selected one, expanding its owners.</summary>
         public virtual void SelectElement(ITreeNode node)
         {

@@ -24,6 +24,9 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs
 
         public bool? Result { get; }
 
+        /// <summary>True when the user confirmed the dialog.</summary>
+        public static implicit operator bool(OpenFileDialogResult result) => result?.Result == true;
+
         public string[] FileNames { get; }
 
         public string FileName => FileNames.Length > 0 ? FileNames[0] : null;
@@ -40,6 +43,9 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs
 
         public bool? Result { get; }
 
+        /// <summary>True when the user confirmed the dialog.</summary>
+        public static implicit operator bool(SaveFileDialogResult result) => result?.Result == true;
+
         public string FileName { get; }
     }
 
@@ -53,6 +59,9 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs
         }
 
         public bool? Result { get; }
+
+        /// <summary>True when the user confirmed the dialog.</summary>
+        public static implicit operator bool(SelectionDialogResult result) => result?.Result == true;
 
         public IList<object> SelectedItems { get; }
 
@@ -70,6 +79,9 @@ namespace torneTec.SystemDesk.GuiFoundation.Helper.Dialogs
         }
 
         public bool? Result { get; }
+
+        /// <summary>True when the user confirmed the dialog.</summary>
+        public static implicit operator bool(SelectionDialogResult<T> result) => result?.Result == true;
 
         public IList<T> SelectedItems { get; }
 

@@ -148,7 +148,24 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
                 : revisions.Elements().Where(e => e.Name.LocalName == "DOC-REVISION").Select(e => (IDocRevision)new DocRevisionElement(e)).ToList();
         }
 
+        internal AdminDataElement()
+        {
+            DocRevisions = new IDocRevision[0];
+        }
+
+        private IEntityList<ISdg> sdgs;
+
         public IEnumerable<IDocRevision> DocRevisions { get; }
+
+        public IEntityList<ISdg> Sdgs => sdgs ?? (sdgs = new EntityList<ISdg>(() => new Sdg { OwnerList = sdgs }));
+
+        public bool IsDeleted { get; private set; }
+
+        public void Delete()
+        {
+            IsDeleted = true;
+            Sdgs.Clear();
+        }
     }
 
     internal sealed class DocRevisionElement : IDocRevision
@@ -252,9 +269,16 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         internal EcucModuleDef(XElement element, string parentPath) : base(element, parentPath)
         {
             Containers = Children<IEcucContainerDef>("CONTAINERS");
+            var refined = EcucDefinitionReader.Child(element, "REFINED-MODULE-DEF-REF");
+            if (refined != null)
+            {
+                RefinedModuleDefRef.Set(refined.Value.Trim(), "ECUC-MODULE-DEF");
+            }
         }
 
         public IEnumerable<IEcucContainerDef> Containers { get; }
+
+        public IEntityReference<IEcucModuleDef> RefinedModuleDefRef { get; } = new EntityAttribute<IEcucModuleDef>();
     }
 
     public sealed class EcucParamConfContainerDef : EcucDefElement, IEcucParamConfContainerDef

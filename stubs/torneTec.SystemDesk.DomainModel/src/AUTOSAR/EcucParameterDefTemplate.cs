@@ -46,6 +46,11 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.AsamHdo.AdminData
     public interface IAdminData
     {
         IEnumerable<IDocRevision> DocRevisions { get; }
+
+        /// <summary>The special data groups (SDG) of the admin data.</summary>
+        IEntityList<ISdg> Sdgs { get; }
+
+        void Delete();
     }
 
     public interface IDocRevision
@@ -112,6 +117,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate
 
     public interface IEcucModuleDef : IEcucDefinitionElement
     {
+        /// <summary>The standard module definition this one refines.</summary>
+        IEntityReference<IEcucModuleDef> RefinedModuleDefRef { get; }
+
         IEnumerable<IEcucContainerDef> Containers { get; }
     }
 

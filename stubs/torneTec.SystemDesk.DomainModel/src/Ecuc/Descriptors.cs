@@ -6,7 +6,7 @@ using System.ComponentModel;
 namespace torneTec.SystemDesk.DomainModel.EntityFoundation.EntityDescriptors
 {
     /// <summary>A property of an entity kind; raises PropertyChanged (sender: the entity) when it changes on any entity.</summary>
-    public sealed class PropertyDescriptor
+    public sealed class PropertyDescriptor : INotifyPropertyChanged
     {
         public PropertyDescriptor(string name)
         {

@@ -11,9 +11,9 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTempla
     /// <summary>An AUTOSAR package.</summary>
     public interface IARPackage : IIdentifiable
     {
-        System.Collections.Generic.IList<IARPackage> ArPackages { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<IARPackage> ArPackages { get; }
 
-        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> Elements { get; }
+        IPackageElements Elements { get; }
     }
 }
 
@@ -51,7 +51,7 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
         /// <summary>Whether the element was taken over from the source system rather than added to the ECU configuration.</summary>
         bool IsDerivedFromSourceSystem(IBaseElement element);
 
-        bool CanBeAddedToEcuFlatView { get; }
+        bool CanBeAddedToEcuFlatView(torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.ISwComponentType type);
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.InstanceRefTuple GetOriginalSwcMsgParams(IBaseElement element);
 
@@ -75,6 +75,12 @@ namespace torneTec.SystemDesk.DomainModel.EcuConfigurationHelper
         /// <summary>The module configurations that follow the definition at the path.</summary>
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> GetModuleConfigurationsByDefinitionPath(string definitionPath);
 
+        /// <summary>What removing the manifest from the configuration takes with it: the manifest entries and the elements that depend on its files.</summary>
+        void GetBuildActionManifestRemovalInfo(torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues moduleConfiguration,
+            torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.BuildActionManifest.IBuildActionManifestFileDependent buildActionManifest,
+            out System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.BuildActionManifest.IBuildActionManifestFileDependent> removedBuildActionManifests,
+            out System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> fileDependents);
+
     }
 }
 
@@ -94,7 +100,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> Mappings { get; }
 
-        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType> GetRootSoftwareCompositionTref();
+        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition.ICompositionSwComponentType GetRootSoftwareCompositionTref();
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore.IEcuInstance AddNewEcuInstance();
     }
@@ -108,7 +114,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore
         /// <summary>The picture the views show for the element.</summary>
         System.Windows.Controls.Image ActualWpfImage { get; }
 
-        string SdDescription { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> SdDescription { get; }
     }
 
     /// <summary>A conditional reference to a FIBEX element.</summary>
@@ -148,7 +154,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Compositio
 
         System.Collections.Generic.IList<ISwComponentPrototype> Components { get; }
 
-        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.Diagram.IGraphicalServiceConnectionDiagram> ServiceConnectionDiagrams { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.Diagram.IGraphicalServiceConnectionDiagram> ServiceConnectionDiagrams { get; }
     }
 }
 
@@ -166,13 +172,13 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
     /// <summary>A software component type.</summary>
     public interface ISwComponentType : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
-        System.Collections.Generic.IList<IPortPrototype> Ports { get; }
+        IPortPrototypes Ports { get; }
     }
 
     /// <summary>An atomic software component type.</summary>
     public interface IAtomicSwComponentType : ISwComponentType
     {
-        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior.ISwcInternalBehavior> InternalBehaviors { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInternalBehavior.ISwcInternalBehavior> InternalBehaviors { get; }
     }
 
     /// <summary>A port of a software component type.</summary>
@@ -188,7 +194,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.RPortPrototypeSubtypes
 {
     /// <summary>The required interface reference of a require port.</summary>
-    public interface IRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface>
+    public interface IRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface
     {
     }
 }
@@ -196,7 +202,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PPortPrototypeSubtypes
 {
     /// <summary>The provided interface reference of a provide port.</summary>
-    public interface IProvidedInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface>
+    public interface IProvidedInterfaceTref : torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface
     {
     }
 }
@@ -204,7 +210,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
 namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PRPortPrototypeSubtypes
 {
     /// <summary>The interface reference of a provide-require port.</summary>
-    public interface IProvidedRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement, torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface>
+    public interface IProvidedRequiredInterfaceTref : torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.PortInterface.IPortInterface
     {
     }
 }
@@ -244,7 +250,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.SwcInterna
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.CommonStructure.SwcBswMapping.ISwcBswMapping> SwcBswMappings { get; }
 
-        System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable> Runnables { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable> Runnables { get; }
     }
 }
 
@@ -262,7 +268,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswOverview
     /// <summary>A BSW module description.</summary>
     public interface IBswModuleDescription : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
-        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior.IBswInternalBehavior> InternalBehaviors { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior.IBswInternalBehavior> InternalBehaviors { get; }
     }
 }
 
@@ -273,7 +279,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswBehavior
     {
         torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
 
-        System.Collections.Generic.IEnumerable<IBswModuleEntity> Entitys { get; }
+        IBswModuleEntities Entitys { get; }
 
         System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplementation.IBswImplementation> Implementations { get; }
 
@@ -290,7 +296,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.BswModuleTemplate.BswImplement
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> VendorApiInfix { get; }
 
-        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<ulong?> VendorId { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<uint?> VendorId { get; }
     }
 }
 
@@ -333,12 +339,19 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
 
         System.Collections.Generic.IEnumerable<IEcucModuleConfigurationValues> GetModulesByDefinitionRef(string definitionRef);
 
-        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues> EcucValues { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<IEcucModuleConfigurationValuesRefConditional> EcucValues { get; }
     }
 
     /// <summary>A container value of a module configuration.</summary>
     public interface IEcucContainerValue : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate.IEcucContainerDef> DefinitionRef { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<IEcucContainerValue> SubContainers { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<IEcucParameterValue> ParameterValues { get; }
+
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<IEcucAbstractReferenceValue> ReferenceValues { get; }
     }
 }
 
@@ -360,7 +373,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure
     /// <summary>The AUTOSAR root of a model.</summary>
     public interface IAutosar : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
-        System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage> ArPackages { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage> ArPackages { get; }
 
         /// <summary>Whether this is the AUTOSAR root of the project (not of an ECU configuration).</summary>
         bool IsAUTOSAR { get; }

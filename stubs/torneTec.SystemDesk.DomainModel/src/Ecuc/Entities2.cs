@@ -5,19 +5,19 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components
     /// <summary>A provide port.</summary>
     public interface IPPortPrototype : IPortPrototype
     {
-        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PPortPrototypeSubtypes.IProvidedInterfaceTref ProvidedInterfaceTref { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PPortPrototypeSubtypes.IProvidedInterfaceTref> ProvidedInterfaceTref { get; }
     }
 
     /// <summary>A require port.</summary>
     public interface IRPortPrototype : IPortPrototype
     {
-        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.RPortPrototypeSubtypes.IRequiredInterfaceTref RequiredInterfaceTref { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.RPortPrototypeSubtypes.IRequiredInterfaceTref> RequiredInterfaceTref { get; }
     }
 
     /// <summary>A provide-require port.</summary>
     public interface IPRPortPrototype : IPortPrototype
     {
-        torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PRPortPrototypeSubtypes.IProvidedRequiredInterfaceTref ProvidedRequiredInterfaceTref { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Components.PRPortPrototypeSubtypes.IProvidedRequiredInterfaceTref> ProvidedRequiredInterfaceTref { get; }
     }
 
     /// <summary>A service software component type.</summary>
@@ -35,7 +35,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate
     }
 
     /// <summary>A reference value of a container.</summary>
-    public interface IEcucReferenceValue : torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement
+    public interface IEcucReferenceValue : IEcucAbstractReferenceValue
     {
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.IValueRef> ValueRef { get; }
 
@@ -96,6 +96,9 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
     /// <summary>An element whose children a view may order as the user wants.</summary>
     public interface ICustomSortingElement : IBaseElement
     {
+        /// <summary>The child the entry places.</summary>
+        System.Guid ChildElement { get; }
+
     }
 
     /// <summary>An element that lives under an AUTOSAR root.</summary>
@@ -114,6 +117,9 @@ namespace torneTec.SystemDesk.DomainModel.VEcu
     /// <summary>A virtual ECU.</summary>
     public interface IVEcu : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable, torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.IModuleConfigurationCollection
     {
+        /// <summary>The implementation of the V-ECU that holds its module configuration files.</summary>
+        torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<IVEcuImplementation> VEcuImplementation { get; }
+
     }
 
     /// <summary>A classic virtual ECU.</summary>

@@ -27,21 +27,21 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
         void SetComboBoxSelectionElement(IBaseElement element, ComboBoxSelectionElementIdEnum id);
 
         /// <summary>The order of the owner's children the view keeps; null when it keeps none.</summary>
-        IList<Guid> GetSortingOfChildren(IBaseElement owner, CustomSortingElementViewIdEnum view);
+        IList<ICustomSortingElement> GetSortingOfChildren(IBaseElement owner, CustomSortingElementViewIdEnum view);
 
         void SetSortingOfChildren(IBaseElement owner, IList<Guid> children, CustomSortingElementViewIdEnum view);
 
         void ClearSortingOfChildren(IBaseElement owner, CustomSortingElementViewIdEnum view);
 
-        int SDPVersion { get; }
+        Version SDPVersion { get; }
 
         bool IsProjectDirty { get; set; }
 
         /// <summary>The elements of the type in the project.</summary>
         IEnumerable<T> QueryElements<T>() where T : class;
 
-        /// <summary>The element at the absolute AUTOSAR path, null when there is none.</summary>
-        IBaseElement FindTargetByAbsolutePath(string path);
+        /// <summary>The elements at the absolute AUTOSAR path (one per AUTOSAR root that holds the path).</summary>
+        IEnumerable<IBaseElement> FindTargetByAbsolutePath(string path);
 
         /// <summary>Delays resolving references until the returned scope is disposed.</summary>
         torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.ITargetResolveMonitor DelayTargetResolve();
@@ -58,6 +58,12 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
     {
         /// <summary>Adds a new entity and returns it.</summary>
         T AddNew();
+
+        /// <summary>Adds a new entity; with a default name when asked.</summary>
+        T AddNew(bool setDefaultName);
+
+        /// <summary>Whether a new entity may be added.</summary>
+        ElementCheckResult CheckAddNew();
     }
 }
 

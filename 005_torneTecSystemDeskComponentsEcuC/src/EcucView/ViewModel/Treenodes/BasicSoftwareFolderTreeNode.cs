@@ -361,6 +361,18 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewMo
             MenuHelper.AddSeparator(contextMenuItems);
         }
 
+        /// <summary>Runs the add method the clicked menu entry carries in its Tag, in a transaction named after the entry.</summary>
+        private void newElement_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (sender is MenuItem menuItem && menuItem.Tag is Func<object> addMethod)
+            {
+                using (UserTransactionManager.CreateTransaction("AddNewElement(EcuConfigurationManager)", menuItem.Header as string, UserTransactionType.AlterModel))
+                {
+                    addMethod();
+                }
+            }
+        }
+
         private MenuItem AddMenuItem(ItemCollection contextMenuItems, string header, Image icon, Func<object> addMethod, Func<ElementCheckResult> checkAddMethod)
         {
             DoAssert.IfArgumentNull(addMethod, nameof(addMethod));

@@ -41,6 +41,12 @@ namespace torneTec.SystemDesk.Components
         internal static EcuCViewPart EcuCViewPart;
         internal static ModuleConverterPart ModuleConverterPart;
 
+        /// <summary>The help topics (context ids) of the component's pages.</summary>
+        internal static class HelpTopics
+        {
+            internal const int EcucPreferences = 29;
+        }
+
         /// <summary>
         /// Show the context sensitive help for the given id.
         /// </summary>

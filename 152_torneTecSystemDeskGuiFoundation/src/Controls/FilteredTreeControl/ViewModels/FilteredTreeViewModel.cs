@@ -13,6 +13,24 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.FilteredTreeControl.ViewMod
     {
         private string filterText = string.Empty;
 
+        /// <summary>Whether the filter box is shown.</summary>
+        public bool ShowFilter { get; set; }
+
+        /// <summary>Whether the tree's nodes start expanded.</summary>
+        public bool IsExpanded { get; set; }
+
+        /// <summary>How many elements the user may select.</summary>
+        public SelectionMode SelectionMode { get; set; }
+
+        /// <summary>The elements the user selected.</summary>
+        public ObservableCollection<IBaseElement> SelectedElements { get; } = new ObservableCollection<IBaseElement>();
+
+        /// <summary>The selected elements of the type.</summary>
+        public IEnumerable<T> GetSelectedElements<T>()
+        {
+            return SelectedElements.OfType<T>();
+        }
+
         /// <summary>The elements of the tree.</summary>
         public ObservableCollection<IBaseElement> Elements { get; } = new ObservableCollection<IBaseElement>();
 

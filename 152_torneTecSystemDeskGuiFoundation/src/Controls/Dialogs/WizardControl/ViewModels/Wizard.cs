@@ -63,6 +63,9 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.Dialogs.WizardControl.ViewM
 
         public virtual bool CanFinish => false;
 
+        /// <summary>Whether the page sets the pages that follow it (when it is left).</summary>
+        public bool ProvidesNextPages { get; set; }
+
         /// <summary>The wizard the page is in.</summary>
         public DialogWizardViewModel WizardViewModel { get; set; }
 
