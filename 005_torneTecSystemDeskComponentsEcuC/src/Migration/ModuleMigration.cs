@@ -259,7 +259,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Migration
         {
             // Enum values come back in ascending numeric order, so the first matching file name
             // wins in the file branch.
-            var allVersions = (EpdVersion[])Enum.GetValues(typeof(EpdVersion));
+            var allVersions = ((EpdVersion[])Enum.GetValues(typeof(EpdVersion))).Where(version => version != EpdVersion.Undefined).ToArray();
             // Versions are checked in order of definition. In case of importedDef == true order does not matter
             if (importedDef)
             {
