@@ -6,26 +6,36 @@ using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.Scr
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Scripting;
 using torneTec.SystemDesk.Core.Special;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
 using torneTec.SystemDesk.DomainModel.Ecuc;
 
 namespace torneTec.Examples
 {
     /// <summary>
-    /// Does the modelling tool's part for 005: registers the host services the ECU configuration manager asks
-    /// for (the application folders, the Python scripting service), creates the component's module converter
-    /// part as the component does (the whole component can't start here: its ECUC view is WPF), reads the two module definitions from their ARXML files (the tool's model)
-    /// and has the module converter part generate the conversion script between them. The script is saved
-    /// among the user's conversion scripts, so the part loads it in IronPython; the example prints the script
-    /// and the conversions the part now offers.
+    /// Does the modelling tool's part for 005.
+    /// convert (J3): registers the host services the module converter asks for (application folders, Python
+    /// scripting service), reads the two module definitions from their ARXML files (the tool's model) and does
+    /// what the module converter part does for GenerateConversionFile and its reload (the part itself can't
+    /// load here: its context menu is WPF): its script creator writes the conversion script between the
+    /// definitions among the user's conversion scripts, its IronPython handling loads the script and makes the
+    /// conversion. Prints the script and the conversion it offers.
+    /// autoassign (J2): starts the ECU configuration manager part with the host services it asks for and has it
+    /// assign the BSW definition file to a module configuration that names its definition by reference (and
+    /// edition) only. Prints the result, the assigned definition and the messages.
     /// </summary>
     public static class Part005
     {
         public static int Run(string[] args)
         {
+            if (args.Length >= 5 && args[0] == "autoassign")
+            {
+                return AutoAssign(args);
+            }
             if (args.Length < 6 || args[0] != "convert")
             {
                 Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder>");
+                Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
                 return 1;
             }
 
@@ -59,11 +69,72 @@ namespace torneTec.Examples
             return 0;
         }
 
+        /// <summary>
+        /// Automatic assignment of a module definition (J2): a module configuration that names its definition
+        /// only by reference (and edition) gets the BSW definition file that holds it, through the ECU
+        /// configuration manager part as the component creates it.
+        /// </summary>
+        private static int AutoAssign(string[] args)
+        {
+            var part = StartEcuConfigurationManager(Path.GetFullPath(args[4]), Path.GetFullPath(args[1]));
+            var module = NewModuleConfiguration(args[2], args[3], args.Length > 5 ? args[5] : null);
+            var result = part.AutoAssignDefinition(module);
+
+            Console.WriteLine("needed assignment: " + result.NeededAssignment + ", performed: " + result.AssignmentPerformed + ", failure: " + (result.FailureReason?.ToString() ?? "none"));
+            Console.WriteLine("definition: " + module.DefinitionReference() + " in " + (module.DefinitionFilename.Value ?? "(no file)") + ", refines " + (module.RefinedModuleDefinition.Value ?? "(nothing)"));
+            Print(result.Message?.Message, 0);
+            return result.AssignmentPerformed ? 0 : 3;
+        }
+
+        private static void Print(torneTec.Common.MessageHandler.IMessage message, int depth)
+        {
+            if (message == null)
+            {
+                return;
+            }
+            Console.WriteLine(new string(' ', 2 * depth) + message.Data.Severity + ": " + message.GetMessageText(System.Globalization.CultureInfo.InvariantCulture));
+            foreach (var child in message.Children)
+            {
+                Print(child, depth + 1);
+            }
+        }
+
+        /// <summary>A module configuration of the model at the path, naming its definition by reference and edition only.</summary>
+        public static EcucModuleConfigurationValues NewModuleConfiguration(string path, string definitionReference, string edition)
+        {
+            int slash = path.LastIndexOf('/');
+            var module = new EcucModuleConfigurationValues(path.Substring(slash + 1), definitionReference) { PackagePath = path.Substring(0, slash) };
+            module.DefinitionRef.Set(definitionReference, "ECUC-MODULE-DEF");
+            module.EcucDefEdition.Set(edition);
+            return module;
+        }
+
+        /// <summary>The host's start of the ECU configuration manager part: its services, then the part as the component creates and publishes it.</summary>
+        internal static torneTec.SystemDesk.Components.EcuConfigurationManager.EcuConfigurationManagerPart StartEcuConfigurationManager(string work, string bswDefinitions)
+        {
+            StartHostServices(work, bswDefinitions);
+            var part = new torneTec.SystemDesk.Components.EcuConfigurationManager.EcuConfigurationManagerPart();
+            torneTec.SystemDesk.Components.EcuConfigurationManagerComponent.EcuConfigurationManagerPart = part;
+            return part;
+        }
+
+        /// <summary>
+        /// The host services the ECU configuration manager part asks for: folders, working directory macros,
+        /// automation facade, project manager (without an open project).
+        /// </summary>
+        public static void StartHostServices(string work, string bswDefinitions)
+        {
+            StartServices(work, bswDefinitions);
+            ServiceProvider.RegisterService<torneTec.SystemDesk.Core.WorkingDirectory.IWorkingDirectoryManager>(new WorkingDirectory(work));
+            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade>(new AutomationFacade());
+            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager>(new ProjectManager());
+        }
+
         /// <summary>The host services the module converter asks for.</summary>
-        public static void StartServices(string work)
+        public static void StartServices(string work, string bswDefinitions = null)
         {
             Directory.CreateDirectory(work);
-            ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(work));
+            ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(work, bswDefinitions));
             ServiceProvider.RegisterService<IPythonExecutionService>(new PythonExecutionService());
         }
 
@@ -75,9 +146,12 @@ namespace torneTec.Examples
         /// <summary>The application's folders as the host gives them: all under the work folder.</summary>
         private sealed class Folders : IEnvironmentManager
         {
-            public Folders(string root)
+            private readonly string bswDefinitions;
+
+            public Folders(string root, string bswDefinitions)
             {
                 ApplicationRoot = root;
+                this.bswDefinitions = bswDefinitions;
             }
 
             public string ApplicationRoot { get; }
@@ -88,7 +162,69 @@ namespace torneTec.Examples
 
             public string XmlSchemaRoot => Path.Combine(ApplicationRoot, "Schemas");
 
-            public string BswModuleDefsPath => Path.Combine(ApplicationRoot, "Bsw");
+            public string BswModuleDefsPath => bswDefinitions ?? Path.Combine(ApplicationRoot, "Bsw");
+        }
+
+        /// <summary>The host's macros of paths: %InstallationDir% stands for the work folder.</summary>
+        private sealed class WorkingDirectory : torneTec.SystemDesk.Core.WorkingDirectory.IWorkingDirectoryManager
+        {
+            private readonly string installationDir;
+
+            public WorkingDirectory(string installationDir)
+            {
+                this.installationDir = installationDir;
+            }
+
+            public string InstallationDirMacro => "%InstallationDir%";
+
+            public string ResolveWorkingDirectory(string path, string projectDirectory = "", string projectName = "", string ecuName = "", string systemName = "", string applicationName = "", string moduleName = "", string userName = "")
+            {
+                return ResolveInstallationDirMacro(path);
+            }
+
+            public string ResolveInstallationDirMacro(string path)
+            {
+                return path?.Replace(InstallationDirMacro, installationDir);
+            }
+
+            public string ReplaceMacroValueByMacro(string path, string macro = null, string projectDirectory = "", string projectName = "")
+            {
+                return macro == InstallationDirMacro && path != null && path.StartsWith(installationDir, StringComparison.OrdinalIgnoreCase)
+                    ? macro + path.Substring(installationDir.Length)
+                    : path;
+            }
+        }
+
+        /// <summary>The host's automation facade: no automation objects are handed out here, so there are none to release.</summary>
+        private sealed class AutomationFacade : torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade
+        {
+            public bool AllowAutomationUseWithModalExtraDialog { get; set; }
+
+            public bool DisableCreationOfUserTransactions { get; set; }
+
+            public object GetAutomationEntity(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement entity) => entity;
+
+            public void ReleaseAutomationEntity(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement entity)
+            {
+            }
+        }
+
+        /// <summary>The host's project manager with no project open.</summary>
+        private sealed class ProjectManager : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager
+        {
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject ActiveProject => null;
+
+            public object[] GloballySelectedObjects { get; set; } = new object[0];
+
+            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IAdditionalSettings AdditionalSettings => null;
+
+            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView PropertiesView => null;
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject New(string path, bool temporary) => throw new NotSupportedException("The example opens no projects.");
+
+            public void CloseByAutomation(bool save)
+            {
+            }
         }
     }
 }

@@ -210,7 +210,10 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
             }
         }
 
-        string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => "/" + ShortName;
+        /// <summary>The AUTOSAR path of the package the configuration is in (/Pkg/Sub); none when unset.</summary>
+        public string PackagePath { get; set; }
+
+        string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => PackagePath + "/" + ShortName;
 
         EntityFoundation.IAttributeAccessor<AUTOSAR.AsamHdo.AdminData.IAdminData> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AdminData => new Attribute<AUTOSAR.AsamHdo.AdminData.IAdminData>(null);
     }

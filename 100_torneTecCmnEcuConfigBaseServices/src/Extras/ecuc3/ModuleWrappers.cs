@@ -161,9 +161,10 @@ namespace torneTec.CmnEcuConfigBaseServices
 
             moduleManager = moduleManager ?? new ModuleManager();
             var moduleType = AppDomain.CurrentDomain.GetAssemblies()
-                .SelectMany(SafeTypes)
-                .FirstOrDefault(type => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && type != typeof(DefinitionModule)
-                    && ContainerBase.ReadDefinitionReference(type) == definitionReference);
+                .Where(HoldsModuleClasses)
+                .SelectMany(LoadableTypes)
+                .FirstOrDefault(type => Loads(() => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && type != typeof(DefinitionModule)
+                    && ContainerBase.ReadDefinitionReference(type) == definitionReference));
             if (moduleType != null)
             {
                 return CreateNewModuleInstanceFromType(moduleType, moduleManager);
@@ -172,6 +173,42 @@ namespace torneTec.CmnEcuConfigBaseServices
             string refined = ChildText((XmlElement)moduleDefinition, "REFINED-MODULE-DEF-REF");
             string version = ((XmlElement)moduleDefinition).GetElementsByTagName("REVISION-LABEL").OfType<XmlElement>().LastOrDefault()?.InnerText.Trim();
             return new DefinitionModule(moduleManager, definitionReference, refined, version);
+        }
+
+        /// <summary>The types of the assembly that load; none when the assembly's types can't be read (a type it names is missing).</summary>
+        internal static IEnumerable<Type> LoadableTypes(System.Reflection.Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException exception)
+            {
+                return exception.Types.Where(type => type != null);
+            }
+            catch (TypeLoadException)
+            {
+                return Enumerable.Empty<Type>();
+            }
+        }
+
+        /// <summary>The check on a type; false when the type can't be loaded (a type it names is missing).</summary>
+        internal static bool Loads(Func<bool> check)
+        {
+            try
+            {
+                return check();
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Whether the assembly can hold module classes: it is this one or refers to it.</summary>
+        internal static bool HoldsModuleClasses(System.Reflection.Assembly assembly)
+        {
+            return assembly == typeof(Module).Assembly || assembly.GetReferencedAssemblies().Any(name => name.Name == typeof(Module).Assembly.GetName().Name);
         }
 
         /// <summary>The AUTOSAR path of an element: the short names of its AR-PACKAGEs and its own.</summary>

@@ -38,8 +38,9 @@ namespace torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util
             }
 
             var moduleType = AppDomain.CurrentDomain.GetAssemblies()
+                .Where(HoldsModuleClasses)
                 .SelectMany(SafeTypes)
-                .FirstOrDefault(type => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && typeof(T).IsAssignableFrom(type));
+                .FirstOrDefault(type => IsModuleClassOf<T>(type));
             if (moduleType == null)
             {
                 config.FailureReason = "No module class implements " + typeof(T).FullName + ".";
@@ -76,6 +77,24 @@ namespace torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util
             return module as T;
         }
 
+        /// <summary>Whether the type is a module class implementing the interface; false when it can't be loaded.</summary>
+        private static bool IsModuleClassOf<T>(Type type)
+        {
+            try
+            {
+                return typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && typeof(T).IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
+
+        private static bool HoldsModuleClasses(System.Reflection.Assembly assembly)
+        {
+            return assembly == typeof(Module).Assembly || assembly.GetReferencedAssemblies().Any(name => name.Name == typeof(Module).Assembly.GetName().Name);
+        }
+
         private static System.Collections.Generic.IEnumerable<Type> SafeTypes(System.Reflection.Assembly assembly)
         {
             try
@@ -85,6 +104,10 @@ namespace torneTec.SystemDesk.Libraries.EcuConfigurationServices.Util
             catch (System.Reflection.ReflectionTypeLoadException exception)
             {
                 return exception.Types.Where(type => type != null);
+            }
+            catch (TypeLoadException)
+            {
+                return Enumerable.Empty<Type>();
             }
         }
     }
