@@ -23,6 +23,8 @@ namespace torneTec.Examples
     /// autoassign (J2): starts the ECU configuration manager part with the host services it asks for and has it
     /// assign the BSW definition file to a module configuration that names its definition by reference (and
     /// edition) only. Prints the result, the assigned definition and the messages.
+    /// migrate (J4): the same part, with a project open, moves a module configuration that follows a vendor
+    /// definition file of an older edition to the installation's current definition file; prints the result.
     /// </summary>
     public static class Part005
     {
@@ -32,10 +34,15 @@ namespace torneTec.Examples
             {
                 return AutoAssign(args);
             }
+            if (args.Length >= 5 && args[0] == "migrate")
+            {
+                return Migrate(args);
+            }
             if (args.Length < 6 || args[0] != "convert")
             {
                 Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder>");
                 Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
+                Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
                 return 1;
             }
 
@@ -84,6 +91,30 @@ namespace torneTec.Examples
             Console.WriteLine("definition: " + module.DefinitionReference() + " in " + (module.DefinitionFilename.Value ?? "(no file)") + ", refines " + (module.RefinedModuleDefinition.Value ?? "(nothing)"));
             Print(result.Message?.Message, 0);
             return result.AssignmentPerformed ? 0 : 3;
+        }
+
+        /// <summary>
+        /// Migration of a module configuration (J4): a configuration that follows a vendor definition of an
+        /// older edition is moved to the installation's current definition file, with a project open.
+        /// </summary>
+        private static int Migrate(string[] args)
+        {
+            var part = StartEcuConfigurationManager(Path.GetFullPath(args[1]), null);
+            OpenProject(Path.Combine(Path.GetFullPath(args[1]), "Example.sdp"));
+            var module = NewModuleConfiguration(args[2], args[3], null);
+            module.DefinitionFilename.Set(args[4]);
+
+            bool migrated = part.MigrateModuleConfiguration(module);
+
+            Console.WriteLine("migrated: " + migrated);
+            Console.WriteLine("definition: " + module.DefinitionReference() + " in " + (module.DefinitionFilename.Value ?? "(no file)") + ", refines " + (module.RefinedModuleDefinition.Value ?? "(nothing)"));
+            return migrated ? 0 : 3;
+        }
+
+        /// <summary>Opens a project of the file in the host's project manager (StartHostServices first).</summary>
+        public static void OpenProject(string file)
+        {
+            ((ProjectManager)torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager).Open(new Project(file));
         }
 
         private static void Print(torneTec.Common.MessageHandler.IMessage message, int depth)
@@ -165,7 +196,7 @@ namespace torneTec.Examples
             public string BswModuleDefsPath => bswDefinitions ?? Path.Combine(ApplicationRoot, "Bsw");
         }
 
-        /// <summary>The host's macros of paths: %InstallationDir% stands for the work folder.</summary>
+        /// <summary>The host's macros of paths: &lt;InstallationDir&gt; stands for the work folder (paths with backslashes are taken as this system's).</summary>
         private sealed class WorkingDirectory : torneTec.SystemDesk.Core.WorkingDirectory.IWorkingDirectoryManager
         {
             private readonly string installationDir;
@@ -175,7 +206,7 @@ namespace torneTec.Examples
                 this.installationDir = installationDir;
             }
 
-            public string InstallationDirMacro => "%InstallationDir%";
+            public string InstallationDirMacro => "<InstallationDir>";
 
             public string ResolveWorkingDirectory(string path, string projectDirectory = "", string projectName = "", string ecuName = "", string systemName = "", string applicationName = "", string moduleName = "", string userName = "")
             {
@@ -184,7 +215,7 @@ namespace torneTec.Examples
 
             public string ResolveInstallationDirMacro(string path)
             {
-                return path?.Replace(InstallationDirMacro, installationDir);
+                return path?.Replace(InstallationDirMacro, installationDir).Replace('\\', Path.DirectorySeparatorChar);
             }
 
             public string ReplaceMacroValueByMacro(string path, string macro = null, string projectDirectory = "", string projectName = "")
@@ -209,10 +240,67 @@ namespace torneTec.Examples
             }
         }
 
-        /// <summary>The host's project manager with no project open.</summary>
+        /// <summary>The project the host has open: its file and name; it holds no model elements of its own.</summary>
+        private sealed class Project : torneTec.SystemDesk.DomainModel.EntityFoundation.IProject
+        {
+            public Project(string file)
+            {
+                File = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<string>(file);
+                Name = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<string>(Path.GetFileNameWithoutExtension(file));
+            }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> Name { get; }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> File { get; }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar> RootAUTOSAR { get; } = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar>();
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration> EcuConfigurations { get; } = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration>(null);
+
+            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IVEcu> AdaptiveVEcus => Enumerable.Empty<torneTec.SystemDesk.DomainModel.VEcu.IVEcu>();
+
+            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu> ClassicVEcus => Enumerable.Empty<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu>();
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IComboBoxSelectionElement GetComboBoxSelectionElement(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ComboBoxSelectionElementIdEnum id) => null;
+
+            public void SetComboBoxSelectionElement(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement element, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ComboBoxSelectionElementIdEnum id)
+            {
+            }
+
+            public System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ICustomSortingElement> GetSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view) => null;
+
+            public void SetSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, System.Collections.Generic.IList<Guid> children, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view)
+            {
+            }
+
+            public void ClearSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view)
+            {
+            }
+
+            public Version SDPVersion { get; } = new Version(24, 1);
+
+            public bool IsProjectDirty { get; set; }
+
+            public System.Collections.Generic.IEnumerable<T> QueryElements<T>() where T : class => Enumerable.Empty<T>();
+
+            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FindTargetByAbsolutePath(string path) => Enumerable.Empty<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement>();
+
+            public torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.ITargetResolveMonitor DelayTargetResolve() => null;
+
+            public bool IsDialogOpen() => false;
+
+            public bool DeleteElementsForComfortableAccess(System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> elements, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.DeletionConfirmationMode confirmation = torneTec.SystemDesk.DomainModel.EntityFoundation.Core.DeletionConfirmationMode.Prompt) => false;
+        }
+
+        /// <summary>The host's project manager: no project open until the example opens one.</summary>
         private sealed class ProjectManager : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager
         {
-            public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject ActiveProject => null;
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject ActiveProject { get; private set; }
+
+            public void Open(torneTec.SystemDesk.DomainModel.EntityFoundation.IProject project)
+            {
+                ActiveProject = project;
+            }
 
             public object[] GloballySelectedObjects { get; set; } = new object[0];
 
