@@ -24,9 +24,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Utilities.Expression.Units;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTemplate;
-using torneTec.SystemDesk.Entities.DiagnosticDescription;
 using torneTec.SystemDesk.Entities.Systems;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion

@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
-using ArBasicsImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion

@@ -1,9 +1,6 @@
-using torneTec.SystemDesk.Entities.DataDictionary;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Mapping;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Variants;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

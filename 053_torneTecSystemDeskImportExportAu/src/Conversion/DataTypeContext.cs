@@ -10,18 +10,12 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Linq;
 
-using torneTec.Utilities;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Core.Exceptions;
-using torneTec.SystemDesk.Core.Extensions;
-using torneTec.SystemDesk.Core.ProgressReporting;
 
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Filters;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Connect;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Memory;
 
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;

@@ -2,13 +2,11 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.GenericAutosarPackages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
-using torneTec.SystemDesk.Services;
 using System;
 
 using System.Linq;

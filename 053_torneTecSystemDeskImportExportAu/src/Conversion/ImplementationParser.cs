@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Entities.EntityFoundation.Abstract;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using System;
 using System.Xml;

@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using torneTec.SystemDesk.Entities.SoftwareSystems.BehaviorElements;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

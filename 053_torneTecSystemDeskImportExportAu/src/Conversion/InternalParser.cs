@@ -12,7 +12,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
     using Helpers;
 
-    using InternalBehaviour;
     #endregion
 
     /// <summary>

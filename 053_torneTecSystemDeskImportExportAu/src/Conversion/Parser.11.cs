@@ -2,15 +2,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
     using System.Xml;
     using torneTec.SystemDesk.Entities;
-    using torneTec.SystemDesk.Entities.ExtensionRegistries;
-    using torneTec.SystemDesk.Entities.InsulationLayerValueSets;
-    using torneTec.SystemDesk.ExceptionHandling;
     using torneTec.SystemDesk.ImportExport;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-    using torneTec.SystemDesk.ImportExport.AutosarImport.ImportTypes;
-    using torneTec.SystemDesk.ImportExport.BusImExport;
-    using torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper;
-    using torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper.ArProvider;
     using torneTec.SystemDesk.Entities.Communication;
     internal partial class Parser
     {

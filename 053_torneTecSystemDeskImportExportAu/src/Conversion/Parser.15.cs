@@ -11,26 +11,7 @@ using AttributeFormat = torneTec.SystemDesk.Foundation.Containers.Pair<System.Ty
 using AttributeSet = System.Collections.Generic.Dictionary<string, System.Type[]>;
 using ElementContent = torneTec.SystemDesk.Foundation.DataStructures.List<torneTec.SystemDesk.Foundation.Hierarchy.IComponent>;
 using ElementList = System.Collections.Generic.List<torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Parser.ElemE>;
-using torneTec.SystemDesk.Foundation.Containers;
-using torneTec.SystemDesk.Entities.EntityRecords;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Types;
-using torneTec.SystemDesk.Entities.EntityRecords.Types;
-using torneTec.SystemDesk.Foundation.Hierarchy;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.DataTypesNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PortInterfacesNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ImplementationDataNodes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataExchange;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PackageStructure;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PortInterfaces;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.FilterExpression;
-using torneTec.SystemDesk.Entities.SoftwareSystems.BaseTypes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.DataTypesNodes.Datas;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.DataTypesNodes.Datas.RecordNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.DataTypesNodes.Datas.RecordNodes.RecordElementNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.DataTypesNodes.VariantNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ImplementationDataNodes.ImplementationDataNodes;
 using SoftwareSystem=torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystem;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion

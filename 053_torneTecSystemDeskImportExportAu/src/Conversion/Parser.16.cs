@@ -2,10 +2,6 @@ using System.Linq;
 using System.Xml;
 
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Base;
-using torneTec.SystemDesk.Entities.Componentization;
-using torneTec.SystemDesk.Entities.InformationFlow;
-using torneTec.SystemDesk.Entities.BusAbstraction;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.Communication;
 using System.Windows.Forms;
@@ -13,7 +9,6 @@ using torneTec.SystemDesk.Libraries.Forms;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.Libraries.InformationFlow;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -3,44 +3,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
     using System;
     using System.Xml;
     using torneTec;
-    using torneTec.SystemDesk.BusImportExportHelper;
-    using torneTec.SystemDesk.Entities.ActiveComponents;
-    using torneTec.SystemDesk.Entities.ActiveComponents.BehaviorElements;
     using torneTec.SystemDesk.Entities.Communication;
-    using torneTec.SystemDesk.Entities.Communication.AttributeValueElements;
-    using torneTec.SystemDesk.Entities.Communication.Diagnostics;
-    using torneTec.SystemDesk.Entities.Communication.NmMessages;
-    using torneTec.SystemDesk.Entities.Core;
-    using torneTec.SystemDesk.Entities.Diagnostics;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.CoreValueTypes;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Factories;
     using torneTec.SystemDesk.Entities.Projects;
-    using torneTec.SystemDesk.Entities.RecordLayouts;
-    using torneTec.SystemDesk.Entities.Services;
-    using torneTec.SystemDesk.Entities.Services.ServiceElements;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.AutoValues;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.Global;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.Local;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.Semantics;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.Values;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.GlobalSymbols;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.HardwareUtilization;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ApplicationInterfaces;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.Events;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Measurement;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Memory;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Memory.Allocation;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Services.Diagnostics;
     using torneTec.SystemDesk.Entities.Topology;
-    using torneTec.SystemDesk.Entities.Types.FibexElements;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-    using torneTec.SystemDesk.ImportExport.AutosarImport.PublicObjectModel;
 
     internal partial class Parser
     {

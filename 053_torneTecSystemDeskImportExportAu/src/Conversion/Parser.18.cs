@@ -5,25 +5,14 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.ConversionCommon;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.ImportExportHelper;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PortElements;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
-using torneTec.SystemDesk.ImportExport.BusImExportHelper.Simple;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-using torneTec.SystemDesk.Entities.EcuConfigurations.GenericEcuConfigurations;
-using torneTec.SystemDesk.Entities.SoftwareStructures;
-using torneTec.SystemDesk.Project;
 using Entity = torneTec.SystemDesk.Entities.EntityFoundation.Core.Entity;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication;
-using torneTec.SystemDesk.ImportExport.BusImExportHelper.Communication;
-using torneTec.SystemDesk.ImportExport.BusImExportHelper.Communication.Signal;
-using torneTec.SystemDesk.Entities.EntityFoundation.Units;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
     internal partial class Parser

@@ -3,7 +3,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
     using System.Linq;
     using Internal = torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
     using System.Xml;
-    using torneTec.SystemDesk.ImportExport.AutosarImport.BusImExportHelper;
     using Helpers = torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
     using ResultNodes = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;

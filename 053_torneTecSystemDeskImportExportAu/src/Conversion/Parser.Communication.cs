@@ -4,15 +4,12 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataSet;
-using torneTec.SystemDesk.Entities.Frontend;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.Topology;
 
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion

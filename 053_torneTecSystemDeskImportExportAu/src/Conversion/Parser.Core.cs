@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Xml;
 
-using torneTec.SystemDesk.Commons;
 using DSE = torneTec.SystemDesk.Entities;
 using DSE_SW = torneTec.SystemDesk.Entities.SoftwareSystems;
 using DSE_MD = torneTec.SystemDesk.Entities.Modelling;
@@ -23,13 +22,11 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 
-using torneTec.SystemDesk.ModelNavigation;
 
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 using EVRALIX_TOPOLOGYFILEPARSER = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParser;
 using EVRALIX_TOPOLOGYFILEPARSERHELPER = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParserHelper;
 using EVRALIX_TOPOLOGYFILEPARSERVISITOR = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParserVisitor;
-using torneTec.SystemDesk.Entities.Lin;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.Accessor;
 using torneTec.SystemDesk.ImportExport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Plugins;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Plugins.ArPackages;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -7,13 +7,9 @@ using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Mapping.Communication;
 
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.BusNavigationFoundation;
-using torneTec.SystemDesk.Entities.BusModeManagement;
-using torneTec.SystemDesk.Entities.BswPlantCodeDescriptor.Registry;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using Entity = torneTec.SystemDesk.Entities.EntityFoundation.Core.Entity;
 using BusEntity = torneTec.SystemDesk.Entities.BusNavigationFoundation.BusEntity;

@@ -1,10 +1,7 @@
 using System;
 using System.Xml;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Software;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Base;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes.AbstractTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;

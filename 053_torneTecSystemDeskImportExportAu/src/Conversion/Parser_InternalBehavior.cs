@@ -1,16 +1,10 @@
 using System;
 using System.Xml;
-using torneTec.SystemDesk.Entities.DataFoundation.BaseTypes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.AsyncServerCalls;
-using torneTec.RuntimeFoundation.Utils;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataTypes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.SystemApplication;
-using torneTec.SystemDesk.Entities.Autosar.InternalBehaviour;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -7,7 +7,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.ComponentSignals;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 
     using Helpers;

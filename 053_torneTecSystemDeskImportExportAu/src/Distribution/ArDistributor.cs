@@ -1,22 +1,16 @@
 using torneTec.SystemDesk.Components.BarKeeper.ExportedTypes;
-using torneTec.SystemDesk.Conversions;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.ExportedTypes;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.Ports;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ComponentContext;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTemplate;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
-using torneTec.SystemDesk.ImportExport.Common;
 using torneTec.SystemDesk.ImportExportBasics;
-using torneTec.SystemDesk.Libraries.DialogFoundation.Core;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,10 +19,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SoftwareArchitecture;
-using torneTec.SystemDesk.Entities.Types;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.EcuSwComposition;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
 {

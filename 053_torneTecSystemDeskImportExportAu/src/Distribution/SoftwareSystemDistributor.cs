@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.Entities.SoftwareSystems.AutosarApplication;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 

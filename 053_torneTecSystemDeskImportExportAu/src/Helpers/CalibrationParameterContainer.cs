@@ -4,14 +4,9 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.SupportElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.Functional;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Addressing;
-using torneTec.SystemDesk.Entities.EntityFoundation.Arrays;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Swc;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Helpers
 {

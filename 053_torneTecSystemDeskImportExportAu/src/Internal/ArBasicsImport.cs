@@ -1,22 +1,16 @@
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
 	using torneTec.Common.MessageHandler;
-	using torneTec.SystemDesk.Entities.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-	using torneTec.SystemDesk.Entities.Interfaces;
-	using torneTec.SystemDesk.Entities.MessageExceptions;
 	using torneTec.SystemDesk.Entities.SoftwareSystems;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.ImplementationDataTypes;
-	using torneTec.SystemDesk.Entities.Units;
 	using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 	using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 	using torneTec.SystemDesk.ImportExportBasics;
-	using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader.Version20xto214Upgrader;
 	using System;
 	using System.Collections.Generic;
 	using System.IO;

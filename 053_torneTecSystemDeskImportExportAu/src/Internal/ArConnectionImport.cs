@@ -1,11 +1,9 @@
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.ServiceManagement;
 using torneTec.SystemDesk.Libraries.Forms;
 using torneTec.SystemDesk.Libraries.Forms.Tree;
 using torneTec.SystemDesk.Libraries.Forms.Tree.NodeControls;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Utilities;
 using torneTec.SystemDesk.Entities.Projects;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal

@@ -12,7 +12,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using System.Xml;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Upgrader.xsd;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 using torneTec.SystemDesk.Core;

@@ -1,18 +1,10 @@
 using System;
 using System.Windows;
 using System.Xml;
-using torneTec.Diagnostics.TraceService;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Internal.PortHandling;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Relations;
-using torneTec.SystemDesk.Entities.NativeUtil;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.Entities.SoftwareSystems.CommonDataTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.CommonInfrastructure.Measurement;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PhysicalDimensions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader.Autosar2;
 
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal {

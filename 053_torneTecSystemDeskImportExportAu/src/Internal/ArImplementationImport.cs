@@ -2,7 +2,6 @@ using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
-using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader.Version20xto214Upgrader;
 using System;
 using System.Xml;
 

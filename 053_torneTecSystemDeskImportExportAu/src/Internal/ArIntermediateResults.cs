@@ -3,10 +3,7 @@ using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.SoftwareSystems.QualifiedSignals;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Types;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ImplementationSystem;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal

@@ -1,9 +1,5 @@
 using System.Xml;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.ImportExport.Autosar.ArUpgrader.Autosar4x;
-using torneTec.SystemDesk.ImportExport.Autosar.ArUpgrader.Elements;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Result;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Upgrade;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using ImportExport.AutosarCommon;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
 
-using torneTec.Common.MessageHandler.MessageService.Export;
 using torneTec.SystemDesk.Entities;
 
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using torneTec.SystemDesk.Entities.AUTOSAR;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EcuConfigurations;

@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.Projects;
 using AUTOSAR = torneTec.SystemDesk.Entities.SoftwareSystems;
 using AUTOSARInternalBehaviour = torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using WTOperations = torneTec.SystemDesk.ImportExport.WorkingOperations;
-using torneTec.SystemDesk.Entities.Utility.Entities;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {

@@ -10,9 +10,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
-using torneTec.SystemDesk.Entities.ExportedTypes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarUpgrader.Abstraction;
 using System.Globalization;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal

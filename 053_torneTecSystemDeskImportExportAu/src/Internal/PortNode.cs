@@ -1,13 +1,10 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Function;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.SystemDesk.Entities.SoftwareSystems.VFBTiming;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SwData;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;

@@ -2,26 +2,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
     using System;
     using System.Xml;
-    using torneTec.Common.MessageHandler.MessageService.SubMessages;
-    using torneTec.Common.MessageHandler.MessageService.SubMessages.FileBrowser;
     using torneTec.SystemDesk.Entities;
     using torneTec.SystemDesk.Entities.EcuConfigurations;
     using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
     using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Helpers;
-    using torneTec.SystemDesk.Entities.SimulationSetting;
     using torneTec.SystemDesk.Entities.SoftwareSystems;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Core;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Periodic;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-    using torneTec.SystemDesk.ExportImport.BasicImportExport;
-    using torneTec.SystemDesk.ExportImport.BasicImportExport.Helpers;
-    using torneTec.SystemDesk.Framework;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-    using torneTec.SystemDesk.ImportExport.Basics;
-    using torneTec.SystemDesk.ViewAnalyzer.Helpers;
     using Package = torneTec.SystemDesk.Entities.Package;
 
     internal class RteImport

@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.BaseTypes;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;

@@ -1,26 +1,14 @@
 using System.Collections.Generic;
 
-using torneTec.SystemDesk.Entities.Multiplatform;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.Units;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Mappings;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Components;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.Custom;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.Communication.PduActivation;
 
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Node;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Connection;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.DataTypes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Activities;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.StructureNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.FileMetaData;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTemplate;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 

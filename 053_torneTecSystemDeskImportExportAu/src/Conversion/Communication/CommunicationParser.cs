@@ -4,19 +4,9 @@ using System.Xml;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.CompositionsElementary;
-using torneTec.SystemDesk.Entities.CompositionsElementary.SoftwareComponents;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.HardwareIo;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Schedulings;
-using torneTec.SystemDesk.Entities.VariableConfigurations.ElementaryCollection;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Ar3.Models;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication.NetworkBus;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ExtensionMethods;
-using torneTec.SystemDesk.ImportExport.BusImExportHelper;
-using torneTec.SystemDesk.LMCouple;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication
 {

@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Ar3;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication

@@ -1,10 +1,8 @@
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Ar3;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
-using torneTec.SystemDesk.ImportExport.BusImExportHelper;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication
 {

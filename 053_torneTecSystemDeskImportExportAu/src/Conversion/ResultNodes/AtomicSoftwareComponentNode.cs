@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes 
     using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
-    using torneTec.SystemDesk.ImportExport.AutosarUpgrader;
 
     internal class AtomicSoftwareComponentNode : SoftwareComponentNode {
         #region constructors

@@ -12,7 +12,6 @@ using torneTec.SystemDesk.Libraries.Forms.Tree;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Properties;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Lock;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Systems;

@@ -2,8 +2,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes 
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.Projects;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-    using torneTec.SystemDesk.ImportExport.AutosarUpgrader;
-    using torneTec.SystemDesk.Entities.EntityFoundation.CompuMethod;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 

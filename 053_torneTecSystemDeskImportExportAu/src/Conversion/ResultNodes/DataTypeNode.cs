@@ -1,18 +1,15 @@
 using System.Runtime.CompilerServices;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.SignalMapping;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.UserInterface.Preview;
 using SdDataRecordLayout = torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.DataRecordLayout;
 using System.Windows.Forms;
 using DataType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
 using EnumerationLiteralValue = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.EnumerationLiteralValue;
 #if DEBUG
-using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DebugSupport;
 #endif
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes

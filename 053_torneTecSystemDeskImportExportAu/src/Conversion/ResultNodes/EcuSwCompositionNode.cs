@@ -2,21 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.ControlDesk;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
-using torneTec.SystemDesk.Entities.EcuExtract;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SenderReceiver;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.UserInterface;
 using CompositionType = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.CompositionType;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes

@@ -5,7 +5,6 @@ using System.Drawing;
 
 using torneTec.SystemDesk.Libraries.Forms;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Lock;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;

@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.UserInterface.Preview;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 {

@@ -3,7 +3,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.UserInterface.Preview;
 using torneTec.SystemDesk.Entities.Systems;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes

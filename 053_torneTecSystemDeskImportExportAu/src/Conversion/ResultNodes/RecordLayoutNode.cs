@@ -7,7 +7,6 @@ using DataRecordLayout = torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.Da
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using torneTec.SystemDesk.ImportExport.AutosarImport.UserInterface.Preview;
 using SdStructuredDataTypeMappingSet = torneTec.SystemDesk.Entities.SignalMapping.StructuredDataTypeMappingSet;
 using SignalMapping = torneTec.SystemDesk.Entities.Communication.SignalMapping;
 

@@ -4,13 +4,9 @@ using xmlArchitecture = AutosarModel.ReferenceModel1_0.Implementation.Architectu
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types;
-using torneTec.SystemDesk.Entities.SoftwareSystems.AutosarApplication;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ComponentContext;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SwProperties;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes 
 {

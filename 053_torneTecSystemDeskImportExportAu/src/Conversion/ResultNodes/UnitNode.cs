@@ -3,11 +3,8 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using xmlArchitecture = AutosarModel.ReferenceModel1_0.Implementation.Architecture;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.AutosarApplication;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ComponentContext;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.SwProperties;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 {

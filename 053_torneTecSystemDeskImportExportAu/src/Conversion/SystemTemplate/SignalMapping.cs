@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Telerik.OpenAccess;
-using Telerik.OpenAccess.Data.Common;
 using torneTec.SystemDesk.Entities.Communication;
-using torneTec.SystemDesk.Entities.EntityFoundation.Diagnostics;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SenderReceiver;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;

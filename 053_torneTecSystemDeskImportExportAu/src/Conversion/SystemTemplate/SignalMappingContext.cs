@@ -9,7 +9,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SwComponentProtoTypes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.Entities.Topology;
 

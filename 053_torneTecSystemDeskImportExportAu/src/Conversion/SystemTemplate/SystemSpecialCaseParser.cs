@@ -1,15 +1,9 @@
 using System;
 using System.Xml;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Data;
-using torneTec.SystemDesk.Entities.Data;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Rte;
-using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements._208;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core._208;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Constraints;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using torneTec.SystemDesk.Entities.Topology;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core._208;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology
 {

@@ -2,9 +2,7 @@ using System;
 using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core._208;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Data;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTemplate;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology

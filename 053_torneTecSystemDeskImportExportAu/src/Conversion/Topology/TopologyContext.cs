@@ -9,7 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Resources;
 using torneTec.SystemDesk.Entities.Communication;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core._208;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
