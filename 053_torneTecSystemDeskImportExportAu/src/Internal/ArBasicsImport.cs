@@ -17,7 +17,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 	using System.Text;
 	using System.Xml;
 	using System.Xml.Schema;
-	using SensorActuatorSwc = torneTec.SystemDesk.Entities.SoftwareSystems.SensorActuatorSwc;
 	using SoftwareComponent = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 	
 	/// <summary>

@@ -11,6 +11,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Libraries.Forms.Tree;
 using torneTec.SystemDesk.Libraries.Forms.Tree.NodeControls;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Utilities;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {

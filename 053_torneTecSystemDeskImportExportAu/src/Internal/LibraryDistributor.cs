@@ -4,7 +4,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using AUTOSAR = torneTec.SystemDesk.Entities.SoftwareSystems;
 using AUTOSARInternalBehaviour = torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using WTOperations = torneTec.SystemDesk.ImportExport.WorkingOperations;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {

@@ -11,7 +11,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
     using torneTec.SystemDesk.Entities.SoftwareSystems;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-    using Package = torneTec.SystemDesk.Entities.Package;
 
     internal class RteImport
     {

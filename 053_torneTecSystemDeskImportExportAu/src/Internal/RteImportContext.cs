@@ -5,7 +5,6 @@ using RteConfigurations = torneTec.SystemDesk.Entities.EcuConfigurations.RteConf
 using System.Xml;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using Entities = torneTec.SystemDesk.Entities;
-using SearchElements = torneTec.SystemDesk.ImportExport.AutosarImport.Searching;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
