@@ -86,6 +86,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
             get { return this.intermediateResults as ArIntermediateResults; }
         }
 
+        public ArDistributor ThisDistributor
+        {
+            get { return this.distributor as ArDistributor; }
+        }
+
         public ArResultViewer ResultViewer
         {
             get { return this.resultViewer as ArResultViewer; }

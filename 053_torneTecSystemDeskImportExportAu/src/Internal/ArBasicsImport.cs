@@ -11,6 +11,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 	using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 	using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 	using torneTec.SystemDesk.ImportExportBasics;
+	using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader.Version20xto214Upgrader;
 	using System;
 	using System.Collections.Generic;
 	using System.IO;
@@ -1113,7 +1114,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 			// Anything not matched above produces two messages: a generic one, and one with the
 			// exception message and stack trace.
 			this.parent.SubmitMessage(new UnexpectedImportError(elementName, packagePath));
-			this.parent.SubmitMessage(new torneTec.SystemDesk.Core.Messages.ErrorMessage(DialogFormat.ErrorOk, e.Message + '\n' + e.StackTrace));
+			torneTec.SystemDesk.Core.RawMessage details = new torneTec.SystemDesk.Core.RawMessage(torneTec.SystemDesk.Core.Severity.Error) { DialogFormat = torneTec.SystemDesk.Core.DialogFormat.OkError };
+			details.AddParameter(e.Message + '\n' + e.StackTrace);
+			this.parent.SubmitMessage(details);
 		}
 
 		/// <summary>

@@ -143,7 +143,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             DataType type = new DataType(ArBasicsImport.OrDummy);
             basics.ExtractNamedEntity(type, data);
-            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Bool;
+            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.boolean;
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent = parentNode;
             result.PackagePartner = parent.SearchInProject(result);
@@ -157,7 +157,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             DataType type = new DataType(ArBasicsImport.OrDummy);
             basics.ExtractNamedEntity(type, data);
-            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Uint8;
+            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint8;
             type.ArrayWidth = 1;
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent = resultNode;
@@ -179,7 +179,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent = resultNode;
             result.PackagePartner = parent.SearchInProject(result);
-            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int32;
+            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint32;
             // Only types added to importedTypes take part in trivial-limit removal and narrowing.
             importedTypes.Add(type);
             return result;
@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             DataType type = new DataType(ArBasicsImport.OrDummy);
             basics.ExtractNamedEntity(type, data);
-            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Uint8;
+            type.BaseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint8;
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent = resultNode;
             result.PackagePartner = parent.SearchInProject(result);
@@ -249,37 +249,37 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         /// </summary>
         private bool RecognizeAutosarBaseType(string reference, out BaseTypeEnum baseType)
         {
-            baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Uint64;
+            baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint64;
 
             switch (reference)
             {
                 case "/AUTOSAR/SwBaseTypes/Boolean":
                 case "/BaseTypeGeneric/boolean":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Bool;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.boolean;
                     break;
                 case "/AUTOSAR/SwBaseTypes/SInt16":
                 case "/BaseTypeGeneric/int16":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int16;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint16;
                     break;
                 case "/AUTOSAR/SwBaseTypes/SInt32":
                 case "/BaseTypeGeneric/int32":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int32;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint32;
                     break;
                 case "/AUTOSAR/SwBaseTypes/SInt8":
                 case "/BaseTypeGeneric/int8":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Int8;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.sint8;
                     break;
                 case "/AUTOSAR/SwBaseTypes/UInt16":
                 case "/BaseTypeGeneric/uint16":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Uint16;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint16;
                     break;
                 case "/AUTOSAR/SwBaseTypes/UInt32":
                 case "/BaseTypeGeneric/uint32":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Uint32;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint32;
                     break;
                 case "/AUTOSAR/SwBaseTypes/UInt8":
                 case "/BaseTypeGeneric/uint8":
-                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.Uint8;
+                    baseType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum.uint8;
                     break;
                 default:
                     return false;
@@ -305,39 +305,39 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 {
                     if (max <= 255)
                     {
-                        dataType.BaseType = BaseTypeEnum.Uint8;
+                        dataType.BaseType = BaseTypeEnum.uint8;
                         return;
                     }
                     else if (max <= 65535)
                     {
-                        dataType.BaseType = BaseTypeEnum.Uint16;
+                        dataType.BaseType = BaseTypeEnum.uint16;
                     }
                     else if (max <= 4294967295)
                     {
-                        dataType.BaseType = BaseTypeEnum.Uint32;
+                        dataType.BaseType = BaseTypeEnum.uint32;
                     }
                     else 
                     {
-                        dataType.BaseType = BaseTypeEnum.Uint32;
+                        dataType.BaseType = BaseTypeEnum.uint32;
                     }
                 }
                 else
                 {
                     if (-128 <= min && max <= 127)
                     {
-                        dataType.BaseType = BaseTypeEnum.Int8;
+                        dataType.BaseType = BaseTypeEnum.sint8;
                     }
                     else if (-32768 <= min && max <= 32767)
                     {
-                        dataType.BaseType = BaseTypeEnum.Int16;
+                        dataType.BaseType = BaseTypeEnum.sint16;
                     }
                     else if (-2147483648 <= min && max <= 2147483647)
                     {
-                        dataType.BaseType = BaseTypeEnum.Int32;
+                        dataType.BaseType = BaseTypeEnum.sint32;
                     }
                     else
                     {
-                        dataType.BaseType = BaseTypeEnum.Int32;
+                        dataType.BaseType = BaseTypeEnum.sint32;
                     }
                 }
             }
@@ -382,7 +382,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             // Int32 is the placeholder set by CreateIntegerType. It is narrowed first so the range
             // check below uses the narrowed type.
-            if (type.BaseType == BaseTypeEnum.Int32)
+            if (type.BaseType == BaseTypeEnum.sint32)
             {
                 AdjustBaseType(type);
             }
@@ -391,8 +391,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 default:
                     break;
-                case BaseTypeEnum.Float32:
-                case BaseTypeEnum.Float64:
+                case BaseTypeEnum.float32:
+                case BaseTypeEnum.float64:
                     // For floating-point types, only open bounds at negative and positive infinity
                     // count as the full range.
                     if (type.MinValue.HasValue && !type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == double.NegativeInfinity && type.MaxValue.HasValue && !type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == double.PositiveInfinity)
@@ -411,8 +411,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     }
                     break;
                 // Int and Int64 are compared against the 32-bit range, not the 64-bit range.
-                case BaseTypeEnum.Int:
-                case BaseTypeEnum.Int64:
+                case BaseTypeEnum.int_least:
+                case BaseTypeEnum.sint64:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == -2147483648)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 2147483647)
@@ -422,7 +422,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         }
                     }
                     break;
-                case BaseTypeEnum.Int8:
+                case BaseTypeEnum.sint8:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == -128)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 127)
@@ -432,7 +432,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         }
                     }
                     break;
-                case BaseTypeEnum.Int16:
+                case BaseTypeEnum.sint16:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == -32768)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 32767)
@@ -442,7 +442,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         }
                     }
                     break;
-                case BaseTypeEnum.Int32:
+                case BaseTypeEnum.sint32:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == -2147483648)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 2147483647)
@@ -452,7 +452,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         }
                     }
                     break;
-                case BaseTypeEnum.Uint8:
+                case BaseTypeEnum.uint8:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == 0)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 255)
@@ -462,7 +462,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         }
                     }
                     break;
-                case BaseTypeEnum.Uint16:
+                case BaseTypeEnum.uint16:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == 0)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 65535)
@@ -473,8 +473,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     }
                     break;
                 // Uint64 is compared against the 32-bit unsigned range.
-                case BaseTypeEnum.Uint32:
-                case BaseTypeEnum.Uint64:
+                case BaseTypeEnum.uint32:
+                case BaseTypeEnum.uint64:
                     if (type.MinValue.HasValue && type.MinValue.Value.IsValueIncluded && type.MinValue.Value.Value == 0)
                     {
                         if (type.MaxValue.HasValue && type.MaxValue.Value.IsValueIncluded && type.MaxValue.Value.Value == 4294967295)
@@ -878,9 +878,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 target.Encoding = source.Encoding;
             }
-            if (target.BaseType != BaseTypeEnum.Opaque &&
-                target.BaseType != BaseTypeEnum.Bool &&
-                target.BaseType != BaseTypeEnum.Record)
+            if (target.BaseType != BaseTypeEnum.opaque &&
+                target.BaseType != BaseTypeEnum.boolean &&
+                target.BaseType != BaseTypeEnum.structure)
             {
                 target.MaxValue = source.MaxValue;
                 target.MinValue = source.MinValue;
@@ -985,65 +985,65 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 case "/autosar/Boolean":
                 case "/AUTOSAR/DataTypes/Boolean":
-                    result.BaseType = BaseTypeEnum.Bool;
+                    result.BaseType = BaseTypeEnum.boolean;
                     break;
                 case "/autosar/Float":
                 case "/autosar/float":
                 case "/AUTOSAR/DataTypes/Float":
                 case "/AUTOSAR/DataTypes/float":
-                    result.BaseType = BaseTypeEnum.Float32;
+                    result.BaseType = BaseTypeEnum.float32;
                     break;
                 case "/autosar/Float_with_NaN":
                 case "/AUTOSAR/DataTypes/Float_with_NaN":
-                    result.BaseType = BaseTypeEnum.Float32;
+                    result.BaseType = BaseTypeEnum.float32;
                     result.AllowNaN = true;
                     break;
                 case "/autosar/Double_with_NaN":
                 case "/AUTOSAR/DataTypes/Double_with_NaN":
-                    result.BaseType = BaseTypeEnum.Float64;
+                    result.BaseType = BaseTypeEnum.float64;
                     result.AllowNaN = true;
                     break;
                 case "/autosar/Double":
                 case "/AUTOSAR/DataTypes/Double":
-                    result.BaseType = BaseTypeEnum.Float64;
+                    result.BaseType = BaseTypeEnum.float64;
                     break;
                 case "/autosar/SInt16":
                 case "/AUTOSAR/DataTypes/SInt16":
-                    result.BaseType = BaseTypeEnum.Int16;
+                    result.BaseType = BaseTypeEnum.sint16;
                     break;
                 case "/autosar/SInt32":
                 case "/AUTOSAR/DataTypes/SInt32":
-                    result.BaseType = BaseTypeEnum.Int32;
+                    result.BaseType = BaseTypeEnum.sint32;
                     break;
                 // There is no 4-bit base type, so SInt4 and UInt4 widen to 8 bits.
                 case "/autosar/SInt4":
                 case "/autosar/SInt8":
                 case "/AUTOSAR/DataTypes/SInt4":
                 case "/AUTOSAR/DataTypes/SInt8":
-                    result.BaseType = BaseTypeEnum.Int8;
+                    result.BaseType = BaseTypeEnum.sint8;
                     break;
                 case "/autosar/UInt16":
                 case "/AUTOSAR/DataTypes/UInt16":
-                    result.BaseType = BaseTypeEnum.Uint16;
+                    result.BaseType = BaseTypeEnum.uint16;
                     break;
                 case "/autosar/Char16":
                 case "/AUTOSAR/DataTypes/Char16":
-                    result.BaseType = BaseTypeEnum.Uint16;
+                    result.BaseType = BaseTypeEnum.uint16;
                     result.Encoding = "ISO-8859-1";
                     break;
                 case "/autosar/UInt32":
                 case "/AUTOSAR/DataTypes/UInt32":
-                    result.BaseType = BaseTypeEnum.Uint32;
+                    result.BaseType = BaseTypeEnum.uint32;
                     break;
                 case "/autosar/UInt4":
                 case "/autosar/UInt8":
                 case "/AUTOSAR/DataTypes/UInt4":
                 case "/AUTOSAR/DataTypes/UInt8":
-                    result.BaseType = BaseTypeEnum.Uint8;
+                    result.BaseType = BaseTypeEnum.uint8;
                     break;
                 case "/autosar/Char8":
                 case "/AUTOSAR/DataTypes/Char8":
-                    result.BaseType = BaseTypeEnum.Uint8;
+                    result.BaseType = BaseTypeEnum.uint8;
                     result.Encoding = "ISO-8859-1";
                     break;
                 default:
@@ -1056,7 +1056,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             DataType type = new DataType(ArBasicsImport.OrDummy);
             // Float32 is set before ExtractNamedEntity.
-            type.BaseType = BaseTypeEnum.Float32;
+            type.BaseType = BaseTypeEnum.float32;
             basics.ExtractNamedEntity(type, data);
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent = resultNode;
@@ -1225,7 +1225,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             #region processing in second pass
             constantToCalculate.Add(value);
             value.ParentNode = parentNode;
-            value.BaseType = BaseTypeEnum.Opaque;
+            value.BaseType = BaseTypeEnum.opaque;
             ParseConstantBody(reader, value);
             #endregion
             return value;
@@ -1246,7 +1246,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value.ParentNode = parentNode;
             // Integer literals are held as Int64 until the referenced type is linked, so any
             // integer width fits.
-            value.BaseType = BaseTypeEnum.Int64;
+            value.BaseType = BaseTypeEnum.sint64;
             ParseConstantBody(reader, value);
             #endregion
             return value;
@@ -1265,7 +1265,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             #region processing in second pass
             constantToCalculate.Add(value);
             value.ParentNode = parentNode;
-            value.BaseType = BaseTypeEnum.Uint8;
+            value.BaseType = BaseTypeEnum.uint8;
             ParseConstantBody(reader, value);
             #endregion
             return value;
@@ -1349,7 +1349,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             #region processing in second pass
             constantToCalculate.Add(value);
             value.ParentNode = parentNode;
-            value.BaseType = BaseTypeEnum.Float64;
+            value.BaseType = BaseTypeEnum.float64;
             ParseConstantBody(reader, value);
             #endregion
             return value;
@@ -1369,7 +1369,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             constantToCalculate.Add(value);
             value.ParentNode = parentNode;
             // Constant references start as Uint8 until they are linked.
-            value.BaseType = BaseTypeEnum.Uint8;
+            value.BaseType = BaseTypeEnum.uint8;
             ProcessComplexConstantBody(reader, value, parentNode);
             #endregion
             return value;
@@ -1388,7 +1388,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             #region processing in second pass
             constantToCalculate.Add(value);
             value.ParentNode = parentNode;
-            value.BaseType = BaseTypeEnum.Int8;
+            value.BaseType = BaseTypeEnum.sint8;
             ParseConstantBody(reader, value);
             #endregion
             return value;
@@ -1407,7 +1407,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             #region processing in second pass
             constantToCalculate.Add(value);
             value.ParentNode = parentNode;
-            value.BaseType = BaseTypeEnum.Bool;
+            value.BaseType = BaseTypeEnum.boolean;
             ParseConstantBody(reader, value);
             #endregion
             return value;
@@ -1448,7 +1448,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             #region processing in second pass
             value.Kind = ConstantKind.Record;
             value.ParentNode = parentNode;
-            value.BaseType = BaseTypeEnum.Record;
+            value.BaseType = BaseTypeEnum.structure;
             ProcessComplexConstantBody(reader, value, parentNode);
             #endregion
             return value;
@@ -1464,7 +1464,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             if (AutosarVersion.Autosar2_1 == parent.RecognizedVersion)
             {
-                parent.Parent.DataTypeImport.ParseDataDefProps(reader, null);
+                parent.Parent.DataTypeImport.ParseDataDefProps(reader, (DataTypePart)null);
             }
             if (ArBasicsImport.IsElement(reader, "TYPE-TREF"))
             {
@@ -1498,7 +1498,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             DataType type = new DataType(ArBasicsImport.OrDummy);
             basics.ExtractNamedEntity(type, data);
-            type.BaseType = BaseTypeEnum.Record;
+            type.BaseType = BaseTypeEnum.structure;
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent= parentNode;
             result.PackagePartner = parent.SearchInProject(result);
@@ -1726,7 +1726,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             LimitPair limits;
             limits.minLimit = ImportLimit(scale, "AR:LOWER-LIMIT");
             limits.maxLimit = ImportLimit(scale, "AR:UPPER-LIMIT");
-            if (limits.minLimit.HasValue || limits.maxLimit.HasValue && AutosarVersion.Autosar2_0_Or_2_0_2 == parent.RecognizedVersion)
+            if (limits.minLimit.HasValue || limits.maxLimit.HasValue && AutosarVersion.Autosar2 == parent.RecognizedVersion)
             {
                 // Dictionary.Add throws when the same scaling is added a second time.
                 scalingLimits.Add(scaling, limits);
@@ -1882,7 +1882,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             DataType type = new DataType(ArBasicsImport.OrDummy);
             basics.ExtractNamedEntity(type, data);
-            type.BaseType = BaseTypeEnum.Opaque;
+            type.BaseType = BaseTypeEnum.opaque;
             BaseTypeNode result = new BaseTypeNode(type, parent.CurrentFileName);
             result.Parent = parentNode;
             result.PackagePartner = parent.SearchInProject(result);
@@ -1971,7 +1971,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             }
             if (name.Contains("boolean"))
             {
-                baseTypes.Add(name, BaseTypeEnum.Bool);
+                baseTypes.Add(name, BaseTypeEnum.boolean);
                 return;
             }
             if ("2C" == encoding)
@@ -1981,13 +1981,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     // A 4-bit type is widened to 8 bits.
                     case 4:
                     case 8:
-                        baseTypes.Add(name, BaseTypeEnum.Int8);
+                        baseTypes.Add(name, BaseTypeEnum.sint8);
                         break;
                     case 16:
-                        baseTypes.Add(name, BaseTypeEnum.Int16);
+                        baseTypes.Add(name, BaseTypeEnum.sint16);
                         break;
                     case 32:
-                        baseTypes.Add(name, BaseTypeEnum.Int32);
+                        baseTypes.Add(name, BaseTypeEnum.sint32);
                         break;
                 }
                 return;
@@ -1998,13 +1998,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 {
                     case 4:
                     case 8:
-                        baseTypes.Add(name, BaseTypeEnum.Uint8);
+                        baseTypes.Add(name, BaseTypeEnum.uint8);
                         break;
                     case 16:
-                        baseTypes.Add(name, BaseTypeEnum.Uint16);
+                        baseTypes.Add(name, BaseTypeEnum.uint16);
                         break;
                     case 32:
-                        baseTypes.Add(name, BaseTypeEnum.Uint32);
+                        baseTypes.Add(name, BaseTypeEnum.uint32);
                         break;
                 }
                 return;
@@ -2014,10 +2014,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 switch (size)
                 {
                     case 64:
-                        baseTypes.Add(name, BaseTypeEnum.Float64);
+                        baseTypes.Add(name, BaseTypeEnum.float64);
                         break;
                     case 32:
-                        baseTypes.Add(name, BaseTypeEnum.Float32);
+                        baseTypes.Add(name, BaseTypeEnum.float32);
                         break;
                 }
                 return;

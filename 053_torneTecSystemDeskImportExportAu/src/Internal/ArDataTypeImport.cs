@@ -257,55 +257,55 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
             if (node.Name.IndexOf("AuxF32_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.single;
+                node.ThisType.BaseType = BaseTypeEnum.float32;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
 
             if (node.Name.IndexOf("AuxF64_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.@double;
+                node.ThisType.BaseType = BaseTypeEnum.float64;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
 
             if (node.Name.IndexOf("AuxS32_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.@int;
+                node.ThisType.BaseType = BaseTypeEnum.sint32;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
 
             if (node.Name.IndexOf("AuxS16_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.@short;
+                node.ThisType.BaseType = BaseTypeEnum.sint16;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
             if (node.Name.IndexOf("AuxS8_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.@char;
+                node.ThisType.BaseType = BaseTypeEnum.sint8;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
 
             if (node.Name.IndexOf("AuxU16_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.unsignedShort;
+                node.ThisType.BaseType = BaseTypeEnum.uint16;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
 
             if (node.Name.IndexOf("AuxU32_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.unsignedInt;
+                node.ThisType.BaseType = BaseTypeEnum.uint32;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
 
             if (node.Name.IndexOf("AuxU8_") == 0)
             {
-                node.ThisType.BaseType = BaseTypeEnum.unsignedChar;
+                node.ThisType.BaseType = BaseTypeEnum.uint8;
                 node.Visible = node.PotentiallyEnabled = false;
                 return;
             }
@@ -449,7 +449,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         createdNode.ThisType.Encoding = reader.ReadElementContentAsString();
                         //try to keep max. precision
                         if (createdNode.ThisType.Encoding == "DOUBLE")
-                            createdNode.ThisType.BaseType = BaseTypeEnum.@double;
+                            createdNode.ThisType.BaseType = BaseTypeEnum.float64;
                     }
                 }
                 catch (Exception ex)

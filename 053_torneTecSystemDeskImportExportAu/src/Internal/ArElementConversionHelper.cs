@@ -241,7 +241,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         this.parent.Parent.Parent.SubmitMessage(new MissingReferenceInComSpec(connectionName));
         return;
       }
-      ArConversionContext.TranslateContextReference(data.elementReference.contextRefs, severityOption.SONotImplemented);
+      ArConversionContext.TranslateContextReference(data.elementReference.contextRefs);
      
       DataInterfaceElementPart part = this.parent.SearchElement(data.elementReference.typeRef.referenceContent,
                                                                 ref node, false) as DataInterfaceElementPart;
@@ -996,7 +996,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
           data.Skip();
           break;
         case "MASKED-NEW-DIFFERS-X":
-          dataFilter.FilterKind = DataFilterKind.MaskedNewDiffersMask;
+          dataFilter.FilterKind = DataFilterKind.MaskedNewDiffersX;
           data.Skip();
           break;
         case "MASKED-NEW-EQUALS-MASKED-OLD":
@@ -1004,7 +1004,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
           data.Skip();
           break;
         case "MASKED-NEW-EQUALS-X":
-          dataFilter.FilterKind = DataFilterKind.MaskedNewEqualsMask;
+          dataFilter.FilterKind = DataFilterKind.MaskedNewEqualsX;
           data.Skip();
           break;
         case "NEVER":

@@ -475,16 +475,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 			switch (dependencyUsage)
 			{
 				case "BUILD":
-					return DependencyUsageEnum.BUILD;
+					return DependencyUsageEnum.Build;
 				case "COMPILE":
-					return DependencyUsageEnum.COMPILE;
+					return DependencyUsageEnum.Compile;
 				case "LINK":
-					return DependencyUsageEnum.LINK;
+					return DependencyUsageEnum.Link;
 				case "EXECUTE":
-					return DependencyUsageEnum.EXECUTE;
+					return DependencyUsageEnum.Execute;
 			}
 			//behavior is not really defined. Default is compile.
-			return DependencyUsageEnum.COMPILE;
+			return DependencyUsageEnum.Compile;
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using System;
 using System.Xml;
+using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader.Version20xto214Upgrader;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
@@ -206,7 +207,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
           return ProgrammingLanguageEnum.C;
 
         case ("CPP"):
-          return ProgrammingLanguageEnum.Cpp;
+          return ProgrammingLanguageEnum.CPP;
       }
 
       return ProgrammingLanguageEnum.C;
@@ -458,25 +459,25 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
       switch (p)
       {
         case -8:
-          return AlignmentEnum.AlignMinus8;
+          return AlignmentEnum.AutoMinEightBytes;
         case -4:
-          return AlignmentEnum.AlignMinus4;
+          return AlignmentEnum.AutoMinFourBytes;
         case -2:
-          return AlignmentEnum.AlignMinus2;
+          return AlignmentEnum.AutoMinTwoBytes;
         case -1:
-          return AlignmentEnum.NotSet;
+          return AlignmentEnum.Auto;
         case 1:
-          return AlignmentEnum.Align1;
+          return AlignmentEnum.OneByte;
         case 2:
-          return AlignmentEnum.Align2;
+          return AlignmentEnum.TwoBytes;
         case 4:
-          return AlignmentEnum.Align4;
+          return AlignmentEnum.FourBytes;
         case 8:
-          return AlignmentEnum.Align8;
+          return AlignmentEnum.EightBytes;
         case 16:
-          return AlignmentEnum.Align16;
+          return AlignmentEnum.SixteenBytes;
         default:
-          return AlignmentEnum.NotSet;
+          return AlignmentEnum.Auto;
       }
     }
 
@@ -1224,13 +1225,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
       switch (codeType.ToUpperInvariant())
       {
         case ("OBJ"):
-          return CodeTypeEnum.OBJ;
+          return CodeTypeEnum.ObjectCode;
 
         case ("SRC"):
-          return CodeTypeEnum.SRC;
+          return CodeTypeEnum.SourceCode;
       }
 
-      return CodeTypeEnum.SRC;
+      return CodeTypeEnum.SourceCode;
     }
   }
 }

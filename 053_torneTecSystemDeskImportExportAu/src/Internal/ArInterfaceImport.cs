@@ -155,7 +155,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
                 // The group type is kept as a delayed reference because the group it names may not
                 // have been imported yet.
-                DelayedReference reference = parent.ReadReference(reader, null, "TYPE-TREF");
+                DelayedReference reference = parent.ReadReference(reader, (ArResultNode)null, "TYPE-TREF");
                 conversionContext.InterfaceHelper.CreateModeDeclarationGroupPart(data, entity, node, reference);
                 reader.ReadEndElement();
             }
@@ -189,7 +189,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
                 parent.DataTypeImport.ParseDataDefProps(reader, refDefProps);
 
-                refTypeRef = parent.ReadReference(reader, null, "TYPE-TREF");
+                refTypeRef = parent.ReadReference(reader, (ArResultNode)null, "TYPE-TREF");
                 // IS-QUEUED is optional. When it is missing, the element is not queued.
                 if (ArBasicsImport.IsElement(reader, "IS-QUEUED"))
                     isQueued = reader.ReadElementContentAsBoolean();
@@ -322,7 +322,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             switch (text)
             {
                 case "PERMANENT": return TemporarErrorType.Permanent;
-                default: return TemporarErrorType.Locked;
+                default: return TemporarErrorType.Sporadic;
             }
         }
 
@@ -425,10 +425,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             direction = direction.ToUpperInvariant();
             switch (direction)
             {
-                case "IN": return ArgumentModeEnum.In;
-                case "OUT": return ArgumentModeEnum.Out;
-                case "INOUT": return ArgumentModeEnum.InOut;
-                default: return ArgumentModeEnum.In;
+                case "IN": return ArgumentModeEnum.IN;
+                case "OUT": return ArgumentModeEnum.OUT;
+                case "INOUT": return ArgumentModeEnum.INOUT;
+                default: return ArgumentModeEnum.IN;
             }
         }
 

@@ -167,7 +167,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         /// </summary>
         private void ProcessPortArgumentLists(XmlReader reader, InternalBehaviourEntity internalBehavior, ArResultNode node)
         {
-            string element = (conversionContext.RecognizedVersion == ArRecognizedVersions.V3_0_0) ? "PORT-ARGUMENT-LISTS" : "PORT-API-OPTIONS";
+            string element = (conversionContext.RecognizedVersion == AutosarVersion.Autosar3_0) ? "PORT-ARGUMENT-LISTS" : "PORT-API-OPTIONS";
 
             if (ArBasicsImport.PassElement(reader, element))
             {
@@ -186,7 +186,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         /// </summary>
         private void ProcessPortArgumentList(XmlReader reader, InternalBehaviourEntity internalBehavior, ArResultNode node)
         {
-            string element = (parent.ConversionContext.RecognizedVersion == ArRecognizedVersions.V3_0_0) ? "PORT-ARGUMENT-LIST" : "PORT-API-OPTION";
+            string element = (parent.ConversionContext.RecognizedVersion == AutosarVersion.Autosar3_0) ? "PORT-ARGUMENT-LIST" : "PORT-API-OPTION";
             if (ArBasicsImport.PassElement(reader, element))
             {
                 ArResultNode result = conversionContext.InternalBehaviorHelper.CreatePortArgumentList(internalBehavior, node);
@@ -215,7 +215,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         /// </summary>
         private void ProcessValues(XmlReader reader, PortArgumentList list, ArResultNode parentNode)
         {
-            string element = (conversionContext.RecognizedVersion == ArRecognizedVersions.V3_0_0) ? "VALUES" : "PORT-ARG-VALUES";
+            string element = (conversionContext.RecognizedVersion == AutosarVersion.Autosar3_0) ? "VALUES" : "PORT-ARG-VALUES";
 
             if (ArBasicsImport.PassElement(reader, element))
             {
@@ -436,7 +436,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 ArBasicsImport.IdentifiableData identifiableData = parent.ParseIdentifiable(reader);
                 ExclusiveArea element = conversionContext.InternalBehaviorHelper.CreateExclusiveArea(identifiableData, behavior, resultNode);
-                if (conversionContext.RecognizedVersion == ArRecognizedVersions.V3_0_0)
+                if (conversionContext.RecognizedVersion == AutosarVersion.Autosar3_0)
                 {
                     if (ArBasicsImport.IsElement(reader, "EXECUTION-OPTIMIZATION"))
                     {
@@ -456,9 +456,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             val = val.ToUpperInvariant();
             switch (val)
             {
-                case "CODE-SIZE": return ExecutionOptimizationType.SmallestCode;
-                case "EXECUTION-TIME": return ExecutionOptimizationType.ShortestRuntime;
-                default: return ExecutionOptimizationType.SmallestCode;
+                case "CODE-SIZE": return ExecutionOptimizationType.CodeSize;
+                case "EXECUTION-TIME": return ExecutionOptimizationType.ExecutionTime;
+                default: return ExecutionOptimizationType.CodeSize;
             }
         }
 
@@ -932,9 +932,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             type = type.ToUpperInvariant();
             switch (type)
             {
-                case "ENTRY": return ModeActivationKind.OnEntry;
-                case "EXIT": return ModeActivationKind.OnExit;
-                default: return ModeActivationKind.OnExit;
+                case "ENTRY": return ModeActivationKind.Entry;
+                case "EXIT": return ModeActivationKind.Exit;
+                default: return ModeActivationKind.Exit;
             }
         }
 

@@ -264,7 +264,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             ArBasicsImport.IdentifiableData namedData = @parent.Parent.ParseIdentifiable(reader);
             DataAccessDetail result = new DataAccessDetail(ArBasicsImport.OrDummy);
             basics.ExtractNamedEntity(result, namedData);
-            result.AccessType = DataAccessTypeEnum.Read;
+            result.AccessType = DataAccessTypeEnum.ImplicitRead;
             // Data access names are unique per runnable across read, write, send and receive
             // accesses, because all of them share DataAccess.
             if (!runnable.DataAccess.TryAdd(result, null))
@@ -289,7 +289,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             DataAccessDetail result = new DataAccessDetail(ArBasicsImport.OrDummy);
             ArBasicsImport.IdentifiableData namedData = @parent.Parent.ParseIdentifiable(reader);
             basics.ExtractNamedEntity(result, namedData);
-            result.AccessType = DataAccessTypeEnum.Write;
+            result.AccessType = DataAccessTypeEnum.ImplicitWrite;
             if (!runnable.DataAccess.TryAdd(result, null))
             {
                 throw new NameCollisionException(result.Name);
@@ -665,7 +665,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             ArBasicsImport.IdentifiableData namedData = @parent.Parent.ParseIdentifiable(reader);
             basics.ExtractNamedEntity(result, namedData);
             // An asynchronous server call point is stored as ServerCallWithBlocking.
-            result.AccessType = OperationAccessTypeEnum.ServerCallWithBlocking;
+            result.AccessType = OperationAccessTypeEnum.Synchronous;
             if (!runnable.OperationAccess.TryAdd(result, null))
             {
                 throw new NameCollisionException(result.Name);
@@ -1559,7 +1559,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             DataAccessDetail result = new DataAccessDetail(ArBasicsImport.OrDummy);
             ArBasicsImport.IdentifiableData namedData = @parent.Parent.ParseIdentifiable(reader);
             basics.ExtractNamedEntity(result, namedData);
-            result.AccessType = DataAccessTypeEnum.SendPoint;
+            result.AccessType = DataAccessTypeEnum.ExplicitWrite;
             if (!runnable.DataAccess.TryAdd(result, null))
             {
                 throw new NameCollisionException(result.Name);
@@ -1586,7 +1586,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             // after the node has already been added to the tree.
             ArResultNode dataNode = new ArResultNode(result, this.parent.CurrentFileName);
             node.AddChild(dataNode);
-            result.AccessType = DataAccessTypeEnum.ReceivePoint;
+            result.AccessType = DataAccessTypeEnum.ExplicitRead;
             if (!runnable.DataAccess.TryAdd(result, null))
             {
                 throw new NameCollisionException(result.Name);
@@ -1620,7 +1620,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             ArBasicsImport.IdentifiableData namedData = @parent.Parent.ParseIdentifiable(reader);
             basics.ExtractNamedEntity(result, namedData);
             // A synchronous server call point is stored as ServerCallNonBlocking.
-            result.AccessType = OperationAccessTypeEnum.ServerCallNonBlocking;
+            result.AccessType = OperationAccessTypeEnum.Asynchronous;
             if (!runnable.OperationAccess.TryAdd(result, null))
             {
                 throw new NameCollisionException(result.Name);

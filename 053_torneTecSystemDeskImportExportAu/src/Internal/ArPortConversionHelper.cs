@@ -263,7 +263,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             portPart.TrySetOwner(owner, null);
             // The placeholder type name lets the port have a type before ExtractNamedEntity copies
             // the imported name and data.
-            portPart.TrySetEntityType(new AssemblyPortType("TempName"));
+            portPart.TrySetEntityType(new AssemblyPortType("TempName", (torneTec.SystemDesk.Entities.Projects.LibraryFolder)null));
             basics.ExtractNamedEntity(portPart, data);
             portPart.PortEntityType.TrySetOwner(portPart);
          }
@@ -279,10 +279,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             portPart.InitializeByORMapper();
             portPart.MakePersistent();
             portPart.TrySetOwner(owner);
-            var p = new AssemblyPortType("TempName");
+            var p = new AssemblyPortType("TempName", (torneTec.SystemDesk.Entities.Projects.LibraryFolder)null);
             p.TrySetOwner(portPart);
             portPart.TrySetEntityType(p);
-            delegationPortPart.TrySetEntityType(new DelegationPortType(portPart));
+            delegationPortPart.TrySetEntityType(new DelegationPortType(portPart, (torneTec.SystemDesk.Entities.Projects.LibraryFolder)null));
             delegationPortPart.PortEntityType.TrySetOwner(delegationPortPart);
             basics.ExtractNamedEntity(delegationPortPart, data);
             portPart.DelegateToPort.Update(ObjectReference.CreateTemporaryReference(delegationPortPart));

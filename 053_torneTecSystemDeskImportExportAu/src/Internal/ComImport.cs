@@ -155,7 +155,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.TimeBase = val.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Float, definitionRef, text_val, val != null ? val.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.FloatParameter, definitionRef, text_val, val != null ? val.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
 
                         // Float values that are not recognised are stored with invariant
                         // formatting, so 0.005 is written as "0.005" under any machine culture.
@@ -174,7 +174,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             entity.IsVersionInfoApiAvailable = bool_val;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Boolean, definitionRef, text_val, bool_val ? "true" : "false");
+                            parent.AddParameter(entity, ParameterType.BooleanParameter, definitionRef, text_val, bool_val ? "true" : "false");
 
                         continue;
                     }
@@ -187,7 +187,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.ConfigurationID = int_val.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, text_val, int_val != null ? int_val.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, text_val, int_val != null ? int_val.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
 
                         continue;
                     }
@@ -218,12 +218,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "PENDING": return ComSignalTransferEnum.TRANSFER_PROPERTY_PENDING;
-                case "TRIGGERED": return ComSignalTransferEnum.TRANSFER_PROPERTY_TRIGGERED;
+                case "PENDING": return ComSignalTransferEnum.Pending;
+                case "TRIGGERED": return ComSignalTransferEnum.Triggered;
             }
             // An unrecognised transfer property falls back to pending instead of failing the
             // import.
-            return ComSignalTransferEnum.TRANSFER_PROPERTY_PENDING;
+            return ComSignalTransferEnum.Pending;
         }
 
         private ComSignalTypeEnum ExtractComSignalType(string value)
@@ -231,17 +231,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "BOOLEAN": return ComSignalTypeEnum.COM_BOOLEAN;
-                case "SINT16": return ComSignalTypeEnum.SINT16;
-                case "SINT32": return ComSignalTypeEnum.SINT32;
-                case "SINT8": return ComSignalTypeEnum.SINT8;
-                case "UINT16": return ComSignalTypeEnum.UINT16;
-                case "UINT32": return ComSignalTypeEnum.UINT32;
-                case "UINT8": return ComSignalTypeEnum.UINT8;
-                case "UINT8_N": return ComSignalTypeEnum.UINT8_N;
+                case "BOOLEAN": return ComSignalTypeEnum.Boolean;
+                case "SINT16": return ComSignalTypeEnum.SInt16;
+                case "SINT32": return ComSignalTypeEnum.SInt32;
+                case "SINT8": return ComSignalTypeEnum.SInt8;
+                case "UINT16": return ComSignalTypeEnum.UInt16;
+                case "UINT32": return ComSignalTypeEnum.UInt32;
+                case "UINT8": return ComSignalTypeEnum.UInt8;
+                case "UINT8_N": return ComSignalTypeEnum.UInt8Array;
             }
             // An unrecognised signal type silently becomes boolean.
-            return ComSignalTypeEnum.COM_BOOLEAN;
+            return ComSignalTypeEnum.Boolean;
         }
 
         private ComSignalProcessingEnum ExtractComSignalProcessing(string value)
@@ -249,11 +249,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "DEFERRED": return ComSignalProcessingEnum.PROCESSING_DEFERRED;
-                case "IMMEDIATE": return ComSignalProcessingEnum.PROCESSING_IMMEDIATE;
+                case "DEFERRED": return ComSignalProcessingEnum.Deferred;
+                case "IMMEDIATE": return ComSignalProcessingEnum.Immediate;
             }
             // An unrecognised processing value becomes deferred.
-            return ComSignalProcessingEnum.PROCESSING_DEFERRED;
+            return ComSignalProcessingEnum.Deferred;
         }
 
         private SignalPropertyEnum ExtractComSignalProperty(string value)
@@ -261,13 +261,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "RECEIVEUNQUEUEDEXTERNAL": return SignalPropertyEnum.PROPERTY_RECEIVE_UNQUEUED_EXTERNAL;
-                case "RECEIVEUNQUEUEDINTERNAL": return SignalPropertyEnum.PROPERTY_RECEIVE_UNQUEUED_INTERNAL;
-                case "SENDSTATICEXTERNAL": return SignalPropertyEnum.PROPERTY_SEND_STATIC_EXTERNAL;
-                case "SENDSTATICINTERNAL": return SignalPropertyEnum.PROPERTY_SEND_STATIC_INTERNAL;
+                case "RECEIVEUNQUEUEDEXTERNAL": return SignalPropertyEnum.ReceiveUnqueuedExternal;
+                case "RECEIVEUNQUEUEDINTERNAL": return SignalPropertyEnum.ReceiveUnqueuedInternal;
+                case "SENDSTATICEXTERNAL": return SignalPropertyEnum.SendStaticExternal;
+                case "SENDSTATICINTERNAL": return SignalPropertyEnum.SendStaticInternal;
             }
             // An unrecognised signal property becomes receive-unqueued-external.
-            return SignalPropertyEnum.PROPERTY_RECEIVE_UNQUEUED_EXTERNAL;
+            return SignalPropertyEnum.ReceiveUnqueuedExternal;
         }
 
         internal bool ProcessComSignal(XmlReader reader, ArBasicsImport.IdentifiableData data, ComConfiguration comConfiguration, ArResultNode parentNode, string parentDef, string definitionRef)
@@ -313,7 +313,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.Length = (uint) int_val.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, val, int_val != null ? int_val.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, val, int_val != null ? int_val.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
 
                         continue;
                     }
@@ -340,7 +340,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             entity.SignalProperty = ExtractComSignalProperty(value);
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, val, value);
+                            parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, val, value);
                         continue;
                     }
                     parent.ProcessAnyParameter(reader, entity);
@@ -455,11 +455,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             switch (value)
             {
                 case "COMCALLBACK":
-                    return ComNotificationTypeEnum.COM_CALLBACK_FUNCTION;
+                    return ComNotificationTypeEnum.ComCallback;
                 case "NONE":
-                    return ComNotificationTypeEnum.NONE;
+                    return ComNotificationTypeEnum.None;
             }
-            return ComNotificationTypeEnum.COM_CALLBACK_FUNCTION;
+            return ComNotificationTypeEnum.ComCallback;
         }
 
         internal bool ProcessComNotification(XmlReader reader, ArBasicsImport.IdentifiableData data, ArResultNode parentNode, string parentDef, string definitionRef)
@@ -565,10 +565,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "RECEIVED": return ComDirectionEnum.RECEIVED;
-                case "SENT": return ComDirectionEnum.SENT;
+                case "RECEIVED": return ComDirectionEnum.Received;
+                case "SENT": return ComDirectionEnum.Transmitted;
             }
-            return ComDirectionEnum.RECEIVED;
+            return ComDirectionEnum.Received;
         }
 
         /// <summary>
@@ -579,11 +579,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "BIGENDIAN": return ComByteOrderEnum.BIG_ENDIAN;
-                case "LITTLEENDIAN": return ComByteOrderEnum.LITTLE_ENDIAN;
-                case "OPAQUE": return ComByteOrderEnum.OPAQUE;
+                case "BIGENDIAN": return ComByteOrderEnum.BigEndian;
+                case "LITTLEENDIAN": return ComByteOrderEnum.LittleEndian;
+                case "OPAQUE": return ComByteOrderEnum.Opaque;
             }
-            return ComByteOrderEnum.BIG_ENDIAN;
+            return ComByteOrderEnum.BigEndian;
         }
 
         internal bool ProcessComNetworkSignal(XmlReader reader, ArBasicsImport.IdentifiableData data, ComConfiguration comConfiguration, ArResultNode parentNode, string parentDef, string definitionRef)
@@ -617,7 +617,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             entity.ByteOrder = ExtractSignalEndianess(value);
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, val, value);
+                            parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, val, value);
 
                         continue;
                     }
@@ -647,7 +647,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.TimeoutFactor = (uint) int_val.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, val, int_val != null ? int_val.ToString() : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, val, int_val != null ? int_val.ToString() : null);
 
                         continue;
                     }
@@ -733,7 +733,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 comNetworkSignal.ComUpdate.UpdateBitPosition = int_val.Value;
                         }
                         else
-                            parent.AddParameter(comNetworkSignal.ComUpdate, ParameterType.Integer, definitionRef, val, int_val != null ? int_val.ToString() : null);
+                            parent.AddParameter(comNetworkSignal.ComUpdate, ParameterType.IntegerParameter, definitionRef, val, int_val != null ? int_val.ToString() : null);
 
                         continue;
                     }
@@ -765,10 +765,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "RECEIVED": return ComDirectionEnum.RECEIVED;
-                case "SENT": return ComDirectionEnum.SENT;
+                case "RECEIVED": return ComDirectionEnum.Received;
+                case "SENT": return ComDirectionEnum.Transmitted;
             }
-            return ComDirectionEnum.RECEIVED;
+            return ComDirectionEnum.Received;
         }
 
         internal bool ProcessComIPdu(XmlReader reader, ArBasicsImport.IdentifiableData data, ComConfiguration comConfiguration, ArResultNode parentNode, string parentDef, string definitionRef)
@@ -816,7 +816,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.HandleID = int_val;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, val, int_val != null ? int_val.ToString() : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, val, int_val != null ? int_val.ToString() : null);
 
                         continue;
                     }
@@ -829,7 +829,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.ComIPduCallout = value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Function, definitionRef, val, value);
+                            parent.AddParameter(entity, ParameterType.FunctionName, definitionRef, val, value);
                         continue;
                     }
                     if (parent.ProcessEnumerationParameter(reader, out definitionRef, out val, out value))
@@ -841,7 +841,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             entity.Direction = ExtractDirection(value);
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, val, value);
+                            parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, val, value);
 
                         continue;
                     }
@@ -965,12 +965,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             value = value.ToUpperInvariant();
             switch (value)
             {
-                case "DIRECT": return ComTxModeEnum.DIRECT;
-                case "MIXED": return ComTxModeEnum.MIXED;
-                case "NONE": return ComTxModeEnum.NONE;
-                case "PERIODIC": return ComTxModeEnum.PERIODIC;
+                case "DIRECT": return ComTxModeEnum.Direct;
+                case "MIXED": return ComTxModeEnum.Mixed;
+                case "NONE": return ComTxModeEnum.None;
+                case "PERIODIC": return ComTxModeEnum.Periodic;
             }
-            return ComTxModeEnum.DIRECT;
+            return ComTxModeEnum.Direct;
         }
 
         internal bool ProcessComTxMode(XmlReader reader, ArBasicsImport.IdentifiableData data, ArResultNode parentNode, string parentDef, string definitionRef)
@@ -1016,7 +1016,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.RepetitionPeriodFactor = (uint)int_val.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, val, int_val != null ? int_val.ToString() : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, val, int_val != null ? int_val.ToString() : null);
 
                         continue;
                     }
@@ -1029,7 +1029,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             entity.Mode = ExtractTxMode(value);
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, val, value);
+                            parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, val, value);
 
                         continue;
                     }
@@ -1076,7 +1076,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             entity.HandleID = int_val;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, val, int_val != null ? int_val.ToString() : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, val, int_val != null ? int_val.ToString() : null);
 
                         continue;
                     }

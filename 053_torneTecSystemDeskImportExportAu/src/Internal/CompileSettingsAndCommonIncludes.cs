@@ -36,6 +36,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
     {
         Autosar2,
         Autosar2_1,
+        Autosar3_0,
+        VIL,
     };
 
     internal enum ConstantKind

@@ -141,25 +141,25 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 switch (baseType)
                 {
-                    case BaseTypeEnum.FLOAT64:
+                    case BaseTypeEnum.float64:
                         // Uses the current culture, so "1.5" may fail or mis-parse where the
                         // decimal separator is a comma.
                         return double.Parse(stringValue);
-                    case BaseTypeEnum.BOOLEAN:
+                    case BaseTypeEnum.boolean:
                         // For example, "true" gives 1 and "false" gives 0; other text throws.
                         return (bool.Parse(stringValue) == false) ? 0 : 1;
-                    case BaseTypeEnum.FLOAT32:
-                    case BaseTypeEnum.SINT16:
-                    case BaseTypeEnum.SINT32:
-                    case BaseTypeEnum.SINT64:
-                    case BaseTypeEnum.SINT8:
-                    case BaseTypeEnum.UINT16:
-                    case BaseTypeEnum.UINT32:
-                    case BaseTypeEnum.UINT64:
-                    case BaseTypeEnum.UINT8:
+                    case BaseTypeEnum.float32:
+                    case BaseTypeEnum.sint16:
+                    case BaseTypeEnum.sint32:
+                    case BaseTypeEnum.sint64:
+                    case BaseTypeEnum.sint8:
+                    case BaseTypeEnum.uint16:
+                    case BaseTypeEnum.uint32:
+                    case BaseTypeEnum.uint64:
+                    case BaseTypeEnum.uint8:
                         return ArDataTypeConversionHelper.ConvertToDouble(stringValue);
-                    case BaseTypeEnum.UNICODE2STRING:
-                    case BaseTypeEnum.STRING:
+                    case BaseTypeEnum.unicode2string:
+                    case BaseTypeEnum.String:
                         // A string with a known encoding yields the code of its first character,
                         // e.g. "A" gives 65.
                         if (ReferencedType != null && ReferencedType.CheckGetEncoding(new EntityMessageContainer[0]) && !string.IsNullOrEmpty(ReferencedType.Encoding) && stringValue.Length > 0)
@@ -173,7 +173,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                             return (bool.Parse(stringValue) == false) ? 0 : 1;
                         }
                     // Derived types and unknown base types yield 0.
-                    case BaseTypeEnum.DERIVED:
+                    case BaseTypeEnum.derived:
                         return 0;
                     default:
                         return 0; 

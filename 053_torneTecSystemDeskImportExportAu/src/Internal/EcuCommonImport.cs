@@ -147,7 +147,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         }
                         else
                         {
-                            this.parent.AddParameter(pdu, ParameterType.Integer, definitionRef, value, 
+                            this.parent.AddParameter(pdu, ParameterType.IntegerParameter, definitionRef, value, 
                                 nullable.HasValue? nullable.Value.ToString(): null);
                         }
                         continue;
@@ -181,7 +181,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 reader.ReadEndElement();
             }
             // Unknown nested containers are read generically before the closing tag is consumed.
-            this.parent.ProcessSubContainers(reader, parentNode);
+            this.parent.ProcessSubContainers(reader, parentNode, null);
             reader.ReadEndElement();
             return true;
         }

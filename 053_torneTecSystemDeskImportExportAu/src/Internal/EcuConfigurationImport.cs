@@ -528,7 +528,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         else
                         {
                             // Parameter is not recognized and should be added to module directly..
-                            this.AddParameter(null, ParameterType.IntegerParamDef, refToParameter, unknownPassthrough, value.HasValue ? value.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
+                            this.AddParameter(null, ParameterType.IntegerParameter, refToParameter, unknownPassthrough, value.HasValue ? value.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
                         }
                         // The integer element has been fully consumed, so the loop moves straight
                         // to the next sibling.
@@ -656,25 +656,25 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             // type. The first reader that returns true has consumed the element.
             if (ReadBooleanValue(reader, out refToParameter, out unknownPassthrough, out boolValue))
             {
-                this.AddParameter(container, ParameterType.BooleanParamDef, refToParameter, unknownPassthrough, boolValue ? "true" : "false");
+                this.AddParameter(container, ParameterType.BooleanParameter, refToParameter, unknownPassthrough, boolValue ? "true" : "false");
                 return;
             }
 
             if (ReadFunctionNameValue(reader, out refToParameter, out unknownPassthrough, out stringValue))
             {
-                this.AddParameter(container, ParameterType.FunctionReferenceParamDef, refToParameter, unknownPassthrough, stringValue);
+                this.AddParameter(container, ParameterType.FunctionName, refToParameter, unknownPassthrough, stringValue);
                 return;
             }
 
             if (ProcessEnumerationParameter(reader, out refToParameter, out unknownPassthrough, out stringValue))
             {
-                this.AddParameter(container, ParameterType.EnumerationParamDef, refToParameter, unknownPassthrough, stringValue);
+                this.AddParameter(container, ParameterType.EnumParameter, refToParameter, unknownPassthrough, stringValue);
                 return;
             }
 
             if (ProcessStringParameter(reader, out refToParameter, out unknownPassthrough, out stringValue))
             {
-                this.AddParameter(container, ParameterType.StringParamDef, refToParameter, unknownPassthrough, stringValue);
+                this.AddParameter(container, ParameterType.StringParameter, refToParameter, unknownPassthrough, stringValue);
                 return;
             }
 
@@ -682,13 +682,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 // The invariant culture keeps the decimal point, so 1.5 is stored as "1.5"
                 // whatever the thread culture; an empty VALUE stores null.
-                this.AddParameter(container, ParameterType.FloatParamDef, refToParameter, unknownPassthrough, floatValue.HasValue ? floatValue.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
+                this.AddParameter(container, ParameterType.FloatParameter, refToParameter, unknownPassthrough, floatValue.HasValue ? floatValue.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
                 return;
             }
 
             if (this.ReadIntegerValue(reader, out refToParameter, out unknownPassthrough, out intValue))
             {
-                this.AddParameter(container, ParameterType.IntegerParamDef, refToParameter, unknownPassthrough, intValue.HasValue ? intValue.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
+                this.AddParameter(container, ParameterType.IntegerParameter, refToParameter, unknownPassthrough, intValue.HasValue ? intValue.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
                 return;
             }
 

@@ -188,7 +188,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         else if (parent.IsKnownReference(definitionRef, elementDefinition + "/OsStatus"))
                             entity.OSGeneral.OSStatus = ToOSStatus(value);
                         else
-                            parent.AddParameter(entity.OSGeneral, ParameterType.Enumeration, definitionRef, strValue, value);
+                            parent.AddParameter(entity.OSGeneral, ParameterType.EnumParameter, definitionRef, strValue, value);
                     }
                     else if (this.parent.ReadBooleanValue(reader, out definitionRef, out strValue, out boolValue))
                     {
@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         else if (parent.IsKnownReference(definitionRef, elementDefinition + "/OsUseResScheduler"))
                             entity.OSGeneral.OSUseResScheduler = boolValue;
                         else
-                            parent.AddParameter(entity.OSGeneral, ParameterType.Bool, definitionRef, strValue, (boolValue == true) ? "true" : "false");
+                            parent.AddParameter(entity.OSGeneral, ParameterType.BooleanParameter, definitionRef, strValue, (boolValue == true) ? "true" : "false");
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity.OSGeneral);
@@ -277,7 +277,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         else if (parent.IsKnownReference(definitionRef, elementDefinition + "/OsStartupHook"))
                             entity.OSGeneral.OSHooks.OSStartupHook = boolValue;
                         else
-                            parent.AddParameter(entity.OSGeneral.OSHooks, ParameterType.Bool, definitionRef, strValue, (boolValue == true) ? "true" : "false");
+                            parent.AddParameter(entity.OSGeneral.OSHooks, ParameterType.BooleanParameter, definitionRef, strValue, (boolValue == true) ? "true" : "false");
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity.OSGeneral.OSHooks);
@@ -378,7 +378,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         if (parent.IsKnownReference(definitionRef, myDef + "/OsTrusted"))
                             entity.IsTrusted = boolValue;
                         else
-                            parent.AddParameter(entity, ParameterType.Bool, definitionRef, strValue, (boolValue == true) ? "true" : "false");
+                            parent.AddParameter(entity, ParameterType.BooleanParameter, definitionRef, strValue, (boolValue == true) ? "true" : "false");
                     }
                     else if (this.parent.ReadFunctionNameValue(reader, out definitionRef, out strValue, out functionName))
                     {
@@ -497,7 +497,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         if (parent.IsKnownReference(definitionRef, myDef + "/OsResourceProperty"))
                             entity.OSResourceProperty = this.ExtractResourceProperty(value);
                         else
-                            this.parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, strValue, value);
+                            this.parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, strValue, value);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -568,7 +568,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         if (parent.IsKnownReference(definitionRef, myDef + "/OsEventMask"))
                             entity.Mask = (ulong)value.Value;
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -646,7 +646,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         else if (parent.IsKnownReference(definitionRef, myDef + "/OsTaskType"))
                             this.SetOsTaskType(value, entity);
                         else
-                            parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, strValue, value);
+                            parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, strValue, value);
                     }
                     else if (this.parent.ReadIntegerValue(reader, out definitionRef, out strValue, out intValue))
                     {
@@ -663,7 +663,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.Priority = intValue.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, strValue, (intValue.HasValue) ? intValue.ToString() : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, strValue, (intValue.HasValue) ? intValue.ToString() : null);
                     }
                     else if (this.parent.ReadFloatValue(reader, out definitionRef, out strValue, out floatValue))
                     {
@@ -685,7 +685,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.ExecutionBudget = floatValue.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Float, definitionRef, strValue, (floatValue.HasValue) ? floatValue.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.FloatParameter, definitionRef, strValue, (floatValue.HasValue) ? floatValue.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -889,7 +889,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.InitialValue = value.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -952,7 +952,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.QueueSize = value.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -1010,7 +1010,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         if (parent.IsKnownReference(definitionRef, myDef + "/CDataType"))
                             entity.CDataType = value;
                         else
-                            parent.AddParameter(entity, ParameterType.String, definitionRef, strValue, value);
+                            parent.AddParameter(entity, ParameterType.StringParameter, definitionRef, strValue, value);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -1150,7 +1150,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         if (parent.IsKnownReference(definitionRef, myDef + "/FlagName"))
                             entity.FlagName = value;
                         else
-                            parent.AddParameter(entity, ParameterType.String, definitionRef, strValue, value);
+                            parent.AddParameter(entity, ParameterType.StringParameter, definitionRef, strValue, value);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -1485,7 +1485,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.CycleTime = value.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Float, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.FloatParameter, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -1598,7 +1598,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.TicksPerBase = (uint)value.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, value2, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, value2, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
                     else if (this.parent.ProcessEnumerationParameter(reader, out definitionRef, out value2, out strValue))
                     {
@@ -1607,7 +1607,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         else if (parent.IsKnownReference(definitionRef, myDef + "/OsCounterType"))
                             entity.OSCounterType = this.ExtractOsCounterType(strValue);
                         else
-                            parent.AddParameter(entity, ParameterType.Enumeration, definitionRef, value2, strValue);
+                            parent.AddParameter(entity, ParameterType.EnumParameter, definitionRef, value2, strValue);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);
@@ -1662,7 +1662,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                                 entity.ModeID = value.Value;
                         }
                         else
-                            parent.AddParameter(entity, ParameterType.Integer, definitionRef, strValue, (value.HasValue) ? value.Value.ToString() : null);
+                            parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, strValue, (value.HasValue) ? value.Value.ToString() : null);
                     }
                     else
                         parent.ProcessAnyParameter(reader, entity);

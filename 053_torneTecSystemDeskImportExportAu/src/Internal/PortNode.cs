@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 foreach(InterfacePart part in portType.Interfaces)
                 {
 					//EntityType may be null, we need to check it
-                    if (part.CheckGetEntityType() && part.EntityTypeAccess == EntityTypeAccessKind.Direct 
+                    if (part.CheckGetEntityType() && part.EntityTypeAccess == EntityTypeAccessKind.LocalType 
                         && part.Name == referencer.Name && referencer.SelectedAsReferencedCount == 1)
                     {
                         referencer.ReplacePartner = part.InterfaceEntityType;

@@ -318,7 +318,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             // "/SwComponentInstance" is inserted before the last name, so
             // "/A/B/C/RunnableEntityMapping" becomes
             // "/B/C/SwComponentInstance/RunnableEntityMapping".
-            if (parent.ParentContext.RecognizedVersion == ParsedFileContext.Version.VIL)
+            if (parent.ParentContext.RecognizedVersion == AutosarVersion.VIL)
             {
                 var path = new Pathname(definitionRef);
                 var index = 0;

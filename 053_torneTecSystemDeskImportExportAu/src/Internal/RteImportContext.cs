@@ -267,13 +267,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 case "DISABLEALLINTERRUPTS":
                     return ProtectionType.DisableAllInterrupts;
                 case "GENERICUSERDEFINED":
-                    return ProtectionType.GenericUserdefined;
+                    return ProtectionType.GenericUserDefined;
                 case "RESOURCELOCK":
                     return ProtectionType.ResourceLock;
                 case "SCHEDULERLOCK":
                     return ProtectionType.SchedulerLock;
                 case "SUSPENDOSINTERRUPTS":
-                    return ProtectionType.SuspendOsInterrupts;
+                    return ProtectionType.SuspendOSInterrupts;
                 case "SUSPENDALLINTERRUPTS":
                     return ProtectionType.SuspendAllInterrupts;
                 default:
@@ -598,7 +598,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             }
             // A value of any other type yields null, and the mapping is then treated as
             // incomplete.
-            return this.parent.Parent.SearchValueInProject(reference) as Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue;
+            return this.parent.Parent.SearchValueInProject(reference, null) as Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue;
         }
 
         /// <summary>

@@ -150,7 +150,7 @@ internal class SearchHelper
 			return null;
 		// When dealing with composition type leave it for now; otherwise relative reference towards composition
 		// leads into trouble
-		if (entity is EntityPart && (entity as EntityPart).EntityTypeAccess == EntityTypeAccessKind.TypeBased && (entity as EntityPart).CheckGetEntityType())
+		if (entity is EntityPart && (entity as EntityPart).EntityTypeAccess == EntityTypeAccessKind.LibraryReference && (entity as EntityPart).CheckGetEntityType())
 		{
 			entity = (entity as EntityPart).EntityType;
 			if ((entity as NamedEntity).Name == name)
@@ -258,7 +258,7 @@ internal class SearchHelper
 						{
 							if ((entity as EntityPart).CheckGetEntityType())
 							{
-								if ((entity as EntityPart).EntityTypeAccess == EntityTypeAccessKind.TypeBased)
+								if ((entity as EntityPart).EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
 									entity = (entity as EntityPart).EntityType;
 								else
 									return null;

@@ -668,7 +668,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 // conflict ends the check.
                 if (swComp.CheckGetName() &&
                     swComp.Name == toAdd.Name &&
-                    swComp.EntityTypeAccess != EntityTypeAccessKind.None)
+                    swComp.EntityTypeAccess != EntityTypeAccessKind.DisabledLibraryReference)
                 {
                     LibraryFolder lib = null;
                     if (swComp.CheckGetEntityType() &&

@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1042;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(fileName, file);
       }
     }
@@ -58,7 +58,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1044;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, file);
         this.AddParameter(message);
       }
@@ -73,7 +73,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1045;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, link);
         this.AddParameter(message);
       }
@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1046;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, link);
         this.AddParameter(name);
       }
@@ -110,7 +110,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1047;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(elementName);
         this.AddParameter(ownerPath);
@@ -131,7 +131,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1049;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(fileName, link);
         this.AddParameter(message);
       }
@@ -149,7 +149,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1050;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, link);
         this.AddParameter(constantName);
       }
@@ -164,7 +164,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1051;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos,link);
         this.AddParameter(elementName);
         this.AddParameter(name);
@@ -184,7 +184,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1052;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
       }
     }
 
@@ -200,7 +200,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1053;
-        this.DialogFormat = DialogFormat.Question;
+        this.DialogFormat = DialogFormat.ButtonYes;
       }
     }
 
@@ -234,7 +234,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1055;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(elementName);
         this.AddParameter(shortName);
@@ -255,7 +255,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1056;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(EntryType);
       }
     }
@@ -273,7 +273,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1057;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(triggeringName);
         this.AddParameter(channelName);
         this.AddParameter(triggeringType);
@@ -289,7 +289,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1058;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(controllerName);
         this.AddParameter(connectorName);
       }
@@ -307,7 +307,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1059; 
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(TypeName);
         this.AddParameter(ElementName);
       }
@@ -322,7 +322,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1060;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(LinType);
         this.AddParameter(FrameName);
       }
@@ -357,7 +357,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1063;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(affectedSystem,systemLink);
       }
     }
@@ -374,7 +374,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1065;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(position,positionLink);
         this.AddParameter(arrayDataType);
         this.AddParameter(elementDataType);
@@ -390,7 +390,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1066;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(baseTypeRef);
         this.AddParameter(ownerName);
@@ -476,7 +476,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort)103;
         this.SubModuleNumber = (ushort)10;
         this.MessageCode = (ushort)1071;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, fileLink);
         // Each entity is turned into a "url" link so the message can navigate to that object; the
         // link is reused for three parameters in turn.

@@ -25,6 +25,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// </summary>
         AutoMinTwoBytes = -2,
 
+        AutoMinEightBytes = -8,
+
         /// <summary>
         /// Fixed alignment of eight bytes.
         /// </summary>

@@ -53,6 +53,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// <summary>
         /// Character string; it has the value range of uint8 (see DataTypeValue).
         /// </summary>
-        String
+        String,
+
+        /// <summary>
+        /// 64-bit integers, opaque, derived and Unicode string types of AUTOSAR base types.
+        /// </summary>
+        sint64,
+
+        uint64,
+
+        opaque,
+
+        derived,
+
+        unicode2string
     }
 }
