@@ -29,6 +29,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
             this.importFileSelector.Filter = Resources.FileFilter;
             this.resultViewer = new ArResultViewer(this);
             this.distributor = new ArDistributor(this.ArIntermediateResults, this);
+            this.ArConverter.LoadEcuConfigurationMapping();
 
             this.name = "AUTOSARImport";
             this.caption = Resources.Caption;

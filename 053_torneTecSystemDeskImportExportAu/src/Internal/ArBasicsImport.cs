@@ -68,6 +68,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
 		private readonly ArDataTypeImport dataTypeImport;
 		private AutosarImportPlugin parent;
+		private bool ignoreDTD;
+		private bool ignoreScheme;
 
 		static internal SoftwareComponent.AtomicSoftwareComponentType AswcDummy = new SoftwareComponent.AtomicSoftwareComponentType(OrDummy);
 
@@ -113,8 +115,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 			ArImportFileSelector fileSelector = this.parent.ImportFileSelector as ArImportFileSelector;
 			if (fileSelector != null)
 			{
-				bool ignoreDTD = fileSelector.IgnoreDTD;
-				bool ignoreScheme = fileSelector.IgnoreScheme;
+				this.ignoreDTD = fileSelector.IgnoreDTD;
+				this.ignoreScheme = fileSelector.IgnoreScheme;
 			}
 
 			if (importFiles == null || importFiles.Length == 0 || importFiles[0] == null)
@@ -133,6 +135,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 				defaultSettings.IgnoreComments = true;
 				defaultSettings.IgnoreWhitespace = true;
 				defaultSettings.ValidationType = ValidationType.None;
+				defaultSettings.DtdProcessing = this.ignoreDTD ? DtdProcessing.Ignore : DtdProcessing.Prohibit;
 				XmlReader reader = XmlReader.Create(importFile, defaultSettings);
 				try
 				{
@@ -254,6 +257,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
 			// The schema is registered under the namespace found in the file. An unknown namespace
 			// still uses the 2.0.0 SP3 schema name, which can make validation fail.
+			settings.DtdProcessing = this.ignoreDTD ? DtdProcessing.Ignore : DtdProcessing.Prohibit;
+			if (this.ignoreScheme)
+			{
+				settings.IgnoreComments = true;
+				settings.IgnoreWhitespace = true;
+				return settings;
+			}
 			settings.Schemas.Add(schema, plugInDir);
 			settings.ValidationType = ValidationType.Schema;
 			settings.ValidationEventHandler += new ValidationEventHandler(this.SchemaErrorHandler);
