@@ -1,4 +1,6 @@
 using System;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
@@ -8,7 +10,7 @@ namespace torneTec.Examples
     /// <summary>
     /// Part 053 (AUTOSAR import plug-in): the import host creates the plug-in, hands it the file
     /// without dialogs and lets its converter read the file into intermediate results; the
-    /// resulting tree is printed (node kind, name, and the limits of data types).
+    /// resulting tree is printed (node kind, name, and base type and limits of data types).
     /// Usage: 053 file.arxml [more files...]
     /// </summary>
     public static class Part053
@@ -20,20 +22,56 @@ namespace torneTec.Examples
                 Console.WriteLine("usage: 053 file.arxml [more files...]");
                 return 1;
             }
-            AutosarImportPlugin plugin = new AutosarImportPlugin();
-            plugin.Interactive = false;
-            plugin.FileName = args[0];
-            plugin.ImportFileSelector.SelectedFiles = args;
+            Project project = new Project();
+            project.Name = "Example";
 
-            string[] files = plugin.ImportFileSelector.SelectImportFiles();
-            ArIntermediateResults results = plugin.Converter.Import(files) as ArIntermediateResults;
-            if (results == null)
+            LibraryFolder library = project.ProjectLibrary as LibraryFolder;
+
+            // The host offers the plug-in for the project library, then starts it there.
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            if (!plugin.CanImport(library, null))
             {
-                Console.WriteLine("import failed");
+                Console.WriteLine("the plug-in cannot import into {0}", library.Name);
                 return 2;
             }
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = library;
+            plugin.Interactive = false;
+            plugin.ImportFileSelector.SelectedFiles = args;
+
+            // The host's import run: the plug-in's file selector (no dialog), converter, result
+            // viewer (every element preselected, no dialog) and distributor into the project.
+            plugin.PreselectAll = true;
+            bool distributed = plugin.DoImport(null);
+            ArIntermediateResults results = plugin.ArIntermediateResults;
             Print(results.RootNode, 0);
-            return 0;
+            Console.WriteLine("distributed: {0}", distributed);
+            PrintFolder(library, 0);
+            foreach (Package package in project.RootPackage.SubPackages)
+            {
+                foreach (PackageGroup group in package.Groups)
+                {
+                    Console.WriteLine("package {0}, group {1}: {2} element(s)", package.Name, group.Name, group.PackageElements.Count);
+                }
+            }
+            return distributed ? 0 : 3;
+        }
+
+        private static void PrintFolder(LibraryFolder folder, int depth)
+        {
+            if (folder == null)
+            {
+                return;
+            }
+            Console.WriteLine(new string(' ', depth * 2) + "folder " + folder.Name);
+            foreach (DataType type in folder.DataTypes)
+            {
+                Console.WriteLine(new string(' ', depth * 2 + 2) + "data type " + type.Name + " (" + type.BaseType + ")");
+            }
+            foreach (LibraryFolder child in folder.ChildLibraryFolders)
+            {
+                PrintFolder(child, depth + 1);
+            }
         }
 
         private static void Print(ArResultNode node, int depth)
@@ -42,9 +80,14 @@ namespace torneTec.Examples
             {
                 string line = new string(' ', depth * 2) + child.GetType().Name + " " + child.Name;
                 DataType type = child.Entity as DataType;
-                if (type != null && type.MinValue.HasValue && type.MaxValue.HasValue)
+                if (type != null)
                 {
-                    line += " " + type.MinValue.Value.Value + ".." + type.MaxValue.Value.Value;
+                    // Limits that only repeat the range of the base type are dropped by the import.
+                    line += " (" + type.BaseType + ")";
+                    if (type.MinValue.HasValue && type.MaxValue.HasValue)
+                    {
+                        line += " " + type.MinValue.Value.Value + ".." + type.MaxValue.Value.Value;
+                    }
                 }
                 Console.WriteLine(line);
                 Print(child, depth + 1);

@@ -49,6 +49,11 @@ namespace torneTec.SystemDesk.ImportExportBasics
             Package current = project.RootPackage;
             foreach (string name in path.NameList)
             {
+                // An absolute path ("/Pkg/Sub") starts with an empty segment.
+                if (string.IsNullOrEmpty(name))
+                {
+                    continue;
+                }
                 Package next = null;
                 foreach (Package sub in current.SubPackages)
                 {
