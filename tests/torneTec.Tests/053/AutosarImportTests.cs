@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.ImportExport.AutosarImport;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
+using Xunit;
+
+namespace torneTec.Tests.P053
+{
+    public class AutosarImportTests
+    {
+        private const string Types =
+            "<AUTOSAR xmlns=\"{0}\"><TOP-LEVEL-PACKAGES><AR-PACKAGE><SHORT-NAME>Types</SHORT-NAME><ELEMENTS>"
+            + "<INTEGER-TYPE><SHORT-NAME>UInt8</SHORT-NAME><LOWER-LIMIT INTERVAL-TYPE=\"CLOSED\">0</LOWER-LIMIT><UPPER-LIMIT INTERVAL-TYPE=\"CLOSED\">255</UPPER-LIMIT></INTEGER-TYPE>"
+            + "<INTEGER-TYPE><SHORT-NAME>Percent</SHORT-NAME><LOWER-LIMIT INTERVAL-TYPE=\"CLOSED\">0</LOWER-LIMIT><UPPER-LIMIT INTERVAL-TYPE=\"CLOSED\">100</UPPER-LIMIT></INTEGER-TYPE>"
+            + "</ELEMENTS></AR-PACKAGE></TOP-LEVEL-PACKAGES></AUTOSAR>";
+
+        private static string File(string content)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "p053_" + Guid.NewGuid().ToString("N") + ".arxml");
+            System.IO.File.WriteAllText(path, content);
+            return path;
+        }
+
+        private static AutosarImportPlugin Plugin(out Project project, params string[] files)
+        {
+            project = new Project();
+            project.Name = "P053";
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = project.ProjectLibrary as LibraryFolder;
+            plugin.Interactive = false;
+            plugin.ImportFileSelector.SelectedFiles = files;
+            return plugin;
+        }
+
+        private static ArIntermediateResults Import(AutosarImportPlugin plugin, string file)
+        {
+            return plugin.Converter.Import(new[] { file }) as ArIntermediateResults;
+        }
+
+        [Fact]
+        public void SelectImportFiles_WithoutDialogs_ReturnsTheGivenFiles()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project, "a.arxml", "b.arxml");
+
+            Assert.Equal(new[] { "a.arxml", "b.arxml" }, plugin.ImportFileSelector.SelectImportFiles());
+        }
+
+        [Fact]
+        public void Import_Autosar214IntegerTypes_GivesBaseTypeNodesAndDropsTrivialLimits()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+
+            ArIntermediateResults results = Import(plugin, File(string.Format(Types, "http://autosar.org/2.1.4")));
+
+            ArResultNode package = Assert.Single(results.RootNode.Children);
+            Assert.Equal("Types", package.Name);
+            DataType uint8 = (DataType)package.Children.Single(n => n.Name == "UInt8").Entity;
+            DataType percent = (DataType)package.Children.Single(n => n.Name == "Percent").Entity;
+            Assert.Equal("BaseTypeNode", package.Children[0].GetType().Name);
+            Assert.Equal(BaseTypeEnum.uint8, uint8.BaseType);
+            Assert.False(uint8.MinValue.HasValue);
+            Assert.Equal(0, percent.MinValue.Value.Value);
+            Assert.Equal(100, percent.MaxValue.Value.Value);
+        }
+
+        [Fact]
+        public void Import_MalformedFile_ReturnsNull()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+
+            Assert.Null(Import(plugin, File("<AUTOSAR xmlns=\"http://autosar.org/2.1.4\"><TOP-LEVEL-PACKAGES>")));
+        }
+
+        [Fact]
+        public void Import_NamespaceWithoutSchema_FailsUnlessSchemaIsIgnored()
+        {
+            string file = File(string.Format(Types, "http://autosar.org/9.9"));
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+            Assert.Null(Import(plugin, file));
+
+            plugin = Plugin(out project);
+            plugin.ArFileSelector.IgnoreScheme = true;
+            ArIntermediateResults results = Import(plugin, file);
+            Assert.Equal(2, results.RootNode.Children[0].Children.Count);
+        }
+
+        [Fact]
+        public void PreconfigureResults_PreselectAll_SelectsElementsForTheTargetFolder()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+            Import(plugin, File(string.Format(Types, "http://autosar.org/2.1.4")));
+
+            plugin.PreselectAll = true;
+            plugin.ResultViewer.PreconfigureResults();
+
+            ArResultNode type = plugin.ArIntermediateResults.RootNode.Children[0].Children[0];
+            Assert.True(type.ToggleSelection);
+            Assert.Equal((project.ProjectLibrary as LibraryFolder).QualifiedName.ToString(), type.StringTarget);
+        }
+
+        [Fact]
+        public void DoImport_WithoutDialogs_DistributesTypesIntoLibraryAndPackageGroup()
+        {
+            Project project;
+            string file = File(string.Format(Types, "http://autosar.org/2.1.4"));
+            AutosarImportPlugin plugin = Plugin(out project, file);
+            plugin.PreselectAll = true;
+
+            Assert.True(plugin.DoImport(null));
+
+            LibraryFolder library = project.ProjectLibrary as LibraryFolder;
+            Assert.Equal(new[] { "UInt8", "Percent" }, library.DataTypes.Select(t => t.Name).ToArray());
+            Package package = Assert.Single(project.RootPackage.SubPackages);
+            Assert.Equal("Types", package.Name);
+            Assert.Equal(2, Assert.Single(package.Groups).PackageElements.Count);
+        }
+
+        [Fact]
+        public void DoImport_NothingSelected_DistributesNothing()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project, File(string.Format(Types, "http://autosar.org/2.1.4")));
+
+            Assert.True(plugin.DoImport(null));
+
+            Assert.Empty((project.ProjectLibrary as LibraryFolder).DataTypes);
+        }
+
+        [Fact]
+        public void CanImport_LibraryFolderAndProjectYes_DataTypeNo_NullThrows()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+
+            Assert.True(plugin.CanImport(project.ProjectLibrary as LibraryFolder, null));
+            Assert.True(plugin.CanImport(project, null));
+            Assert.False(plugin.CanImport(new DataType((torneTec.SystemDesk.Entities.EntityFoundation.ORInitialize)null), null));
+            Assert.Throws<ArgumentNullException>(() => plugin.CanImport(null, null));
+        }
+    }
+}
