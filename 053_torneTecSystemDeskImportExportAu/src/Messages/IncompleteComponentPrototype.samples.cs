@@ -494,7 +494,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
             this.ModuleName = "AutosarImport";
             this.MainModuleNumber = 103;
             this.SubModuleNumber = 10;
-            this.MessageCode = 1037;
+            this.MessageCode = 1048;
             this.DialogFormat = DialogFormat.None;
 
             this.AddParameter(message);
@@ -604,7 +604,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
             this.ModuleName = "AutosarImport";
             this.MainModuleNumber = 103;
             this.SubModuleNumber = 10;
-            this.MessageCode = 1042;
+            this.MessageCode = 1062;
             this.DialogFormat = DialogFormat.NoAdditionalText;
 
             this.AddParameter(elementList);
