@@ -5,7 +5,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
     using torneTec.SystemDesk.ImportExportBasics;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.VariantCoding;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
@@ -16,16 +15,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
     using System.Linq;
     using torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization;
 
-    /// <summary>
-    /// Holds information about references to entities during import (both derived 
-    /// from <see cref="EntityBase"/> and <see cref="Identifiable"/>).
-    /// </summary>
-    ///
-    /// <status>new</status>
-    internal class ThisIntermediateResults : IntermediateResults
-    {
-    }
-    
     /// <summary>
     /// Results of an internal resolution action
     /// </summary>

@@ -8,9 +8,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
     using torneTec.SystemDesk.Components;
     using torneTec.SystemDesk.ImportExportBasics;
     using torneTec.SystemDesk.Entities.HardwareSystems;
-    using torneTec.SystemDesk.Entities.Projects.RequirementManagement;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-    using torneTec.SystemDesk.Entities.Projects.RequirementManagement.RequirementsWorkbench;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -57,6 +55,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
             // export starts as if no element had been written yet.
             SystemDeskExportPlugin.IsFirstElement = true;
             this.fillChildExcludeList = true;
+            this.fileSelector = new ThisExportTargetFileSelector(this);
             this.fileSelector.Filter = SDFormatResources.ExportFileFilter;
             this.name = "SystemDeskExport";
 

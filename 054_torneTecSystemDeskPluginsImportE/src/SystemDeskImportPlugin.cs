@@ -10,9 +10,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
     using torneTec.SystemDesk.Components;
     using torneTec.SystemDesk.ImportExportBasics;
     using torneTec.SystemDesk.Entities.HardwareSystems;
-    using torneTec.SystemDesk.Entities.Projects.RequirementManagement;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-    using torneTec.SystemDesk.Entities.Projects.RequirementManagement.RequirementsWorkbench;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
     using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -29,7 +27,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
     using SDEntities = torneTec.SystemDesk.Entities;
 
     using System.Security.Cryptography;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.HyperLinks;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 
     /// <summary>
@@ -37,7 +34,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
     /// </summary>
     ///
     /// <status>new</status>
-    public class SystemDeskImportPlugin : ImportBase
+    public partial class SystemDeskImportPlugin : ImportBase
     {
         /// <summary>
         /// The hint and the selected ECU start unset; CanImport and HandleEcuConfiguration fill

@@ -26,7 +26,6 @@ using torneTec.SystemDesk.ImportExport.SystemDeskFormat.Messages;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using DataType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
-using torneTec.SystemDesk.Entities.OperatingSystems;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
 {

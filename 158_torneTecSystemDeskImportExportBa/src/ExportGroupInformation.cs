@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.ImportExportBasics
     /// <summary>
     /// A group of entities that an export writes into one file.
     /// </summary>
-    public class ExportGroupInformation
+    public partial class ExportGroupInformation
     {
         private readonly string fileName;
         private readonly List<EntityBase> entityList = new List<EntityBase>();

@@ -3,7 +3,7 @@ namespace torneTec.SystemDesk.ImportExportBasics
     /// <summary>
     /// Asks for the file an export writes to.
     /// </summary>
-    public abstract class ExportTargetFileSelector
+    public abstract partial class ExportTargetFileSelector
     {
         /// <summary>The plug-in this selector works for.</summary>
         protected ExportBase parent;

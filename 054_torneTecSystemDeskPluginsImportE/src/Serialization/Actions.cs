@@ -7,9 +7,7 @@ using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Entities.HardwareSystems;
-using torneTec.SystemDesk.Entities.Projects.RequirementManagement;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.Projects.RequirementManagement.RequirementsWorkbench;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation;
@@ -29,7 +27,6 @@ using System.Xml;
 using System.Security.Cryptography;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using System.Xml.Schema;
-using torneTec.SystemDesk.Entities.SoftwareSystems.HyperLinks;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
 {

@@ -1,9 +1,6 @@
-using torneTec.SystemDesk.Common;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.ComponentExtension;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Plugins.ImportExport.Exceptions;
 using System.Collections.Generic;
 using System.Xml;
 

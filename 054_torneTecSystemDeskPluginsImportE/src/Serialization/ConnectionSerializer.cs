@@ -1,20 +1,10 @@
 using System.Xml;
 using torneTec.Common;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Enum;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.SoftwareSystems.HeritageElement;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
-using torneTec.SystemDesk.Entities.SoftwareSystems.SwArchitecture;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataType;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Constant;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
-using torneTec.SystemDesk.Entities.TargetBuilds;
-using torneTec.SystemDesk.Entities.TargetBuilds.Core;
-using torneTec.SystemDesk.Entities.TargetBuilds.ConfigurationEntity;
-using torneTec.SystemDesk.Entities.EntityFoundation.VariableDescription;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.TextDescriptions;
 
 
 

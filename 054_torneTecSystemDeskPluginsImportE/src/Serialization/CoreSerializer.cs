@@ -6,42 +6,10 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using System.Reflection;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.EntityFoundation.AttributedElements;
 using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
-using torneTec.SystemDesk.Entities.EntityFoundation.Variables;
-using torneTec.SystemDesk.Entities.EntityFoundation.ModelingXml;
-using torneTec.SystemDesk.Entities.EntityFoundation.UserInterface;
-using torneTec.SystemDesk.Entities.EntityFoundation.Runtime;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.VC;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.InterpolationMethods;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.ArrayOrientations;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.AutomaticCodeConversions;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.GeneratedVariables;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.MATLAB;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Linker;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware;
-using torneTec.SystemDesk.Entities.Projects.SharedCommunicationInterfaces;
-using torneTec.SystemDesk.Entities.Implementations.CommunicationConfiguration.HostServiceComponent;
-using torneTec.SystemDesk.Entities.Projects.Topologies.Nodes;
-using torneTec.SystemDesk.Entities.Projects.Topologies.Nodes.ECUDeploymentLight;
-using torneTec.SystemDesk.Entities.Projects.Topologies.Nodes.ECUDeploymentLight.Variables;
-using torneTec.SystemDesk.Entities.Projects.Topologies.Nodes.ECUDeploymentLight.Tasks;
-using torneTec.SystemDesk.Entities.GlobalLinker;
-using torneTec.SystemDesk.Entities.GlobalLinker.CustomAttributes;
-using torneTec.SystemDesk.Entities.PhysicalUnits;
-using torneTec.SystemDesk.Entities.PhysicalUnits.Tables;
-using torneTec.SystemDesk.Entities.BaseUnits.CalibrationClasses;
-using torneTec.SystemDesk.Entities.BaseUnits;
-using torneTec.SystemDesk.Entities.ModelInformation;
-using torneTec.SystemDesk.Entities.BuildProcess;
-using torneTec.SystemDesk.Entities.ModelComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
-using torneTec.SystemDesk.Entities.Versioning;
-using torneTec.SystemDesk.Entities.Projects.Topologies.Plugin;
-using torneTec.SystemDesk.Entities.Projects.ApplicationSoftware.Compiler.CFamily;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization {
   /// <summary>
@@ -141,9 +109,9 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       ReadHelper.ConvertLFToCR(ref s);
 
       //Attach descripiton
-      if (entity is torneTec.SystemDesk.Entities.EntityFoundation.Variables.Function ||
+      if (entity.GetType().ToString() == "torneTec.SystemDesk.Entities.EntityFoundation.Variables.Function" ||
           entity is EntityPart || //AR File Name tag is missing
-          entity is torneTec.SystemDesk.Entities.Projects.Topologies.Nodes.ECUDeploymentLight.Tasks.InterruptSource || //hardwareNodeName is missing
+          entity.GetType().ToString() == "torneTec.SystemDesk.Entities.Projects.Topologies.Nodes.ECUDeploymentLight.Tasks.InterruptSource" || //hardwareNodeName is missing
           entity.GetType().ToString() == "torneTec.SystemDesk.Entities.Implementations.CommunicationConfiguration.HostServiceComponent.ConnectionConfiguration") {
         //Fix bug; generate description NullReferenceException
         entity.TrySetDescription("###");

@@ -2,11 +2,8 @@ using System.Xml;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Relations;
-using torneTec.SystemDesk.ImportExportBasics.ProgressReporter;
 
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.EntityFoundation.Relations.MultipleRelations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 

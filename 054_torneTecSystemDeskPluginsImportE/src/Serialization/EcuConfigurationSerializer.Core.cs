@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using torneTec.SystemDesk.Entities;
 
 using torneTec.SystemDesk.ImportExportBasics;
-using torneTec.SystemDesk.ImportExportBasics.ProgressReporter;
 
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Relations;
-using torneTec.SystemDesk.Entities.EntityFoundation.Relations.MultipleRelations;
 
 
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;

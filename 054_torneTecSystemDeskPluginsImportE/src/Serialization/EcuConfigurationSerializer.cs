@@ -9,7 +9,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 	using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-	using torneTec.SystemDesk.Entities.EntityFoundation.Systems;
 	using System.Windows.Forms;
 	using System.Xml;
 

@@ -5,7 +5,6 @@ using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Systems;
-using torneTec.SystemDesk.Entities.Interfaces;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
@@ -21,7 +20,6 @@ using torneTec.SystemDesk.ImportExport.SystemDeskFormat.Messages;
 using System.IO;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Components.BarKeeper;
 using System.Collections.Generic;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
@@ -208,8 +206,8 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 			// export continues with the same name.
 			if ((fileName == null) || (fileName.Length == 0))
 			{
-				DialogResultCode result;
-				MessageForwarder.SubmitDisplay(new UnconfiguredGroup(), out result);
+				DialogResultCode result = DialogResultCode.None;
+				MessageForwarder.SubmitDisplay(new UnconfiguredGroup(), ref result);
 
 				if (result == DialogResultCode.Cancel)
 				{

@@ -1,7 +1,6 @@
 using System.Xml;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
-using torneTec.SystemDesk.Entities.CommonMetaEntities.Interfaces;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
 {

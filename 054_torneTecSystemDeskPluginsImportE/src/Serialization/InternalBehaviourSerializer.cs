@@ -5,9 +5,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using SerializationDeserialization.EntityFoundation;
 using System.Reflection;
-using torneTec.SystemDesk.Entities.Systems.SoftwareModules.ModuleImplementation;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
 {

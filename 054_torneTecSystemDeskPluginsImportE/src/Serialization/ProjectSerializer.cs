@@ -7,20 +7,10 @@ using System.Collections.Generic;
 
 
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.EditFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.DataFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.ModelData;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types.AtomicSoftwareComponents;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types.DataAndSizeConstraints;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types.Hardware;
-using torneTec.SystemDesk.Entities.EntityFoundation.Types.Hardware.ECUResources;
-using torneTec.SystemDesk.Entities.Platforms;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Systems;
-using torneTec.SystemDesk.Entities.Systems.TreeNodes;
 
 
 
@@ -32,7 +22,6 @@ using torneTec.SystemDesk.Core;
 
 
 
-using torneTec.SystemDesk.Entities.EntityFoundation.Types.DataAndSizeConstraints.Computations;
 
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization

@@ -2,14 +2,11 @@ using System;
 using System.Reflection;
 using System.Xml;
 
-using torneTec.SystemDesk.Entities.EcuConfigurations.Analysis;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-using torneTec.SystemDesk.ImportExportBasics.FormatHandling;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
 {

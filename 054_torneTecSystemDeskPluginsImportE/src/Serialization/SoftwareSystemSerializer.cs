@@ -1,8 +1,5 @@
-using torneTec.SystemDesk.Common;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.ComponentExtension;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Plugins.ImportExport.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using System.Collections.Generic;
 using System.Xml;

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.Common.MessageHandler.MessageService.Export;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
 {

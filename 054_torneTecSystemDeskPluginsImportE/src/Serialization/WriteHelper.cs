@@ -6,49 +6,17 @@ using System.Reflection;
 using System.Collections;
 using System.Windows.Forms;
 using System.Globalization;
-using torneTec.Common.Basics;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.ImportExport;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.ExportUnit;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PreCompilation;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
-using torneTec.SystemDesk.Entities.ComponentInteractionSupport.Components;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Contracts;
-using torneTec.SystemDesk.Entities.Constraints.Core;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Entities.EntityFoundation.Links;
-using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.TypeContainers;
-using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.TypeUsings;
-using torneTec.SystemDesk.Entities.Attributes.Model;
-using torneTec.SystemDesk.Entities.Attributes.Core;
-using torneTec.SystemDesk.Entities.Behaviors.Scripting.Components;
-using torneTec.SystemDesk.Entities.Behaviors.Scripting.Graphs;
-using torneTec.SystemDesk.Entities.Behaviors.Common.Core;
-using torneTec.SystemDesk.Entities.ComponentInteractionSupport.InterfaceTemplates;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TypeDefs.Indexable;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TypeDefs.Structured;
-using torneTec.SystemDesk.Entities.SoftwareSystems.TypeDefs.Basic;
-using torneTec.SystemDesk.Entities.Constraints.Preferences;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Quantities;
-using torneTec.SystemDesk.Entities.SoftwareSystems.FilesAndFolders;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.Encoding;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.Encoding.Conversions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.Encoding.Exceptions;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ApplicationSoftware.Compilation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ApplicationSoftware.HardInfoLinks;
-using torneTec.SystemDesk.Entities.Systems.TreeNodes;
 
 namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization
 {
-    #region ValueSerialization
-    internal delegate void WriteDelegateExclude(object obj, XmlWriter xwr, Dictionary<EntityBase, int> exclude);
-    internal delegate void WriteDelegate(object obj, XmlWriter xwr);
-    #endregion
-
     internal class WriteHelper
     {
 

@@ -16,5 +16,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
         DisabledLibraryReference,
 
         LibraryReference,
+
+        /// <summary>
+        /// The names the SystemDesk format serializers test for a type the part holds itself.
+        /// </summary>
+        Embedded = LocalType,
+        Own = LocalType,
+        Entity = LocalType,
+        Empty = LocalType,
     }
 }

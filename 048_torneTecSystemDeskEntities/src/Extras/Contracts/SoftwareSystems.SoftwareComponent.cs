@@ -72,7 +72,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     {
     }
 
-    public interface IReadOnlySelectorValueCollection
+    public partial interface IReadOnlySelectorValueCollection
     {
     }
 

@@ -9,10 +9,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.OpenFileDial
     using System.Windows.Forms.VisualStyles;
     using torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization;
     using torneTec.SystemDesk.Components;
-    using torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.OpenFileDialogSDFormat.Serialization;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.Namespaces;
     using torneTec.SystemDesk.Entities.EntityFoundation;
-    using torneTec.SystemDesk.Entities.EntityFoundation.Kernel;
     using torneTec.SystemDesk.Entities.Projects;
     
     /// <summary>
