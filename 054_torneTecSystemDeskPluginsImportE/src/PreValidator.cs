@@ -31,9 +31,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
       ExportGroupInformation s = new ExportGroupInformation( parent.FileName );
       s.EntityList.Add( entityToExport );
       bool b = ValidateGroup( s );
-      // Removing nested entries runs only after validation, so the checks still see every selected
-      // entry, including ones a selected parent already covers.
-      this.FilterShelterdChildsInGroup( s );
       return b;
     }
 
@@ -43,6 +40,9 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
       // reported in a single pass.
       bool b = ValidateNoUntenedLocalTypes( groupExport );
       b &= ValidateArSystemLimitation( groupExport );
+      // Removing nested entries runs only after validation, so the checks still see every selected
+      // entry, including ones a selected parent already covers.
+      this.FilterShelterdChildsInGroup( groupExport );
       return b;
     }
 
