@@ -29,7 +29,6 @@ namespace torneTec.Examples
                 Console.Error.WriteLine("usage: 054 export|import|roundtrip|preview file.sdxml [...]");
                 return 1;
             }
-            EntityBase.Pool = new FallbackpoolInternal();
             string file = Path.GetFullPath(args[1]);
             switch (args[0])
             {
@@ -70,6 +69,7 @@ namespace torneTec.Examples
         private static bool Import(string file)
         {
             Project project = new Project { Name = "Target" };
+            EntityBase.Pool = new FallbackpoolInternal();
             SystemDeskImportPlugin plugin = new SystemDeskImportPlugin();
             plugin.ImportTarget = project.ProjectLibrary;
             plugin.ProjectRoot = project;

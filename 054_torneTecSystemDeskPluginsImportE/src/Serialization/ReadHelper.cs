@@ -257,7 +257,8 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       System.Type listType = list.GetType();
       do
       {
-        info = listType.GetMethod("InternalAdd", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+        info = Array.Find(listType.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance),
+          m => m.Name == "InternalAdd" && m.GetParameters().Length == 2 && m.GetParameters()[1].ParameterType == typeof(bool));
         if (info == null)
         {
           listType = listType.BaseType;

@@ -103,8 +103,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat {
 		}
 
 		/// <summary>
-		/// Calls made on the class type get null here. Calls made through IPool go to the explicit
-		/// version below, which throws.
+		/// Calls made on the class type and through IPool (the explicit version below) get null here.
 		/// </summary>
 		public IList<T1> GetList<T1>(string @where) {
 			return null;
@@ -209,11 +208,11 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat {
 		/// The explicit interface version is what callers reach through IPool.
 		/// </summary>
 		IList<T1> IPool.GetList<T1>(string @where) {
-			throw new System.Exception("The method or operation is not implemented.");
+			return GetList<T1>(@where);
 		}
 
 		System.Collections.Generic.ICollection<T1> IPool.GetCollection<T1>(System.Type collectionType, string @where) {
-			throw new System.Exception("The method or operation is not implemented.");
+			return GetCollection<T1>(collectionType, @where);
 		}
 
 		public bool IsMarkedForDeletion(Guid id)
