@@ -18,6 +18,7 @@ namespace torneTec.Examples
     ///   054 export out.sdxml [folder] [dataType]   made-up project: library folder with a data type, exported
     ///   054 import in.sdxml                        imports into a new project's library, prints what it holds
     ///   054 roundtrip out.sdxml [folder] [dataType] export, then import into a new project
+    ///   054 merge in.sdxml                         imports twice into one project: the second import replaces
     ///   054 preview in.sdxml [filter...]           the open dialog's preview tree (XmlTree, filter default Name)
     /// </summary>
     public static class Part054
@@ -35,9 +36,11 @@ namespace torneTec.Examples
                 case "export":
                     return Export(file, args) ? 0 : 2;
                 case "import":
-                    return Import(file) ? 0 : 2;
+                    return Import(file, null) != null ? 0 : 2;
                 case "roundtrip":
-                    return Export(file, args) && Import(file) ? 0 : 2;
+                    return Export(file, args) && Import(file, null) != null ? 0 : 2;
+                case "merge":
+                    return Import(file, Import(file, null)) != null ? 0 : 2;
                 case "preview":
                     return Preview(file, args);
                 default:
@@ -66,9 +69,13 @@ namespace torneTec.Examples
             return done && !plugin.ErrorAborted;
         }
 
-        private static bool Import(string file)
+        /// <summary>Imports the file into the project's library (a new project for null); null when it failed.</summary>
+        private static Project Import(string file, Project project)
         {
-            Project project = new Project { Name = "Target" };
+            if (project == null)
+            {
+                project = new Project { Name = "Target" };
+            }
             EntityBase.Pool = new FallbackpoolInternal();
             SystemDeskImportPlugin plugin = new SystemDeskImportPlugin();
             plugin.ImportTarget = project.ProjectLibrary;
@@ -79,7 +86,7 @@ namespace torneTec.Examples
             bool done = plugin.DoImportNonInteractive(null, ref messages);
             Console.WriteLine("import " + (done ? "done" : "failed") + "; imported: " + Describe(plugin.ImportedEntity as EntityBase));
             Print(project.ProjectLibrary, "  ");
-            return done;
+            return done ? project : null;
         }
 
         private static int Preview(string file, string[] args)

@@ -519,6 +519,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
                             break;
                         default:
                             SDFelementRead = false;
+                            reader.Skip();
                             break;
 
                     }
