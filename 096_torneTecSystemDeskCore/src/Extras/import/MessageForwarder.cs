@@ -21,23 +21,5 @@ namespace torneTec.SystemDesk.Core
                 RemoveContext();
             }
         }
-
-        /// <summary>Submits and shows the message below <paramref name="parent"/> (the current context when null).</summary>
-        public static DialogResultCode SubmitDisplay(BaseMessage message, IMessage parent)
-        {
-            if (parent == null)
-            {
-                return SubmitDisplay(message);
-            }
-            SetContext(parent);
-            try
-            {
-                return SubmitDisplay(message);
-            }
-            finally
-            {
-                RemoveContext();
-            }
-        }
     }
 }
