@@ -6,6 +6,7 @@ using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

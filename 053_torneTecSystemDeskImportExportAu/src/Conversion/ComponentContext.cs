@@ -21,6 +21,10 @@ using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
+using AtomicSoftwareComponentNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.AtomicSoftwareComponentNode;
+using CompositionNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.CompositionNode;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
+using SoftwareComponentNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.SoftwareComponentNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

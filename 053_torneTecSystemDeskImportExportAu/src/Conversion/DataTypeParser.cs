@@ -11,6 +11,9 @@ using System;
 
 using System.Linq;
 using System.Xml;
+using InternalBehaviourNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.InternalBehaviourNode;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
+using ScalingNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ScalingNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -14,6 +14,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using ApplicationError = torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ApplicationError;
 using CalibrationParameterKind = torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationParameterKind;
+using SenderReceiverInterfaceNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.SenderReceiverInterfaceNode;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 /// <summary>
 /// Builds interface elements during import and keeps their cross references in lists, so they can

@@ -18,6 +18,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using System;
+using InternalBehaviourNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.InternalBehaviourNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

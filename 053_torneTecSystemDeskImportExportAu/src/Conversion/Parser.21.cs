@@ -4,6 +4,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using System;
 using System.Xml;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -5,6 +5,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Exceptions;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using System.Xml;
+using CompositionNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.CompositionNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

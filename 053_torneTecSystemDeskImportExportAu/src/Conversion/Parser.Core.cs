@@ -32,38 +32,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
     internal partial class Parser
     {
-        /// <summary>
-        /// Owning importer. It supplies the shared reader helpers, the conversion context, progress
-        /// reporting and error reporting that every method here uses.
-        /// </summary>
-        ArBasicsImport parent;
-
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a frame reference (i.e. FrameTriggering.frameRef = FrameRef)
-        /// </summary>
-        internal List<DelayedReference> FrameTriggeringframeRef = new List<DelayedReference>();
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a written variable reference (i.e. RunnableEntity.writtenVariableRef = WrittenVariableRef)
-        /// </summary>
-        internal List<DelayedReference> RunnableEntitywrittenVariableRef = new List<DelayedReference>();
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a default block reference (i.e. SwcNvBlockNeeds.defaultBlockRef = DefaultBlockRef)
-        /// </summary>
-        internal List<DelayedReference> SwcNvBlockNeedsdefaultBlockRef = new List<DelayedReference>();
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a mirror block reference (i.e. SwcNvBlockNeeds.mirrorBlockRef = MirrorBlockRef)
-        /// </summary>
-        internal List<DelayedReference> SwcNvBlockNeedsmirrorBlockRef = new List<DelayedReference>();
-
-        /// <summary>
-        /// See detailed description in lower entity, i.e. package
-        /// </summary>
-        private ArConversionContext context
-        {
-            // Always read through the parent, so this parser uses whatever context the importer
-            // currently holds and never keeps its own copy.
-            get { return parent.ConversionContext; }
-        }
+        // The owning importer, the context and the delayed-reference lists are declared once, in Parser.cs.
 
         /// <summary>
         /// Parses a AUTOSAR xml WaitPoint element and creates the respective entity (DSE_SW.InternalBehaviour.WaitPoint)

@@ -15,6 +15,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.Core;
+using ByteOrderEnum = torneTec.SystemDesk.Entities.Communication.ByteOrderEnum;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication
 {

@@ -15,6 +15,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Systems;
+using ArDistributor = torneTec.SystemDesk.ImportExport.AutosarImport.Distribution.ArDistributor;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 {

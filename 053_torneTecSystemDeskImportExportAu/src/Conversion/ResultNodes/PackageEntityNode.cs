@@ -11,6 +11,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using ArDistributor = torneTec.SystemDesk.ImportExport.AutosarImport.Distribution.ArDistributor;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
  {
