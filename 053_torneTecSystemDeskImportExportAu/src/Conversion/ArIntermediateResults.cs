@@ -5,8 +5,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
-using ArBasicsImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

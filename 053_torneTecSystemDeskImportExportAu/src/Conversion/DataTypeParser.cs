@@ -2,17 +2,18 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.GenericAutosarPackages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
-using torneTec.SystemDesk.Services;
 using System;
 
 using System.Linq;
 using System.Xml;
+using InternalBehaviourNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.InternalBehaviourNode;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
+using ScalingNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ScalingNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -8,13 +8,13 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
-using torneTec.SystemDesk.Entities.TestSoftwareSystems;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using ApplicationError = torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ApplicationError;
 using CalibrationParameterKind = torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationParameterKind;
+using SenderReceiverInterfaceNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.SenderReceiverInterfaceNode;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 /// <summary>
 /// Builds interface elements during import and keeps their cross references in lists, so they can

@@ -8,7 +8,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using torneTec.SystemDesk.Entities.SoftwareSystems.BehaviorElements;
+using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

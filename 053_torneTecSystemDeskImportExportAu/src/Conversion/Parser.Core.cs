@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Xml;
 
-using torneTec.SystemDesk.Commons;
 using DSE = torneTec.SystemDesk.Entities;
 using DSE_SW = torneTec.SystemDesk.Entities.SoftwareSystems;
 using DSE_MD = torneTec.SystemDesk.Entities.Modelling;
@@ -23,50 +22,17 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 
-using torneTec.SystemDesk.ModelNavigation;
 
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 using EVRALIX_TOPOLOGYFILEPARSER = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParser;
 using EVRALIX_TOPOLOGYFILEPARSERHELPER = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParserHelper;
 using EVRALIX_TOPOLOGYFILEPARSERVISITOR = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParserVisitor;
-using torneTec.SystemDesk.Entities.Lin;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
     internal partial class Parser
     {
-        /// <summary>
-        /// Owning importer. It supplies the shared reader helpers, the conversion context, progress
-        /// reporting and error reporting that every method here uses.
-        /// </summary>
-        ArBasicsImport parent;
-
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a frame reference (i.e. FrameTriggering.frameRef = FrameRef)
-        /// </summary>
-        internal List<DelayedReference> FrameTriggeringframeRef = new List<DelayedReference>();
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a written variable reference (i.e. RunnableEntity.writtenVariableRef = WrittenVariableRef)
-        /// </summary>
-        internal List<DelayedReference> RunnableEntitywrittenVariableRef = new List<DelayedReference>();
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a default block reference (i.e. SwcNvBlockNeeds.defaultBlockRef = DefaultBlockRef)
-        /// </summary>
-        internal List<DelayedReference> SwcNvBlockNeedsdefaultBlockRef = new List<DelayedReference>();
-        /// <summary>
-        /// List of unhandled DelayedReference objects that express a mirror block reference (i.e. SwcNvBlockNeeds.mirrorBlockRef = MirrorBlockRef)
-        /// </summary>
-        internal List<DelayedReference> SwcNvBlockNeedsmirrorBlockRef = new List<DelayedReference>();
-
-        /// <summary>
-        /// See detailed description in lower entity, i.e. package
-        /// </summary>
-        private ArConversionContext context
-        {
-            // Always read through the parent, so this parser uses whatever context the importer
-            // currently holds and never keeps its own copy.
-            get { return parent.ConversionContext; }
-        }
+        // The owning importer, the context and the delayed-reference lists are declared once, in Parser.cs.
 
         /// <summary>
         /// Parses a AUTOSAR xml WaitPoint element and creates the respective entity (DSE_SW.InternalBehaviour.WaitPoint)

@@ -1,18 +1,13 @@
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
 	using torneTec.Common.MessageHandler;
-	using torneTec.SystemDesk.Entities.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.CustomAttributes;
 	using torneTec.SystemDesk.Entities.EntityFoundation;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
-	using torneTec.SystemDesk.Entities.Interfaces;
-	using torneTec.SystemDesk.Entities.MessageExceptions;
 	using torneTec.SystemDesk.Entities.SoftwareSystems;
 	using torneTec.SystemDesk.Entities.SoftwareSystems.Exceptions;
-	using torneTec.SystemDesk.Entities.SoftwareSystems.ImplementationDataTypes;
-	using torneTec.SystemDesk.Entities.Units;
 	using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 	using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 	using torneTec.SystemDesk.ImportExportBasics;
@@ -23,7 +18,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 	using System.Text;
 	using System.Xml;
 	using System.Xml.Schema;
-	using SensorActuatorSwc = torneTec.SystemDesk.Entities.SoftwareSystems.SensorActuatorSwc;
 	using SoftwareComponent = torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 	
 	/// <summary>
@@ -74,6 +68,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
 		private readonly ArDataTypeImport dataTypeImport;
 		private AutosarImportPlugin parent;
+		private bool ignoreDTD;
+		private bool ignoreScheme;
 
 		static internal SoftwareComponent.AtomicSoftwareComponentType AswcDummy = new SoftwareComponent.AtomicSoftwareComponentType(OrDummy);
 
@@ -119,8 +115,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 			ArImportFileSelector fileSelector = this.parent.ImportFileSelector as ArImportFileSelector;
 			if (fileSelector != null)
 			{
-				bool ignoreDTD = fileSelector.IgnoreDTD;
-				bool ignoreScheme = fileSelector.IgnoreScheme;
+				this.ignoreDTD = fileSelector.IgnoreDTD;
+				this.ignoreScheme = fileSelector.IgnoreScheme;
 			}
 
 			if (importFiles == null || importFiles.Length == 0 || importFiles[0] == null)
@@ -139,6 +135,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 				defaultSettings.IgnoreComments = true;
 				defaultSettings.IgnoreWhitespace = true;
 				defaultSettings.ValidationType = ValidationType.None;
+				defaultSettings.DtdProcessing = this.ignoreDTD ? DtdProcessing.Ignore : DtdProcessing.Prohibit;
 				XmlReader reader = XmlReader.Create(importFile, defaultSettings);
 				try
 				{
@@ -260,6 +257,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
 			// The schema is registered under the namespace found in the file. An unknown namespace
 			// still uses the 2.0.0 SP3 schema name, which can make validation fail.
+			settings.DtdProcessing = this.ignoreDTD ? DtdProcessing.Ignore : DtdProcessing.Prohibit;
+			if (this.ignoreScheme)
+			{
+				settings.IgnoreComments = true;
+				settings.IgnoreWhitespace = true;
+				return settings;
+			}
 			settings.Schemas.Add(schema, plugInDir);
 			settings.ValidationType = ValidationType.Schema;
 			settings.ValidationEventHandler += new ValidationEventHandler(this.SchemaErrorHandler);
@@ -1120,7 +1124,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 			// Anything not matched above produces two messages: a generic one, and one with the
 			// exception message and stack trace.
 			this.parent.SubmitMessage(new UnexpectedImportError(elementName, packagePath));
-			this.parent.SubmitMessage(new torneTec.SystemDesk.Core.Messages.ErrorMessage(DialogFormat.ErrorOk, e.Message + '\n' + e.StackTrace));
+			torneTec.SystemDesk.Core.RawMessage details = new torneTec.SystemDesk.Core.RawMessage(torneTec.SystemDesk.Core.Severity.Error) { DialogFormat = torneTec.SystemDesk.Core.DialogFormat.OkError };
+			details.AddParameter(e.Message + '\n' + e.StackTrace);
+			this.parent.SubmitMessage(details);
 		}
 
 		/// <summary>

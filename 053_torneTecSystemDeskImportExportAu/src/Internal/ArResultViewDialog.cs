@@ -7,12 +7,11 @@ using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Projects;
-using torneTec.SystemDesk.Entities.Utilities;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Utilities;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Libraries.Forms.Tree;
 using torneTec.SystemDesk.Libraries.Forms.Tree.NodeControls;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Utilities;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {

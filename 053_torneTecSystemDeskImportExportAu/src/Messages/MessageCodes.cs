@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Entities.BaseTypes;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
@@ -45,7 +44,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1042;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(fileName, file);
       }
     }
@@ -59,7 +58,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1044;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, file);
         this.AddParameter(message);
       }
@@ -74,7 +73,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1045;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, link);
         this.AddParameter(message);
       }
@@ -92,7 +91,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1046;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, link);
         this.AddParameter(name);
       }
@@ -111,7 +110,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1047;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(elementName);
         this.AddParameter(ownerPath);
@@ -132,7 +131,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1049;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(fileName, link);
         this.AddParameter(message);
       }
@@ -150,7 +149,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1050;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, link);
         this.AddParameter(constantName);
       }
@@ -165,7 +164,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1051;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos,link);
         this.AddParameter(elementName);
         this.AddParameter(name);
@@ -185,7 +184,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1052;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
       }
     }
 
@@ -201,7 +200,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1053;
-        this.DialogFormat = DialogFormat.Question;
+        this.DialogFormat = DialogFormat.ButtonYes;
       }
     }
 
@@ -235,7 +234,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1055;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(elementName);
         this.AddParameter(shortName);
@@ -256,7 +255,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1056;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(EntryType);
       }
     }
@@ -274,7 +273,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1057;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(triggeringName);
         this.AddParameter(channelName);
         this.AddParameter(triggeringType);
@@ -290,7 +289,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1058;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(controllerName);
         this.AddParameter(connectorName);
       }
@@ -308,7 +307,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1059; 
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(TypeName);
         this.AddParameter(ElementName);
       }
@@ -323,7 +322,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1060;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(LinType);
         this.AddParameter(FrameName);
       }
@@ -358,7 +357,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1063;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(affectedSystem,systemLink);
       }
     }
@@ -375,7 +374,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1065;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(position,positionLink);
         this.AddParameter(arrayDataType);
         this.AddParameter(elementDataType);
@@ -391,7 +390,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort) 103;
         this.SubModuleNumber = (ushort) 10;
         this.MessageCode = (ushort) 1066;
-        this.DialogFormat = DialogFormat.Error;
+        this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(baseTypeRef);
         this.AddParameter(ownerName);
@@ -477,7 +476,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         this.MainModuleNumber = (ushort)103;
         this.SubModuleNumber = (ushort)10;
         this.MessageCode = (ushort)1071;
-        this.DialogFormat = DialogFormat.Warning;
+        this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, fileLink);
         // Each entity is turned into a "url" link so the message can navigate to that object; the
         // link is reused for three parameters in turn.

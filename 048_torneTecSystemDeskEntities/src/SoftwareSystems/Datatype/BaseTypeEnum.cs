@@ -68,6 +68,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         SQWord,
         UQWord,
         BaseTypeOpaque = opaque,
-        String_UTF8
+        String_UTF8,
+
+        /// <summary>
+        /// 64-bit integers, derived and Unicode string types of AUTOSAR base types.
+        /// </summary>
+        sint64 = SQWord,
+        uint64 = UQWord,
+        derived,
+        unicode2string
     }
 }

@@ -12,10 +12,10 @@ using torneTec.SystemDesk.Libraries.Forms.Tree;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Properties;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
-using torneTec.SystemDesk.ImportExport.AutosarImport.Lock;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Systems;
+using ArDistributor = torneTec.SystemDesk.ImportExport.AutosarImport.Distribution.ArDistributor;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 {

@@ -46,5 +46,16 @@ namespace torneTec.SystemDesk.Core
             }
             return uri.IsFile ? uri.LocalPath : Uri.UnescapeDataString(uri.AbsolutePath);
         }
+
+        /// <summary>
+        /// The URI of <paramref name="fileName"/> below <paramref name="root"/> (none when empty): a file
+        /// URI for a rooted path, a relative URI otherwise, so that <see cref="GetVersionControlFileFromUri"/>
+        /// gives the path back.
+        /// </summary>
+        public static Uri GetVersionControlFileUri(string root, string fileName)
+        {
+            string path = string.IsNullOrEmpty(root) ? fileName : Path.Combine(root, fileName);
+            return Path.IsPathRooted(path) ? new Uri(path) : new Uri(path, UriKind.Relative);
+        }
     }
 }

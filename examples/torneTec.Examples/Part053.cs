@@ -1,0 +1,97 @@
+using System;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.ImportExport.AutosarImport;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
+
+namespace torneTec.Examples
+{
+    /// <summary>
+    /// Part 053 (AUTOSAR import plug-in): the import host creates the plug-in, hands it the file
+    /// without dialogs and lets its converter read the file into intermediate results; the
+    /// resulting tree is printed (node kind, name, and base type and limits of data types).
+    /// Usage: 053 file.arxml [more files...]
+    /// </summary>
+    public static class Part053
+    {
+        public static int Run(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.WriteLine("usage: 053 file.arxml [more files...]");
+                return 1;
+            }
+            Project project = new Project();
+            project.Name = "Example";
+
+            LibraryFolder library = project.ProjectLibrary as LibraryFolder;
+
+            // The host offers the plug-in for the project library, then starts it there.
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            if (!plugin.CanImport(library, null))
+            {
+                Console.WriteLine("the plug-in cannot import into {0}", library.Name);
+                return 2;
+            }
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = library;
+            plugin.Interactive = false;
+            plugin.ImportFileSelector.SelectedFiles = args;
+
+            // The host's import run: the plug-in's file selector (no dialog), converter, result
+            // viewer (every element preselected, no dialog) and distributor into the project.
+            plugin.PreselectAll = true;
+            bool distributed = plugin.DoImport(null);
+            ArIntermediateResults results = plugin.ArIntermediateResults;
+            Print(results.RootNode, 0);
+            Console.WriteLine("distributed: {0}", distributed);
+            PrintFolder(library, 0);
+            foreach (Package package in project.RootPackage.SubPackages)
+            {
+                foreach (PackageGroup group in package.Groups)
+                {
+                    Console.WriteLine("package {0}, group {1}: {2} element(s)", package.Name, group.Name, group.PackageElements.Count);
+                }
+            }
+            return distributed ? 0 : 3;
+        }
+
+        private static void PrintFolder(LibraryFolder folder, int depth)
+        {
+            if (folder == null)
+            {
+                return;
+            }
+            Console.WriteLine(new string(' ', depth * 2) + "folder " + folder.Name);
+            foreach (DataType type in folder.DataTypes)
+            {
+                Console.WriteLine(new string(' ', depth * 2 + 2) + "data type " + type.Name + " (" + type.BaseType + ")");
+            }
+            foreach (LibraryFolder child in folder.ChildLibraryFolders)
+            {
+                PrintFolder(child, depth + 1);
+            }
+        }
+
+        private static void Print(ArResultNode node, int depth)
+        {
+            foreach (ArResultNode child in node.Children)
+            {
+                string line = new string(' ', depth * 2) + child.GetType().Name + " " + child.Name;
+                DataType type = child.Entity as DataType;
+                if (type != null)
+                {
+                    // Limits that only repeat the range of the base type are dropped by the import.
+                    line += " (" + type.BaseType + ")";
+                    if (type.MinValue.HasValue && type.MaxValue.HasValue)
+                    {
+                        line += " " + type.MinValue.Value.Value + ".." + type.MaxValue.Value.Value;
+                    }
+                }
+                Console.WriteLine(line);
+                Print(child, depth + 1);
+            }
+        }
+    }
+}
