@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.HardwareSystems;
+using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
@@ -19,6 +23,8 @@ namespace torneTec.Examples
     ///   054 import in.sdxml                        imports into a new project's library, prints what it holds
     ///   054 roundtrip out.sdxml [folder] [dataType] export, then import into a new project
     ///   054 merge in.sdxml                         imports twice into one project: the second import replaces
+    ///   054 ecu out.sdxml                          exports an ECU configuration, imports it through the system
+    ///                                              tree's ECU node (the import goes into the node's system)
     ///   054 preview in.sdxml [filter...]           the open dialog's preview tree (XmlTree, filter default Name)
     /// </summary>
     public static class Part054
@@ -41,6 +47,8 @@ namespace torneTec.Examples
                     return Export(file, args) && Import(file, null) != null ? 0 : 2;
                 case "merge":
                     return Import(file, Import(file, null)) != null ? 0 : 2;
+                case "ecu":
+                    return Ecu(file) ? 0 : 2;
                 case "preview":
                     return Preview(file, args);
                 default:
@@ -87,6 +95,28 @@ namespace torneTec.Examples
             Console.WriteLine("import " + (done ? "done" : "failed") + "; imported: " + Describe(plugin.ImportedEntity as EntityBase));
             Print(project.ProjectLibrary, "  ");
             return done ? project : null;
+        }
+
+        private static bool Ecu(string file)
+        {
+            EcuConfiguration configuration = new EcuConfiguration { Name = "EcuConfiguration" };
+            SystemDeskExportPlugin exporter = new SystemDeskExportPlugin { Interactive = false, FileName = file };
+            Console.WriteLine("export " + (exporter.Export(configuration) && !exporter.ErrorAborted ? "written: " + file : "failed"));
+
+            Project project = new Project { Name = "Target" };
+            ARSystem system = new ARSystem { Name = "Vehicle" };
+            project.Root.Systems.Add(system);
+            Ecu ecu = new Ecu { Name = "Ecu1" };
+            SystemEcuTreeNode node = new SystemEcuTreeNode(system, ecu);
+
+            EntityBase.Pool = new FallbackpoolInternal();
+            SystemDeskImportPlugin plugin = new SystemDeskImportPlugin { ImportTarget = ecu, ProjectRoot = project, FileName = file };
+            Console.WriteLine("can import into " + ecu.Name + " (ECU node of " + system.Name + "): " + plugin.CanImport(ecu, node));
+            MessageHelper.SubmittedMessageAdapter messages = null;
+            bool done = plugin.DoImportNonInteractive(node, ref messages);
+            Console.WriteLine("import " + (done ? "done" : "failed") + " into " + Describe(plugin.ImportTarget) + "; imported: " + Describe(plugin.ImportedEntity as EntityBase));
+            Console.WriteLine("configurations of " + ecu.Name + ": " + ((System.Collections.ICollection)ecu.EcuConfigurations).Count);
+            return done;
         }
 
         private static int Preview(string file, string[] args)

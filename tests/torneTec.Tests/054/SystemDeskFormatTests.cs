@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
@@ -141,6 +143,26 @@ namespace torneTec.Tests.P054
             // Nobody answers the replacement question: its default button (No) ends the import.
             Assert.False(Import(file, project));
             Assert.Single(project.ProjectLibrary.ChildLibraryFolders);
+        }
+
+        [Fact]
+        public void EcuConfigurationImportedThroughTheEcuNodeGoesToTheNodesSystemAndEcu()
+        {
+            string file = Path.Combine(folder, "ecu.sdxml");
+            Assert.True(Exporter(file).Export(new EcuConfiguration { Name = "EcuConfiguration" }));
+            Project project = new Project { Name = "Target" };
+            ARSystem system = new ARSystem { Name = "Vehicle" };
+            project.Root.Systems.Add(system);
+            Ecu ecu = new Ecu { Name = "Ecu1" };
+            object node = Activator.CreateInstance(Type.GetType("torneTec.SystemDesk.Components.SystemEcuTreeNode, torneTec.SystemDesk.Components.SystemView"), system, ecu);
+
+            EntityBase.Pool = new FallbackpoolInternal();
+            SystemDeskImportPlugin plugin = new SystemDeskImportPlugin { ImportTarget = ecu, ProjectRoot = project, FileName = file };
+            MessageHelper.SubmittedMessageAdapter messages = null;
+
+            Assert.True(plugin.DoImportNonInteractive(node, ref messages));
+            Assert.Same(system, plugin.ImportTarget);
+            Assert.Single((System.Collections.ICollection)ecu.EcuConfigurations);
         }
 
         [Fact]
