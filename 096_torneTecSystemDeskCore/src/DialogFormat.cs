@@ -80,5 +80,15 @@ namespace torneTec.SystemDesk.Core
         Both = Standard,
         DetailedMessageAndLog = MH.DialogFormat.TipAndLog,
         ApplicationLog = MH.DialogFormat.ShowToolLog,
+        Local = Standard,
+        MessageWindow = Standard,
+        MultiLine = Standard,
+
+        // The AUTOSAR export's names (052).
+        YesNo = ButtonYes,
+        YesNoCancel = MH.DialogFormat.YesNoCancel,
+        ThreeButtons = YesNoCancel,
+        One = ButtonOk,
+        SingleLine = Standard,
     }
 }

@@ -53,6 +53,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         /// <summary>
         /// Character string; it has the value range of uint8 (see DataTypeValue).
         /// </summary>
-        String
+        String,
+        // base types of the older generation
+        opaque,
+        OPAQUE = opaque,
+        union,
+        UNION = union,
+        enumeration,
+        dataTypeReference,
+        vfile_t,
+
+        // Types of the AUTOSAR 2.x export that this generation has no member for.
+        SintFixed32,
+        SQWord,
+        UQWord,
+        BaseTypeOpaque = opaque,
+        String_UTF8
     }
 }

@@ -184,6 +184,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Defines a measure point in open execution.
         /// </summary>
         Open = 3,
+        // older categories the validation rules exempt
+        INIT = 4,
+        SwComponentInitRunnable = INIT,
+        BACKGROUND = 5,
     }
     
     /// <summary>
@@ -278,6 +282,24 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// The older generation's name of <see cref="Undefined"/>.
         /// </summary>
         Unknown = Undefined,
+        /// <summary>
+        /// AUTOSAR 2.x: data received through an argument of the runnable.
+        /// </summary>
+        DataReceivePointByArgument = 7,
+        /// <summary>
+        /// AUTOSAR 2.x: data sent through an argument of the runnable.
+        /// </summary>
+        DataSendPointByArgument = 8,
+        /// <summary>
+        /// AUTOSAR 2.x: access to the data of an inter-runnable variable.
+        /// </summary>
+        AccessData = 9,
+        /// <summary>
+        /// AUTOSAR 2.x: access to a per-instance memory.
+        /// </summary>
+        PerInstanceMemory = 10,
+        // the access that invalidates a data element (older generation)
+        Invalidate = 11,
     }
     
     /// <summary>
@@ -310,6 +332,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Direct memory access.
         /// </summary>
         Implicit = 1,
+        /// <summary>
+        /// AUTOSAR 2.x: the runnable can enter the area.
+        /// </summary>
+        CanEnter = 2,
+        /// <summary>
+        /// AUTOSAR 2.x: the runnable runs inside the area.
+        /// </summary>
+        Within = 3,
     }
     
     /// <summary>

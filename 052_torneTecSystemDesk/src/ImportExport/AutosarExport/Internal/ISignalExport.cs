@@ -5,7 +5,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 	using torneTec.SystemDesk.Entities;
 	using torneTec.SystemDesk.Entities.Communication;
 	using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper;
+	using torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper;
     
    /// <summary>
    /// Writes I-SIGNAL elements, each with a reference to its system signal.
@@ -33,7 +33,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
 
             XmlElement packageNode = this.parent.CreateOrGetPackageStructure(entityToExport);
-            XmlElement signalNode = this.parent.CreateAndOrderXmlElement(packageNode, "I-SIGNAL", entityToExport.Name);
+            XmlElement signalNode = BasicsExport.CreateAndOrderXmlElement(packageNode, "I-SIGNAL", entityToExport.Name);
             this.parent.ExportNamedEntity(entityToExport, signalNode);
 
             if (entityToExport.SystemSignal != null)

@@ -82,7 +82,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportNmPduValue(NmPduValue entityToExport, XmlElement parentNode)
         {
-			XmlElement nmPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "NM-PDU", entityToExport.Name);
+			XmlElement nmPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "NM-PDU", entityToExport.Name);
             this.parent.ExportNamedEntity(entityToExport, nmPduNode);
 
 			if (entityToExport.SignalToPduMappings.Count > 0)
@@ -114,7 +114,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportNPduValue(NPduValue entityToExport, XmlElement parentNode)
         {
-			XmlElement nPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "N-PDU", entityToExport.Name);
+			XmlElement nPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "N-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, nPduNode);
 			// N-PDUs get no LENGTH or UNUSED-BIT-PATTERN for schemas from Autosar314 up to but not
 			// including Autosar3_2, nor for anything older than Autosar2_0. Only the named-entity
@@ -140,7 +140,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
         private void ExportSignalIPdu(SignalIPduValue entityToExport, XmlElement parentNode)
         {
-			XmlElement signalIPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "SIGNAL-I-PDU", entityToExport.Name);
+			XmlElement signalIPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "SIGNAL-I-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, signalIPduNode);
 
 			ExportIPduProperties(entityToExport, signalIPduNode);
@@ -166,12 +166,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 		/// </summary>
 		private void ExportSignalToPduMapping(ISignalToIPduMappingValue entityToExport, XmlElement parentNode)
 		{
-			XmlElement signalToIPduMappingNode = this.parent.CreateAndOrderXmlElement(parentNode, "I-SIGNAL-TO-I-PDU-MAPPING", entityToExport.Name);
+			XmlElement signalToIPduMappingNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "I-SIGNAL-TO-I-PDU-MAPPING", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, signalToIPduMappingNode);
 
 			// LSBFirst maps to MOST-SIGNIFICANT-BYTE-LAST. Every other value, MSBFirst included,
 			// maps to MOST-SIGNIFICANT-BYTE-FIRST.
-			if (entityToExport.PackingByteOrder == ByteOrderEnum.LSBFirst)
+			if (entityToExport.PackingByteOrder == ByteOrderEnum.LittleEndian)
 			{
 				Common.CreateXmlElement(signalToIPduMappingNode, "PACKING-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -197,7 +197,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 				// For Pritatro (MSBFirst) packing, the model's start position is converted by the
 				// bus helper into the signal's most significant bit, and that bit is exported. The
 				// cast assumes that the mapping's owner is a SignalIPduValue.
-				if (entityToExport.PackingByteOrder == ByteOrderEnum.MSBFirst)
+				if (entityToExport.PackingByteOrder == ByteOrderEnum.BigEndian)
 				{
 					BusImportSignalAllocation signalAllocation =
 						BusImportSignalHelper.GetSignalAllocation((int)entityToExport.StartPosition,
@@ -271,7 +271,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 					}
 					break;
 
-				case TransferPropertyType.TriggeredWithoutRepetitions:
+				case TransferPropertyType.TriggeredWithoutRepetition:
 					if (this.parent.Parent.SchemaVersion >= AutosarExportPlugin.AutosarSchemaVersion.Autosar4_2)
 					{
 						return "TRIGGERED-WITHOUT-REPETITION";
@@ -307,7 +307,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportMultiplexedIPdu(MultiplexedIPduValue entityToExport, XmlElement parentNode)
 		{
-			XmlElement multiplexedIPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "MULTIPLEXED-I-PDU", entityToExport.Name);
+			XmlElement multiplexedIPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "MULTIPLEXED-I-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, multiplexedIPduNode);
 
             this.ExportIPduProperties(entityToExport, multiplexedIPduNode);
@@ -331,7 +331,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 }
             }
 
-			if (entityToExport.SelectorFieldByteOrder == ByteOrderEnum.LSBFirst)
+			if (entityToExport.SelectorFieldByteOrder == ByteOrderEnum.LittleEndian)
 			{	
 			  Common.CreateXmlElement(multiplexedIPduNode, "SELECTOR-FIELD-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -421,7 +421,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 			// This method is called only when DynamicParts is not empty, so index 0 exists.
 			DynamicPartValue firstDynamicPart = entityToExport.DynamicParts[0];
-			if (firstDynamicPart.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LSBFirst)
+			if (firstDynamicPart.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LittleEndian)
 			{
 				Common.CreateXmlElement(segmentPositionNode, "SEGMENT-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -527,7 +527,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 }
             } 
 			
-			if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LSBFirst)
+			if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LittleEndian)
             {
 					Common.CreateXmlElement(node, "PDU-MULTIPLEXER-DATA-PART-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
             }
@@ -565,7 +565,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 				segmentPositionNode = Common.CreateXmlElement(segmentPositionsNode, "SEGMENT-POSITION", string.Empty);
 			}
 
-            if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LSBFirst)
+            if (entityToExport.PduMultiplexerDataPartByteOrder == ByteOrderEnum.LittleEndian)
 			{
                 Common.CreateXmlElement(segmentPositionNode, "SEGMENT-BYTE-ORDER", "MOST-SIGNIFICANT-BYTE-LAST");
 			}
@@ -580,7 +580,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
 		private void ExportDcmIPdu(DcmIPduValue entityToExport, XmlElement parentNode)
 		{
-            XmlElement dcmIPduNode = this.parent.CreateAndOrderXmlElement(parentNode, "DCM-I-PDU", entityToExport.Name);
+            XmlElement dcmIPduNode = BasicsExport.CreateAndOrderXmlElement(parentNode, "DCM-I-PDU", entityToExport.Name);
 			this.parent.ExportNamedEntity(entityToExport, dcmIPduNode);
 
 			this.ExportIPduProperties(entityToExport, dcmIPduNode);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Export;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
@@ -236,7 +235,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             Common.CreateXmlElement(filterNode, filterKind, System.String.Empty);
         }
 
-        string ConvertFilterKind(DataFilterKind dataFilterKind)
+        /// <summary>
+        /// Writes a data filter under the element name given (e.g. DATA-FILTER of a transmission
+        /// mode condition) with its kind as an empty child element.
+        /// </summary>
+        internal static void ExportFilter(DataFilter dataFilter, XmlElement parentNode, string elementName)
+        {
+            XmlElement filterNode = Common.CreateXmlElement(parentNode, elementName, System.String.Empty);
+            Common.CreateXmlElement(filterNode, ConvertFilterKind(dataFilter.FilterKind), System.String.Empty);
+        }
+
+        static string ConvertFilterKind(DataFilterKind dataFilterKind)
         {
             switch (dataFilterKind)
             {
@@ -321,7 +330,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     {
                         if (dataInterfaceElementEntityPart.CheckGetTarget())
                         {
-                            torneTec.SystemDesk.Entities.SoftwareSystems.Data.DataPart dataPart = value.DataInterfaceElementEntityPartTarget;
+                            DataInterfaceElementPart dataPart = value.DataInterfaceElementEntityPartTarget;
                             {
                                 if (dataPart.CheckGetDataEntityType())
                                 {
@@ -379,7 +388,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     {
                         if (dataInterfaceElementEntityPart.CheckGetTarget())
                         {
-                            torneTec.SystemDesk.Entities.SoftwareSystems.Data.DataPart dataPart = value.DataInterfaceElementEntityPartTarget;
+                            DataInterfaceElementPart dataPart = value.DataInterfaceElementEntityPartTarget;
                             {
                                 if (dataPart.CheckGetDataEntityType())
                                 {

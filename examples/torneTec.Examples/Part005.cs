@@ -1,0 +1,318 @@
+using System;
+using System.IO;
+using System.Linq;
+using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter;
+using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ScriptGeneration;
+using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Core.Scripting;
+using torneTec.SystemDesk.Core.Special;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
+using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCParameterDefTemplate;
+using torneTec.SystemDesk.DomainModel.Ecuc;
+
+namespace torneTec.Examples
+{
+    /// <summary>
+    /// Does the modelling tool's part for 005.
+    /// convert (J3): registers the host services the module converter asks for (application folders, Python
+    /// scripting service), reads the two module definitions from their ARXML files (the tool's model) and does
+    /// what the module converter part does for GenerateConversionFile and its reload (the part itself can't
+    /// load here: its context menu is WPF): its script creator writes the conversion script between the
+    /// definitions among the user's conversion scripts, its IronPython handling loads the script and makes the
+    /// conversion. Prints the script and the conversion it offers.
+    /// autoassign (J2): starts the ECU configuration manager part with the host services it asks for and has it
+    /// assign the BSW definition file to a module configuration that names its definition by reference (and
+    /// edition) only. Prints the result, the assigned definition and the messages.
+    /// migrate (J4): the same part, with a project open, moves a module configuration that follows a vendor
+    /// definition file of an older edition to the installation's current definition file; prints the result.
+    /// </summary>
+    public static class Part005
+    {
+        public static int Run(string[] args)
+        {
+            if (args.Length >= 5 && args[0] == "autoassign")
+            {
+                return AutoAssign(args);
+            }
+            if (args.Length >= 5 && args[0] == "migrate")
+            {
+                return Migrate(args);
+            }
+            if (args.Length < 6 || args[0] != "convert")
+            {
+                Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder>");
+                Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
+                Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
+                return 1;
+            }
+
+            var work = Path.GetFullPath(args[5]);
+            var source = FindModule(args[1], args[2]);
+            var target = FindModule(args[3], args[4]);
+            if (source == null || target == null)
+            {
+                Console.Error.WriteLine("module definition not found: " + (source == null ? args[2] + " in " + args[1] : args[4] + " in " + args[3]));
+                return 2;
+            }
+
+            StartServices(work);
+            var scriptFile = Path.Combine(work, "ModuleConversions", Path.GetFileName(args[2]) + "_conversion.py");
+            Directory.CreateDirectory(Path.GetDirectoryName(scriptFile));
+            var written = new ScriptCreator(source, target, Path.GetFullPath(args[3]), scriptFile, false).CreateConversionScript();
+
+            Console.WriteLine("--- " + written);
+            Console.WriteLine(File.ReadAllText(written));
+            Console.WriteLine("--- conversions offered");
+            var script = IronPythonHandling.LoadConversionFile(written);
+            var conversion = IronPythonHandling.GetConversionInstance(script, written);
+            foreach (var from in conversion.SourceDefinitions)
+            {
+                foreach (var to in conversion.TargetDefinitions)
+                {
+                    Console.WriteLine(from.DefinitionRef + " " + from.Revision + " -> " + to.DefinitionRef + " " + to.Revision + " (" + to.FilePath + ")");
+                }
+            }
+            script.Shutdown();
+            return 0;
+        }
+
+        /// <summary>
+        /// Automatic assignment of a module definition (J2): a module configuration that names its definition
+        /// only by reference (and edition) gets the BSW definition file that holds it, through the ECU
+        /// configuration manager part as the component creates it.
+        /// </summary>
+        private static int AutoAssign(string[] args)
+        {
+            var part = StartEcuConfigurationManager(Path.GetFullPath(args[4]), Path.GetFullPath(args[1]));
+            var module = NewModuleConfiguration(args[2], args[3], args.Length > 5 ? args[5] : null);
+            var result = part.AutoAssignDefinition(module);
+
+            Console.WriteLine("needed assignment: " + result.NeededAssignment + ", performed: " + result.AssignmentPerformed + ", failure: " + (result.FailureReason?.ToString() ?? "none"));
+            Console.WriteLine("definition: " + module.DefinitionReference() + " in " + (module.DefinitionFilename.Value ?? "(no file)") + ", refines " + (module.RefinedModuleDefinition.Value ?? "(nothing)"));
+            Print(result.Message?.Message, 0);
+            return result.AssignmentPerformed ? 0 : 3;
+        }
+
+        /// <summary>
+        /// Migration of a module configuration (J4): a configuration that follows a vendor definition of an
+        /// older edition is moved to the installation's current definition file, with a project open.
+        /// </summary>
+        private static int Migrate(string[] args)
+        {
+            var part = StartEcuConfigurationManager(Path.GetFullPath(args[1]), null);
+            OpenProject(Path.Combine(Path.GetFullPath(args[1]), "Example.sdp"));
+            var module = NewModuleConfiguration(args[2], args[3], null);
+            module.DefinitionFilename.Set(args[4]);
+
+            bool migrated = part.MigrateModuleConfiguration(module);
+
+            Console.WriteLine("migrated: " + migrated);
+            Console.WriteLine("definition: " + module.DefinitionReference() + " in " + (module.DefinitionFilename.Value ?? "(no file)") + ", refines " + (module.RefinedModuleDefinition.Value ?? "(nothing)"));
+            return migrated ? 0 : 3;
+        }
+
+        /// <summary>Opens a project of the file in the host's project manager (StartHostServices first).</summary>
+        public static void OpenProject(string file)
+        {
+            ((ProjectManager)torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager).Open(new Project(file));
+        }
+
+        private static void Print(torneTec.Common.MessageHandler.IMessage message, int depth)
+        {
+            if (message == null)
+            {
+                return;
+            }
+            Console.WriteLine(new string(' ', 2 * depth) + message.Data.Severity + ": " + message.GetMessageText(System.Globalization.CultureInfo.InvariantCulture));
+            foreach (var child in message.Children)
+            {
+                Print(child, depth + 1);
+            }
+        }
+
+        /// <summary>A module configuration of the model at the path, naming its definition by reference and edition only.</summary>
+        public static EcucModuleConfigurationValues NewModuleConfiguration(string path, string definitionReference, string edition)
+        {
+            int slash = path.LastIndexOf('/');
+            var module = new EcucModuleConfigurationValues(path.Substring(slash + 1), definitionReference) { PackagePath = path.Substring(0, slash) };
+            module.DefinitionRef.Set(definitionReference, "ECUC-MODULE-DEF");
+            module.EcucDefEdition.Set(edition);
+            return module;
+        }
+
+        /// <summary>The host's start of the ECU configuration manager part: its services, then the part as the component creates and publishes it.</summary>
+        internal static torneTec.SystemDesk.Components.EcuConfigurationManager.EcuConfigurationManagerPart StartEcuConfigurationManager(string work, string bswDefinitions)
+        {
+            StartHostServices(work, bswDefinitions);
+            var part = new torneTec.SystemDesk.Components.EcuConfigurationManager.EcuConfigurationManagerPart();
+            torneTec.SystemDesk.Components.EcuConfigurationManagerComponent.EcuConfigurationManagerPart = part;
+            return part;
+        }
+
+        /// <summary>
+        /// The host services the ECU configuration manager part asks for: folders, working directory macros,
+        /// automation facade, project manager (without an open project).
+        /// </summary>
+        public static void StartHostServices(string work, string bswDefinitions)
+        {
+            StartServices(work, bswDefinitions);
+            ServiceProvider.RegisterService<torneTec.SystemDesk.Core.WorkingDirectory.IWorkingDirectoryManager>(new WorkingDirectory(work));
+            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade>(new AutomationFacade());
+            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager>(new ProjectManager());
+        }
+
+        /// <summary>The host services the module converter asks for.</summary>
+        public static void StartServices(string work, string bswDefinitions = null)
+        {
+            Directory.CreateDirectory(work);
+            ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(work, bswDefinitions));
+            ServiceProvider.RegisterService<IPythonExecutionService>(new PythonExecutionService());
+        }
+
+        public static IEcucModuleDef FindModule(string definitionFile, string modulePath)
+        {
+            return EcucDefinitionReader.Load(definitionFile).FirstOrDefault(m => m.AUTOSARPathName == modulePath);
+        }
+
+        /// <summary>The application's folders as the host gives them: all under the work folder.</summary>
+        private sealed class Folders : IEnvironmentManager
+        {
+            private readonly string bswDefinitions;
+
+            public Folders(string root, string bswDefinitions)
+            {
+                ApplicationRoot = root;
+                this.bswDefinitions = bswDefinitions;
+            }
+
+            public string ApplicationRoot { get; }
+
+            public string ApplicationProgramData => ApplicationRoot;
+
+            public string ApplicationLocalTempPath => Path.Combine(ApplicationRoot, "Temp");
+
+            public string XmlSchemaRoot => Path.Combine(ApplicationRoot, "Schemas");
+
+            public string BswModuleDefsPath => bswDefinitions ?? Path.Combine(ApplicationRoot, "Bsw");
+        }
+
+        /// <summary>The host's macros of paths: &lt;InstallationDir&gt; stands for the work folder (paths with backslashes are taken as this system's).</summary>
+        private sealed class WorkingDirectory : torneTec.SystemDesk.Core.WorkingDirectory.IWorkingDirectoryManager
+        {
+            private readonly string installationDir;
+
+            public WorkingDirectory(string installationDir)
+            {
+                this.installationDir = installationDir;
+            }
+
+            public string InstallationDirMacro => "<InstallationDir>";
+
+            public string ResolveWorkingDirectory(string path, string projectDirectory = "", string projectName = "", string ecuName = "", string systemName = "", string applicationName = "", string moduleName = "", string userName = "")
+            {
+                return ResolveInstallationDirMacro(path);
+            }
+
+            public string ResolveInstallationDirMacro(string path)
+            {
+                return path?.Replace(InstallationDirMacro, installationDir).Replace('\\', Path.DirectorySeparatorChar);
+            }
+
+            public string ReplaceMacroValueByMacro(string path, string macro = null, string projectDirectory = "", string projectName = "")
+            {
+                return macro == InstallationDirMacro && path != null && path.StartsWith(installationDir, StringComparison.OrdinalIgnoreCase)
+                    ? macro + path.Substring(installationDir.Length)
+                    : path;
+            }
+        }
+
+        /// <summary>The host's automation facade: no automation objects are handed out here, so there are none to release.</summary>
+        private sealed class AutomationFacade : torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade
+        {
+            public bool AllowAutomationUseWithModalExtraDialog { get; set; }
+
+            public bool DisableCreationOfUserTransactions { get; set; }
+
+            public object GetAutomationEntity(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement entity) => entity;
+
+            public void ReleaseAutomationEntity(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement entity)
+            {
+            }
+        }
+
+        /// <summary>The project the host has open: its file and name; it holds no model elements of its own.</summary>
+        private sealed class Project : torneTec.SystemDesk.DomainModel.EntityFoundation.IProject
+        {
+            public Project(string file)
+            {
+                File = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<string>(file);
+                Name = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<string>(Path.GetFileNameWithoutExtension(file));
+            }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> Name { get; }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> File { get; }
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar> RootAUTOSAR { get; } = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar>();
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration> EcuConfigurations { get; } = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration>(null);
+
+            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IVEcu> AdaptiveVEcus => Enumerable.Empty<torneTec.SystemDesk.DomainModel.VEcu.IVEcu>();
+
+            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu> ClassicVEcus => Enumerable.Empty<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu>();
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IComboBoxSelectionElement GetComboBoxSelectionElement(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ComboBoxSelectionElementIdEnum id) => null;
+
+            public void SetComboBoxSelectionElement(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement element, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ComboBoxSelectionElementIdEnum id)
+            {
+            }
+
+            public System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ICustomSortingElement> GetSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view) => null;
+
+            public void SetSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, System.Collections.Generic.IList<Guid> children, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view)
+            {
+            }
+
+            public void ClearSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view)
+            {
+            }
+
+            public Version SDPVersion { get; } = new Version(24, 1);
+
+            public bool IsProjectDirty { get; set; }
+
+            public System.Collections.Generic.IEnumerable<T> QueryElements<T>() where T : class => Enumerable.Empty<T>();
+
+            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FindTargetByAbsolutePath(string path) => Enumerable.Empty<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement>();
+
+            public torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.ITargetResolveMonitor DelayTargetResolve() => null;
+
+            public bool IsDialogOpen() => false;
+
+            public bool DeleteElementsForComfortableAccess(System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> elements, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.DeletionConfirmationMode confirmation = torneTec.SystemDesk.DomainModel.EntityFoundation.Core.DeletionConfirmationMode.Prompt) => false;
+        }
+
+        /// <summary>The host's project manager: no project open until the example opens one.</summary>
+        private sealed class ProjectManager : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager
+        {
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject ActiveProject { get; private set; }
+
+            public void Open(torneTec.SystemDesk.DomainModel.EntityFoundation.IProject project)
+            {
+                ActiveProject = project;
+            }
+
+            public object[] GloballySelectedObjects { get; set; } = new object[0];
+
+            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IAdditionalSettings AdditionalSettings => null;
+
+            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView PropertiesView => null;
+
+            public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject New(string path, bool temporary) => throw new NotSupportedException("The example opens no projects.");
+
+            public void CloseByAutomation(bool save)
+            {
+            }
+        }
+    }
+}
