@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using torneTec.SystemDesk.Core.Globalization;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;

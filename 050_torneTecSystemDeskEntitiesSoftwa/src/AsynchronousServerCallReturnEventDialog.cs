@@ -11,7 +11,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
-using torneTec.SystemDesk.Entities.EntityFoundation.DefaultValues;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

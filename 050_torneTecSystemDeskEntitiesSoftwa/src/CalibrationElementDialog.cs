@@ -18,7 +18,6 @@ using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
-using torneTec.SystemDesk.DialogFoundation.ValidationRules.Framework;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

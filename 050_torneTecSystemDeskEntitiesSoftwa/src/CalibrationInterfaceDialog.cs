@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.DialogFoundation;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;

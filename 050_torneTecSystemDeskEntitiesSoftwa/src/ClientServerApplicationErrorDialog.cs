@@ -10,7 +10,6 @@ using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
-using torneTec.SystemDesk.DialogFoundation.DialogUtilities.Events;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
@@ -19,7 +18,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Entities.EntityFoundation.Core.Plugins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 

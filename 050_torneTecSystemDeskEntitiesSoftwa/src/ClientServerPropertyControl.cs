@@ -2,13 +2,10 @@ using System.Windows.Forms;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Entities.SoftwareSystems.ECU;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfaceType;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Security.Validations;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -9,9 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Security;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfaceType;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Security.Validations;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

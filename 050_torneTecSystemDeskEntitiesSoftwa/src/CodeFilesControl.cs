@@ -19,9 +19,7 @@ using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Descriptors;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Services;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Components;
 

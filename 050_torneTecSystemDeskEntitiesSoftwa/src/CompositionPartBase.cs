@@ -1,12 +1,10 @@
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Descriptors;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Conversion;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using torneTec.SystemDesk.Entities.Projects;

@@ -8,12 +8,10 @@ using System.Windows.Forms;
 
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Core;
-using torneTec.SystemDesk.Core.UI;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.Common.Presentation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
-using torneTec.SystemDesk.Entities.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 

@@ -9,15 +9,12 @@ using DevExpress.XtraEditors;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
-using torneTec.SystemDesk.Entities.InformationFlow;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Entities.Implementation.Infrastructure;
-using torneTec.SystemDesk.Entities.ExportedTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

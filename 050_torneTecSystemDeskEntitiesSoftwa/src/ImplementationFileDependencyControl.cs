@@ -13,7 +13,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.UI;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

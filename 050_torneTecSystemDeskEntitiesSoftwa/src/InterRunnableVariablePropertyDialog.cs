@@ -4,7 +4,6 @@ using System.Collections;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;

@@ -6,25 +6,20 @@ using System;
 using System.Xml.Serialization;
 
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
-using torneTec.SystemDesk.DialogFoundation.ComplexControls.Tools.AutosarDialog;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Faults;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.PhysicalDimensionDefinitions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.EntityFoundation.BasicTypedElements;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 

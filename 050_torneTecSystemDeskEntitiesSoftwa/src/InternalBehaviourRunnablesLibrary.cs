@@ -6,15 +6,8 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EcuConfig;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interfaces;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RootSwcSpecificTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RootSwcSpecificTypes.BswSpecificTypes;
-using torneTec.SystemDesk.Test;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -5,17 +5,11 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Attributes;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
-using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonWizard;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Entities.EntityFoundation.ExportedTypes;
 using torneTec.SystemDesk.Components.DialogManager.ExportedTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.DataObjects;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Preferences;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

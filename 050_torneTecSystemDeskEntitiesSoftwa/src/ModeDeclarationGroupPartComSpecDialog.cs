@@ -10,9 +10,7 @@ using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
-using torneTec.SystemDesk.Entities.EntityFoundation.WrapperPool;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 

@@ -11,9 +11,7 @@ using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
-using torneTec.SystemDesk.Entities.EntityFoundation.WrapperPool;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityProperties;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 

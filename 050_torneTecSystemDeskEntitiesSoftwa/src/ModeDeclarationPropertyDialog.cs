@@ -19,7 +19,6 @@
    SystemDeskTemplateInfo=V3.1.0019;EntityType=ModeDeclaration
  *********************************************************************/
 using System;
-using torneTec.SystemDesk.DialogFoundation;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
@@ -31,8 +30,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
-using torneTec.SystemDesk.Entities.EntityFoundation.Interfaces;
-using torneTec.SystemDesk.Entities.EntityFoundation.Wrapping;
 using torneTec.SystemDesk.Components.Pool;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls.TypeEditors;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ModeSwitch;
 

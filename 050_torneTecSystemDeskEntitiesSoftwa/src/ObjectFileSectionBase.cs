@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.Projects.Info;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonDialogs;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 
 

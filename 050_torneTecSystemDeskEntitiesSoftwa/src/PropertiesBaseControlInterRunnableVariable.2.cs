@@ -1,17 +1,10 @@
 using System.Windows.Forms;
 
-using torneTec.SystemDesk.Entities.SoftwareSystems.Services;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Interfaces;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Core;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RootSwcSpecificTypes;
-using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.RootSwcSpecificTypes.BswSpecificTypes;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Test;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -1,5 +1,4 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Resources;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

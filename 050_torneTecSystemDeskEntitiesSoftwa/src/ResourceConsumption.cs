@@ -15,7 +15,6 @@ using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.Validation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;

@@ -24,7 +24,6 @@ using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Components.ValidationManager;
 
-using torneTec.SystemDesk.DialogFoundation.Core;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
@@ -36,14 +35,10 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
-using torneTec.SystemDesk.Entities.SoftwareSystems.FunctionalDeviceTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataDictionaries;
-using torneTec.SystemDesk.Entities.SoftwareSystems.DataDictionaries.SW;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.GridColumns;
 using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;

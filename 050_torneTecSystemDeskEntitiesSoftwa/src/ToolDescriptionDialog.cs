@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Resources;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

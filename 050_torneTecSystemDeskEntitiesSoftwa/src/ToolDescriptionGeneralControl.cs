@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
-using torneTec.SystemDesk.Resources;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -7,7 +7,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Async;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 using Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.Image;
 

@@ -15,7 +15,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
-using torneTec.SystemDesk.Entities.SystemDeployment.DataTypes;
 using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 

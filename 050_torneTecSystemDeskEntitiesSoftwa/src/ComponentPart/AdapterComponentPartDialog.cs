@@ -10,7 +10,6 @@ using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
-using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.PropertiesDialog;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;

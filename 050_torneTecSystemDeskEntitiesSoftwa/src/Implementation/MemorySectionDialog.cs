@@ -12,7 +12,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityManagers;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using DevExpress.XtraGrid.Columns;

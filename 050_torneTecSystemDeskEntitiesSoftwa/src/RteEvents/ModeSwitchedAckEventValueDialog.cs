@@ -6,13 +6,10 @@ using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Behaviour;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.Behaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.InternalBehaviour;
 using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Components.ExportedInterfaces;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents
 {
@@ -21,7 +18,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents
 
     using torneTec.SystemDesk.Components;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.Behaviour;
     using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.InternalBehaviour;
 
     using Telerik.OpenAccess;
