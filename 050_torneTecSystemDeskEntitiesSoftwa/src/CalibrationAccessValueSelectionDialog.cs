@@ -9,7 +9,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using Telerik.OpenAccess;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;

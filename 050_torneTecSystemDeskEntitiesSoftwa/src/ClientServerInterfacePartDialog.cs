@@ -18,7 +18,6 @@ using System.Linq;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Components.ValidationManager;
 using torneTec.SystemDesk.Core;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -4,6 +4,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using static torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfaceType;
 
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 

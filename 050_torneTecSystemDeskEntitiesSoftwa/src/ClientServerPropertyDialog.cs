@@ -9,6 +9,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using static torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfaceType;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

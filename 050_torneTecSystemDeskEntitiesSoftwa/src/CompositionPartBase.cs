@@ -6,7 +6,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Implementation;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Components;
 

@@ -7,6 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using static torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;

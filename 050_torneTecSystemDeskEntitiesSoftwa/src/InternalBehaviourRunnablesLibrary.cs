@@ -7,6 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using static torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-using torneTec.SystemDesk.Components.DialogManager.ExportedTypes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

@@ -5,7 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
   
   using System.Windows.Forms;
 
-  using torneTec.SystemDesk.ApplicationProxy;
   using torneTec.SystemDesk.Components;
   using torneTec.SystemDesk.Components.Pool;
   using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;

@@ -21,13 +21,13 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using static torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Repository;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

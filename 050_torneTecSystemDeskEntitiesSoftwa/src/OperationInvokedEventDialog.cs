@@ -15,7 +15,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents;
-    using torneTec.SystemDesk.UI;
 
     #endregion
 

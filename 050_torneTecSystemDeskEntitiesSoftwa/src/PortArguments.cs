@@ -15,7 +15,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 
+using static torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;

@@ -1,9 +1,7 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {
   using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-  using torneTec.SystemDesk.Diagnostics;
   using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Util;
   using System.Windows.Forms;
   using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 

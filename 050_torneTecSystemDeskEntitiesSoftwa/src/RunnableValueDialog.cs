@@ -14,15 +14,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Mask;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Components.ValidationManager;
 
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;

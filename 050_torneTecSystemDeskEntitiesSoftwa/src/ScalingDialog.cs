@@ -20,7 +20,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Components.Pool;
-using torneTec.SystemDesk.Components.ValidationManager;
 
 #endregion
 

@@ -11,12 +11,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation;
     using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
-    using torneTec.SystemDesk.Entities.EntityFoundation.EntityHandler;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents;
-    using torneTec.SystemDesk.UI;
 
     #endregion
 

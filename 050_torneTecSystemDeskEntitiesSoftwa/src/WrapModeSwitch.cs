@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
-using Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.Image;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -4,7 +4,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
   using System.ComponentModel;
   using System.Windows.Forms;
   using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
-  using torneTec.SystemDesk.Entities.EntityFoundation.Util;
   using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
   /// <summary>
   /// Grid row adapter for a wait point, using the base wrapper's columnValues to keep the name as

@@ -8,7 +8,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
     using torneTec.SystemDesk.Components;
     using torneTec.SystemDesk.DialogFoundation.ComplexControls;
     using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
-    using torneTec.SystemDesk.Entities.EntityFoundation.ComEntities;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.Projects;
     using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;

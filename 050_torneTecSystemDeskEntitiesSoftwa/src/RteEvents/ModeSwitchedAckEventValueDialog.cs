@@ -20,7 +20,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents
     using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
     using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.InternalBehaviour;
 
-    using Telerik.OpenAccess;
 
     /// <summary>
     /// Represents a dialog to edit ModeSwitchedAckEvent types.

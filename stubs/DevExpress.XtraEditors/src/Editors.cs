@@ -382,6 +382,41 @@ namespace DevExpress.XtraEditors
         public bool Checked { get => checkBox.Checked; set => checkBox.Checked = value; }
     }
 
+    /// <summary>One side of a SplitContainerControl.</summary>
+    public class SplitGroupPanel : Panel
+    {
+        public int MinSize { get; set; }
+    }
+
+    /// <summary>Two panels side by side with a movable splitter (on a WinForms SplitContainer).</summary>
+    public class SplitContainerControl : SplitContainer, System.ComponentModel.ISupportInitialize
+    {
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
+        }
+
+        public new SplitGroupPanel Panel1 { get; }
+        public new SplitGroupPanel Panel2 { get; }
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { if (value > 0) SplitterDistance = value; }
+        }
+
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
+            Panel1MinSize = Panel1.MinSize;
+            Panel2MinSize = Panel2.MinSize;
+        }
+    }
+
     public class PanelControl : Panel
     {
         public BorderStyles BorderStyle { get; set; }

@@ -217,6 +217,14 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
     public class FocusedRowChangedEventArgs : EventArgs
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
@@ -452,7 +460,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event GridMenuEventHandler PopupMenuShowing;
         public event RowCellStyleEventHandler RowCellStyle;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
-        public event EventHandler SelectionChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event RowObjectEventHandler RowUpdated;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
@@ -515,6 +524,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Table.CurrentCellChanged += OnTableCurrentCellChanged;
                 Table.SelectionChanged -= OnTableSelectionChanged;
                 Table.SelectionChanged += OnTableSelectionChanged;
+                Table.RowValidated -= OnTableRowValidated;
+                Table.RowValidated += OnTableRowValidated;
             }
             finally { binding = false; }
             UpdateFocusedRow();
@@ -552,9 +563,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!binding) UpdateFocusedRow();
         }
 
+        private void OnTableRowValidated(object sender, DataGridViewCellEventArgs e)
+        {
+            // A row whose edit was committed: DevExpress raises RowUpdated with the row's object.
+            if (binding || e.RowIndex < 0 || List == null || e.RowIndex >= List.Count) return;
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, List[e.RowIndex]));
+        }
+
         private void OnTableSelectionChanged(object sender, EventArgs e)
         {
-            if (!binding) SelectionChanged?.Invoke(this, EventArgs.Empty);
+            if (!binding) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
         }
 
         private void UpdateFocusedRow()

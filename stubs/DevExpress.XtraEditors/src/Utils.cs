@@ -71,6 +71,14 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Asks its handlers for the tool tip of the point under the mouse and shows it with a WinForms ToolTip.</summary>
+    /// <summary>The tool-tip controller a form drops in to give its controls DevExpress-style tool tips.</summary>
+    public class DefaultToolTipController : System.ComponentModel.Component
+    {
+        public DefaultToolTipController() { }
+        public DefaultToolTipController(System.ComponentModel.IContainer container) { container?.Add(this); }
+        public ToolTipController DefaultController { get; } = new ToolTipController();
+    }
+
     public class ToolTipController : System.ComponentModel.Component
     {
         private readonly ToolTip toolTip = new ToolTip();
@@ -97,6 +105,17 @@ namespace DevExpress.Utils
 namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+
+    public enum CollectionChangeAction { Add, Remove, Refresh }
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs() : this(CollectionChangeAction.Refresh, -1) { }
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 namespace DevExpress.LookAndFeel
