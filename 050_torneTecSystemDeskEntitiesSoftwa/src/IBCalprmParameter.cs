@@ -31,15 +31,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         private BaseElement entityCopy;
 
-        private Components.Pool.IPoolDialogHelper iPool;
+        private SystemDesk.Components.Pool.IPoolDialogHelper iPool;
 
         private IBCalprmParameterEntityWrapper editableEntity;
 
         private CalibrationArrayEntityWrapper editableCalArrayEntity;
 
-        private Components.IDialogManager dialogManager;
+        private SystemDesk.Components.IDialogManager dialogManager;
 
-        private Components.IValidationManager validationManager;
+        private SystemDesk.Components.IValidationManager validationManager;
 
         private Core.IHelpContext helpContext;
 
@@ -95,7 +95,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 {
                     // The pool must offer dialog copies here. The same pool object later receives
                     // ApplyDialog and CancelDialog.
-                    this.iPool = BaseElement.Pool as Components.Pool.IPoolDialogHelper;
+                    this.iPool = BaseElement.Pool as SystemDesk.Components.Pool.IPoolDialogHelper;
 
                     // get entity copy
                     this.entityCopy = this.iPool.OpenDialog((IBCalibrationParameter)value, null) as BaseElement;

@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private IHelpContext helpContext = null;
         private System.ComponentModel.IContainer components;
         private TabPage tabControlModes;
-        private DialogUtilities.CommonBindingSource commonBindingSourceModes;
+        private DialogFoundation.DialogUtilities.CommonBindingSource commonBindingSourceModes;
         private DialogFoundation.ComplexControls.GridButtonControl gridButtonControlModes;
         private GridColumn gridColumnImage;
         private GridColumn gridColumnName;

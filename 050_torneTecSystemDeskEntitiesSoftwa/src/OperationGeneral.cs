@@ -28,6 +28,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ClientServer;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

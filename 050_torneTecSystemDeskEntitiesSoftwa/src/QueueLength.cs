@@ -96,6 +96,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		#region IPropertyUserControl Members
 
 		/// <summary>
+		/// The change handler the host hands in.
+		/// </summary>
+		public System.EventHandler DataChanged { get; set; }
+
+		/// <summary>
 		/// Setter and Getter for DataObjects. Sets the QueueLengthData object that is to be displayed.
 		/// </summary>
 		public IList DataObjects

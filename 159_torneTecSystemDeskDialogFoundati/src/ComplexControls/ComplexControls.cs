@@ -4,14 +4,8 @@ using System.Windows.Forms;
 namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
 {
     /// <summary>A user control made of several inputs that reports user changes through DataChanged.</summary>
-    public class BaseComplexUserControl : UserControl
+    public class BaseComplexUserControl : torneTec.SystemDesk.DialogFoundation.Controls.BaseUserControl
     {
-        public virtual event EventHandler DataChanged;
-
-        protected void OnDataChanged(object sender, EventArgs e)
-        {
-            DataChanged?.Invoke(sender, e);
-        }
     }
 
     /// <summary>Four numeric fields Major.Minor.Build.Revision of a version; ToolVersion is the whole version.</summary>
@@ -24,7 +18,11 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
             for (int i = 0; i < parts.Length; i++)
             {
                 parts[i] = new NumericUpDown { Maximum = int.MaxValue, Width = 50, Left = i * 54, Top = 0 };
-                parts[i].ValueChanged += (s, e) => ToolVersionChanged?.Invoke(this, EventArgs.Empty);
+                parts[i].ValueChanged += (s, e) =>
+                {
+                    ToolVersionChanged?.Invoke(this, EventArgs.Empty);
+                    VersionDataChanged?.Invoke(this, EventArgs.Empty);
+                };
                 Controls.Add(parts[i]);
             }
 
@@ -33,6 +31,9 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
 
         /// <summary>Raised when a part changes (also drives the ToolVersion data binding).</summary>
         public event EventHandler ToolVersionChanged;
+
+        /// <summary>Raised when the user changes a part of the version (the dialog enables Apply).</summary>
+        public event EventHandler VersionDataChanged;
 
         public int Major { get { return (int)parts[0].Value; } set { parts[0].Value = value; } }
 

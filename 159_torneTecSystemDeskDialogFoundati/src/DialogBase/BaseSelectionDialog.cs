@@ -9,11 +9,15 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         protected Button btnCancel;
         protected Button btnHelp;
 
+        /// <summary>Whether the input allows closing with OK; a derived form sets it before the base handler runs.</summary>
+        protected bool isValid = true;
+
         public BaseSelectionDialog()
         {
-            btnOK = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK };
+            btnOK = new Button { Name = "btnOK", Text = "OK" };
             btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
             btnHelp = new Button { Name = "btnHelp", Text = "Help" };
+            btnOK.Click += (s, e) => BtnItem_Click(s, e);
             Controls.AddRange(new Control[] { btnOK, btnCancel, btnHelp });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
@@ -22,6 +26,29 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>Hook of a derived form to wire its own controls (called from its constructor).</summary>
+        protected virtual void ChangeComponentProperties()
+        {
+        }
+
+        /// <summary>OK closes the form with OK while the input is valid; Cancel closes it with Cancel.</summary>
+        protected virtual void BtnItem_Click(object sender, System.EventArgs e)
+        {
+            if (sender == btnOK)
+            {
+                if (isValid)
+                {
+                    DialogResult = DialogResult.OK;
+                    Close();
+                }
+            }
+            else if (sender == btnCancel)
+            {
+                DialogResult = DialogResult.Cancel;
+                Close();
+            }
         }
     }
 }

@@ -33,8 +33,18 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         /// <summary>Set false by a failed Apply; true while the input is usable.</summary>
         protected bool isValid = true;
 
+        /// <summary>The area above the button strip.</summary>
+        protected Panel panelMain;
+
+        /// <summary>The content area of the dialog inside panelMain (where the tab control or the controls go).</summary>
+        protected Panel panelContents;
+
         public GenericDialog()
         {
+            panelMain = new Panel { Name = "panelMain", Dock = DockStyle.Fill };
+            panelContents = new Panel { Name = "panelContents", Dock = DockStyle.Fill };
+            panelMain.Controls.Add(panelContents);
+            Controls.Add(panelMain);
             ButtonAccept = new Button { Name = "ButtonAccept", Text = "OK", Width = 80 };
             ButtonCancel = new Button { Name = "ButtonCancel", Text = "Cancel", Width = 80, DialogResult = DialogResult.None };
             ButtonApply = new Button { Name = "ButtonApply", Text = "Apply", Width = 80, Enabled = false };
@@ -42,6 +52,7 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             buttonStrip = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36, Name = "buttonStrip" };
             buttonStrip.Controls.AddRange(new Control[] { ButtonHelp, ButtonApply, ButtonCancel, ButtonAccept });
             Controls.Add(buttonStrip);
+            panelMain.BringToFront();
 
             ButtonAccept.Click += (s, e) =>
             {
@@ -173,6 +184,11 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public virtual void UpdateLibraryLinkStatus()
         {
         }
+
+        /// <summary>Updates the basic (name, description) controls for a read-only entity; nothing to update in the base.</summary>
+        public virtual void UpdateLibraryLinkStatusForBasicControls()
+        {
+        }
     }
 
     /// <summary>A dialog whose content is one tab control without predefined pages.</summary>
@@ -183,8 +199,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public EmptyTabDialog()
         {
             tabControlInternal = new TabControl { Name = "tabControlInternal", Dock = DockStyle.Fill };
-            Controls.Add(tabControlInternal);
-            tabControlInternal.BringToFront();
+            panelContents.Controls.Add(tabControlInternal);
+        }
+
+        /// <summary>The dialog's tab control (a selection dialog shows it as its property pane).</summary>
+        public TabControl GetTabControl
+        {
+            get { return tabControlInternal; }
         }
     }
 

@@ -35,6 +35,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         protected IList objectList;
         protected object containerObject;
         protected EventHandler dataChanged;
+        protected DevExpress.Utils.ToolTipController tipNameColumn;
 
         protected BaseGridControl()
         {
@@ -65,6 +66,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
             }
 
             dataView.ShowGridMenu += ShowContextMenu;
+            dataView.ValidatingEditor += DataViewValidatingEditor;
+            tipNameColumn = new DevExpress.Utils.ToolTipController();
+            tipNameColumn.GetActiveObjectInfo += TipNameColumnGetActiveObjectInfo;
+            tipNameColumn.Attach(grdData);
             dataView.FocusedRowChanged += (s, e) => ButtonEnableDisable();
             dataView.DoubleClick += (s, e) => { if (dataView.FocusedRowHandle >= 0) ModifyElement(dataView.GetDataSourceRowIndex(dataView.FocusedRowHandle)); };
         }
@@ -98,12 +103,25 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
             set { objectList = value; LoadWrapper(); }
         }
 
-        /// <summary>The wrappers shown in the grid.</summary>
-        public abstract IList WrapperList { get; }
+        /// <summary>The wrappers shown in the grid (none in a page that binds the entities themselves).</summary>
+        public virtual IList WrapperList
+        {
+            get { return new object[0]; }
+        }
 
         public virtual bool IsValid
         {
             get { return true; }
+        }
+
+        /// <summary>Checks a cell's new value before the grid takes it; a page rejects it by e.Valid = false.</summary>
+        protected virtual void DataViewValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
+        {
+        }
+
+        /// <summary>Supplies the tool tip of the cell under the mouse (e.Info); none in the base.</summary>
+        protected virtual void TipNameColumnGetActiveObjectInfo(object sender, DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs e)
+        {
         }
 
         /// <summary>Builds the wrappers of the children and loads the grid.</summary>

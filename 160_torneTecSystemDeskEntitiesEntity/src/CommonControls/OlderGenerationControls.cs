@@ -24,3 +24,20 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
     {
     }
 }
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls
+{
+    /// <summary>A tree view that keeps its selected node shown as selected while the focus is elsewhere.</summary>
+    public class SelectionRetainedTreeView : torneTec.SystemDesk.DialogFoundation.Controls.TreeViewControl
+    {
+        public SelectionRetainedTreeView()
+        {
+            HideSelection = false;
+        }
+
+        public SelectionRetainedTreeView(System.ComponentModel.IContainer container) : base(container)
+        {
+            HideSelection = false;
+        }
+    }
+}

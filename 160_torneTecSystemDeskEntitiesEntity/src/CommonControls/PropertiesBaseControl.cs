@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
     /// edited entities; the page binds its controls through <see cref="bindingSource"/>. A derived page passes
     /// each of these on to its own controls in the Additional... hooks.
     /// </summary>
-    public class PropertiesBaseControl : UserControl, IPropertyUserControl
+    public class PropertiesBaseControl : UserControl, IPropertyUserControl, IPropertyDialog
     {
         protected CommonBindingSource bindingSource = new CommonBindingSource();
         protected object containerObject;
@@ -62,6 +62,24 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         public virtual IHelpContext HelpKey
         {
             get { return null; }
+        }
+
+        /// <summary>A page edits one entity.</summary>
+        public virtual bool SupportsMultiEdit
+        {
+            get { return false; }
+        }
+
+        /// <summary>The caption: the name of the edited entity.</summary>
+        public virtual string DialogCaption
+        {
+            get { return (EditableObject as NamedEntity)?.Name ?? string.Empty; }
+        }
+
+        /// <summary>Changes are reported through DataChanged; the page itself keeps no dirty state.</summary>
+        public virtual bool IsDirty
+        {
+            get { return false; }
         }
 
         /// <summary>Writes pending control values into the entity.</summary>

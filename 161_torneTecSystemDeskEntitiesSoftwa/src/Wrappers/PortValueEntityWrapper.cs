@@ -14,5 +14,26 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         {
             return entity == null ? null : new PortValueEntityWrapper(entity);
         }
-    }
+    
+        /// <summary>The kinds of interface a new interface of the port can be (the selection dialog's entries, in order).</summary>
+        public enum InterfaceTypeEnum
+        {
+            SenderInterface,
+            ReceiverInterface,
+            RequiredClientServerInterface,
+            ProvidedClientServerInterface,
+            ModeSenderInterface,
+            ModeReceiverInterface,
+            RequiredCalprmInterface,
+            ProvidedCalprmInterface,
+            calibrationReceiver
+        }
+
+        /// <summary>Whether an interface is set on the port as provided or as required.</summary>
+        public enum RequiredProvided
+        {
+            Provided,
+            Required
+        }
+}
 }

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ScalingType for its property dialog.</summary>
-    public class ScalingTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType>
+    public class ScalingTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType>, IScalingEntityWrapper
     {
         public ScalingTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType entity)
             : base(entity)
@@ -14,5 +14,38 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         {
             return entity == null ? null : new ScalingTypeEntityWrapper(entity);
         }
-    }
+    
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType ScalingTypeObject
+        {
+            get { return EditableEntity; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue ScalingValueObject
+        {
+            get { return null; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion PhysToInternalConversion
+        {
+            get { return EditableEntity.PhysToInternalConversion; }
+            set { EditableEntity.PhysToInternalConversion = value; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion InternalToPhysConversion
+        {
+            get { return EditableEntity.InternalToPhysConversion; }
+            set { EditableEntity.InternalToPhysConversion = value; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.IUnit Unit
+        {
+            get { return EditableEntity.Unit; }
+        }
+
+        /// <summary>Sets the unit (null removes it); a unit the scaling rejects leaves its message under "Unit".</summary>
+        public void SetUnit(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Unit unit)
+        {
+            HandleErrorProvider(EditableEntity.TrySetUnit(unit), "Unit");
+        }
+}
 }
