@@ -1,0 +1,13 @@
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
+{
+    /// <summary>
+    /// An element typed by a data type and scaled by a scaling, as the data type page of the property dialogs
+    /// (part 050) edits it: the data type and the scaling it is set to.
+    /// </summary>
+    public interface IDataTypeProperties
+    {
+        DataType DataType { get; set; }
+
+        ScalingElement Scaling { get; set; }
+    }
+}
