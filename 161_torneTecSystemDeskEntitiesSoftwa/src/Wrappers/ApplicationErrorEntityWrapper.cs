@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ApplicationError for its property dialog.</summary>
-    public class ApplicationErrorEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ApplicationError>
+    public partial class ApplicationErrorEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ApplicationError>
     {
         public ApplicationErrorEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ApplicationError entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over AssemblyConnectionValue for its property dialog.</summary>
-    public class AssemblyConnectionValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.AssemblyConnectionValue>
+    public partial class AssemblyConnectionValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.AssemblyConnectionValue>
     {
         public AssemblyConnectionValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.AssemblyConnectionValue entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over CalibrationArrayValue for its property dialog.</summary>
-    public class CalibrationArrayValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationArrayValue>
+    public partial class CalibrationArrayValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationArrayValue>
     {
         public CalibrationArrayValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationArrayValue entity)
             : base(entity)

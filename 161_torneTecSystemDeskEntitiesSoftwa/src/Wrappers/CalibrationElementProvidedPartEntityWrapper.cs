@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over CalibrationElement for its property dialog.</summary>
-    public class CalibrationElementProvidedPartEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.CalibrationElementPartEntityWrapper
+    public partial class CalibrationElementProvidedPartEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.CalibrationElementPartEntityWrapper
     {
         private readonly object owner;
         /// <summary>The element (interface part, port or component) the wrapped element is seen from.</summary>

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over CalibrationElementValue for its property dialog.</summary>
-    public class CalibrationElementProvidedValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.CalibrationElementValueEntityWrapper
+    public partial class CalibrationElementProvidedValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.CalibrationElementValueEntityWrapper
     {
         public CalibrationElementProvidedValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.CalibrationElementValue entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over CalibrationInterfaceType for its property dialog.</summary>
-    public class CalibrationInterfaceEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.CalibrationInterfaceType>
+    public partial class CalibrationInterfaceEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.CalibrationInterfaceType>
     {
         public CalibrationInterfaceEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.CalibrationInterfaceType entity)
             : base(entity)

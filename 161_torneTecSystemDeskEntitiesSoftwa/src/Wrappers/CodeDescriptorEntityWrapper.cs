@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over CodeDescriptor for its property dialog.</summary>
-    public class CodeDescriptorEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.CodeDescriptor>
+    public partial class CodeDescriptorEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.CodeDescriptor>
     {
         public CodeDescriptorEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.CodeDescriptor entity)
             : base(entity)

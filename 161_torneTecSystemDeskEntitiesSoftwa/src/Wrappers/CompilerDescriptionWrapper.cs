@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over CompilerDescription for its property dialog.</summary>
-    public class CompilerDescriptionWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.CompilerDescription>
+    public partial class CompilerDescriptionWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.CompilerDescription>
     {
         public CompilerDescriptionWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.CompilerDescription entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over SoftwareComponentPart for its property dialog.</summary>
-    public class ComponentEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentPart>
+    public partial class ComponentEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentPart>
     {
         public ComponentEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentPart entity)
             : base(entity)

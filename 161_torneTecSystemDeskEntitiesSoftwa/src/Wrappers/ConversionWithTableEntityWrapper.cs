@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ConversionWithTable for its property dialog.</summary>
-    public class ConversionWithTableEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ConversionWithTable>
+    public partial class ConversionWithTableEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ConversionWithTable>
     {
         public ConversionWithTableEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ConversionWithTable entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over NamedEntity for its property dialog.</summary>
-    public class DataAccessElementWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity>
+    public partial class DataAccessElementWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity>
     {
         public DataAccessElementWrapper(global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over DataTypeAssociatedConstant for its property dialog.</summary>
-    public class DataTypeAssociatedConstantEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Variables.DataTypeAssociatedConstant>
+    public partial class DataTypeAssociatedConstantEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Variables.DataTypeAssociatedConstant>
     {
         public DataTypeAssociatedConstantEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Variables.DataTypeAssociatedConstant entity)
             : base(entity)

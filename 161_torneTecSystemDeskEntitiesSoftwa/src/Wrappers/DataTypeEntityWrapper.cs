@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over DataType for its property dialog.</summary>
-    public class DataTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType>
+    public partial class DataTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType>
     {
         public DataTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over the data type properties of an element for its property dialog.</summary>
-    public class DataTypePropertiesEntityWrapper : BaseEntityWrapper<object>
+    public partial class DataTypePropertiesEntityWrapper : BaseEntityWrapper<object>
     {
         public DataTypePropertiesEntityWrapper(object entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over DataTypeStructElement for its property dialog.</summary>
-    public class DataTypeStructElementEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataTypeStructElement>
+    public partial class DataTypeStructElementEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataTypeStructElement>
     {
         public DataTypeStructElementEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataTypeStructElement entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over DataTypeStructElementValue for its property dialog.</summary>
-    public class DataTypeStructElementValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataTypeStructElementValue>
+    public partial class DataTypeStructElementValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataTypeStructElementValue>
     {
         public DataTypeStructElementValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataTypeStructElementValue entity)
             : base(entity)

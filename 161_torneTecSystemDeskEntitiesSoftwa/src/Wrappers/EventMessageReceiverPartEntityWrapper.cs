@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over EventMessage for its property dialog.</summary>
-    public class EventMessageReceiverPartEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.EventMessageEntityWrapper
+    public partial class EventMessageReceiverPartEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.EventMessageEntityWrapper
     {
         private readonly object owner;
         /// <summary>The element (interface part, port or component) the wrapped element is seen from.</summary>

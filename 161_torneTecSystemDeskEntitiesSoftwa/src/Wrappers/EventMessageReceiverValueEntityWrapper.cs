@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over EventMessageValue for its property dialog.</summary>
-    public class EventMessageReceiverValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.EventMessageValueEntityWrapper
+    public partial class EventMessageReceiverValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.EventMessageValueEntityWrapper
     {
         public EventMessageReceiverValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.EventMessageValue entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over GenericArElement for its property dialog.</summary>
-    public class GenericArElementEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.GenericArElement>
+    public partial class GenericArElementEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.GenericArElement>
     {
         public GenericArElementEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.GenericArElement entity)
             : base(entity)

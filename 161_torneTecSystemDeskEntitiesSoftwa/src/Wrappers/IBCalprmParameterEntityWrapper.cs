@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over IBCalibrationParameter for its property dialog.</summary>
-    public class IBCalprmParameterEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.IBCalibrationParameter>
+    public partial class IBCalprmParameterEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.IBCalibrationParameter>
     {
         public IBCalprmParameterEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.IBCalibrationParameter entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ImplementationEntity for its property dialog.</summary>
-    public class ImplementationEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.ImplementationEntity>
+    public partial class ImplementationEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.ImplementationEntity>
     {
         public ImplementationEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.ImplementationEntity entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over InterRunnableVariable for its property dialog.</summary>
-    public class InterRunnableVariableEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InterRunnableVariable>
+    public partial class InterRunnableVariableEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InterRunnableVariable>
     {
         public InterRunnableVariableEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InterRunnableVariable entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over LibraryDependency for its property dialog.</summary>
-    public class LibraryDependencyWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.LibraryDependency>
+    public partial class LibraryDependencyWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.LibraryDependency>
     {
         public LibraryDependencyWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.LibraryDependency entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over LinearAndSymbolicConversion for its property dialog.</summary>
-    public class LinearAndSymbolicConversionEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.LinearAndSymbolicConversion>
+    public partial class LinearAndSymbolicConversionEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.LinearAndSymbolicConversion>
     {
         public LinearAndSymbolicConversionEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.LinearAndSymbolicConversion entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over LinearConversion for its property dialog.</summary>
-    public class LinearConversionEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.LinearConversion>
+    public partial class LinearConversionEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.LinearConversion>
     {
         public LinearConversionEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.LinearConversion entity)
             : base(entity)

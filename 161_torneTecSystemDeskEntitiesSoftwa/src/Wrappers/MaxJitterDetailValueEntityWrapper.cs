@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over MaxJitterDetailValue for its property dialog.</summary>
-    public class MaxJitterDetailValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.MaxJitterDetailValue>
+    public partial class MaxJitterDetailValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.MaxJitterDetailValue>
     {
         private readonly object owner;
         /// <summary>The element (interface part, port or component) the wrapped element is seen from.</summary>

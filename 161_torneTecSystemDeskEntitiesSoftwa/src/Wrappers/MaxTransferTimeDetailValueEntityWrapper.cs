@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over MaxTransferTimeDetailValue for its property dialog.</summary>
-    public class MaxTransferTimeDetailValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.MaxTransferTimeDetailValue>
+    public partial class MaxTransferTimeDetailValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Connection.MaxTransferTimeDetailValue>
     {
         private readonly object owner;
         /// <summary>The element (interface part, port or component) the wrapped element is seen from.</summary>

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over Measurement for its property dialog.</summary>
-    public class MeasurementEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.Measurement>
+    public partial class MeasurementEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.Measurement>
     {
         public MeasurementEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.Measurement entity)
             : base(entity)

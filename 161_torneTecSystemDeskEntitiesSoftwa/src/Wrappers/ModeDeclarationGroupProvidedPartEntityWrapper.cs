@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ModeDeclarationGroupPart for its property dialog.</summary>
-    public class ModeDeclarationGroupProvidedPartEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.ModeDeclarationGroupPartEntityWrapper
+    public partial class ModeDeclarationGroupProvidedPartEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.ModeDeclarationGroupPartEntityWrapper
     {
         private readonly object owner;
         /// <summary>The element (interface part, port or component) the wrapped element is seen from.</summary>

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ModeDeclarationGroupValue for its property dialog.</summary>
-    public class ModeDeclarationGroupProvidedValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.ModeDeclarationGroupValueEntityWrapper
+    public partial class ModeDeclarationGroupProvidedValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.ModeDeclarationGroupValueEntityWrapper
     {
         public ModeDeclarationGroupProvidedValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupValue entity)
             : base(entity)

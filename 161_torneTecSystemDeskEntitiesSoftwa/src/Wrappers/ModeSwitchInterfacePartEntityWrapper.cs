@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ModeSwitchInterfacePart for its property dialog.</summary>
-    public class ModeSwitchInterfacePartEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ModeSwitchInterfacePart>
+    public partial class ModeSwitchInterfacePartEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ModeSwitchInterfacePart>
     {
         public ModeSwitchInterfacePartEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ModeSwitchInterfacePart entity)
             : base(entity)

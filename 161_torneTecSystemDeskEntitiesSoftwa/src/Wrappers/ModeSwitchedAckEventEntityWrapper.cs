@@ -4,7 +4,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.RteEvents
 {
     /// <summary>Binding wrapper over ModeSwitchedAckEvent for its property dialog.</summary>
-    public class ModeSwitchedAckEventEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.RteEventEntityWrapper
+    public partial class ModeSwitchedAckEventEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.RteEventEntityWrapper
     {
         public ModeSwitchedAckEventEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.ModeSwitchedAckEvent entity)
             : base(entity)

@@ -4,7 +4,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.InternalBehaviour
 {
     /// <summary>Binding wrapper over ModeSwitchedAckEventValue for its property dialog.</summary>
-    public class ModeSwitchedAckEventValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.RteEventValueEntityWrapper
+    public partial class ModeSwitchedAckEventValueEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.RteEventValueEntityWrapper
     {
         public ModeSwitchedAckEventValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.ModeSwitchedAckEventValue entity)
             : base(entity)

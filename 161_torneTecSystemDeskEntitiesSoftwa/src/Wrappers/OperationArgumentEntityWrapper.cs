@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over OperationArgument for its property dialog.</summary>
-    public class OperationArgumentEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.OperationArgument>
+    public partial class OperationArgumentEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.OperationArgument>
     {
         public OperationArgumentEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.OperationArgument entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over Operation for its property dialog.</summary>
-    public class OperationServerEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.OperationEntityWrapper
+    public partial class OperationServerEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.OperationEntityWrapper
     {
         private readonly object interfacePart;
         /// <summary>The interface part (port) the operation is served through.</summary>

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over OperationValue for its property dialog.</summary>
-    public class OperationValueServerEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.OperationValueEntityWrapper
+    public partial class OperationValueServerEntityWrapper : global::torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers.OperationValueEntityWrapper
     {
         public OperationValueServerEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.OperationValue entity)
             : base(entity)

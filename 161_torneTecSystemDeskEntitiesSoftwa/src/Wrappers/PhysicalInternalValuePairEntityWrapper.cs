@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over PhysicalInternalValuePair for its property dialog.</summary>
-    public class PhysicalInternalValuePairEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.PhysicalInternalValuePair>
+    public partial class PhysicalInternalValuePairEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.PhysicalInternalValuePair>
     {
         public PhysicalInternalValuePairEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.PhysicalInternalValuePair entity)
             : base(entity)

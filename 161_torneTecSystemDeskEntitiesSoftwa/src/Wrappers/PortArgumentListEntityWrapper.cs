@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over PortArgumentList for its property dialog.</summary>
-    public class PortArgumentListEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.PortArgumentList>
+    public partial class PortArgumentListEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.PortArgumentList>
     {
         public PortArgumentListEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.PortArgumentList entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over RationalConversion for its property dialog.</summary>
-    public class RationalConversionEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.RationalConversion>
+    public partial class RationalConversionEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.RationalConversion>
     {
         public RationalConversionEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.RationalConversion entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over RoleBasedPortAssignmentValue for its property dialog.</summary>
-    public class RoleBasedPortAssignmentValueWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RoleBasedPortAssignmentValue>
+    public partial class RoleBasedPortAssignmentValueWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RoleBasedPortAssignmentValue>
     {
         public RoleBasedPortAssignmentValueWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RoleBasedPortAssignmentValue entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over RteEvent for its property dialog.</summary>
-    public class RteEventEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RteEvent>
+    public partial class RteEventEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RteEvent>
     {
         public RteEventEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RteEvent entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over Runnable for its property dialog.</summary>
-    public class RunnableEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Runnable>
+    public partial class RunnableEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Runnable>
     {
         public RunnableEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.Runnable entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ScalingType for its property dialog.</summary>
-    public class ScalingTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType>, IScalingEntityWrapper
+    public partial class ScalingTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType>, IScalingEntityWrapper
     {
         public ScalingTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over ScalingValue for its property dialog.</summary>
-    public class ScalingValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue>, IScalingEntityWrapper
+    public partial class ScalingValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue>, IScalingEntityWrapper
     {
         public ScalingValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over SenderReceiverInterfaceType for its property dialog.</summary>
-    public class SenderReceiverInterfaceTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType>
+    public partial class SenderReceiverInterfaceTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType>
     {
         public SenderReceiverInterfaceTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over SenderReceiverInterfaceValue for its property dialog.</summary>
-    public class SenderReceiverInterfaceValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceValue>
+    public partial class SenderReceiverInterfaceValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceValue>
     {
         public SenderReceiverInterfaceValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceValue entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over SwcNvBlockNeedValue for its property dialog.</summary>
-    public class SwcNvBlockNeedValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.SwcNvBlockNeedValue>
+    public partial class SwcNvBlockNeedValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.SwcNvBlockNeedValue>
     {
         public SwcNvBlockNeedValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.SwcNvBlockNeedValue entity)
             : base(entity)

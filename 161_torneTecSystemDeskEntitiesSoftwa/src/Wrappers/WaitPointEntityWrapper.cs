@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over WaitPoint for its property dialog.</summary>
-    public class WaitPointEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.WaitPoint>
+    public partial class WaitPointEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.WaitPoint>
     {
         public WaitPointEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.WaitPoint entity)
             : base(entity)

@@ -3,7 +3,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over XSoftwareSystemFile for its property dialog.</summary>
-    public class XSoftwareSystemFileWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile>
+    public partial class XSoftwareSystemFileWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile>
     {
         public XSoftwareSystemFileWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.XSoftwareSystemFile entity)
             : base(entity)
