@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class EntitiesSoftwareSystemsPresentationResources {
+    internal partial class EntitiesSoftwareSystemsPresentationResources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

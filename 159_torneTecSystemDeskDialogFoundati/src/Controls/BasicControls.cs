@@ -23,6 +23,11 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
     /// <summary>A group box of the dialogs.</summary>
     public class GroupBoxControl : GroupBox
     {
+        /// <summary>The group box itself (the designer code sets its properties through this name).</summary>
+        public GroupBox dsGroup
+        {
+            get { return this; }
+        }
     }
 
     /// <summary>A multi-line text box (scrolls, accepts Return).</summary>

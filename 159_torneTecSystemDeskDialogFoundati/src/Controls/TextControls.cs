@@ -199,6 +199,12 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
 
         public ImageList SmallImages { get; set; }
 
+        /// <summary>Adds the entries to the list.</summary>
+        public void AddRange(object[] items)
+        {
+            Items.AddRange(items);
+        }
+
         public string ToolTip
         {
             get { return toolTipText; }

@@ -13,6 +13,18 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogUtilities
         public CommonBindingSource(IContainer container) : base(container)
         {
         }
+
+        /// <summary>Starts the designer's initialization (ISupportInitialize).</summary>
+        public void BeginInit()
+        {
+            ((ISupportInitialize)this).BeginInit();
+        }
+
+        /// <summary>Ends the designer's initialization (ISupportInitialize).</summary>
+        public void EndInit()
+        {
+            ((ISupportInitialize)this).EndInit();
+        }
     }
 
     /// <summary>The error provider that shows the wrapper's IDataErrorInfo messages beside the bound controls.</summary>

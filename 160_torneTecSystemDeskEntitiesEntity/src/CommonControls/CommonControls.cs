@@ -125,6 +125,45 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         /// <summary>The element whose attributes are shown.</summary>
         public object ContainerObject { get; set; }
 
+        private IList dataObjects;
+
+        /// <summary>The elements edited; the first one's custom string and file attributes are listed.</summary>
+        public IList DataObjects
+        {
+            get { return dataObjects; }
+            set
+            {
+                dataObjects = value;
+                var element = value != null && value.Count > 0 ? value[0] as torneTec.SystemDesk.Entities.EntityFoundation.Core.Identifiable : null;
+                StringAttributes.DataObjects = element?.CustomStringAttributesGui as IList;
+                CustomFileAttribute.DataObjects = element?.CustomFileAttributesGui as IList;
+            }
+        }
+
+        /// <summary>Whether no listed attribute reports an error (IDataErrorInfo).</summary>
+        public bool IsValid
+        {
+            get { return AttributesValid(StringAttributes.DataObjects) && AttributesValid(CustomFileAttribute.DataObjects); }
+        }
+
+        private static bool AttributesValid(IList attributes)
+        {
+            if (attributes == null)
+            {
+                return true;
+            }
+
+            foreach (object attribute in attributes)
+            {
+                if (attribute is System.ComponentModel.IDataErrorInfo info && !string.IsNullOrEmpty(info.Error))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
         public EventHandler DataChanged
         {
             get { return dataChanged; }

@@ -104,6 +104,7 @@ namespace DevExpress.XtraEditors.Mask
 
     public class MaskProperties
     {
+        public char PlaceHolder { get; set; } = '_';
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
@@ -240,6 +241,16 @@ namespace DevExpress.XtraEditors
     /// <summary>An editor: a WinForms control whose EditValue goes through its repository item.</summary>
     public class BaseEdit : Control
     {
+        private readonly ToolTip toolTipControl = new ToolTip();
+        private string toolTip;
+
+        /// <summary>The tool tip shown over the editor.</summary>
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; toolTipControl.SetToolTip(this, value); }
+        }
+
         private object editValue;
         protected BaseEdit(RepositoryItem properties) { PropertiesCore = properties; }
         protected RepositoryItem PropertiesCore { get; }
@@ -336,6 +347,12 @@ namespace DevExpress.XtraEditors
     /// <summary>Drop-down list of the item's Items; the chosen item is the EditValue.</summary>
     public class ComboBoxEdit : BaseEdit
     {
+        public event ButtonPressedEventHandler ButtonClick
+        {
+            add => ((RepositoryItemButtonEdit)PropertiesCore).ButtonClick += value;
+            remove => ((RepositoryItemButtonEdit)PropertiesCore).ButtonClick -= value;
+        }
+
         private readonly ComboBox comboBox = new ComboBox { Dock = DockStyle.Fill };
         public ComboBoxEdit() : base(new RepositoryItemComboBox())
         {

@@ -68,6 +68,15 @@ namespace DevExpress.XtraGrid
 
     public class GridControl : EditorContainer, ISupportInitialize
     {
+        /// <summary>Raised when the grid is first shown (its views are bound by then).</summary>
+        public event EventHandler Load;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            Load?.Invoke(this, EventArgs.Empty);
+        }
+
         internal readonly DataGridView Table = new DataGridView
         {
             Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -96,6 +105,7 @@ namespace DevExpress.XtraGrid
             Table.DoubleClick += (s, e) => { OnDoubleClick(e); mainView?.RaiseDoubleClick(e); };
             Table.MouseClick += (s, e) => { OnMouseClick(e); mainView?.RaiseClick(e); };
             Table.KeyDown += (s, e) => { OnKeyDown(e); mainView?.RaiseKeyDown(e); };
+            Table.KeyUp += (s, e) => mainView?.RaiseKeyUp(e);
         }
 
         public object DataSource
@@ -156,6 +166,9 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumn
     {
+        /// <summary>The column's index in its view's column collection.</summary>
+        public int ColumnHandle { get; internal set; } = -1;
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
         private bool visible = true;
         public string Name { get; set; }
         public string FieldName { get; set; }
@@ -195,7 +208,7 @@ namespace DevExpress.XtraGrid.Columns
         }
         public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
-        public int Add(GridColumn column) { column.View = view; column.AbsoluteIndex = List.Count; int i = List.Add(column); view.ColumnsChanged(); return i; }
+        public int Add(GridColumn column) { column.View = view; column.AbsoluteIndex = List.Count; column.ColumnHandle = List.Count; int i = List.Add(column); view.ColumnsChanged(); return i; }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = fieldName, Caption = fieldName }; Add(c); return c; }
         public GridColumn AddVisible(string fieldName) => AddField(fieldName);
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddField(fieldName); c.Caption = caption; return c; }
@@ -285,11 +298,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler DoubleClick;
         public event EventHandler Click;
         public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public string PaintStyleName { get; set; }
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
         internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
         internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => GridControl?.LookAndFeel;
@@ -360,8 +376,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public CellValueChangingEventArgs(int rowHandle, GridColumn column, object value) : base(rowHandle, column, value) { }
     }
 
+    public class OptionsLayoutColumns
+    {
+        public bool StoreAppearance { get; set; }
+    }
+
+    public class GridOptionsLayout
+    {
+        public OptionsLayoutColumns Columns { get; } = new OptionsLayoutColumns();
+    }
+
     public class GridOptionsView
     {
+        public bool AllowCellMerge { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
@@ -414,11 +441,26 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public class GridOptionsDetail
     {
+        public bool EnableDetailToolTip { get; set; }
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
     }
     public class GridViewAppearances
     {
+        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
+        public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupButton { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
@@ -451,6 +493,30 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.DefaultBoolean ShowButtonMode { get; set; }
         public string GroupPanelText { get; set; }
         public int RowHeight { get; set; } = -1;
+        public int ColumnPanelRowHeight { get; set; } = -1;
+        public int HorzScrollStep { get; set; }
+        public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
+
+        /// <summary>Raised when an edited cell value is rejected (the editor shows e.ErrorText).</summary>
+        public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+
+        public bool IsFirstRow => FocusedRowHandle == 0;
+        public bool IsLastRow => RowCount > 0 && FocusedRowHandle == RowCount - 1;
+
+        /// <summary>Adds a row to the data source (a list that can make new items) and focuses it.</summary>
+        public void AddNewRow()
+        {
+            IBindingList bindingList = List as IBindingList;
+            if (bindingList != null && bindingList.AllowNew)
+            {
+                bindingList.AddNew();
+            }
+
+            RefreshData();
+            if (RowCount > 0) FocusedRowHandle = RowCount - 1;
+        }
+
+        internal void RaiseInvalidValueException(DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) => InvalidValueException?.Invoke(this, e);
 
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
@@ -747,8 +813,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
+    public class GridBandOptions
+    {
+        public bool AllowMove { get; set; } = true;
+        public bool AllowHotTrack { get; set; } = true;
+    }
+
     public class GridBand
     {
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        /// <summary>The bands under this one (a band header spanning its children).</summary>
+        public GridBandCollection Children { get; } = new GridBandCollection();
+        public int MinWidth { get; set; }
+        public GridBandOptions OptionsBand { get; } = new GridBandOptions();
+        public bool Visible { get; set; } = true;
         public string Caption { get; set; }
         public string Name { get; set; }
         public int VisibleIndex { get; set; }
@@ -771,8 +849,17 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public GridBand OwnerBand { get; set; }
     }
+    public class GridOptionsHint
+    {
+        public bool ShowColumnHeaderHints { get; set; } = true;
+        public bool ShowCellHints { get; set; }
+        public bool ShowBandHeaderHints { get; set; } = true;
+    }
+
     public class BandedGridView : GridView
     {
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
         public GridBandCollection Bands { get; } = new GridBandCollection();
     }
 }

@@ -25,6 +25,8 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseFont { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
     }
 
     public class AppearanceObject
@@ -35,6 +37,8 @@ namespace DevExpress.Utils
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Font Font { get; set; }
+        public Color BorderColor { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
     }
 
     public class FormatInfo
