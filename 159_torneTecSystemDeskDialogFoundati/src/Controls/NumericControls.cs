@@ -31,16 +31,21 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
                     if (parsed.CompareTo(MaxValue) > 0) parsed = MaxValue;
                     value = parsed;
                     DataChanged?.Invoke(this, EventArgs.Empty);
+                    NumericValueChanged?.Invoke(this, EventArgs.Empty);
                 }
                 else if (string.IsNullOrEmpty(Text))
                 {
                     value = null;
                     DataChanged?.Invoke(this, EventArgs.Empty);
+                    NumericValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             };
         }
 
         public event EventHandler DataChanged;
+
+        /// <summary>Raised when the user's entry changes the value (also drives the NumericValue data binding).</summary>
+        public event EventHandler NumericValueChanged;
 
         public T MinValue { get; set; }
 
@@ -99,9 +104,17 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
         /// <summary>Whether "NaN" is accepted as a value.</summary>
         public bool IsNaNAllowed { get; set; }
 
+        /// <summary>Whether +Infinity is accepted as a value.</summary>
+        public bool IsPositiveInfinityAllowed { get; set; } = true;
+
+        /// <summary>Whether -Infinity is accepted as a value.</summary>
+        public bool IsNegativeInfinityAllowed { get; set; } = true;
+
         protected override bool TryParse(string text, out double result)
         {
             if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out result)) return false;
+            if (double.IsPositiveInfinity(result)) return IsPositiveInfinityAllowed;
+            if (double.IsNegativeInfinity(result)) return IsNegativeInfinityAllowed;
             return !double.IsNaN(result) || (IsNaNAllowed && InputType != NumericFloatInputType.NaNDisallowed);
         }
 

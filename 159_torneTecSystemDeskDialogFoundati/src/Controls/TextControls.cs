@@ -59,13 +59,27 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
             Controls.Add(text);
             Controls.Add(buttons);
             Height = 22;
-            ButtonControl.Click += (s, e) => ButtonEllipsisClick?.Invoke();
+            ButtonControl.Click += (s, e) =>
+            {
+                ButtonEllipsisClick?.Invoke();
+                ButtonClick?.Invoke(this, new ButtonPressedEventArgs(new EditorButton(buttonKind)));
+            };
             ButtonLocalElementControl.Click += (s, e) => ButtonLocalElementClick?.Invoke();
             ButtonDelete.Click += (s, e) => ButtonDeleteClick?.Invoke();
-            text.TextChanged += (s, e) => OnTextChanged(e);
+            text.TextChanged += (s, e) =>
+            {
+                OnTextChanged(e);
+                DataChanged?.Invoke(this, e);
+            };
         }
 
         public event ButtonClickHandler ButtonEllipsisClick;
+
+        /// <summary>Raised with the pressed button when the main (ellipsis) button is clicked.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
+
+        /// <summary>Raised when the shown text changes (an element was chosen or removed).</summary>
+        public event EventHandler DataChanged;
 
         public event ButtonClickHandler ButtonLocalElementClick;
 

@@ -41,3 +41,87 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls
+{
+    using System.Globalization;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// A text box for a number: it takes only keys that can be part of a number of its input type, and a value that
+    /// does not parse or lies outside MinValue..MaxValue (NaN only while NaNAllowed) is marked at the box and not
+    /// accepted when the focus leaves.
+    /// </summary>
+    public class NumericTextBox : TextBox
+    {
+        private readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+
+        /// <summary>What the box accepts.</summary>
+        public enum InputTypeEnum
+        {
+            Integer,
+            IntegerTypeInput,
+            Real
+        }
+
+        public NumericTextBox()
+        {
+        }
+
+        public NumericTextBox(System.ComponentModel.IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public InputTypeEnum InputType { get; set; } = InputTypeEnum.Real;
+
+        public double MinValue { get; set; } = double.MinValue;
+
+        public double MaxValue { get; set; } = double.MaxValue;
+
+        public bool NaNAllowed { get; set; }
+
+        /// <summary>Whether the text is a number the box accepts.</summary>
+        public bool IsValidValue
+        {
+            get
+            {
+                double value;
+                if (InputType == InputTypeEnum.Real)
+                {
+                    if (!double.TryParse(Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value)) return false;
+                    if (double.IsNaN(value)) return NaNAllowed;
+                }
+                else
+                {
+                    long integer;
+                    if (!long.TryParse(Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out integer)) return false;
+                    value = integer;
+                }
+
+                return value >= MinValue && value <= MaxValue;
+            }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            char c = e.KeyChar;
+            bool allowed = char.IsControl(c) || char.IsDigit(c) || c == '-' || c == '+';
+            if (InputType == InputTypeEnum.Real)
+            {
+                allowed = allowed || c == 'e' || c == 'E' || CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.IndexOf(c) >= 0 || (NaNAllowed && "NaN".IndexOf(c) >= 0);
+            }
+
+            e.Handled = !allowed;
+            base.OnKeyPress(e);
+        }
+
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            bool valid = string.IsNullOrEmpty(Text) || IsValidValue;
+            errorProvider.SetError(this, valid ? string.Empty : string.Format(CultureInfo.CurrentCulture, "Enter a number from {0} to {1}.", MinValue, MaxValue));
+            e.Cancel = !valid;
+            base.OnValidating(e);
+        }
+    }
+}

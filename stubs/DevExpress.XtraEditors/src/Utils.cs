@@ -83,8 +83,26 @@ namespace DevExpress.Utils
         public ToolTipController DefaultController { get; } = new ToolTipController();
     }
 
+    /// <summary>A tool tip with title and content items (shown as its text lines).</summary>
+    public class SuperToolTip
+    {
+        public System.Collections.Generic.List<string> Items { get; } = new System.Collections.Generic.List<string>();
+
+        public override string ToString() => string.Join(Environment.NewLine, Items);
+    }
+
     public class ToolTipController : System.ComponentModel.Component
     {
+        private readonly System.Collections.Generic.Dictionary<Control, SuperToolTip> superTips = new System.Collections.Generic.Dictionary<Control, SuperToolTip>();
+
+        /// <summary>Sets (null removes) the super tool tip of the control.</summary>
+        public void SetSuperTip(Control control, SuperToolTip tip)
+        {
+            superTips.Remove(control);
+            if (tip != null) superTips[control] = tip;
+            toolTip.SetToolTip(control, tip?.ToString());
+        }
+
         private readonly ToolTip toolTip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(System.ComponentModel.IContainer container) { container?.Add(this); }
