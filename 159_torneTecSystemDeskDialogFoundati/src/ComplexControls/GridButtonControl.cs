@@ -68,9 +68,9 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
                 }
 
                 bool one = View.SelectedRowsCount == 1;
-                itemNew.Visible = ShowMenuItemNew && !ReadOnlyState;
-                itemNew2.Visible = ShowMenuItemNew2 && !ReadOnlyState;
-                itemDelete.Visible = ShowMenuItemDelete && !ReadOnlyState;
+                itemNew.Visible = ShowMenuItemNew && !readOnlyState;
+                itemNew2.Visible = ShowMenuItemNew2 && !readOnlyState;
+                itemDelete.Visible = ShowMenuItemDelete && !readOnlyState;
                 itemDelete.Enabled = View.SelectedRowsCount > 0;
                 itemProperties.Visible = ShowMenuItemProperties;
                 itemProperties.Enabled = one;
@@ -196,7 +196,18 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
 
         public bool ShowMenuItemTypeProperties { get; set; }
 
-        public bool ReadOnlyState { get; set; }
+        private bool readOnlyState;
+
+        /// <summary>Read-only (a library-linked list): New and Delete are not offered.</summary>
+        public void ReadOnlyState(bool readOnly)
+        {
+            readOnlyState = readOnly;
+            buttonNew.Enabled = !readOnly;
+            buttonNew2.Enabled = !readOnly;
+            buttonDelete.Enabled = !readOnly;
+            buttonUp.Enabled = !readOnly;
+            buttonDown.Enabled = !readOnly;
+        }
 
         public ButtonContentState ButtonContent { get; set; } = ButtonContentState.All;
 

@@ -18,6 +18,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             btnCancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
             btnHelp = new Button { Name = "btnHelp", Text = "Help" };
             btnOK.Click += (s, e) => BtnItem_Click(s, e);
+            btnHelp.Click += (s, e) =>
+            {
+                if (helpIds != null)
+                {
+                    torneTec.SystemDesk.Core.HelpManager.CreateHelpContext(helpIds[0], helpIds[1], helpIds[2])?.Show();
+                }
+            };
             Controls.AddRange(new Control[] { btnOK, btnCancel, btnHelp });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
@@ -26,6 +33,14 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        private int[] helpIds;
+
+        /// <summary>The help topic (registry, element and tab ids) the Help button shows.</summary>
+        protected void setHelpIDs(int registryId, int elementId, int tabId)
+        {
+            helpIds = new[] { registryId, elementId, tabId };
         }
 
         /// <summary>Hook of a derived form to wire its own controls (called from its constructor).</summary>

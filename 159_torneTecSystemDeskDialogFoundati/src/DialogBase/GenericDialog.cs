@@ -119,6 +119,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             get { return isValid; }
         }
 
+        /// <summary>Whether the entered data is valid (a derived dialog sets it after checking its fields).</summary>
+        public bool IsValidData
+        {
+            get { return isValid; }
+            set { isValid = value; }
+        }
+
         /// <summary>Enables Apply after a change of the dialog's data.</summary>
         public virtual void ActivateApply(object sender, EventArgs e)
         {
@@ -247,6 +254,9 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             tabPageAdvanced = new TabPage { Name = "tabPageAdvanced", Text = "Advanced", UseVisualStyleBackColor = true };
             tabControlInternal.TabPages.Add(tabPageAdvanced);
         }
+
+        /// <summary>Whether the Advanced page shows the author block (a derived dialog hides it for elements without one).</summary>
+        public bool VisibleAuthorControl { get; set; } = true;
     }
 
     /// <summary>A tab dialog with a General and an Advanced page.</summary>

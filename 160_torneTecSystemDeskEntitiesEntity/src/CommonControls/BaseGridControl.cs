@@ -32,6 +32,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         protected ToolStripMenuItem cmnuDelete;
         protected ToolStripMenuItem cmnuProperties;
         protected ToolStripMenuItem cmnuTypeProperties;
+        protected ToolStripSeparator cmnuSeperator;
         protected IList objectList;
         protected object containerObject;
         protected EventHandler dataChanged;
@@ -49,7 +50,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
             cmnuProperties = new ToolStripMenuItem("Properties...");
             cmnuTypeProperties = new ToolStripMenuItem("Type Properties...") { Visible = false };
             cmnuGrid = new ContextMenuStrip();
-            cmnuGrid.Items.AddRange(new ToolStripItem[] { cmnuNew, cmnuDelete, cmnuProperties, cmnuTypeProperties });
+            cmnuSeperator = new ToolStripSeparator();
+            cmnuGrid.Items.AddRange(new ToolStripItem[] { cmnuNew, cmnuDelete, cmnuSeperator, cmnuProperties, cmnuTypeProperties });
             grdData.ContextMenuStrip = cmnuGrid;
             Controls.AddRange(new Control[] { grdData, btnNew, btnDelete });
             Layout += (s, e) =>
@@ -112,6 +114,19 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         public virtual bool IsValid
         {
             get { return true; }
+        }
+
+        /// <summary>Sets the buttons and context menu items for the current selection.</summary>
+        protected void LoadButtonsContextMenus()
+        {
+            ButtonEnableDisable();
+        }
+
+        /// <summary>An element of the list changed: the grid shows the new values and the dialog enables Apply.</summary>
+        protected void EditableListPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            dataView.RefreshData();
+            dataChanged?.Invoke(sender, e);
         }
 
         /// <summary>Checks a cell's new value before the grid takes it; a page rejects it by e.Valid = false.</summary>

@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         protected CommonBindingSource bindingSource = new CommonBindingSource();
         protected object containerObject;
         protected EventHandler dataChanged;
-        private IList dataObjects;
+        protected IList objectList;
 
         /// <summary>The dialog (service provider) the page is shown in.</summary>
         public virtual object ContainerObject
@@ -42,10 +42,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         /// <summary>The edited entities: the first becomes the page's entity, then the controls are bound.</summary>
         public virtual IList DataObjects
         {
-            get { return dataObjects; }
+            get { return objectList; }
             set
             {
-                dataObjects = value;
+                objectList = value;
                 SetEditableEntity(value != null && value.Count > 0 ? value[0] : null);
                 AdditionalDataObjects(value);
                 bindingSource.DataSource = EditableObject ?? (object)typeof(object);
@@ -63,6 +63,18 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         {
             get { return null; }
         }
+
+        /// <summary>Passes a change of the edited entity on to the dialog (enables Apply).</summary>
+        protected void Editable_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            dataChanged?.Invoke(sender, e);
+        }
+
+        /// <summary>Whether the page only shows the entity (its controls are not editable).</summary>
+        public bool ReadOnlyState { get; set; }
+
+        /// <summary>Whether the page shows the library-link icon of the entity.</summary>
+        public bool ShowLibraryIcon { get; set; } = true;
 
         /// <summary>A page edits one entity.</summary>
         public virtual bool SupportsMultiEdit
