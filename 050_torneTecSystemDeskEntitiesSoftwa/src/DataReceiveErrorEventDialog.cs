@@ -56,7 +56,7 @@ public class DataReceiveErrorEventDialog : RteEvents.RteEventBaseDialog
          iPool = BaseElement.Pool as IPoolDialogHelper;
          // The copy opened here is what the dialog edits; every later pool call (apply, cancel)
          // refers to this open dialog session.
-         entityCopy = (InternalBehaviour.RteEvent)iPool.OpenDialog((IEntityId)((BaseElement)value), null);
+         entityCopy = (SoftwareSystems.InternalBehaviour.RteEvent)iPool.OpenDialog((IEntityId)((BaseElement)value), null);
          editableEntity = new DataReceiveErrorEventEntityWrapper(entityCopy as DataReceiveErrorEvent);
         // The wrapper, not the raw copy, is handed to the base so shared base controls bind to the
         // same object as this dialog.

@@ -54,7 +54,7 @@ public class DataSendCompletedEventDialog : RteEvents.RteEventBaseDialog
          iPool = BaseElement.Pool as IPoolDialogHelper;
          // Opens the pool session whose copy is edited; ApplyDialog and CancelDialog below act on
          // it.
-         entityCopy = (InternalBehaviour.RteEvent)iPool.OpenDialog((IEntityId)((BaseElement)value), null);
+         entityCopy = (SoftwareSystems.InternalBehaviour.RteEvent)iPool.OpenDialog((IEntityId)((BaseElement)value), null);
          editableEntity = new DataSendCompletedEventEntityWrapper(entityCopy as torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.DataSendCompletedEvent);
          // The base binds its shared controls to this wrapper.
          base.DataObject = editableEntity;

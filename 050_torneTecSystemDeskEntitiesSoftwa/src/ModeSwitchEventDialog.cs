@@ -56,7 +56,7 @@ public class ModeSwitchEventDialog : RteEvents.RteEventBaseDialog
           iPool = BaseElement.Pool as IPoolDialogHelper;
           // Opens the pool session whose copy is edited until apply, cancel or accept.
           entityCopy =
-              (InternalBehaviour.RteEvent) iPool.OpenDialog((IEntityId) ((BaseElement) value), null);
+              (SoftwareSystems.InternalBehaviour.RteEvent) iPool.OpenDialog((IEntityId) ((BaseElement) value), null);
           editableEntity = new ModeSwitchEventEntityWrapper(entityCopy as torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.ModeSwitchEvent);
           base.DataObject = editableEntity;
         

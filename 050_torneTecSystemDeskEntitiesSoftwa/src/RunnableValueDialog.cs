@@ -847,7 +847,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			// pool dialog, which leaves iPool and editableEntity unset.
 			set
 			{
-				InternalBehaviour.RunnableValue origEntity = value as InternalBehaviour.RunnableValue;
+				SoftwareSystems.InternalBehaviour.RunnableValue origEntity = value as SoftwareSystems.InternalBehaviour.RunnableValue;
                 if (origEntity == null) return;
 				iPool = (IPoolDialogHelper)BaseElement.Pool;
 				// Collects every entity the dialog can reach, so the pool opens them together with
@@ -855,7 +855,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				// events, calibration parameters, accesses and their ports, and the address
 				// method. If no original is found, the list stays empty and only the runnable
 				// itself is opened.
-				InternalBehaviour.RunnableValue origCopy = (InternalBehaviour.RunnableValue)iPool.GetOriginalForPrefetch(origEntity as IEntityId);
+				SoftwareSystems.InternalBehaviour.RunnableValue origCopy = (SoftwareSystems.InternalBehaviour.RunnableValue)iPool.GetOriginalForPrefetch(origEntity as IEntityId);
 				List<IEntityId> similarList = new List<IEntityId>();
 				if (origCopy != null)
 				{
@@ -947,7 +947,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				}
 				// OpenDialog returns the pooled working copy. It must be assigned before
 				// InitDialog, which wraps it.
-				entityCopy = iPool.OpenDialog(origEntity, similarList) as InternalBehaviour.RunnableValue;
+				entityCopy = iPool.OpenDialog(origEntity, similarList) as SoftwareSystems.InternalBehaviour.RunnableValue;
 				InitDialog();
 			}
 		}
@@ -957,7 +957,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			// Conversion from the runnable to its wrapper. Every binding and handler below works
 			// on this wrapper, not on entityCopy directly.
 			editableEntity =
-				(RunnableValueEntityWrapper)(entityCopy as InternalBehaviour.RunnableValue);
+				(RunnableValueEntityWrapper)(entityCopy as SoftwareSystems.InternalBehaviour.RunnableValue);
 			base.DataObject = editableEntity;
 			SetDataBinding();
 			Text = editableEntity.DialogCaption;
@@ -1357,7 +1357,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private void OnButtonDeleteElemntGroupClick()
         {
             this.textButtonSwAddrMethod.Text = String.Empty;
-            this.editableEntity.EditableEntity.SetNewSwAddrMethodInstance((CalMeas.SwAddrMethod)null);
+            this.editableEntity.EditableEntity.SetNewSwAddrMethodInstance((SoftwareSystems.CalMeas.SwAddrMethod)null);
             this.textButtonSwAddrMethod.ButtonLocalElementControl.Enabled = false;
             this.textButtonSwAddrMethod.ButtonControl.Enabled = true;
             this.textButtonSwAddrMethod.ButtonDelete.Enabled = false;
@@ -1379,7 +1379,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     if (this.editableEntity.EditableEntity.SwAddrMethod == null ||
                         this.editableEntity.EditableEntity.SwAddrMethod != dlg.SelectedElement)
                     {
-                        this.editableEntity.EditableEntity.SetNewSwAddrMethodInstance((CalMeas.SwAddrMethod)dlg.SelectedElement);
+                        this.editableEntity.EditableEntity.SetNewSwAddrMethodInstance((SoftwareSystems.CalMeas.SwAddrMethod)dlg.SelectedElement);
                     
                         this.textButtonSwAddrMethod.Text = this.editableEntity.EditableEntity.SwAddrMethod.Name;
 

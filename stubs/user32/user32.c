@@ -1,5 +1,6 @@
 /* Stand-in for the Windows user32.dll window functions the parts call through DllImport
- * (SetParent, SetFocus, SetForegroundWindow, GetWindowLong, SetWindowLong, SendMessage with WM_SETREDRAW). Mono loads it as
+ * (SetParent, SetFocus, SetForegroundWindow, GetWindowLong, SetWindowLong, SendMessage with WM_SETREDRAW,
+ * and the window's system menu: GetSystemMenu, GetMenuItemCount, RemoveMenu). Mono loads it as
  * libuser32.so for "user32.dll". There is no Win32 window manager under Mono/X11: the stand-in
  * keeps the window relations it is told (parent, focus, foreground, window longs) in a table
  * and answers as user32 does (previous parent, previous focus, previous long value).
@@ -93,4 +94,58 @@ intptr_t SendMessage(intptr_t hwnd, int32_t msg, int32_t wparam, int32_t lparam)
             w->redraw = wparam != 0;
     }
     return 0;
+}
+
+/* The system menu of a window: its handle is the window handle, and only the number of items is kept
+ * (a fresh system menu has Restore, Move, Size, Minimize, Maximize, separator, Close: 7 items).
+ * bRevert resets it to the fresh menu and returns 0, as user32 does. */
+#define SYSTEM_MENU_ITEMS 7
+
+typedef struct { intptr_t hwnd; int32_t items; } system_menu_t;
+
+static system_menu_t menus[MAX_WINDOWS];
+static int menu_count;
+
+static system_menu_t *find_menu(intptr_t hwnd, int create)
+{
+    for (int i = 0; i < menu_count; i++)
+        if (menus[i].hwnd == hwnd)
+            return &menus[i];
+    if (!create || menu_count == MAX_WINDOWS)
+        return 0;
+    system_menu_t *m = &menus[menu_count++];
+    m->hwnd = hwnd;
+    m->items = SYSTEM_MENU_ITEMS;
+    return m;
+}
+
+intptr_t GetSystemMenu(intptr_t hwnd, int32_t revert)
+{
+    system_menu_t *m = find_menu(hwnd, 1);
+    if (!m)
+        return 0;
+    if (revert)
+    {
+        m->items = SYSTEM_MENU_ITEMS;
+        return 0;
+    }
+    return hwnd;
+}
+
+int32_t GetMenuItemCount(intptr_t menu)
+{
+    system_menu_t *m = find_menu(menu, 0);
+    return m ? m->items : -1;
+}
+
+/* Removes the item at a position (MF_BYPOSITION) or with a command id; returns nonzero on success. */
+int32_t RemoveMenu(intptr_t menu, uint32_t position, uint32_t flags)
+{
+    system_menu_t *m = find_menu(menu, 0);
+    if (!m || m->items == 0)
+        return 0;
+    if ((flags & 0x400) && position >= (uint32_t)m->items)
+        return 0;
+    m->items--;
+    return 1;
 }

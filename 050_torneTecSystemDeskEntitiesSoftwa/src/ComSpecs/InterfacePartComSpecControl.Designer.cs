@@ -36,10 +36,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.filteredTreeControl = new torneTec.SystemDesk.DialogFoundation.ComplexControls.FilteredTreeControl();
             this.initValueControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs.InitValueControl();
-            this.eventMessageReceiverControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs.EventMessageReceiverControl();
-            this.eventMessageSenderControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs.EventMessageSenderControl();
-            this.receiverComSpecControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs.ReceiverComSpecControl();
-            this.senderComSpecControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs.SenderComSpecControl();
+            this.eventMessageReceiverControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.EventMessageReceiverControl();
+            this.eventMessageSenderControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.EventMessageSenderControl();
+            this.receiverComSpecControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ReceiverComSpecControl();
+            this.senderComSpecControl = new torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.SenderComSpecControl();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
             this.splitContainer.Panel1.SuspendLayout();
             this.splitContainer.Panel2.SuspendLayout();

@@ -125,3 +125,39 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>The window's system menu (Win32): a property dialog removes its entries, so it has none to offer.</summary>
+    public static class SystemMenu
+    {
+        private const uint MF_BYPOSITION = 0x400;
+
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetSystemMenu(IntPtr hWnd, bool bRevert);
+
+        [DllImport("user32.dll")]
+        private static extern int GetMenuItemCount(IntPtr hMenu);
+
+        [DllImport("user32.dll")]
+        private static extern bool RemoveMenu(IntPtr hMenu, uint uPosition, uint uFlags);
+
+        /// <summary>Removes all entries of the window's system menu.</summary>
+        public static void RemoveMenu(IntPtr handle)
+        {
+            IntPtr menu = GetSystemMenu(handle, false);
+            if (menu == IntPtr.Zero)
+            {
+                return;
+            }
+
+            for (int position = GetMenuItemCount(menu) - 1; position >= 0; position--)
+            {
+                RemoveMenu(menu, (uint)position, MF_BYPOSITION);
+            }
+        }
+    }
+}
