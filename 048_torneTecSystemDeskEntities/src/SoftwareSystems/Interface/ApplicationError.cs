@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
   /// ApplicationErrors are defined within a <see cref="ClientServerInterfaceType"></see> and describe possible errors that may occur while demanding a service.
   /// </summary>
   [Serializable]
-  public class ApplicationError : NamedEntity
+  public partial class ApplicationError : NamedEntity
   {
     #region Private fields
 

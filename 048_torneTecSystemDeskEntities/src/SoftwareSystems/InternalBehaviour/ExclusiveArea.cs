@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// </remarks>
     [NotificationDelegation("ExclusiveAreaNamespace", "Namespace")]
     [Serializable()]
-    public class ExclusiveArea : NamedEntity, IExclusiveArea
+    public partial class ExclusiveArea : NamedEntity, IExclusiveArea
     {
         #region Default Icon
         /// <summary>
