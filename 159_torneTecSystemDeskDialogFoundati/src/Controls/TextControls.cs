@@ -214,9 +214,12 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
         public ImageList SmallImages { get; set; }
 
         /// <summary>Adds the entries to the list.</summary>
-        public void AddRange(object[] items)
+        public void AddRange(System.Collections.ICollection items)
         {
-            Items.AddRange(items);
+            foreach (object item in items)
+            {
+                Items.Add(item);
+            }
         }
 
         public string ToolTip

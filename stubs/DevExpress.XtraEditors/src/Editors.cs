@@ -235,6 +235,26 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem this[int index] => (RepositoryItem)List[index];
         public int Add(RepositoryItem item) => List.Add(item);
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) List.Add(i); }
+
+        /// <summary>Creates the repository item of the named editor ("ComboBoxEdit", "TextEdit"...), adds and returns it.</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            RepositoryItem item;
+            switch (editorName)
+            {
+                case "ComboBoxEdit": item = new RepositoryItemComboBox(); break;
+                case "ButtonEdit": item = new RepositoryItemButtonEdit(); break;
+                case "CheckEdit": item = new RepositoryItemCheckEdit(); break;
+                case "PictureEdit": item = new RepositoryItemPictureEdit(); break;
+                case "SpinEdit": item = new RepositoryItemSpinEdit(); break;
+                case "MemoExEdit": item = new RepositoryItemMemoExEdit(); break;
+                case "TextEdit": item = new RepositoryItemTextEdit(); break;
+                default: throw new ArgumentException("Unknown editor: " + editorName, nameof(editorName));
+            }
+
+            List.Add(item);
+            return item;
+        }
     }
 }
 
