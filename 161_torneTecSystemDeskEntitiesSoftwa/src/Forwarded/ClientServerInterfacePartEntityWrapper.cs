@@ -2,10 +2,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class ClientServerInterfacePartEntityWrapper
     {
-        /// <summary>The entity's EntityType.</summary>
-        public global::torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.EntityType EntityType
+        /// <summary>The name of the type the part is typed by (empty for none).</summary>
+        public string EntityType
         {
-            get { return EditableEntity.EntityType; }
+            get { return EditableEntity.EntityType?.Name ?? string.Empty; }
         }
 
         /// <summary>The entity's InterfaceElements.</summary>

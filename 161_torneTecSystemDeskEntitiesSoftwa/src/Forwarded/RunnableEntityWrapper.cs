@@ -2,10 +2,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class RunnableEntityWrapper
     {
-        /// <summary>The entity's Category.</summary>
-        public global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.RunnableCategoryEnum Category
+        /// <summary>The runnable's category as the dialog shows it.</summary>
+        public string Category
         {
-            get { return EditableEntity.Category; }
+            get { return EditableEntity.Category.ToString(); }
         }
 
         /// <summary>The entity's WaitPoints.</summary>

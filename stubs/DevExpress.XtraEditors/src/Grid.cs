@@ -146,8 +146,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowSortDefault { get; set; }
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool ShowCaption { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
