@@ -6,6 +6,14 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
     /// <summary>A user control made of several inputs that reports user changes through DataChanged.</summary>
     public class BaseComplexUserControl : torneTec.SystemDesk.DialogFoundation.Controls.BaseUserControl
     {
+        /// <summary>Gives the child controls the control's own back color (a control drawn as one surface).</summary>
+        protected void SetControlBackColor()
+        {
+            foreach (Control control in Controls)
+            {
+                control.BackColor = BackColor;
+            }
+        }
     }
 
     /// <summary>Four numeric fields Major.Minor.Build.Revision of a version; ToolVersion is the whole version.</summary>
