@@ -16,21 +16,19 @@ using System.Windows.Forms;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityImplementation;
-using torneTec.SystemDesk.Entities.EntityFoundation.EntityModel;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
+using static torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Repository;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ClientServer;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

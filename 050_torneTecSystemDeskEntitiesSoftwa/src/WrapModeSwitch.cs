@@ -7,9 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonControls;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Async;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
-using Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.Image;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -4,13 +4,15 @@ using System.Windows.Forms;
 namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
 {
     /// <summary>A user control made of several inputs that reports user changes through DataChanged.</summary>
-    public class BaseComplexUserControl : UserControl
+    public class BaseComplexUserControl : torneTec.SystemDesk.DialogFoundation.Controls.BaseUserControl
     {
-        public virtual event EventHandler DataChanged;
-
-        protected void OnDataChanged(object sender, EventArgs e)
+        /// <summary>Gives the child controls the control's own back color (a control drawn as one surface).</summary>
+        protected void SetControlBackColor()
         {
-            DataChanged?.Invoke(sender, e);
+            foreach (Control control in Controls)
+            {
+                control.BackColor = BackColor;
+            }
         }
     }
 
@@ -24,7 +26,11 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
             for (int i = 0; i < parts.Length; i++)
             {
                 parts[i] = new NumericUpDown { Maximum = int.MaxValue, Width = 50, Left = i * 54, Top = 0 };
-                parts[i].ValueChanged += (s, e) => ToolVersionChanged?.Invoke(this, EventArgs.Empty);
+                parts[i].ValueChanged += (s, e) =>
+                {
+                    ToolVersionChanged?.Invoke(this, EventArgs.Empty);
+                    VersionDataChanged?.Invoke(this, EventArgs.Empty);
+                };
                 Controls.Add(parts[i]);
             }
 
@@ -33,6 +39,9 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
 
         /// <summary>Raised when a part changes (also drives the ToolVersion data binding).</summary>
         public event EventHandler ToolVersionChanged;
+
+        /// <summary>Raised when the user changes a part of the version (the dialog enables Apply).</summary>
+        public event EventHandler VersionDataChanged;
 
         public int Major { get { return (int)parts[0].Value; } set { parts[0].Value = value; } }
 

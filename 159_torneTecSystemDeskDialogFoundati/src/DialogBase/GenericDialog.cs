@@ -33,8 +33,18 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         /// <summary>Set false by a failed Apply; true while the input is usable.</summary>
         protected bool isValid = true;
 
+        /// <summary>The area above the button strip.</summary>
+        protected Panel panelMain;
+
+        /// <summary>The content area of the dialog inside panelMain (where the tab control or the controls go).</summary>
+        protected Panel panelContents;
+
         public GenericDialog()
         {
+            panelMain = new Panel { Name = "panelMain", Dock = DockStyle.Fill };
+            panelContents = new Panel { Name = "panelContents", Dock = DockStyle.Fill };
+            panelMain.Controls.Add(panelContents);
+            Controls.Add(panelMain);
             ButtonAccept = new Button { Name = "ButtonAccept", Text = "OK", Width = 80 };
             ButtonCancel = new Button { Name = "ButtonCancel", Text = "Cancel", Width = 80, DialogResult = DialogResult.None };
             ButtonApply = new Button { Name = "ButtonApply", Text = "Apply", Width = 80, Enabled = false };
@@ -42,6 +52,7 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             buttonStrip = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36, Name = "buttonStrip" };
             buttonStrip.Controls.AddRange(new Control[] { ButtonHelp, ButtonApply, ButtonCancel, ButtonAccept });
             Controls.Add(buttonStrip);
+            panelMain.BringToFront();
 
             ButtonAccept.Click += (s, e) =>
             {
@@ -106,6 +117,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public virtual bool IsValid
         {
             get { return isValid; }
+        }
+
+        /// <summary>Whether the entered data is valid (a derived dialog sets it after checking its fields).</summary>
+        public bool IsValidData
+        {
+            get { return isValid; }
+            set { isValid = value; }
         }
 
         /// <summary>Enables Apply after a change of the dialog's data.</summary>
@@ -173,6 +191,11 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public virtual void UpdateLibraryLinkStatus()
         {
         }
+
+        /// <summary>Updates the basic (name, description) controls for a read-only entity; nothing to update in the base.</summary>
+        public virtual void UpdateLibraryLinkStatusForBasicControls()
+        {
+        }
     }
 
     /// <summary>A dialog whose content is one tab control without predefined pages.</summary>
@@ -183,8 +206,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public EmptyTabDialog()
         {
             tabControlInternal = new TabControl { Name = "tabControlInternal", Dock = DockStyle.Fill };
-            Controls.Add(tabControlInternal);
-            tabControlInternal.BringToFront();
+            panelContents.Controls.Add(tabControlInternal);
+        }
+
+        /// <summary>The dialog's tab control (a selection dialog shows it as its property pane).</summary>
+        public TabControl GetTabControl
+        {
+            get { return tabControlInternal; }
         }
     }
 
@@ -226,6 +254,9 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             tabPageAdvanced = new TabPage { Name = "tabPageAdvanced", Text = "Advanced", UseVisualStyleBackColor = true };
             tabControlInternal.TabPages.Add(tabPageAdvanced);
         }
+
+        /// <summary>Whether the Advanced page shows the author block (a derived dialog hides it for elements without one).</summary>
+        public bool VisibleAuthorControl { get; set; } = true;
     }
 
     /// <summary>A tab dialog with a General and an Advanced page.</summary>

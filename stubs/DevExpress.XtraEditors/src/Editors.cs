@@ -104,6 +104,7 @@ namespace DevExpress.XtraEditors.Mask
 
     public class MaskProperties
     {
+        public char PlaceHolder { get; set; } = '_';
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
@@ -121,9 +122,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool AllowNullInput { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public string AccessibleName { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
@@ -232,6 +235,26 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem this[int index] => (RepositoryItem)List[index];
         public int Add(RepositoryItem item) => List.Add(item);
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) List.Add(i); }
+
+        /// <summary>Creates the repository item of the named editor ("ComboBoxEdit", "TextEdit"...), adds and returns it.</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            RepositoryItem item;
+            switch (editorName)
+            {
+                case "ComboBoxEdit": item = new RepositoryItemComboBox(); break;
+                case "ButtonEdit": item = new RepositoryItemButtonEdit(); break;
+                case "CheckEdit": item = new RepositoryItemCheckEdit(); break;
+                case "PictureEdit": item = new RepositoryItemPictureEdit(); break;
+                case "SpinEdit": item = new RepositoryItemSpinEdit(); break;
+                case "MemoExEdit": item = new RepositoryItemMemoExEdit(); break;
+                case "TextEdit": item = new RepositoryItemTextEdit(); break;
+                default: throw new ArgumentException("Unknown editor: " + editorName, nameof(editorName));
+            }
+
+            List.Add(item);
+            return item;
+        }
     }
 }
 
@@ -240,6 +263,16 @@ namespace DevExpress.XtraEditors
     /// <summary>An editor: a WinForms control whose EditValue goes through its repository item.</summary>
     public class BaseEdit : Control
     {
+        private readonly ToolTip toolTipControl = new ToolTip();
+        private string toolTip;
+
+        /// <summary>The tool tip shown over the editor.</summary>
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; toolTipControl.SetToolTip(this, value); }
+        }
+
         private object editValue;
         protected BaseEdit(RepositoryItem properties) { PropertiesCore = properties; }
         protected RepositoryItem PropertiesCore { get; }
@@ -336,6 +369,12 @@ namespace DevExpress.XtraEditors
     /// <summary>Drop-down list of the item's Items; the chosen item is the EditValue.</summary>
     public class ComboBoxEdit : BaseEdit
     {
+        public event ButtonPressedEventHandler ButtonClick
+        {
+            add => ((RepositoryItemButtonEdit)PropertiesCore).ButtonClick += value;
+            remove => ((RepositoryItemButtonEdit)PropertiesCore).ButtonClick -= value;
+        }
+
         private readonly ComboBox comboBox = new ComboBox { Dock = DockStyle.Fill };
         public ComboBoxEdit() : base(new RepositoryItemComboBox())
         {
@@ -380,6 +419,41 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)PropertiesCore;
         public event EventHandler CheckedChanged;
         public bool Checked { get => checkBox.Checked; set => checkBox.Checked = value; }
+    }
+
+    /// <summary>One side of a SplitContainerControl.</summary>
+    public class SplitGroupPanel : Panel
+    {
+        public int MinSize { get; set; }
+    }
+
+    /// <summary>Two panels side by side with a movable splitter (on a WinForms SplitContainer).</summary>
+    public class SplitContainerControl : SplitContainer, System.ComponentModel.ISupportInitialize
+    {
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
+        }
+
+        public new SplitGroupPanel Panel1 { get; }
+        public new SplitGroupPanel Panel2 { get; }
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { if (value > 0) SplitterDistance = value; }
+        }
+
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
+            Panel1MinSize = Panel1.MinSize;
+            Panel2MinSize = Panel2.MinSize;
+        }
     }
 
     public class PanelControl : Panel

@@ -25,6 +25,8 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseFont { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
     }
 
     public class AppearanceObject
@@ -35,6 +37,8 @@ namespace DevExpress.Utils
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Font Font { get; set; }
+        public Color BorderColor { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
     }
 
     public class FormatInfo
@@ -71,8 +75,34 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Asks its handlers for the tool tip of the point under the mouse and shows it with a WinForms ToolTip.</summary>
+    /// <summary>The tool-tip controller a form drops in to give its controls DevExpress-style tool tips.</summary>
+    public class DefaultToolTipController : System.ComponentModel.Component
+    {
+        public DefaultToolTipController() { }
+        public DefaultToolTipController(System.ComponentModel.IContainer container) { container?.Add(this); }
+        public ToolTipController DefaultController { get; } = new ToolTipController();
+    }
+
+    /// <summary>A tool tip with title and content items (shown as its text lines).</summary>
+    public class SuperToolTip
+    {
+        public System.Collections.Generic.List<string> Items { get; } = new System.Collections.Generic.List<string>();
+
+        public override string ToString() => string.Join(Environment.NewLine, Items);
+    }
+
     public class ToolTipController : System.ComponentModel.Component
     {
+        private readonly System.Collections.Generic.Dictionary<Control, SuperToolTip> superTips = new System.Collections.Generic.Dictionary<Control, SuperToolTip>();
+
+        /// <summary>Sets (null removes) the super tool tip of the control.</summary>
+        public void SetSuperTip(Control control, SuperToolTip tip)
+        {
+            superTips.Remove(control);
+            if (tip != null) superTips[control] = tip;
+            toolTip.SetToolTip(control, tip?.ToString());
+        }
+
         private readonly ToolTip toolTip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(System.ComponentModel.IContainer container) { container?.Add(this); }
@@ -97,6 +127,17 @@ namespace DevExpress.Utils
 namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+
+    public enum CollectionChangeAction { Add, Remove, Refresh }
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs() : this(CollectionChangeAction.Refresh, -1) { }
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 namespace DevExpress.LookAndFeel

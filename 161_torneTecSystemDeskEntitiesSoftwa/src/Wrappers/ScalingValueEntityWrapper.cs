@@ -1,0 +1,51 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
+{
+    /// <summary>Binding wrapper over ScalingValue for its property dialog.</summary>
+    public partial class ScalingValueEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue>, IScalingEntityWrapper
+    {
+        public ScalingValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue entity)
+            : base(entity)
+        {
+        }
+
+        public static implicit operator ScalingValueEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue entity)
+        {
+            return entity == null ? null : new ScalingValueEntityWrapper(entity);
+        }
+    
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType ScalingTypeObject
+        {
+            get { return null; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingValue ScalingValueObject
+        {
+            get { return EditableEntity; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion PhysToInternalConversion
+        {
+            get { return EditableEntity.PhysToInternalConversion; }
+            set { EditableEntity.PhysToInternalConversion = value; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion InternalToPhysConversion
+        {
+            get { return EditableEntity.InternalToPhysConversion; }
+            set { EditableEntity.InternalToPhysConversion = value; }
+        }
+
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.IUnit Unit
+        {
+            get { return EditableEntity.Unit; }
+        }
+
+        /// <summary>Sets the unit (null removes it); a unit the scaling rejects leaves its message under "Unit".</summary>
+        public void SetUnit(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Unit unit)
+        {
+            HandleErrorProvider(EditableEntity.TrySetUnit(unit), "Unit");
+        }
+}
+}
