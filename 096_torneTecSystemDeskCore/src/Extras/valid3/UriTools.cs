@@ -57,5 +57,22 @@ namespace torneTec.SystemDesk.Core
             string path = string.IsNullOrEmpty(root) ? fileName : Path.Combine(root, fileName);
             return Path.IsPathRooted(path) ? new Uri(path) : new Uri(path, UriKind.Relative);
         }
+
+        /// <summary>The URI of the file relative to the root (the file's own URI when it lies on another drive).</summary>
+        public static Uri GetRelativeUri(Uri root, string fileName)
+        {
+            Uri file = GetFileUri(fileName);
+            return root.IsBaseOf(file) || string.Equals(root.Host, file.Host, StringComparison.OrdinalIgnoreCase) && root.Scheme == file.Scheme
+                ? root.MakeRelativeUri(file)
+                : file;
+        }
+
+        /// <summary>The relative file name of the file seen from the root, in the platform's separators.</summary>
+        public static string GetRelativeFileName(Uri root, string fileName)
+        {
+            Uri relative = GetRelativeUri(root, fileName);
+            string name = Uri.UnescapeDataString(relative.IsAbsoluteUri ? relative.LocalPath : relative.OriginalString);
+            return name.Replace('/', System.IO.Path.DirectorySeparatorChar);
+        }
     }
 }
