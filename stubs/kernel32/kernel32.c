@@ -328,3 +328,58 @@ int32_t GetLocaleInfoA(uint32_t locale, uint32_t type, char *data, int32_t size)
 {
     return GetLocaleInfo(locale, type, data, size);
 }
+
+/* GetCPInfoExW: the code page information the encoding providers in the process ask for (for CP_ACP,
+ * the system's ANSI code page). The system code pages (CP_ACP, CP_OEMCP, CP_THREAD_ACP) are the
+ * locale's character set: UTF-8, ASCII, ISO-8859-n or CPnnnn; another character set has no code page
+ * and the call fails. */
+typedef struct
+{
+    uint32_t MaxCharSize;
+    uint8_t DefaultChar[2];
+    uint8_t LeadByte[12];
+    uint16_t UnicodeDefaultChar;
+    uint32_t CodePage;
+    uint16_t CodePageName[260];
+} cpinfoexw_t;
+
+static uint32_t locale_code_page(void)
+{
+    const char *set = nl_langinfo(CODESET);
+    int n;
+    if (set == NULL)
+        return 0;
+    if (strcasecmp(set, "UTF-8") == 0 || strcasecmp(set, "UTF8") == 0)
+        return 65001;
+    if (strcasecmp(set, "ANSI_X3.4-1968") == 0 || strcasecmp(set, "ASCII") == 0)
+        return 20127;
+    if (sscanf(set, "ISO-8859-%d", &n) == 1 && n > 0 && n < 16)
+        return 28590 + n;
+    if (sscanf(set, "CP%d", &n) == 1 && n > 0 && n < 65536)
+        return (uint32_t)n;
+    return 0;
+}
+
+int32_t GetCPInfoExW(uint32_t codePage, uint32_t flags, cpinfoexw_t *info)
+{
+    char name[16];
+    size_t i;
+    (void)flags;
+    if (codePage == 0 || codePage == 1 || codePage == 3)
+        codePage = locale_code_page();
+    if (codePage == 0 || info == NULL)
+    {
+        last_error = 87; /* ERROR_INVALID_PARAMETER */
+        return 0;
+    }
+    memset(info, 0, sizeof(*info));
+    info->MaxCharSize = codePage == 65001 ? 4 : (codePage == 932 || codePage == 936 || codePage == 949 || codePage == 950) ? 2 : 1;
+    info->DefaultChar[0] = '?';
+    info->UnicodeDefaultChar = '?';
+    info->CodePage = codePage;
+    snprintf(name, sizeof(name), "%u", codePage);
+    for (i = 0; name[i]; i++)
+        info->CodePageName[i] = (uint16_t)name[i];
+    last_error = 0;
+    return 1;
+}
