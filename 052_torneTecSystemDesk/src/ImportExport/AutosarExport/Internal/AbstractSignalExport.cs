@@ -82,11 +82,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 string dest;
                 // The init value export yields the reference text and, through dest, the element
-                // kind written as the DEST attribute.
+                // kind written as the DEST attribute; without a data type it is written as UINT8.
                 XmlElement initValueNode = Common.CreateXmlElement(systemSignalNode, "INIT-VALUE-REF",  
-                     parent.ExportInitValue(entityToExport, entityToExport.InitValue, dataType, null,
-                     dataType == null ? null : dataType.Scaling, dataType == null ? BaseTypeEnum.uint8 : dataType.BaseType, 
-                     dataType == null ? null : dataType.ArrayWidth, out dest));
+                     parent.ExportInitValue(entityToExport, entityToExport.InitValue, dataType, out dest));
                 Common.CreateAttribute(initValueNode, "DEST", dest);                   
             }
             // LENGTH is always written, even when no data type or init value exists.

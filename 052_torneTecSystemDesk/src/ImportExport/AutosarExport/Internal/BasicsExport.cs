@@ -6,7 +6,7 @@ using System.IO;
 
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.ImportExportBasics;
-using torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader;
+using Version20xto214Upgrader = torneTec.SystemDesk.Plugins.ImportExport.AutosarUpgrader.Version20xto214Upgrader;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.AutosarExport.Messages;

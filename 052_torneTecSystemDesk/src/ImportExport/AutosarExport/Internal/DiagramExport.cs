@@ -41,9 +41,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         {
             // Nothing is written unless diagram export is enabled and an exporter was supplied.
             if (!this.exportDiagrams || this.diagramExporter == null ||
-                component.ComponentDiagram == null)
+                component.ComponentTypeDiagram == null)
                 return;
-            string diagramName = ExportComponentDiagram(component.ComponentDiagram);            
+            string diagramName = ExportComponentDiagram(component.ComponentTypeDiagram);            
             AppendDiagramNameAttribute(node, diagramName, "torneTec:componentDiagramFileName");            
         }
 
@@ -71,7 +71,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
         }
 
-        private string ExportCompositionDiagram(GraphicalCompositionDiagram diagram)
+        private string ExportCompositionDiagram(GraphicalDiagram diagram)
         {
             string path = CreateUniqueCompositionDiagramFileName(diagram);
             // Diagram files go into the directory of the main export file, while only the relative
@@ -101,17 +101,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
         }
 
-        internal static string CreateUniqueCompositionDiagramFileName(GraphicalCompositionDiagram diagram)
+        internal static string CreateUniqueCompositionDiagramFileName(GraphicalDiagram diagram)
         {
-            // The composition name prefix keeps diagrams of different compositions apart; the
+            // The owning composition's name prefix keeps diagrams of different compositions apart; the
             // trailing underscore separates the id appended next.
-            string path = diagram.Composition.Name + "." + diagram.Name + "_";
+            string path = ((INamedEntity)diagram.Owner).Name + "." + diagram.Name + "_";
             path = MaskInvalidFileCharacters(path);
             path = AddExtensionMakeFileNameUnique(path, diagram.Id);
             return path;
         }
 
-        private string ExportComponentDiagram(GraphicalComponentDiagram diagram)
+        private string ExportComponentDiagram(GraphicalComponentTypeDiagram diagram)
         {
             string path = CreateUniqueComponentDiagramFileName(diagram);
             this.diagramExporter.FileName = Path.Combine(Path.GetDirectoryName(parent.FileName), path);
@@ -120,7 +120,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             return path;
         }
 
-        internal static string CreateUniqueComponentDiagramFileName(GraphicalComponentDiagram diagram)
+        internal static string CreateUniqueComponentDiagramFileName(GraphicalComponentTypeDiagram diagram)
         {
             string path = diagram.Name + "Diagram_";
             path = MaskInvalidFileCharacters(path);
