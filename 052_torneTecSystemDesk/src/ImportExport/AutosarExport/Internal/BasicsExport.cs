@@ -311,9 +311,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                 srcPath = Path.GetDirectoryName(srcPath);
                 // The base-types file is expected in the folder of this assembly. If it exists in
                 // the target folder, the copy overwrites it.
-                srcPath += @"\BaseTypeGeneric.arxml";
+                srcPath = Path.Combine(srcPath, "BaseTypeGeneric.arxml");
 
-                File.Copy(srcPath, folder + @"\BaseTypeGeneric.arxml", true);
+                File.Copy(srcPath, Path.Combine(folder, "BaseTypeGeneric.arxml"), true);
             }
         }
 
