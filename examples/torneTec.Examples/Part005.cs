@@ -38,10 +38,15 @@ namespace torneTec.Examples
             {
                 return Migrate(args);
             }
+            if (args.Length >= 4 && args[0] == "create")
+            {
+                return Create(args);
+            }
             if (args.Length < 6 || args[0] != "convert")
             {
                 Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder>");
                 Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
+                Console.Error.WriteLine("       005 create <work folder> <system> <ECU instance> [configuration name ...]");
                 Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
                 return 1;
             }
@@ -111,10 +116,36 @@ namespace torneTec.Examples
             return migrated ? 0 : 3;
         }
 
+        /// <summary>
+        /// Creating ECU configurations (J1): with a project open that holds a system with one ECU instance, the
+        /// ECU configuration manager part creates one ECU configuration per name given (a default name for none or "-").
+        /// </summary>
+        private static int Create(string[] args)
+        {
+            var work = Path.GetFullPath(args[1]);
+            var part = StartEcuConfigurationManager(work, null);
+            OpenProject(Path.Combine(work, "Example.sdp"));
+            var system = new torneTec.SystemDesk.DomainModel.Ecuc.SystemElement(args[2]);
+            var ecuInstance = system.AddNewEcuInstance();
+            ecuInstance.ShortName.Set(args[3]);
+
+            var names = args.Length > 4 ? args.Skip(4).ToArray() : new[] { "-" };
+            foreach (var name in names)
+            {
+                var configuration = part.CreateNewEcuConfiguration(system, ecuInstance, name == "-" ? null : name);
+                Console.WriteLine("created " + configuration.Name.Value + ": ECU instance " + configuration.EcuInstanceRef.Value.ShortName.Value
+                    + " of system " + configuration.SourceSystemRef.Value.ShortName.Value + ", in step: " + !configuration.IsAsync.Value
+                    + ", runnable mapping abstraction " + (configuration.RunnableMappingAbstractionFilename.Value ?? "(none)"));
+            }
+            var project = torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager.ActiveProject;
+            Console.WriteLine("project " + project.Name.Value + " holds: " + string.Join(", ", project.EcuConfigurations.Select(c => c.Name.Value)));
+            return 0;
+        }
+
         /// <summary>Opens a project of the file in the host's project manager (StartHostServices first).</summary>
         public static void OpenProject(string file)
         {
-            ((ProjectManager)torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager).Open(new Project(file));
+            ((ProjectManager)torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager).Open(new torneTec.SystemDesk.DomainModel.EntityFoundation.Project(file));
         }
 
         private static void Print(torneTec.Common.MessageHandler.IMessage message, int depth)
@@ -238,58 +269,6 @@ namespace torneTec.Examples
             public void ReleaseAutomationEntity(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement entity)
             {
             }
-        }
-
-        /// <summary>The project the host has open: its file and name; it holds no model elements of its own.</summary>
-        private sealed class Project : torneTec.SystemDesk.DomainModel.EntityFoundation.IProject
-        {
-            public Project(string file)
-            {
-                File = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<string>(file);
-                Name = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<string>(Path.GetFileNameWithoutExtension(file));
-            }
-
-            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> Name { get; }
-
-            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> File { get; }
-
-            public torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar> RootAUTOSAR { get; } = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityAttribute<torneTec.SystemDesk.DomainModel.AUTOSAR.AutosarTopLevelStructure.IAutosar>();
-
-            public torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration> EcuConfigurations { get; } = new torneTec.SystemDesk.DomainModel.EntityFoundation.EntityList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration>(null);
-
-            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IVEcu> AdaptiveVEcus => Enumerable.Empty<torneTec.SystemDesk.DomainModel.VEcu.IVEcu>();
-
-            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu> ClassicVEcus => Enumerable.Empty<torneTec.SystemDesk.DomainModel.VEcu.IClassicVEcu>();
-
-            public torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IComboBoxSelectionElement GetComboBoxSelectionElement(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ComboBoxSelectionElementIdEnum id) => null;
-
-            public void SetComboBoxSelectionElement(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement element, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ComboBoxSelectionElementIdEnum id)
-            {
-            }
-
-            public System.Collections.Generic.IList<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.ICustomSortingElement> GetSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view) => null;
-
-            public void SetSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, System.Collections.Generic.IList<Guid> children, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view)
-            {
-            }
-
-            public void ClearSortingOfChildren(torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement owner, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.CustomSortingElementViewIdEnum view)
-            {
-            }
-
-            public Version SDPVersion { get; } = new Version(24, 1);
-
-            public bool IsProjectDirty { get; set; }
-
-            public System.Collections.Generic.IEnumerable<T> QueryElements<T>() where T : class => Enumerable.Empty<T>();
-
-            public System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> FindTargetByAbsolutePath(string path) => Enumerable.Empty<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement>();
-
-            public torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.EcucReferenceValueSubtypes.ITargetResolveMonitor DelayTargetResolve() => null;
-
-            public bool IsDialogOpen() => false;
-
-            public bool DeleteElementsForComfortableAccess(System.Collections.Generic.IEnumerable<torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IBaseElement> elements, torneTec.SystemDesk.DomainModel.EntityFoundation.Core.DeletionConfirmationMode confirmation = torneTec.SystemDesk.DomainModel.EntityFoundation.Core.DeletionConfirmationMode.Prompt) => false;
         }
 
         /// <summary>The host's project manager: no project open until the example opens one.</summary>

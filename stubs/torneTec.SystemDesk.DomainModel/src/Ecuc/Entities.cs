@@ -19,11 +19,20 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTempla
 
 namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
 {
+    /// <summary>
+    /// The picture the views show for an entity: its image source. A type of the model's own, so that entities
+    /// load where WPF doesn't run; only the views read its source.
+    /// </summary>
+    public sealed class EntityImage
+    {
+        public System.Windows.Media.ImageSource Source { get; set; }
+    }
+
     /// <summary>An ECU configuration of the project (its ECU, source system and module configurations).</summary>
     public interface IEcuConfiguration : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable, torneTec.SystemDesk.DomainModel.EcuConfigurationHelper.IModuleConfigurationCollection
     {
         /// <summary>The picture the views show for the element.</summary>
-        System.Windows.Controls.Image ActualWpfImage { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EntityImage ActualWpfImage { get; }
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityReference<torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucValueCollection> EcucValueCollectionRef { get; }
 
@@ -90,7 +99,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate
     public interface ISystem : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
         /// <summary>The picture the views show for the element.</summary>
-        System.Windows.Controls.Image ActualWpfImage { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EntityImage ActualWpfImage { get; }
 
         torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IARPackage OwningPackage { get; }
 
@@ -112,7 +121,7 @@ namespace torneTec.SystemDesk.DomainModel.AUTOSAR.SystemTemplate.Fibex.FibexCore
     public interface IEcuInstance : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IIdentifiable
     {
         /// <summary>The picture the views show for the element.</summary>
-        System.Windows.Controls.Image ActualWpfImage { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EntityImage ActualWpfImage { get; }
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IAttributeAccessor<string> SdDescription { get; }
     }
@@ -317,7 +326,7 @@ namespace torneTec.SystemDesk.DomainModel.Diagram
     public interface IGraphicalCompositionDiagram : torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable
     {
         /// <summary>The picture the views show for the element.</summary>
-        System.Windows.Controls.Image ActualWpfImage { get; }
+        torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EntityImage ActualWpfImage { get; }
 
         torneTec.SystemDesk.DomainModel.EntityFoundation.IEntityAttribute<string> Name { get; }
 
