@@ -24,8 +24,9 @@ namespace torneTec.CmnEcuConfigBaseServices
     {
         /// <summary>
         /// Creates the module class for a definition reference: the loaded, non-abstract module class
-        /// that implements the given module interface. Without an interface, or when no class
-        /// implements it, no module is created and the messages say why.
+        /// that implements the given module interface; when no class implements it, the wrapper class
+        /// generated from the interface (see GenerateModuleClass). Without an interface no module is
+        /// created and the messages say why.
         /// </summary>
         public static IModule CreateNewModuleClass(string parameterDefinition, string definitionReference, Type moduleInterface, ModuleManager moduleManager, out List<IMessage> messages)
         {
@@ -38,7 +39,8 @@ namespace torneTec.CmnEcuConfigBaseServices
 
             var moduleType = AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(SafeTypes)
-                .FirstOrDefault(type => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && moduleInterface.IsAssignableFrom(type));
+                .FirstOrDefault(type => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && moduleInterface.IsAssignableFrom(type))
+                ?? (moduleInterface.IsInterface && typeof(IModule).IsAssignableFrom(moduleInterface) ? GenerateModuleClass(moduleInterface) : null);
             if (moduleType == null)
             {
                 messages.Add(new ImportExportMessage(Severity.Error, 2, definitionReference, moduleInterface.FullName));

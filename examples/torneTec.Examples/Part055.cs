@@ -5,6 +5,8 @@ using System.Linq;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Components.ValidationManager;
 using torneTec.SystemDesk.Components.ValidationManager.Internal;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
@@ -23,6 +25,9 @@ namespace torneTec.Examples
     ///          the validation manager (047) loads the rule library and validates a data type
     ///          (sint16, the given minimum, maximum 100, no scaling) with rule R0154 (limits of an
     ///          integer data type without scaling must be integral).
+    ///        055 os &lt;parameter definition file&gt; &lt;alarm[:autostart]&gt; ...
+    ///          runs the rule ValidationRuleOSConfiguration on an Os module configuration with these
+    ///          OsAlarm containers (":autostart": with an OsAlarmAutostart section and no application mode).
     /// </summary>
     public static class Part055
     {
@@ -33,7 +38,9 @@ namespace torneTec.Examples
                 return RunArrayWidth(args[1]);
             if (job == "validate" && args.Length > 1)
                 return RunValidate(double.Parse(args[1], CultureInfo.InvariantCulture), args.Length > 2 ? args[2] : null);
-            Console.Error.WriteLine("usage: 055 arraywidth <width|none> | 055 validate <minimum> [configuration.xml]");
+            if (job == "os" && args.Length > 1)
+                return RunOs(args[1], args.Skip(2).ToArray());
+            Console.Error.WriteLine("usage: 055 arraywidth <width|none> | 055 validate <minimum> [configuration.xml] | 055 os <paramdef.arxml> <alarm[:autostart]> ...");
             return 1;
         }
 
@@ -47,6 +54,28 @@ namespace torneTec.Examples
             Console.WriteLine("rule:        {0} {1}", rule.RuleId, rule.RuleName);
             Console.WriteLine("array width: {0}", width);
             Console.WriteLine("errors:      {0}", result.ErrorMessageCountRecursive);
+            foreach (BaseMessageHierarchy message in result.Messages)
+                Console.WriteLine("  {0,-8} {1}", message.Message.Severity, string.Join(" | ", message.Message.Parameters.Select(p => p.Value)));
+            return result.Messages.Count == 0 ? 0 : 2;
+        }
+
+        private static int RunOs(string definitionFile, string[] alarms)
+        {
+            ModuleConfiguration os = new ModuleConfiguration { DefinitionFilename = definitionFile, DefinitionReference = new Pathname("/torneTec_Sim/Os") };
+            foreach (string alarm in alarms)
+            {
+                string[] parts = alarm.Split(':');
+                EcuConfigurationContainer container = new EcuConfigurationContainer { Name = parts[0], DefinitionReference = new Pathname("/torneTec_Sim/Os/OsAlarm") };
+                if (parts.Length > 1 && parts[1] == "autostart")
+                    container.SubContainers.Add(new EcuConfigurationContainer { Name = "OsAlarmAutostart", DefinitionReference = new Pathname("/torneTec_Sim/Os/OsAlarm/OsAlarmAutostart") });
+                os.Container.Add(container);
+            }
+            ValidationRuleOSConfiguration rule = new ValidationRuleOSConfiguration("R0201", typeof(ModuleConfiguration), ValidationOptions.None, ValidationRuleSeverity.Error);
+
+            ValidationRuleResult result = rule.Execute((BaseElement)os);
+            Console.WriteLine("rule:        {0} {1}", rule.RuleId, rule.RuleName);
+            Console.WriteLine("alarms:      {0}", string.Join(", ", alarms));
+            Console.WriteLine("messages:    {0}", result.Messages.Count);
             foreach (BaseMessageHierarchy message in result.Messages)
                 Console.WriteLine("  {0,-8} {1}", message.Message.Severity, string.Join(" | ", message.Message.Parameters.Select(p => p.Value)));
             return result.Messages.Count == 0 ? 0 : 2;

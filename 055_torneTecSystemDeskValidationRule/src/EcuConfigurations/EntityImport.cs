@@ -103,11 +103,17 @@ namespace torneTec.SystemDesk.ValidationRules
             object parameter = property.GetValue(container, null);
             Type parameterInterface = parameter == null ? null : parameter.GetType().GetInterfaces()
                 .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IParameter<>));
+            object value;
             if (parameterInterface == null)
             {
-                return false;
+                // a value property of the generated wrapper class takes the value itself
+                if (!property.CanWrite || !TryConvert(parameterValue.ValueString, property.PropertyType, out value))
+                {
+                    return false;
+                }
+                property.SetValue(container, value, null);
+                return true;
             }
-            object value;
             if (!TryConvert(parameterValue.ValueString, parameterInterface.GetGenericArguments()[0], out value))
             {
                 return false;

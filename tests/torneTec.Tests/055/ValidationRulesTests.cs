@@ -8,11 +8,13 @@ using torneTec.SystemDesk.Components.ValidationManager.Internal;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.CommunicationSystems;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using Configuration = torneTec.SystemDesk.Entities.Simulations.Configuration;
 using torneTec.SystemDesk.ValidationRules;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Exceptions;
@@ -130,6 +132,37 @@ namespace torneTec.Tests.P055
 
             Assert.Single(result.Messages);
             Assert.Equal(1, result.ErrorMessageCountRecursive);
+        }
+
+        // J3: the OS rule checks the wrapper the generator makes for its module interface
+        [Fact]
+        public void OSConfiguration_AlarmAutostartWithoutAppMode_IsReported()
+        {
+            string definitionFile = Path.GetTempFileName();
+            var os = new ModuleConfiguration { DefinitionFilename = definitionFile, DefinitionReference = new Pathname("/torneTec_Sim/Os") };
+            var started = new EcuConfigurationContainer { Name = "WakeAlarm", DefinitionReference = new Pathname("/torneTec_Sim/Os/OsAlarm") };
+            started.SubContainers.Add(new EcuConfigurationContainer { Name = "OsAlarmAutostart", DefinitionReference = new Pathname("/torneTec_Sim/Os/OsAlarm/OsAlarmAutostart") });
+            os.Container.Add(started);
+            os.Container.Add(new EcuConfigurationContainer { Name = "CycleAlarm", DefinitionReference = new Pathname("/torneTec_Sim/Os/OsAlarm") });
+            var rule = new ValidationRuleOSConfiguration("R0201", typeof(ModuleConfiguration), ValidationOptions.None, ValidationRuleSeverity.Error);
+
+            ValidationRuleResult result = rule.Execute((BaseElement)os);
+            File.Delete(definitionFile);
+
+            Assert.Single(result.Messages);
+            Assert.Equal(1, result.ErrorMessageCountRecursive);
+        }
+
+        // J4: simulation systems (a break time not before the stop time)
+        [Fact]
+        public void ConfigurationBreakLessStopTime_BreakAtStop_IsReported()
+        {
+            var configuration = Configuration.CreateNew(null);
+            configuration.StopTime = 10;
+            configuration.BreakAtTime = 10;
+            var rule = new ValidationRuleConfigurationBreakLessStopTime("R0300", typeof(Configuration), ValidationOptions.None, ValidationRuleSeverity.Error);
+
+            Assert.Single(rule.Execute(configuration).Messages);
         }
 
         // J4: topology (an ECU needs a platform whose target configuration exists)
