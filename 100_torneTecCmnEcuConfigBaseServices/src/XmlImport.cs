@@ -38,8 +38,9 @@ namespace torneTec.CmnEcuConfigBaseServices
             }
 
             var moduleType = AppDomain.CurrentDomain.GetAssemblies()
+                .Where(HoldsModuleClasses)
                 .SelectMany(SafeTypes)
-                .FirstOrDefault(type => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && moduleInterface.IsAssignableFrom(type))
+                .FirstOrDefault(type => Loads(() => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && moduleInterface.IsAssignableFrom(type)))
                 ?? (moduleInterface.IsInterface && typeof(IModule).IsAssignableFrom(moduleInterface) ? GenerateModuleClass(moduleInterface) : null);
             if (moduleType == null)
             {

@@ -11,6 +11,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ValidationRules;
+using Configuration = torneTec.SystemDesk.Entities.Simulations.Configuration;
 using torneTec.SystemDesk.ValidationRulesBase;
 using torneTec.SystemDesk.ValidationRulesBase.Messages;
 
@@ -28,6 +29,9 @@ namespace torneTec.Examples
     ///        055 os &lt;parameter definition file&gt; &lt;alarm[:autostart]&gt; ...
     ///          runs the rule ValidationRuleOSConfiguration on an Os module configuration with these
     ///          OsAlarm containers (":autostart": with an OsAlarmAutostart section and no application mode).
+    ///        055 breaktime &lt;break time&gt; &lt;stop time&gt;
+    ///          runs the simulation rule ValidationRuleConfigurationBreakLessStopTime on an experiment
+    ///          configuration with these times (a break time not before the stop time is reported).
     /// </summary>
     public static class Part055
     {
@@ -38,9 +42,11 @@ namespace torneTec.Examples
                 return RunArrayWidth(args[1]);
             if (job == "validate" && args.Length > 1)
                 return RunValidate(double.Parse(args[1], CultureInfo.InvariantCulture), args.Length > 2 ? args[2] : null);
+            if (job == "breaktime" && args.Length > 2)
+                return RunBreakTime(double.Parse(args[1], CultureInfo.InvariantCulture), double.Parse(args[2], CultureInfo.InvariantCulture));
             if (job == "os" && args.Length > 1)
                 return RunOs(args[1], args.Skip(2).ToArray());
-            Console.Error.WriteLine("usage: 055 arraywidth <width|none> | 055 validate <minimum> [configuration.xml] | 055 os <paramdef.arxml> <alarm[:autostart]> ...");
+            Console.Error.WriteLine("usage: 055 arraywidth <width|none> | 055 validate <minimum> [configuration.xml] | 055 os <paramdef.arxml> <alarm[:autostart]> ... | 055 breaktime <break> <stop>");
             return 1;
         }
 
@@ -54,6 +60,22 @@ namespace torneTec.Examples
             Console.WriteLine("rule:        {0} {1}", rule.RuleId, rule.RuleName);
             Console.WriteLine("array width: {0}", width);
             Console.WriteLine("errors:      {0}", result.ErrorMessageCountRecursive);
+            foreach (BaseMessageHierarchy message in result.Messages)
+                Console.WriteLine("  {0,-8} {1}", message.Message.Severity, string.Join(" | ", message.Message.Parameters.Select(p => p.Value)));
+            return result.Messages.Count == 0 ? 0 : 2;
+        }
+
+        private static int RunBreakTime(double breakTime, double stopTime)
+        {
+            Configuration configuration = Configuration.CreateNew(null);
+            configuration.StopTime = stopTime;
+            configuration.BreakAtTime = breakTime;
+            ValidationRuleConfigurationBreakLessStopTime rule = new ValidationRuleConfigurationBreakLessStopTime("R0300", typeof(Configuration), ValidationOptions.None, ValidationRuleSeverity.Error);
+
+            ValidationRuleResult result = rule.Execute(configuration);
+            Console.WriteLine("rule:        {0} {1}", rule.RuleId, rule.RuleName);
+            Console.WriteLine("break/stop:  {0} / {1}", breakTime.ToString(CultureInfo.InvariantCulture), stopTime.ToString(CultureInfo.InvariantCulture));
+            Console.WriteLine("messages:    {0}", result.Messages.Count);
             foreach (BaseMessageHierarchy message in result.Messages)
                 Console.WriteLine("  {0,-8} {1}", message.Message.Severity, string.Join(" | ", message.Message.Parameters.Select(p => p.Value)));
             return result.Messages.Count == 0 ? 0 : 2;
