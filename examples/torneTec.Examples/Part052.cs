@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.Systems;
+using torneTec.SystemDesk.Entities.Topology;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarExport.Internal;
 
@@ -17,6 +20,10 @@ namespace torneTec.Examples
     /// (/Package/Name claimed by two entities), which is reported and writes no file.
     ///   052 OutFile [TypeName] [PackageName] [SecondTypeName]
     ///   (defaults: UInt8Type, Types)
+    /// "comm" exports a communication model instead: a system in a package group whose topology
+    /// holds a CAN cluster; its channel triggers one frame carrying one signal I-PDU with one
+    /// signal. The cluster is exported with all referenced entities (frame, PDU, signals).
+    ///   052 comm OutFile [ClusterName] [PackageName]   (defaults: Can1, Comm)
     /// </summary>
     public static class Part052
     {
@@ -26,6 +33,10 @@ namespace torneTec.Examples
             {
                 Console.Error.WriteLine("usage: 052 OutFile [TypeName] [PackageName] [SecondTypeName]");
                 return 1;
+            }
+            if (args[0] == "comm")
+            {
+                return RunComm(args);
             }
             string file = Path.GetFullPath(args[0]);
             Project project;
@@ -52,6 +63,79 @@ namespace torneTec.Examples
             string baseTypes = Path.Combine(Path.GetDirectoryName(file), "BaseTypeGeneric.arxml");
             Console.WriteLine("base types: {0} {1}", baseTypes, File.Exists(baseTypes) ? "copied" : "absent");
             return done ? 0 : 2;
+        }
+    
+        private static int RunComm(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: 052 comm OutFile [ClusterName] [PackageName]");
+                return 1;
+            }
+            string file = Path.GetFullPath(args[1]);
+            Project project;
+            CanClusterValue cluster = MakeCommunicationModel(args.Length > 2 ? args[2] : "Can1", args.Length > 3 ? args[3] : "Comm", out project);
+            if (cluster == null)
+            {
+                // A system gets its hardware topology and network communication only under the
+                // complete licence; with the SWC editor licence alone there is nothing to export.
+                Console.WriteLine("licence:    no complete licence - the system holds no topology or communication; nothing exported");
+                return 3;
+            }
+
+            var plugin = new AutosarExportPlugin { Interactive = false, FileName = file, ProjectRoot = project };
+            Console.WriteLine("can export: {0}", plugin.CanExport(cluster));
+            plugin.AddAdvancedProperty("EXPORTDEPTH", "exportallreferenced");
+            bool done = plugin.Export(cluster);
+            Console.WriteLine("exported:   {0} -> {1} ({2})", done, file, File.Exists(file) ? "written" : "not written");
+            if (File.Exists(file))
+            {
+                Console.WriteLine(File.ReadAllText(file));
+            }
+            return done ? 0 : 2;
+        }
+
+        /// <summary>
+        /// A project "Demo" whose package group holds a system; in the system's communication a
+        /// system signal "SpeedSignal" (16 bit) with its I-signal "Speed", mapped at bit 0 into the
+        /// 8 byte signal I-PDU "SpeedPdu", which frame "SpeedFrame" carries; the topology holds a
+        /// 500 kbit/s CAN cluster whose channel triggers the frame under identifier 0x100. Null when
+        /// the licence leaves the system without topology and communication.
+        /// </summary>
+        public static CanClusterValue MakeCommunicationModel(string clusterName, string packageName, out Project project)
+        {
+            project = new Project { Name = "Demo" };
+            var package = new Package { Name = packageName };
+            project.RootPackage.SubPackages.Add(package);
+            var group = new PackageGroup { Name = packageName + "Group" };
+            group.GroupOwner = package;
+            var system = new SystemValue("Sys", new Folder { Name = "Systems" });
+            system.PackageGroup = group;
+
+            CommunicationValue communication = system.NetworkCommunication;
+            if (communication == null || system.HardwareTopology == null)
+            {
+                return null;
+            }
+            var systemSignal = new SystemSignalValue("SpeedSignal", communication) { Length = 16 };
+            communication.AddSystemSignal(systemSignal);
+            var signal = new ISignalValue("Speed", systemSignal, communication);
+            communication.AddISignal(signal);
+            var pdu = new SignalIPduValue("SpeedPdu", communication) { Length = 8 };
+            communication.AddSignalIPdu(pdu);
+            var signalMapping = new ISignalToIPduMappingValue("SpeedMapping", signal, pdu) { StartPosition = 0 };
+            pdu.AddSignalToPduMapping(signalMapping);
+            var frame = new FrameValue("SpeedFrame", communication) { FrameLength = 8 };
+            communication.AddFrame(frame);
+            frame.AddPduToFrameMapping(new PduToFrameMappingValue("SpeedPduMapping", pdu, frame));
+
+            var cluster = new CanClusterValue(clusterName, system.HardwareTopology) { Speed = 500000 };
+            system.HardwareTopology.AddCluster(cluster);
+            var channel = new CanPhysicalChannelValue(clusterName + "Channel", cluster);
+            cluster.AddPhysicalChannel(channel);
+            var triggering = new CanFrameTriggeringValue("SpeedFrameTriggering", channel) { Frame = frame, Identifier = 0x100 };
+            channel.AddFrameTriggering(triggering);
+            return cluster;
         }
     }
 }

@@ -94,7 +94,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			}
 			if( what is AtomicSoftwareComponentType || what is AdapterSoftwareComponentType || what is CompositionType || what is InternalBehaviourEntity ||
 				what is ImplementationEntity || what is InterfaceType || what is EcuConfiguration || what is DataType ||
-				what is ModeDeclarationGroupType || what is ScalingType || what is SoftwareSystem || what is ARSystem || what is ModuleConfiguration || what is PackageGroup )
+				what is ModeDeclarationGroupType || what is ScalingType || what is SoftwareSystem || what is ARSystem || what is ModuleConfiguration || what is PackageGroup ||
+				what is torneTec.SystemDesk.Entities.Topology.CommunicationClusterValue )
 			{
 				return true;
 			}

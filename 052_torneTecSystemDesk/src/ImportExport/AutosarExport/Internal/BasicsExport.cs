@@ -1651,6 +1651,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 ExportLibraryFolder(entityToExport as Entities.Projects.LibraryFolder);
             }
+            if (entityToExport is Entities.Topology.CommunicationClusterValue)
+            {
+                systemExport.TopologyExport.ClusterExport.ExportCluster(entityToExport as Entities.Topology.CommunicationClusterValue);
+            }
         }
 
         /// <summary>
