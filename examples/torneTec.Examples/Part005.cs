@@ -44,7 +44,7 @@ namespace torneTec.Examples
             }
             if (args.Length < 6 || args[0] != "convert")
             {
-                Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder>");
+                Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder> [--perform Container/Parameter=value ...]");
                 Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
                 Console.Error.WriteLine("       005 create <work folder> <system> <ECU instance> [configuration name ...]");
                 Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
@@ -77,8 +77,41 @@ namespace torneTec.Examples
                     Console.WriteLine(from.DefinitionRef + " " + from.Revision + " -> " + to.DefinitionRef + " " + to.Revision + " (" + to.FilePath + ")");
                 }
             }
+            int performAt = Array.IndexOf(args, "--perform");
+            if (performAt > 0)
+            {
+                Perform(script, conversion, args[2], target, args.Skip(performAt + 1));
+            }
             script.Shutdown();
             return 0;
+        }
+
+        /// <summary>
+        /// The conversion itself (J3, the script's run of PerformConversion): a source module configuration
+        /// holding the values given (Container/Parameter=value) and an empty target of the target definition
+        /// are handed to the script as the conversion input; prints what the script reports converted and the
+        /// target's values afterwards.
+        /// </summary>
+        private static void Perform(PythonScript script, torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter.ModuleConversionBase conversion, string sourceDefinition, IEcucModuleDef targetDefinition, System.Collections.Generic.IEnumerable<string> values)
+        {
+            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade>(new AutomationFacade());
+            var source = ModuleValues("/EcucValues/" + Path.GetFileName(sourceDefinition), sourceDefinition, values);
+            var target = ModuleValues("/EcucValues/Converted_" + targetDefinition.ShortName.Value, targetDefinition.AUTOSARPathName, new string[0]);
+            target.DefinitionRef.Set(targetDefinition);
+
+            Console.WriteLine("--- conversion");
+            conversion.ConvertedContainerCalled += (sender, e) => Console.WriteLine("converted container " + ((EcucDefinedObject)e.SourceContainer).DefinitionReference + " -> " + ((EcucDefinedObject)e.TargetContainer).DefinitionReference);
+            conversion.ConvertedParameterCalled += (sender, e) => Console.WriteLine("converted parameter " + e.ParameterDefinitionRef);
+            var result = IronPythonHandling.RunConversionInstance(script, conversion, new ModuleConversionInput(source, target));
+            Console.WriteLine("success: " + result.Success);
+            foreach (var container in target.GetTypeFromSubtree<EcucContainerValue>())
+            {
+                Console.WriteLine(container.DefinitionReference);
+                foreach (var parameter in container.ParameterValues.Elements.Cast<EcucDefinedObject>())
+                {
+                    Console.WriteLine("  " + parameter.DefinitionReference + " = " + ((parameter as EcucTextualParamValue)?.Value ?? (parameter as EcucNumericalParamValue)?.Value?.MixedContent.ConcateToString()));
+                }
+            }
         }
 
         /// <summary>
@@ -169,6 +202,45 @@ namespace torneTec.Examples
             module.DefinitionRef.Set(definitionReference, "ECUC-MODULE-DEF");
             module.EcucDefEdition.Set(edition);
             return module;
+        }
+
+        /// <summary>A module configuration of the model at the path holding the values given as Container/Parameter=value.</summary>
+        public static EcucModuleConfigurationValues ModuleValues(string path, string definitionReference, System.Collections.Generic.IEnumerable<string> values)
+        {
+            var source = NewModuleConfiguration(path, definitionReference, null);
+            foreach (var value in values)
+            {
+                int equals = value.IndexOf('=');
+                var names = value.Substring(0, equals).Split('/');
+                var containers = source.Containers;
+                EcucContainerValue container = null;
+                string definition = definitionReference;
+                foreach (var name in names.Take(names.Length - 1))
+                {
+                    definition += "/" + name;
+                    container = containers.OfType<EcucContainerValue>().FirstOrDefault(c => c.DefinitionReference == definition);
+                    if (container == null)
+                    {
+                        container = (EcucContainerValue)containers.AddNew(name);
+                        container.SetDefinitionRefByPath(definition, "ECUC-PARAM-CONF-CONTAINER-DEF");
+                    }
+                    containers = container.SubContainers;
+                }
+                var text = value.Substring(equals + 1);
+                if (text == "true" || text == "false" || double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _))
+                {
+                    var numerical = container.ParameterValues.AddNewEcucNumericalParamValue();
+                    numerical.SetNewValue().MixedContent.AddStringContent(text);
+                    ((EcucDefinedObject)numerical).SetDefinitionRefByPath(definition + "/" + names.Last(), null);
+                }
+                else
+                {
+                    var textual = container.ParameterValues.AddNewEcucTextualParamValue();
+                    ((EcucTextualParamValue)textual).Value = text;
+                    ((EcucDefinedObject)textual).SetDefinitionRefByPath(definition + "/" + names.Last(), null);
+                }
+            }
+            return source;
         }
 
         /// <summary>The host's start of the ECU configuration manager part: its services, then the part as the component creates and publishes it.</summary>

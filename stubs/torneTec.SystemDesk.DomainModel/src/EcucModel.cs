@@ -13,7 +13,7 @@ using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 namespace torneTec.SystemDesk.DomainModel.Ecuc
 {
     /// <summary>A model entity that is its own facade object.</summary>
-    public abstract class EcucObject : IBaseElement, IAutomationBaseInternal, IARObject
+    public abstract class EcucObject : System.Dynamic.DynamicObject, IBaseElement, IAutomationBaseInternal, IARObject
     {
         public Guid SdId { get; } = Guid.NewGuid();
 
@@ -218,7 +218,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         EntityFoundation.IAttributeAccessor<AUTOSAR.AsamHdo.AdminData.IAdminData> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AdminData => new Attribute<AUTOSAR.AsamHdo.AdminData.IAdminData>(null);
     }
 
-    public class EcucContainerValue : EcucDefinedObject, IEcucContainerValue
+    public partial class EcucContainerValue : EcucDefinedObject, IEcucContainerValue
     {
         public EcucContainerValue(string shortName)
         {

@@ -4,6 +4,7 @@ using System.Linq;
 using torneTec.Examples;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter;
 using torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter.ScriptGeneration;
+using torneTec.SystemDesk.DomainModel.Ecuc;
 using Xunit;
 
 namespace torneTec.Tests.P005
@@ -77,6 +78,31 @@ namespace torneTec.Tests.P005
             Assert.Contains("        #SourceCanGeneral = SourceCan.CanGeneral\n        #TargetCanGeneral = TargetCan._____", script);
             Assert.Contains("        #SourceCanGeneralSettings = SourceCan._____\n        #TargetCanGeneralSettings = TargetCan.CanGeneralSettings", script);
             Assert.Contains("#TargetCanGeneral._____ = SourceCanGeneral.CanDevErrorDetect", script);
+        }
+
+        [Fact]
+        public void PerformConversion_ScriptCopiesMatchingParameterIntoTarget_AndReportsIt()
+        {
+            var file = Generate(Path.Combine(Examples, "Can_source.arxml"), Path.Combine(Examples, "Can_target.arxml"));
+            Part005.StartHostServices(Work, null);
+            var source = Part005.ModuleValues("/EcucValues/Can", "/torneTec_Sim/Can", new[] { "CanGeneral/CanDevErrorDetect=true", "CanGeneral/CanTimeoutDuration=0.5" });
+            var target = Part005.ModuleValues("/EcucValues/NewCan", "/torneTec_Sim/Can", new string[0]);
+            target.DefinitionRef.Set(Part005.FindModule(Path.Combine(Examples, "Can_target.arxml"), "/torneTec_Sim/Can"));
+            var python = IronPythonHandling.LoadConversionFile(file);
+            var conversion = IronPythonHandling.GetConversionInstance(python, file);
+            var converted = new System.Collections.Generic.List<string>();
+            conversion.ConvertedParameterCalled += (sender, e) => converted.Add(e.ParameterDefinitionRef);
+
+            var result = IronPythonHandling.RunConversionInstance(python, conversion, new ModuleConversionInput(source, target));
+            python.Shutdown();
+
+            Assert.True(result.Success);
+            var general = target.GetTypeFromSubtree<EcucContainerValue>().Single();
+            Assert.Equal("/torneTec_Sim/Can/CanGeneral", general.DefinitionReference);
+            var parameter = (EcucNumericalParamValue)general.ParameterValues.Elements.Single();
+            Assert.Equal("/torneTec_Sim/Can/CanGeneral/CanDevErrorDetect", parameter.DefinitionReference);
+            Assert.Equal("true", parameter.Value.MixedContent.ConcateToString());
+            Assert.Equal(new[] { "/torneTec_Sim/Can/CanGeneral/CanDevErrorDetect" }, converted);
         }
     }
 }
