@@ -19,7 +19,9 @@ namespace torneTec.Examples
     /// what the module converter part does for GenerateConversionFile and its reload (the part itself can't
     /// load here: its context menu is WPF): its script creator writes the conversion script between the
     /// definitions among the user's conversion scripts, its IronPython handling loads the script and makes the
-    /// conversion. Prints the script and the conversion it offers.
+    /// conversion. Prints the script and the conversion it offers. With --perform Container/Parameter=value ...
+    /// the script converts a source module configuration holding those values into an empty one of the target
+    /// definition (the script run of PerformConversion; the executor's steps around it are not done here).
     /// autoassign (J2): starts the ECU configuration manager part with the host services it asks for and has it
     /// assign the BSW definition file to a module configuration that names its definition by reference (and
     /// edition) only. Prints the result, the assigned definition and the messages.
