@@ -39,7 +39,7 @@ namespace torneTec.CmnEcuConfigBaseServices
 
             var moduleType = AppDomain.CurrentDomain.GetAssemblies()
                 .Where(HoldsModuleClasses)
-                .SelectMany(SafeTypes)
+                .SelectMany(LoadableTypes)
                 .FirstOrDefault(type => Loads(() => typeof(Module).IsAssignableFrom(type) && !type.IsAbstract && moduleInterface.IsAssignableFrom(type)))
                 ?? (moduleInterface.IsInterface && typeof(IModule).IsAssignableFrom(moduleInterface) ? GenerateModuleClass(moduleInterface) : null);
             if (moduleType == null)
@@ -49,18 +49,6 @@ namespace torneTec.CmnEcuConfigBaseServices
             }
 
             return CreateNewModuleInstanceFromType(moduleType, moduleManager);
-        }
-
-        private static IEnumerable<Type> SafeTypes(System.Reflection.Assembly assembly)
-        {
-            try
-            {
-                return assembly.GetTypes();
-            }
-            catch (System.Reflection.ReflectionTypeLoadException exception)
-            {
-                return exception.Types.Where(type => type != null);
-            }
         }
     }
 

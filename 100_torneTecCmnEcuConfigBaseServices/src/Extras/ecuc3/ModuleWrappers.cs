@@ -79,8 +79,8 @@ namespace torneTec.CmnEcuConfigBaseServices
         }
 
         /// <summary>
-        /// The target of a reference value of the module: a container of the module whose path (module path and
-        /// container names) is the reference, else what the module manager's resolver finds; null when none.
+        /// The target of a reference value of the module as the module manager's resolver finds it; null when
+        /// none (the path walk through the containers is ModuleManager.GetRefTargetObject).
         /// </summary>
         public static object GetReferenceTarget(this IModule module, string reference)
         {
