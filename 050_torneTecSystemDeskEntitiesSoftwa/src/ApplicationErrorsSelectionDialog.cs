@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
     /// <summary>
     /// A dialog used in the MultiFileViews to the select an existing application error entity.
     /// </summary>
-    internal class ApplicationErrorsSelectionDialog : BaseSelectionDialog
+    internal partial class ApplicationErrorsSelectionDialog : BaseSelectionDialog
     {
         #region declarations
 

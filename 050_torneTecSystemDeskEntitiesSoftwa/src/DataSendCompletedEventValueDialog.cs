@@ -29,6 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		private IPoolDialogHelper						iPool;
 		private BaseElement								entityCopy;
 		private DataSendCompletedEventValueEntityWrapper	editableEntity;
+		private IHelpContext							helpContext;
 		private System.ComponentModel.IContainer			components;
 		#endregion
 

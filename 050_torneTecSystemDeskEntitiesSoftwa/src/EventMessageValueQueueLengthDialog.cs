@@ -62,9 +62,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       }
 
       bindingSource = new BindingSource();
-      bindingSource.BeginInit();
+      ((System.ComponentModel.ISupportInitialize)bindingSource).BeginInit();
       bindingSource.DataSource = editableEventMessageValue;
-      bindingSource.EndInit();
+      ((System.ComponentModel.ISupportInitialize)bindingSource).EndInit();
 
       // OnPropertyChanged writes each keystroke into ReceiverQueueLength, not only when focus
       // leaves the box.

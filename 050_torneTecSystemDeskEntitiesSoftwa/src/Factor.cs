@@ -64,9 +64,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // instance.
                 this.editableLinearConversion = this.objectList[0] as LinearConversion;
                 this.bindingSource = new System.Windows.Forms.BindingSource();
-                this.bindingSource.BeginInit();
+                ((System.ComponentModel.ISupportInitialize)this.bindingSource).BeginInit();
                 this.bindingSource.DataSource = this.editableLinearConversion;
-                this.bindingSource.EndInit();
+                ((System.ComponentModel.ISupportInitialize)this.bindingSource).EndInit();
 
                 // Clearing first lets DataObjects be set again. Windows Forms throws if a second
                 // binding targets the same Text property.
@@ -586,9 +586,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // This replaces the inherited bindingSource. It has to exist before BindTestBox runs,
             // because each Binding keeps the source instance it was created with.
             this.bindingSource = new BindingSource();
-            this.bindingSource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.bindingSource).BeginInit();
             this.bindingSource.DataSource = this.wrapRationalConversion;
-            this.bindingSource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.bindingSource).EndInit();
 
             // Example: numerator C=2, B=3, A=1 and denominator C=0, B=0, A=4 give f(2) = (8 + 6 +
             // 1) / 4 = 3.75.

@@ -660,8 +660,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.dropDownUsage = new torneTec.SystemDesk.DialogFoundation.Controls.DropDownControl();
             this.commonBindingSource1 = new torneTec.SystemDesk.DialogFoundation.DialogUtilities.CommonBindingSource(this.components);
 
-            this.versionControlMinVersion = new torneTec.SystemDesk.DialogFoundation.ComplexControls.VersionControl();
-            this.versionControlMaxVersion = new torneTec.SystemDesk.DialogFoundation.ComplexControls.VersionControl();
+            this.versionControlMinVersion = new VersionControl();
+            this.versionControlMaxVersion = new VersionControl();
             this.textButtonFileAndLibrary = new torneTec.SystemDesk.DialogFoundation.Controls.TextButtonControl();
             torneTec.SystemDesk.DialogFoundation.Controls.LabelBaseControl labelBaseTool = new torneTec.SystemDesk.DialogFoundation.Controls.LabelBaseControl();
             torneTec.SystemDesk.DialogFoundation.Controls.LabelBaseControl labelbaseNotation = new torneTec.SystemDesk.DialogFoundation.Controls.LabelBaseControl();

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     /// <summary>
     /// defines a dialog for selecting an Mode Switch  Interface Entity to make a reference to a ModeDeclarationGroup
     /// </summary>
-    internal class ModeDeclarationGroupSelectionDialog : InterfacesSelectionDialog<ModeDeclarationGroupType, ModeDeclarationGroupDialog>
+    internal partial class ModeDeclarationGroupSelectionDialog : InterfacesSelectionDialog<ModeDeclarationGroupType, ModeDeclarationGroupDialog>
     {
         #region constructors
 

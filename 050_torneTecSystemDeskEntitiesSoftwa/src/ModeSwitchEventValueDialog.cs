@@ -29,6 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		private IPoolDialogHelper							iPool;
 		private BaseElement									entityCopy;
 		private ModeSwitchEventValueEntityWrapper			editableEntity;
+		private IHelpContext							helpContext;
 		private System.ComponentModel.IContainer			components;
 		private DropDownControl								dropDownActivation;
 		#endregion

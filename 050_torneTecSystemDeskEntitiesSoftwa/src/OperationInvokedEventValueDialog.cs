@@ -242,7 +242,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // already set it.
             if ((((entityCopy as OperationInvokedEventValue).AssociatedOperation) != null) && editableEntity != null)
             {
-                this.CommonEventValueTreeOperations.SelectOperationBelowPort(this.treeViewSelection, editableEntity.AssociatedOperation);
+                CommonEventValueTreeOperations.SelectOperationBelowPort(this.treeViewSelection, editableEntity.AssociatedOperation);
             }
         }
 
@@ -261,7 +261,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 owner = ((BaseElement)editableEntity.EditableEntity).Owner as InternalBehaviourEntityValue;
                 if (owner != null)
                 {
-                    this.CommonEventValueTreeOperations.LoadOperationTreeWithPort(this.treeViewSelection, owner);
+                    CommonEventValueTreeOperations.LoadOperationTreeWithPort(this.treeViewSelection, owner);
                 }
             }
         }

@@ -77,9 +77,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			tmpSourceObject = this.objectList[0] as QueueLengthData;
 
 			this.queueLengthBindingSource = new BindingSource();
-			this.queueLengthBindingSource.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.queueLengthBindingSource).BeginInit();
 			this.queueLengthBindingSource.DataSource = tmpSourceObject;
-			this.queueLengthBindingSource.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.queueLengthBindingSource).EndInit();
 
 
 			// OnPropertyChanged pushes every keystroke or check change straight into the data

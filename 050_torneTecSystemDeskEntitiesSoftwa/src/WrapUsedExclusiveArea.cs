@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {
   using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
-  using Properties = torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties;
   /// <summary>
   /// Grid row adapter for one used exclusive area; reads and writes go through the associated area
   /// only while it is alive, otherwise reads fall back to placeholders and writes are dropped.

@@ -4,7 +4,7 @@ using System.IO;
 namespace torneTec.SystemDesk.Core
 {
     /// <summary>File-name helpers.</summary>
-    public static class FileHelper
+    public static partial class FileHelper
     {
         /// <summary>
         /// Returns the full path of a file name (relative names against the working folder);

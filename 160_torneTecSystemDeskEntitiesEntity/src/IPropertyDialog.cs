@@ -1,3 +1,4 @@
+using System;
 using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation
@@ -20,5 +21,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation
         string DialogCaption { get; }
 
         bool IsDirty { get; }
+
+        /// <summary>The dialog (service provider) the editor is shown in.</summary>
+        object ContainerObject { get; set; }
+
+        /// <summary>The handler the editor calls when the user changes data.</summary>
+        EventHandler DataChanged { get; set; }
     }
 }

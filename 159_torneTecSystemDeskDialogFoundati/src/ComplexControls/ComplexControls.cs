@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
         public event EventHandler ToolVersionChanged;
 
         /// <summary>Raised when the user changes a part of the version (the dialog enables Apply).</summary>
-        public event EventHandler VersionDataChanged;
+        public event torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.VersionDataChanged_Delegate VersionDataChanged;
 
         public int Major { get { return (int)parts[0].Value; } set { parts[0].Value = value; } }
 

@@ -61,6 +61,9 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogUtilities
         public string Name { get; }
 
         public IDictionary<string, string> Attributes { get; }
+
+        /// <summary>Whether the node's element owns the elements filed under it (its child nodes).</summary>
+        public bool IsOwner { get; internal set; }
     }
 
     /// <summary>
@@ -99,6 +102,7 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogUtilities
                 List<string> own = new List<string>(path.Categories) { name };
                 XmlElement folder = GetFolder(own);
                 tags[folder].Element = element;
+                tags[folder].IsOwner = true;
                 if (attributes != null)
                 {
                     foreach (KeyValuePair<string, string> attribute in attributes)
@@ -132,7 +136,7 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogUtilities
                 XmlElement folder = null;
                 foreach (XmlNode child in parent.ChildNodes)
                 {
-                    if (child is XmlElement childElement && tags[childElement].Element == null && tags[childElement].Name == category)
+                    if (child is XmlElement childElement && (tags[childElement].Element == null || tags[childElement].IsOwner) && tags[childElement].Name == category)
                     {
                         folder = childElement;
                         break;

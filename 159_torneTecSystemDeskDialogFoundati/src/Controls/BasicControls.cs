@@ -9,6 +9,9 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
     {
         public virtual event EventHandler DataChanged;
 
+        /// <summary>The member of the data source the control binds to (empty: the source itself).</summary>
+        public string DataMember { get; set; } = string.Empty;
+
         protected void OnDataChanged(object sender, EventArgs e)
         {
             DataChanged?.Invoke(sender, e);

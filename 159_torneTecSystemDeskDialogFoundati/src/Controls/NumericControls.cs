@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using DevExpress.XtraEditors;
 
@@ -63,6 +64,16 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
             set { SetValue(value); }
         }
 
+        /// <summary>Whether the current text is a number the edit accepts.</summary>
+        public bool TextIsValidNumericValue
+        {
+            get
+            {
+                T parsed;
+                return TryParse(Text, out parsed);
+            }
+        }
+
         public T? NumericNullableValue
         {
             get { return value; }
@@ -93,6 +104,11 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
 
     public class NumericFloatTextEdit : NumericTextEditBase<double>
     {
+        public NumericFloatTextEdit(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
         public NumericFloatTextEdit()
         {
             MinValue = double.MinValue;
@@ -147,6 +163,11 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
 
     public class NumericUIntTextEdit : NumericTextEditBase<ulong>
     {
+        public NumericUIntTextEdit(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
         public NumericUIntTextEdit()
         {
             MinValue = ulong.MinValue;

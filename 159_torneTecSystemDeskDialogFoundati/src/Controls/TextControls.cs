@@ -49,6 +49,8 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
         private readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty };
         private readonly ToolTip toolTip = new ToolTip();
         private ButtonPredefines buttonKind = ButtonPredefines.Ellipsis;
+        private bool readOnly;
+        private bool automaticEnabling = true;
 
         public TextButtonControl()
         {
@@ -99,8 +101,21 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
 
         public bool ReadOnly
         {
-            get { return !ButtonControl.Enabled; }
-            set { ButtonControl.Enabled = !value; ButtonLocalElementControl.Enabled = !value; ButtonDelete.Enabled = !value; }
+            get { return readOnly; }
+            set
+            {
+                readOnly = value;
+                if (automaticEnabling)
+                {
+                    ButtonControl.Enabled = !value; ButtonLocalElementControl.Enabled = !value; ButtonDelete.Enabled = !value;
+                }
+            }
+        }
+
+        /// <summary>ReadOnly no longer enables or disables the buttons: the owner sets their Enabled itself.</summary>
+        public void SetNoAutomaticEnabling()
+        {
+            automaticEnabling = false;
         }
 
         public Color ReadOnlyBackColor

@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
 
 namespace torneTec.SystemDesk.DialogFoundation.Controls
 {
-    /// <summary>Called when the user double-clicks a node of a <see cref="TreeViewControl"/>.</summary>
-    public delegate void DoubleClickDelegate();
-
     /// <summary>A tree node whose check box also shows a third (indeterminate) state for partly checked children.</summary>
     public class ThreeStateTreeNode : TreeNode
     {
@@ -74,6 +72,9 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
         public bool AutoGrayNodeByEmptyTag { get; set; }
 
         public bool EnableContextMenue { get; set; }
+
+        /// <summary>Whether check boxes show a third (indeterminate) state for partly checked children (ThreeStateTreeNode).</summary>
+        public bool UseThreeStateCheckBoxes { get; set; }
 
         /// <summary>The selected nodes (one unless MultipleSelect).</summary>
         public ArrayList SelectedNodes

@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         private int[] helpIds;
 
         /// <summary>The help topic (registry, element and tab ids) the Help button shows.</summary>
-        protected void setHelpIDs(int registryId, int elementId, int tabId)
+        public void setHelpIDs(int registryId, int elementId, int tabId)
         {
             helpIds = new[] { registryId, elementId, tabId };
         }

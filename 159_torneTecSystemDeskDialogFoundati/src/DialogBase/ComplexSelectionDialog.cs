@@ -102,6 +102,7 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public object SelectedElement
         {
             get { return tree.SelectedElement; }
+            set { tree.SelectElement(value); }
         }
 
         public void AddPredefinedFilter(string name, string xpath)

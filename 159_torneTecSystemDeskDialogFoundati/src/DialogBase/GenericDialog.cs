@@ -15,6 +15,8 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         ButtonAcceptAndCancel,
         OK,
         OkCancelHelp,
+        /// <summary>OK, Cancel and Help (as OkCancelHelp).</summary>
+        OK__CANCEL__HELP,
         OwnerSelect
     }
 
@@ -126,10 +128,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             set { isValid = value; }
         }
 
+        /// <summary>Whether the dialog only shows its data (a change of it never enables Apply).</summary>
+        public bool ReadOnlyState { get; set; }
+
         /// <summary>Enables Apply after a change of the dialog's data.</summary>
         public virtual void ActivateApply(object sender, EventArgs e)
         {
-            ButtonApply.Enabled = true;
+            ButtonApply.Enabled = !ReadOnlyState;
         }
 
         /// <summary>Writes pending control values into their data sources.</summary>
@@ -247,6 +252,11 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
     /// <summary>A tab dialog with a General and an (empty) Advanced page.</summary>
     public class GeneralEmptyAdvancedTabDialog : GeneralTabDialog
     {
+        /// <summary>The help page of the dialogs (topic file 730 of help file 101) and its anchors of the General and Advanced tabs.</summary>
+        protected const int ProjectDescriptionHelpPageIDDialogBase = 730;
+        protected const int ProjectDescriptionHelpLinkIDPropertiesTabAppearance = 360;
+        protected const int ProjectDescriptionHelpLinkIDPropertiesTabDescription = 361;
+
         protected TabPage tabPageAdvanced;
 
         public GeneralEmptyAdvancedTabDialog()

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using torneTec.SystemDesk.DialogFoundation.Controls;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
 
 namespace torneTec.SystemDesk.DialogFoundation.DialogBase
 {
@@ -37,6 +38,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         }
 
         public TreeViewControl TreeView => treeView;
+
+        /// <summary>Called when the user double-clicks a node of the tree.</summary>
+        public DoubleClickDelegate DoubleClickEvent
+        {
+            get { return treeView.DoubleClickEvent; }
+            set { treeView.DoubleClickEvent = value; }
+        }
 
         public ToolStrip ToolStrip => toolStrip;
 

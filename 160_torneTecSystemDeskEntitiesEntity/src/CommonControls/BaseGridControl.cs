@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         public object entity;
     }
 
-    public delegate void EntityEventHandler(object sender, EntityArgs e);
+    public delegate void EntityChangedDelegate(object sender, EntityArgs e);
 
     /// <summary>
     /// A page that lists wrappers of the dialog entity's children in a grid, with New / Delete buttons and a
@@ -76,8 +76,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
             dataView.DoubleClick += (s, e) => { if (dataView.FocusedRowHandle >= 0) ModifyElement(dataView.GetDataSourceRowIndex(dataView.FocusedRowHandle)); };
         }
 
-        /// <summary>Raised by a derived page with the element it acts on.</summary>
-        public event EntityEventHandler Entity;
+        /// <summary>Called by a derived page with the element it acts on (the dialog subscribes with +=).</summary>
+        public EntityChangedDelegate Entity { get; set; }
 
         /// <summary>Whether the context menu offers "Type Properties".</summary>
         public bool ShowTypeProperties

@@ -84,8 +84,14 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
         }
     }
 
+    /// <summary>The base of the custom attribute lists: the attributes shown (set by the dialog).</summary>
+    public class CustomAttributesBase : UserControl
+    {
+        public virtual IList DataObjects { get; set; }
+    }
+
     /// <summary>A list of attributes of the container object shown in a grid.</summary>
-    public class AttributeListControl : UserControl
+    public class AttributeListControl : CustomAttributesBase
     {
         private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
         private IList dataObjects;
@@ -98,7 +104,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Presentation.CommonContr
 
         public EventHandler DataChanged { get; set; }
 
-        public IList DataObjects
+        public override IList DataObjects
         {
             get { return dataObjects; }
             set { dataObjects = value; grid.DataSource = value; }

@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
-    public enum CheckStyles { Standard, Radio, Style }
+    public enum CheckStyles { Standard, Radio, Style, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10 }
     public enum ExceptionMode { Default, DisplayError, ThrowException, NoAction, Ignore }
 
     public class EditorButton
@@ -28,6 +28,12 @@ namespace DevExpress.XtraEditors.Controls
             HorzAlignment imageAlignment, Image image)
         {
             Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image;
+        }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            HorzAlignment imageAlignment, Image image, KeyShortcut shortcut)
+            : this(kind, caption, width, enabled, visible, isLeft, imageAlignment, image)
+        {
+            Shortcut = shortcut;
         }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             HorzAlignment imageAlignment, Image image, KeyShortcut shortcut, string toolTip)
@@ -127,6 +133,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public BorderStyles BorderStyle { get; set; }
@@ -191,6 +198,12 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
+        /// <summary>The index of the button that acts (opens the list) when the editor's action key is pressed.</summary>
+        public int ActionButtonIndex { get; set; }
+        /// <summary>The key that closes the open list.</summary>
+        public KeyShortcut CloseUpKey { get; set; }
+        /// <summary>The width of the drop-down list (0: the editor's width).</summary>
+        public int PopupFormWidth { get; set; }
         public bool Sorted { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
@@ -220,6 +233,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
         public PictureBoxSizeMode SizeMode { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
+        /// <summary>The text shown when the cell holds no image.</summary>
+        public string NullText { get; set; }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -382,6 +397,7 @@ namespace DevExpress.XtraEditors
             Height = 21;
             comboBox.DropDown += (s, e) =>
             {
+                if (Properties.PopupFormWidth > 0) comboBox.DropDownWidth = Properties.PopupFormWidth;
                 Properties.RaiseQueryPopUp(this);
                 comboBox.Items.Clear();
                 foreach (object item in Properties.Items) comboBox.Items.Add(item);

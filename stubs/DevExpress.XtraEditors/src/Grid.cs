@@ -39,9 +39,8 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>The record navigator under the grid (hidden unless UseEmbeddedNavigator).</summary>
-    public class ControlNavigator
+    public class ControlNavigator : Control
     {
-        public string Name { get; set; }
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
     }
 
@@ -102,7 +101,15 @@ namespace DevExpress.XtraGrid
                     if (args.Allow && args.Menu != null && args.Menu.Items.Count > 0) args.Menu.Show(Table, e.Location);
                 }
             };
-            Table.DoubleClick += (s, e) => { OnDoubleClick(e); mainView?.RaiseDoubleClick(e); };
+            Table.DoubleClick += (s, e) =>
+            {
+                // The view reports the double click with the mouse position (DXMouseEventArgs), as callers read e.Y.
+                var mouse = e as MouseEventArgs;
+                Point p = mouse != null ? mouse.Location : Table.PointToClient(Control.MousePosition);
+                var args = new DXMouseEventArgs(mouse?.Button ?? MouseButtons.Left, 2, p.X, p.Y, 0);
+                OnDoubleClick(args);
+                mainView?.RaiseDoubleClick(args);
+            };
             Table.MouseClick += (s, e) => { OnMouseClick(e); mainView?.RaiseClick(e); };
             Table.KeyDown += (s, e) => { OnKeyDown(e); mainView?.RaiseKeyDown(e); };
             Table.KeyUp += (s, e) => mainView?.RaiseKeyUp(e);
@@ -155,6 +162,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowGroup { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public DefaultBoolean AllowFilter { get; set; }
+        /// <summary>Whether equal neighbouring cells of the column are drawn as one (view's AllowCellMerge).</summary>
+        public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
     }
 
     public class OptionsColumnFilter
@@ -208,6 +217,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
         public int Add(GridColumn column) { column.View = view; column.AbsoluteIndex = List.Count; column.ColumnHandle = List.Count; int i = List.Add(column); view.ColumnsChanged(); return i; }
+        public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = fieldName, Caption = fieldName }; Add(c); return c; }
         public GridColumn AddVisible(string fieldName) => AddField(fieldName);
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddField(fieldName); c.Caption = caption; return c; }
@@ -756,6 +766,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns[fieldName], value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRowHandle, column, value);
+
+        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
         public GridHitInfo CalcHitInfo(Point point)
         {

@@ -151,3 +151,45 @@ namespace DevExpress.LookAndFeel
         public bool UseWindowsXPTheme { get; set; }
     }
 }
+
+namespace DevExpress.Utils
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>Mouse event data of the DevExpress controls (a double click on a grid view carries the position).</summary>
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta)
+        {
+        }
+
+        public bool Handled { get; set; }
+    }
+
+    /// <summary>A default fore and back colour pair applied to an appearance.</summary>
+    public class AppearanceDefault
+    {
+        public AppearanceDefault(Color foreColor, Color backColor)
+        {
+            ForeColor = foreColor;
+            BackColor = backColor;
+        }
+
+        public Color ForeColor { get; set; }
+
+        public Color BackColor { get; set; }
+    }
+
+    public static class AppearanceHelper
+    {
+        /// <summary>Gives the appearance the default's colours and marks them as used.</summary>
+        public static void Apply(AppearanceObject appearance, AppearanceDefault appearanceDefault)
+        {
+            appearance.ForeColor = appearanceDefault.ForeColor;
+            appearance.BackColor = appearanceDefault.BackColor;
+            appearance.Options.UseForeColor = true;
+            appearance.Options.UseBackColor = true;
+        }
+    }
+}
