@@ -178,7 +178,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			else if (tabControlInternal.SelectedTab == this.tabPageModeDisabling)
 				objectId = 551;
 
-            k = HelpManager.CreateHelpContext(coreId, topicId, objectId);
+            IHelpContext k = HelpManager.CreateHelpContext(coreId, topicId, objectId);
             if (k != null)
                 k.Show();
 		}

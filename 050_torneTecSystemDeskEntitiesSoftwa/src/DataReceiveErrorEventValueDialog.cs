@@ -166,7 +166,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			else if (tabControlInternal.SelectedIndex == 1)
 				objectId = 559;
 
-            k = HelpManager.CreateHelpContext(coreId, topicId, objectId);
+            IHelpContext k = HelpManager.CreateHelpContext(coreId, topicId, objectId);
             if (k != null)
                 k.Show();
 		}

@@ -166,7 +166,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			else if (tabControlInternal.SelectedTab == this.tabPageModeDisabling)
 				objectId = 553;
 
-            k = HelpManager.CreateHelpContext(coreId, topicId, objectId);
+            IHelpContext k = HelpManager.CreateHelpContext(coreId, topicId, objectId);
             if (k != null)
                 k.Show();
 		}
