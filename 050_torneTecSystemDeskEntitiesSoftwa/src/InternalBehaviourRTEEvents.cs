@@ -322,6 +322,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     rteEvent = new ModeSwitchEvent((ModeDeclaration)null, internalBehaviour);
                     break;
 
+                case "Mode Switched Ack Event":
+                    rteEvent = new ModeSwitchedAckEvent((ModeDeclarationGroupAccessDetail)null, internalBehaviour);
+                    break;
+
                 case "Data Receive Error Event":
                     rteEvent = new DataReceiveErrorEvent(internalBehaviour);
                     break;

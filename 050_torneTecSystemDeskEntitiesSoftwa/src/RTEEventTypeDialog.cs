@@ -1,74 +1,55 @@
-using System;
 using System.Windows.Forms;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {
     /// <summary>
-    /// Lets the user pick the kind of RTE event to create. The list holds the names that
-    /// InternalBehaviourRTEEvents.CreateEventInstances turns into events; which names are offered depends on
-    /// whether the event triggers a runnable (category 1 or 2) or is waited for at a wait point.
+    /// The RTE event type choice of the older RTE event pages (InternalBehaviourRTEEvents, RteEventDialog), joined to
+    /// <see cref="SelectRteEventTypeDialog"/>, which does the choosing: the pages pick the list (triggers of a
+    /// runnable, or the events a wait point can wait for) and read the chosen kind as the name that
+    /// InternalBehaviourRTEEvents.CreateEventInstances turns into an event.
     /// </summary>
-    internal class RTEEventTypeDialog : torneTec.SystemDesk.DialogFoundation.DialogBase.GenericDialog
+    internal class RTEEventTypeDialog
     {
-        private static readonly string[] TriggerEvents =
+        /// <summary>The names CreateEventInstances knows, by SelectRteEventTypeDialog.EventTypes.</summary>
+        private static readonly string[] EventTypeNames =
         {
-            "Timing Event", "Data Received Event", "Data Receive Error Event", "Data Send Completed Event",
-            "Operation Invoked Event", "Asynchronous Server Call Returns Event", "Mode Switch Event"
+            "Asynchronous Server Call Returns Event", "Data Received Event", "Data Send Completed Event", "Mode Switch Event",
+            "Mode Switched Ack Event", "Data Receive Error Event", "Operation Invoked Event", "Timing Event"
         };
 
-        private static readonly string[] WaitPointEvents =
-        {
-            "Data Received Event", "Data Send Completed Event", "Asynchronous Server Call Returns Event"
-        };
+        private SelectRteEventTypeDialog.GuiTypes guiType = SelectRteEventTypeDialog.GuiTypes.ShowAllEvents;
 
-        private readonly ListBox listEventTypes;
+        /// <summary>The chosen event type name, or null before an accepted choice.</summary>
+        public string SelectedItem { get; private set; }
 
-        public RTEEventTypeDialog()
-        {
-            listEventTypes = new ListBox { Name = "listEventTypes", Dock = DockStyle.Fill, IntegralHeight = false };
-            Controls.Add(listEventTypes);
-            listEventTypes.BringToFront();
-            listEventTypes.DoubleClick += (s, e) => { if (listEventTypes.SelectedItem != null) { DialogResult = DialogResult.OK; Close(); } };
-            ButtonStripContentState = torneTec.SystemDesk.DialogFoundation.DialogBase.ButtonStripContent.ButtonAcceptAndCancel;
-            ClientSize = new System.Drawing.Size(300, 240);
-            Text = "RTE Event Type";
-        }
-
-        /// <summary>The chosen event type name, or null.</summary>
-        public string SelectedItem
-        {
-            get { return listEventTypes.SelectedItem as string; }
-        }
-
-        /// <summary>Any selection may be accepted.</summary>
-        public override bool IsValid
-        {
-            get { return listEventTypes.SelectedItem != null; }
-        }
-
-        /// <summary>Lists the events that can trigger a category 1 runnable.</summary>
+        /// <summary>Lists the events that can trigger a category 1 runnable (all kinds).</summary>
         public void TriggersRTEEvents()
         {
-            Fill(TriggerEvents);
+            guiType = SelectRteEventTypeDialog.GuiTypes.ShowAllEvents;
         }
 
-        /// <summary>Lists the events that can trigger a category 2 runnable.</summary>
+        /// <summary>Lists the events that can trigger a category 2 runnable (all kinds).</summary>
         public void Category2RteEvents()
         {
-            Fill(TriggerEvents);
+            guiType = SelectRteEventTypeDialog.GuiTypes.ShowAllEvents;
         }
 
-        /// <summary>Lists the events a wait point can wait for.</summary>
+        /// <summary>Lists the events a wait point can wait for (server call returns, data received, data send completed).</summary>
         public void WaitPointsRTEEvents()
         {
-            Fill(WaitPointEvents);
+            guiType = SelectRteEventTypeDialog.GuiTypes.ShowOnlyAsynchrServer_DataReceived_DataSendCompleted;
         }
 
-        private void Fill(string[] names)
+        /// <summary>Shows the choice; with OK, SelectedItem names the chosen kind.</summary>
+        public DialogResult ShowDialog()
         {
-            listEventTypes.Items.Clear();
-            listEventTypes.Items.AddRange(names);
-            listEventTypes.SelectedIndex = 0;
+            using (SelectRteEventTypeDialog dialog = new SelectRteEventTypeDialog(guiType))
+            {
+                DialogResult result = dialog.ShowDialog();
+                int index = (int)dialog.SelectedItem;
+                SelectedItem = result == DialogResult.OK && index >= 0 && index < EventTypeNames.Length ? EventTypeNames[index] : null;
+                return result;
+            }
         }
     }
 }
