@@ -15,12 +15,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     {
         private readonly IDialogManager dialogManager;
 
-        /// <summary>Lists the errors (checking those of the second list) for the operation shown by the owner.</summary>
+        /// <summary>Lists the errors (checking those of the second list) for the operation being edited.</summary>
         public ApplicationErrorsSelectionDialog(object operation, IList<ApplicationError> applicationErrors, IList<ApplicationError> referencedErrors, IDialogManager dialogManager)
             : this()
         {
             this.dialogManager = dialogManager;
-            this.Tag = operation;
             this.tvwApplicationErrors.CheckBoxes = true;
             TreeNode rootNode = this.tvwApplicationErrors.Nodes.Add(applicationErrorsText);
             rootNode.Tag = applicationErrorsText;
