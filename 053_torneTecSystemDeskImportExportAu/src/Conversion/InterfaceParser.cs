@@ -5,7 +5,6 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;

@@ -5,12 +5,7 @@ using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using ElementFormat = torneTec.SystemDesk.Foundation.Containers.Pair<System.Type[][], string[][]>;
-using ElementSet = System.Collections.Generic.Dictionary<string, torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Parser.ElemE>;
-using AttributeFormat = torneTec.SystemDesk.Foundation.Containers.Pair<System.Type[], string[]>;
 using AttributeSet = System.Collections.Generic.Dictionary<string, System.Type[]>;
-using ElementContent = torneTec.SystemDesk.Foundation.DataStructures.List<torneTec.SystemDesk.Foundation.Hierarchy.IComponent>;
-using ElementList = System.Collections.Generic.List<torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Parser.ElemE>;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using SoftwareSystem=torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystem;
 

@@ -7,11 +7,9 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
-using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
-using Entity = torneTec.SystemDesk.Entities.EntityFoundation.Core.Entity;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communication;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -4,10 +4,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
     using Internal = torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
     using System.Xml;
     using Helpers = torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-    using ResultNodes = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using CoreUtilities = torneTec.SystemDesk.ImportExport.AutosarImport.CoreUtilities;
-    using BusEDTypes = torneTec.SystemDesk.ImportExport.AutosarImport.CoreUtilities.BusEDTypes;
     internal partial class Parser
     {
         internal void ParseConstantSpecificationvalue(XmlReader reader, Internal.ConstantValueContainer ownerElement, ResultNodes.PackageEntityNode ownerNode)

@@ -7,15 +7,10 @@ using System.Xml;
 
 using DSE = torneTec.SystemDesk.Entities;
 using DSE_SW = torneTec.SystemDesk.Entities.SoftwareSystems;
-using DSE_MD = torneTec.SystemDesk.Entities.Modelling;
-using DSE_CONTROL = torneTec.SystemDesk.Entities.Controldesk;
 using DSE_COM = torneTec.SystemDesk.Entities.Communication;
 using DSE_TOPO = torneTec.SystemDesk.Entities.Topology;
 
 // COM Stack Parameters
-using DSE_LIN = torneTec.SystemDesk.Entities.Lin;
-using DSE_CAN = torneTec.SystemDesk.Entities.Can;
-using DSE_FLEXRAY = torneTec.SystemDesk.Entities.FlexRay;
 
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 
@@ -24,9 +19,6 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 
 
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
-using EVRALIX_TOPOLOGYFILEPARSER = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParser;
-using EVRALIX_TOPOLOGYFILEPARSERHELPER = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParserHelper;
-using EVRALIX_TOPOLOGYFILEPARSERVISITOR = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.TopologyFileParserVisitor;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

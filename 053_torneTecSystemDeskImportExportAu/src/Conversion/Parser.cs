@@ -9,7 +9,6 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-using ImportMetaData = torneTec.SystemDesk.ImportExport.ImportModel.FileSegments.NextGenericModelMetaDataRepresentation.ImportMetaDataModel;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -11,9 +11,6 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.Entities;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-using Entity = torneTec.SystemDesk.Entities.EntityFoundation.Core.Entity;
-using BusEntity = torneTec.SystemDesk.Entities.BusNavigationFoundation.BusEntity;
-using ProjectNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ProjectNode;
 using System.Xml.Serialization;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.BarKeeper.ExportedTypes;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EcuConfigurations;

@@ -7,6 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
+using ArBasicsImport = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Helpers
 {

@@ -16,6 +16,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
+    using Conversion = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion;
     /// <summary>
     /// Collects AUTOSAR data types, constants, scalings and units in a first pass while the XML is
     /// read. It stores every cross-reference in a pending list and resolves them all in

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 
         protected bool visible;
 
-        protected IntermediateResultTree tree;
+        private protected IntermediateResultTree tree;
         protected IList<BaseNode> children = new List<BaseNode>();
         protected BaseNode originalParent;
         protected BaseNode parent;

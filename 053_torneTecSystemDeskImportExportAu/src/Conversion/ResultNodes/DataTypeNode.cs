@@ -5,10 +5,8 @@ using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using SdDataRecordLayout = torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.DataRecordLayout;
 using System.Windows.Forms;
 using DataType = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType;
-using EnumerationLiteralValue = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.EnumerationLiteralValue;
 #if DEBUG
 #endif
 

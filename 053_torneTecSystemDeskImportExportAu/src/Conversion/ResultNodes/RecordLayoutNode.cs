@@ -3,12 +3,9 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
-using DataRecordLayout = torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.DataRecordLayout;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-using SdStructuredDataTypeMappingSet = torneTec.SystemDesk.Entities.SignalMapping.StructuredDataTypeMappingSet;
-using SignalMapping = torneTec.SystemDesk.Entities.Communication.SignalMapping;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 {

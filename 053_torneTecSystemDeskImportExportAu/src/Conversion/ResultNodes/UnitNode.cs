@@ -1,6 +1,5 @@
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Distribution;
-using xmlArchitecture = AutosarModel.ReferenceModel1_0.Implementation.Architecture;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
