@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
     /// Import plug-in for AUTOSAR 2.x XML files: file selection, parsing into intermediate results,
     /// preview and selection, distribution into the project.
     /// </summary>
-    public class AutosarImportPlugin : ImportBase
+    public partial class AutosarImportPlugin : ImportBase
     {
         private ARSystem arSystem;
         private LibraryFolder typeTargetFolder;

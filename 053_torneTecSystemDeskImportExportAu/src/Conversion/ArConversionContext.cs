@@ -825,7 +825,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
     internal PackageNode CreateArPackageStructure(string path)
     {
       string[] delimitedValues = SearchHelper.ExtractDelimitedValues(path);
-      PackageNode root = this.parent.Parent.ArIntermediateResults.RootNode;
+      PackageNode root = this.parent.Parent.ThisIntermediateResults.RootNode;
       PackageNode current = root;
       PackageNode next;
 

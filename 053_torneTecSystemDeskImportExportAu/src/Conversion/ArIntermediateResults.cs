@@ -42,7 +42,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             this.rootNode.Tree = this.treeModel;
             // Clears the converter context too, so Clear leaves no stale state from an earlier
             // run.
-            parent.ArConverter.ConversionContext.FinalClear();
+            parent.ThisConverter.ConversionContext.FinalClear();
         }
 
 	    #endregion

@@ -273,7 +273,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
 
             // qualifiers in file style
             string[] qualifiers = ExtractDelimitedValues(reference);
-            PackageNode rootNode = this.parent.ArIntermediateResults.RootNode;
+            PackageNode rootNode = this.parent.ThisIntermediateResults.RootNode;
             NamedEntity entity = null;
             // search in the internal representation
             if (!projectOnly) { entity = rootNode.SearchEntity(qualifiers, 0, out outNode); }
@@ -315,7 +315,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// <returns>The searched package or null.</returns>
         internal Package SearchPackage(string[] qualifiers, int skipLastQualifiers, bool relative, ref BaseNode node) {
             if (!relative) {
-                node = this.parent.ArIntermediateResults.RootNode;
+                node = this.parent.ThisIntermediateResults.RootNode;
             }
             // The parameter is reused to hold the number of qualifiers to walk, which is Length
             // minus the number skipped.

@@ -573,7 +573,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 	    /// Changes every lone LF into CRLF and leaves existing CRLF pairs alone. For example,
 	    /// "a\nb\r\nc" becomes "a\r\nb\r\nc".
 	    /// </summary>
-	    private static string NormalizeNewline(string result)
+	    internal static string NormalizeNewline(string result)
 		{
 			if (string.IsNullOrEmpty(result))
 			{

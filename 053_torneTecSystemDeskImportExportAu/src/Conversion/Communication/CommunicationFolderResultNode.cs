@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communicatio
         private bool TrySetTargetSystemViaExistingPackage(ArDistributor distributor)
         {
             int discard = 0;
-            Package finalPackage = distributor.Parent.ArConverter.ConversionContext.Search.SearchForPackage(distributor.Parent.ProjectRoot.RootPackage, this.ArPath.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries), ref discard);
+            Package finalPackage = distributor.Parent.ThisConverter.ConversionContext.Search.SearchForPackage(distributor.Parent.ProjectRoot.RootPackage, this.ArPath.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries), ref discard);
 
             if (finalPackage != null)
             {

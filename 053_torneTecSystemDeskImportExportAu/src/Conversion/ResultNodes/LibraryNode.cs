@@ -104,7 +104,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
             // Only the node's ArPath is searched from the project root package. The container
             // counts only if its name equals this node's parent package name.
             int packageHit = 0;
-            Package container = distributor.Parent.ArConverter.ConversionContext.Search.SearchForPackage(distributor.Parent.ProjectRoot.RootPackage,
+            Package container = distributor.Parent.ThisConverter.ConversionContext.Search.SearchForPackage(distributor.Parent.ProjectRoot.RootPackage,
                 ArPath.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries), ref packageHit);
             if (container != null && container.Name == ParentPackageNode.Name)
             {

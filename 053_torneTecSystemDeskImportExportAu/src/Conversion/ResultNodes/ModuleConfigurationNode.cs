@@ -169,7 +169,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 			int outIndex = 0;
 			// Looks for a project package matching this node's ArPath, and takes the ECU that owns
 			// the first element found in it.
-			Package package = distributor.Parent.ArConverter.ConversionContext.Search.SearchForPackage(distributor.Parent.ProjectRoot.RootPackage, ArPath.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries), ref outIndex);
+			Package package = distributor.Parent.ThisConverter.ConversionContext.Search.SearchForPackage(distributor.Parent.ProjectRoot.RootPackage, ArPath.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries), ref outIndex);
 			if (package != null)
 			{
 				foreach (PackageGroup group in package.Groups)

@@ -1,0 +1,91 @@
+using System.Windows.Forms;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
+
+namespace torneTec.SystemDesk.ImportExport.AutosarImport
+{
+    /// <summary>
+    /// Gives the default working directory of an ECU configuration's IDE project.
+    /// </summary>
+    public interface IIdeAdapter
+    {
+        string GetDefaultWorkingDirectory(EcuConfiguration ecuConfiguration);
+    }
+
+    /// <summary>
+    /// The plug-in's side of the generated parser (AUTOSAR 2.0 to 3.1): its importer, results and
+    /// diagram import, and the options its distribution reads.
+    /// </summary>
+    public partial class AutosarImportPlugin
+    {
+        private Conversion.ArBasicsImport thisConverter;
+        private Conversion.ArIntermediateResults thisIntermediateResults;
+        private DiagramImporter diagramImporter;
+        private int progressSteps;
+
+        /// <summary>The importer of the generated parser.</summary>
+        public Conversion.ArBasicsImport ThisConverter
+        {
+            get
+            {
+                if (this.thisConverter == null)
+                {
+                    this.thisConverter = new Conversion.ArBasicsImport(this);
+                }
+                return this.thisConverter;
+            }
+        }
+
+        /// <summary>The results of the generated parser; creating them clears its context.</summary>
+        public Conversion.ArIntermediateResults ThisIntermediateResults
+        {
+            get
+            {
+                if (this.thisIntermediateResults == null)
+                {
+                    this.thisIntermediateResults = new Conversion.ArIntermediateResults(this);
+                }
+                return this.thisIntermediateResults;
+            }
+        }
+
+        /// <summary>Runs the optional diagram import plug-in on the imported components.</summary>
+        internal DiagramImporter DiagramImporter
+        {
+            get
+            {
+                if (this.diagramImporter == null)
+                {
+                    this.diagramImporter = new DiagramImporter(this);
+                    this.diagramImporter.LoadImporter(this.serviceProvider);
+                }
+                return this.diagramImporter;
+            }
+        }
+
+        /// <summary>Gives the IDE working directory of imported ECU configurations; none by default.</summary>
+        public IIdeAdapter IdeAdapter { get; set; }
+
+        /// <summary>True to merge an imported empty composition into the existing one.</summary>
+        public bool MergeEmptyCompositions { get; set; }
+
+        /// <summary>True to keep the internal behaviours of replaced components.</summary>
+        public bool KeepExistingIBs { get; set; }
+
+        /// <summary>True to clear the "needs manual checking" marks after the distribution.</summary>
+        public bool ClearNeedsManualChecking { get; set; }
+
+        /// <summary>
+        /// One parsed or linked element: every hundred steps the window messages are handled, so
+        /// an interactive import keeps its windows painted.
+        /// </summary>
+        internal void DoProgressImport()
+        {
+            this.progressSteps++;
+            if (this.Interactive && this.progressSteps % 100 == 0)
+            {
+                Application.DoEvents();
+            }
+        }
+    }
+}
