@@ -5,6 +5,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     {
         Undefined,
         Array,
+        SingleValue,
+        NotImported,
     }
 
     /// <summary>How a calibration tool may access a parameter.</summary>
@@ -14,6 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         ReadOnly,
         ReadWrite,
         Calibratable,
+        NotSpecified,
     }
 }
 

@@ -371,9 +371,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             return reader.ReadElementContentAsString();
         }
 
-        internal long ReadLong(XmlReader reader)
+        /// <summary>
+        /// An integer that may be written in hex ("0x1F"); it is read as a long and its low 32 bits
+        /// are returned, so masks up to 0xFFFFFFFF keep their bits.
+        /// </summary>
+        internal int ReadLong(XmlReader reader)
         {
-            return long.Parse(reader.ReadElementContentAsString(), CultureInfo.InvariantCulture);
+            string text = reader.ReadElementContentAsString().Trim();
+            long value = text.StartsWith("0x") || text.StartsWith("0X")
+                ? long.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture)
+                : long.Parse(text, CultureInfo.InvariantCulture);
+            return unchecked((int)value);
         }
 
         /// <summary>An integer literal kept in its written form.</summary>

@@ -25,6 +25,7 @@ using AtomicSoftwareComponentNode = torneTec.SystemDesk.ImportExport.AutosarImpo
 using CompositionNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.CompositionNode;
 using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
 using SoftwareComponentNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.SoftwareComponentNode;
+using ConstantSpecificationNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ConstantSpecificationNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
@@ -630,7 +631,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             var result = new AtomicSoftwareComponentType(data.name, (LibraryFolder)null);
             parent.Parent.ExtractNamedEntity(result, data);
-            result.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.SensorActuator;
+            result.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.SensorActuatorSoftwareComponent;
             var node = new AtomicSoftwareComponentNode(result, parent.CurrentFileName);
 
             return node;
@@ -908,7 +909,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal AtomicSoftwareComponentNode CreateComplexDeviceDriverComponent(ArBasicsImport.IdentifiableData data, PackageNode ownerElement)
         {
             var atomic = new AtomicSoftwareComponentType(data.name, (LibraryFolder)null);
-            atomic.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.ComplexDeviceDriver;
+            atomic.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.ComplexDeviceDriverComponent;
             parent.Parent.ExtractNamedEntity(atomic, data);
             var node = new AtomicSoftwareComponentNode(atomic, parent.CurrentFileName);
             return node;
@@ -917,7 +918,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             var atomic = new AtomicSoftwareComponentType(data.name, (LibraryFolder)null);
             parent.Parent.ExtractNamedEntity(atomic, data);
-            atomic.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.EcuAbstraction;
+            atomic.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.EcuAbstractionComponent;
             var node = new AtomicSoftwareComponentNode(atomic, parent.CurrentFileName);
             return node;
         }
@@ -936,7 +937,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             var atomic = new AtomicSoftwareComponentType(data.name, (LibraryFolder)null);
             parent.Parent.ExtractNamedEntity(atomic, data);
-            atomic.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.Service;
+            atomic.BasicSoftwareComponentKind = Entities.SoftwareSystems.SoftwareComponent.BasicSoftwareComponentKind.ServiceComponent;
             var node = new AtomicSoftwareComponentNode(atomic, parent.CurrentFileName);
             return node;
         }

@@ -37,13 +37,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
       switch (p)
       {
         case "KEEP":
-          return HandleInvalidTypeEnum.Keep;
+          return HandleInvalidTypeEnum.keep;
         case "REPLACE":
-          return HandleInvalidTypeEnum.Replace;
+          return HandleInvalidTypeEnum.replace;
       }
       // Any other text, including null, lowercase spellings and surrounding whitespace, maps to
       // Unspecified, because the switch compares ordinally and case-sensitively.
-      return HandleInvalidTypeEnum.Unspecified;
+      return HandleInvalidTypeEnum.undefined;
     }
   }
 }

@@ -112,12 +112,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		{
 			// The array starts as Float64 marked undefined. LinkArrayDataType later copies the
 			// element type's base type.
-			return CreateDataType(data, ownerNode, Datatype.BaseTypeEnum.Float64, false);
+			return CreateDataType(data, ownerNode, Datatype.BaseTypeEnum.float64, false);
 		}
 
 		internal DataTypeNode CreateBooleanType(ArBasicsImport.IdentifiableData data, PackageNode ownerNode)
 		{
-			return CreateDataType(data, ownerNode, Datatype.BaseTypeEnum.Boolean);
+			return CreateDataType(data, ownerNode, Datatype.BaseTypeEnum.boolean);
 		}
 
 		private DataTypeNode CreateDataType(ArBasicsImport.IdentifiableData data, PackageNode resultNode,
@@ -195,7 +195,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		{
 			// Integer types start as Int32 marked undefined, so GuessBaseTypeByLimit or a
 			// base-type reference sets the real width.
-			return CreateDataType(data, resultNode, Datatype.BaseTypeEnum.Int32, false);
+			return CreateDataType(data, resultNode, Datatype.BaseTypeEnum.sint32, false);
 		}
 
 		/// <summary>
@@ -330,43 +330,43 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		/// </summary>
 		public static bool RecognizeAutosarBaseType(string reference, out torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.BaseTypeEnum baseType)
 		{
-			baseType = Datatype.BaseTypeEnum.Int32;
+			baseType = Datatype.BaseTypeEnum.sint32;
 
 			switch (reference)
 			{
 			case "/AUTOSAR/SwBaseTypes/Boolean":
 			case "/BaseTypeGeneric/boolean":
-				baseType = Datatype.BaseTypeEnum.Boolean;
+				baseType = Datatype.BaseTypeEnum.boolean;
 				break;
 			case "/AUTOSAR/SwBaseTypes/SInt16":
 			case "/BaseTypeGeneric/int16":
-				baseType = Datatype.BaseTypeEnum.Int16;
+				baseType = Datatype.BaseTypeEnum.sint16;
 				break;
 			case "/AUTOSAR/SwBaseTypes/SInt32":
 			case "/BaseTypeGeneric/int32":
-				baseType = Datatype.BaseTypeEnum.Int32;
+				baseType = Datatype.BaseTypeEnum.sint32;
 				break;
 			case "/AUTOSAR/SwBaseTypes/SInt8":
 			case "/BaseTypeGeneric/int8":
-				baseType = Datatype.BaseTypeEnum.Int8;
+				baseType = Datatype.BaseTypeEnum.sint8;
 				break;
 			case "/AUTOSAR/SwBaseTypes/UInt16":
 			case "/BaseTypeGeneric/uint16":
-				baseType = Datatype.BaseTypeEnum.UInt16;
+				baseType = Datatype.BaseTypeEnum.uint16;
 				break;
 			case "/AUTOSAR/SwBaseTypes/UInt32":
 			case "/BaseTypeGeneric/uint32":
-				baseType = Datatype.BaseTypeEnum.UInt32;
+				baseType = Datatype.BaseTypeEnum.uint32;
 				break;
 			case "/AUTOSAR/SwBaseTypes/UInt8":
 			case "/BaseTypeGeneric/uint8":
-				baseType = Datatype.BaseTypeEnum.UInt8;
+				baseType = Datatype.BaseTypeEnum.uint8;
 				break;
 			case "/BaseTypeGeneric/float32":
-				baseType = Datatype.BaseTypeEnum.Float32;
+				baseType = Datatype.BaseTypeEnum.float32;
 				break;
 			case "/BaseTypeGeneric/float64":
-				baseType = Datatype.BaseTypeEnum.Float64;
+				baseType = Datatype.BaseTypeEnum.float64;
 				break;
 			default:
 				return false;
@@ -396,40 +396,40 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 				if (max <= 255)
 				{
-					dataType.BaseType = Datatype.BaseTypeEnum.UInt8;
+					dataType.BaseType = Datatype.BaseTypeEnum.uint8;
 					return;
 				}
 				if (max <= 65535)
 				{
-					dataType.BaseType = Datatype.BaseTypeEnum.UInt16;
+					dataType.BaseType = Datatype.BaseTypeEnum.uint16;
 					return;
 				}
 				if (max <= 4294967295.0)
 				{
-					dataType.BaseType = Datatype.BaseTypeEnum.UInt32;
+					dataType.BaseType = Datatype.BaseTypeEnum.uint32;
 					return;
 				}
 
-				dataType.BaseType = Datatype.BaseTypeEnum.UInt32;
+				dataType.BaseType = Datatype.BaseTypeEnum.uint32;
 			}
 			else
 			{
 				if (mini >= -128 && max <= 127)
 				{
-					dataType.BaseType = Datatype.BaseTypeEnum.Int8;
+					dataType.BaseType = Datatype.BaseTypeEnum.sint8;
 					return;
 				}
 				if (mini >= -32768 && max <= 32767)
 				{
-					dataType.BaseType = Datatype.BaseTypeEnum.Int16;
+					dataType.BaseType = Datatype.BaseTypeEnum.sint16;
 					return;
 				}
 				if (mini >= -2147483648.0 && max <= 2147483647.0)
 				{
-					dataType.BaseType = Datatype.BaseTypeEnum.Int32;
+					dataType.BaseType = Datatype.BaseTypeEnum.sint32;
 					return;
 				}
-				dataType.BaseType = Datatype.BaseTypeEnum.Int32;
+				dataType.BaseType = Datatype.BaseTypeEnum.sint32;
 			}
 		}
 
@@ -526,8 +526,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 			switch (dataType.BaseType)
 			{
-			case Datatype.BaseTypeEnum.Float32:
-			case Datatype.BaseTypeEnum.Float64:
+			case Datatype.BaseTypeEnum.float32:
+			case Datatype.BaseTypeEnum.float64:
 				if (dataType.MinValue != null && dataType.MinValue.Value == double.NegativeInfinity &&
 				   dataType.MaxValue != null && dataType.MaxValue.Value == double.PositiveInfinity)
 				{
@@ -535,7 +535,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					dataType.MaxValue = null;
 				}
 				break;
-			case Datatype.BaseTypeEnum.Int16:
+			case Datatype.BaseTypeEnum.sint16:
 				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == -32768 &&
 				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 32767)
 				{
@@ -543,7 +543,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					dataType.MaxValue = null;
 				}
 				break;
-			case Datatype.BaseTypeEnum.Int32:
+			case Datatype.BaseTypeEnum.sint32:
 				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == -2147483648 &&
 				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 2147483647)
 				{
@@ -551,7 +551,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					dataType.MaxValue = null;
 				}
 				break;
-			case Datatype.BaseTypeEnum.Int8:
+			case Datatype.BaseTypeEnum.sint8:
 				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == -128 &&
 				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 127)
 				{
@@ -559,7 +559,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					dataType.MaxValue = null;
 				}
 				break;
-			case Datatype.BaseTypeEnum.UInt16:
+			case Datatype.BaseTypeEnum.uint16:
 				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == 0 &&
 				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 65535)
 				{
@@ -567,7 +567,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					dataType.MaxValue = null;
 				}
 				break;
-			case Datatype.BaseTypeEnum.UInt32:
+			case Datatype.BaseTypeEnum.uint32:
 				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == 0 &&
 				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 4294967295)
 				{
@@ -575,7 +575,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					dataType.MaxValue = null;
 				}
 				break;
-			case Datatype.BaseTypeEnum.UInt8:
+			case Datatype.BaseTypeEnum.uint8:
 				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == 0 &&
 				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 255)
 				{
@@ -633,25 +633,25 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 			switch (type.BaseType)
 			{
-			case Datatype.BaseTypeEnum.Opaque:
+			case Datatype.BaseTypeEnum.opaque:
 				return "OPAQUE-TYPE";
 
-			case Datatype.BaseTypeEnum.Boolean:
+			case Datatype.BaseTypeEnum.boolean:
 				return "BOOLEAN-TYPE";
 
-			case Datatype.BaseTypeEnum.Float32:
-			case Datatype.BaseTypeEnum.Float64:
+			case Datatype.BaseTypeEnum.float32:
+			case Datatype.BaseTypeEnum.float64:
 				return "REAL-TYPE";
 
-			case Datatype.BaseTypeEnum.Int16:
-			case Datatype.BaseTypeEnum.Int32:
-			case Datatype.BaseTypeEnum.Int8:
-			case Datatype.BaseTypeEnum.UInt16:
-			case Datatype.BaseTypeEnum.UInt32:
-			case Datatype.BaseTypeEnum.UInt8:
+			case Datatype.BaseTypeEnum.sint16:
+			case Datatype.BaseTypeEnum.sint32:
+			case Datatype.BaseTypeEnum.sint8:
+			case Datatype.BaseTypeEnum.uint16:
+			case Datatype.BaseTypeEnum.uint32:
+			case Datatype.BaseTypeEnum.uint8:
 				return "INTEGER-TYPE";
 
-			case Datatype.BaseTypeEnum.Record:
+			case Datatype.BaseTypeEnum.structure:
 				return "RECORD-TYPE";
 
 			default: 
@@ -840,8 +840,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			}
 
 			// Opaque, boolean and record types take no numeric limits from the element type.
-			if (target.BaseType != Datatype.BaseTypeEnum.Opaque && target.BaseType != Datatype.BaseTypeEnum.Boolean &&
-			   target.BaseType != Datatype.BaseTypeEnum.Record)
+			if (target.BaseType != Datatype.BaseTypeEnum.opaque && target.BaseType != Datatype.BaseTypeEnum.boolean &&
+			   target.BaseType != Datatype.BaseTypeEnum.structure)
 			{
 				target.MaxValue = source.MaxValue;
 				target.MinValue = source.MinValue;
@@ -863,7 +863,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				return false;
 			}
 
-			if (elementType.BaseType == Datatype.BaseTypeEnum.Record)
+			if (elementType.BaseType == Datatype.BaseTypeEnum.structure)
 			{
 				parent.Parent.Parent.SubmitMessage(new InconsistenArrayElementTypeMessage(filePosition, MessageForwarder.EncodeParameterLinkInfo("url", file), target.Name, elementType.Name));
 				return false;
@@ -987,77 +987,77 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 			case "/autosar/Boolean":
 			case "/AUTOSAR/DataTypes/Boolean":
-				result.BaseType = Datatype.BaseTypeEnum.Boolean;
+				result.BaseType = Datatype.BaseTypeEnum.boolean;
 				break;
 			case "/autosar/Float":
 			case "/autosar/float":
 			case "/AUTOSAR/DataTypes/Float":
 			case "/AUTOSAR/DataTypes/float":
-				result.BaseType = Datatype.BaseTypeEnum.Float32;
+				result.BaseType = Datatype.BaseTypeEnum.float32;
 				break;
 			case "/autosar/Float_with_NaN":
 			case "/AUTOSAR/DataTypes/Float_with_NaN":
-				result.BaseType = Datatype.BaseTypeEnum.Float32;
+				result.BaseType = Datatype.BaseTypeEnum.float32;
 				result.AllowNaN = true;
 				result.MinValue = new Datatype.Limit(double.NegativeInfinity, true);
 				result.MaxValue = new Datatype.Limit(double.PositiveInfinity, true);
 				break;
 			case "/autosar/Double_with_NaN":
 			case "/AUTOSAR/DataTypes/Double_with_NaN":
-				result.BaseType = Datatype.BaseTypeEnum.Float64;
+				result.BaseType = Datatype.BaseTypeEnum.float64;
 				result.AllowNaN = true;
 				result.MinValue = new Datatype.Limit(double.NegativeInfinity, true);
 				result.MaxValue = new Datatype.Limit(double.PositiveInfinity, true);
 				break;
 			case "/autosar/Double":
 			case "/AUTOSAR/DataTypes/Double":
-				result.BaseType = Datatype.BaseTypeEnum.Float64;
+				result.BaseType = Datatype.BaseTypeEnum.float64;
 				break;
 			case "/autosar/SInt16":
 			case "/AUTOSAR/DataTypes/SInt16":
-				result.BaseType = Datatype.BaseTypeEnum.Int16;
+				result.BaseType = Datatype.BaseTypeEnum.sint16;
 				break;
 			case "/autosar/SInt32":
 			case "/AUTOSAR/DataTypes/SInt32":
-				result.BaseType = Datatype.BaseTypeEnum.Int32;
+				result.BaseType = Datatype.BaseTypeEnum.sint32;
 				break;
 			// The 4-bit types use the 8-bit base type narrowed by explicit limits.
 			case "/autosar/SInt4":
 			case "/AUTOSAR/DataTypes/SInt4":
-				result.BaseType = Datatype.BaseTypeEnum.Int8;
+				result.BaseType = Datatype.BaseTypeEnum.sint8;
 				result.MinValue = new Datatype.Limit(-8, true);
 				result.MaxValue = new Datatype.Limit(7, true);
 				break;
 			case "/autosar/SInt8":
 			case "/AUTOSAR/DataTypes/SInt8":
-				result.BaseType = Datatype.BaseTypeEnum.Int8;
+				result.BaseType = Datatype.BaseTypeEnum.sint8;
 				break;
 			case "/autosar/UInt16":
 			case "/AUTOSAR/DataTypes/UInt16":
-				result.BaseType = Datatype.BaseTypeEnum.UInt16;
+				result.BaseType = Datatype.BaseTypeEnum.uint16;
 				break;
 			case "/autosar/Char16":
 			case "/AUTOSAR/DataTypes/Char16":
-				result.BaseType = Datatype.BaseTypeEnum.UInt16;
+				result.BaseType = Datatype.BaseTypeEnum.uint16;
 				result.Encoding = "ISO-8859-1";
 				break;
 			case "/autosar/UInt32":
 			case "/AUTOSAR/DataTypes/UInt32":
-				result.BaseType = Datatype.BaseTypeEnum.UInt32;
+				result.BaseType = Datatype.BaseTypeEnum.uint32;
 				break;
 			case "/autosar/UInt4":
 			case "/AUTOSAR/DataTypes/UInt4":
-				result.BaseType = Datatype.BaseTypeEnum.UInt8;
+				result.BaseType = Datatype.BaseTypeEnum.uint8;
 				result.MinValue = new Datatype.Limit(0, true);
 				result.MaxValue = new Datatype.Limit(15, true);
 				break;
 			case "/autosar/UInt8":
 			case "/AUTOSAR/DataTypes/UInt8":
-				result.BaseType = Datatype.BaseTypeEnum.UInt8;
+				result.BaseType = Datatype.BaseTypeEnum.uint8;
 				break;
 			case "/autosar/Char8":
 			case "/AUTOSAR/DataTypes/Char8":
-				result.BaseType = Datatype.BaseTypeEnum.UInt8;
+				result.BaseType = Datatype.BaseTypeEnum.uint8;
 				result.Encoding = "ISO-8859-1";
 				break;
 			default:
@@ -1072,7 +1072,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal DataTypeNode CreateRealType(ArBasicsImport.IdentifiableData data, PackageNode resultNode)
 		{
-			return CreateDataType(data, resultNode, Datatype.BaseTypeEnum.Float32);
+			return CreateDataType(data, resultNode, Datatype.BaseTypeEnum.float32);
 		}
 
 
@@ -1148,7 +1148,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 			constantToCalculate.Add(thisElement);
 
-			thisElement.BaseType = Datatype.BaseTypeEnum.Opaque;
+			thisElement.BaseType = Datatype.BaseTypeEnum.opaque;
 			return thisElement;
 		}
 
@@ -1158,7 +1158,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			// Inside a record or array constant, each literal becomes a new child container and is
 			// added to the owner's entity as a portion. The returned container is the child, not
 			// the owner.
-			if (thisElement.Kind != Internal.ConstantKind.Value)
+			if (thisElement.Kind != Internal.ConstantKind.Simple)
 			{
 				// Switch base element types.
 				Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();
@@ -1200,7 +1200,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			thisElement = CreateEntityConstantValue(thisElement, parentNode, data);
 
 			constantToCalculate.Add(thisElement);
-			thisElement.BaseType = Datatype.BaseTypeEnum.Int32;
+			thisElement.BaseType = Datatype.BaseTypeEnum.sint32;
 			return thisElement;
 		}
 
@@ -1255,7 +1255,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 			constantToCalculate.Add(thisElement);
 
-			thisElement.BaseType = Datatype.BaseTypeEnum.Float64;
+			thisElement.BaseType = Datatype.BaseTypeEnum.float64;
 
 			return thisElement;
 
@@ -1267,7 +1267,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 			constantToCalculate.Add(thisElement);
 
-			thisElement.BaseType = Datatype.BaseTypeEnum.Boolean;
+			thisElement.BaseType = Datatype.BaseTypeEnum.boolean;
 			return thisElement;
 		}
 
@@ -1275,7 +1275,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		{
 			// This nests the same way as literal values, but the child is a complex value, so
 			// record fields can in turn hold portions.
-			if (thisElement.Kind != Internal.ConstantKind.Value)
+			if (thisElement.Kind != Internal.ConstantKind.Simple)
 			{
 					// Switch base element types.
 					Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();
@@ -1307,7 +1307,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			// Kind and base type are set after any nesting, so they describe the returned
 			// container.
 			thisElement.Kind = Internal.ConstantKind.Record;
-			thisElement.BaseType = Datatype.BaseTypeEnum.Record;
+			thisElement.BaseType = Datatype.BaseTypeEnum.structure;
 
 			return thisElement;
 		}
@@ -1324,7 +1324,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal DataTypeNode CreateRecordType(ArBasicsImport.IdentifiableData data, PackageNode parentNode)
 		{
-			return CreateDataType(data, parentNode, Datatype.BaseTypeEnum.Record);
+			return CreateDataType(data, parentNode, Datatype.BaseTypeEnum.structure);
 		}
 
 		internal ScalingNode CreateScalingType(ArBasicsImport.IdentifiableData data, PackageNode parentNode)
@@ -1840,7 +1840,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal DataTypeNode CreateOpaqueType(ArBasicsImport.IdentifiableData data, PackageNode parentNode)
 		{
-			return CreateDataType(data, parentNode, Datatype.BaseTypeEnum.Opaque);
+			return CreateDataType(data, parentNode, Datatype.BaseTypeEnum.opaque);
 		}
 
 		/// <summary>
@@ -1861,7 +1861,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			// Int32 stays only until LinkRecordLayoutToBaseType resolves the layout's base-type
 			// reference.
 			CalMeas.RecordLayout rec = new CalMeas.RecordLayout(null);
-			rec.BaseType = Datatype.BaseTypeEnum.Int32;
+			rec.BaseType = Datatype.BaseTypeEnum.sint32;
 
 			RecordLayoutNode res = new RecordLayoutNode(rec, parent.CurrentFileName);
 			res.Parent = parentNode;
@@ -1892,7 +1892,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			// encoding.
 			if (p.Contains("boolean"))
 			{
-				baseTypes.Add(p, Datatype.BaseTypeEnum.Boolean);
+				baseTypes.Add(p, Datatype.BaseTypeEnum.boolean);
 				return;
 			}
 
@@ -1903,13 +1903,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				// 4-bit types are stored in the 8-bit type.
 				case 4:
 				case 8:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.Int8);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.sint8);
 					break;
 				case 16:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.Int16);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.sint16);
 					break;
 				case 32:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.Int32);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.sint32);
 					break;
 				// Sizes without a mapping leave the path unregistered. References to it are then
 				// resolved through the standard path names or reported.
@@ -1926,13 +1926,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				{
 				case 4:
 				case 8:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.UInt8);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.uint8);
 					break;
 				case 16:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.UInt16);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.uint16);
 					break;
 				case 32:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.UInt32);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.uint32);
 					break;
 				default:
 					break;
@@ -1946,10 +1946,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				switch (size)
 				{
 				case 32:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.Float32);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.float32);
 					break;
 				case 64:
-					baseTypes.Add(p, Datatype.BaseTypeEnum.Float64);
+					baseTypes.Add(p, Datatype.BaseTypeEnum.float64);
 					break;
 				default:
 					break;
@@ -1978,7 +1978,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal Internal.ConstantValueContainer CreateArrayConstant(ArBasicsImport.IdentifiableData data, Internal.ConstantValueContainer ownerElement, PackageEntityNode ownerNode)
 		{
-			if (ownerElement.Kind != Internal.ConstantKind.Value)
+			if (ownerElement.Kind != Internal.ConstantKind.Simple)
 			{
 				// Switch base element types.
 				Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();

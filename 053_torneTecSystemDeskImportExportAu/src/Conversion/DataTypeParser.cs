@@ -266,12 +266,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             switch (content)
             {
                 case "READ-ONLY":
-                    return CalibrationAccessKind.readOnly;
+                    return CalibrationAccessKind.ReadOnly;
                 case "READ-WRITE":
-                    return CalibrationAccessKind.readWrite;
+                    return CalibrationAccessKind.ReadWrite;
 
                 default:
-                    return CalibrationAccessKind.notAccessible;
+                    return CalibrationAccessKind.NotAccessible;
             }
         }
 
@@ -284,7 +284,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             string encoding = ArBasicsImport.ReadElementContentAsString(reader);
             if (encoding == "DOUBLE")
             {
-                type.BaseType = BaseTypeEnum.Float64;
+                type.BaseType = BaseTypeEnum.float64;
             }
             return string.Empty;
         }

@@ -108,7 +108,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             if (this.ReadBooleanValue(reader, out definitionRef, out dest, out booleanValue))
             {
                 // Booleans are stored as the lowercase text "true" or "false".
-                this.AddParameter(container, ParameterType.Boolean, definitionRef, dest, booleanValue ? "true" : "false");
+                this.AddParameter(container, ParameterType.BooleanParameter, definitionRef, dest, booleanValue ? "true" : "false");
             }
             else if (this.ReadFunctionNameValue(reader, out definitionRef, out dest, out stringValue))
             {
@@ -116,29 +116,29 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             }
             else if (this.ReadEnumerationParameter(reader, out definitionRef, out dest, out stringValue))
             {
-                this.AddParameter(container, ParameterType.Enumeration, definitionRef, dest, stringValue);
+                this.AddParameter(container, ParameterType.EnumParameter, definitionRef, dest, stringValue);
             }
             else if (this.ReadStringParameter(reader, out definitionRef, out dest, out stringValue))
             {
-                this.AddParameter(container, ParameterType.String, definitionRef, dest, stringValue);
+                this.AddParameter(container, ParameterType.StringParameter, definitionRef, dest, stringValue);
             }
             else if (this.ReadFloatValue(reader, out definitionRef, out dest, out floatValue))
             {
                 // The invariant culture makes a value such as 1.5 come out as "1.5" whatever the
                 // machine's locale.
-                this.AddParameter(container, ParameterType.Float, definitionRef,
+                this.AddParameter(container, ParameterType.FloatParameter, definitionRef,
                     dest, floatValue.HasValue ?
                     floatValue.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
             }
             else if (this.ReadIntegerValue(reader, out definitionRef, out dest, out integerValue))
             {
-                this.AddParameter(container, ParameterType.Integer, definitionRef,
+                this.AddParameter(container, ParameterType.IntegerParameter, definitionRef,
                     dest, integerValue.HasValue ?
                     integerValue.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo) : null);
             }
             else if (this.ReadLinkerSymbolName(reader, out definitionRef, out dest, out stringValue))
             {
-                this.AddParameter(container, ParameterType.LinkerSymbolName, definitionRef, dest, stringValue);
+                this.AddParameter(container, ParameterType.StringParameter, definitionRef, dest, stringValue);
             }
         }
 

@@ -87,35 +87,35 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			switch (alignment)
 			{
 				case -8:
-					return AlignmentEnum.MinusEight;
+					return AlignmentEnum.AutoMinEightBytes;
 
 				case -4:
-					return AlignmentEnum.MinusFour;
+					return AlignmentEnum.AutoMinFourBytes;
 
 				case -2:
-					return AlignmentEnum.MinusTwo;
+					return AlignmentEnum.AutoMinTwoBytes;
 					
 				// -1 is read as an explicit "not set" rather than as a negative alignment.
 				case -1:
-					return AlignmentEnum.NotSet;
+					return AlignmentEnum.Auto;
 
 				case 1:
-					return AlignmentEnum.One;
+					return AlignmentEnum.OneByte;
 
 				case 2:
-					return AlignmentEnum.Two;
+					return AlignmentEnum.TwoBytes;
 
 				case 4:
-					return AlignmentEnum.Four;
+					return AlignmentEnum.FourBytes;
 
 				case 8:
-					return AlignmentEnum.Eight;
+					return AlignmentEnum.EightBytes;
 
 				case 16:
-					return AlignmentEnum.Sixteen;
+					return AlignmentEnum.SixteenBytes;
 			}
 
-			return AlignmentEnum.NotSet;
+			return AlignmentEnum.Auto;
 		}
 
 
@@ -135,14 +135,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			switch (codeType)
 			{
 				case "SRC":
-					return Entities.SoftwareSystems.Implementation.CodeTypeEnum.Source;
+					return Entities.SoftwareSystems.Implementation.CodeTypeEnum.SourceCode;
 
 				case "OBJ":
-					return Entities.SoftwareSystems.Implementation.CodeTypeEnum.Object;
+					return Entities.SoftwareSystems.Implementation.CodeTypeEnum.ObjectCode;
 			}
 
 			// Unknown code types fall back to Source, the same as "SRC".
-			return Entities.SoftwareSystems.Implementation.CodeTypeEnum.Source;
+			return Entities.SoftwareSystems.Implementation.CodeTypeEnum.SourceCode;
 		}
 
 		/// <summary>

@@ -8,6 +8,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
+using SenderReceiverInterfaceNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.SenderReceiverInterfaceNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
@@ -174,15 +175,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             switch (direction.ToUpperInvariant())
             {
                 case "IN":
-                    return ArgumentModeEnum.In;
+                    return ArgumentModeEnum.IN;
                 case "INOUT":
-                    return ArgumentModeEnum.InOut;
+                    return ArgumentModeEnum.INOUT;
                 case "OUT":
-                    return ArgumentModeEnum.Out;
+                    return ArgumentModeEnum.OUT;
                 // An unknown direction text becomes In, and no error is reported. A null text
                 // throws.
                 default:
-                    return ArgumentModeEnum.In;
+                    return ArgumentModeEnum.IN;
             }
         }
     }

@@ -19,6 +19,8 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using System;
 using InternalBehaviourNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.InternalBehaviourNode;
+using AtomicSoftwareComponentNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.AtomicSoftwareComponentNode;
+using ConstantSpecificationNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ConstantSpecificationNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
@@ -105,7 +107,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             DataAccessDetail dataAccess = new DataAccessDetail(data.name);
             runnable.AddDataAccessDetail(dataAccess);
-            dataAccess.AccessType = DataAccessTypeEnum.IMPLICIT_READ;
+            dataAccess.AccessType = DataAccessTypeEnum.ImplicitRead;
             return dataAccess;
         }
 
@@ -113,7 +115,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             DataAccessDetail dataAccess = new DataAccessDetail(data.name);
             runnable.AddDataAccessDetail(dataAccess);
-            dataAccess.AccessType = DataAccessTypeEnum.IMPLICIT_WRITE;
+            dataAccess.AccessType = DataAccessTypeEnum.ImplicitWrite;
             return dataAccess;
         }
 
@@ -125,10 +127,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal void LinkVariableReadRef(DelayedReference pair)
         {
             InterRunnableVariable variable = parent.SearchAndHandle(pair, typeof(InterRunnableVariable), "RUNNABLE", "INTERRUNNABLE-VARIABLE") as InterRunnableVariable;
-            if (variable != null && !GroupInterrunnableVariableDetail(pair.entity as Runnable, VariableAccessType.READ, variable))
+            if (variable != null && !GroupInterrunnableVariableDetail(pair.entity as Runnable, VariableAccessType.Read, variable))
             {
                 UsedInterRunnableVariableDetail detail = (pair.entity as Runnable).AddNewUsedInterRunnableVariableDetail();
-                detail.AccessType = VariableAccessType.READ;
+                detail.AccessType = VariableAccessType.Read;
                 detail.AssociatedVariable = variable;
             }
         }
@@ -144,10 +146,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             {
                 if (variableDetail.AssociatedVariable == searchResult)
                 {
-                    if (variableDetail.AccessType == VariableAccessType.READ && (detail == VariableAccessType.WRITE))
+                    if (variableDetail.AccessType == VariableAccessType.Read && (detail == VariableAccessType.Write))
                     {
                         // exchange
-                        variableDetail.AccessType = VariableAccessType.READ_WRITE;
+                        variableDetail.AccessType = VariableAccessType.ReadWrite;
                     }
                     return true;
                 }
@@ -162,7 +164,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             {
                 UsedExclusiveAreaDetail detail = (pair.entity as Runnable).AddNewUsedExclusiveAreaDetail();
                 detail.AssociatedExclusiveArea = area;
-                detail.UsageType = ExclusiveAreaUsageEnum.IMPLICIT;
+                detail.UsageType = ExclusiveAreaUsageEnum.Implicit;
             }
         }
 
@@ -173,7 +175,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             {
                 UsedExclusiveAreaDetail detail = (pair.entity as Runnable).AddNewUsedExclusiveAreaDetail();
                 detail.AssociatedExclusiveArea = area;
-                detail.UsageType = ExclusiveAreaUsageEnum.EXPLICIT;
+                detail.UsageType = ExclusiveAreaUsageEnum.Explicit;
             }
         }
 
@@ -181,10 +183,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal void LinkWrittenVariableRef(DelayedReference pair)
         {
             InterRunnableVariable variable = parent.SearchAndHandle(pair, typeof(InterRunnableVariable), "RUNNABLE", "INTERRUNNABLE-VARIABLE") as InterRunnableVariable;
-            if (variable != null && !GroupInterrunnableVariableDetail((Runnable)pair.entity, VariableAccessType.WRITE, variable))
+            if (variable != null && !GroupInterrunnableVariableDetail((Runnable)pair.entity, VariableAccessType.Write, variable))
             {
                 UsedInterRunnableVariableDetail detail = (pair.entity as Runnable).AddNewUsedInterRunnableVariableDetail();
-                detail.AccessType = VariableAccessType.WRITE;
+                detail.AccessType = VariableAccessType.Write;
                 detail.AssociatedVariable = variable;
             }
         }
@@ -195,7 +197,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal OperationAccessDetail CreateAsynchronousServerCallPoint(ArBasicsImport.IdentifiableData data, Runnable runnable, PackageEntityNode node)
         {
             OperationAccessDetail dataAccess = runnable.AddNewOperationAccessDetail();
-            dataAccess.AccessType = OperationAccessTypeEnum.ASYNCHRONOUS_CALL;
+            dataAccess.AccessType = OperationAccessTypeEnum.Asynchronous;
             return dataAccess;
         }
 
@@ -390,7 +392,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             // The third argument is !Shared, so shared parameters and per-instance parameters get
             // opposite values here. This matches the branch below that decides which collection
             // receives the parameter.
-            IBCalibrationParameter finalParameter = IBCalibrationParameter.CreateNew(parameter.OwningIB.ThisEntity, CalibrationParameterKind.VALUE, !parameter.Shared);
+            IBCalibrationParameter finalParameter = IBCalibrationParameter.CreateNew(parameter.OwningIB.ThisEntity, CalibrationParameterKind.SingleValue, !parameter.Shared);
             parent.InternalBehaviorContext.FillParameter(finalParameter.CalibrationParameter, parameter);
             FillUndefinedCalprm(finalParameter.CalibrationArray, parameter);
             // The category was already copied onto the calibration array in FillUndefinedCalprm.
@@ -522,23 +524,23 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             switch (baseType)
             {
-                case BaseTypeEnum.BOOLEAN:
+                case BaseTypeEnum.boolean:
                     return "Boolean";
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     return "float";
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     return "Double";
-                case BaseTypeEnum.SINGED_INTEGER_16:
+                case BaseTypeEnum.sint16:
                     return "SInt16";
-                case BaseTypeEnum.SINGED_INTEGER_32:
+                case BaseTypeEnum.sint32:
                     return "SInt32";
-                case BaseTypeEnum.SINGED_INTEGER_8:
+                case BaseTypeEnum.sint8:
                     return "SInt8";
-                case BaseTypeEnum.UNSINGED_INTEGER_16:
+                case BaseTypeEnum.uint16:
                     return "UInt16";
-                case BaseTypeEnum.UNSINGED_INTEGER_32:
+                case BaseTypeEnum.uint32:
                     return "UInt32";
-                case BaseTypeEnum.UNSINGED_INTEGER_8:
+                case BaseTypeEnum.uint8:
                     return "UInt8";
                 default:
                     return "CalDataType";
@@ -576,21 +578,21 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             switch (type)
             {
-                case BaseTypeEnum.FLOAT:
+                case BaseTypeEnum.float32:
                     return "RL_Float";
-                case BaseTypeEnum.DOUBLE:
+                case BaseTypeEnum.float64:
                     return "RL_Double";
-                case BaseTypeEnum.SINGED_INTEGER_16:
+                case BaseTypeEnum.sint16:
                     return "RL_SInt16";
-                case BaseTypeEnum.SINGED_INTEGER_32:
+                case BaseTypeEnum.sint32:
                     return "RL_SInt32";
-                case BaseTypeEnum.SINGED_INTEGER_8:
+                case BaseTypeEnum.sint8:
                     return "RL_SInt8";
-                case BaseTypeEnum.UNSINGED_INTEGER_16:
+                case BaseTypeEnum.uint16:
                     return "RL_UInt16";
-                case BaseTypeEnum.UNSINGED_INTEGER_32:
+                case BaseTypeEnum.uint32:
                     return "RL_UInt32";
-                case BaseTypeEnum.UNSINGED_INTEGER_8:
+                case BaseTypeEnum.uint8:
                     return "RL_UInt8";
                 default:
                     return null;
@@ -817,14 +819,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         private void CombineDataAccessModifier(DataAccessDetail target, DataAccessDetail source)
         {
-            if ((target.AccessType == DataAccessTypeEnum.EXPLICIT_READ && source.AccessType == DataAccessTypeEnum.IMPLICIT_READ) || (source.AccessType == DataAccessTypeEnum.EXPLICIT_READ && target.AccessType == DataAccessTypeEnum.IMPLICIT_READ))
+            if ((target.AccessType == DataAccessTypeEnum.ExplicitRead && source.AccessType == DataAccessTypeEnum.ImplicitRead) || (source.AccessType == DataAccessTypeEnum.ExplicitRead && target.AccessType == DataAccessTypeEnum.ImplicitRead))
             {
-                target.AccessType = DataAccessTypeEnum.IMPLICIT_READ_EXPLICIT_WRITE;
+                target.AccessType = DataAccessTypeEnum.ExplicitImplicitRead;
                 return;
             }
-            if ((target.AccessType == DataAccessTypeEnum.EXPLICIT_WRITE && source.AccessType == DataAccessTypeEnum.IMPLICIT_WRITE) || (source.AccessType == DataAccessTypeEnum.EXPLICIT_WRITE && target.AccessType == DataAccessTypeEnum.IMPLICIT_WRITE))
+            if ((target.AccessType == DataAccessTypeEnum.ExplicitWrite && source.AccessType == DataAccessTypeEnum.ImplicitWrite) || (source.AccessType == DataAccessTypeEnum.ExplicitWrite && target.AccessType == DataAccessTypeEnum.ImplicitWrite))
             {
-                target.AccessType = DataAccessTypeEnum.EXPLICIT_READ_IMPLICIT_WRITE;
+                target.AccessType = DataAccessTypeEnum.ExplicitImplicitWrite;
             }
         }
 
@@ -971,7 +973,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             DataAccessDetail dataAccess = new DataAccessDetail(data.name);
             runnable.AddDataAccessDetail(dataAccess);
-            dataAccess.AccessType = DataAccessTypeEnum.EXPLICIT_WRITE;
+            dataAccess.AccessType = DataAccessTypeEnum.ExplicitWrite;
             return dataAccess;
         }
 
@@ -979,14 +981,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             DataAccessDetail dataAccess = new DataAccessDetail(data.name);
             runnable.AddDataAccessDetail(dataAccess);
-            dataAccess.AccessType = DataAccessTypeEnum.EXPLICIT_READ;
+            dataAccess.AccessType = DataAccessTypeEnum.ExplicitRead;
             return dataAccess;
         }
 
         internal OperationAccessDetail CreateSynchronousServerCallPoint(ArBasicsImport.IdentifiableData data, Runnable runnable, PackageEntityNode node)
         {
             OperationAccessDetail dataAccess = runnable.AddNewOperationAccessDetail();
-            dataAccess.AccessType = OperationAccessTypeEnum.SYNCHRONOUS_CALL;
+            dataAccess.AccessType = OperationAccessTypeEnum.Synchronous;
             return dataAccess;
         }
 
@@ -1202,7 +1204,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         internal SwcNvBlockNeed CreateSwcNvBlockNeed(ArBasicsImport.IdentifiableData data, InternalBehaviourEntity ownerElement, InternalBehaviourNode ownerNode)
         {
-            ServiceNeed need = ownerElement.AddNewServiceNeed(ServiceNeedKind.NV);
+            ServiceNeed need = ownerElement.AddNewServiceNeed(ServiceNeedKind.SwcNvBlockNeed);
             return need as SwcNvBlockNeed;
         }
 
@@ -1230,22 +1232,22 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
         internal ConstantValueContainer CreateNewBoolPortValue(ArBasicsImport.IdentifiableData data, PortArgumentList ownerElement, InternalBehaviourNode ownerNode)
         {
-            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.BOOLEAN);
+            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.boolean);
         }
 
         internal ConstantValueContainer CreateNewOpaquePortValue(ArBasicsImport.IdentifiableData data, PortArgumentList ownerElement, InternalBehaviourNode ownerNode)
         {
-            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.OPQAUE);
+            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.opaque);
         }
 
         internal ConstantValueContainer CreateNewIntegerPortValue(ArBasicsImport.IdentifiableData data, PortArgumentList ownerElement, InternalBehaviourNode ownerNode)
         {
-            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.SINGED_INTEGER_32);
+            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.sint32);
         }
 
         internal ConstantValueContainer CreateNewRealPortValue(ArBasicsImport.IdentifiableData data, PortArgumentList ownerElement, InternalBehaviourNode ownerNode)
         {
-            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.DOUBLE);
+            return CreateNewConstant(data, ownerElement, ownerNode, BaseTypeEnum.float64);
         }
 
         internal ModeSwitchedAckEvent CreateModeSwitchedAcknowledgeEvent(ArBasicsImport.IdentifiableData data, InternalBehaviourEntity ownerElement, InternalBehaviourNode ownerNode)

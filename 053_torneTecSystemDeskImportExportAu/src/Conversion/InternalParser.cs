@@ -252,9 +252,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             switch (type)
             {
                 case "ENTRY":
-                    return ModeActivationKind.OnEntry;
+                    return ModeActivationKind.Entry;
                 default:
-                    return ModeActivationKind.OnExit;
+                    return ModeActivationKind.Exit;
             }
         }
 

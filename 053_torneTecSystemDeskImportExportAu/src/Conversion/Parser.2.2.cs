@@ -6,6 +6,8 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using System;
 using System.Xml;
 using PackageNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.PackageNode;
+using ConstantSpecificationNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ConstantSpecificationNode;
+using ScalingNode = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.ScalingNode;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {

@@ -12,6 +12,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using static torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport;
+using static torneTec.SystemDesk.ImportExport.AutosarImport.Internal.ArBasicsImport;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
    partial class Parser

@@ -8,6 +8,10 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         None,
         Enabled,
         Disabled,
+        NonLibraryEntity,
+        Instantiateable,
+        Detached,
+        Synchronized,
     }
 
     /// <summary>A point of a diagram as it is stored: X and Y.</summary>

@@ -26,5 +26,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         VarNoInit = 7,
         [Description("VarPowerOnInit")]
         VarPowerOnInit = 8,
+        [Description("Calprm")]
+        Calprm = 9,
     };
 }

@@ -16,5 +16,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         /// Language not known.
         /// </summary>
         Unknown,
+        /// <summary>
+        /// Java language.
+        /// </summary>
+        Java,
     }
 }

@@ -220,6 +220,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Access is write.
         /// </summary>
         Write = 1,
+        /// <summary>
+        /// Access is read and write.
+        /// </summary>
+        ReadWrite = 2,
     }
     
     /// <summary>

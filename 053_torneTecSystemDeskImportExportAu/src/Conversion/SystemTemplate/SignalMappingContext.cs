@@ -52,7 +52,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
             var system = signal.OwnerSystemValue;
             // SD-21071: by the update of SignalMappingContext isn't the connection analysis up to date
             // => recalculate before searching interface element connections
-            ConnectionAnalyzer.AnalyzeSystem(system, ConnectionAnalyzer.AnalysisType.Full);
+            ConnectionAnalyzer.AnalyzeSystem(system, ConnectionAnalyzer.AnalysisType.COMPLETE);
             // A one-sided mapping on a port without an outer connection is finished here, whether
             // it succeeds or reports a message. Otherwise the connection search below runs.
             if (TryHandleExternalDefinedMapping(signal, mapping))

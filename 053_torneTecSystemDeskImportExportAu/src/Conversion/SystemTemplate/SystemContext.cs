@@ -268,8 +268,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                 // are there some found connected data instances, try to map there instead
                 foreach (DataInterfaceElementValue connected in list)
                 {
-                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.RequiredInterface && !sender)
-                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.ProvidedInterface && sender))
+                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Required && !sender)
+                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Provided && sender))
                     {
                         return null;
                     }
@@ -373,8 +373,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                 // are there some found connected data instances, try to map there instead
                 foreach (DataInterfaceElementValue connected in list)
                 {
-                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.RequiredInterface && !sender)
-                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.ProvidedInterface && sender))
+                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Required && !sender)
+                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Provided && sender))
                     {
                         return null;
                     }
