@@ -24,14 +24,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Helpers
           // the target to their final values at conversion.
           internal CalibrationAccessKind calibrationAccess;
           internal string displayIdentifier;
-          internal DelayedReference swAddrMethod;
+          internal Conversion.DelayedReference swAddrMethod;
           internal string format;
-          internal DelayedReference baseTypeReference;
-          internal DelayedReference typeReference;
-          internal DelayedReference constraintReference;
-          internal DelayedReference semanticsReference;
-          internal DelayedReference recordLayoutReference;
-          internal DelayedReference initValueReference;
+          internal Conversion.DelayedReference baseTypeReference;
+          internal Conversion.DelayedReference typeReference;
+          internal Conversion.DelayedReference constraintReference;
+          internal Conversion.DelayedReference semanticsReference;
+          internal Conversion.DelayedReference recordLayoutReference;
+          internal Conversion.DelayedReference initValueReference;
           internal double? invalidValue;
           internal int? blockSize;
 
@@ -260,7 +260,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Helpers
                 // current node so it can resolve later.
                 if (!string.IsNullOrEmpty(initValueRefs))
                 {
-                    defProps.initValueReference = new DelayedReference();
+                    defProps.initValueReference = new Conversion.DelayedReference();
                     defProps.initValueReference.referenceContent = initValueRefs;
                     defProps.initValueReference.Node = defProps.Node;
                 }

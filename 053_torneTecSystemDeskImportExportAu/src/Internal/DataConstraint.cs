@@ -9,7 +9,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
-    public class DataConstraint : Folder
+    public partial class DataConstraint : Folder
     {
         /// <summary>
         /// Each limit stays null until the imported file supplies it.
@@ -84,7 +84,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
     }
 
    // POJO wrapper class to Value Entities
-    class ConstantValueContainer
+    partial class ConstantValueContainer
     {
         List<ConstantValueContainer> subElements = new List<ConstantValueContainer>();
         private string stringValue;
@@ -94,6 +94,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         private torneTec.SystemDesk.Entities.SoftwareSystems.Variables.ConstantValueBase entity;
         private ConstantKind kind;
         private ArResultNode parentNode;
+        /// <summary>Set once the value was calculated; a later referencer does not calculate it again.</summary>
+        internal bool calculated;
+        /// <summary>The scaling of a referencing calibration parameter or variable; it wins over the type's scaling.</summary>
+        internal ScalingElement referencedScaling;
 
         public string TypeReference
         {
@@ -194,6 +198,21 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             if (StringValue == null)
             {
                 return true;
+            }
+            calculated = true;
+            if (referencedScaling != null)
+            {
+                Entities.SoftwareSystems.Datatype.Conversion referencedConversion = referencedScaling.InternalToPhysConversion;
+                if (referencedConversion == null && referencedScaling.PhysToInternalConversion is Entities.SoftwareSystems.Datatype.IInvertableConversion)
+                {
+                    value.Constant = ((Entities.SoftwareSystems.Datatype.IInvertableConversion)referencedScaling.PhysToInternalConversion).InvertedConvert(DoubleValue);
+                    return true;
+                }
+                if (referencedConversion != null)
+                {
+                    value.Constant = referencedConversion.Convert(DoubleValue);
+                    return true;
+                }
             }
 
             if (referencedType != null && referencedType.Scaling != null)
