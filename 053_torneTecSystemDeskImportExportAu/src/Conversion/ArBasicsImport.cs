@@ -32,6 +32,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal new class IdentifiableData
         {
             internal Guid id;
+            /// <summary>The UUID attribute as written.</summary>
+            internal string uuid;
             internal string name;
             internal string desc;
             internal string author;
@@ -289,11 +291,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             }
             if (reader.MoveToAttribute("UUID"))
             {
-                Guid id;
-                if (Guid.TryParse(reader.Value, out id))
-                {
-                    data = new IdentifiableData { id = id };
-                }
+                data = new IdentifiableData { uuid = reader.Value };
+                Guid.TryParse(reader.Value, out data.id);
                 reader.MoveToElement();
             }
             data = this.ParseIdentifiable(reader, data ?? new IdentifiableData());
@@ -593,6 +592,73 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal void ExtractIdentifiable(Identifiable entity, IdentifiableData data, bool persisted)
         {
             this.ExtractIdentifiable(entity, data.ToBasics(), persisted);
+        }
+
+        /// <summary>
+        /// An identifiable without a name of its own (a file, a dependency): its identity as for
+        /// every entity, its SHORT-NAME and DESC kept as unsupported data.
+        /// </summary>
+        internal void ExtractNamedEntity(Identifiable entity, IdentifiableData data)
+        {
+            if (data == null)
+            {
+                return;
+            }
+            Internal.ArBasicsImport.IdentifiableData basics = data.ToBasics();
+            this.ExtractIdentifiable(entity, basics, false);
+            StoreUnsupportedData("<SHORT-NAME>" + data.name + "</SHORT-NAME>", entity);
+            if (!string.IsNullOrEmpty(data.desc))
+            {
+                StoreUnsupportedData("<DESC><L-2 L=\"FOR-ALL\">" + data.desc + "</L-2></DESC>", entity);
+            }
+        }
+
+        // The import records below become entities only when they are linked; until then they keep
+        // the identifiable data they were read with.
+
+        internal void ExtractNamedEntity(Internal.ConstantValueContainer holder, IdentifiableData data)
+        {
+            holder.identifiableData = data;
+        }
+
+        internal void ExtractNamedEntity(Helpers.CalibrationParameterContainer holder, IdentifiableData data)
+        {
+            holder.IdentifiableData = data;
+        }
+
+        internal void ExtractNamedEntity(ComponentContext.AssemblyConnectorStruct holder, IdentifiableData data)
+        {
+            holder.identifiable = data;
+        }
+
+        internal void ExtractNamedEntity(ComponentContext.ServiceConnectorStruct holder, IdentifiableData data)
+        {
+            holder.identifiable = data;
+        }
+
+        internal void ExtractNamedEntity(ComponentContext.DelegationConnectorStruct holder, IdentifiableData data)
+        {
+            holder.identifiable = data;
+        }
+
+        internal void ExtractNamedEntity(ComponentContext.ComponentStruct holder, IdentifiableData data)
+        {
+            holder.identifiableData = data;
+        }
+
+        internal void ExtractNamedEntity(ComponentContext.ServiceComponentStruct holder, IdentifiableData data)
+        {
+            holder.identifiableData = data;
+        }
+
+        internal void ExtractNamedEntity(TopologyContext.CommunicationConnectorStruct holder, IdentifiableData data)
+        {
+            holder.identifiable = data;
+        }
+
+        internal void ExtractNamedEntity(SwcToEcuMapping holder, IdentifiableData data)
+        {
+            holder.identifiableData = data;
         }
 
         #endregion

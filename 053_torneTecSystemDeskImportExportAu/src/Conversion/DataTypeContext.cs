@@ -388,8 +388,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				return;
 			}
 
-			double mini = dataType.MinValue.Value;
-			double max = dataType.MaxValue.Value;
+			double mini = dataType.MinValue.Value.Value;
+			double max = dataType.MaxValue.Value.Value;
 
 			// Any negative lower bound selects a signed type, however small the upper bound is.
 			if (mini >= 0)
@@ -536,48 +536,48 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				}
 				break;
 			case Datatype.BaseTypeEnum.sint16:
-				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == -32768 &&
-				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 32767)
+				if (dataType.MinValue != null && dataType.MinValue.Value.IsValueIncluded && dataType.MinValue.Value.Value == -32768 &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.IsValueIncluded && dataType.MaxValue.Value.Value == 32767)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;
 				}
 				break;
 			case Datatype.BaseTypeEnum.sint32:
-				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == -2147483648 &&
-				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 2147483647)
+				if (dataType.MinValue != null && dataType.MinValue.Value.IsValueIncluded && dataType.MinValue.Value.Value == -2147483648 &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.IsValueIncluded && dataType.MaxValue.Value.Value == 2147483647)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;
 				}
 				break;
 			case Datatype.BaseTypeEnum.sint8:
-				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == -128 &&
-				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 127)
+				if (dataType.MinValue != null && dataType.MinValue.Value.IsValueIncluded && dataType.MinValue.Value.Value == -128 &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.IsValueIncluded && dataType.MaxValue.Value.Value == 127)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;
 				}
 				break;
 			case Datatype.BaseTypeEnum.uint16:
-				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == 0 &&
-				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 65535)
+				if (dataType.MinValue != null && dataType.MinValue.Value.IsValueIncluded && dataType.MinValue.Value.Value == 0 &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.IsValueIncluded && dataType.MaxValue.Value.Value == 65535)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;
 				}
 				break;
 			case Datatype.BaseTypeEnum.uint32:
-				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == 0 &&
-				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 4294967295)
+				if (dataType.MinValue != null && dataType.MinValue.Value.IsValueIncluded && dataType.MinValue.Value.Value == 0 &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.IsValueIncluded && dataType.MaxValue.Value.Value == 4294967295)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;
 				}
 				break;
 			case Datatype.BaseTypeEnum.uint8:
-				if (dataType.MinValue != null && dataType.MinValue.IsValueIncluded && dataType.MinValue.Value == 0 &&
-				   dataType.MaxValue != null && dataType.MaxValue.IsValueIncluded && dataType.MaxValue.Value == 255)
+				if (dataType.MinValue != null && dataType.MinValue.Value.IsValueIncluded && dataType.MinValue.Value.Value == 0 &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.IsValueIncluded && dataType.MaxValue.Value.Value == 255)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;
@@ -659,7 +659,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			}
 		}
 
-		public static bool LimitsAreInconsistent(Datatype.DataType dataTypePart, Datatype.Limit lower, Datatype.Limit upper)
+		public static bool LimitsAreInconsistent(Datatype.DataType dataTypePart, Datatype.Limit? lower, Datatype.Limit? upper)
 		{
 			return null == dataTypePart && false;
 		}
@@ -680,24 +680,24 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 				if (type.InternalLowerLimit != null)
 				{
-					type.PhysLowerLimit = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(type.InternalLowerLimit.Value), type.InternalLowerLimit.IsValueIncluded);
+					type.PhysLowerLimit = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(type.InternalLowerLimit.Value.Value), type.InternalLowerLimit.Value.IsValueIncluded);
 				}
 
 				if (type.InternalUpperLimit != null)
 				{
-					type.PhysUpperLimit = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(type.InternalUpperLimit.Value), type.InternalUpperLimit.IsValueIncluded);
+					type.PhysUpperLimit = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(type.InternalUpperLimit.Value.Value), type.InternalUpperLimit.Value.IsValueIncluded);
 				}
 			}
 			else if (conv != null)
 			{
 				if (type.InternalLowerLimit != null)
 				{
-					type.PhysLowerLimit = new Datatype.Limit(conv.Convert(type.InternalLowerLimit.Value), type.InternalLowerLimit.IsValueIncluded);
+					type.PhysLowerLimit = new Datatype.Limit(conv.Convert(type.InternalLowerLimit.Value.Value), type.InternalLowerLimit.Value.IsValueIncluded);
 				}
 
 				if (type.InternalUpperLimit != null)
 				{
-					type.PhysUpperLimit = new Datatype.Limit(conv.Convert(type.InternalUpperLimit.Value), type.InternalUpperLimit.IsValueIncluded);
+					type.PhysUpperLimit = new Datatype.Limit(conv.Convert(type.InternalUpperLimit.Value.Value), type.InternalUpperLimit.Value.IsValueIncluded);
 				}
 			}
 		}
@@ -792,24 +792,24 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 				if (dataType.MinValue != null)
 				{
-					dataType.MinValue = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(dataType.MinValue.Value), dataType.MinValue.IsValueIncluded);
+					dataType.MinValue = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(dataType.MinValue.Value.Value), dataType.MinValue.Value.IsValueIncluded);
 				}
 
 				if (dataType.MaxValue != null)
 				{
-					dataType.MaxValue = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(dataType.MaxValue.Value), dataType.MaxValue.IsValueIncluded);
+					dataType.MaxValue = new Datatype.Limit((scaling.PhysToInternalConversion as Datatype.IInvertableConversion).InvertedConvert(dataType.MaxValue.Value.Value), dataType.MaxValue.Value.IsValueIncluded);
 				}
 			}
 			else if (conv != null)
 			{
 				if (dataType.MinValue != null)
 				{
-					dataType.MinValue = new Datatype.Limit(conv.Convert(dataType.MinValue.Value), dataType.MinValue.IsValueIncluded);
+					dataType.MinValue = new Datatype.Limit(conv.Convert(dataType.MinValue.Value.Value), dataType.MinValue.Value.IsValueIncluded);
 				}
 
 				if (dataType.MaxValue != null)
 				{
-					dataType.MaxValue = new Datatype.Limit(conv.Convert(dataType.MaxValue.Value), dataType.MaxValue.IsValueIncluded);
+					dataType.MaxValue = new Datatype.Limit(conv.Convert(dataType.MaxValue.Value.Value), dataType.MaxValue.Value.IsValueIncluded);
 				}
 			}
 		}
