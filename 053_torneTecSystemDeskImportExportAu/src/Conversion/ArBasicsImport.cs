@@ -537,6 +537,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             }
         }
 
+        /// <summary>Keeps an optional element the import does not read as plain import data.</summary>
+        internal static void StoreUnsupportedData(XmlReader reader, string name, IStorePlainImportData owner)
+        {
+            if (IsElement(reader, name))
+            {
+                StoreUnsupportedData(reader, owner);
+            }
+        }
+
         /// <summary>Keeps the current element as plain import data of an element that stores its import text.</summary>
         internal static void StoreUnsupportedData(XmlReader reader, IStorePlainImportData owner)
         {

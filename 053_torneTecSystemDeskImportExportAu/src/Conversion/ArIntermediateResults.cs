@@ -37,7 +37,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             // The root node is only a container; preselection paths are matched against its
             // children, so its name never appears in a path.
-            this.rootNode = new PackageNode("dummy", new IdentifiableData());
+            this.rootNode = new PackageNode("dummy", new ArBasicsImport.IdentifiableData());
             this.treeModel = new IntermediateResultTree(rootNode, parent);
             this.rootNode.Tree = this.treeModel;
             // Clears the converter context too, so Clear leaves no stale state from an earlier

@@ -456,7 +456,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 parent.Parent.Parent.SubmitMessage(new ServicePortConnectionDropMessage(data.applicationPortRef.typeRef.GetFilePosition(), MessageForwarder.EncodeParameterLinkInfo("url", data.resultNode.FileName), data.identifiable.name, ((CompositionValue)servicePort.Owner.Owner).Name));
             }
         }
-        private PortValue SearchServicePortValue(EcuSoftwareCompositionValue ecuSwComposition, Helpers.DelayedContextReference delayedContextReference)
+        private PortValue SearchServicePortValue(EcuSoftwareCompositionValue ecuSwComposition, DelayedContextReference delayedContextReference)
         {
             // Only a single context reference, the service component instance, is supported;
             // anything else yields no port.

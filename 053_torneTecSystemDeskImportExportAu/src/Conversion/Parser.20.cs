@@ -84,7 +84,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			// Linking pass. Each delayed reference is resolved on its own, and a failure is
 			// reported with the file position and path of the referring node, then the loop moves
 			// on to the next reference.
-			foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference SystemfibexElementRefItem in this.SystemfibexElementRef)
+			foreach (DelayedReference SystemfibexElementRefItem in this.SystemfibexElementRef)
 			{
 				this.parent.Parent.DoProgressImport();
 				try {
@@ -455,7 +455,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		internal void LinkSystemSignaldataTypeRef() {
 			// Signal data type references are resolved through the communication context after all
 			// files have been read.
-			foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference SystemSignaldataTypeRefItem in this.SystemSignaldataTypeRef)
+			foreach (DelayedReference SystemSignaldataTypeRefItem in this.SystemSignaldataTypeRef)
 			{
 				this.parent.Parent.DoProgressImport();
 				try {
@@ -474,7 +474,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		///</summary>
 		internal void LinkSystemSignalinitValueRef() {
 			// Init value references are resolved the same way, one reference at a time.
-			foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference SystemSignalinitValueRefItem in this.SystemSignalinitValueRef)
+			foreach (DelayedReference SystemSignalinitValueRefItem in this.SystemSignalinitValueRef)
 			{
 				this.parent.Parent.DoProgressImport();
 				try {
@@ -494,7 +494,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		internal void LinkSystemSignalGroupsystemSignalRef() {
 			// Links each signal group to its member signals. A failing member is reported on its
 			// own and does not stop the remaining members from being linked.
-			foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference SystemSignalGroupsystemSignalRefItem in this.SystemSignalGroupsystemSignalRef)
+			foreach (DelayedReference SystemSignalGroupsystemSignalRefItem in this.SystemSignalGroupsystemSignalRef)
 			{
 				this.parent.Parent.DoProgressImport();
 				try {
@@ -586,7 +586,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		internal void LinkUnitphysicalDimensionRef() {
 			// Every collected dimension reference is linked separately, and a failure is reported
 			// with the unit's position.
-			foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference UnitphysicalDimensionRefItem in this.UnitphysicalDimensionRef)
+			foreach (DelayedReference UnitphysicalDimensionRefItem in this.UnitphysicalDimensionRef)
 			{
 				this.parent.Parent.DoProgressImport();
 				try {

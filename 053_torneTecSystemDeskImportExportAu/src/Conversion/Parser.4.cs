@@ -104,7 +104,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         internal void LinkUnassignFrameIdTimingunassignedFrameTriggeringRef()
         {
-            foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference item in this.UnassignFrameIdTimingunassignedFrameTriggeringRef)
+            foreach (DelayedReference item in this.UnassignFrameIdTimingunassignedFrameTriggeringRef)
             {
                 // Progress is advanced once per reference, including references whose resolution
                 // fails.
@@ -188,7 +188,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         internal void LinkIPduTriggeringiPduPortRef()
         {
-            foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference item in this.IPduTriggeringiPduPortRef)
+            foreach (DelayedReference item in this.IPduTriggeringiPduPortRef)
             {
                 this.parent.Parent.DoProgressImport();
                 try
@@ -226,7 +226,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         internal void LinkIPduTriggeringiPduRef()
         {
-            foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference item in this.IPduTriggeringiPduRef)
+            foreach (DelayedReference item in this.IPduTriggeringiPduRef)
             {
                 this.parent.Parent.DoProgressImport();
                 try
@@ -593,7 +593,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         internal void LinkTransmissionModeConditionsignalInIPduRef()
         {
-            foreach (torneTec.SystemDesk.ImportExport.AutosarImport.Helpers.DelayedReference item in this.TransmissionModeConditionsignalInIPduRef)
+            foreach (DelayedReference item in this.TransmissionModeConditionsignalInIPduRef)
             {
                 this.parent.Parent.DoProgressImport();
                 try

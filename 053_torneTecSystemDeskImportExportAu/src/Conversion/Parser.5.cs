@@ -13,6 +13,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using static torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport;
 using static torneTec.SystemDesk.ImportExport.AutosarImport.Internal.ArBasicsImport;
+using IdentifiableData = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport.IdentifiableData;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 {
    partial class Parser

@@ -267,7 +267,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// </summary>
         internal void LinkEcuConfigurationecuSwCompositionRef()
         {
-            foreach (Helpers.DelayedReference reference in EcuConfigurationecuSwCompositionRef)
+            foreach (DelayedReference reference in EcuConfigurationecuSwCompositionRef)
             {
                 parent.Parent.DoProgressImport();
                 try
@@ -286,7 +286,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// </summary>
         internal void LinkEcuConfigurationmoduleRef()
         {
-            foreach (Helpers.DelayedReference reference in EcuConfigurationmoduleRef)
+            foreach (DelayedReference reference in EcuConfigurationmoduleRef)
             {
                 parent.Parent.DoProgressImport();
                 try
@@ -396,7 +396,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// </summary>
         internal void LinkEcuInstanceassociatedIPduGroupRef()
         {
-            foreach (Helpers.DelayedReference reference in EcuInstanceassociatedIPduGroupRef)
+            foreach (DelayedReference reference in EcuInstanceassociatedIPduGroupRef)
             {
                 parent.Parent.DoProgressImport();
                 try

@@ -352,9 +352,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
         static internal void InitBitmaps()
         {
             
-            replaceImage = Resources.ReplaceImage;
-            referencedImage = Resources.ReferencedImage;
-            invalidReplaceImage = Resources.Replace_old;
+            replaceImage = Resources.Replace2;
+            referencedImage = Resources.Referenced;
+            invalidReplaceImage = Resources.Exclamation1;
             invalidReplaceImage.MakeTransparent(Color.Magenta);
         }
 

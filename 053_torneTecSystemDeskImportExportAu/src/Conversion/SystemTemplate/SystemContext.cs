@@ -1,6 +1,8 @@
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTemplate
 {
     using Helpers;
+    using DelayedReference = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.DelayedReference;
+    using DelayedContextReference = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.DelayedContextReference;
     using ResultNodes;
     using System;
     using System.Collections.Generic;
