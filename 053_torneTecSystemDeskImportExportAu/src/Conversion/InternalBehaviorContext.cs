@@ -260,6 +260,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             basics.MainParser.LinkServerCallPointoperationIref();
             basics.MainParser.LinkAsynchronousServerCallReturnsEventeventSourceRef();
             basics.MainParser.LinkDataSendCompletedEventeventSourceRef();
+            basics.MainParser.LinkModeSwitchedAckEventeventSourceRef();
             basics.MainParser.LinkPortApiOptionportRef();
             basics.MainParser.LinkRunnableEntityreadVariableRef();
             basics.MainParser.LinkModeSwitchEventmodeIref();

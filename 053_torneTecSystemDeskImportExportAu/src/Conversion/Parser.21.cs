@@ -271,6 +271,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             LinkEcuInstanceassociatedIPduGroupRef();
             LinkPduToFrameMappingpduRef();
             LinkIPduGroupiPduRef();
+            LinkIPduGroupcontainedIPduGroupsRef();
             LinkISignalsystemSignalRef();
             LinkMemorySectionswAddrMethodRef();
             LinkRunnableEntitycanEnterExclusiveAreaRef();
