@@ -737,6 +737,69 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             return text.Trim() == "OUT" ? CommunicationDirectionType.Out : CommunicationDirectionType.In;
         }
 
+        /// <summary>COMMUNICATION-DIRECTION of a port: IN or OUT.</summary>
+        internal void ConvertCommunicationDirection(XmlReader reader, Entities.Topology.CommConnectorPortValue port, EntityNode node)
+        {
+            if (IsElement(reader, "COMMUNICATION-DIRECTION"))
+            {
+                port.CommunicationDirection = this.ConvertCommunicationDirection(reader.ReadElementContentAsString());
+            }
+        }
+
+        /// <summary>LIN-CHECKSUM of a LIN frame triggering: CLASSIC or ENHANCED.</summary>
+        internal void ConvertLinChecksumType(XmlReader reader, LinFrameTriggeringValue triggering, EntityNode node)
+        {
+            if (IsElement(reader, "LIN-CHECKSUM"))
+            {
+                triggering.ChecksumType = reader.ReadElementContentAsString().Trim() == "ENHANCED"
+                    ? LinChecksumType.Enhanced : LinChecksumType.Classic;
+            }
+        }
+
+        /// <summary>CYCLE-REPETITION of a FlexRay cycle: 1, 2, 4 ... 64.</summary>
+        internal void ConvertCycleRepetitionType(XmlReader reader, CommunicationCycleRepetition cycle, EntityNode node)
+        {
+            if (IsElement(reader, "CYCLE-REPETITION"))
+            {
+                string text = reader.ReadElementContentAsString().Trim();
+                CycleRepetitionType repetition;
+                if (Enum.TryParse("CycleRepetition" + text, out repetition))
+                {
+                    cycle.CycleRepetition = repetition;
+                }
+            }
+        }
+
+        /// <summary>CAN-ADDRESSING-MODE of a CAN frame triggering: STANDARD or EXTENDED.</summary>
+        internal void ConvertCanAddressingMode(XmlReader reader, CanFrameTriggeringValue triggering, EntityNode node)
+        {
+            if (IsElement(reader, "CAN-ADDRESSING-MODE"))
+            {
+                triggering.CanAddressingMode = reader.ReadElementContentAsString().Trim() == "EXTENDED"
+                    ? CanAdressingModeType.Extended : CanAdressingModeType.Standard;
+            }
+        }
+
+        /// <summary>RUN-MODE of a LIN schedule table: RUN-CONTINUOUS or RUN-ONCE.</summary>
+        internal void ConvertScheduleTableRunMode(XmlReader reader, LinScheduleTableValue table, EntityNode node)
+        {
+            if (IsElement(reader, "RUN-MODE"))
+            {
+                switch (reader.ReadElementContentAsString().Trim())
+                {
+                    case "RUN-CONTINUOUS":
+                        table.RunMode = RunMode.RunContinuous;
+                        break;
+                    case "RUN-ONCE":
+                        table.RunMode = RunMode.RunOnce;
+                        break;
+                    default:
+                        table.RunMode = RunMode.None;
+                        break;
+                }
+            }
+        }
+
         internal TransferPropertyType ConvertTransferProperty(string text)
         {
             switch (text.Trim())

@@ -57,6 +57,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
             get { return parent as AutosarImportPlugin; }
         }
 
+        /// <summary>The project the results are distributed into.</summary>
+        internal Project ProjectRoot
+        {
+            get { return this.parent.ProjectRoot; }
+        }
+
         /// <summary>
         /// Gets the SoftwareSystemDistributor object responsible for SoftwareSystem handling.
         /// </summary>
