@@ -1017,7 +1017,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
         /// <param name="ecu">The ECU configuration the connectors refer to.</param>
         internal void LinkServiceConnectors(EcuSwCompositionNode ecuSwCompositionNode, EcuConfiguration ecu)
         {
-            foreach (ServiceConnectorStruct sc in ecuSwCompositionNode.delayedServiceConnectors)
+            foreach (ComponentContext.ServiceConnectorStruct sc in ecuSwCompositionNode.delayedServiceConnectors)
             {
                 Parent.ThisConverter.ConversionContext.ComponentContext.ProcessServiceConnector(sc, ecu);
             }

@@ -11,6 +11,7 @@ using System.Xml;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
+    using Conversion = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion;
     /// <summary>
     /// Reads the data-type elements of an AUTOSAR package into model entities and result-tree
     /// nodes. Each Parse or Process method returns true once it has consumed its element, including

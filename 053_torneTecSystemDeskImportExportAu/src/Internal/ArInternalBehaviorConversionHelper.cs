@@ -19,6 +19,7 @@ using System.Xml;
 
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 {
+    using Conversion = torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.Conversion;
     /// <summary>
     /// Provides conversion functions for reading Autosar InternalBehaviour element
     /// </summary>
