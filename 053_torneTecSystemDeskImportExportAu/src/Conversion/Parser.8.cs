@@ -4,10 +4,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
     using Internal = torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
     using System.Xml;
     using Helpers = torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
-    using ResultNodes = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using CoreUtilities = torneTec.SystemDesk.ImportExport.AutosarImport.CoreUtilities;
-    using BusEDTypes = torneTec.SystemDesk.ImportExport.AutosarImport.CoreUtilities.BusEDTypes;
     internal partial class Parser
     {
         internal void ParseConstantSpecificationvalue(XmlReader reader, Internal.ConstantValueContainer ownerElement, ResultNodes.PackageEntityNode ownerNode)
@@ -270,7 +267,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// </summary>
         internal void LinkEcuConfigurationecuSwCompositionRef()
         {
-            foreach (Helpers.DelayedReference reference in EcuConfigurationecuSwCompositionRef)
+            foreach (DelayedReference reference in EcuConfigurationecuSwCompositionRef)
             {
                 parent.Parent.DoProgressImport();
                 try
@@ -289,7 +286,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// </summary>
         internal void LinkEcuConfigurationmoduleRef()
         {
-            foreach (Helpers.DelayedReference reference in EcuConfigurationmoduleRef)
+            foreach (DelayedReference reference in EcuConfigurationmoduleRef)
             {
                 parent.Parent.DoProgressImport();
                 try
@@ -399,7 +396,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// </summary>
         internal void LinkEcuInstanceassociatedIPduGroupRef()
         {
-            foreach (Helpers.DelayedReference reference in EcuInstanceassociatedIPduGroupRef)
+            foreach (DelayedReference reference in EcuInstanceassociatedIPduGroupRef)
             {
                 parent.Parent.DoProgressImport();
                 try

@@ -1,4 +1,3 @@
-using torneTec.SystemDesk.Components.BarKeeper.ExportedTypes;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
@@ -56,6 +55,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
         public new AutosarImportPlugin Parent
         {
             get { return parent as AutosarImportPlugin; }
+        }
+
+        /// <summary>The project the results are distributed into.</summary>
+        internal Project ProjectRoot
+        {
+            get { return this.parent.ProjectRoot; }
         }
 
         /// <summary>
@@ -1012,7 +1017,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
         /// <param name="ecu">The ECU configuration the connectors refer to.</param>
         internal void LinkServiceConnectors(EcuSwCompositionNode ecuSwCompositionNode, EcuConfiguration ecu)
         {
-            foreach (ServiceConnectorStruct sc in ecuSwCompositionNode.delayedServiceConnectors)
+            foreach (ComponentContext.ServiceConnectorStruct sc in ecuSwCompositionNode.delayedServiceConnectors)
             {
                 Parent.ThisConverter.ConversionContext.ComponentContext.ProcessServiceConnector(sc, ecu);
             }

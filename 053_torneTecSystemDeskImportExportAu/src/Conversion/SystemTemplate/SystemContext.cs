@@ -1,6 +1,8 @@
 namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTemplate
 {
     using Helpers;
+    using DelayedReference = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.DelayedReference;
+    using DelayedContextReference = torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.DelayedContextReference;
     using ResultNodes;
     using System;
     using System.Collections.Generic;
@@ -268,8 +270,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                 // are there some found connected data instances, try to map there instead
                 foreach (DataInterfaceElementValue connected in list)
                 {
-                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.RequiredInterface && !sender)
-                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.ProvidedInterface && sender))
+                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Required && !sender)
+                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Provided && sender))
                     {
                         return null;
                     }
@@ -373,8 +375,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                 // are there some found connected data instances, try to map there instead
                 foreach (DataInterfaceElementValue connected in list)
                 {
-                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.RequiredInterface && !sender)
-                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.ProvidedInterface && sender))
+                    if ((((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Required && !sender)
+                      || (((InterfaceValue)connected.Owner).InterfaceMode == InterfaceClass.Provided && sender))
                     {
                         return null;
                     }
