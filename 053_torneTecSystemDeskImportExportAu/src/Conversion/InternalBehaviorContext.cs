@@ -129,9 +129,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             InterRunnableVariable variable = parent.SearchAndHandle(pair, typeof(InterRunnableVariable), "RUNNABLE", "INTERRUNNABLE-VARIABLE") as InterRunnableVariable;
             if (variable != null && !GroupInterrunnableVariableDetail(pair.entity as Runnable, VariableAccessType.Read, variable))
             {
-                UsedInterRunnableVariableDetail detail = (pair.entity as Runnable).AddNewUsedInterRunnableVariableDetail();
+                UsedInterRunnableVariableDetail detail = (pair.entity as Runnable).AddNewUsedInterRunnableVariableDetail(variable);
                 detail.AccessType = VariableAccessType.Read;
-                detail.AssociatedVariable = variable;
             }
         }
 
@@ -162,8 +161,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             ExclusiveArea area = parent.SearchAndHandle(pair, typeof(ExclusiveArea), "RUNNABLE", "EXCLUSIVE-AREA") as ExclusiveArea;
             if (area != null)
             {
-                UsedExclusiveAreaDetail detail = (pair.entity as Runnable).AddNewUsedExclusiveAreaDetail();
-                detail.AssociatedExclusiveArea = area;
+                UsedExclusiveAreaDetail detail = (pair.entity as Runnable).AddNewUsedExclusiveAreaDetail(area);
                 detail.UsageType = ExclusiveAreaUsageEnum.Implicit;
             }
         }
@@ -173,8 +171,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             ExclusiveArea area = parent.SearchAndHandle(pair, typeof(ExclusiveArea), "RUNNABLE", "EXCLUSIVE-AREA") as ExclusiveArea;
             if (area != null)
             {
-                UsedExclusiveAreaDetail detail = (pair.entity as Runnable).AddNewUsedExclusiveAreaDetail();
-                detail.AssociatedExclusiveArea = area;
+                UsedExclusiveAreaDetail detail = (pair.entity as Runnable).AddNewUsedExclusiveAreaDetail(area);
                 detail.UsageType = ExclusiveAreaUsageEnum.Explicit;
             }
         }
@@ -185,9 +182,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             InterRunnableVariable variable = parent.SearchAndHandle(pair, typeof(InterRunnableVariable), "RUNNABLE", "INTERRUNNABLE-VARIABLE") as InterRunnableVariable;
             if (variable != null && !GroupInterrunnableVariableDetail((Runnable)pair.entity, VariableAccessType.Write, variable))
             {
-                UsedInterRunnableVariableDetail detail = (pair.entity as Runnable).AddNewUsedInterRunnableVariableDetail();
+                UsedInterRunnableVariableDetail detail = (pair.entity as Runnable).AddNewUsedInterRunnableVariableDetail(variable);
                 detail.AccessType = VariableAccessType.Write;
-                detail.AssociatedVariable = variable;
             }
         }
 

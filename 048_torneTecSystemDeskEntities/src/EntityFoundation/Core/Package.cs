@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 
 	[Serializable]
 	[NotificationDelegation("PackageOwner", "Namespace")]
-	public class Package : Namespace, IBrowsableEntity
+	public partial class Package : Namespace, IBrowsableEntity
 	{
 		#region Property names
 

@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
   /// </summary>
   [Serializable]
   [NotificationDelegation("GroupOwner", "Namespace")]
-  public class PackageGroup : NamedEntity, IBrowsableEntity
+  public partial class PackageGroup : NamedEntity, IBrowsableEntity
   {
     /// <summary>
     /// These names identify the GUI properties under which error messages are stored and cleared.

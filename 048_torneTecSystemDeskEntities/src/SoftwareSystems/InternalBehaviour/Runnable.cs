@@ -259,7 +259,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// Adds the event only when it names this runnable as its target. Otherwise the call does
         /// nothing and reports nothing. Calling it twice for the same event adds two references.
         /// </summary>
-        internal void AddTriggerEvent(RteEvent trigger)
+        public void AddTriggerEvent(RteEvent trigger)
         {
             if (trigger.Runnable.EqualsTarget(this))
             {

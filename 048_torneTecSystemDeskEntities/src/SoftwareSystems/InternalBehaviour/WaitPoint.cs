@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// </summary>
     [Core.NotificationDelegationAttribute("WaitPointOwner", "Owner")]
     [Serializable ()]
-    public class WaitPoint :
+    public partial class WaitPoint :
         EntityFoundation.TypedElements.LibraryElement
     {
         #region Member variables
