@@ -156,7 +156,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
                 // Only elements directly owned by this entity and without a package group are
                 // cached here. Elements that have a group are already cached through their
                 // package.
-                if (packageElement != null && owned.Owner == entity && packageElement.PackageGroup == null) {
+                if (packageElement != null && owned.Owner == entity && packageElement.PackageGroupReferenceTarget == null) {
                     this.packageCache[this.GetAutosarPackagePath((NamedEntity)owned)] = (NamedEntity)owned;
                 }
                 // Recurses into every owned entity, whether it was cached or not, so implicit

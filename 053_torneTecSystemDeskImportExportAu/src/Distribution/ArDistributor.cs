@@ -706,16 +706,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
             }
 
             PackageGroup group = this.CreateOrGetGroup(arPath, node.FileName, entity);
-            if (entity != null && entity.PackageGroup != null)
+            if (entity != null && entity.PackageGroupReferenceTarget != null)
             {
                 // Nothing is done when the entity is already in the target group; otherwise it is
                 // taken out of its old group first.
-                if (entity.PackageGroup == group)
+                if (entity.PackageGroupReferenceTarget == group)
                 {
                     return;
                 }
 
-                entity.PackageGroup.RemovePackageElement(entity);
+                entity.PackageGroupReferenceTarget.RemovePackageElement(entity);
             }
 
             // The entity is added only when the group's check allows it.

@@ -7,7 +7,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
   [Serializable]
-  public class SymbolValuePair : Identifiable
+  public partial class SymbolValuePair : Identifiable
   {
 
     public SymbolValuePair(ORInitialize init) : base(init)
