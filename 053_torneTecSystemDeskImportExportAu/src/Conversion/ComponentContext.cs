@@ -1045,7 +1045,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 {
                     // The constant is only rescaled the first time it is used; an already
                     // calculated constant keeps the scaling it got first.
-                    if (!constNode.Entity.calculated)
+                    if (!((ConstantValueContainer)constNode.Entity).calculated)
                     {
                         if (result.CalibrationElement != null)
                         {
@@ -1058,8 +1058,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                                 {
                                     if (result.CalibrationElement.CalibrationArray.Scaling != null)
                                     {
-                                        constNode.Entity.referencedScaling = result.CalibrationElement.CalibrationArray.Scaling;
-                                        constNode.Entity.CalculateConstantValue();
+                                        ((ConstantValueContainer)constNode.Entity).referencedScaling = result.CalibrationElement.CalibrationArray.Scaling;
+                                        ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                     }
                                 }
                             }
@@ -1092,7 +1092,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                         ConstantSpecificationNode constNode = foundResultNode as ConstantSpecificationNode;
                         if (constNode != null)
                         {
-                            if (!constNode.Entity.calculated)
+                            if (!((ConstantValueContainer)constNode.Entity).calculated)
                             {
                                 if (result.calprm.CalibrationArray != null)
                                 {
@@ -1100,8 +1100,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                                     {
                                         if (result.calprm.CalibrationArray.Scaling != null)
                                         {
-                                            constNode.Entity.referencedScaling = result.calprm.CalibrationArray.Scaling;
-                                            constNode.Entity.CalculateConstantValue();
+                                            ((ConstantValueContainer)constNode.Entity).referencedScaling = result.calprm.CalibrationArray.Scaling;
+                                            ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                         }
                                     }
                                 }
@@ -1126,7 +1126,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 ConstantSpecificationNode constNode = foundResultNode as ConstantSpecificationNode;
                 if (constNode != null)
                 {
-                    if (!constNode.Entity.calculated)
+                    if (!((ConstantValueContainer)constNode.Entity).calculated)
                     {
                         if (result.DataElement != null)
                         {
@@ -1134,8 +1134,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                             {
                                 if (result.DataElement.Scaling != null)
                                 {
-                                    constNode.Entity.referencedScaling = result.DataElement.Scaling;
-                                    constNode.Entity.CalculateConstantValue();
+                                    ((ConstantValueContainer)constNode.Entity).referencedScaling = result.DataElement.Scaling;
+                                    ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                 }
                             }
                         }
@@ -1341,7 +1341,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 ConstantSpecificationNode constNode = foundResultNode as ConstantSpecificationNode;
                 if (constNode != null)
                 {
-                    if (!constNode.Entity.calculated)
+                    if (!((ConstantValueContainer)constNode.Entity).calculated)
                     {
                         if (result.DataElement != null)
                         {
@@ -1349,8 +1349,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                             {
                                 if (result.DataElement.Scaling != null)
                                 {
-                                    constNode.Entity.referencedScaling = result.DataElement.Scaling;
-                                    constNode.Entity.CalculateConstantValue();
+                                    ((ConstantValueContainer)constNode.Entity).referencedScaling = result.DataElement.Scaling;
+                                    ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                 }
                             }
                         }

@@ -19,7 +19,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 	/// <summary>Represents a mode switch interface type element (<see cref="NamedEntity" />)</summary>
 	[Serializable]
 	[NotificationDelegation("OwningLibraryFolder", "Namespace")]
-	public class ModeSwitchInterfaceType : InterfaceType, IModeSwitchInterfaceType, IContainsManagementInformation, IVersionControleable, IChildSortableEntity, ICloneableEntity, IContainsIcons, IBrowsableEntity
+	public partial class ModeSwitchInterfaceType : InterfaceType, IModeSwitchInterfaceType, IContainsManagementInformation, IVersionControleable, IChildSortableEntity, ICloneableEntity, IContainsIcons, IBrowsableEntity
 	{
 
 		/// <summary>Name of the <see cref="ModeDeclarationGroupInterfaceElements">ModeDeclarationGroupInterfaceElements</see> property.</summary>

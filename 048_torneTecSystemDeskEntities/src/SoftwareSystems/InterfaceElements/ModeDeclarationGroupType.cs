@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     /// </summary>
     [Serializable]
     [NotificationDelegation("OwningLibraryFolder", "Namespace")]
-    public class ModeDeclarationGroupType : InterfaceElementType, IModeDeclarationGroupType, IModeDeclarationGroup, IModeDeclarationGroupInformation, IChildSortableEntity
+    public partial class ModeDeclarationGroupType : InterfaceElementType, IModeDeclarationGroupType, IModeDeclarationGroup, IModeDeclarationGroupInformation, IChildSortableEntity
     {
         private const string DefaultModePropertyName = "DefaultModeGui";
         private const string ModeDeclarationsPropertyName = "ModeDeclarationsGui";

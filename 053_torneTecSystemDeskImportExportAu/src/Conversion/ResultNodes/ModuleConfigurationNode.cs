@@ -97,12 +97,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 						this.ThisEntity.DefinitionFilename = @".\BswPlugins\torneTec_Rte_3.2.arxml";
 						this.ThisEntity.RefinedModuleDef = "/AUTOSAR/Rte";
 					}
-					if (ThisEntity.DefinitionReference.StartsWith("/torneTec_Sim/", StringComparison.InvariantCulture))
+					if (((string)ThisEntity.DefinitionReference).StartsWith("/torneTec_Sim/", StringComparison.InvariantCulture))
 					{
 						this.ThisEntity.DefinitionFilename = @".\BswPlugins\torneTec_Sim_EcuCParamDef_VET_1.0.arxml";
 						// The vendor prefix is swapped for "/AUTOSAR/", so "/torneTec_Sim/Can"
 						// refines "/AUTOSAR/Can".
-						this.ThisEntity.RefinedModuleDef = "/AUTOSAR/" + ThisEntity.DefinitionReference.Substring("/torneTec_Sim/".Length);
+						this.ThisEntity.RefinedModuleDef = "/AUTOSAR/" + ((string)ThisEntity.DefinitionReference).Substring("/torneTec_Sim/".Length);
 					}
 					if (ThisEntity.DefinitionReference.Equals("/torneTec/EcucDefs/MemMap", StringComparison.InvariantCulture))
 					{
