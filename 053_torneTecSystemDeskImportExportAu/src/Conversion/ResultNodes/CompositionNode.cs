@@ -176,7 +176,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
             }
 
             var item = composition.SoftwareComponents.GetEnumerator();
-            foreach (SoftwareComponentValue component in softwareSystem.SoftwareComponentValues)
+            foreach (SoftwareComponentValue component in softwareSystem.ComponentValues)
             {
                 item.MoveNext();
                 component.AutosarUUID = item.Current.AutosarUUID;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Topology;
@@ -116,7 +117,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
 					ecu.AddMappedSoftwareComponentValue(component);
 				}
 			}
-			foreach (AdapterSoftwareComponentValue component in composition.AdapterSoftwareComponentValues)
+			foreach (AdapterSoftwareComponentValue component in composition.ComponentValues.OfType<AdapterSoftwareComponentValue>())
 			{
 				if (!component.IsMappedExplicit())
 				{
@@ -180,7 +181,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
 			{
 				isMapped = (isMapped || component.IsMappedExplicit());
 			}
-			foreach (AdapterSoftwareComponentValue component in composition.AdapterSoftwareComponentValues)
+			foreach (AdapterSoftwareComponentValue component in composition.ComponentValues.OfType<AdapterSoftwareComponentValue>())
 			{
 				isMapped = (isMapped || component.IsMappedExplicit());
 			}
