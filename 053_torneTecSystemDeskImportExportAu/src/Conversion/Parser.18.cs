@@ -100,7 +100,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     // DEFINITION-REF is kept as plain text and is not resolved.
                     if (ArBasicsImport.IsElement(reader, "DEFINITION-REF"))
                     {
-                        moduleConfig.DefinitionReference = ArBasicsImport.ReadElementContentAsString(reader);
+                        moduleConfig.DefinitionReference = new torneTec.SystemDesk.Entities.EntityFoundation.Core.Pathname(ArBasicsImport.ReadElementContentAsString(reader));
                     }
                     // IMPLEMENTATION-CONFIG-VARIANT is read past and not stored.
                     parent.Skip(reader, "IMPLEMENTATION-CONFIG-VARIANT");
@@ -156,7 +156,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 var _ownerNode = ownerNode;
                 if (ArBasicsImport.IsElement(reader, "DEFINITION-REF"))
                 {
-                    container.DefinitionReference = ArBasicsImport.ReadElementContentAsString(reader);
+                    container.DefinitionReference = new torneTec.SystemDesk.Entities.EntityFoundation.Core.Pathname(ArBasicsImport.ReadElementContentAsString(reader));
                 }
                 // The order must be parameter values, then reference values, then sub-containers,
                 // to match their order in the file on the forward-only reader.
@@ -259,7 +259,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 var _ownerNode = ownerNode;
                 if (ArBasicsImport.IsElement(reader, "DEFINITION-REF"))
                 {
-                    container.DefinitionReference = ArBasicsImport.ReadElementContentAsString(reader);
+                    container.DefinitionReference = new torneTec.SystemDesk.Entities.EntityFoundation.Core.Pathname(ArBasicsImport.ReadElementContentAsString(reader));
                 }
                 parent.EcuConfigurationParser.ProcessParameterValues(reader, container, _ownerNode);
                 ParseContainerreferenceValues(reader, container, _ownerNode);

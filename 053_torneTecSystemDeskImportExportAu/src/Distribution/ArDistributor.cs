@@ -111,7 +111,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
                 // Closes the update session before the replaced elements are deleted below, so the
                 // protocol still lists every replaced element when DeleteDeepupdateValues walks
                 // it.
-                updateProtocols.DeepUpdateEnded();
+                ((DeepUpdateProtocol)updateProtocols).DeepUpdatedEnded();
 
                 ((ArBasicsImport)parent.Converter).ConversionContext.LinkReferencesToSwcValues(false);
                 DeleteDeepupdateValues();
@@ -198,13 +198,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
                 if (sys.HardwareTopology != null)
                 {
                     updateProtocols.DeepUpdateStarted(sys.HardwareTopology);
-                    updateProtocols.DeepUpdateEnded();
+                    ((DeepUpdateProtocol)updateProtocols).DeepUpdatedEnded();
                 }
 
                 if (sys.NetworkCommunication != null)
                 {
                     updateProtocols.DeepUpdateStarted(sys.NetworkCommunication);
-                    updateProtocols.DeepUpdateEnded();
+                    ((DeepUpdateProtocol)updateProtocols).DeepUpdatedEnded();
                 }
             }
         }
@@ -737,15 +737,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
         {
             List<IObjectReference> decrementList = new List<IObjectReference>();
             decrementList = entity.GetOwnedORefs(decrementList);
-            IBaseElement target;
+            IEntityBase target;
             foreach (IObjectReference oref in decrementList)
             {
                 // A reference is redirected only when its current target resolves and the deep
                 // update protocol maps that target to a replacement; unlike UpdateObjectReference,
                 // the old link is not passed to the protocol for unlinking.
-                if (oref.CheckGetTarget() && ((DeepUpdateProtocol)updateProtocols).TryGetValue(oref.Target, out target))
+                if (((ObjectReference)oref).CheckGetTarget() && ((DeepUpdateProtocol)updateProtocols).TryGetValue(oref.Target, out target))
                 {
-                    ((ObjectReference)oref).DeepUpdate(new ObjectReference(oref.Owner, target));
+                    ((ObjectReference)oref).DeepUpdate(new ObjectReference(((ObjectReference)oref).Owner, (IBaseElement)target));
                 }
             }
         }

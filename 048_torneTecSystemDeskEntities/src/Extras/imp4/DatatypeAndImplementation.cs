@@ -110,6 +110,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {
     public partial class AtomicSoftwareComponentType
     {
+        /// <summary>The AUTOSAR kind of the component (application, sensor-actuator, service, ...), as the import reads it from the component's element.</summary>
+        public BasicSoftwareComponentKind BasicSoftwareComponentKind { get; set; }
+
         /// <summary>Adds the behaviour to this component type.</summary>
         public void AddInternalBehaviour(InternalBehaviourEntity behaviour)
         {
@@ -117,6 +120,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             {
                 InternalBehaviours.Add(behaviour);
             }
+        }
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
+{
+    public partial class ImplementationEntity
+    {
+        /// <summary>
+        /// Creates an implementation without owner, named after its class like the value class's; the
+        /// importer hands it to its behaviour later.
+        /// </summary>
+        public static ImplementationEntity CreateOwnerless()
+        {
+            return new ImplementationEntity(typeof(ImplementationEntity).Name, null);
         }
     }
 }

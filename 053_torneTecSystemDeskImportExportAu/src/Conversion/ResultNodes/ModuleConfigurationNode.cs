@@ -92,7 +92,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 				default:
 					throw new Exception("Unhandled AUTOSAR version during creation of ModuleConfiguration.");
 				case AutosarVersion.Autosar2_0:
-					if (ThisEntity.DefinitionReference.Equals("/torneTec/Rte", StringComparison.InvariantCulture))
+					if (((string)ThisEntity.DefinitionReference).Equals("/torneTec/Rte", StringComparison.InvariantCulture))
 					{
 						this.ThisEntity.DefinitionFilename = @".\BswPlugins\torneTec_Rte_3.2.arxml";
 						this.ThisEntity.RefinedModuleDef = "/AUTOSAR/Rte";
@@ -104,7 +104,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 						// refines "/AUTOSAR/Can".
 						this.ThisEntity.RefinedModuleDef = "/AUTOSAR/" + ((string)ThisEntity.DefinitionReference).Substring("/torneTec_Sim/".Length);
 					}
-					if (ThisEntity.DefinitionReference.Equals("/torneTec/EcucDefs/MemMap", StringComparison.InvariantCulture))
+					if (((string)ThisEntity.DefinitionReference).Equals("/torneTec/EcucDefs/MemMap", StringComparison.InvariantCulture))
 					{
 						this.ThisEntity.DefinitionFilename = @".\BswPlugins\torneTec_MemMap.arxml";
 						this.ThisEntity.RefinedModuleDef = "/AUTOSAR/EcucDefs/MemMap";
