@@ -7,6 +7,7 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Messages;
 using torneTec.SystemDesk.ImportExportBasics;
 using torneTec.SystemDesk.Core;
+using torneTec.Common.MessageHandler;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -257,7 +258,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
       // The message names only the first system, even when several are to be instantiated; the
       // caller ensures the list is not empty.
       ReferencedSwcValueFoundMessage message = new ReferencedSwcValueFoundMessage(systemsToInstantiate[0].Name, MessageForwarder.EncodeParameterLinkInfo("url", systemsToInstantiate[0]));
-      torneTec.SystemDesk.Core.DialogResultCode result = message.Submit().SetDefaultButton(DialogResultCode.Yes).Display().DialogResult;
+      IMessage submitted = MessageForwarder.Submit(message, this.parent.Parent.RootMessage);
+      submitted.DefaultButton = DialogResultCode.Yes;
+      DialogResultCode result = MessageForwarder.DisplayMessage(submitted);
 
       // Only an explicit No aborts; any other dialog result goes on with instantiation.
       if (result == DialogResultCode.No)
@@ -369,7 +372,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
       this.FinalClear();
       this.Results.Clear();
       this.Results = null;
-      new ImportAbortByUser().Submit().Display();
+      MessageForwarder.SubmitDisplay(new ImportAbortByUser(), this.parent.Parent.RootMessage);
     }
 
     /// <summary>

@@ -1281,7 +1281,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();
 					thisElement.SubElements.Add(constantValue);
 					constantValue.ParentNode = parentNode;
-					constantValue.Entity = new SoftwareSystems.Variables.ComplexConstantValue(null);
+					constantValue.Entity = new SoftwareSystems.Variables.ComplexConstantValue((torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null);
 
 					if (thisElement.Kind == Internal.ConstantKind.Record)
 					{
@@ -1300,7 +1300,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			}
 			else
 			{
-				thisElement.Entity = new SoftwareSystems.Variables.ComplexConstantValue(null);
+				thisElement.Entity = new SoftwareSystems.Variables.ComplexConstantValue((torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null);
 				basics.ExtractNamedEntity(thisElement.Entity, thisElement.identifiableData);
 			}
 
@@ -1424,7 +1424,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		private Datatype.Conversion CreateSymbolicConversion(XmlElement data)
 		{
-			Datatype.SymbolicConversion result = new Datatype.SymbolicConversion(null);
+			Datatype.SymbolicConversion result = new Datatype.SymbolicConversion((torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null);
 			XmlNodeList labels = data.SelectNodes("AR:COMPU-SCALES/AR:COMPU-SCALE", ArBasicsImport.namespaceMgr);
 			FillSymbolicScales(labels, result, data);
 
@@ -1625,7 +1625,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		private Datatype.Conversion CreateConstantConversion(XmlElement data)
 		{
-			Datatype.LinearConversion result = new Datatype.LinearConversion(null);
+			Datatype.LinearConversion result = new Datatype.LinearConversion((torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null);
 			result.Lsb = 1;
 			double val = ConvertToDouble(data.SelectSingleNode("AR:COMPU-SCALES/AR:COMPU-SCALE/AR:COMPU-CONST/AR:V", ArBasicsImport.namespaceMgr).InnerText);
 			result.Offset = val;
