@@ -987,7 +987,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         return result;
       }
 
-      return this.SearchFirstEcuConfiguration(this.parent.Parent.ProjectRoot);
+      return this.SearchFirstEcuConfiguration(this.parent.Parent.ProjectRoot.Root);
     }
 
     /// <summary>
@@ -1065,7 +1065,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
       node = null;
       // nothing found so search in project
       var projectEcus = new List<EcuInstanceValue>();
-      CollectEcuInstancesInProject(this.parent.Parent.ProjectRoot, projectEcus);
+      CollectEcuInstancesInProject(this.parent.Parent.ProjectRoot.Root, projectEcus);
 
       if (projectEcus.Count > 0)
       {
@@ -1132,7 +1132,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         return result;
       }
 
-      return this.GetFirstSystem(this.parent.Parent.ProjectRoot);
+      return this.GetFirstSystem(this.parent.Parent.ProjectRoot.Root);
     }
 
     /// <summary>

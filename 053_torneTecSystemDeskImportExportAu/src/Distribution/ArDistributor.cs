@@ -1058,7 +1058,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
         /// <returns>The specified Folder.</returns>
         internal Folder CreateOrGetFolder(List<string> targetInProject)
         {
-            Folder curFolder = Parent.ProjectRoot;
+            Folder curFolder = Parent.ProjectRoot.Root;
 
             // The first path entry stands for the project root and is skipped; missing folders are
             // created on the way.

@@ -189,7 +189,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
       // used to store element by name, to allow user preview
       this.TargetInProject.AddRange(this.targetEcuInstanceValue.QualifiedName.NameList);
       // The replacement partner is searched by name below the ECU instance path built just above.
-      this.ReplacePartner = ArDistributor.SearchReplacePartner(distributor.ProjectRoot, this.TargetInProject.ToArray(), this.Name, true);
+      this.ReplacePartner = ArDistributor.SearchReplacePartner(distributor.ProjectRoot.Root, this.TargetInProject.ToArray(), this.Name, true);
 
       // True only when the target was resolved by search rather than by the replace or
       // import-target paths.

@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
             TargetInProject.AddRange(ArPath.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries));
 
             // This last argument is passed only on this path. The SetTarget call omits it.
-            ReplacePartner = Distribution.ArDistributor.SearchReplacePartner(distributor.ProjectRoot, TargetInProject.ToArray(), Name, true);
+            ReplacePartner = Distribution.ArDistributor.SearchReplacePartner(distributor.ProjectRoot.Root, TargetInProject.ToArray(), Name, true);
             return false;
         }
 

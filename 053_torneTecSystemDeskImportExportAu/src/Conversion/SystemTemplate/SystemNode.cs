@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
 				return false;
 			}
 			TargetInProject.AddRange(distributor.ProjectRoot.QualifiedName.NameList);
-			ReplacePartner = ArDistributor.SearchReplacePartner(distributor.ProjectRoot, TargetInProject.ToArray(), Name, true);
+			ReplacePartner = ArDistributor.SearchReplacePartner(distributor.ProjectRoot.Root, TargetInProject.ToArray(), Name, true);
 			return false;
 		}
 
