@@ -528,8 +528,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 			case Datatype.BaseTypeEnum.float32:
 			case Datatype.BaseTypeEnum.float64:
-				if (dataType.MinValue != null && dataType.MinValue.Value == double.NegativeInfinity &&
-				   dataType.MaxValue != null && dataType.MaxValue.Value == double.PositiveInfinity)
+				if (dataType.MinValue != null && dataType.MinValue.Value.Value == double.NegativeInfinity &&
+				   dataType.MaxValue != null && dataType.MaxValue.Value.Value == double.PositiveInfinity)
 				{
 					dataType.MinValue = null;
 					dataType.MaxValue = null;

@@ -145,7 +145,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             // Files recognized as version 3.0 or later use the 3.0 element order; anything older
             // falls back to the 2.1 order.
-            if (conversionContext.RecognizedVersion >= ArVersion.v30)
+            if (conversionContext.RecognizedVersion >= AutosarVersion.Autosar3_0)
             {
                 return this.ParseDataDefProps30(reader, referencer, parentNode);
             }

@@ -136,9 +136,9 @@ public class InterfaceContext
 				return;
 			}
 		}
-		int currentFilePosition = delayedReference.GetFilePosition();
+		string currentFilePosition = delayedReference.GetFilePosition();
 		string text = "url";
-		parent.Parent.Parent.SubmitMessage(new OptionalReferenceMessage(line: currentFilePosition, data: MessageForwarder.EncodeParameterLinkInfo(text, delayedReference.file), origin: "MODE-DECLARATION-GROUP", name: delayedReference.Node.Name, missingType: "MODE-DECLARATION", reference: delayedReference.referenceContent));
+		parent.Parent.Parent.SubmitMessage(new OptionalReferenceMessage(currentFilePosition, MessageForwarder.EncodeParameterLinkInfo(text, delayedReference.file), "MODE-DECLARATION-GROUP", delayedReference.Node.Name, "MODE-DECLARATION", delayedReference.referenceContent));
 	}
 
 	/// <summary>
@@ -449,9 +449,9 @@ public class InterfaceContext
 		// always have a category.
 		if (string.IsNullOrEmpty(data.category))
 		{
-			int currentFilePosition = parent.Parent.GetCurrentFilePosition();
+			string currentFilePosition = parent.Parent.GetCurrentFilePosition();
 			string text = "url";
-			parent.Parent.Parent.SubmitMessage(new UnsupportedCalprmCategoryMessage(line: currentFilePosition, data: MessageForwarder.EncodeParameterLinkInfo(text, parent.CurrentFileName), name: data.name));
+			parent.Parent.Parent.SubmitMessage(new UnsupportedCalprmCategoryMessage(currentFilePosition, MessageForwarder.EncodeParameterLinkInfo(text, parent.CurrentFileName), data.name));
 			// This runs after NormalizeCategory, so the "VALUE" set here is not normalized.
 			ifCalibrationParameterContainer.IdentifiableData.category = "VALUE";
 		}

@@ -105,7 +105,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         /// </summary>
         internal DataAccessDetail CreateDataReadAccess(ArBasicsImport.IdentifiableData data, Runnable runnable, EntityNode parentNode)
         {
-            DataAccessDetail dataAccess = new DataAccessDetail(data.name);
+            DataAccessDetail dataAccess = new DataAccessDetail { Name = data.name };
             runnable.AddDataAccessDetail(dataAccess);
             dataAccess.AccessType = DataAccessTypeEnum.ImplicitRead;
             return dataAccess;
@@ -113,7 +113,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
         internal DataAccessDetail CreateDataWriteAccess(ArBasicsImport.IdentifiableData data, Runnable runnable, PackageEntityNode node)
         {
-            DataAccessDetail dataAccess = new DataAccessDetail(data.name);
+            DataAccessDetail dataAccess = new DataAccessDetail { Name = data.name };
             runnable.AddDataAccessDetail(dataAccess);
             dataAccess.AccessType = DataAccessTypeEnum.ImplicitWrite;
             return dataAccess;
@@ -143,7 +143,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             foreach (UsedInterRunnableVariableDetail variableDetail in runnable.UsedInterRunnableVariablesDetail)
             {
-                if (variableDetail.AssociatedVariable == searchResult)
+                if (variableDetail.AssociatedVariable.EqualsTarget(searchResult))
                 {
                     if (variableDetail.AccessType == VariableAccessType.Read && (detail == VariableAccessType.Write))
                     {
@@ -968,7 +968,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
         internal DataAccessDetail CreateDataSendPoint(ArBasicsImport.IdentifiableData data, Runnable runnable, EntityNode node)
         {
-            DataAccessDetail dataAccess = new DataAccessDetail(data.name);
+            DataAccessDetail dataAccess = new DataAccessDetail { Name = data.name };
             runnable.AddDataAccessDetail(dataAccess);
             dataAccess.AccessType = DataAccessTypeEnum.ExplicitWrite;
             return dataAccess;
@@ -976,7 +976,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
         internal DataAccessDetail CreateDataReceivePoint(ArBasicsImport.IdentifiableData data, Runnable runnable, EntityNode node)
         {
-            DataAccessDetail dataAccess = new DataAccessDetail(data.name);
+            DataAccessDetail dataAccess = new DataAccessDetail { Name = data.name };
             runnable.AddDataAccessDetail(dataAccess);
             dataAccess.AccessType = DataAccessTypeEnum.ExplicitRead;
             return dataAccess;
