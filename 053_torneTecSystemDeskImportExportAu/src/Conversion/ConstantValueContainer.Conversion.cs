@@ -11,6 +11,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
     {
         internal Conversion.ArBasicsImport.IdentifiableData identifiableData;
 
+        /// <summary>The generated parser's result node the constant belongs to (the 2.x import keeps its own in ParentNode).</summary>
+        internal Conversion.ResultNodes.PackageEntityNode ResultNode { get; set; }
+
         /// <summary>Type, semantics and constraint references of the constant.</summary>
         internal DataDefPropContainer DefProps { get; set; }
 

@@ -716,7 +716,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 					if (node != null)
 					{
-						node.AddReferencedBy(value.ParentNode);
+						node.AddReferencedBy(value.ResultNode);
 					}
 				}
 			}
@@ -1110,7 +1110,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			element.identifiableData = data;
 
 			ConstantSpecificationNode result = new ConstantSpecificationNode(element, parent.CurrentFileName);
-			element.ParentNode = result;
+			element.ResultNode = result;
 
 			return result;
 		}
@@ -1118,7 +1118,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		internal Internal.ConstantValueContainer ParseConstantValueBody(XmlReader reader, PackageEntityNode resultNode)
 		{
 			Internal.ConstantValueContainer result = new Internal.ConstantValueContainer();
-			result.ParentNode = resultNode;
+			result.ResultNode = resultNode;
 			return ParseConstantValueBody(reader, resultNode, result);
 		}
 
@@ -1163,7 +1163,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				// Switch base element types.
 				Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();
 				thisElement.SubElements.Add(constantValue);
-				constantValue.ParentNode = parentNode;
+				constantValue.ResultNode = parentNode;
 				constantValue.Entity = new SoftwareSystems.Variables.ConstantValue(data.name, null);
 
 				if (thisElement.Kind == Internal.ConstantKind.Record)
@@ -1280,7 +1280,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					// Switch base element types.
 					Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();
 					thisElement.SubElements.Add(constantValue);
-					constantValue.ParentNode = parentNode;
+					constantValue.ResultNode = parentNode;
 					constantValue.Entity = new SoftwareSystems.Variables.ComplexConstantValue((torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement)null);
 
 					if (thisElement.Kind == Internal.ConstantKind.Record)
@@ -1983,7 +1983,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				// Switch base element types.
 				Internal.ConstantValueContainer constantValue = new Internal.ConstantValueContainer();
 				ownerElement.SubElements.Add(constantValue);
-				constantValue.ParentNode = ownerNode;
+				constantValue.ResultNode = ownerNode;
 				// A nested array takes its name from the owner's identifiable data, not from the
 				// literal's data.
 				constantValue.Entity = new SoftwareSystems.Variables.ArrayConstantValue(ownerElement.identifiableData.name, null);

@@ -1218,7 +1218,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             ownerElement.AddArgument(newConstant.Entity as DataTypeAssociatedConstant);
 
             parent.DataTypeContext.AddConstantToCalculate(newConstant);
-            newConstant.ParentNode = ownerNode;
+            newConstant.ResultNode = ownerNode;
             return newConstant;
         }
 
