@@ -674,7 +674,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
       string refererName, string referredElement, out PackageEntityNode referredNode, bool inProjectOnly)
     {
       string reference_ = reference.referenceContent;
-      PackageEntityNode referrer = reference.Node;
+      PackageEntityNode referrer = (PackageEntityNode)reference.Node;
       referredNode = null;
 
       if (reference_ == null)
@@ -934,7 +934,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
       {
         if (pair.Value != null)
         {
-          pair.Value.AddReferencedBy(reference.typeRef.Node);
+          pair.Value.AddReferencedBy((PackageEntityNode)reference.typeRef.Node);
         }
       }
 

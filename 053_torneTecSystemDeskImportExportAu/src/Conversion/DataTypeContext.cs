@@ -914,7 +914,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 				if (node != null)
 				{
-					node.AddReferencedBy(element.typeReference.Node);
+					node.AddReferencedBy((PackageEntityNode)element.typeReference.Node);
 				}
 			}
 

@@ -319,7 +319,7 @@ public class InterfaceContext
 			variable.DataType = dataType;
 			if (resultNode != null)
 			{
-				resultNode.AddReferencedBy(typeReference.Node);
+				resultNode.AddReferencedBy((PackageEntityNode)typeReference.Node);
 				if ((resultNode as DataTypeNode).CalMeasData != null)
 				{
 					(resultNode as DataTypeNode).CalMeasData.CopyToVariable(variable);

@@ -86,7 +86,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             {
                 // can be handled by node move
                 node.TargetAswc = aswc;
-                nodesToMove.Add(new KeyValuePair<PackageEntityNode, PackageEntityNode>(reference.Node, packageNode));
+                nodesToMove.Add(new KeyValuePair<PackageEntityNode, PackageEntityNode>((PackageEntityNode)reference.Node, packageNode));
                 reference.Node.ThisEntity.TrySetOwner(packageNode.ThisEntity);
                 return;
             }

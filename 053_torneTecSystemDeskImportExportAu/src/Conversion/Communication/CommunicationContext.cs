@@ -184,7 +184,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communicatio
                 iSignalValue.SetDataTypeInstance(foundDataType);
                 if (dataTypeNode != null)
                 {
-                    dataTypeNode.AddReferencedBy(reference.Node);
+                    dataTypeNode.AddReferencedBy((PackageEntityNode)reference.Node);
                 }
             }
         }
