@@ -150,7 +150,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
     /// <returns>New ModuleConfigurationNode</returns>
     internal ModuleConfigurationNode CreateModuleConfiguration(ArBasicsImport.IdentifiableData data, PackageNode parentNode)
     {
-      ModuleConfiguration modelModuleConfiguration = new ModuleConfiguration(data.name, null);
+      ModuleConfiguration modelModuleConfiguration = new ModuleConfiguration();
       this.parent.ExtractNamedEntity(modelModuleConfiguration, data);
       return new ModuleConfigurationNode(modelModuleConfiguration, parent.ConversionContext.CurrentFileName, this.RecognizedVersion);
     }

@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		/// </summary>
 		internal SoftwareSystemToolDescription ReadTool(string name)
 		{
-			SoftwareSystemToolDescription software = new SoftwareSystemToolDescription(name, null);
+			SoftwareSystemToolDescription software = new SoftwareSystemToolDescription();
 			software.Name = name;
 
 			return software;

@@ -51,7 +51,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
                         parent.PassEndElement(reader, dataElement, "DATA-CONSTR");
                         return;
                     }
-                    Internal.DataConstraint element = new Internal.DataConstraint(dataElement.name, null);
+                    Internal.DataConstraint element = new Internal.DataConstraint();
                     ResultNodes.DataConstraintNode node = new ResultNodes.DataConstraintNode(element, parent.ConversionContext.CurrentFileName);
                     parent.ExtractNamedEntity(element, dataElement);
                     // The node is added to its owner before the package partner is looked up and
@@ -238,7 +238,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
                         parent.PassEndElement(reader, dataElement, "ECU-CONFIGURATION");
                         return;
                     }
-                    torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration element = new torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration(dataElement.name, null);
+                    torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration element = new torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration();
                     ResultNodes.EcuConfigurationNode node = new ResultNodes.EcuConfigurationNode(element, parent.ConversionContext.CurrentFileName);
                     parent.ExtractNamedEntity(element, dataElement);
                     ownerElement.TryAddChild(node);
