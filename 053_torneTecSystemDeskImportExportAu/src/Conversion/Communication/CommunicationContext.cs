@@ -281,7 +281,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communicatio
                 // the signal helper in Intel format. The least significant bit it returns is
                 // stored as the new start position. This needs the mapping's owner to be a
                 // SignalIPduValue; any other owner throws at the cast.
-                if (casted.PackingByteOrder == ByteOrderEnum.MsbLast)
+                if (casted.PackingByteOrder == ByteOrderEnum.LittleEndian)
                 {
                     long startPosition;
                     // Without a start position there is nothing to convert, and the mapping is
@@ -603,7 +603,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communicatio
             // The segment data is reset for each new multiplexed I-PDU: most significant byte
             // first, no length, position 0. Values from a previous I-PDU therefore do not leak
             // into its dynamic parts.
-            segmentData.segmentByteOrder = ByteOrderEnum.MsbFirst;
+            segmentData.segmentByteOrder = ByteOrderEnum.BigEndian;
             segmentData.segmentLength = null;
             segmentData.segmentPosition = 0;
             MultiplexedIPduValueResultNode result = new MultiplexedIPduValueResultNode(i, parent.CurrentFileName);
