@@ -92,7 +92,7 @@ public class DataReceiveErrorEventDialog : RteEvents.RteEventBaseDialog
 
         CommonEventTreeOperations.InitTree(treeViewSelection, editableEntity);
          // Mode disabling works on the wrapped entity itself, not on the wrapper.
-         LoadModeDisablingTree(((BaseEntityWrapper<DataReceiveErrorEvent>)editableEntity).EditableEntity);
+         LoadModeDisablingTree(editableEntity.EditableEntity);
         // Must follow both tree loads so stored selections are checked in the freshly built nodes.
         CheckNodesAfterLoad();
       }

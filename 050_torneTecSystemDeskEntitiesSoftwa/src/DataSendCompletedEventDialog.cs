@@ -87,7 +87,7 @@ public class DataSendCompletedEventDialog : RteEvents.RteEventBaseDialog
         }
 
         CommonEventTreeOperations.InitTree(treeViewSelection, editableEntity);
-        LoadModeDisablingTree(((BaseEntityWrapper<DataSendCompletedEvent>)editableEntity).EditableEntity);
+        LoadModeDisablingTree(editableEntity.EditableEntity);
         // Runs after both trees are filled so saved selections appear checked.
         CheckNodesAfterLoad();
       }

@@ -8,10 +8,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return EditableEntity.EntityType?.Name ?? string.Empty; }
         }
 
-        /// <summary>The entity's InterfaceElements.</summary>
-        public global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.INamedUnionEntityList<global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart> InterfaceElements
+        /// <summary>The elements of the part's interface type, each seen through the part (for its com spec).</summary>
+        public global::System.Collections.Generic.IList<OperationEntityWrapper> InterfaceElements
         {
-            get { return EditableEntity.InterfaceElements; }
+            get { return PartElementWrappers.Operations(EditableEntity); }
         }
     }
 }

@@ -2,11 +2,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class DataTypeValueEntityWrapper
     {
-        /// <summary>The entity's ArrayWidth.</summary>
-        public global::System.Int32? ArrayWidth
+        /// <summary>The entity's ArrayWidth as the text box shows it (empty for none).</summary>
+        public string ArrayWidth
         {
-            get { return EditableEntity.ArrayWidth; }
-            set { EditableEntity.ArrayWidth = value; }
+            get { return DataTypeTexts.NumberText(EditableEntity.ArrayWidth); }
+            set
+            {
+                global::System.Int32? width;
+                bool parsed = DataTypeTexts.TryParse(value, out width);
+                if (parsed)
+                {
+                    EditableEntity.ArrayWidth = width;
+                }
+
+                HandleErrorProvider(parsed, "ArrayWidth");
+            }
         }
 
         /// <summary>The entity's BaseType.</summary>
@@ -16,11 +26,21 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             set { EditableEntity.BaseType = value; }
         }
 
-        /// <summary>The entity's InvalidValue.</summary>
-        public global::System.Double? InvalidValue
+        /// <summary>The entity's InvalidValue as the text box shows it (empty for none).</summary>
+        public string InvalidValue
         {
-            get { return EditableEntity.InvalidValue; }
-            set { EditableEntity.InvalidValue = value; }
+            get { return DataTypeTexts.NumberText(EditableEntity.InvalidValue); }
+            set
+            {
+                global::System.Double? invalidValue;
+                bool parsed = DataTypeTexts.TryParse(value, out invalidValue);
+                if (parsed)
+                {
+                    EditableEntity.InvalidValue = invalidValue;
+                }
+
+                HandleErrorProvider(parsed, "InvalidValue");
+            }
         }
 
         /// <summary>The entity's Scaling.</summary>

@@ -3,9 +3,9 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>Binding wrapper over the data type properties of an element for its property dialog.</summary>
-    public partial class DataTypePropertiesEntityWrapper : BaseEntityWrapper<object>
+    public partial class DataTypePropertiesEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.IDataTypeProperties>
     {
-        public DataTypePropertiesEntityWrapper(object entity)
+        public DataTypePropertiesEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.IDataTypeProperties entity)
             : base(entity)
         {
         }

@@ -1,0 +1,264 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
+{
+    public partial class AtomicSoftwareComponentTypeEntityWrapper
+    {
+        private EntityRows<PortElement> ports;
+
+        /// <summary>The component's ports, as the port grid lists them.</summary>
+        public EntityRows<PortElement> Ports
+        {
+            get { return ports ?? (ports = new EntityRows<PortElement>(() => EditableEntity.Ports)); }
+        }
+
+        public PortElement PropertiesOfPort(int index)
+        {
+            return Ports.At(index);
+        }
+
+        public bool RemovePort(int index)
+        {
+            return Ports.DeleteAt(index);
+        }
+
+        public PortElement AddNewPort()
+        {
+            return Ports.Append(PortElement.CreateNew(EditableEntity));
+        }
+
+        public InternalBehaviourEntity PropertiesOfInternalBehaviour(int index)
+        {
+            return EntityRows.At<InternalBehaviourEntity>(EditableEntity.InternalBehaviours, index);
+        }
+
+        public bool RemoveInternalBehaviour(int index)
+        {
+            return EntityRows.Delete(PropertiesOfInternalBehaviour(index));
+        }
+
+        public InternalBehaviourEntity AddNewInternalBehaviour()
+        {
+            return new InternalBehaviourEntity(EditableEntity);
+        }
+    }
+
+    public partial class AtomicSoftwareComponentValueEntityWrapper
+    {
+        private EntityRows<PortValue> ports;
+
+        private EntityRows<InternalBehaviourEntityValue> internalBehaviours;
+
+        /// <summary>The component value's port values, as the port grid lists them.</summary>
+        public EntityRows<PortValue> Ports
+        {
+            get { return ports ?? (ports = new EntityRows<PortValue>(() => EditableEntity.PortValues)); }
+        }
+
+        /// <summary>The component value's internal behaviour values, as their grid lists them.</summary>
+        public EntityRows<InternalBehaviourEntityValue> InternalBehaviours
+        {
+            get { return internalBehaviours ?? (internalBehaviours = new EntityRows<InternalBehaviourEntityValue>(() => EditableEntity.InternalBehaviours)); }
+        }
+
+        public PortValue PropertiesOfPortValue(int index)
+        {
+            return Ports.At(index);
+        }
+
+        public bool RemovePortValue(int index)
+        {
+            return Ports.DeleteAt(index);
+        }
+
+        /// <summary>Adds a port to the component's part; the model gives the value its port value.</summary>
+        public PortValue AddNewPortValue()
+        {
+            return Ports.Append(ComponentPortValues.AddNew(EditableEntity));
+        }
+
+        public InternalBehaviourEntityValue PropertiesOfInternalBehaviourValue(int index)
+        {
+            return InternalBehaviours.At(index);
+        }
+
+        public bool RemoveInternalBehaviourValue(int index)
+        {
+            return InternalBehaviours.DeleteAt(index);
+        }
+
+        public InternalBehaviourEntityValue AddNewInternalBehaviourValue()
+        {
+            return InternalBehaviours.Append(new InternalBehaviourEntityValue(EditableEntity));
+        }
+    }
+
+    /// <summary>A new port value of a component value: a new assembly port on the value's part, whose value the model adds.</summary>
+    internal static class ComponentPortValues
+    {
+        public static PortValue AddNew(SoftwareComponentValue value)
+        {
+            if (!value.CheckAddNewPortValue())
+            {
+                return null;
+            }
+
+            SoftwareComponentPart part = value.SoftwareComponentEntityPartTarget;
+            if (part == null || part.AssemblyPorts == null)
+            {
+                return null;
+            }
+
+            AssemblyPortPart portPart = part.AssemblyPorts.AddNewAssemblyPort();
+            return portPart == null ? null : value.PortValues[portPart];
+        }
+    }
+
+    public partial class CompositonEntityWrapper
+    {
+        private EntityRows<PortElement> ports;
+
+        /// <summary>The composition's ports, as the port grid lists them.</summary>
+        public EntityRows<PortElement> Ports
+        {
+            get { return ports ?? (ports = new EntityRows<PortElement>(() => EditableEntity.Ports)); }
+        }
+
+        public PortElement PropertiesOfPort(int index)
+        {
+            return Ports.At(index);
+        }
+
+        public bool RemovePort(int index)
+        {
+            return Ports.DeleteAt(index);
+        }
+
+        public PortElement AddNewPort()
+        {
+            return Ports.Append(PortElement.CreateNew(EditableEntity));
+        }
+
+        public PartElement PropertiesOfComponent(int index)
+        {
+            return EntityRows.At<PartElement>(EditableEntity.Components, index);
+        }
+
+        public bool RemoveComponent(int index)
+        {
+            return EntityRows.Delete(PropertiesOfComponent(index));
+        }
+
+        public AssemblyConnection PropertiesOfAssemblyConnection(int index)
+        {
+            return EntityRows.At<AssemblyConnection>(EditableEntity.AssemblyConnections, index);
+        }
+
+        public bool RemoveAssemblyConnection(int index)
+        {
+            return EntityRows.Delete(PropertiesOfAssemblyConnection(index));
+        }
+
+        public bool RemoveDelegationConnection(int index)
+        {
+            return EntityRows.Delete(EntityRows.At<DelegationConnection>(EditableEntity.DelegationConnections, index));
+        }
+
+        /// <summary>The connection lists are the composition's own; the grids bound to them are told to read them again.</summary>
+        public void LoadAssemblyConnections()
+        {
+            OnPropertyChanged("AssemblyConnections");
+        }
+
+        public void LoadDelegationConnections()
+        {
+            OnPropertyChanged("DelegationConnections");
+        }
+    }
+
+    public partial class CompositionValueEntityWrapper
+    {
+        private EntityRows<PortValue> ports;
+
+        /// <summary>The composition value's port values, as the port grid lists them.</summary>
+        public EntityRows<PortValue> Ports
+        {
+            get { return ports ?? (ports = new EntityRows<PortValue>(() => EditableEntity.PortValues)); }
+        }
+
+        /// <summary>The values of the composition's components.</summary>
+        public global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.IUnionEntityList<SoftwareComponentValue> Components
+        {
+            get { return EditableEntity.ComponentValues; }
+        }
+
+        public PortValue PropertiesOfPortValue(int index)
+        {
+            return Ports.At(index);
+        }
+
+        public bool RemovePortValue(int index)
+        {
+            return Ports.DeleteAt(index);
+        }
+
+        public PortValue AddNewPortValue()
+        {
+            return Ports.Append(ComponentPortValues.AddNew(EditableEntity));
+        }
+
+        public ValueElement PropertiesOfComponent(int index)
+        {
+            return EntityRows.At<ValueElement>(EditableEntity.ComponentValues, index);
+        }
+
+        public bool RemoveComponent(int index)
+        {
+            return EntityRows.Delete(PropertiesOfComponent(index));
+        }
+
+        public AssemblyConnectionValue PropertiesOfAssemblyConnection(int index)
+        {
+            return EntityRows.At<AssemblyConnectionValue>(EditableEntity.AssemblyConnections, index);
+        }
+
+        public bool RemoveAssemblyConnection(int index)
+        {
+            AssemblyConnectionValue connection = PropertiesOfAssemblyConnection(index);
+            if (!EntityRows.Delete(connection))
+            {
+                return false;
+            }
+
+            EditableEntity.AssemblyConnections.Remove(connection);
+            return true;
+        }
+
+        public bool RemoveDelegationConnection(int index)
+        {
+            DelegationConnectionValue connection = EntityRows.At<DelegationConnectionValue>(EditableEntity.DelegationConnections, index);
+            if (!EntityRows.Delete(connection))
+            {
+                return false;
+            }
+
+            EditableEntity.DelegationConnections.Remove(connection);
+            return true;
+        }
+
+        /// <summary>The connection lists are the composition value's own; the grids bound to them are told to read them again.</summary>
+        public void LoadAssemblyConnections()
+        {
+            OnPropertyChanged("AssemblyConnections");
+        }
+
+        public void LoadDelegationConnections()
+        {
+            OnPropertyChanged("DelegationConnections");
+        }
+    }
+}
