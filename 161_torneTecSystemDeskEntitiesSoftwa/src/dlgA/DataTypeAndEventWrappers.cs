@@ -161,11 +161,33 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         public string LocalMaxValue
         {
             get { return DataTypeTexts.LimitText(EditableEntity.LocalMaxValue); }
+            set
+            {
+                Limit? limit;
+                bool parsed = DataTypeTexts.TryParseLimit(value, EditableEntity.LocalMaxValue, out limit);
+                if (parsed)
+                {
+                    EditableEntity.LocalMaxValue = limit;
+                }
+
+                HandleErrorProvider(parsed, "LocalMaxValue");
+            }
         }
 
         public string LocalMinValue
         {
             get { return DataTypeTexts.LimitText(EditableEntity.LocalMinValue); }
+            set
+            {
+                Limit? limit;
+                bool parsed = DataTypeTexts.TryParseLimit(value, EditableEntity.LocalMinValue, out limit);
+                if (parsed)
+                {
+                    EditableEntity.LocalMinValue = limit;
+                }
+
+                HandleErrorProvider(parsed, "LocalMinValue");
+            }
         }
     }
 
@@ -379,6 +401,175 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         {
             get { return AssociatedInterfaceElements.Get(EditableEntity); }
             set { HandleErrorProvider(AssociatedInterfaceElements.Set(EditableEntity, value), "AssociatedInterfaceElementContainer"); }
+        }
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
+{
+    using System;
+    using System.Collections.Generic;
+    using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+
+    public partial class DataTypeEntityWrapper
+    {
+        /// <summary>The base types as the base type drop-down lists them (one text per base type).</summary>
+        public static string[] BaseTypeStrings
+        {
+            get
+            {
+                List<string> texts = new List<string>();
+                foreach (BaseTypeEnum baseType in Enum.GetValues(typeof(BaseTypeEnum)))
+                {
+                    string text = BaseTypeToString(baseType);
+                    if (!texts.Contains(text))
+                    {
+                        texts.Add(text);
+                    }
+                }
+
+                return texts.ToArray();
+            }
+        }
+
+        /// <summary>The base type as shown beside a data type name, e.g. "uint8".</summary>
+        public static string BaseTypeToString(BaseTypeEnum baseType)
+        {
+            return baseType.ToString();
+        }
+
+        /// <summary>The base type as its drop-down text; a text that names no base type is rejected.</summary>
+        public string StringBaseType
+        {
+            get { return BaseTypeToString(BaseType); }
+            set
+            {
+                BaseTypeEnum baseType;
+                bool known = Enum.TryParse(value, false, out baseType);
+                if (known)
+                {
+                    BaseType = baseType;
+                }
+
+                HandleErrorProvider(known, "StringBaseType");
+            }
+        }
+    }
+
+    public partial class DataTypeValueEntityWrapper
+    {
+        /// <summary>The base type as its drop-down text; a text that names no base type is rejected.</summary>
+        public string StringBaseType
+        {
+            get { return DataTypeEntityWrapper.BaseTypeToString(BaseType); }
+            set
+            {
+                BaseTypeEnum baseType;
+                bool known = Enum.TryParse(value, false, out baseType);
+                if (known)
+                {
+                    BaseType = baseType;
+                }
+
+                HandleErrorProvider(known, "StringBaseType");
+            }
+        }
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
+{
+    using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+    using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
+    using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+
+    // The texts the data type page binds to: the element's own limits and array width (a calibration array
+    // keeps them; they are its weak limits), and those of its data type (the hard limits).
+    public partial class DataTypePropertiesEntityWrapper
+    {
+        private CalibrationArray Array
+        {
+            get { return (object)EditableEntity as CalibrationArray; }
+        }
+
+        public string ScalingName
+        {
+            get { return Scaling == null ? string.Empty : Scaling.Name; }
+        }
+
+        /// <summary>A scaling can be chosen while the data type fixes none.</summary>
+        public bool IsScalingEnabled
+        {
+            get { return DataType == null || DataType.Scaling == null; }
+        }
+
+        /// <summary>The array width can be set on an element that keeps one.</summary>
+        public bool IsArrayWidthEnabled
+        {
+            get { return Array != null; }
+        }
+
+        public string ArrayWidth
+        {
+            get { return Array == null ? string.Empty : DataTypeTexts.NumberText(Array.ArrayWidth); }
+            set
+            {
+                int? width;
+                bool parsed = DataTypeTexts.TryParse(value, out width);
+                HandleErrorProvider(parsed && Array != null && Array.TrySetArrayWidth(width), "ArrayWidth");
+            }
+        }
+
+        public string MinValue
+        {
+            get { return Array == null ? string.Empty : DataTypeTexts.LimitText(Array.MinValue); }
+            set
+            {
+                Limit? limit;
+                bool parsed = Array != null && DataTypeTexts.TryParseLimit(value, Array.MinValue, out limit) && Array.TrySetMinValue(limit);
+                HandleErrorProvider(parsed, "MinValue");
+            }
+        }
+
+        public string MaxValue
+        {
+            get { return Array == null ? string.Empty : DataTypeTexts.LimitText(Array.MaxValue); }
+            set
+            {
+                Limit? limit;
+                bool parsed = Array != null && DataTypeTexts.TryParseLimit(value, Array.MaxValue, out limit) && Array.TrySetMaxValue(limit);
+                HandleErrorProvider(parsed, "MaxValue");
+            }
+        }
+
+        public string HardMinValue
+        {
+            get { return DataTypeMinValue; }
+        }
+
+        public string HardMaxValue
+        {
+            get { return DataTypeMaxValue; }
+        }
+
+        public string DataTypeScaling
+        {
+            get { return DataType == null ? string.Empty : DataTypeTexts.NameOf(DataType.Scaling as NamedEntity); }
+        }
+
+        public string DataTypeArrayWidth
+        {
+            get { return DataType == null ? string.Empty : DataTypeTexts.NumberText(DataType.ArrayWidth); }
+        }
+
+        public string DataTypeMinValue
+        {
+            get { return DataType == null ? string.Empty : DataTypeTexts.LimitText(DataType.MinValue); }
+        }
+
+        public string DataTypeMaxValue
+        {
+            get { return DataType == null ? string.Empty : DataTypeTexts.LimitText(DataType.MaxValue); }
         }
     }
 }
