@@ -43,7 +43,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
         public InternalBehaviourEntity AddNewInternalBehaviour()
         {
-            return new InternalBehaviourEntity(EditableEntity);
+            return EditableEntity.InternalBehaviours.CheckAddNewInternalBehaviour() ? EditableEntity.InternalBehaviours.AddNewInternalBehaviour() : null;
         }
     }
 

@@ -271,11 +271,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
                 {
                     if (!present.Contains(mode))
                     {
-                        succeeded &= rteEvent.CheckAddDisabledMode(mode);
-                        if (rteEvent.CheckAddDisabledMode(mode))
+                        bool allowed = rteEvent.CheckAddDisabledMode(mode);
+                        if (allowed)
                         {
                             rteEvent.AddDisabledMode(mode);
                         }
+
+                        succeeded &= allowed;
                     }
                 }
             }

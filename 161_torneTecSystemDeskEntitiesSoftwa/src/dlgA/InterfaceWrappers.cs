@@ -223,7 +223,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
         public ApplicationError AddNewApplicationError()
         {
-            return ((EntityList<ApplicationError>)EditableEntity.PossibleErrors).AddNew();
+            EntityList<ApplicationError> errors = (EntityList<ApplicationError>)EditableEntity.PossibleErrors;
+            return errors.CheckAddNew() ? errors.AddNew() : null;
         }
 
         public ApplicationError PropertiesOfApplicationError(int index)
@@ -335,7 +336,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         public ApplicationError AddNewApplicationError()
         {
             EntityList<ApplicationError> errors = EditableEntity.PossibleErrors as EntityList<ApplicationError>;
-            return errors == null ? null : ApplicationErrors.Append(errors.AddNew());
+            return errors == null || !errors.CheckAddNew() ? null : ApplicationErrors.Append(errors.AddNew());
         }
 
         public ApplicationError PropertiesOfApplicationError(int index)
