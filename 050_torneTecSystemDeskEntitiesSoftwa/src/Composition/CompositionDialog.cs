@@ -354,7 +354,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Composition
 //EndCodeCoverage
             {
 //BeginCodeCoverage
-                torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.PartElement subDialog =
+                SoftwareComponentPart subDialog =
                     this.editableEntity.PropertiesOfComponent(
                     this.gridButtonComponents.SelectedDataSourceIndex);
 //EndCodeCoverage
@@ -390,16 +390,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Composition
 //EndCodeCoverage
                 // Is the part component type set?
 //BeginCodeCoverage
-                torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.PartElement part =
+                SoftwareComponentPart part =
                     this.editableEntity.PropertiesOfComponent(
                     this.gridButtonComponents.SelectedDataSourceIndex);
 //EndCodeCoverage
 //BeginCodeCoverage
-                if (part != null && part.ElementType != null)
+                if (part != null && part.SoftwareComponentEntityType != null)
 //EndCodeCoverage
                 {
 //BeginCodeCoverage
-                    subDialog = part.TypeElement as SoftwareComponentType;
+                    subDialog = part.SoftwareComponentEntityType;
 //EndCodeCoverage
                 }
 //BeginCodeCoverage

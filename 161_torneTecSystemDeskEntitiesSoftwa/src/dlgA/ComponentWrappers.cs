@@ -8,12 +8,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class AtomicSoftwareComponentTypeEntityWrapper
     {
-        private EntityRows<PortElement> ports;
+        private WrapperRows<PortElement, AssemblyPortEntityWrapper> ports;
 
-        /// <summary>The component's ports, as the port grid lists them.</summary>
-        public EntityRows<PortElement> Ports
+        /// <summary>The component's ports, each as a row of the port grid.</summary>
+        public WrapperRows<PortElement, AssemblyPortEntityWrapper> Ports
         {
-            get { return ports ?? (ports = new EntityRows<PortElement>(() => EditableEntity.Ports)); }
+            get { return ports ?? (ports = new WrapperRows<PortElement, AssemblyPortEntityWrapper>(() => EditableEntity.Ports, port => new AssemblyPortEntityWrapper(port))); }
         }
 
         public PortElement PropertiesOfPort(int index)
@@ -120,12 +120,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
     public partial class CompositonEntityWrapper
     {
-        private EntityRows<PortElement> ports;
+        private WrapperRows<PortElement, AssemblyPortEntityWrapper> ports;
 
-        /// <summary>The composition's ports, as the port grid lists them.</summary>
-        public EntityRows<PortElement> Ports
+        private WrapperRows<SoftwareComponentPart, ComponentEntityWrapper> components;
+
+        /// <summary>The composition's ports, each as a row of the port grid.</summary>
+        public WrapperRows<PortElement, AssemblyPortEntityWrapper> Ports
         {
-            get { return ports ?? (ports = new EntityRows<PortElement>(() => EditableEntity.Ports)); }
+            get { return ports ?? (ports = new WrapperRows<PortElement, AssemblyPortEntityWrapper>(() => EditableEntity.Ports, port => new AssemblyPortEntityWrapper(port))); }
+        }
+
+        /// <summary>The composition's components, each as a row of the component grid.</summary>
+        public WrapperRows<SoftwareComponentPart, ComponentEntityWrapper> Components
+        {
+            get { return components ?? (components = new WrapperRows<SoftwareComponentPart, ComponentEntityWrapper>(() => EditableEntity.Components, part => new ComponentEntityWrapper(part))); }
         }
 
         public PortElement PropertiesOfPort(int index)
@@ -143,14 +151,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             return Ports.Append(PortElement.CreateNew(EditableEntity));
         }
 
-        public PartElement PropertiesOfComponent(int index)
+        /// <summary>The component (software component part) of the grid row; null outside the rows.</summary>
+        public SoftwareComponentPart PropertiesOfComponent(int index)
         {
-            return EntityRows.At<PartElement>(EditableEntity.Components, index);
+            return Components.At(index);
         }
 
         public bool RemoveComponent(int index)
         {
-            return EntityRows.Delete(PropertiesOfComponent(index));
+            return Components.DeleteAt(index);
         }
 
         public AssemblyConnection PropertiesOfAssemblyConnection(int index)

@@ -12,12 +12,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class CalibrationComponentTypeEntityWrapper
     {
-        private EntityRows<PortElement> calibrationPorts;
+        private WrapperRows<PortElement, AssemblyPortEntityWrapper> calibrationPorts;
 
-        /// <summary>The calibration component's ports, as the port grid lists them.</summary>
-        public EntityRows<PortElement> CalibrationPorts
+        /// <summary>The calibration component's ports, each as a row of the port grid.</summary>
+        public WrapperRows<PortElement, AssemblyPortEntityWrapper> CalibrationPorts
         {
-            get { return calibrationPorts ?? (calibrationPorts = new EntityRows<PortElement>(() => EditableEntity.Ports)); }
+            get { return calibrationPorts ?? (calibrationPorts = new WrapperRows<PortElement, AssemblyPortEntityWrapper>(() => EditableEntity.Ports, port => new AssemblyPortEntityWrapper(port))); }
         }
 
         public PortElement PropertiesOfCalibrationPort(int index)
