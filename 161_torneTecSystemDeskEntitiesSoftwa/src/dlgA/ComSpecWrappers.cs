@@ -441,16 +441,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return Part != null ? !Part.IsWriteable : !EditableEntity.IsWriteable; }
         }
 
-        /// <summary>The name of the data type of the element's calibration parameter (empty without one).</summary>
-        public string DataTypeName
-        {
-            get
-            {
-                DataType dataType = EditableEntity.CalibrationParameter == null ? null : EditableEntity.CalibrationParameter.GetMergedDataType();
-                return dataType == null ? string.Empty : dataType.Name;
-            }
-        }
-
         public ConstantValue InitValue
         {
             get { return ComSpec == null ? null : ComSpec.InitValue; }
@@ -513,15 +503,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         public bool IsComSpecReadOnly
         {
             get { return !EditableEntity.CheckIsProvidedComSpecWriteable(); }
-        }
-
-        public string DataTypeName
-        {
-            get
-            {
-                DataTypeValue dataType = EditableEntity.CalibrationParameter == null ? null : EditableEntity.CalibrationParameter.GetMergedDataType();
-                return dataType == null ? string.Empty : dataType.Name;
-            }
         }
 
         public ConstantValue InitValue

@@ -64,20 +64,34 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
     public partial class CalibrationInterfaceEntityWrapper
     {
+        private WrapperRows<CalibrationElement, CalibrationElementPartEntityWrapper> calibrationElements;
+
+        /// <summary>The interface's calibration elements, each as a row of the element grid.</summary>
+        public WrapperRows<CalibrationElement, CalibrationElementPartEntityWrapper> CalibrationElements
+        {
+            get { return calibrationElements ?? (calibrationElements = new WrapperRows<CalibrationElement, CalibrationElementPartEntityWrapper>(() => EditableEntity.CalibrationElements, element => new CalibrationElementPartEntityWrapper(element))); }
+        }
+
         public CalibrationElement AddNewCalibrationElement(CalibrationParameterKind kind)
         {
-            return EditableEntity.AddNewCalibrationElementPart(kind);
+            return CalibrationElements.Append(EditableEntity.AddNewCalibrationElementPart(kind));
         }
 
         public CalibrationElement PropertiesOfCalibrationElement(int index)
         {
-            return EntityRows.At<CalibrationElement>(EditableEntity.CalibrationElements, index);
+            return CalibrationElements.At(index);
         }
 
         public bool RemoveCalibrationElement(int index)
         {
             CalibrationElement element = PropertiesOfCalibrationElement(index);
-            return element != null && EditableEntity.RemoveCalibrationElementPart(element);
+            if (element == null || !EditableEntity.RemoveCalibrationElementPart(element))
+            {
+                return false;
+            }
+
+            CalibrationElements.RemoveAt(index);
+            return true;
         }
     }
 
@@ -191,18 +205,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
     public partial class ClientServerInterfaceTypeEntityWrapper
     {
-        private EntityRows<Operation> operations;
+        private WrapperRows<Operation, OperationEntityWrapper> operations;
 
-        /// <summary>The interface's operations, as the operation grid lists them.</summary>
-        public EntityRows<Operation> Operations
+        private WrapperRows<ApplicationError, ApplicationErrorEntityWrapper> applicationErrors;
+
+        /// <summary>The interface's operations, each as a row of the operation grid.</summary>
+        public WrapperRows<Operation, OperationEntityWrapper> Operations
         {
-            get { return operations ?? (operations = new EntityRows<Operation>(() => ClientServerOperations.Of(EditableEntity))); }
+            get { return operations ?? (operations = new WrapperRows<Operation, OperationEntityWrapper>(() => ClientServerOperations.Of(EditableEntity), operation => new OperationEntityWrapper(operation, this))); }
         }
 
-        /// <summary>The application errors the interface's operations may report.</summary>
-        public IEntityList<ApplicationError> ApplicationErrors
+        /// <summary>The application errors the interface's operations may report, each as a row of the error grid.</summary>
+        public WrapperRows<ApplicationError, ApplicationErrorEntityWrapper> ApplicationErrors
         {
-            get { return EditableEntity.PossibleErrors; }
+            get { return applicationErrors ?? (applicationErrors = new WrapperRows<ApplicationError, ApplicationErrorEntityWrapper>(() => EditableEntity.PossibleErrors, error => new ApplicationErrorEntityWrapper(error))); }
         }
 
         public Operation AddNewOperation()
@@ -224,12 +240,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         public ApplicationError AddNewApplicationError()
         {
             EntityList<ApplicationError> errors = (EntityList<ApplicationError>)EditableEntity.PossibleErrors;
-            return errors.CheckAddNew() ? errors.AddNew() : null;
+            return errors.CheckAddNew() ? ApplicationErrors.Append(errors.AddNew()) : null;
         }
 
         public ApplicationError PropertiesOfApplicationError(int index)
         {
-            return EntityRows.At<ApplicationError>(EditableEntity.PossibleErrors, index);
+            return ApplicationErrors.At(index);
         }
 
         /// <summary>The application error of the given name (an operation names the errors it reports).</summary>
@@ -248,8 +264,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
         public bool RemoveApplicationError(int index)
         {
-            ApplicationError error = PropertiesOfApplicationError(index);
-            return error != null && EditableEntity.PossibleErrors.Remove(error);
+            ApplicationError error = ApplicationErrors.At(index);
+            if (error == null || !EditableEntity.PossibleErrors.Remove(error))
+            {
+                return false;
+            }
+
+            ApplicationErrors.RemoveAt(index);
+            return true;
         }
     }
 
@@ -257,7 +279,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
     {
         private List<OperationValueEntityWrapper> operations;
 
-        private EntityRows<ApplicationError> applicationErrors;
+        private WrapperRows<ApplicationError, ApplicationErrorEntityWrapper> applicationErrors;
 
         /// <summary>The interface value's operation values, each in its wrapper, as the operation grid lists them.</summary>
         public List<OperationValueEntityWrapper> Operations
@@ -277,10 +299,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             }
         }
 
-        /// <summary>The application errors of the interface type, as their grid lists them.</summary>
-        public EntityRows<ApplicationError> ApplicationErrors
+        /// <summary>The application errors of the interface type, each as a row of the error grid.</summary>
+        public WrapperRows<ApplicationError, ApplicationErrorEntityWrapper> ApplicationErrors
         {
-            get { return applicationErrors ?? (applicationErrors = new EntityRows<ApplicationError>(() => EditableEntity.PossibleErrors)); }
+            get { return applicationErrors ?? (applicationErrors = new WrapperRows<ApplicationError, ApplicationErrorEntityWrapper>(() => EditableEntity.PossibleErrors, error => new ApplicationErrorEntityWrapper(error))); }
         }
 
         /// <summary>Reads the application errors of the interface type again (an operation may have added one).</summary>
@@ -352,7 +374,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
                 return false;
             }
 
-            ApplicationErrors.Remove(error);
+            ApplicationErrors.RemoveAt(index);
             return true;
         }
     }
