@@ -162,29 +162,47 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             return Components.DeleteAt(index);
         }
 
+        private WrapperRows<AssemblyConnection, AssemblyConnectionEntityWrapper> assemblyConnections;
+
+        private WrapperRows<DelegationConnection, DelegationConnectionEntityWrapper> delegationConnections;
+
+        /// <summary>The composition's assembly connections, each as a row of their grid.</summary>
+        public WrapperRows<AssemblyConnection, AssemblyConnectionEntityWrapper> AssemblyConnections
+        {
+            get { return assemblyConnections ?? (assemblyConnections = new WrapperRows<AssemblyConnection, AssemblyConnectionEntityWrapper>(() => EditableEntity.AssemblyConnections, connection => new AssemblyConnectionEntityWrapper(connection))); }
+        }
+
+        /// <summary>The composition's delegation connections, each as a row of their grid.</summary>
+        public WrapperRows<DelegationConnection, DelegationConnectionEntityWrapper> DelegationConnections
+        {
+            get { return delegationConnections ?? (delegationConnections = new WrapperRows<DelegationConnection, DelegationConnectionEntityWrapper>(() => EditableEntity.DelegationConnections, connection => new DelegationConnectionEntityWrapper(connection))); }
+        }
+
         public AssemblyConnection PropertiesOfAssemblyConnection(int index)
         {
-            return EntityRows.At<AssemblyConnection>(EditableEntity.AssemblyConnections, index);
+            return AssemblyConnections.At(index);
         }
 
         public bool RemoveAssemblyConnection(int index)
         {
-            return EntityRows.Delete(PropertiesOfAssemblyConnection(index));
+            return AssemblyConnections.DeleteAt(index);
         }
 
         public bool RemoveDelegationConnection(int index)
         {
-            return EntityRows.Delete(EntityRows.At<DelegationConnection>(EditableEntity.DelegationConnections, index));
+            return DelegationConnections.DeleteAt(index);
         }
 
-        /// <summary>The connection lists are the composition's own; the grids bound to them are told to read them again.</summary>
+        /// <summary>Reads the assembly connections of the composition again (a component or port change may have changed them).</summary>
         public void LoadAssemblyConnections()
         {
+            AssemblyConnections.Reload();
             OnPropertyChanged("AssemblyConnections");
         }
 
         public void LoadDelegationConnections()
         {
+            DelegationConnections.Reload();
             OnPropertyChanged("DelegationConnections");
         }
     }
@@ -193,16 +211,32 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
     {
         private EntityRows<PortValue> ports;
 
+        private WrapperRows<SoftwareComponentValue, ComponentValueEntityWrapper> components;
+
+        private WrapperRows<AssemblyConnectionValue, AssemblyConnectionValueEntityWrapper> assemblyConnections;
+
+        private WrapperRows<DelegationConnectionValue, DelegationConnectionValueEntityWrapper> delegationConnections;
+
         /// <summary>The composition value's port values, as the port grid lists them.</summary>
         public EntityRows<PortValue> Ports
         {
             get { return ports ?? (ports = new EntityRows<PortValue>(() => EditableEntity.PortValues)); }
         }
 
-        /// <summary>The values of the composition's components.</summary>
-        public global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.IUnionEntityList<SoftwareComponentValue> Components
+        /// <summary>The values of the composition's components, each as a row of the component grid.</summary>
+        public WrapperRows<SoftwareComponentValue, ComponentValueEntityWrapper> Components
         {
-            get { return EditableEntity.ComponentValues; }
+            get { return components ?? (components = new WrapperRows<SoftwareComponentValue, ComponentValueEntityWrapper>(() => EditableEntity.ComponentValues, value => new ComponentValueEntityWrapper(value))); }
+        }
+
+        public WrapperRows<AssemblyConnectionValue, AssemblyConnectionValueEntityWrapper> AssemblyConnections
+        {
+            get { return assemblyConnections ?? (assemblyConnections = new WrapperRows<AssemblyConnectionValue, AssemblyConnectionValueEntityWrapper>(() => EditableEntity.AssemblyConnections, connection => new AssemblyConnectionValueEntityWrapper(connection))); }
+        }
+
+        public WrapperRows<DelegationConnectionValue, DelegationConnectionValueEntityWrapper> DelegationConnections
+        {
+            get { return delegationConnections ?? (delegationConnections = new WrapperRows<DelegationConnectionValue, DelegationConnectionValueEntityWrapper>(() => EditableEntity.DelegationConnections, connection => new DelegationConnectionValueEntityWrapper(connection))); }
         }
 
         public PortValue PropertiesOfPortValue(int index)
@@ -222,23 +256,23 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
         public ValueElement PropertiesOfComponent(int index)
         {
-            return EntityRows.At<ValueElement>(EditableEntity.ComponentValues, index);
+            return Components.At(index);
         }
 
         public bool RemoveComponent(int index)
         {
-            return EntityRows.Delete(PropertiesOfComponent(index));
+            return Components.DeleteAt(index);
         }
 
         public AssemblyConnectionValue PropertiesOfAssemblyConnection(int index)
         {
-            return EntityRows.At<AssemblyConnectionValue>(EditableEntity.AssemblyConnections, index);
+            return AssemblyConnections.At(index);
         }
 
         public bool RemoveAssemblyConnection(int index)
         {
-            AssemblyConnectionValue connection = PropertiesOfAssemblyConnection(index);
-            if (!EntityRows.Delete(connection))
+            AssemblyConnectionValue connection = AssemblyConnections.At(index);
+            if (!AssemblyConnections.DeleteAt(index))
             {
                 return false;
             }
@@ -249,8 +283,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
         public bool RemoveDelegationConnection(int index)
         {
-            DelegationConnectionValue connection = EntityRows.At<DelegationConnectionValue>(EditableEntity.DelegationConnections, index);
-            if (!EntityRows.Delete(connection))
+            DelegationConnectionValue connection = DelegationConnections.At(index);
+            if (!DelegationConnections.DeleteAt(index))
             {
                 return false;
             }
@@ -259,14 +293,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             return true;
         }
 
-        /// <summary>The connection lists are the composition value's own; the grids bound to them are told to read them again.</summary>
+        /// <summary>Reads the assembly connections of the composition value again.</summary>
         public void LoadAssemblyConnections()
         {
+            AssemblyConnections.Reload();
             OnPropertyChanged("AssemblyConnections");
         }
 
         public void LoadDelegationConnections()
         {
+            DelegationConnections.Reload();
             OnPropertyChanged("DelegationConnections");
         }
     }
