@@ -80,38 +80,88 @@ namespace torneTec.Examples
                 }
             }
             int performAt = Array.IndexOf(args, "--perform");
+            script.Shutdown();
             if (performAt > 0)
             {
-                Perform(script, conversion, args[2], target, args.Skip(performAt + 1));
+                Perform(work, written, Path.GetFullPath(args[1]), args[2], target, args.Skip(performAt + 1));
             }
-            script.Shutdown();
             return 0;
         }
 
         /// <summary>
-        /// The conversion itself (J3, the script's run of PerformConversion): a source module configuration
-        /// holding the values given (Container/Parameter=value) and an empty target of the target definition
-        /// are handed to the script as the conversion input; prints what the script reports converted and the
-        /// target's values afterwards.
+        /// The conversion itself (J3, PerformConversion), as the host's conversion dialog or automation starts it:
+        /// with a project open that holds an ECU configuration whose value collection refers to a source module
+        /// configuration holding the values given (Container/Parameter=value), and an inactive module configuration
+        /// of the target definition beside it, the module converter part hands out a new conversion, the host sets
+        /// source, target and the script and has it convert. Prints the active and inactive configurations and the
+        /// values of each afterwards.
         /// </summary>
-        private static void Perform(PythonScript script, torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter.ModuleConversionBase conversion, string sourceDefinition, IEcucModuleDef targetDefinition, System.Collections.Generic.IEnumerable<string> values)
+        private static void Perform(string work, string scriptFile, string sourceDefinitionFile, string sourceDefinition, IEcucModuleDef targetDefinition, System.Collections.Generic.IEnumerable<string> values)
         {
-            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade>(new AutomationFacade());
-            var source = ModuleValues("/EcucValues/" + Path.GetFileName(sourceDefinition), sourceDefinition, values);
-            var target = ModuleValues("/EcucValues/Converted_" + targetDefinition.ShortName.Value, targetDefinition.AUTOSARPathName, new string[0]);
-            target.DefinitionRef.Set(targetDefinition);
+            var ecuConfiguration = PerformConversion(work, scriptFile, sourceDefinitionFile, sourceDefinition, targetDefinition, values, out var converted);
 
             Console.WriteLine("--- conversion");
-            conversion.ConvertedContainerCalled += (sender, e) => Console.WriteLine("converted container " + ((EcucDefinedObject)e.SourceContainer).DefinitionReference + " -> " + ((EcucDefinedObject)e.TargetContainer).DefinitionReference);
-            conversion.ConvertedParameterCalled += (sender, e) => Console.WriteLine("converted parameter " + e.ParameterDefinitionRef);
-            var result = IronPythonHandling.RunConversionInstance(script, conversion, new ModuleConversionInput(source, target));
-            Console.WriteLine("success: " + result.Success);
-            foreach (var container in target.GetTypeFromSubtree<EcucContainerValue>())
+            Console.WriteLine("converted: " + ((torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)converted).AUTOSARPathName);
+            foreach (var module in ecuConfiguration.GetModuleConfigurationValues(false))
             {
-                Console.WriteLine(container.DefinitionReference);
+                PrintValues("active", (EcucModuleConfigurationValues)module);
+                foreach (var inactive in module.InactiveModuleConfigurations)
+                {
+                    PrintValues("inactive", (EcucModuleConfigurationValues)inactive);
+                }
+            }
+        }
+
+        /// <summary>The host's part of a conversion (see Perform); returns the ECU configuration the conversion ran in.</summary>
+        public static torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration PerformConversion(string work, string scriptFile, string sourceDefinitionFile, string sourceDefinition, IEcucModuleDef targetDefinition,
+            System.Collections.Generic.IEnumerable<string> values, out torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues converted)
+        {
+            StartHostServices(work, null);
+            OpenProject(Path.Combine(work, "Example.sdp"));
+            var project = torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager.ActiveProject;
+            var ecuConfiguration = project.EcuConfigurations.AddNew();
+            ecuConfiguration.Name.Set("EcuConfiguration");
+            var collection = torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EcuSystemGenerator.GetOrCreateEcucValueCollection(ecuConfiguration, null);
+
+            var source = (EcucModuleConfigurationValues)collection.OwningPackage.Elements.AddNewEcucModuleConfigurationValues();
+            source.ShortName = Path.GetFileName(sourceDefinition);
+            source.DefinitionRef.Set(sourceDefinition, "ECUC-MODULE-DEF");
+            source.DefinitionFilename.Set(sourceDefinitionFile);
+            FillValues(source, sourceDefinition, values);
+            collection.EcucValues.AddNew().EcucModuleConfigurationValuesRef.Set(source);
+            var target = (EcucModuleConfigurationValues)collection.OwningPackage.Elements.AddNewEcucModuleConfigurationValues();
+            target.ShortName = "inactive_" + targetDefinition.ShortName.Value;
+            target.DefinitionRef.Set(targetDefinition);
+            source.InactiveModuleConfigurations.Add(target);
+
+            // Without WPF (Mono), the stand-in of PresentationFramework answers for the type the part's context-menu member names.
+            Part037.UseWpfStandIns("PresentationFramework");
+            var conversion = NewModuleConversion();
+            conversion.Source = source;
+            conversion.Target = new torneTec.SystemDesk.Components.ModuleConverter.ExistingTarget(target);
+            conversion.ConversionFile = scriptFile;
+            conversion.ThrowOnConvertError = true;
+            converted = conversion.Convert();
+            return ecuConfiguration;
+        }
+
+        /// <summary>
+        /// The module converter part as the component creates it, and a new conversion from it. A method of its own:
+        /// Mono loads the part when it compiles the method that creates it, which must come after the WPF stand-in answers.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static ModuleConversion NewModuleConversion() => (ModuleConversion)new ModuleConverterPart().GetNewModuleConversion();
+
+        private static void PrintValues(string state, EcucModuleConfigurationValues module)
+        {
+            Console.WriteLine(state + " " + ((torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)module).AUTOSARPathName + " (" + module.DefinitionReference + ")");
+            foreach (var container in module.GetTypeFromSubtree<EcucContainerValue>())
+            {
+                var admin = ((torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)container).AdminData.Value;
+                Console.WriteLine("  " + container.DefinitionReference + (admin == null ? "" : " [" + string.Join(", ", admin.Sdgs.Select(g => g.Gid.Value)) + "]"));
                 foreach (var parameter in container.ParameterValues.Elements.Cast<EcucDefinedObject>())
                 {
-                    Console.WriteLine("  " + parameter.DefinitionReference + " = " + ((parameter as EcucTextualParamValue)?.Value ?? (parameter as EcucNumericalParamValue)?.Value?.MixedContent.ConcateToString()));
+                    Console.WriteLine("    " + parameter.DefinitionReference + " = " + ((parameter as EcucTextualParamValue)?.Value ?? (parameter as EcucNumericalParamValue)?.Value?.MixedContent.ConcateToString()));
                 }
             }
         }
@@ -210,6 +260,13 @@ namespace torneTec.Examples
         public static EcucModuleConfigurationValues ModuleValues(string path, string definitionReference, System.Collections.Generic.IEnumerable<string> values)
         {
             var source = NewModuleConfiguration(path, definitionReference, null);
+            FillValues(source, definitionReference, values);
+            return source;
+        }
+
+        /// <summary>Adds the values given as Container/Parameter=value to the module configuration.</summary>
+        public static void FillValues(EcucModuleConfigurationValues source, string definitionReference, System.Collections.Generic.IEnumerable<string> values)
+        {
             foreach (var value in values)
             {
                 int equals = value.IndexOf('=');
@@ -242,7 +299,6 @@ namespace torneTec.Examples
                     ((EcucDefinedObject)textual).SetDefinitionRefByPath(definition + "/" + names.Last(), null);
                 }
             }
-            return source;
         }
 
         /// <summary>The host's start of the ECU configuration manager part: its services, then the part as the component creates and publishes it.</summary>
@@ -345,6 +401,19 @@ namespace torneTec.Examples
             }
         }
 
+        /// <summary>The host's properties view: nothing is shown here, so clearing it for a while leaves nothing to restore.</summary>
+        private sealed class PropertiesViewOfHost : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView
+        {
+            public IDisposable ClearPropertiesViewTemporarily() => new Cleared();
+
+            private sealed class Cleared : IDisposable
+            {
+                public void Dispose()
+                {
+                }
+            }
+        }
+
         /// <summary>The host's project manager: no project open until the example opens one.</summary>
         private sealed class ProjectManager : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager
         {
@@ -359,7 +428,7 @@ namespace torneTec.Examples
 
             public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IAdditionalSettings AdditionalSettings => null;
 
-            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView PropertiesView => null;
+            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView PropertiesView { get; } = new PropertiesViewOfHost();
 
             public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject New(string path, bool temporary) => throw new NotSupportedException("The example opens no projects.");
 

@@ -13,7 +13,7 @@ using torneTec.SystemDesk.DomainModel.EntityFoundation.Core;
 namespace torneTec.SystemDesk.DomainModel.Ecuc
 {
     /// <summary>A model entity that is its own facade object.</summary>
-    public abstract class EcucObject : System.Dynamic.DynamicObject, IBaseElement, IAutomationBaseInternal, IARObject
+    public abstract partial class EcucObject : System.Dynamic.DynamicObject, IBaseElement, IAutomationBaseInternal, IARObject
     {
         public Guid SdId { get; } = Guid.NewGuid();
 
@@ -38,9 +38,24 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public string ElementType => GetType().Name;
 
-        public IEnumerable<IBaseElement> ReferringEntities => Enumerable.Empty<IBaseElement>();
+        /// <summary>The reference values under the same ECU configuration that point at this entity.</summary>
+        public IEnumerable<IBaseElement> ReferringEntities =>
+            (RootAutosar as EcuConfigurationHelper.IModuleConfigurationCollection)?.GetTypeFromSubtree<EcucContainerValue>()
+                .SelectMany(c => c.ReferenceValues.OfType<EcucReferenceValue>()).Where(r => ReferenceEquals(r.ValueRef, this)).Cast<IBaseElement>()
+            ?? Enumerable.Empty<IBaseElement>();
 
-        public EntityFoundation.IProject GetProject() => null;
+        /// <summary>The project among the entity's owners; null when it is in none.</summary>
+        public EntityFoundation.IProject GetProject()
+        {
+            for (IBaseElement owner = Owner; owner != null; owner = owner.Owner)
+            {
+                if (owner is EntityFoundation.IProject project)
+                {
+                    return project;
+                }
+            }
+            return null;
+        }
 
         public bool CheckIsAlive() => !IsDeleted;
 
@@ -48,9 +63,23 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public ElementCheckResult CheckIsWriteable() => BaseElementBehavior.CheckDelete(this);
 
-        void IBaseElement.Delete() => MarkDeleted();
+        void IBaseElement.Delete() => DeleteFromOwner();
 
-        public void DeleteForComfortableAccess() => MarkDeleted();
+        /// <summary>Takes the entity out of the list that holds it and deletes it.</summary>
+        internal void DeleteFromOwner()
+        {
+            if (OwnerList is IOwnerList ownerList)
+            {
+                ownerList.Forget(this);
+            }
+            else
+            {
+                (OwnerList as IList)?.Remove(this);
+            }
+            MarkDeleted();
+        }
+
+        public void DeleteForComfortableAccess() => DeleteFromOwner();
 
         public Core.IHelpContext GetHelpContext() => BaseElementBehavior.HelpContext;
 
@@ -90,11 +119,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
             DefinitionDest = dest;
         }
 
-        public void Delete()
-        {
-            (OwnerList as IOwnerList)?.Forget(this);
-            MarkDeleted();
-        }
+        public void Delete() => DeleteFromOwner();
     }
 
     internal interface IOwnerList
@@ -146,10 +171,12 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
     public partial class EcucModuleConfigurationValues : EcucObject, Components.AutomationFacade.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues,
         AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues
     {
+        private readonly string definitionReference;
+
         public EcucModuleConfigurationValues(string shortName, string definitionReference)
         {
             ShortName = shortName;
-            DefinitionReference = definitionReference;
+            this.definitionReference = definitionReference;
             Uuid = Guid.NewGuid().ToString();
             Containers = new EcucContainerValues(this);
         }
@@ -158,7 +185,8 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public string Uuid { get; set; }
 
-        public string DefinitionReference { get; }
+        /// <summary>The definition's path as made with, else as the definition reference names it.</summary>
+        public string DefinitionReference => definitionReference ?? DefinitionRef.AUTOSARReference.Path;
 
         public IEcucContainerValues Containers { get; }
 
@@ -213,9 +241,9 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         /// <summary>The AUTOSAR path of the package the configuration is in (/Pkg/Sub); none when unset.</summary>
         public string PackagePath { get; set; }
 
-        string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => PackagePath + "/" + ShortName;
+        string AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AUTOSARPathName => ((Owner as AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)?.AUTOSARPathName ?? PackagePath) + "/" + ShortName;
 
-        EntityFoundation.IAttributeAccessor<AUTOSAR.AsamHdo.AdminData.IAdminData> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AdminData => new Attribute<AUTOSAR.AsamHdo.AdminData.IAdminData>(null);
+        EntityFoundation.IAttributeAccessor<AUTOSAR.AsamHdo.AdminData.IAdminData> AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable.AdminData => adminData;
     }
 
     public partial class EcucContainerValue : EcucDefinedObject, IEcucContainerValue
@@ -303,12 +331,12 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         }
     }
 
-    public class EcucTextualParamValue : EcucDefinedObject, IEcucTextualParamValue
+    public partial class EcucTextualParamValue : EcucDefinedObject, IEcucTextualParamValue
     {
         public string Value { get; set; }
     }
 
-    public class EcucNumericalParamValue : EcucDefinedObject, IEcucNumericalParamValue
+    public partial class EcucNumericalParamValue : EcucDefinedObject, IEcucNumericalParamValue
     {
         public INumericalValueVariationPoint Value { get; private set; }
 
@@ -349,7 +377,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         IEnumerator<IEcucParameterValue> IEnumerable<IEcucParameterValue>.GetEnumerator() => Elements.AsEnumerable().GetEnumerator();
     }
 
-    public class EcucReferenceValue : EcucDefinedObject, IEcucReferenceValue
+    public partial class EcucReferenceValue : EcucDefinedObject, IEcucReferenceValue
     {
         private IReferrable valueRef;
 
@@ -382,7 +410,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         }
     }
 
-    public class EcucInstanceReferenceValue : EcucDefinedObject, IEcucInstanceReferenceValue
+    public partial class EcucInstanceReferenceValue : EcucDefinedObject, IEcucInstanceReferenceValue
     {
         public IARObject ValueIref { get; private set; }
 

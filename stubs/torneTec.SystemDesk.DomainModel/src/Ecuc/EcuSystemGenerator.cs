@@ -1,5 +1,6 @@
 // Stand-in for the modelling tool's ECU system generator, which derives an ECU configuration's ECU extract system,
 // flat view and ECUC value collection from its source system; here it keeps what the configuration already holds.
+using System.Linq;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.SWComponentTemplate.Composition;
 
@@ -30,9 +31,24 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation.Core
             return ecuConfiguration.GetEcuFlatViewType();
         }
 
-        /// <summary>The ECU configuration's ECUC value collection.</summary>
+        /// <summary>
+        /// The ECU configuration's ECUC value collection; one is made when it has none: in the package EcucValues of
+        /// its AUTOSAR root (made when missing), named EcucValueCollection.
+        /// </summary>
         public static IEcucValueCollection GetOrCreateEcucValueCollection(IEcuConfiguration ecuConfiguration, string elementName)
         {
+            if (ecuConfiguration.EcucValueCollectionRef.Value == null && ecuConfiguration is AUTOSAR.AutosarTopLevelStructure.IAutosar root)
+            {
+                var package = root.ArPackages.FirstOrDefault(p => p.ShortName.Value == "EcucValues");
+                if (package == null)
+                {
+                    package = root.ArPackages.AddNew();
+                    package.ShortName.Set("EcucValues");
+                }
+                var collection = new Ecuc.EcucValueCollection("EcucValueCollection", (Ecuc.ArPackage)package);
+                package.Elements.Add(collection);
+                ecuConfiguration.EcucValueCollectionRef.Set(collection);
+            }
             return ecuConfiguration.EcucValueCollectionRef.Value;
         }
     }

@@ -25,7 +25,8 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public IEntityAttribute<string> ShortName { get; } = new EntityAttribute<string>();
 
-        public string AUTOSARPathName => (Owner as IReferrable)?.AUTOSARPathName + "/" + ShortName.Value;
+        /// <summary>The path under the AUTOSAR root the entity is in: the names of its referrable owners below the root and its own.</summary>
+        public string AUTOSARPathName => (Owner is IAutosar ? null : (Owner as IReferrable)?.AUTOSARPathName) + "/" + ShortName.Value;
 
         public IAttributeAccessor<IAdminData> AdminData { get; } = new EntityAttribute<IAdminData>();
 
@@ -85,7 +86,7 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
     }
 
     /// <summary>An ECU configuration of a project: its ECU instance, source system and the module configurations of its value collection.</summary>
-    public class EcuConfiguration : ReferrableObject, IEcuConfiguration
+    public partial class EcuConfiguration : ReferrableObject, IEcuConfiguration
     {
         public EcuConfiguration(object project) : base(null, project)
         {
@@ -110,8 +111,6 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public IEntityAttribute<string> RunnableMappingAbstractionFilename { get; } = new EntityAttribute<string>();
 
-        public IEnumerable<IARPackage> ArPackages => Enumerable.Empty<IARPackage>();
-
         public string DisplayName => Name.Value;
 
         public System.Collections.Generic.IEnumerable<T> GetTypeFromSubtree<T>() where T : class
@@ -119,13 +118,14 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
             return GetModuleConfigurationValues(true).SelectMany(m => new[] { m as T }.Concat(m.GetTypeFromSubtree<T>())).Where(e => e != null);
         }
 
-        /// <summary>The module configurations the value collection refers to (the stand-in keeps no inactive ones).</summary>
+        /// <summary>The module configurations the value collection refers to (the active ones), with their inactive ones when asked.</summary>
         public IEnumerable<IEcucModuleConfigurationValues> GetModuleConfigurationValues(bool includeInactive)
         {
             var collection = EcucValueCollectionRef.Value;
-            return collection == null
+            var active = collection == null
                 ? Enumerable.Empty<IEcucModuleConfigurationValues>()
                 : collection.EcucValues.Select(v => v.EcucModuleConfigurationValuesRef.Value).Where(m => m != null);
+            return includeInactive ? active.SelectMany(m => new[] { m }.Concat(m.InactiveModuleConfigurations)).Distinct() : active;
         }
 
         public IEnumerable<IEcucModuleConfigurationValues> GetModuleConfigurationsByDefinitionPath(string definitionPath)
@@ -208,6 +208,14 @@ namespace torneTec.SystemDesk.DomainModel.EntityFoundation
 
         public bool IsDialogOpen() => false;
 
-        public bool DeleteElementsForComfortableAccess(IEnumerable<IBaseElement> elements, DeletionConfirmationMode confirmation = DeletionConfirmationMode.Prompt) => false;
+        /// <summary>Deletes the elements (the stand-in asks no one: the deletion is always confirmed).</summary>
+        public bool DeleteElementsForComfortableAccess(IEnumerable<IBaseElement> elements, DeletionConfirmationMode confirmation = DeletionConfirmationMode.Prompt)
+        {
+            foreach (var element in elements.ToList())
+            {
+                element.DeleteForComfortableAccess();
+            }
+            return true;
+        }
     }
 }
