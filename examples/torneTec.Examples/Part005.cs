@@ -16,17 +16,18 @@ namespace torneTec.Examples
     /// Does the modelling tool's part for 005.
     /// convert (J3): registers the host services the module converter asks for (application folders, Python
     /// scripting service), reads the two module definitions from their ARXML files (the tool's model) and does
-    /// what the module converter part does for GenerateConversionFile and its reload (the part itself can't
-    /// load here: its context menu is WPF): its script creator writes the conversion script between the
-    /// definitions among the user's conversion scripts, its IronPython handling loads the script and makes the
-    /// conversion. Prints the script and the conversion it offers. With --perform Container/Parameter=value ...
-    /// the script converts a source module configuration holding those values into an empty one of the target
-    /// definition (the script run of PerformConversion; the executor's steps around it are not done here).
+    /// what the module converter part does for GenerateConversionFile and its reload: its script creator writes the
+    /// conversion script between the definitions among the user's conversion scripts, its IronPython handling loads
+    /// the script and makes the conversion. Prints the script and the conversion it offers. With --perform
+    /// Container/Parameter=value ... the host converts a module configuration holding those values, in an ECU
+    /// configuration of an open project, into an inactive one of the target definition through the module
+    /// converter part (PerformConversion: the script run and the executor's steps around it).
     /// autoassign (J2): starts the ECU configuration manager part with the host services it asks for and has it
     /// assign the BSW definition file to a module configuration that names its definition by reference (and
     /// edition) only. Prints the result, the assigned definition and the messages.
     /// migrate (J4): the same part, with a project open, moves a module configuration that follows a vendor
     /// definition file of an older edition to the installation's current definition file; prints the result.
+    /// paramdefs (J6): the preference page of parameter definition files for the automatic assignment.
     /// </summary>
     public static class Part005
     {
@@ -40,6 +41,10 @@ namespace torneTec.Examples
             {
                 return Migrate(args);
             }
+            if (args.Length >= 4 && args[0] == "paramdefs")
+            {
+                return ParamDefs(args);
+            }
             if (args.Length >= 4 && args[0] == "create")
             {
                 return Create(args);
@@ -49,6 +54,7 @@ namespace torneTec.Examples
                 Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder> [--perform Container/Parameter=value ...]");
                 Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
                 Console.Error.WriteLine("       005 create <work folder> <system> <ECU instance> [configuration name ...]");
+                Console.Error.WriteLine("       005 paramdefs <installation folder> <user's definition file list .xml> <work folder> [definition file to take off the list]");
                 Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
                 return 1;
             }
@@ -227,6 +233,49 @@ namespace torneTec.Examples
             return 0;
         }
 
+        /// <summary>
+        /// The preference page of parameter definitions (J6): the definition files the automatic assignment of module
+        /// definitions looks in besides the installation's, kept in the user's list in the program-data folder (the
+        /// work folder here; the list given is copied there). The page's view model, driven as its control drives it
+        /// for the preference dialog, loads the list and shows the modules of each file, takes the file given off the
+        /// list when asked and applies (saves the list). Prints the files and the saved list.
+        /// </summary>
+        private static int ParamDefs(string[] args)
+        {
+            var installation = Path.GetFullPath(args[1]);
+            var list = StartParamDefs(installation, Path.GetFullPath(args[3]), Path.GetFullPath(args[2]));
+
+            var page = new torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences.ModuleParamDefPreferencesViewModel();
+            bool modified = false;
+            page.PreferencesModified += value => modified = value;
+            page.Initialize();
+            foreach (var file in page.ParameterDefinitionFiles)
+            {
+                Console.WriteLine(file.DefinitionFileName + ": " + string.Join(", ", file.ModuleDefinitions));
+            }
+            if (args.Length > 4)
+            {
+                page.SelectedDefinitionFile = page.ParameterDefinitionFiles.First(f => f.DefinitionFileName == args[4]);
+                page.RemoveDefinitionsCommand.Execute(new System.Collections.Generic.List<object> { page.SelectedDefinitionFile });
+            }
+            Console.WriteLine("modified: " + modified + ", can apply: " + page.CanApply());
+            page.Apply();
+            Console.WriteLine("--- " + list);
+            Console.WriteLine(File.ReadAllText(list));
+            return 0;
+        }
+
+        /// <summary>The host's services for the preference page: the installation's folders, the user's program data in the work folder holding the list given; returns the list's place there.</summary>
+        public static string StartParamDefs(string installation, string work, string userList)
+        {
+            StartHostServices(installation, null);
+            ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(installation, null, work));
+            Directory.CreateDirectory(work);
+            var list = Path.Combine(work, "ModuleDefinitionAutoAssignment.xml");
+            File.Copy(userList, list, true);
+            return list;
+        }
+
         /// <summary>Opens a project of the file in the host's project manager (StartHostServices first).</summary>
         public static void OpenProject(string file)
         {
@@ -335,20 +384,22 @@ namespace torneTec.Examples
             return EcucDefinitionReader.Load(definitionFile).FirstOrDefault(m => m.AUTOSARPathName == modulePath);
         }
 
-        /// <summary>The application's folders as the host gives them: all under the work folder.</summary>
+        /// <summary>The application's folders as the host gives them: all under the work folder (the program data elsewhere when given).</summary>
         private sealed class Folders : IEnvironmentManager
         {
             private readonly string bswDefinitions;
+            private readonly string programData;
 
-            public Folders(string root, string bswDefinitions)
+            public Folders(string root, string bswDefinitions, string programData = null)
             {
                 ApplicationRoot = root;
                 this.bswDefinitions = bswDefinitions;
+                this.programData = programData;
             }
 
             public string ApplicationRoot { get; }
 
-            public string ApplicationProgramData => ApplicationRoot;
+            public string ApplicationProgramData => programData ?? ApplicationRoot;
 
             public string ApplicationLocalTempPath => Path.Combine(ApplicationRoot, "Temp");
 
