@@ -140,8 +140,6 @@ namespace torneTec.Examples
             target.DefinitionRef.Set(targetDefinition);
             source.InactiveModuleConfigurations.Add(target);
 
-            // Without WPF (Mono), the stand-in of PresentationFramework answers for the type the part's context-menu member names.
-            Part037.UseWpfStandIns("PresentationFramework");
             var conversion = NewModuleConversion();
             conversion.Source = source;
             conversion.Target = new torneTec.SystemDesk.Components.ModuleConverter.ExistingTarget(target);
@@ -153,7 +151,8 @@ namespace torneTec.Examples
 
         /// <summary>
         /// The module converter part as the component creates it, and a new conversion from it. A method of its own:
-        /// Mono loads the part when it compiles the method that creates it, which must come after the WPF stand-in answers.
+        /// Mono loads the part when it compiles the method that creates it, which must come after the WPF stand-in
+        /// answers (StartServices).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ModuleConversion NewModuleConversion() => (ModuleConversion)new ModuleConverterPart().GetNewModuleConversion();
@@ -371,9 +370,15 @@ namespace torneTec.Examples
             torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager>(new ProjectManager());
         }
 
-        /// <summary>The host services the module converter asks for.</summary>
+        /// <summary>
+        /// The host services the module converter asks for. The host is a WPF application: where the runtime has no WPF
+        /// (Mono), the stand-in of PresentationFramework answers for the WPF type the module converter part's
+        /// context-menu member names, which Mono resolves when it loads the part (a scan of module classes may load it
+        /// too); from then on, as in the host.
+        /// </summary>
         public static void StartServices(string work, string bswDefinitions = null)
         {
+            Part037.UseWpfStandIns("PresentationFramework");
             Directory.CreateDirectory(work);
             ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(work, bswDefinitions));
             ServiceProvider.RegisterService<IPythonExecutionService>(new PythonExecutionService());

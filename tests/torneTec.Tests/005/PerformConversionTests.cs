@@ -9,33 +9,11 @@ using Xunit;
 
 namespace torneTec.Tests.P005
 {
-    /// <summary>
-    /// A module conversion through the module converter part, in an ECU configuration of an open project. It runs in
-    /// an application domain of its own: the part loads only where the WPF stand-in answered before anything (another
-    /// test's scan of module classes) tried to load it.
-    /// </summary>
+    /// <summary>A module conversion through the module converter part, in an ECU configuration of an open project.</summary>
     public class PerformConversionTests
     {
         [Fact]
         public void PerformConversion_TargetBecomesActive_SourceKeepsUnconvertedValuesMarked()
-        {
-            var domain = AppDomain.CreateDomain("p005perform", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.DoCallBack(Convert);
-                Assert.Equal(new[]
-                {
-                    "active /EcucValues/Can", "/torneTec_Sim/Can/CanGeneral/CanDevErrorDetect",
-                    "inactive inactive_Can", "/torneTec_Sim/Can/CanGeneral/CanTimeoutDuration", "PARTIALLY_CONVERTED",
-                }, (string[])domain.GetData("result"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
-        private static void Convert()
         {
             string examples = Path.GetDirectoryName(new Uri(typeof(ScriptCreator).Assembly.CodeBase).LocalPath);
             while (!File.Exists(examples + "/examples/005/Can_source.arxml")) { examples = Path.GetDirectoryName(examples); }
@@ -50,16 +28,14 @@ namespace torneTec.Tests.P005
                 new[] { "CanGeneral/CanDevErrorDetect=true", "CanGeneral/CanTimeoutDuration=0.5" }, out var converted);
 
             var active = (EcucModuleConfigurationValues)ecuConfiguration.GetModuleConfigurationValues(false).Single();
+            Assert.Same(converted, active);
+            Assert.Equal("/EcucValues/Can", ((IReferrable)active).AUTOSARPathName);
+            Assert.Equal("/torneTec_Sim/Can/CanGeneral/CanDevErrorDetect", active.GetTypeFromSubtree<EcucContainerValue>().Single().ParameterValues.Elements.Cast<EcucDefinedObject>().Single().DefinitionReference);
             var inactive = (EcucModuleConfigurationValues)active.InactiveModuleConfigurations.Single();
+            Assert.Equal("inactive_Can", inactive.ShortName);
             var kept = inactive.GetTypeFromSubtree<EcucContainerValue>().Single();
-            AppDomain.CurrentDomain.SetData("result", new[]
-            {
-                (ReferenceEquals(converted, active) ? "active " : "other ") + ((IReferrable)active).AUTOSARPathName,
-                active.GetTypeFromSubtree<EcucContainerValue>().Single().ParameterValues.Elements.Cast<EcucDefinedObject>().Single().DefinitionReference,
-                "inactive " + inactive.ShortName,
-                kept.ParameterValues.Elements.Cast<EcucDefinedObject>().Single().DefinitionReference,
-                string.Join(",", ((IReferrable)kept).AdminData.Value.Sdgs.Select(g => g.Gid.Value)),
-            });
+            Assert.Equal("/torneTec_Sim/Can/CanGeneral/CanTimeoutDuration", kept.ParameterValues.Elements.Cast<EcucDefinedObject>().Single().DefinitionReference);
+            Assert.Contains(((IReferrable)kept).AdminData.Value.Sdgs, g => g.Gid.Value == "PARTIALLY_CONVERTED");
         }
     }
 }
