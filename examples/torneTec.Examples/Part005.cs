@@ -119,7 +119,7 @@ namespace torneTec.Examples
         }
 
         /// <summary>The host's part of a conversion (see Perform); returns the ECU configuration the conversion ran in.</summary>
-        public static torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration PerformConversion(string work, string scriptFile, string sourceDefinitionFile, string sourceDefinition, IEcucModuleDef targetDefinition,
+        private static torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration PerformConversion(string work, string scriptFile, string sourceDefinitionFile, string sourceDefinition, IEcucModuleDef targetDefinition,
             System.Collections.Generic.IEnumerable<string> values, out torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues converted)
         {
             StartHostServices(work, null);
@@ -140,6 +140,9 @@ namespace torneTec.Examples
             target.DefinitionRef.Set(targetDefinition);
             source.InactiveModuleConfigurations.Add(target);
 
+            // The host is a WPF application: where the runtime has none (Mono), the stand-in of PresentationFramework
+            // answers for the WPF type the part's context-menu member names, which Mono resolves when it loads the part.
+            Part037.UseWpfStandIns("PresentationFramework");
             var conversion = NewModuleConversion();
             conversion.Source = source;
             conversion.Target = new torneTec.SystemDesk.Components.ModuleConverter.ExistingTarget(target);
@@ -152,7 +155,7 @@ namespace torneTec.Examples
         /// <summary>
         /// The module converter part as the component creates it, and a new conversion from it. A method of its own:
         /// Mono loads the part when it compiles the method that creates it, which must come after the WPF stand-in
-        /// answers (StartServices).
+        /// answers.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ModuleConversion NewModuleConversion() => (ModuleConversion)new ModuleConverterPart().GetNewModuleConversion();
@@ -370,15 +373,9 @@ namespace torneTec.Examples
             torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager>(new ProjectManager());
         }
 
-        /// <summary>
-        /// The host services the module converter asks for. The host is a WPF application: where the runtime has no WPF
-        /// (Mono), the stand-in of PresentationFramework answers for the WPF type the module converter part's
-        /// context-menu member names, which Mono resolves when it loads the part (a scan of module classes may load it
-        /// too); from then on, as in the host.
-        /// </summary>
+        /// <summary>The host services the module converter asks for.</summary>
         public static void StartServices(string work, string bswDefinitions = null)
         {
-            Part037.UseWpfStandIns("PresentationFramework");
             Directory.CreateDirectory(work);
             ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(work, bswDefinitions));
             ServiceProvider.RegisterService<IPythonExecutionService>(new PythonExecutionService());
