@@ -16,17 +16,18 @@ namespace torneTec.Examples
     /// Does the modelling tool's part for 005.
     /// convert (J3): registers the host services the module converter asks for (application folders, Python
     /// scripting service), reads the two module definitions from their ARXML files (the tool's model) and does
-    /// what the module converter part does for GenerateConversionFile and its reload (the part itself can't
-    /// load here: its context menu is WPF): its script creator writes the conversion script between the
-    /// definitions among the user's conversion scripts, its IronPython handling loads the script and makes the
-    /// conversion. Prints the script and the conversion it offers. With --perform Container/Parameter=value ...
-    /// the script converts a source module configuration holding those values into an empty one of the target
-    /// definition (the script run of PerformConversion; the executor's steps around it are not done here).
+    /// what the module converter part does for GenerateConversionFile and its reload: its script creator writes the
+    /// conversion script between the definitions among the user's conversion scripts, its IronPython handling loads
+    /// the script and makes the conversion. Prints the script and the conversion it offers. With --perform
+    /// Container/Parameter=value ... the host converts a module configuration holding those values, in an ECU
+    /// configuration of an open project, into an inactive one of the target definition through the module
+    /// converter part (PerformConversion: the script run and the executor's steps around it).
     /// autoassign (J2): starts the ECU configuration manager part with the host services it asks for and has it
     /// assign the BSW definition file to a module configuration that names its definition by reference (and
     /// edition) only. Prints the result, the assigned definition and the messages.
     /// migrate (J4): the same part, with a project open, moves a module configuration that follows a vendor
     /// definition file of an older edition to the installation's current definition file; prints the result.
+    /// paramdefs (J6): the preference page of parameter definition files for the automatic assignment.
     /// </summary>
     public static class Part005
     {
@@ -40,6 +41,10 @@ namespace torneTec.Examples
             {
                 return Migrate(args);
             }
+            if (args.Length >= 4 && args[0] == "paramdefs")
+            {
+                return ParamDefs(args);
+            }
             if (args.Length >= 4 && args[0] == "create")
             {
                 return Create(args);
@@ -49,6 +54,7 @@ namespace torneTec.Examples
                 Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder> [--perform Container/Parameter=value ...]");
                 Console.Error.WriteLine("       005 autoassign <BSW definitions folder> <module configuration path e.g. /EcucValues/Can> <definition reference> <work folder> [definition edition]");
                 Console.Error.WriteLine("       005 create <work folder> <system> <ECU instance> [configuration name ...]");
+                Console.Error.WriteLine("       005 paramdefs <installation folder> <user's definition file list .xml> <work folder> [definition file to take off the list]");
                 Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
                 return 1;
             }
@@ -80,38 +86,90 @@ namespace torneTec.Examples
                 }
             }
             int performAt = Array.IndexOf(args, "--perform");
+            script.Shutdown();
             if (performAt > 0)
             {
-                Perform(script, conversion, args[2], target, args.Skip(performAt + 1));
+                Perform(work, written, Path.GetFullPath(args[1]), args[2], target, args.Skip(performAt + 1));
             }
-            script.Shutdown();
             return 0;
         }
 
         /// <summary>
-        /// The conversion itself (J3, the script's run of PerformConversion): a source module configuration
-        /// holding the values given (Container/Parameter=value) and an empty target of the target definition
-        /// are handed to the script as the conversion input; prints what the script reports converted and the
-        /// target's values afterwards.
+        /// The conversion itself (J3, PerformConversion), as the host's conversion dialog or automation starts it:
+        /// with a project open that holds an ECU configuration whose value collection refers to a source module
+        /// configuration holding the values given (Container/Parameter=value), and an inactive module configuration
+        /// of the target definition beside it, the module converter part hands out a new conversion, the host sets
+        /// source, target and the script and has it convert. Prints the active and inactive configurations and the
+        /// values of each afterwards.
         /// </summary>
-        private static void Perform(PythonScript script, torneTec.SystemDesk.Components.AutomationFacade.ModuleConverter.ModuleConversionBase conversion, string sourceDefinition, IEcucModuleDef targetDefinition, System.Collections.Generic.IEnumerable<string> values)
+        private static void Perform(string work, string scriptFile, string sourceDefinitionFile, string sourceDefinition, IEcucModuleDef targetDefinition, System.Collections.Generic.IEnumerable<string> values)
         {
-            torneTec.SystemDesk.ComponentFoundation.MultiPort.RegisterService<torneTec.SystemDesk.Components.AutomationFacade.IAutomationFacade>(new AutomationFacade());
-            var source = ModuleValues("/EcucValues/" + Path.GetFileName(sourceDefinition), sourceDefinition, values);
-            var target = ModuleValues("/EcucValues/Converted_" + targetDefinition.ShortName.Value, targetDefinition.AUTOSARPathName, new string[0]);
-            target.DefinitionRef.Set(targetDefinition);
+            var ecuConfiguration = PerformConversion(work, scriptFile, sourceDefinitionFile, sourceDefinition, targetDefinition, values, out var converted);
 
             Console.WriteLine("--- conversion");
-            conversion.ConvertedContainerCalled += (sender, e) => Console.WriteLine("converted container " + ((EcucDefinedObject)e.SourceContainer).DefinitionReference + " -> " + ((EcucDefinedObject)e.TargetContainer).DefinitionReference);
-            conversion.ConvertedParameterCalled += (sender, e) => Console.WriteLine("converted parameter " + e.ParameterDefinitionRef);
-            var result = IronPythonHandling.RunConversionInstance(script, conversion, new ModuleConversionInput(source, target));
-            Console.WriteLine("success: " + result.Success);
-            foreach (var container in target.GetTypeFromSubtree<EcucContainerValue>())
+            Console.WriteLine("converted: " + ((torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)converted).AUTOSARPathName);
+            foreach (var module in ecuConfiguration.GetModuleConfigurationValues(false))
             {
-                Console.WriteLine(container.DefinitionReference);
+                PrintValues("active", (EcucModuleConfigurationValues)module);
+                foreach (var inactive in module.InactiveModuleConfigurations)
+                {
+                    PrintValues("inactive", (EcucModuleConfigurationValues)inactive);
+                }
+            }
+        }
+
+        /// <summary>The host's part of a conversion (see Perform); returns the ECU configuration the conversion ran in.</summary>
+        private static torneTec.SystemDesk.DomainModel.EntityFoundation.Core.IEcuConfiguration PerformConversion(string work, string scriptFile, string sourceDefinitionFile, string sourceDefinition, IEcucModuleDef targetDefinition,
+            System.Collections.Generic.IEnumerable<string> values, out torneTec.SystemDesk.DomainModel.AUTOSAR.ECUCDescriptionTemplate.IEcucModuleConfigurationValues converted)
+        {
+            StartHostServices(work, null);
+            OpenProject(Path.Combine(work, "Example.sdp"));
+            var project = torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager.ActiveProject;
+            var ecuConfiguration = project.EcuConfigurations.AddNew();
+            ecuConfiguration.Name.Set("EcuConfiguration");
+            var collection = torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EcuSystemGenerator.GetOrCreateEcucValueCollection(ecuConfiguration, null);
+
+            var source = (EcucModuleConfigurationValues)collection.OwningPackage.Elements.AddNewEcucModuleConfigurationValues();
+            source.ShortName = Path.GetFileName(sourceDefinition);
+            source.DefinitionRef.Set(sourceDefinition, "ECUC-MODULE-DEF");
+            source.DefinitionFilename.Set(sourceDefinitionFile);
+            FillValues(source, sourceDefinition, values);
+            collection.EcucValues.AddNew().EcucModuleConfigurationValuesRef.Set(source);
+            var target = (EcucModuleConfigurationValues)collection.OwningPackage.Elements.AddNewEcucModuleConfigurationValues();
+            target.ShortName = "inactive_" + targetDefinition.ShortName.Value;
+            target.DefinitionRef.Set(targetDefinition);
+            source.InactiveModuleConfigurations.Add(target);
+
+            // The host is a WPF application: where the runtime has none (Mono), the stand-in of PresentationFramework
+            // answers for the WPF type the part's context-menu member names, which Mono resolves when it loads the part.
+            Part037.UseWpfStandIns("PresentationFramework");
+            var conversion = NewModuleConversion();
+            conversion.Source = source;
+            conversion.Target = new torneTec.SystemDesk.Components.ModuleConverter.ExistingTarget(target);
+            conversion.ConversionFile = scriptFile;
+            conversion.ThrowOnConvertError = true;
+            converted = conversion.Convert();
+            return ecuConfiguration;
+        }
+
+        /// <summary>
+        /// The module converter part as the component creates it, and a new conversion from it. A method of its own:
+        /// Mono loads the part when it compiles the method that creates it, which must come after the WPF stand-in
+        /// answers.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static ModuleConversion NewModuleConversion() => (ModuleConversion)new ModuleConverterPart().GetNewModuleConversion();
+
+        private static void PrintValues(string state, EcucModuleConfigurationValues module)
+        {
+            Console.WriteLine(state + " " + ((torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)module).AUTOSARPathName + " (" + module.DefinitionReference + ")");
+            foreach (var container in module.GetTypeFromSubtree<EcucContainerValue>())
+            {
+                var admin = ((torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)container).AdminData.Value;
+                Console.WriteLine("  " + container.DefinitionReference + (admin == null ? "" : " [" + string.Join(", ", admin.Sdgs.Select(g => g.Gid.Value)) + "]"));
                 foreach (var parameter in container.ParameterValues.Elements.Cast<EcucDefinedObject>())
                 {
-                    Console.WriteLine("  " + parameter.DefinitionReference + " = " + ((parameter as EcucTextualParamValue)?.Value ?? (parameter as EcucNumericalParamValue)?.Value?.MixedContent.ConcateToString()));
+                    Console.WriteLine("    " + parameter.DefinitionReference + " = " + ((parameter as EcucTextualParamValue)?.Value ?? (parameter as EcucNumericalParamValue)?.Value?.MixedContent.ConcateToString()));
                 }
             }
         }
@@ -177,6 +235,49 @@ namespace torneTec.Examples
             return 0;
         }
 
+        /// <summary>
+        /// The preference page of parameter definitions (J6): the definition files the automatic assignment of module
+        /// definitions looks in besides the installation's, kept in the user's list in the program-data folder (the
+        /// work folder here; the list given is copied there). The page's view model, driven as its control drives it
+        /// for the preference dialog, loads the list and shows the modules of each file, takes the file given off the
+        /// list when asked and applies (saves the list). Prints the files and the saved list.
+        /// </summary>
+        private static int ParamDefs(string[] args)
+        {
+            var installation = Path.GetFullPath(args[1]);
+            var list = StartParamDefs(installation, Path.GetFullPath(args[3]), Path.GetFullPath(args[2]));
+
+            var page = new torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences.ModuleParamDefPreferencesViewModel();
+            bool modified = false;
+            page.PreferencesModified += value => modified = value;
+            page.Initialize();
+            foreach (var file in page.ParameterDefinitionFiles)
+            {
+                Console.WriteLine(file.DefinitionFileName + ": " + string.Join(", ", file.ModuleDefinitions));
+            }
+            if (args.Length > 4)
+            {
+                page.SelectedDefinitionFile = page.ParameterDefinitionFiles.First(f => f.DefinitionFileName == args[4]);
+                page.RemoveDefinitionsCommand.Execute(new System.Collections.Generic.List<object> { page.SelectedDefinitionFile });
+            }
+            Console.WriteLine("modified: " + modified + ", can apply: " + page.CanApply());
+            page.Apply();
+            Console.WriteLine("--- " + list);
+            Console.WriteLine(File.ReadAllText(list));
+            return 0;
+        }
+
+        /// <summary>The host's services for the preference page: the installation's folders, the user's program data in the work folder holding the list given; returns the list's place there.</summary>
+        public static string StartParamDefs(string installation, string work, string userList)
+        {
+            StartHostServices(installation, null);
+            ServiceProvider.RegisterService<IEnvironmentManager>(new Folders(installation, null, work));
+            Directory.CreateDirectory(work);
+            var list = Path.Combine(work, "ModuleDefinitionAutoAssignment.xml");
+            File.Copy(userList, list, true);
+            return list;
+        }
+
         /// <summary>Opens a project of the file in the host's project manager (StartHostServices first).</summary>
         public static void OpenProject(string file)
         {
@@ -210,6 +311,13 @@ namespace torneTec.Examples
         public static EcucModuleConfigurationValues ModuleValues(string path, string definitionReference, System.Collections.Generic.IEnumerable<string> values)
         {
             var source = NewModuleConfiguration(path, definitionReference, null);
+            FillValues(source, definitionReference, values);
+            return source;
+        }
+
+        /// <summary>Adds the values given as Container/Parameter=value to the module configuration.</summary>
+        public static void FillValues(EcucModuleConfigurationValues source, string definitionReference, System.Collections.Generic.IEnumerable<string> values)
+        {
             foreach (var value in values)
             {
                 int equals = value.IndexOf('=');
@@ -242,7 +350,6 @@ namespace torneTec.Examples
                     ((EcucDefinedObject)textual).SetDefinitionRefByPath(definition + "/" + names.Last(), null);
                 }
             }
-            return source;
         }
 
         /// <summary>The host's start of the ECU configuration manager part: its services, then the part as the component creates and publishes it.</summary>
@@ -279,20 +386,22 @@ namespace torneTec.Examples
             return EcucDefinitionReader.Load(definitionFile).FirstOrDefault(m => m.AUTOSARPathName == modulePath);
         }
 
-        /// <summary>The application's folders as the host gives them: all under the work folder.</summary>
+        /// <summary>The application's folders as the host gives them: all under the work folder (the program data elsewhere when given).</summary>
         private sealed class Folders : IEnvironmentManager
         {
             private readonly string bswDefinitions;
+            private readonly string programData;
 
-            public Folders(string root, string bswDefinitions)
+            public Folders(string root, string bswDefinitions, string programData = null)
             {
                 ApplicationRoot = root;
                 this.bswDefinitions = bswDefinitions;
+                this.programData = programData;
             }
 
             public string ApplicationRoot { get; }
 
-            public string ApplicationProgramData => ApplicationRoot;
+            public string ApplicationProgramData => programData ?? ApplicationRoot;
 
             public string ApplicationLocalTempPath => Path.Combine(ApplicationRoot, "Temp");
 
@@ -345,6 +454,19 @@ namespace torneTec.Examples
             }
         }
 
+        /// <summary>The host's properties view: nothing is shown here, so clearing it for a while leaves nothing to restore.</summary>
+        private sealed class PropertiesViewOfHost : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView
+        {
+            public IDisposable ClearPropertiesViewTemporarily() => new Cleared();
+
+            private sealed class Cleared : IDisposable
+            {
+                public void Dispose()
+                {
+                }
+            }
+        }
+
         /// <summary>The host's project manager: no project open until the example opens one.</summary>
         private sealed class ProjectManager : torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IProjectManager
         {
@@ -359,7 +481,7 @@ namespace torneTec.Examples
 
             public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IAdditionalSettings AdditionalSettings => null;
 
-            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView PropertiesView => null;
+            public torneTec.SystemDesk.Components.ProjectManager.ExportedTypes.IPropertiesView PropertiesView { get; } = new PropertiesViewOfHost();
 
             public torneTec.SystemDesk.DomainModel.EntityFoundation.IProject New(string path, bool temporary) => throw new NotSupportedException("The example opens no projects.");
 
