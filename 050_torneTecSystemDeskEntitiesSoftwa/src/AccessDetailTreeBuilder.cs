@@ -487,7 +487,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="portNode">PortNode which should be extended with hierarchical treeview for interface</param>
         /// <param name="modeSender">Mode switch interface object</param>
         /// <param name="dataAccessDetails">access details which are currently linked in the processed runnable</param>
-        private void AddModeSenderInterfaces(TreeNode portNode, ModeSwitchInterfacePart modeSender, IEntityList<ModeDeclarationGroupAccessDetail> dataAccessDetails)
+        private void AddModeSenderInterfaces(TreeNode portNode, ModeSwitchInterfacePart modeSender, System.Collections.Generic.IList<ModeDeclarationGroupAccessDetail> dataAccessDetails)
         {
             // Terminate if modeSender is null or does not provide its interface 
             if (null != modeSender && modeSender.InterfaceMode == InterfaceClass.ProvidedInterface)
@@ -685,7 +685,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         /// <param name="calibrationIntarface">Calibration interface object</param>
         /// <param name="calibrationAccessDetails">access details which are currently linked in the processed runnable</param>
-        private TreeNode AddCalibrationInterfaces(CalibrationInterfacePart calibrationIntarface, IEntityList<CalibrationAccessDetail> calibrationAccessDetails)
+        private TreeNode AddCalibrationInterfaces(CalibrationInterfacePart calibrationIntarface, System.Collections.Generic.IList<CalibrationAccessDetail> calibrationAccessDetails)
         {
             // Terminate if calibrationIntarface is null
             if (null == calibrationIntarface)
@@ -725,7 +725,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         /// <param name="calibrationInterface">Calibration interface object</param>
         /// <param name="calibrationAccessDetails">access details which are currently linked in the processed runnable</param>
-        private TreeNode AddCalibrationElements(CalibrationInterfacePart calibrationInterface, IEntityList<CalibrationAccessDetail> calibrationAccessDetails)
+        private TreeNode AddCalibrationElements(CalibrationInterfacePart calibrationInterface, System.Collections.Generic.IList<CalibrationAccessDetail> calibrationAccessDetails)
         {
             TreeNode crtInterface = new TreeNode();
 
@@ -782,7 +782,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="dataAccessDetails">The collection of ModeDeclarationGroupAccessDetail</param>
         /// <param name="interfaceElementContainer">The corresponding containter of element and interfacepart</param>
         /// <returns>Returns the ModeDeclarationGroupAccessDetail</returns>
-        private ModeDeclarationGroupAccessDetail IsAccessDetailContained(IEntityList<ModeDeclarationGroupAccessDetail> dataAccessDetails, InterfaceElementContainer<BaseElement, InterfacePart> interfaceElementContainer)
+        private ModeDeclarationGroupAccessDetail IsAccessDetailContained(System.Collections.Generic.IList<ModeDeclarationGroupAccessDetail> dataAccessDetails, InterfaceElementContainer<BaseElement, InterfacePart> interfaceElementContainer)
         {
             // Iterate all access details because of the list can't be searched by id be id wouldn't unique over the different AccessDetail instances
             foreach (ModeDeclarationGroupAccessDetail accessDetail in dataAccessDetails)
@@ -870,7 +870,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="calibrationAccessDetails">The collection of CalibrationAccessDetail</param>
         /// <param name="interfaceElementContainer">The corresponding containter of element and interfacepart</param>
         /// <returns>Returns the CalibrationAccessDetail</returns>
-        private CalibrationAccessDetail IsAccessDetailContained(IEntityList<CalibrationAccessDetail> calibrationAccessDetails, InterfaceElementContainer<BaseElement, InterfacePart> interfaceElementContainer)
+        private CalibrationAccessDetail IsAccessDetailContained(System.Collections.Generic.IList<CalibrationAccessDetail> calibrationAccessDetails, InterfaceElementContainer<BaseElement, InterfacePart> interfaceElementContainer)
         {
             // Iterate all access details because of the list can't be searched by id be id wouldn't unique over the different AccessDetail instances
             foreach (CalibrationAccessDetail accessDetail in calibrationAccessDetails)

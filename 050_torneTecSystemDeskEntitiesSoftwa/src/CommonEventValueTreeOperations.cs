@@ -330,7 +330,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="interfaceNode">the interface</param>
         /// <param name="iEntityList">the entity list to get the data elements from</param>
         /// <param name="treeview">the treeview to add images to</param>
-        private static void AddListNodes(TreeNode interfaceNode, IEntityList<DataElementValue> iEntityList, TreeViewControl treeview)
+        private static void AddListNodes(TreeNode interfaceNode, IEnumerable<DataElementValue> iEntityList, TreeViewControl treeview)
         {
             foreach (DataElementValue value in iEntityList)
             {
@@ -343,7 +343,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="interfaceNode">the interface</param>
         /// <param name="iEntityList">the entity list to get the event messages from</param>
         /// <param name="treeview">the treeview to add images to</param>
-        private static void AddListNodes(TreeNode interfaceNode, IEntityList<EventMessageValue> iEntityList, TreeViewControl treeview)
+        private static void AddListNodes(TreeNode interfaceNode, IEnumerable<EventMessageValue> iEntityList, TreeViewControl treeview)
         {
             foreach (EventMessageValue value in iEntityList)
             {
@@ -409,7 +409,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             treeview.Nodes.Add(portNode);
         }
 
-        private static void AddOperations(TreeNode node, IEntityList<OperationValue> operationList, ImageList imageList)
+        private static void AddOperations(TreeNode node, IEnumerable<OperationValue> operationList, ImageList imageList)
         {
             int index;
             ThreeStateTreeNode treeNode;

@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             root.Nodes.Add(portNode);
         }
 
-        private void AddNodesForList(TreeNode interfaceNode, EntityFoundation.Collections.IEntityList<EventMessageValue> iEntityList)
+        private void AddNodesForList(TreeNode interfaceNode, IEnumerable<EventMessageValue> iEntityList)
         {
             foreach (EventMessageValue value in iEntityList)
             {
@@ -76,7 +76,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
         }
 
-        private void AddNodesForList(TreeNode interfaceNode, EntityFoundation.Collections.IEntityList<DataElementValue> iEntityList)
+        private void AddNodesForList(TreeNode interfaceNode, IEnumerable<DataElementValue> iEntityList)
         {
             foreach (DataElementValue value in iEntityList)
             {

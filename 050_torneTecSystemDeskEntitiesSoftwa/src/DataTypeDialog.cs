@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;

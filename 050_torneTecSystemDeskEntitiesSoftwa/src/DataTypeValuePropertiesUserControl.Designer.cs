@@ -19,6 +19,7 @@ using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Core;
 
 using System.Windows.Forms;
 using System.ComponentModel;

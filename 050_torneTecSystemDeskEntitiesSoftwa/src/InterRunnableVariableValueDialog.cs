@@ -7,6 +7,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
    using System.Windows.Forms;
 
    using torneTec.SystemDesk.Components;
+   using torneTec.SystemDesk.Components.Pool;
    using torneTec.SystemDesk.Core;
    using torneTec.SystemDesk.DialogFoundation.DialogBase;
    using torneTec.SystemDesk.DialogFoundation.DialogUtilities;

@@ -10,6 +10,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -136,7 +136,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     foreach (RteEvent rteEvent in origElement.RteEvents)
                     {
                         prefetchEntries.AddRange(rteEvent.DisabledModes);
-                        foreach (DependentOnModeIRef modeRef in rteEvent.DisabledModes)
+                        foreach (DependentOnModeIRef modeRef in rteEvent.DisabledModes.AliveTargets)
                         {
                             prefetchEntries.Add(modeRef.ModeDeclaration);
                         }
@@ -543,7 +543,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 // New service needs always start as the NvData kind. Any other kind has to be set
                 // in the sub-dialog.
-                ServiceNeed serviceNeed = this.editableEntity.AddNewServiceNeed(ServiceNeedKind.NvData);
+                ServiceNeed serviceNeed = this.editableEntity.AddNewServiceNeed(ServiceNeedKind.SwcNvBlockNeed);
                 if (serviceNeed != null)
                 {
                     this.ShowSubDialog(serviceNeed);
@@ -927,7 +927,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             foreach (PortElement port in list)
             {
                 PortArgumentList temp = entityCopy.AddNewPortArgumentList();
-                temp.InterfacePart = port.InterfacePart;
+                temp.InterfacePart = port.InterfacePart as SoftwareSystems.Interface.ClientServerInterfacePart;
             }
         }
 
@@ -1010,7 +1010,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     break;
                 case SelectRteEventTypeDialog.EventTypes.ModeSwitch:
                     //these properties must be set later, they are not nullable but at least one should be filled
-                    createdEventBase = new ModeSwitchEvent(null, null, null, internalBehaviour);
+                    createdEventBase = new ModeSwitchEvent(null, null, internalBehaviour);
                     break;
                 case SelectRteEventTypeDialog.EventTypes.ModeSwitchedAckEvent:
                     //Modegroup accessdetails must be set later, necessary but not nullable

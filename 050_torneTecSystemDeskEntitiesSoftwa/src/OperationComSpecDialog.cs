@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         private torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement IterateToOperation(ClientServerInterfacePart interfaceCopy, Operation dataElement)
         {
-            ClientServerInterfaceType csType = ((torneTec.SystemDesk.Entities.EntityFoundation.TypedElements.PartElement)interfaceCopy).TypeElement as ClientServerInterfaceType;
+            ClientServerInterfaceType csType = interfaceCopy.TypeElement as ClientServerInterfaceType;
 
             if (csType != null)
             {

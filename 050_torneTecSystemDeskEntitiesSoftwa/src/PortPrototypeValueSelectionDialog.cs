@@ -104,7 +104,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
         }
 
-        private void AddPorts(TreeNode root, IEntityList<PortValue> assemblyPorts)
+        private void AddPorts(TreeNode root, System.Collections.Generic.IEnumerable<PortValue> assemblyPorts)
         {
             foreach (PortValue port in assemblyPorts)
             {

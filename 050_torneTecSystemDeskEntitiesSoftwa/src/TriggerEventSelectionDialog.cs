@@ -340,7 +340,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                 rteEventNode.Text = rteEvent.Name;
                 // Trigger mode: free events or events on this runnable, but not ones already used
                 // by a wait point. Wait point mode: only events not bound to any runnable.
-                if (rteEvent.Runnable == null || (rteEvent.Runnable == this.runnable && selectedEventFilter != SelectedEventFilter.WaitPointEvents))
+                if (rteEvent.RunnableTarget == null || (rteEvent.RunnableTarget == this.runnable && selectedEventFilter != SelectedEventFilter.WaitPointEvents))
                 {
                     if (selectedEventFilter != SelectedEventFilter.WaitPointEvents)
                     {

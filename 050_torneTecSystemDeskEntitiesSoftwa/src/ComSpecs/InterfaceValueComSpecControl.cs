@@ -759,13 +759,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
             OperationValue operation = element as OperationValue;
             if (operation != null)
             {
-                return operation.ProvidedComSpec != null;
+                return operation.IsProvidedComSpecAvailable;
             }
 
             ModeDeclarationGroupValue modeDeclarationGroup = element as ModeDeclarationGroupValue;
             if (modeDeclarationGroup != null)
             {
-                return modeDeclarationGroup.ProvidedComSpec != null;
+                return modeDeclarationGroup.IsProvidedComSpecAvailable;
             }
 
             CalibrationElementValue calibrationElement = element as CalibrationElementValue;

@@ -8,10 +8,22 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return EditableEntity.EntityType?.Name ?? string.Empty; }
         }
 
-        /// <summary>The entity's InterfaceElements.</summary>
-        public global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.INamedUnionEntityList<global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart> InterfaceElements
+        /// <summary>The entity's InterfaceElements (its mode declaration group parts), each in its binding wrapper.</summary>
+        public global::System.Collections.Generic.IList<ModeDeclarationGroupPartEntityWrapper> InterfaceElements
         {
-            get { return EditableEntity.InterfaceElements; }
+            get
+            {
+                global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper> wrappers = new global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper>();
+                foreach (global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart element in EditableEntity.InterfaceElements)
+                {
+                    global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart groupPart = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart;
+                    if (groupPart != null)
+                    {
+                        wrappers.Add(new ModeDeclarationGroupPartEntityWrapper(groupPart));
+                    }
+                }
+                return wrappers;
+            }
         }
     }
 }

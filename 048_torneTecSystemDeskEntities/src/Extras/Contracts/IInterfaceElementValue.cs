@@ -6,7 +6,7 @@ using torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 {
     /// <summary>An interface element of a port's interface value (data element, operation, calibration element ...).</summary>
-    public interface IInterfaceElementValue : INamedEntity, IBaseElement
+    public partial interface IInterfaceElementValue : INamedEntity, IBaseElement
     {
         HierarchicallyEntity Owner { get; }
 
