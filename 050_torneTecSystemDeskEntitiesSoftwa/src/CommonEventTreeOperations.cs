@@ -565,7 +565,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 return;
             }
 
-            InitTree(treeView, wrapper.EditableEntity.Owner as InternalBehaviourEntity, wrapper.EditableEntity.ModeDeclarationGroup, wrapper.EditableEntity.Mode, wrapper.EditableEntity.ModeSwitchInterface);
+            InitTree(treeView, wrapper.EditableEntity.Owner as InternalBehaviourEntity, wrapper.EditableEntity.ModeDeclarationGroup, wrapper.EditableEntity.ModeTarget, wrapper.EditableEntity.ModeSwitchInterface);
         }
 
         /// <summary>

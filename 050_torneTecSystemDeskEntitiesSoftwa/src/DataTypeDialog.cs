@@ -292,8 +292,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             if (e.PropertyName == "ArrayWidth")
             {
-                dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = string.IsNullOrEmpty(this.editableEntity.ArrayWidth) && editableEntity.BaseType != BaseTypeEnum.INT64 && editableEntity.BaseType != BaseTypeEnum.UINT64;
-                dataTypeSimpleProperties.textAutosarArrayType.Enabled = !string.IsNullOrEmpty(this.editableEntity.ArrayWidth);
+                dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = this.editableEntity.ArrayWidth == null && editableEntity.BaseType != BaseTypeEnum.INT64 && editableEntity.BaseType != BaseTypeEnum.UINT64;
+                dataTypeSimpleProperties.textAutosarArrayType.Enabled = this.editableEntity.ArrayWidth != null;
 
                 // When the array width is empty the element type box is cleared, so a stale
                 // element type is not written back through its binding.
@@ -331,10 +331,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.dataTypeSimpleProperties.textButtonScaling.Enabled = status.ScalingAllowed;
             // Array width is allowed only while the invalid value is empty, and the invalid value
             // only while the array width is empty.
-            this.dataTypeSimpleProperties.numericUIntArrayWidth.Enabled = status.ArrayWidthAllowed && string.IsNullOrEmpty(editableEntity.InvalidValue);
+            this.dataTypeSimpleProperties.numericUIntArrayWidth.Enabled = status.ArrayWidthAllowed && editableEntity.InvalidValue == null;
             this.dataTypeSimpleProperties.numericFloatMinValue.Enabled = status.MinValueAllowed;
             this.dataTypeSimpleProperties.numericFloatMaxValue.Enabled = status.MaxValueAllowed;
-            this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = status.InvalidValueAllowed && string.IsNullOrEmpty(editableEntity.ArrayWidth);
+            this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = status.InvalidValueAllowed && editableEntity.ArrayWidth == null;
             this.dataTypeSimpleProperties.textAutosarArrayType.Enabled = editableEntity.EditableEntity.IsAutosarArrayElementTypeWriteable;
         }
 

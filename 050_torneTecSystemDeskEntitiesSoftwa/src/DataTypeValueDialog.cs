@@ -370,10 +370,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // Array width and invalid value exclude each other: each control is enabled only while
             // the other value is empty. For example, with ArrayWidth "4" the invalid value box is
             // disabled, and with InvalidValue "0" the array width box is disabled.
-            this.dataTypeSimpleProperties.numericUIntArrayWidth.Enabled = status.ArrayWidthAllowed && string.IsNullOrEmpty(this.editableEntity.InvalidValue);
+            this.dataTypeSimpleProperties.numericUIntArrayWidth.Enabled = status.ArrayWidthAllowed && this.editableEntity.InvalidValue == null;
             this.dataTypeSimpleProperties.numericFloatMinValue.Enabled = status.MinValueAllowed;
             this.dataTypeSimpleProperties.numericFloatMaxValue.Enabled = status.MaxValueAllowed;
-            this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = status.InvalidValueAllowed && string.IsNullOrEmpty(this.editableEntity.ArrayWidth);
+            this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = status.InvalidValueAllowed && this.editableEntity.ArrayWidth == null;
             this.dataTypeSimpleProperties.textAutosarArrayType.Enabled = this.editableEntity.EditableEntity.CheckIsAutosarArrayElementTypeWriteable();
         }
 
@@ -698,7 +698,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 // Bitfield and boolean types never allow an invalid value, and a non-empty array
                 // width disables it as well.
-                this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = string.IsNullOrEmpty(this.editableEntity.ArrayWidth)
+                this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = this.editableEntity.ArrayWidth == null
                     && this.editableEntity.BaseType != BaseTypeEnum.BITFIELD
                     && this.editableEntity.BaseType != BaseTypeEnum.BOOLEAN;
 
@@ -706,7 +706,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                 // The array element type is only meaningful for arrays, so it is enabled only
                 // while ArrayWidth has a value.
-                this.dataTypeSimpleProperties.textAutosarArrayType.Enabled = !String.IsNullOrEmpty(this.editableEntity.ArrayWidth);
+                this.dataTypeSimpleProperties.textAutosarArrayType.Enabled = this.editableEntity.ArrayWidth != null;
                 this.dataTypeSimpleProperties.textAutosarArrayType.ReadOnly = this.dataTypeSimpleProperties.textAutosarArrayType.Enabled && this.editableEntity.EditableEntity.CheckIsSynchronizedPropertyWritable() ? false : true;
                 // When the array width is cleared and the synchronized properties are writeable,
                 // the element type text is cleared too, so no stale type remains for a non-array.

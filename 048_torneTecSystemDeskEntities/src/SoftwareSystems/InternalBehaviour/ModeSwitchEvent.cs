@@ -12,26 +12,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     
     [SerializableAttribute()]
-    public class ModeSwitchEvent : RteEvent {
+    public partial class ModeSwitchEvent : RteEvent {
 
-        /// <summary>
-        /// The mode declaration group that holds the event's mode, or null without a mode.
-        /// </summary>
-        internal torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity ModeDeclarationGroup
-        {
-            get { return this.ModeTarget == null ? null : this.ModeTarget.Owner; }
-        }
-
-        /// <summary>
-        /// The mode switch interface (part) that holds the event's mode declaration group, or null
-        /// without a mode.
-        /// </summary>
-        internal torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity ModeSwitchInterface
-        {
-            get { return this.ModeDeclarationGroup == null ? null : this.ModeDeclarationGroup.Owner; }
-        }
-
-        
         private const string ActivationPropertyName = "ActivationGui";
         
         private const string ModePropertyName = "ModeGui";
