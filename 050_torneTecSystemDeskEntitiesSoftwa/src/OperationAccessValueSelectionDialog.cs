@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                 {
                     dialogManager.ShowDialog(selectedNodeElement.Element);
                     
-                    SelectedNode.Text = selectedNodeElement.Element.Name;
+                    SelectedNode.Text = ((INamedEntity)selectedNodeElement.Element).Name;
                 }
             }
         }
