@@ -2,7 +2,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class AsynchronousServerCallReturnEventEntityWrapper
     {
-<<<<<<< HEAD
         /// <summary>The operation access (server call point) the event waits on; null when none is set or it is gone.</summary>
         public global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.OperationAccessDetail ServerCallPoint
         {
@@ -18,13 +17,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 
                 HandleErrorProvider(allowed, "ServerCallPoint");
             }
-=======
-        /// <summary>The target of the entity's ServerCallPoint reference; setting it points the reference at the given access.</summary>
-        public global::torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.OperationAccessDetail ServerCallPoint
-        {
-            get { return EditableEntity.ServerCallPointTarget; }
-            set { EditableEntity.ServerCallPoint.Update(value); }
->>>>>>> dlgE
         }
     }
 }
