@@ -5,6 +5,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     {
         Undefined,
         Array,
+        Value,
     }
 
     /// <summary>How a calibration tool may access a parameter.</summary>

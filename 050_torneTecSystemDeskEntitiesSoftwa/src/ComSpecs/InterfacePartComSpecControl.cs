@@ -566,7 +566,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
                     }
                     else if (wrapper is OperationServerEntityWrapper)
                     {
-                        ((OperationEntityWrapper)wrapper).IsComSpecAvailable = e.Node.Checked;
+                        ((OperationServerEntityWrapper)wrapper).IsComSpecAvailable = e.Node.Checked;
                         if (e.Node == this.filteredTreeControl.SelectedNode)
                         {
                             this.eventMessageReceiverControl.ResetBindings();
