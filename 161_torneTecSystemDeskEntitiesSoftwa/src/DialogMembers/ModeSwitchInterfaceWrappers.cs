@@ -115,34 +115,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
     {
         public ModeDeclarationGroupPart GetElementAt(int index)
         {
-            return WrapperLists.ItemIn<ModeDeclarationGroupPart>(EditableEntity.InterfaceElements, index);
+            ModeDeclarationGroupPartEntityWrapper row = WrapperLists.ItemAt(InterfaceElements, index);
+            return row == null ? null : row.EditableEntity;
         }
     }
 
     public partial class SenderReceiverInterfacePartEntityWrapper
     {
-        /// <summary>
-        /// The data element or event message of the port's interface type that the grid row (an element part of
-        /// the port) stands for, found by its name; null when the type holds none of that name.
-        /// </summary>
+        /// <summary>The data element or event message of the port's interface type at the grid row.</summary>
         public DataInterfaceElement GetElementAt(int index)
         {
-            InterfaceElementPart part = WrapperLists.ItemIn<InterfaceElementPart>(EditableEntity.InterfaceElements, index);
-            SenderReceiverInterfaceType type = EditableEntity.SenderReceiverEntityType;
-            if (part == null || type == null)
-            {
-                return null;
-            }
-
-            foreach (DataInterfaceElement element in type.OwnedDataInterfaceElements)
-            {
-                if (element.Name == part.Name)
-                {
-                    return element;
-                }
-            }
-
-            return null;
+            DataInterfaceElementPartEntityWrapper row = WrapperLists.ItemAt(InterfaceElements, index);
+            return row == null ? null : row.EditableEntity;
         }
     }
 }

@@ -9,9 +9,44 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         }
 
         /// <summary>The entity's InterfaceElements.</summary>
-        public global::torneTec.SystemDesk.Entities.EntityFoundation.Collections.INamedUnionEntityList<global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart> InterfaceElements
+        private readonly global::System.Collections.Generic.List<DataInterfaceElementPartEntityWrapper> interfaceElements = new global::System.Collections.Generic.List<DataInterfaceElementPartEntityWrapper>();
+
+        /// <summary>
+        /// The data elements and event messages of the port's interface type as rows of the port: sender rows for a
+        /// provided port, receiver rows for a required one. The list keeps its instance and is rebuilt on each read.
+        /// </summary>
+        public global::System.Collections.Generic.List<DataInterfaceElementPartEntityWrapper> InterfaceElements
         {
-            get { return EditableEntity.InterfaceElements; }
+            get
+            {
+                interfaceElements.Clear();
+                global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfaceType type = EditableEntity.SenderReceiverEntityType;
+                if (type == null)
+                {
+                    return interfaceElements;
+                }
+
+                bool provided = EditableEntity.InterfaceMode == global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfaceClass.Provided;
+                foreach (global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataInterfaceElement element in type.OwnedDataInterfaceElements)
+                {
+                    global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElement dataElement = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElement;
+                    global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.EventMessage eventMessage = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.EventMessage;
+                    if (dataElement != null)
+                    {
+                        interfaceElements.Add(provided
+                            ? (DataInterfaceElementPartEntityWrapper)new DataElementSenderPartEntityWrapper(dataElement, EditableEntity)
+                            : new DataElementReceiverPartEntityWrapper(dataElement, EditableEntity));
+                    }
+                    else if (eventMessage != null)
+                    {
+                        interfaceElements.Add(provided
+                            ? (DataInterfaceElementPartEntityWrapper)new EventMessageSenderPartEntityWrapper(eventMessage, EditableEntity)
+                            : new EventMessageReceiverPartEntityWrapper(eventMessage, EditableEntity));
+                    }
+                }
+
+                return interfaceElements;
+            }
         }
     }
 }
