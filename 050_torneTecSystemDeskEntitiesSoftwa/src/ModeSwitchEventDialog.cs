@@ -97,7 +97,7 @@ public class ModeSwitchEventDialog : RteEvents.RteEventBaseDialog
       }
 
       CommonEventTreeOperations.InitTree(treeViewSelection, editableEntity);
-       LoadModeDisablingTree(((BaseEntityWrapper<ModeSwitchEvent>)editableEntity).EditableEntity);
+       LoadModeDisablingTree(editableEntity.EditableEntity);
       // After both trees load, stored selections are checked in the new nodes.
       CheckNodesAfterLoad();
     }

@@ -342,6 +342,38 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             OnPropertyChanged("Operations");
         }
 
+        /// <summary>
+        /// Makes the selected calibration elements (seen through their calibration ports) and calibration parameters
+        /// of the behaviour the runnable's calibration accesses.
+        /// </summary>
+        public void SetCalibrationAccesses(List<InterfaceElementContainer<BaseElement, InterfacePart>> elements)
+        {
+            foreach (CalibrationAccessDetail detail in new List<CalibrationAccessDetail>(EditableEntity.CalibrationAccess))
+            {
+                if (detail.CheckDelete())
+                {
+                    detail.Delete();
+                }
+            }
+
+            foreach (InterfaceElementContainer<BaseElement, InterfacePart> container in elements)
+            {
+                CalibrationElement calibrationElement = container.Element as CalibrationElement;
+                CalibrationInterfacePart port = container.InterfacePart as CalibrationInterfacePart;
+                CalMeas.IBCalibrationParameter parameter = container.Element as CalMeas.IBCalibrationParameter;
+                if (calibrationElement != null && port != null)
+                {
+                    PortCalibrationAccessDetail.CreateNew(EditableEntity).TrySetAssociatedCalibrationParameter(port, calibrationElement);
+                }
+                else if (parameter != null)
+                {
+                    IBCalibrationAccessDetail.CreateNew(EditableEntity).TrySetAssociatedCalibrationParameter(parameter);
+                }
+            }
+
+            OnPropertyChanged("CalibrationAccessList");
+        }
+
         /// <summary>Adds a mode switch access (queue length 1) for each selected mode declaration group of a port that has none yet.</summary>
         public void SetSetModeDeclarationAccessDetails(List<InterfaceElementContainer<BaseElement, InterfacePart>> elements)
         {
