@@ -3,12 +3,12 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>
-    /// What the scaling dialog edits on a scaling, whether a library scaling type or a scaling value: its
+    /// What the scaling dialog edits on a scaling, whether a library scaling (ScalingElement) or a scaling value: its
     /// conversions in both directions and its unit. Exactly one of ScalingTypeObject and ScalingValueObject is set.
     /// </summary>
     public interface IScalingEntityWrapper
     {
-        ScalingType ScalingTypeObject { get; }
+        ScalingElement ScalingTypeObject { get; }
 
         ScalingValue ScalingValueObject { get; }
 

@@ -2,20 +2,20 @@ using torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
-    /// <summary>Binding wrapper over ScalingType for its property dialog.</summary>
-    public partial class ScalingTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType>, IScalingEntityWrapper
+    /// <summary>Binding wrapper over a library scaling (ScalingElement, the element the scaling dialog opens for) for its property dialog.</summary>
+    public partial class ScalingTypeEntityWrapper : BaseEntityWrapper<global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingElement>, IScalingEntityWrapper
     {
-        public ScalingTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType entity)
+        public ScalingTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingElement entity)
             : base(entity)
         {
         }
 
-        public static implicit operator ScalingTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType entity)
+        public static implicit operator ScalingTypeEntityWrapper(global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingElement entity)
         {
             return entity == null ? null : new ScalingTypeEntityWrapper(entity);
         }
     
-        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType ScalingTypeObject
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingElement ScalingTypeObject
         {
             get { return EditableEntity; }
         }

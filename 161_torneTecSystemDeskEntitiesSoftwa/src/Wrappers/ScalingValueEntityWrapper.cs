@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             return entity == null ? null : new ScalingValueEntityWrapper(entity);
         }
     
-        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingType ScalingTypeObject
+        public global::torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.ScalingElement ScalingTypeObject
         {
             get { return null; }
         }
