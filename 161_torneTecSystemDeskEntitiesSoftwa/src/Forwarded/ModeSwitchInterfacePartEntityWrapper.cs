@@ -8,21 +8,29 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return EditableEntity.EntityType?.Name ?? string.Empty; }
         }
 
-        /// <summary>The entity's InterfaceElements (its mode declaration group parts), each in its binding wrapper.</summary>
-        public global::System.Collections.Generic.IList<ModeDeclarationGroupPartEntityWrapper> InterfaceElements
+        /// <summary>The entity's InterfaceElements.</summary>
+        private readonly global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper> interfaceElements = new global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper>();
+
+        /// <summary>
+        /// The mode declaration groups of the port as rows: provided rows (which carry the port for their com spec)
+        /// for a provided port. The list keeps its instance and is rebuilt on each read.
+        /// </summary>
+        public global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper> InterfaceElements
         {
             get
             {
-                global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper> wrappers = new global::System.Collections.Generic.List<ModeDeclarationGroupPartEntityWrapper>();
-                foreach (global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.InterfaceElementPart element in EditableEntity.InterfaceElements)
+                interfaceElements.Clear();
+                bool provided = EditableEntity.InterfaceMode == global::torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfaceClass.Provided;
+                foreach (object element in EditableEntity.InterfaceElements)
                 {
-                    global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart groupPart = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart;
-                    if (groupPart != null)
+                    global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart group = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart;
+                    if (group != null)
                     {
-                        wrappers.Add(new ModeDeclarationGroupPartEntityWrapper(groupPart));
+                        interfaceElements.Add(provided ? new ModeDeclarationGroupProvidedPartEntityWrapper(group, EditableEntity) : new ModeDeclarationGroupPartEntityWrapper(group));
                     }
                 }
-                return wrappers;
+
+                return interfaceElements;
             }
         }
     }

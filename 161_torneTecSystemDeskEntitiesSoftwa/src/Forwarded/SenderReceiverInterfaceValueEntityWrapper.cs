@@ -2,30 +2,37 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     public partial class SenderReceiverInterfaceValueEntityWrapper
     {
-        /// <summary>The entity's DataInterfaceElementValues (data elements and event messages), each in the binding wrapper of its kind.</summary>
-        public global::System.Collections.Generic.IList<DataInterfaceElementValueEntityWrapper> DataInterfaceElementValues
+        /// <summary>The entity's DataInterfaceElementValues.</summary>
+        private readonly global::System.Collections.Generic.List<DataInterfaceElementValueEntityWrapper> dataInterfaceElementValues = new global::System.Collections.Generic.List<DataInterfaceElementValueEntityWrapper>();
+
+        /// <summary>
+        /// The data element and event message values as rows: sender rows for provided elements, receiver rows for
+        /// required ones. The list keeps its instance and is rebuilt on each read.
+        /// </summary>
+        public global::System.Collections.Generic.List<DataInterfaceElementValueEntityWrapper> DataInterfaceElementValues
         {
             get
             {
-                global::System.Collections.Generic.List<DataInterfaceElementValueEntityWrapper> wrappers = new global::System.Collections.Generic.List<DataInterfaceElementValueEntityWrapper>();
-                foreach (global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataInterfaceElementValue element in EditableEntity.DataInterfaceElementValues)
+                dataInterfaceElementValues.Clear();
+                foreach (object element in EditableEntity.DataInterfaceElementValues)
                 {
                     global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElementValue dataElement = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataElementValue;
                     global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.EventMessageValue eventMessage = element as global::torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.EventMessageValue;
                     if (dataElement != null)
                     {
-                        wrappers.Add(new DataElementValueEntityWrapper(dataElement));
+                        dataInterfaceElementValues.Add(dataElement.IsProvided
+                            ? (DataInterfaceElementValueEntityWrapper)new DataElementSenderValueEntityWrapper(dataElement)
+                            : new DataElementReceiverValueEntityWrapper(dataElement));
                     }
                     else if (eventMessage != null)
                     {
-                        wrappers.Add(new EventMessageValueEntityWrapper(eventMessage));
-                    }
-                    else
-                    {
-                        wrappers.Add(new DataInterfaceElementValueEntityWrapper(element));
+                        dataInterfaceElementValues.Add(eventMessage.IsProvided
+                            ? (DataInterfaceElementValueEntityWrapper)new EventMessageSenderValueEntityWrapper(eventMessage)
+                            : new EventMessageReceiverValueEntityWrapper(eventMessage));
                     }
                 }
-                return wrappers;
+
+                return dataInterfaceElementValues;
             }
         }
     }
