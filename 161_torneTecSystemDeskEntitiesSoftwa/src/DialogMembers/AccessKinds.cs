@@ -1,18 +1,6 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     /// <summary>
-    /// What a row of a runnable's data access grid accesses: a data element of a port (Data, named variable in the
-    /// value dialogs) or an inter-runnable variable of the behaviour (InterRunnableVariable, named parameter there).
-    /// </summary>
-    public enum DataAccessType
-    {
-        Data,
-        InterRunnableVariable,
-        variable = Data,
-        parameter = InterRunnableVariable
-    }
-
-    /// <summary>
     /// What a row of a runnable's calibration access grid accesses: a calibration element of a port (Data, named
     /// variable in the value dialogs) or a calibration parameter of the behaviour (InternalBehaviour, parameter).
     /// </summary>
