@@ -88,11 +88,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       // The drop-down offers exactly these kinds, in this order. It is bound to
       // BasicSoftwareComponentKind on SelectedItem.
       dropDownKind.AddRange(new object[] {
-        BasicSoftwareComponentKind.BasicSoftware,
-        BasicSoftwareComponentKind.Library,
-        BasicSoftwareComponentKind.Hardware,
-        BasicSoftwareComponentKind.NonVolatileMemoryBlock,
-        BasicSoftwareComponentKind.VariableMemory});
+        BasicSoftwareComponentKind.Application,
+        BasicSoftwareComponentKind.ComplexDeviceDriver,
+        BasicSoftwareComponentKind.EcuAbstraction,
+        BasicSoftwareComponentKind.SensorActuator,
+        BasicSoftwareComponentKind.Service});
 
       gridButtonInternalBehaviour.NewClicked += OnNewInternalBehaviourClicked;
       gridButtonInternalBehaviour.DeleteClicked += OnDeleteInternalBehaviourClicked;

@@ -106,7 +106,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // R-port parts lose the ComSpec tab, and the ComSpec control is then never given the
             // interface part or the groups. Any code that relies on tabPageComSpec being in the
             // tab control must allow for it being absent.
-            if ((editableEntity.EditableEntity as InterfacePart).InterfaceMode == InterfaceClass.R_PORT)
+            if ((editableEntity.EditableEntity as InterfacePart).InterfaceMode == InterfaceClass.Required)
             {
                 tabControlInternal.Controls.Remove(tabPageComSpec);
             }

@@ -82,7 +82,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             
             // Only these two modes can be selected; the drop-down is disabled, so it only shows
             // the bound value.
-            this.dropDownInterfaceMode.AddRange(new object[] { InterfaceClass.VirtualArPort, InterfaceClass.ArPort });
+            this.dropDownInterfaceMode.AddRange(new object[] { InterfaceClass.Provided, InterfaceClass.Required });
             this.dropDownInterfaceMode.Enabled = false;
 
             // Edits on the ComSpec tab enable Apply the same way the General tab fields do.
@@ -151,7 +151,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // Only virtual ports get communication settings. For ArPort the ComSpec tab is removed
             // from the tab control, while tabPageComSpec itself stays referenced by the help
             // handler.
-            if (this.editableEntity.EditableEntity.InterfaceMode == InterfaceClass.ArPort)
+            if (this.editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Required)
             {
                 this.tabControlInternal.Controls.Remove(this.tabPageComSpec);
             }

@@ -113,13 +113,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             BaseTypeEnum[] baseTypes = new BaseTypeEnum[]
 			                                        {
                                                     default(BaseTypeEnum),
-                                                    BaseTypeEnum.UNSIGNED,
-                                                    BaseTypeEnum.SIGNED,
-                                                    BaseTypeEnum.FLOAT,
-                                                    BaseTypeEnum.BOOLEAN,
-                                                    BaseTypeEnum.BITMASK,
-                                                    BaseTypeEnum.ARRAY,
-                                                    BaseTypeEnum.MATRIX
+                                                    BaseTypeEnum.float64,
+                                                    BaseTypeEnum.sint8,
+                                                    BaseTypeEnum.sint16,
+                                                    BaseTypeEnum.sint32,
+                                                    BaseTypeEnum.uint8,
+                                                    BaseTypeEnum.uint16,
+                                                    BaseTypeEnum.uint32
 			                                        };
             // Sorts by enum value, so the list order follows the BaseTypeEnum declaration and not
             // the order of this array. default(BaseTypeEnum) is included so that an unset base

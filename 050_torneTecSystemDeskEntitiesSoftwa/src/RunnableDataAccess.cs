@@ -533,13 +533,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
               dataAccessDetail.SetAssociatedInterfaceElement(port);
               // Ports on a sender interface start with Explicit access and all others with
               // Implicit. The user can change this later in the access column.
-              if (port.OwnerInterfacePart.InterfaceMode == torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfaceClass.ipmSender)
+              if (port.OwnerInterfacePart.InterfaceMode == torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfaceClass.Sender)
               {
-                dataAccessDetail.AccessTypeGui = DataAccessTypeEnum.Explicit;
+                dataAccessDetail.AccessTypeGui = DataAccessTypeEnum.ExplicitWrite;
               }
               else
               {
-                dataAccessDetail.AccessTypeGui = DataAccessTypeEnum.Implicit;
+                dataAccessDetail.AccessTypeGui = DataAccessTypeEnum.ImplicitRead;
               }
               this.wrapDataAccessDetailList.Add(new WrapDataAccessDetail(dataAccessDetail));
               dataAccessDetail.PropertyChanged +=

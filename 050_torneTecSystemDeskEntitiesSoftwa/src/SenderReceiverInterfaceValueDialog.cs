@@ -42,8 +42,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.InitEventHandlers();
             this.dropDownInterfaceMode.AddRange(
                 new object[] { 
-                    InterfaceClass.Data, 
-                    InterfaceClass.Events
+                    InterfaceClass.Sender, 
+                    InterfaceClass.Receiver
                 }
             );
 

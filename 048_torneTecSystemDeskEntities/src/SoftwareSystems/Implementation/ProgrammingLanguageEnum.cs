@@ -16,5 +16,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         /// Language not known.
         /// </summary>
         Unknown,
+        // name the implementation dialog (050) uses
+        CPlusPlus = CPP,
     }
 }
