@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // With copying enabled, the pool opens a working copy, and cancel or apply
                     // later go through that same pool.
                     if(canCopied)
-                        this.entityCopy = this.iPool.OpenDialog((IEntityId)(value as BaseElement), null) as BaseElement;
+                        this.entityCopy = this.iPool.OpenDialog(value as BaseElement, null) as BaseElement;
                     else
                         this.entityCopy = value as BaseElement;
                     // The simple properties control gets the working copy before InitDialog binds

@@ -1,6 +1,7 @@
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {
     using torneTec.SystemDesk.Components;
+    using torneTec.SystemDesk.Core;
     using torneTec.SystemDesk.DialogFoundation.ComplexControls;
     using torneTec.SystemDesk.DialogFoundation.Controls;
     using torneTec.SystemDesk.DialogFoundation.DialogBase;

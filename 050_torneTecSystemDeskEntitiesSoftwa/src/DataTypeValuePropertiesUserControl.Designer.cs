@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 
 using torneTec;
+using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
 using torneTec.SystemDesk.Entities.Projects;

@@ -109,7 +109,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // Changes reach the model only through ApplyDialog; CancelDialog closes the
                     // copy. If OpenDialog returns null, nothing below runs and the controls stay
                     // unbound.
-                    this.entityCopy = this.iPool.OpenDialog((IEntityId)(value as BaseElement), null) as BaseElement;
+                    this.entityCopy = this.iPool.OpenDialog(value as BaseElement, null) as BaseElement;
 
                     if (this.entityCopy != null)
                     {

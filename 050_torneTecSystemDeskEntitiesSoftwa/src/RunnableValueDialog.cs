@@ -855,7 +855,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				// events, calibration parameters, accesses and their ports, and the address
 				// method. If no original is found, the list stays empty and only the runnable
 				// itself is opened.
-				SoftwareSystems.InternalBehaviour.RunnableValue origCopy = (SoftwareSystems.InternalBehaviour.RunnableValue)iPool.GetOriginalForPrefetch(origEntity as IEntityId);
+				SoftwareSystems.InternalBehaviour.RunnableValue origCopy = (SoftwareSystems.InternalBehaviour.RunnableValue)iPool.GetOriginalForPrefetch(origEntity);
 				List<IEntityId> similarList = new List<IEntityId>();
 				if (origCopy != null)
 				{

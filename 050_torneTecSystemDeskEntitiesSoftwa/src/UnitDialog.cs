@@ -367,8 +367,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 isValid = true;
                 Cursor.Current = Cursors.WaitCursor;
                 Cursor.Show();
-                // Apply changes to the entity.
-                iPool?.ApplyDialog();
+                // Apply changes to the entity. Without a copy (dontCopy) the edits went to the
+                // original itself and iPool stays null; the pool then saves them by a flush.
+                if (dontCopy)
+                    BaseElement.Pool.Flush();
+                else
+                    iPool.ApplyDialog();
 
                 // Disable Apply button.
                 ButtonApply.Enabled = false;

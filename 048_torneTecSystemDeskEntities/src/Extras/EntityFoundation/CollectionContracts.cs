@@ -51,7 +51,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     }
 
     /// <summary>A list of object references of one reference type.</summary>
-    public interface IObjectReferenceList<T> : IEntityList<T>
+    public partial interface IObjectReferenceList<T> : IEntityList<T>
         where T : ObjectReference
     {
     }
