@@ -76,13 +76,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
         this.arrayWidth = ((DataType)dataType).ArrayWidth;
         this.baseType = ((DataType)dataType).BaseType;
         if (constantValue != null) {
-          createResult = constantValue.IsCompatibleToDataType((DataType)dataType);
+          createResult = constantValue.CheckIsCompatibleToDataType((DataType)dataType);
         }
       } else {
         this.arrayWidth = ((DataTypeValue)dataType).ArrayWidth;
         this.baseType = ((DataTypeValue)dataType).BaseType;
         if (constantValue != null) {
-          createResult = constantValue.IsCompatibleToDataType((DataTypeValue)dataType);
+          createResult = constantValue.CheckIsCompatibleToDataType((DataTypeValue)dataType);
         }
       }
 

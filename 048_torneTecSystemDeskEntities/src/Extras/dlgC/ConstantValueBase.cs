@@ -8,10 +8,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
     public abstract partial class ConstantValueBase
     {
         /// <summary>
-        /// Whether the value fits the data type, as the constant value dialog (050) asks it: a failed result
-        /// carries the message of the incompatibility instead of throwing it.
+        /// IsCompatibleToDataType as the constant value dialog (050) asks it: a failed result carries the
+        /// message of the incompatibility instead of throwing it.
         /// </summary>
-        public ElementCheckResult IsCompatibleToDataType(DataType dataType)
+        public ElementCheckResult CheckIsCompatibleToDataType(DataType dataType)
         {
             bool passed = this.IsCompatibleToDataType(dataType, ErrorHandlingEnum.Quiet);
             return OlderCheckResults.From(passed, P.ConstantValueIncompatibleToDataTypeErrorProvider, "dataType");
@@ -19,12 +19,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 
         /// <summary>
         /// Whether the value fits a data type value, judged against the library data type it is linked with
-        /// (see IsCompatibleToDataType(DataType)).
+        /// (see CheckIsCompatibleToDataType(DataType)).
         /// </summary>
-        public ElementCheckResult IsCompatibleToDataType(DataTypeValue dataType)
+        public ElementCheckResult CheckIsCompatibleToDataType(DataTypeValue dataType)
         {
             DataType libraryType = (dataType == null ? null : (object)dataType.LibraryElementLink) as DataType;
-            return this.IsCompatibleToDataType(libraryType);
+            return this.CheckIsCompatibleToDataType(libraryType);
         }
     }
 }

@@ -41,13 +41,13 @@ namespace torneTec.SystemDesk.Entities.Projects
         /// <summary>Adds a new calibration interface type with a default name.</summary>
         public CalibrationInterfaceType AddNewCalibrationInterfaceType()
         {
-            return new CalibrationInterfaceType(NewTypeName(SoftwareSystemsResources.InterfacePrefix, null), this);
+            return AddToList(new CalibrationInterfaceType(NewTypeName(SoftwareSystemsResources.InterfacePrefix, null), this), CalibrationInterfaceTypes);
         }
 
         /// <summary>Adds a new calibration interface type named after the given interface value.</summary>
         public CalibrationInterfaceType AddNewCalibrationInterfaceType(CalibrationInterfaceValue value)
         {
-            return new CalibrationInterfaceType(NewTypeName(SoftwareSystemsResources.InterfacePrefix, value.Name), this);
+            return AddToList(new CalibrationInterfaceType(NewTypeName(SoftwareSystemsResources.InterfacePrefix, value.Name), this), CalibrationInterfaceTypes);
         }
 
         public ElementCheckResult CheckAddNewCalibrationInterfaceType()

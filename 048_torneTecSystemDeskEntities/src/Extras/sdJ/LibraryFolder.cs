@@ -13,6 +13,7 @@ namespace torneTec.SystemDesk.Entities.Projects
         public void AddUnit(Unit unit)
         {
             UpdateOwner(unit);
+            AddToList(unit, Units);
         }
 
         /// <summary>Adds a new unit with a default name to this folder.</summary>

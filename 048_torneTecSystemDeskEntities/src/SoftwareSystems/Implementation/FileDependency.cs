@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         /// FileDependency - implements EntityBase which uses a eval method like get_..., bool Check{GetOrSet}...PROPERTYNAME, ...
         /// </summary>
         [ Serializable()]
-        public class FileDependency : CodeDependency
+        public partial class FileDependency : CodeDependency
         {
             #region local field properties
                 private XSoftwareSystemFile fileURI;
