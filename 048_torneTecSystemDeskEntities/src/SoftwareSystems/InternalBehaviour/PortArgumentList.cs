@@ -22,9 +22,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <summary>
         /// The client-server interface part the argument list is kept for.
         /// </summary>
-        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart InterfacePart
+        public torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfacePart InterfacePart
         {
             get { return this.ClientServerInterfacePartTarget; }
+            set { this.SetInterfacePart(value); }
         }
 
         private const string ArgumentsPropertyName = "ArgumentsGui";
