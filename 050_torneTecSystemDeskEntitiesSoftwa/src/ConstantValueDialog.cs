@@ -287,7 +287,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
 
             if (this.editableEntity == null) {
               newInitValue = true;
-              this.editableEntity = new ComplexConstantValue(null);
+              this.editableEntity = new ComplexConstantValue((BaseElement)null);
             }
 
             rootNode.Text += " (" + DataTypeEntityWrapper.BaseTypeToString(this.baseType) + ")";

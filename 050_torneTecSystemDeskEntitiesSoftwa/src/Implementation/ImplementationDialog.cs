@@ -835,7 +835,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Implementati
             }
 
             this.textButtonResourceConsumption.ButtonDelete.Enabled = true;
-            this.dialogManager.ShowDialog(this.editableEntity.EditableEntity.SetNewResourceConsumption());
+            this.dialogManager.ShowDialog(this.editableEntity.EditableEntity.ResourceConsumption);
             this.textButtonResourceConsumption.Text = this.editableEntity.EditableEntity.ResourceConsumption.Name;
         }
 

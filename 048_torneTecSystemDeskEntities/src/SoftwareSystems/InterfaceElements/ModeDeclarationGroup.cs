@@ -40,7 +40,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     [NotificationDelegation("ModeDeclarationGroupLibraryReference", "InterfaceElementLibraryReference")]
     [NotificationDelegation("ModeDeclarationGroupEntityType", "InterfaceElementEntityType")]
     [Serializable]
-    public class ModeDeclarationGroupPart : InterfaceElementPart, IModeDeclarationGroupPart
+    public partial class ModeDeclarationGroupPart : InterfaceElementPart, IModeDeclarationGroupPart
     {
         #region Property names
 

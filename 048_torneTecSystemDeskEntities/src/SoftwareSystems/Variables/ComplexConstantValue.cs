@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
   /// <summary>Specifies a complex constant value.</summary>
 [global::System.SerializableAttribute()]
-public class ComplexConstantValue : ConstantValue
+public partial class ComplexConstantValue : ConstantValue
 {
   private const string PortionsPropertyName = "PortionsGui";
 

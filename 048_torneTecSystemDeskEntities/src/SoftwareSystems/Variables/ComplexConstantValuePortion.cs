@@ -6,7 +6,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 {
   /// <summary>Specifies a complex constant value portion.</summary>
 [global::System.SerializableAttribute()]
-public class ComplexConstantValuePortion : global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity
+public partial class ComplexConstantValuePortion : global::torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity
 {
   private const string PortionValuePropertyName = "PortionValueGui";
 
