@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// The sender-receiver interface part (in a port) that holds the associated interface
         /// element, or null without an association.
         /// </summary>
-        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart AssociatedSenderReceiverInterfacePart
+        public torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart AssociatedSenderReceiverInterfacePart
         {
             get { return this.AssociatedInterfaceElementTarget == null ? null : this.AssociatedInterfaceElementTarget.OwnerInterfacePart as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.SenderReceiverInterfacePart; }
         }

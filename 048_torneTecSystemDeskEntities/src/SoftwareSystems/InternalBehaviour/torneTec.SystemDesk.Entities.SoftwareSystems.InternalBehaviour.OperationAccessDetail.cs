@@ -21,7 +21,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// The client-server interface part (in a port) that holds the associated operation, or
         /// null without an association.
         /// </summary>
-        internal torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart AssociatedClientServerInterfacePart
+        public torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ClientServerInterfacePart AssociatedClientServerInterfacePart
         {
             get
             {
