@@ -900,7 +900,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         {
                             // The write goes through the connector's list by index, on the same
                             // detail object that GetMaxJitterDetail returned.
-                            int index = this.editableEntity.EditableEntity.MaxJitter.IndexOf(maxJitterDetail);
+                            int index = ((IList<MaxJitterDetailValue>)this.editableEntity.EditableEntity.MaxJitter).IndexOf(maxJitterDetail);
                             this.editableEntity.EditableEntity.MaxJitter[index].MaxJitter = maxJitter;
                         }
                     }
@@ -930,7 +930,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     {
                         if (maxTransferTime != maxTransferTimeDetail.MaxTransferTime)
                         {
-                            int index = this.editableEntity.EditableEntity.MaxTransferTime.IndexOf(maxTransferTimeDetail);
+                            int index = ((IList<MaxTransferTimeDetailValue>)this.editableEntity.EditableEntity.MaxTransferTime).IndexOf(maxTransferTimeDetail);
                             this.editableEntity.EditableEntity.MaxTransferTime[index].MaxTransferTime = maxTransferTime;
                         }
                     }

@@ -136,7 +136,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     foreach (RteEvent rteEvent in origElement.RteEvents)
                     {
                         prefetchEntries.AddRange(rteEvent.DisabledModes);
-                        foreach (DependentOnModeIRef modeRef in rteEvent.DisabledModes)
+                        foreach (DependentOnModeIRef modeRef in rteEvent.DisabledModes.AliveTargets)
                         {
                             prefetchEntries.Add(modeRef.ModeDeclaration);
                         }
@@ -1010,7 +1010,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     break;
                 case SelectRteEventTypeDialog.EventTypes.ModeSwitch:
                     //these properties must be set later, they are not nullable but at least one should be filled
-                    createdEventBase = new ModeSwitchEvent(null, null, null, internalBehaviour);
+                    createdEventBase = new ModeSwitchEvent((ModeDeclaration)null, internalBehaviour);
                     break;
                 case SelectRteEventTypeDialog.EventTypes.ModeSwitchedAckEvent:
                     //Modegroup accessdetails must be set later, necessary but not nullable

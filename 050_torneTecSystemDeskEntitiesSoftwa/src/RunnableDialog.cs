@@ -826,7 +826,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
               {
                   // DisabledModes
                   iEntityToCopyList.AddRange(currentRteEvent.DisabledModes);
-                  foreach (DependentOnModeIRef currentModeDependency in currentRteEvent.DisabledModes)
+                  foreach (DependentOnModeIRef currentModeDependency in currentRteEvent.DisabledModes.AliveTargets)
                   {
                       // ModeDeclarations
                       iEntityToCopyList.Add(currentModeDependency.ModeDeclaration);

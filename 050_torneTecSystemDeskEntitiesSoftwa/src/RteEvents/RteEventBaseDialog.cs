@@ -72,7 +72,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.RteEvents
 
         protected void CheckNodesAfterLoad()
         {
-            foreach (DependentOnModeIRef dependentOnModeIRef in entityCopy.DisabledModes)
+            foreach (DependentOnModeIRef dependentOnModeIRef in entityCopy.DisabledModes.AliveTargets)
             {
                 FindAndCheckNode(dependentOnModeIRef);
             }

@@ -14,3 +14,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
+{
+    /// <summary>
+    /// Type equality of interface element values asked through the interface (the assembly connector
+    /// dialog, 050): SynchronizableValueElement.IsTypeEqualValue; false for an element that is none.
+    /// </summary>
+    public static class InterfaceElementValueTypes
+    {
+        public static bool IsTypeEqualValue(this IInterfaceElementValue value, EntityFoundation.TypedElements.SynchronizableValueElement other)
+        {
+            EntityFoundation.TypedElements.SynchronizableValueElement element = value as EntityFoundation.TypedElements.SynchronizableValueElement;
+            return element != null && element.IsTypeEqualValue(other);
+        }
+    }
+}

@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     /// <para>    useInterpolation = false</para>
     /// </summary>
     [System.Serializable()]
-    public class ConversionWithTable : Conversion
+    public partial class ConversionWithTable : Conversion
     {
         /// <summary>
         /// Created lazily and refilled on every Convert call, so it always reflects the current
