@@ -103,3 +103,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
+{
+    public partial class PortValue
+    {
+        /// <summary>
+        /// Whether a new calibration sender (provided calprm) interface value can be given to the port: while
+        /// its interface value is writable. The port value dialog (050) offers that kind only then.
+        /// </summary>
+        public ElementCheckResult CheckSetNewCalibrationSenderInterfaceValue()
+        {
+            return CheckIsInterfaceValueWriteable();
+        }
+    }
+}
