@@ -102,7 +102,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                 // The mode disabling tree is built from the unwrapped entity, while the checked
                 // nodes below come from the wrapper's ModeDisabling.
-                LoadModeDisablingTree(((DataSendCompletedEventValue)editableEntity.EditableEntity).ModeDisabling);
+                LoadModeDisablingTree((DataSendCompletedEventValue)editableEntity.EditableEntity);
 
                 this.CheckNodesAfterLoad(null, editableEntity.ModeDisabling);
 			}

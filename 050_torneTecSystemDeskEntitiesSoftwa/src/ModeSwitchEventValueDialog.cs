@@ -111,7 +111,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             LoadTreeOnFirstTab();
             SetTreeSelectedNode();
 
-            this.LoadModeDisablingTree(((ModeSwitchEventValue)this.editableEntity.EditableEntity).ModeDisabling);
+            this.LoadModeDisablingTree((ModeSwitchEventValue)this.editableEntity.EditableEntity);
 
             this.CheckNodesAfterLoad(null, editableEntity.ModeDisabling);
 		}

@@ -12,23 +12,24 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     using SoftwareSystemsProperties = torneTec.SystemDesk.Entities.Properties.SoftwareSystemsProperties;
     
     [SerializableAttribute()]
-    public class ModeSwitchEvent : RteEvent {
+    public partial class ModeSwitchEvent : RteEvent {
 
         /// <summary>
-        /// The mode declaration group that holds the event's mode, or null without a mode.
+        /// The mode declaration group (part) of the event's mode: as set by SetAccessedMode, else the owner
+        /// of the mode; null without a mode.
         /// </summary>
-        internal torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity ModeDeclarationGroup
+        public torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart ModeDeclarationGroup
         {
-            get { return this.ModeTarget == null ? null : this.ModeTarget.Owner; }
+            get { return this.modeDeclarationGroup ?? (this.ModeTarget == null ? null : this.ModeTarget.Owner as torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.ModeDeclarationGroupPart); }
         }
 
         /// <summary>
-        /// The mode switch interface (part) that holds the event's mode declaration group, or null
-        /// without a mode.
+        /// The mode switch interface part of the event's mode declaration group: as set by SetAccessedMode,
+        /// else the owner of the group; null without a mode.
         /// </summary>
-        internal torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity ModeSwitchInterface
+        public torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ModeSwitchInterfacePart ModeSwitchInterface
         {
-            get { return this.ModeDeclarationGroup == null ? null : this.ModeDeclarationGroup.Owner; }
+            get { return this.modeSwitchInterface ?? (this.ModeDeclarationGroup == null ? null : this.ModeDeclarationGroup.Owner as torneTec.SystemDesk.Entities.SoftwareSystems.Interface.ModeSwitchInterfacePart); }
         }
 
         

@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [Serializable]
     #region class RteEvent
 
-    public abstract class RteEvent : EntityFoundation.TypedElements.LibraryElement, IPersistentEntity
+    public abstract partial class RteEvent : EntityFoundation.TypedElements.LibraryElement, IPersistentEntity
     {
         /// <summary>
         /// Resolves the event's object references from the given value; the events that refer to
