@@ -536,11 +536,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // The selection dialog opens on the project library with the current scaling
             // preselected. Only OK changes the scaling.
-            using (LibraryElementSelectionDialog selectionDialog = LibraryElementSelectionDialog.CreateScalingSelectionDialog(this.editableEntity.EditableEntity.GetProject().ProjectLibrary, this.editableEntity.EditableEntity.Scaling, DialogManager))
+            using (LibraryElementSelectionDialog selectionDialog = LibraryElementSelectionDialog.CreateScalingSelectionDialog(this.editableEntity.EditableEntity.GetProject().ProjectLibrary, this.editableEntity.EditableEntity.ScalingElement, DialogManager))
             {
                 if (selectionDialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.editableEntity.EditableEntity.Scaling = (ScalingElement)selectionDialog.SelectedElement;
+                    this.editableEntity.EditableEntity.SetScalingInstance((ScalingType)selectionDialog.SelectedElement);
 
                     this.dataTypeSimpleProperties.textButtonScaling.Text = this.editableEntity.EditableEntity.Scaling.Name;
                     this.dataTypeSimpleProperties.UpdatePhysicalButton();

@@ -30,3 +30,27 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
+{
+    public abstract partial class DataInterfaceElementValue
+    {
+        /// <summary>
+        /// The checks of the variable the element wraps (as DataInterfaceElement.VariableChecks); null
+        /// without a variable.
+        /// </summary>
+        public Variables.IVariableChecks VariableChecks
+        {
+            get { return this.WrappedVariable; }
+        }
+
+        /// <summary>
+        /// Whether GetMergedDataType can be asked: always (it answers null without a declared type), as
+        /// DataInterfaceElement.CheckGetMergedDataType.
+        /// </summary>
+        public EntityFoundation.Core.ElementCheckResult CheckGetMergedDataType()
+        {
+            return EntityFoundation.Core.ElementCheckResult.Empty;
+        }
+    }
+}
