@@ -381,7 +381,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				// Detail entries without an associated area are skipped.
 				if (detailEntity != null && detailEntity.AssociatedExclusiveArea != null)
 				{
-					exArea = detailEntity.AssociatedExclusiveArea;
+					exArea = detailEntity.AssociatedExclusiveAreaTarget;
 
 					if (exArea != null)
 					{
