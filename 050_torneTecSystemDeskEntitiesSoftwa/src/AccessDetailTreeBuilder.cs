@@ -490,7 +490,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private void AddModeSenderInterfaces(TreeNode portNode, ModeSwitchInterfacePart modeSender, IEntityList<ModeDeclarationGroupAccessDetail> dataAccessDetails)
         {
             // Terminate if modeSender is null or does not provide its interface 
-            if (null != modeSender && modeSender.InterfaceMode == InterfaceClass.ProvidedInterface)
+            if (null != modeSender && modeSender.InterfaceMode == InterfaceClass.Provided)
             {
                 this.treeNodeImageList.Images.Add(modeSender.ActualImageInformation.Key, modeSender.ActualImageInformation.Value);
 
@@ -597,7 +597,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private TreeNode AddClientInterfaces(ClientServerInterfacePart clientServer, IEntityList<OperationAccessDetail> operationAccessDetails)
         {
             // Terminate if clientServer is null or does not require its interface 
-            if (null == clientServer || clientServer.InterfaceMode != InterfaceClass.RequiredInterface)
+            if (null == clientServer || clientServer.InterfaceMode != InterfaceClass.Required)
             {
                 return null;
             }

@@ -40,11 +40,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // These are the kind values the drop-down offers, in this order.
             dropDownKind.AddRange( new object[] {
-                BasicSoftwareComponentKind.Application,
-                BasicSoftwareComponentKind.ComplexDeviceDriver,
-                BasicSoftwareComponentKind.EcuAbstraction,
-                BasicSoftwareComponentKind.SensorActuator,
-                BasicSoftwareComponentKind.Service } );
+                BasicSoftwareComponentKind.ApplicationSoftwareComponent,
+                BasicSoftwareComponentKind.ComplexDeviceDriverComponent,
+                BasicSoftwareComponentKind.EcuAbstractionComponent,
+                BasicSoftwareComponentKind.SensorActuatorSoftwareComponent,
+                BasicSoftwareComponentKind.ServiceComponent } );
 
             gridButtonInternalBehaviour.NewClicked += OnNewInternalBehaviourClicked;
             gridButtonInternalBehaviour.DeleteClicked += OnDeleteInternalBehaviourClicked;

@@ -88,11 +88,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       // The drop-down offers exactly these kinds, in this order. It is bound to
       // BasicSoftwareComponentKind on SelectedItem.
       dropDownKind.AddRange(new object[] {
-        BasicSoftwareComponentKind.Application,
-        BasicSoftwareComponentKind.ComplexDeviceDriver,
-        BasicSoftwareComponentKind.EcuAbstraction,
-        BasicSoftwareComponentKind.SensorActuator,
-        BasicSoftwareComponentKind.Service});
+        BasicSoftwareComponentKind.ApplicationSoftwareComponent,
+        BasicSoftwareComponentKind.ComplexDeviceDriverComponent,
+        BasicSoftwareComponentKind.EcuAbstractionComponent,
+        BasicSoftwareComponentKind.SensorActuatorSoftwareComponent,
+        BasicSoftwareComponentKind.ServiceComponent});
 
       gridButtonInternalBehaviour.NewClicked += OnNewInternalBehaviourClicked;
       gridButtonInternalBehaviour.DeleteClicked += OnDeleteInternalBehaviourClicked;

@@ -309,7 +309,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // Only sender calibration interfaces contribute elements. Ports with other
                 // interfaces, or with receiver calibration interfaces, get no children.
                 if ((null != calibTypedInterface) &&
-                    (calibTypedInterface.InterfaceMode == InterfaceClass.Sender))
+                    (calibTypedInterface.InterfaceMode == InterfaceClass.Provided))
                 {
                     ThreeStateTreeNode currentCalInterfNode = new ThreeStateTreeNode();
                     if ((bool)calibTypedInterface.CheckGetName())

@@ -106,7 +106,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // wrapper's CalibrationAccess value.
             dropDownAccess.AddRange(new object[]
             {
-                CalibrationAccessKind.NoAccess,
+                CalibrationAccessKind.NotAccessible,
                 CalibrationAccessKind.ReadOnly,
                 CalibrationAccessKind.ReadWrite
             });
@@ -603,7 +603,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         void ActivateControls()
         {
-            bool enabled = (editableEntity != null && editableEntity.CalibrationArrayParameter != null && editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NoAccess);           
+            bool enabled = (editableEntity != null && editableEntity.CalibrationArrayParameter != null && editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NotAccessible);           
 
             textUniqueName.Enabled = enabled;
             textVariableGroup.Enabled = enabled;
@@ -756,7 +756,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             ActivateControls();
             // Fields are bound again only when access is not NoAccess. For NoAccess they stay
             // unbound and empty.
-            SetCalibrationBinding(editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NoAccess);
+            SetCalibrationBinding(editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NotAccessible);
         }
         private void OnDataTypeClick()
         {            

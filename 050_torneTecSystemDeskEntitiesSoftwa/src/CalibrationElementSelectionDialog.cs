@@ -47,9 +47,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		    {
 		        int selectedIndex = dropDownControlCalibrationElements.SelectedIndex;
                 if (selectedIndex == 1)
-                    return CalibrationParameterKind.Value;
+                    return CalibrationParameterKind.Undefined;
                 else
-                    return CalibrationParameterKind.Array1D;
+                    return CalibrationParameterKind.Array;
 		    }
         }
 

@@ -86,7 +86,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       // selects from.
       this.dropDownAccess.AddRange(new object[]
                                         {
-                                          CalibrationAccessKind.NoCalibration,
+                                          CalibrationAccessKind.NotAccessible,
                                           CalibrationAccessKind.ReadOnly,
                                           CalibrationAccessKind.ReadWrite
                                         });
@@ -284,7 +284,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         // NoCalibration disables the four naming fields and makes them read-only. Otherwise they
         // are read-only exactly when the synchronized property is not writable.
-        this.textUniqueName.Enabled = !(this.editableCalArrayEntity.EditableEntity.CalibrationAccess == CalibrationAccessKind.NoCalibration);
+        this.textUniqueName.Enabled = !(this.editableCalArrayEntity.EditableEntity.CalibrationAccess == CalibrationAccessKind.NotAccessible);
         this.textUniqueName.ReadOnly = (!this.textUniqueName.Enabled || (this.textUniqueName.Enabled && (!this.editableCalArrayEntity.EditableEntity.CheckIsSynchronizedPropertyWritable())));
         
         // The other three fields copy the state of the unique name field, so the four always
@@ -360,7 +360,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
     private void ActivateControls()
     {
-      bool activate = ((this.editableEntity != null) && (this.editableEntity.CalibrationArrayParameter != null) && !(this.editableEntity.CalibrationArrayParameter.CalibrationAccess == CalibrationAccessKind.NoCalibration));
+      bool activate = ((this.editableEntity != null) && (this.editableEntity.CalibrationArrayParameter != null) && !(this.editableEntity.CalibrationArrayParameter.CalibrationAccess == CalibrationAccessKind.NotAccessible));
 
       this.textUniqueName.Enabled = activate;
       this.textVariableGroup.Enabled = activate;
@@ -540,7 +540,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       this.ActivateControls();
       // Controls are only rebound when calibration is possible. With NoCalibration,
       // ActivateControls has already cleared and emptied them.
-      this.SetCalibrationBinding(this.editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NoCalibration);
+      this.SetCalibrationBinding(this.editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NotAccessible);
     }
 
     private void OnIsComSpecAvailable_CheckStateChanged(Object sender, EventArgs e)

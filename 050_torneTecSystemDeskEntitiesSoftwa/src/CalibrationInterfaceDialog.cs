@@ -158,7 +158,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 if (calibrationElementSelectionDialog != null)
                 {
                     torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.CalibrationElement newCalibrationElement =
-                        editableEntity.AddNewCalibrationElement(CalibrationParameterKind.Value);
+                        editableEntity.AddNewCalibrationElement(CalibrationParameterKind.Undefined);
                     if (newCalibrationElement != null)
                     {
                         // Refreshes before the sub dialog opens so the new row is already visible

@@ -69,8 +69,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             interfaceValueComSpecControl.DataChanged += new EventHandler(ActivateApply);
 
             dropDownInterfaceMode.AddRange(new object[] { 
-                                                            InterfaceClass.Sender,
-                                                            InterfaceClass.Receiver});
+                                                            InterfaceClass.Provided,
+                                                            InterfaceClass.Required});
             // The interface mode is shown but cannot be changed; the list holds only the two
             // supported modes so the bound value can be displayed.
             dropDownInterfaceMode.ReadOnly = true;
@@ -185,7 +185,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // dialog is created but never shown.
                 if (dlg != null)
                 {
-                    CalibrationElementValue newCalibrationElement = editableEntity.AddNewCalibrationElement(SoftwareSystems.CalMeas.CalibrationParameterKind.Value);
+                    CalibrationElementValue newCalibrationElement = editableEntity.AddNewCalibrationElement(SoftwareSystems.CalMeas.CalibrationParameterKind.Undefined);
                     // The element is added to the wrapper before its sub-dialog opens, so
                     // cancelling that sub-dialog does not remove it here; only the dialog-level
                     // cancel discards it through the pool.

@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // The entries are the enum names as text, so the bound Text value has to match those
             // names exactly.
-            String[] list = {TemporalErrorType.Transient.ToString(), TemporalErrorType.Permanent.ToString()};
+            String[] list = {TemporalErrorType.Sporadic.ToString(), TemporalErrorType.Permanent.ToString()};
             dropDownTempBehavior.AddRange(list);
             dropDownTempBehavior.SelectedIndex = 0;
         }

@@ -136,8 +136,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             repositoryErrorKind.Items.Add(EntitiesSoftwareSystemsPresentationResources.HardwareError); //Hardware Error
             repositoryErrorKind.Items.Add(EntitiesSoftwareSystemsPresentationResources.SoftwareError); //Software Error
             // Temporal behaviour lists enum values, while the kind combo lists localized strings.
-            repositoryTemporalBehaviour.Items.Add(TemporarErrorType.PERMANENT);
-            repositoryTemporalBehaviour.Items.Add(TemporarErrorType.TEMPORARY);
+            repositoryTemporalBehaviour.Items.Add(TemporarErrorType.Permanent);
+            repositoryTemporalBehaviour.Items.Add(TemporarErrorType.Sporadic);
             // Load context menus
             this.LoadButtonsContextMenus();
         }

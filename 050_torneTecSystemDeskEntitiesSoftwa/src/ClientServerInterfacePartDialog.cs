@@ -153,7 +153,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			// A part whose mode is None has no communication specs, so the ComSpec tab is removed.
 			// The return also leaves the ComSpec control without an interface part or operation
 			// list.
-			if (editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Server)
+			if (editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Provided)
 			{
 				tabControlInternal.Controls.Remove(tabPageComSpec);
 				return;

@@ -45,8 +45,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			InitEvenHandlers();
 
 			dropDownInterfaceMode.AddRange(new object[] {
-				InterfaceClass.Client,
-				InterfaceClass.Server });
+				InterfaceClass.Required,
+				InterfaceClass.Provided });
 			// The mode is shown but cannot be changed here; the tab layout chosen in InitDialog
 			// depends on it.
 			dropDownInterfaceMode.Enabled = false;
@@ -112,10 +112,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			
             // Communication settings exist only for clients; for servers the ComSpec tab is
             // removed for the lifetime of this dialog, so later mode changes do not bring it back.
-            if (editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Client)
+            if (editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Required)
             {
                 this.interfaceValueComSpecControl.OperationValues = editableEntity.Operations;
-                this.interfaceValueComSpecControl.ShowComSpecs = editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Client;
+                this.interfaceValueComSpecControl.ShowComSpecs = editableEntity.EditableEntity.InterfaceMode == InterfaceClass.Required;
             }
             else
             {

@@ -89,7 +89,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 {
                     // Only send accesses can complete a data send, so receive and other accesses
                     // are skipped.
-                    if ( runnableDataAccess.AccessType != DataAccessTypeEnum.Send )
+                    if ( runnableDataAccess.AccessType != DataAccessTypeEnum.ExplicitWrite )
                     {
                         continue;
                     }
@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     = port.InterfacePart as SenderReceiverInterfacePart;
 
                 // Only parts in sender mode are offered.
-                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Sender )
+                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Provided )
                 {
                     node2
                         = new ThreeStateTreeNode(partElement.Name);
@@ -314,7 +314,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 partElement
                     = port.InterfacePart as ClientServerInterfacePart;
 
-                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Server )
+                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Provided )
                 {
                     node2
                         = new ThreeStateTreeNode(partElement.Name);
@@ -605,7 +605,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 partElement
                     = port.InterfacePart as ModeSwitchInterfacePart;
 
-                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Sender )
+                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Provided )
                 {
                     // Skipping here drops the whole port, because node1 never receives children
                     // and so is never added.

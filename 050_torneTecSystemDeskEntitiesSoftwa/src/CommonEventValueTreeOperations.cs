@@ -233,7 +233,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 // Only write accesses are listed. Read and other access types are skipped
                 // entirely, so a runnable with only such accesses gets no node.
-                if (access.AccessType == DataAccessTypeEnum.Write)
+                if (access.AccessType == DataAccessTypeEnum.ExplicitWrite)
                 {
 
                     if (access.AssociatedInterfaceElement != null)
@@ -309,7 +309,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             SenderReceiverInterfaceValue iface = port.InterfaceValue as SenderReceiverInterfaceValue;
             // Ports are skipped unless they are receiver sender-receiver ports that carry at least
             // one data element or event message. This way no empty port nodes appear.
-            if (iface == null || iface.InterfaceMode != InterfaceClass.Receiver || (iface.DataElementValues.Count == 0 && iface.EventMessageValues.Count == 0))
+            if (iface == null || iface.InterfaceMode != InterfaceClass.Required || (iface.DataElementValues.Count == 0 && iface.EventMessageValues.Count == 0))
                 return;
 
             TreeNode portNode = CreateTreeNodeForEntitiy(port, treeview);
@@ -392,7 +392,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             ClientServerInterfaceValue iface = port.InterfaceValue as ClientServerInterfaceValue;
             // Only server client-server ports with at least one operation get a node.
-            if (iface == null || iface.InterfaceMode != InterfaceClass.Server || iface.OperationValues.Count <= 0)
+            if (iface == null || iface.InterfaceMode != InterfaceClass.Provided || iface.OperationValues.Count <= 0)
                 return;
             TreeNode portNode = CreateTreeNodeForEntitiy(port, treeview);
             int imageListCount = treeview.ImageList.Images.AddStrip(iface.ActualImage);
@@ -583,7 +583,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             ModeSwitchInterfaceValue iface = port.InterfaceValue as ModeSwitchInterfaceValue;
             // Only mode switch receiver ports qualify, and a port whose groups yield no
             // declarations is dropped as well.
-            if (iface == null || iface.InterfaceMode != InterfaceClass.Receiver)
+            if (iface == null || iface.InterfaceMode != InterfaceClass.Required)
                 return null;
 
             ThreeStateTreeNode modeDeclarationGroupNode = AddModeDeclarationGroups(iface.ModeDeclarationGroupValues, imageList);

@@ -235,7 +235,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                     if (comp.CheckGetSoftwareComponentEntityType(mc))
                     {
-                        if (comp.EntityTypeAccess == EntityTypeAccessKind.Read || comp.EntityTypeAccess == EntityTypeAccessKind.ReadWrite)
+                        if (comp.EntityTypeAccess == EntityTypeAccessKind.LocalType || comp.EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
                         {
                             sct = comp.SoftwareComponentEntityType;
 
@@ -456,7 +456,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                             // Only Read access shows the qualified type name; ReadWrite types get
                             // no tooltip here.
                             if (comp.CheckGetSoftwareComponentEntityType(mc) &&
-                                comp.EntityTypeAccess == EntityTypeAccessKind.Read)
+                                comp.EntityTypeAccess == EntityTypeAccessKind.LocalType)
                             {
                                 SoftwareComponentType sct;
 

@@ -262,7 +262,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
       bool newInitValue;
 
       // is it a primitive data type?
-      if ((this.baseType != BaseTypeEnum.PSDT_STRUCT)
+      if ((this.baseType != BaseTypeEnum.structure)
         && (!(this.arrayWidth.HasValue) || (this.arrayWidth == 0))) {
         // create an editable data if there is not already one
 
@@ -272,7 +272,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
 
         rootNode.Text += " (" + DataTypeEntityWrapper.BaseTypeToString(this.baseType) + ")";
       } else // is it struct of primitive types, struct if the base type is PSDT_STRUCT
-        if ((this.baseType != BaseTypeEnum.PSDT_STRUCT) && (this.arrayWidth > 0)) {
+        if ((this.baseType != BaseTypeEnum.structure) && (this.arrayWidth > 0)) {
           // create an editable data if there is not already one
           if (this.editableEntity == null) {
             this.editableEntity = new ArrayConstantValue(string.Empty, null);
@@ -281,7 +281,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
 
           rootNode.Text += "[" + this.arrayWidth + "] (" + DataTypeEntityWrapper.BaseTypeToString(this.baseType) + ")";
         } else // is it struct? struct if the base type is PSDT_STRUCT
-          if (this.baseType == BaseTypeEnum.PSDT_STRUCT) {
+          if (this.baseType == BaseTypeEnum.structure) {
             // create an editable data if there is not already one
             newInitValue = false;
 
@@ -352,10 +352,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
 
               childName = dataTypeStructElement.Name;
 
-              if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.PSDT_STRUCT
+              if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure
                 && !dataTypeStructElement.DataType.ArrayWidth.HasValue) {
                 childName += ": " + dataTypeStructElement.DataType.Name + " (" + DataTypeEntityWrapper.BaseTypeToString(dataTypeStructElement.DataType.BaseType) + ")";
-              } else if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.PSDT_STRUCT
+              } else if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure
                 && dataTypeStructElement.DataType.ArrayWidth.HasValue
                 && (dataTypeStructElement.DataType.ArrayWidth > 0)) {
                 // create an editable data if there is not already one
@@ -366,11 +366,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                 }
 
                 childName += ": " + dataTypeStructElement.DataType.Name + "[" + dataTypeStructElement.DataType.ArrayWidth + "] (" + DataTypeEntityWrapper.BaseTypeToString(dataTypeStructElement.DataType.BaseType) + ")";
-              } else if (dataTypeStructElement.DataType.BaseType == BaseTypeEnum.PSDT_STRUCT) {
+              } else if (dataTypeStructElement.DataType.BaseType == BaseTypeEnum.structure) {
                 if (newInitValue) {
                   childInitializationValue = ownerInitValue.AddNewComplexConstantValuePortion().SetNewComplexConstantValuePortionValue();
                 }
-                childName += ": " + dataTypeStructElement.DataType.Name + " (" + DataTypeEntityWrapper.BaseTypeToString(BaseTypeEnum.PSDT_STRUCT) + ")";
+                childName += ": " + dataTypeStructElement.DataType.Name + " (" + DataTypeEntityWrapper.BaseTypeToString(BaseTypeEnum.structure) + ")";
               }
 
               // This is the fallback for a scalar element, or for a missing existing portion. A
@@ -386,7 +386,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
 
               // Only struct elements recurse. Array and scalar elements are leaves whose values
               // are edited in the grid.
-              if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.PSDT_STRUCT) {
+              if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure) {
                 // zero base case, just add node without sub tree
                 root.Nodes.Add(childNode);
               } else {
@@ -435,11 +435,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
               childName = dataTypeStructElement.Name;
 
               // Unlike the DataType branch, an array width of 0 is treated as a scalar here.
-              if ((dataTypeStructElement.DataType.BaseType != BaseTypeEnum.PSDT_STRUCT)
+              if ((dataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure)
                 && (!dataTypeStructElement.DataType.ArrayWidth.HasValue
                 || (dataTypeStructElement.DataType.ArrayWidth == 0))) {
                 childName += ": " + dataTypeStructElement.DataType.Name + " (" + DataTypeEntityWrapper.BaseTypeToString(dataTypeStructElement.DataType.BaseType) + ")";
-              } else if ((dataTypeStructElement.DataType.BaseType != BaseTypeEnum.PSDT_STRUCT)
+              } else if ((dataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure)
                 && (dataTypeStructElement.DataType.ArrayWidth.HasValue
                 && (dataTypeStructElement.DataType.ArrayWidth > 0))) {
                 // create an editable data if there is not already one
@@ -450,7 +450,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                 }
 
                 childName += ": " + dataTypeStructElement.DataType.Name + "[" + dataTypeStructElement.DataType.ArrayWidth + "] (" + DataTypeEntityWrapper.BaseTypeToString(dataTypeStructElement.DataType.BaseType) + ")";
-              } else if (dataTypeStructElement.DataType.BaseType == BaseTypeEnum.PSDT_STRUCT) {
+              } else if (dataTypeStructElement.DataType.BaseType == BaseTypeEnum.structure) {
                 if (newInitValue == true) {
                   childInitializationValue = ownerInitValue.AddNewComplexConstantValuePortion().SetNewComplexConstantValuePortionValue();
                 }
@@ -467,7 +467,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
               childNode = new TreeNode(childName);
               childNode.Tag = childInitializationValue;
 
-              if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.PSDT_STRUCT) {
+              if (dataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure) {
                 // zero base case, just add node without sub tree
                 root.Nodes.Add(childNode);
               } else {

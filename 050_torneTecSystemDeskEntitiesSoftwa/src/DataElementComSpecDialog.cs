@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     if (entityCopy != null && interfaceItem != null)
                     {
                         // get the corresponding datalement part (sender or receiver)
-                        if (interfaceItem.InterfaceMode == Interface.InterfaceClass.Sender)
+                        if (interfaceItem.InterfaceMode == Interface.InterfaceClass.Provided)
                         {
                             // Sender mode binds the sender control and hides the receiver control,
                             // which sits at the same location.

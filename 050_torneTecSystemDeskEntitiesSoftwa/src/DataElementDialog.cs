@@ -125,10 +125,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
             // have calibration access other than NoAccess.
             bool enable = editableEntity != null &&
                           editableEntity.EditableEntity != null &&
-                          editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NoAccess &&
+                          editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NotAccessible &&
                           editableEntity.EditableEntity.MeasurementData != null &&
                           editableEntity.EditableEntity.MeasurementData.CalibrationAccess !=
-                          CalibrationAccessKind.NoAccess;
+                          CalibrationAccessKind.NotAccessible;
 
             textUniqueName.Enabled = enable;
             textVariableGroup.Enabled = enable;

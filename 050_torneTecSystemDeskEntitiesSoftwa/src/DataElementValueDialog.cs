@@ -158,10 +158,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // data, disables them.
             bool isEnabled = editableEntity != null
                 && editableEntity.EditableEntity != null
-                && editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NOCALLSCAL
+                && editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NotAccessible
                 && editableEntity.EditableEntity.MeasurementData != null
                 && ((CalMeasElementValue)editableEntity.EditableEntity.MeasurementData).CalibrationAccess
-                != CalibrationAccessKind.NOCALLSCAL;
+                != CalibrationAccessKind.NotAccessible;
 
             this.textUniqueName.Enabled = isEnabled;
             this.textVariableGroup.Enabled = isEnabled;

@@ -461,8 +461,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 // Neither none nor noCopy uses any numeric value, so every field is disabled and
                 // then zeroed.
-                case InterfaceElements.DataFilterKind.none:
-                case InterfaceElements.DataFilterKind.noCopy:
+                case InterfaceElements.DataFilterKind.Always:
+                case InterfaceElements.DataFilterKind.Never:
                     this.numericSIntControlMask.Enabled = false;
                     this.numericSIntControlMax.Enabled = false;
                     this.numericSIntControlMin.Enabled = false;
@@ -471,7 +471,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     this.numericSIntControlX.Enabled = false;
                     break;
                 // copy uses only Mask.
-                case InterfaceElements.DataFilterKind.copy:
+                case InterfaceElements.DataFilterKind.MaskedNewDiffersMaskedOld:
                     this.numericSIntControlMask.Enabled = true;
                     this.numericSIntControlMax.Enabled = false;
                     this.numericSIntControlMin.Enabled = false;
@@ -481,8 +481,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     break;
                 // The boolean kinds use Mask and X. X is the only field whose minimum allows
                 // negative values.
-                case InterfaceElements.DataFilterKind.boolean_and:
-                case InterfaceElements.DataFilterKind.boolean_or:
+                case InterfaceElements.DataFilterKind.MaskedNewEqualsX:
+                case InterfaceElements.DataFilterKind.MaskedNewDiffersX:
                     this.numericSIntControlMask.Enabled = true;
                     this.numericSIntControlMax.Enabled = false;
                     this.numericSIntControlMin.Enabled = false;
@@ -492,8 +492,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     break;
                 // min and max both need the lower and the upper bound, so Min and Max are enabled
                 // together.
-                case InterfaceElements.DataFilterKind.min:
-                case InterfaceElements.DataFilterKind.max:
+                case InterfaceElements.DataFilterKind.NewIsWithin:
+                case InterfaceElements.DataFilterKind.NewIsOutside:
                     this.numericSIntControlMask.Enabled = false;
                     this.numericSIntControlMax.Enabled = true;
                     this.numericSIntControlMin.Enabled = true;
@@ -502,7 +502,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     this.numericSIntControlX.Enabled = false;
                     break;
                 // timeStamp uses only Offset and Period.
-                case InterfaceElements.DataFilterKind.timeStamp:
+                case InterfaceElements.DataFilterKind.OneEveryN:
                     this.numericSIntControlMask.Enabled = false;
                     this.numericSIntControlMax.Enabled = false;
                     this.numericSIntControlMin.Enabled = false;

@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             // A structure shows only its element grid. Every other base type binds the simple
             // property controls instead.
-            if (editableEntity.BaseType == BaseTypeEnum.STRUCTURE)
+            if (editableEntity.BaseType == BaseTypeEnum.structure)
             {
                 this.RebindDataTypeStructElements();
             }
@@ -291,7 +291,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             if (e.PropertyName == "ArrayWidth")
             {
-                dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = string.IsNullOrEmpty(this.editableEntity.ArrayWidth) && editableEntity.BaseType != BaseTypeEnum.INT64 && editableEntity.BaseType != BaseTypeEnum.UINT64;
+                dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = string.IsNullOrEmpty(this.editableEntity.ArrayWidth) && editableEntity.BaseType != BaseTypeEnum.sint64 && editableEntity.BaseType != BaseTypeEnum.uint64;
                 dataTypeSimpleProperties.textAutosarArrayType.Enabled = !string.IsNullOrEmpty(this.editableEntity.ArrayWidth);
 
                 // When the array width is empty the element type box is cleared, so a stale
@@ -495,20 +495,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // Structure, STRING, INT64 and the other types each pick a visible panel. INT64 also
             // turns on bitfield mode and reads back the number of bits so the control shows the
             // entity's value.
-            if (editableEntity.BaseType == BaseTypeEnum.STRUCTURE)
+            if (editableEntity.BaseType == BaseTypeEnum.structure)
             {
                 dataTypeSimpleProperties.Visible = false;
                 dataTypeStructure.Visible = true;
                 RebindDataTypeStructElements();
             }
-            else if (editableEntity.BaseType == BaseTypeEnum.STRING)
+            else if (editableEntity.BaseType == BaseTypeEnum.String)
             {
                 dataTypeSimpleProperties.Visible = true;
                 dataTypeStructure.Visible = false;
                 SetDataBindingOfSimpleDataTypeProperties();
                 dataTypeSimpleProperties.HideNonStringControls(true);
             }
-            else if (editableEntity.BaseType == BaseTypeEnum.INT64)
+            else if (editableEntity.BaseType == BaseTypeEnum.sint64)
             {
                 dataTypeSimpleProperties.Visible = true;
                 dataTypeStructure.Visible = false;

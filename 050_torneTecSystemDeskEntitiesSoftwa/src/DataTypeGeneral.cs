@@ -367,7 +367,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     {
       // A struct has no array width, scaling or limits, so those controls are hidden and only the
       // element grid is shown.
-      if (cmboDataType.Text == BaseTypeEnum.STRUCT.ToString())
+      if (cmboDataType.Text == BaseTypeEnum.structure.ToString())
       {
         gbxStructVariables.Visible = true;
         lblArrayWidth.Visible = false;
@@ -674,7 +674,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
       // The grid's visibility is set again here because the binding may not raise
       // SelectedIndexChanged when the item does not change.
-      if (cmboDataType.Text == BaseTypeEnum.STRUCT.ToString())
+      if (cmboDataType.Text == BaseTypeEnum.structure.ToString())
       {
         gbxStructVariables.Visible = true;
       }

@@ -63,7 +63,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
     public override void Apply()
     {
-      if (editableEntity.BaseType == BaseTypeEnum.STRING)
+      if (editableEntity.BaseType == BaseTypeEnum.String)
       {
         if (editableEntity.Scaling != null)
         {

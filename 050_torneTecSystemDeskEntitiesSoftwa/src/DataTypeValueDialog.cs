@@ -200,7 +200,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                 // Struct types show the element grid and no simple property bindings, because the
                 // properties that control edits do not apply to them.
-                if (this.editableEntity.BaseType == BaseTypeEnum.STRUCT)
+                if (this.editableEntity.BaseType == BaseTypeEnum.structure)
                     this.RebindDataTypeStructElements();
                 else
                     this.SetDataBindingOfSimpleDataTypeProperties();
@@ -547,7 +547,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // The visibility switch also runs when the binding write above was skipped, so the
             // panels always match the current base type.
-            if (this.editableEntity.BaseType == BaseTypeEnum.STRUCT)
+            if (this.editableEntity.BaseType == BaseTypeEnum.structure)
             {
                 this.dataTypeSimpleProperties.Visible = false;
                 this.dataTypeStructure.Visible = true;
@@ -555,7 +555,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 this.RebindDataTypeStructElements();
 
             }
-            else if (this.editableEntity.BaseType == BaseTypeEnum.STRING)
+            else if (this.editableEntity.BaseType == BaseTypeEnum.String)
             {
                 this.dataTypeSimpleProperties.Visible = true;
                 this.dataTypeStructure.Visible = false;
@@ -565,7 +565,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // String types hide the non-string controls; every other simple type shows them.
                 this.dataTypeSimpleProperties.HideNonStringControls(true);
             }
-            else if(this.editableEntity.BaseType == BaseTypeEnum.BITFIELD)
+            else if(this.editableEntity.BaseType == BaseTypeEnum.bitfield)
             {
                 this.dataTypeSimpleProperties.Visible = true;
                 this.dataTypeStructure.Visible = false;
@@ -664,7 +664,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     if (this.editableEntity.Scaling.LibraryElementLink == null)
                         return true;
 
-                    else if (this.editableEntity.Scaling.LibraryLinkStatus != LibraryLinkStatusEnum.Synchronized)
+                    else if (this.editableEntity.Scaling.LibraryLinkStatus != LibraryLinkStatusEnum.Enabled)
                         return true;
                 }
                 else
@@ -699,8 +699,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // Bitfield and boolean types never allow an invalid value, and a non-empty array
                 // width disables it as well.
                 this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = string.IsNullOrEmpty(this.editableEntity.ArrayWidth)
-                    && this.editableEntity.BaseType != BaseTypeEnum.BITFIELD
-                    && this.editableEntity.BaseType != BaseTypeEnum.BOOLEAN;
+                    && this.editableEntity.BaseType != BaseTypeEnum.bitfield
+                    && this.editableEntity.BaseType != BaseTypeEnum.boolean;
 
                 this.dataTypeSimpleProperties.numericFloatInvalidValue.ReadOnly = this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled && this.editableEntity.EditableEntity.CheckIsSynchronizedPropertyWritable() ? false : true;
 

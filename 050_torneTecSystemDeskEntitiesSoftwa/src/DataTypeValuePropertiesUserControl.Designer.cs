@@ -224,7 +224,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 {
                     if (editableEntity.Scaling != null &&
                         editableEntity.Scaling.LibraryElementLink != null &&
-                        editableEntity.Scaling.LibraryLinkStatus != LibraryLinkStatusEnum.Invalid)
+                        editableEntity.Scaling.LibraryLinkStatus != LibraryLinkStatusEnum.Disabled)
                     {
                         return true;
                     }
@@ -247,7 +247,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         // by means of an invalid link to an external scaling (the scaling of the data type), wich
                         // glow up in the entity wrapper.
                         if (editableEntity.Scaling.LibraryElementLink == null ||
-                            editableEntity.Scaling.LibraryLinkStatus == LibraryLinkStatusEnum.Invalid)
+                            editableEntity.Scaling.LibraryLinkStatus == LibraryLinkStatusEnum.Disabled)
                         {
                             return true;
                         }
@@ -271,7 +271,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         }
                         // DataType with local implementation could reference a library scaling.
                         if (editableEntity.Scaling != null &&
-                            editableEntity.Scaling.LibraryLinkStatus != LibraryLinkStatusEnum.Invalid)
+                            editableEntity.Scaling.LibraryLinkStatus != LibraryLinkStatusEnum.Disabled)
                         {
                             return true;
                         }
@@ -293,7 +293,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                             return true;
                         }
                         if (editableEntity.Scaling != null &&
-                            editableEntity.Scaling.LibraryLinkStatus == LibraryLinkStatusEnum.Invalid)
+                            editableEntity.Scaling.LibraryLinkStatus == LibraryLinkStatusEnum.Disabled)
                         {
                             return true;
                         }

@@ -57,7 +57,7 @@ public class EventMessageComSpecDialog : EventMessageDialog
                 if (container.Element != null && container.InterfacePart != null)
                 {
                     // Any mode other than Sender is treated as a receiver.
-                    if (interfaceCopy.InterfaceMode == InterfaceClass.Sender)
+                    if (interfaceCopy.InterfaceMode == InterfaceClass.Provided)
                     {
                         wrapper = new EventMessageSenderPartEntityWrapper((EventMessage)entityCopy, interfaceCopy);
                         eventMessageReceiverControl.Visible = false;

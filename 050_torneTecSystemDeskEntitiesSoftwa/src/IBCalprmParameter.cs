@@ -61,7 +61,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // These three values must be the items before SetDataBinding binds SelectedItem to
             // CalibrationAccess. A bound value missing from the list would leave no item selected.
-            this.dropDownAccess.AddRange(new object[] { CalibrationAccessKind.CalibrationCampaignDownload, CalibrationAccessKind.ReadOnly, CalibrationAccessKind.ReadWrite });
+            this.dropDownAccess.AddRange(new object[] { CalibrationAccessKind.NotAccessible, CalibrationAccessKind.ReadOnly, CalibrationAccessKind.ReadWrite });
 
             // Each binding moves to OnPropertyChanged control updates after its first successful
             // bind.
@@ -302,7 +302,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private void ActivateControls()
         {
             // set activation
-            var isCalibrationEnabled = this.editableEntity != null && this.editableEntity.CalibrationArrayParameter != null && !(this.editableEntity.CalibrationArrayParameter.CalibrationAccess == CalibrationAccessKind.CalibrationCampaignDownload);
+            var isCalibrationEnabled = this.editableEntity != null && this.editableEntity.CalibrationArrayParameter != null && !(this.editableEntity.CalibrationArrayParameter.CalibrationAccess == CalibrationAccessKind.NotAccessible);
 
             this.textUniqueName.Enabled = isCalibrationEnabled;
             this.textVariableGroup.Enabled = isCalibrationEnabled;
@@ -521,7 +521,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.ActivateControls();
 
             // set calibration binding when ReadOnly should bind calibration controls except for CALIBRATION_CAMPAIGN_DOWNLOAD
-            this.SetCalibrationBinding((this.editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.CalibrationCampaignDownload));
+            this.SetCalibrationBinding((this.editableEntity.CalibrationArrayParameter.CalibrationAccess != CalibrationAccessKind.NotAccessible));
         }
 
         /// <summary>

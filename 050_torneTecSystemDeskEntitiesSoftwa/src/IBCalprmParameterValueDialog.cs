@@ -47,7 +47,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.CausesValidation = false;
 
             // Add items to the access dropdown control
-            this.dropDownAccess.AddRange(new object[] { CalibrationAccessKind.NoAccess, CalibrationAccessKind.ReadOnly, CalibrationAccessKind.ReadWrite });
+            this.dropDownAccess.AddRange(new object[] { CalibrationAccessKind.NotAccessible, CalibrationAccessKind.ReadOnly, CalibrationAccessKind.ReadWrite });
             this.commonBindingSourceIBCalprmParameter.BindingComplete += new BindingCompleteEventHandler(this.OnIBCalprmParameter_BindingComplete);
 
             this.textButtonDataType.ToolTipForButtonDelete = EntitiesSoftwareSystemsPresentationResources.DatatypeSelectToolTip;
@@ -367,7 +367,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // If no access is defined, the calibration controls are disabled,
             // their bindings and errors are removed and their texts are cleared.
             bool isAccessible = editableEntity != null && editableEntity.CalibrationArrayParameter != null &&
-                ((CalMeasElementValue)editableEntity.CalibrationArrayParameter).CalibrationAccess != CalibrationAccessKind.NoAccess;
+                ((CalMeasElementValue)editableEntity.CalibrationArrayParameter).CalibrationAccess != CalibrationAccessKind.NotAccessible;
 
             this.textUniqueName.Enabled = isAccessible;
             this.textVariableGroup.Enabled = isAccessible;
@@ -579,7 +579,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             ((CalMeasElementValue)editableEntity.CalibrationArrayParameter).TrySetCalibrationAccess((CalibrationAccessKind)this.dropDownAccess.SelectedValue);
             ActivateControls();
             // With NoAccess the fields stay unbound; otherwise they are rebound to the source.
-            SetCalibrationBinding(((CalMeasElementValue)editableEntity.CalibrationArrayParameter).CalibrationAccess == CalibrationAccessKind.NoAccess ? false : true);
+            SetCalibrationBinding(((CalMeasElementValue)editableEntity.CalibrationArrayParameter).CalibrationAccess == CalibrationAccessKind.NotAccessible ? false : true);
         }
 
         /// <summary>

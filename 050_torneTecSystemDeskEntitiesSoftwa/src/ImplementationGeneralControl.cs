@@ -196,7 +196,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // the language back and raises DataChanged during binding when the index changes.
         this.programmingLngComboBox.SelectedIndex = 0;
       }
-      else if (this.editableImplementation.ProgrammingLanguageGui == ProgrammingLanguageEnum.CPlusPlus)
+      else if (this.editableImplementation.ProgrammingLanguageGui == ProgrammingLanguageEnum.CPP)
       {
         this.programmingLngComboBox.SelectedIndex = 1;
       }
@@ -224,7 +224,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       }
       else if (this.programmingLngComboBox.SelectedIndex == 1)
       {
-        this.editableImplementation.ProgrammingLanguageGui = ProgrammingLanguageEnum.CPlusPlus;
+        this.editableImplementation.ProgrammingLanguageGui = ProgrammingLanguageEnum.CPP;
       }
       else
       {

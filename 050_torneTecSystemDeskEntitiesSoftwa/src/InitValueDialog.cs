@@ -179,7 +179,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
 
             //if data type is a struct array
-            if ((dataType.BaseType == BaseTypeEnum.DT_STRUCT) && (arrayWidth > 0))
+            if ((dataType.BaseType == BaseTypeEnum.structure) && (arrayWidth > 0))
             {
                 if (newInitValue)
                 {
@@ -251,7 +251,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             TreeNode rootNode = new TreeNode(dataType.NameGui);
 
             //if data type is not array, complex and dimension is equal to zero
-            if ((dataType.BaseType != BaseTypeEnum.DT_STRUCT) && (arrayWidth == 0))
+            if ((dataType.BaseType != BaseTypeEnum.structure) && (arrayWidth == 0))
             {
                 //if init value is new no initial value, create it
                 if (newInitValue)
@@ -263,7 +263,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 rootNode.Text = rootNode.Text + ": (" + dataType.BaseType.ToString() + ")";
             }
             //if data type is array and dimension exists
-            else if ((dataType.BaseType != BaseTypeEnum.DT_STRUCT) && (arrayWidth > 0))
+            else if ((dataType.BaseType != BaseTypeEnum.structure) && (arrayWidth > 0))
             {
                 if (newInitValue)
                 {
@@ -284,7 +284,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 rootNode.Text = rootNode.Text + "[" + arrayWidth + "]: (" + dataType.BaseType.ToString() + ")";
             }
             //if data type is complex
-            else if (dataType.BaseType == BaseTypeEnum.DT_STRUCT)
+            else if (dataType.BaseType == BaseTypeEnum.structure)
             {
                 if (newInitValue)
                 {
@@ -350,14 +350,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         #region -- checking the data types like if some of them is array, some of them struct --
                         string elementName = entityDataTypeStructElement.NameGui;
                         //case if it is not array and struct
-                        if (entityDataTypeStructElement.DataType.BaseType != BaseTypeEnum.DT_STRUCT &&
+                        if (entityDataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure &&
                             !entityDataTypeStructElement.DataType.ArrayWidthGui.HasValue)
                         {
                             elementName = elementName + ": (" + entityDataTypeStructElement.DataType.BaseType.ToString() + ")";
                         }
                         //case if it is array and not struct
                         else if (
-                                entityDataTypeStructElement.DataType.BaseType != BaseTypeEnum.DT_STRUCT &&
+                                entityDataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure &&
                                 entityDataTypeStructElement.DataType.ArrayWidthGui.HasValue &&
                                 (entityDataTypeStructElement.DataType.ArrayWidthGui.GetValueOrDefault() > 0))
                         {
@@ -386,7 +386,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                         }
                         //case if it is a struct
-                        if (entityDataTypeStructElement.DataType.BaseType == BaseTypeEnum.DT_STRUCT)
+                        if (entityDataTypeStructElement.DataType.BaseType == BaseTypeEnum.structure)
                         {
                             // A struct element whose stored portion is not a ComplexConstantValue
                             // becomes null here, and the recursive call below then receives a null
@@ -416,7 +416,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         tn.Tag = cv;
 
                         //if element is not a complex data type, adds child node
-                        if (entityDataTypeStructElement.DataType.BaseType != BaseTypeEnum.DT_STRUCT)
+                        if (entityDataTypeStructElement.DataType.BaseType != BaseTypeEnum.structure)
                         {
                             root.Nodes.Add(tn);
                         }

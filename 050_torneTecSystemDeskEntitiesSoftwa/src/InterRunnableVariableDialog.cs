@@ -153,9 +153,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // are disabled.
             if ((null != editableEntity) &&
                 (null != editableEntity.EditableEntity) &&
-                (editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.None) &&
+                (editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NotAccessible) &&
                 (null != editableEntity.EditableEntity.MeasurementData) &&
-                (CalibrationAccessKind.None != editableEntity.EditableEntity.MeasurementData.CalibrationAccess))
+                (CalibrationAccessKind.NotAccessible != editableEntity.EditableEntity.MeasurementData.CalibrationAccess))
             {
                 measurementControlsEnable = true;
             }

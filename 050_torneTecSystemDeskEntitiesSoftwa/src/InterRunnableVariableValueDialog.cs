@@ -162,10 +162,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // from NO_ACCESS. A missing MeasurementData also disables the fields.
             bool enabled = (editableEntity != null) &&
                 (editableEntity.EditableEntity != null) &&
-                (editableEntity.EditableEntity.CalibrationAccess != torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NO_ACCESS) &&
+                (editableEntity.EditableEntity.CalibrationAccess != torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NotAccessible) &&
                 (editableEntity.EditableEntity.MeasurementData != null) &&
                 (((torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalMeasElementValue)(editableEntity.EditableEntity.MeasurementData)).CalibrationAccess !=
-                    torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NO_ACCESS);
+                    torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NotAccessible);
 
             this.textUniqueName.Enabled = enabled;
             this.textVariableGroup.Enabled = enabled;

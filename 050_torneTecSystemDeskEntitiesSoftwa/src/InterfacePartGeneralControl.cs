@@ -133,11 +133,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // Index 0 is "Required" and index 1 is "Provided", matching the designer item order;
             // any other mode leaves the selection unchanged.
-            if (interfacePart.InterfaceMode == InterfaceClass.REQUIRED)
+            if (interfacePart.InterfaceMode == InterfaceClass.Required)
             {
                 modeComboBox.SelectedIndex = 0;
             }
-            else if (interfacePart.InterfaceMode == InterfaceClass.PROVIDED)
+            else if (interfacePart.InterfaceMode == InterfaceClass.Provided)
             {
                 modeComboBox.SelectedIndex = 1;
             }
@@ -194,11 +194,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // the mode.
             if (modeComboBox.SelectedIndex == 0)
             {
-                interfacePart.InterfaceMode = InterfaceClass.REQUIRED;
+                interfacePart.InterfaceMode = InterfaceClass.Required;
             }
             else if (modeComboBox.SelectedIndex == 1)
             {
-                interfacePart.InterfaceMode = InterfaceClass.PROVIDED;
+                interfacePart.InterfaceMode = InterfaceClass.Provided;
             }
 
             if (dataChanged != null)

@@ -596,8 +596,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
           // The type dialog opens only for Standard and NonStandard access kinds. For other access
           // kinds nothing opens, but the grid is still refreshed.
-          if (interfacePart.EntityTypeAccess == EntityTypeAccessKind.NonStandard ||
-            interfacePart.EntityTypeAccess == EntityTypeAccessKind.Standard)
+          if (interfacePart.EntityTypeAccess == EntityTypeAccessKind.LibraryReference ||
+            interfacePart.EntityTypeAccess == EntityTypeAccessKind.LocalType)
           {
             InterfaceType interfaceType = interfacePart.InterfaceEntityType;
             ShowPropertyDialog(interfaceType);
@@ -1160,7 +1160,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
               InterfaceType iType = ip.InterfaceEntityType;
               // Only NonStandard types show their qualified name as a tooltip.
-              if (ip.EntityTypeAccess == EntityTypeAccessKind.NonStandard)
+              if (ip.EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
               {
                 info = new DevExpress.Utils.ToolTipControlInfo(hitInfo.Column, iType.QualifiedNameGui);
               }

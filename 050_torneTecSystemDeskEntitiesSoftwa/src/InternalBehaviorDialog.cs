@@ -543,7 +543,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 // New service needs always start as the NvData kind. Any other kind has to be set
                 // in the sub-dialog.
-                ServiceNeed serviceNeed = this.editableEntity.AddNewServiceNeed(ServiceNeedKind.NvData);
+                ServiceNeed serviceNeed = this.editableEntity.AddNewServiceNeed(ServiceNeedKind.SwcNvBlockNeed);
                 if (serviceNeed != null)
                 {
                     this.ShowSubDialog(serviceNeed);
@@ -584,7 +584,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (this.editableEntity != null)
             {
                 // New shared calibration parameters start as the Value kind.
-                IBCalibrationParameter sharedCalPrm = this.editableEntity.AddNewSharedCalPrm(CalibrationParameterKind.Value);
+                IBCalibrationParameter sharedCalPrm = this.editableEntity.AddNewSharedCalPrm(CalibrationParameterKind.Undefined);
                 if (sharedCalPrm != null)
                 {
                     this.ShowSubDialog(sharedCalPrm);
@@ -625,7 +625,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (this.editableEntity != null)
             {
                 // New per-instance calibration parameters also start as the Value kind.
-                IBCalibrationParameter perInstanceCalPrm = this.editableEntity.AddNewPerInstanceCalPrm(CalibrationParameterKind.Value);
+                IBCalibrationParameter perInstanceCalPrm = this.editableEntity.AddNewPerInstanceCalPrm(CalibrationParameterKind.Undefined);
                 if (perInstanceCalPrm != null)
                 {
                     this.ShowSubDialog(perInstanceCalPrm);

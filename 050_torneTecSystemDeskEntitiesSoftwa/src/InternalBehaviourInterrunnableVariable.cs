@@ -403,8 +403,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // Access is limited to invisible and read.
             RepositoryItemComboBox access = new RepositoryItemComboBox();
-            access.Items.Add(ExclusiveAreaUsageEnum.invisible);
-            access.Items.Add(ExclusiveAreaUsageEnum.read);
+            access.Items.Add(ExclusiveAreaUsageEnum.Explicit);
+            access.Items.Add(ExclusiveAreaUsageEnum.Implicit);
             access.TextEditStyle = TextEditStyles.DisableTextEditor;
             dataView.Columns[accessTypeColumnField].ColumnEdit = access;
 

@@ -111,7 +111,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			ModeSwitchInterfaceValue modeSwitchInterfaceValue = port.InterfaceValue as ModeSwitchInterfaceValue;
 
 			// If the interface isn't a sender, return
-			if (!(modeSwitchInterfaceValue != null && modeSwitchInterfaceValue.InterfaceMode == Interface.InterfaceClass.Sender)) return null;
+			if (!(modeSwitchInterfaceValue != null && modeSwitchInterfaceValue.InterfaceMode == Interface.InterfaceClass.Provided)) return null;
 
 			// The port node gets its text and image only from the caller, and only when it has
 			// children.

@@ -264,8 +264,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 {
                     // The type dialog opens only when the type is used or provided. In every other
                     // case the grid is just refreshed.
-                    if (focusedItem.EntityTypeAccess == EntityTypeAccessKind.IsUsed ||
-                            focusedItem.EntityTypeAccess == EntityTypeAccessKind.IsProvided)
+                    if (focusedItem.EntityTypeAccess == EntityTypeAccessKind.LocalType ||
+                            focusedItem.EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
                     {
                         ModeDeclarationGroupType modeDeclarationGroupType = focusedItem.ModeDeclarationGroupEntityType;
                         ShowPropertyDialog(modeDeclarationGroupType);

@@ -146,7 +146,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                     portNode.ImageIndex = index;
                     portNode.SelectedImageIndex = index;
 
-                    if (csInterfaceValue != null && csInterfaceValue.InterfaceMode == InterfaceClass.Client)
+                    if (csInterfaceValue != null && csInterfaceValue.InterfaceMode == InterfaceClass.Required)
                     {
                         ThreeStateTreeNode interfaceNode = new ThreeStateTreeNode();
                         index = ImageList.Images.AddStrip(csInterfaceValue.ActualImage);

@@ -53,8 +53,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       // instead.
       CausesValidation = false;
 
-      dropDownDirection.AddRange(new object[] { ArgumentModeEnum.In, ArgumentModeEnum.InOut, ArgumentModeEnum.Out });
-      dropDownAccess.AddRange(new object[] { CalibrationAccessKind.NOACCESS, CalibrationAccessKind.READ_ONLY, CalibrationAccessKind.READ_WRITE });
+      dropDownDirection.AddRange(new object[] { ArgumentModeEnum.IN, ArgumentModeEnum.INOUT, ArgumentModeEnum.OUT });
+      dropDownAccess.AddRange(new object[] { CalibrationAccessKind.NotAccessible, CalibrationAccessKind.ReadOnly, CalibrationAccessKind.ReadWrite });
       commonBindingSourceOperationArgument.BindingComplete += new BindingCompleteEventHandler(OnOperationArgument_BindingComplete);
 
       // init button control image
@@ -246,7 +246,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       // Measurement fields are editable only when both the argument and its MeasurementData allow
       // calibration access other than NOACCESS and MeasurementData exists; any null on the way
       // disables them.
-      bool bActivated = (editableEntity != null && editableEntity.EditableEntity != null && editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NOACCESS && editableEntity.EditableEntity.MeasurementData != null && (editableEntity.EditableEntity.MeasurementData).CalibrationAccess != CalibrationAccessKind.NOACCESS);
+      bool bActivated = (editableEntity != null && editableEntity.EditableEntity != null && editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NotAccessible && editableEntity.EditableEntity.MeasurementData != null && (editableEntity.EditableEntity.MeasurementData).CalibrationAccess != CalibrationAccessKind.NotAccessible);
 
       textUniqueName.Enabled = bActivated;
       textVariableGroup.Enabled = bActivated;

@@ -45,7 +45,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.dropDownDirection.AddRange(new object[] {ArgumentModeEnum.IN, ArgumentModeEnum.INOUT, ArgumentModeEnum.OUT});
 
             // NOT_IN_A2L is the value that disables and clears the measurement fields below.
-            this.dropDownAccess.AddRange(new object[] {CalibrationAccessKind.NOT_IN_A2L, CalibrationAccessKind.READ_AND_WRITE, CalibrationAccessKind.READ_ONLY });
+            this.dropDownAccess.AddRange(new object[] {CalibrationAccessKind.NotAccessible, CalibrationAccessKind.ReadWrite, CalibrationAccessKind.ReadOnly });
 
             // Every binding of the argument source is switched to refresh its control on property
             // change once it completes.
@@ -243,7 +243,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // This reads the access from the wrapper, not from the measurement data as
             // ActivateMeasurementControls does.
-            this.textUniqueName.Enabled = !(this.editableEntity.CalibrationAccess == CalibrationAccessKind.NOT_IN_A2L);
+            this.textUniqueName.Enabled = !(this.editableEntity.CalibrationAccess == CalibrationAccessKind.NotAccessible);
             // This reduces to: read-only when disabled or when the synchronized properties are not
             // writable. The other three fields copy this state.
             this.textUniqueName.ReadOnly = !this.textUniqueName.Enabled || this.textUniqueName.Enabled && !editableEntity.EditableEntity.CheckIsSynchronizedPropertyWritable();
@@ -317,9 +317,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             bool parameterEnabled = editableEntity != null &&
                 editableEntity.EditableEntity != null &&
-                editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NOT_IN_A2L &&
+                editableEntity.EditableEntity.CalibrationAccess != CalibrationAccessKind.NotAccessible &&
                 editableEntity.EditableEntity.MeasurementData != null &&
-                (((CalMeasElementValue)editableEntity.EditableEntity.MeasurementData).CalibrationAccess != CalibrationAccessKind.NOT_IN_A2L);
+                (((CalMeasElementValue)editableEntity.EditableEntity.MeasurementData).CalibrationAccess != CalibrationAccessKind.NotAccessible);
 
             this.textUniqueName.Enabled = parameterEnabled;
             this.textVariableGroup.Enabled = parameterEnabled;

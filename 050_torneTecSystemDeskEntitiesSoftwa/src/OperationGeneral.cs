@@ -315,9 +315,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 "ComboBoxEdit") as RepositoryItemComboBox;
             // The text editor is disabled so the value can only be picked from the list.
             argDirectionCheckButton.TextEditStyle = TextEditStyles.DisableTextEditor;
-            argDirectionCheckButton.Items.Add(ArgumentModeEnum.InArgument);
-            argDirectionCheckButton.Items.Add(ArgumentModeEnum.InOutArgument);
-            argDirectionCheckButton.Items.Add(ArgumentModeEnum.OutArgument);
+            argDirectionCheckButton.Items.Add(ArgumentModeEnum.IN);
+            argDirectionCheckButton.Items.Add(ArgumentModeEnum.INOUT);
+            argDirectionCheckButton.Items.Add(ArgumentModeEnum.OUT);
             gvwArguments.Columns["Direction"].ColumnEdit = argDirectionCheckButton;
 
             // repository item to edit the argument BaseType with the outlookBar

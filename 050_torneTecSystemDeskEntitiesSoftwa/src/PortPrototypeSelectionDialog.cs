@@ -175,7 +175,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         private TreeNode AddReceiverInterfaces(SenderReceiverInterfacePart srInterface)
         {
-            if (srInterface == null || srInterface.InterfaceMode != InterfaceClass.RequiredInterface)
+            if (srInterface == null || srInterface.InterfaceMode != InterfaceClass.Required)
             {
                 return null;
             }
@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private TreeNode AddSenderInterfaces(SenderReceiverInterfacePart senderInterfaceList)
         {
-            if (senderInterfaceList == null || senderInterfaceList.InterfaceMode != InterfaceClass.ProvidedInterface)
+            if (senderInterfaceList == null || senderInterfaceList.InterfaceMode != InterfaceClass.Provided)
             {
                 return null;
             }
@@ -226,7 +226,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private TreeNode AddServerInterfaces(ClientServerInterfacePart serverInterfaceList)
         {
-            if (serverInterfaceList == null || serverInterfaceList.InterfaceMode != InterfaceClass.ProvidedInterface)
+            if (serverInterfaceList == null || serverInterfaceList.InterfaceMode != InterfaceClass.Provided)
             {
                 return null;
             }
@@ -252,7 +252,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private TreeNode AddClientInterfaces(ClientServerInterfacePart clientInterface)
         {
-            if (clientInterface == null || clientInterface.InterfaceMode != InterfaceClass.RequiredInterface)
+            if (clientInterface == null || clientInterface.InterfaceMode != InterfaceClass.Required)
             {
                 return null;
             }

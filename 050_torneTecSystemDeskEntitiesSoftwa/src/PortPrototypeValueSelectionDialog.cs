@@ -114,7 +114,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     {
                         // Keeps a port only when its interface mode agrees with isRequired, e.g.
                         // isRequired false keeps provided interfaces and skips required ones.
-                        if (isRequired == (port.InterfaceValue.InterfaceMode == InterfaceClass.RequiredInterface))
+                        if (isRequired == (port.InterfaceValue.InterfaceMode == InterfaceClass.Required))
                         {
                             TreeNode portStartNode = CreateTreeNodeForEntitiy(port);
                             portStartNode.Nodes.Add(CreateTreeNodeForEntitiy(port.InterfaceValue));

@@ -30,10 +30,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			textButtonControlDataFilter.SetNoAutomaticEnabling();
 
 			// Add selectable handle invalid types
-			dropDownHandleInvalidType.Items.Add(HandleInvalidTypeEnum.USE_INIT_VALUE);
+			dropDownHandleInvalidType.Items.Add(HandleInvalidTypeEnum.replace);
 			// The drop-down offers only these three handling types, in this order.
-			dropDownHandleInvalidType.Items.Add(HandleInvalidTypeEnum.IGNORE);
-			dropDownHandleInvalidType.Items.Add(HandleInvalidTypeEnum.KEEP);
+			dropDownHandleInvalidType.Items.Add(HandleInvalidTypeEnum.undefined);
+			dropDownHandleInvalidType.Items.Add(HandleInvalidTypeEnum.keep);
 		}
 
 		#endregion

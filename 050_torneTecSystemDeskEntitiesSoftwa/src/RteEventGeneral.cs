@@ -712,7 +712,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       foreach (DataAccessDetail dAccessDetail in runnable.DataAccessGui)
       {
         // Only send accesses are candidates for a data send completed event.
-        if (dAccessDetail.AccessType == DataAccessTypeEnum.Send)
+        if (dAccessDetail.AccessType == DataAccessTypeEnum.ExplicitWrite)
         {
           if (dAccessDetail.CheckGetAssociatedInterfaceElement() && dAccessDetail.AssociatedInterfaceElement.CheckGetTarget() && (dAccessDetail.AssociatedInterfaceElementTarget != null))
           {

@@ -533,7 +533,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
               dataAccessDetail.SetAssociatedInterfaceElement(port);
               // Ports on a sender interface start with Explicit access and all others with
               // Implicit. The user can change this later in the access column.
-              if (port.OwnerInterfacePart.InterfaceMode == torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfaceClass.Sender)
+              if (port.OwnerInterfacePart.InterfaceMode == torneTec.SystemDesk.Entities.SoftwareSystems.Interface.InterfaceClass.Provided)
               {
                 dataAccessDetail.AccessTypeGui = DataAccessTypeEnum.ExplicitWrite;
               }

@@ -257,11 +257,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         List<UsedExclusiveAreaDetailEntityWrapper> exclAreasDetails = editableEntity.ExlusiveAreas;
         if (j == 0)
         {
-          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.uses.ToString();
+          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.CanEnter.ToString();
         }
         else if (j == 1)
         {
-          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.runsIn.ToString();
+          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.Within.ToString();
         }
       }
     }
@@ -278,11 +278,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         List<OperationAccessDetailEntityWrapper> operationsAccessDetails = editableEntity.Operations;
         if (j == 0)
         {
-          operationsAccessDetails[i].Invocation = OperationAccessTypeEnum.invokesAsynchronously.ToString();
+          operationsAccessDetails[i].Invocation = OperationAccessTypeEnum.Asynchronous.ToString();
         }
         else
         {
-          operationsAccessDetails[i].Invocation = OperationAccessTypeEnum.invokesSynchronously.ToString();
+          operationsAccessDetails[i].Invocation = OperationAccessTypeEnum.Synchronous.ToString();
         }
       }
       textControlCategory.Text = editableEntity.Category;
@@ -1213,8 +1213,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
       this.operationEditMode = this.gridOperations.Grid.RepositoryItems.Add("ComboBoxEdit") as RepositoryItemComboBox;
       this.operationEditMode.TextEditStyle = TextEditStyles.DisableTextEditor;
-      this.operationEditMode.Items.AddRange(new object[] { OperationAccessTypeEnum.invokesAsynchronously.ToString(),
-                                                           OperationAccessTypeEnum.invokesSynchronously.ToString() });
+      this.operationEditMode.Items.AddRange(new object[] { OperationAccessTypeEnum.Asynchronous.ToString(),
+                                                           OperationAccessTypeEnum.Synchronous.ToString() });
       this.gridOpsInvocation.ColumnEdit = this.operationEditMode;
 
 

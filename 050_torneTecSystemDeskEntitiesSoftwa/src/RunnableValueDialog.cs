@@ -367,9 +367,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				List<UsedExclusiveAreaDetailEntityWrapper> entityList = 
 					editableEntity.ExlusiveAreas;
 				if (selectedIndex == 0)
-					entityList[exclAreaIndex].Type = ExclusiveAreaUsageEnum.Uses.ToString();
+					entityList[exclAreaIndex].Type = ExclusiveAreaUsageEnum.CanEnter.ToString();
 				else if (selectedIndex == 1)
-					entityList[exclAreaIndex].Type = ExclusiveAreaUsageEnum.RunsIn.ToString();
+					entityList[exclAreaIndex].Type = ExclusiveAreaUsageEnum.Within.ToString();
 			}
 		}
 

@@ -42,8 +42,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.InitEventHandlers();
             this.dropDownInterfaceMode.AddRange(
                 new object[] { 
-                    InterfaceClass.Sender, 
-                    InterfaceClass.Receiver
+                    InterfaceClass.Provided, 
+                    InterfaceClass.Required
                 }
             );
 

@@ -70,14 +70,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // The order added here is the order shown in the drop-down. The bound WritingPriority
             // value must be one of these items to be displayed.
             dropDownWritingPriority.AddRange(new object[] {
-                NvBlockNeedsWritingPriorityEnum.DefaultPriority,
-                NvBlockNeedsWritingPriorityEnum.HighPriority,
-                NvBlockNeedsWritingPriorityEnum.LowPriority  });
+                NvBlockNeedsWritingPriorityEnum.Medium,
+                NvBlockNeedsWritingPriorityEnum.High,
+                NvBlockNeedsWritingPriorityEnum.Low  });
 
             dropDownReliability.AddRange(new object[] {
-                NvBlockNeedsReliabilityEnum.DefaultValue,
-                NvBlockNeedsReliabilityEnum.Hot,
-                NvBlockNeedsReliabilityEnum.Warm });
+                NvBlockNeedsReliabilityEnum.Low,
+                NvBlockNeedsReliabilityEnum.High,
+                NvBlockNeedsReliabilityEnum.Medium });
 
             // These are set after InitializeComponent because the designer assigns the UnSpecified
             // resource to the same tooltips. Moving them earlier would let the designer values

@@ -68,13 +68,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // selects an item by value, so every enum value the entity can hold must be in this
             // list.
             dropDownWritingPriority.AddRange(new object[] {
-                                                              NvBlockNeedsWritingPriorityEnum.Fast,
-                                                              NvBlockNeedsWritingPriorityEnum.Normal,
-                                                              NvBlockNeedsWritingPriorityEnum.Slow});
+                                                              NvBlockNeedsWritingPriorityEnum.High,
+                                                              NvBlockNeedsWritingPriorityEnum.Medium,
+                                                              NvBlockNeedsWritingPriorityEnum.Low});
 
             dropDownReliability.AddRange(new object[] {
                                                           NvBlockNeedsReliabilityEnum.High,
-                                                          NvBlockNeedsReliabilityEnum.Normal,
+                                                          NvBlockNeedsReliabilityEnum.Medium,
                                                           NvBlockNeedsReliabilityEnum.Low});
 
             textButtonDefaultBlock.ToolTipForButtonDelete = EntitiesSoftwareSystemsPresentationResources.DefaultBlockRemoveToolTip;

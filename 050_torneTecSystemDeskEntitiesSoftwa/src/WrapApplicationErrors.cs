@@ -137,13 +137,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             set 
             { 
                 // Any text other than the TemporarError name, including null, sets PermanentError.
-                if(value == TemporarErrorType.TemporarError.ToString())
+                if(value == TemporarErrorType.Sporadic.ToString())
                 {
-                    applicationError.TemporalBehaviour = TemporarErrorType.TemporarError;
+                    applicationError.TemporalBehaviour = TemporarErrorType.Sporadic;
                 }
                 else
                 {
-                    applicationError.TemporalBehaviour =TemporarErrorType.PermanentError;
+                    applicationError.TemporalBehaviour =TemporarErrorType.Permanent;
                 }
             }
         }

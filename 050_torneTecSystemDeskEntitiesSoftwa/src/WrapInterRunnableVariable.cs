@@ -89,13 +89,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // Only the exact name Sender_Receiver selects it, and any other text selects
                 // Client_Server. The getter returns the enum name, so reading and writing back
                 // round-trips.
-                if (value.ToString() == CommunicationApproachType.Sender_Receiver.ToString())
+                if (value.ToString() == CommunicationApproachType.Explicit.ToString())
                 {
-                    this.interrunnableVariable.CommunicationApproach = CommunicationApproachType.Sender_Receiver;
+                    this.interrunnableVariable.CommunicationApproach = CommunicationApproachType.Explicit;
                 }
                 else
                 {
-                    this.interrunnableVariable.CommunicationApproach = CommunicationApproachType.Client_Server;
+                    this.interrunnableVariable.CommunicationApproach = CommunicationApproachType.Implicit;
                 }
             }
         }

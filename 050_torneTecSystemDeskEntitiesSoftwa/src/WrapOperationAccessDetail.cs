@@ -52,13 +52,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       {
         // Any string other than the exact Explicit name, including null or empty, becomes
         // Implicit.
-        if (value == OperationAccessTypeEnum.Explicit.ToString())
+        if (value == OperationAccessTypeEnum.Synchronous.ToString())
         {
-          this.operationAccessDetail.AccessTypeGui = OperationAccessTypeEnum.Explicit;
+          this.operationAccessDetail.AccessTypeGui = OperationAccessTypeEnum.Synchronous;
         }
         else
         {
-          this.operationAccessDetail.AccessTypeGui = OperationAccessTypeEnum.Implicit;
+          this.operationAccessDetail.AccessTypeGui = OperationAccessTypeEnum.Asynchronous;
         }
       }
 

@@ -52,7 +52,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       get
       {
         // Compares enum names as strings; any value other than Uses is shown as RunsIn.
-        if (ExclusiveAreaUsageEnum.Uses.ToString()
+        if (ExclusiveAreaUsageEnum.CanEnter.ToString()
           == this.exclusiveAreaDetail.UsageTypeGui.ToString())
         {
           return (Properties.EntitiesSoftwareSystemsPresentationResources.Uses);
@@ -67,11 +67,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // string; anything else becomes RunsIn.
         if (value == Properties.EntitiesSoftwareSystemsPresentationResources.Uses)
         {
-          this.exclusiveAreaDetail.UsageType = ExclusiveAreaUsageEnum.Uses;
+          this.exclusiveAreaDetail.UsageType = ExclusiveAreaUsageEnum.CanEnter;
         }
         else
         {
-          this.exclusiveAreaDetail.UsageType = ExclusiveAreaUsageEnum.RunsIn;
+          this.exclusiveAreaDetail.UsageType = ExclusiveAreaUsageEnum.Within;
         }
       }
     }

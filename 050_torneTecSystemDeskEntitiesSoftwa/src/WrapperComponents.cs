@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     EntityMessageContainer container = new EntityMessageContainer();
                     if ( softwareComponent.CheckGetSoftwareComponentEntityType(container))
                     {
-                        if (softwareComponent.EntityTypeAccess == EntityTypeAccessKind.Link)
+                        if (softwareComponent.EntityTypeAccess == EntityTypeAccessKind.LibraryReference)
                         {
                             SoftwareComponentType tempType = softwareComponent.SoftwareComponentEntityType as SoftwareComponentType;
                             return tempType.NameGui;

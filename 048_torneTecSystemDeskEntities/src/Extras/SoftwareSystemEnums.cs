@@ -5,10 +5,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
     {
         Undefined,
         Array,
-        // names the older dialogs (050) use: a single value is a parameter that is no array
-        Value = Undefined,
-        VALUE = Undefined,
-        Array1D = Array,
     }
 
     /// <summary>How a calibration tool may access a parameter.</summary>
@@ -18,18 +14,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         ReadOnly,
         ReadWrite,
         Calibratable,
-        // names the older dialogs (050) use for the same access kinds
-        NoAccess = NotAccessible,
-        NOACCESS = NotAccessible,
-        NO_ACCESS = NotAccessible,
-        None = NotAccessible,
-        NoCalibration = NotAccessible,
-        NOCALLSCAL = NotAccessible,
-        NOT_IN_A2L = NotAccessible,
-        CalibrationCampaignDownload = NotAccessible,
-        READ_ONLY = ReadOnly,
-        READ_WRITE = ReadWrite,
-        READ_AND_WRITE = ReadWrite,
     }
 }
 

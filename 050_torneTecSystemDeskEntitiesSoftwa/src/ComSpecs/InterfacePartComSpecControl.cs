@@ -261,7 +261,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
                                         // Server operations are checked only in client server
                                         // mode; in other modes they are shown unchecked whatever
                                         // the model holds.
-                                        if (this.InterfacePart.InterfaceMode == InterfaceClass.Server)
+                                        if (this.InterfacePart.InterfaceMode == InterfaceClass.Provided)
                                         {
                                             child.Checked = wrapper.IsComSpecAvailable;
                                         }
@@ -353,7 +353,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
                                         // Provided mode groups are checked only when the interface
                                         // part is in client server mode; otherwise they are shown
                                         // unchecked.
-                                        if (this.InterfacePart.InterfaceMode == InterfaceClass.Server)
+                                        if (this.InterfacePart.InterfaceMode == InterfaceClass.Provided)
                                         {
                                             child.Checked = wrapper.IsComSpecAvailable;
                                         }

@@ -24,17 +24,5 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
         Own = LocalType,
         Entity = LocalType,
         Empty = LocalType,
-
-        /// <summary>
-        /// The names the older dialogs (050) test before they open the type of a part: a type
-        /// the part holds itself, or one it reaches through an active library reference.
-        /// </summary>
-        IsUsed = LocalType,
-        Read = LocalType,
-        Standard = LocalType,
-        IsProvided = LibraryReference,
-        ReadWrite = LibraryReference,
-        NonStandard = LibraryReference,
-        Link = LibraryReference,
     }
 }

@@ -8,10 +8,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         None,
         Enabled,
         Disabled,
-        // names the data type dialogs (050) use: a synchronized link is an active one, an
-        // invalid link one that is turned off (the element then counts as local)
-        Synchronized = Enabled,
-        Invalid = Disabled,
     }
 
     /// <summary>A point of a diagram as it is stored: X and Y.</summary>

@@ -78,19 +78,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         derived,
         unicode2string,
         /// <summary>
-        /// A data type that carries no data (shown as such in the runnable dialogs).
+        /// A data type that carries no data (the runnable dialogs show it as such).
         /// </summary>
         NODATA,
-
-        // names the older dialogs (050) use for the same base types
-        STRUCT = structure,
-        STRUCTURE = structure,
-        DT_STRUCT = structure,
-        PSDT_STRUCT = structure,
-        STRING = String,
-        INT64 = sint64,
-        UINT64 = uint64,
-        BITFIELD = bitfield,
-        BOOLEAN = boolean,
     }
 }

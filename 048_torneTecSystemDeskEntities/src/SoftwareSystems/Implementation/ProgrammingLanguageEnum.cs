@@ -16,7 +16,5 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
         /// Language not known.
         /// </summary>
         Unknown,
-        // name the implementation dialog (050) uses
-        CPlusPlus = CPP,
     }
 }

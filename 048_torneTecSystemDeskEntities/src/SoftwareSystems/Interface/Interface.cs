@@ -68,15 +68,5 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface {
         /// An interface of required type.
         /// </summary>
         Required = 2,
-        // names the older dialogs (050) use: a provided sender-receiver port is the sender, a
-        // provided client-server port the server; required ports receive or call as clients.
-        Sender = Provided,
-        Server = Provided,
-        ProvidedInterface = Provided,
-        PROVIDED = Provided,
-        Receiver = Required,
-        Client = Required,
-        RequiredInterface = Required,
-        REQUIRED = Required,
     }
 }

@@ -60,10 +60,5 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface {
         /// The error is temporary with sporadic error occurrence.
         /// </summary>
         Sporadic = 1,
-        // names the application error dialogs (050) use
-        PERMANENT = Permanent,
-        PermanentError = Permanent,
-        TEMPORARY = Sporadic,
-        TemporarError = Sporadic,
     }
 }

@@ -11,7 +11,5 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         Permanent = 0,
         [Description("Sporadic")]
         Sporadic = 1,
-        // name the application error dialog (050) uses
-        Transient = Sporadic,
     };
 }

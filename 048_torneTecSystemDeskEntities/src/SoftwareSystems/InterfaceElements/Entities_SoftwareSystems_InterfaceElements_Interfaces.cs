@@ -31,10 +31,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         [Description(DescriptionId = 7003, DescriptionCategory = DescriptionCategory.Enum), ImageIndex((int)Image.Blank)]
         replace = 2,
-        // names the receiver ComSpec control (050) uses
-        IGNORE = undefined,
-        KEEP = keep,
-        USE_INIT_VALUE = replace,
     }
 
     #endregion

@@ -41,13 +41,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements {
         /// An output argument.
         /// </summary>
         OUT = 2,
-        // names the operation dialogs (050) use
-        In = IN,
-        InArgument = IN,
-        InOut = INOUT,
-        InOutArgument = INOUT,
-        Out = OUT,
-        OutArgument = OUT,
     }
     
     /// <summary>
@@ -185,17 +178,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements {
         /// A data update is performed for every nth iteration of the communication clock at the latest.
         /// </summary>
         OneEveryN = 14,
-        // names the older data filter dialog (050) uses, each joined to the kind that takes the
-        // same fields: none/noCopy none, copy the mask, boolean_* mask and X, min/max the
-        // bounds, timeStamp offset and period
-        none = Always,
-        noCopy = Never,
-        copy = MaskedNewDiffersMaskedOld,
-        boolean_and = MaskedNewEqualsX,
-        boolean_or = MaskedNewDiffersX,
-        min = NewIsWithin,
-        max = NewIsOutside,
-        timeStamp = OneEveryN,
     }
     
     /// <summary>

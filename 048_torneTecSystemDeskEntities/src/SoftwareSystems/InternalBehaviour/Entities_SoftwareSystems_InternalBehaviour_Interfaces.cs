@@ -25,11 +25,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         Medium = 1,
         [Description(DescriptionId = 9029, DescriptionCategory = DescriptionCategory.Enum), ImageIndex((int)Image.Blank)]
         High = 2,
-            // names the NV block need dialogs (050) use
-            DefaultValue = Low,
-            Normal = Medium,
-            Warm = Medium,
-            Hot = High,
     }
 
 
@@ -46,13 +41,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         Medium = 1,
         [Description(DescriptionId = 9029, DescriptionCategory = DescriptionCategory.Enum), ImageIndex((int)Image.Blank)]
         High = 2,
-            // names the NV block need dialogs (050) use
-            LowPriority = Low,
-            Slow = Low,
-            DefaultPriority = Medium,
-            Normal = Medium,
-            HighPriority = High,
-            Fast = High,
     }
 
 
@@ -65,8 +53,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     {
         [Description(DescriptionId = 9426, DescriptionCategory = DescriptionCategory.Enum), ImageIndex((int)Image.Blank)]
         SwcNvBlockNeed = 0,
-            // name the internal behavior dialog (050) uses
-            NvData = SwcNvBlockNeed,
     }
     #endregion
 }

@@ -138,11 +138,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Synchronous access to runnable entity (RTE_Call).
         /// </summary>
         Synchronous = 1,
-        // names the older runnable dialogs (050) use
-        invokesAsynchronously = Asynchronous,
-        invokesSynchronously = Synchronous,
-        Explicit = Synchronous,
-        Implicit = Asynchronous,
     }
     
     /// <summary>
@@ -305,9 +300,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         PerInstanceMemory = 10,
         // the access that invalidates a data element (older generation)
         Invalidate = 11,
-        // names the older event dialogs (050) use for an explicit write access
-        Send = ExplicitWrite,
-        Write = ExplicitWrite,
     }
     
     /// <summary>
@@ -348,13 +340,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// AUTOSAR 2.x: the runnable runs inside the area.
         /// </summary>
         Within = 3,
-        // names the older runnable dialogs (050) use for the AUTOSAR 2.x usages
-        Uses = CanEnter,
-        uses = CanEnter,
-        RunsIn = Within,
-        runsIn = Within,
-        invisible = Explicit,
-        read = Implicit,
     }
     
     /// <summary>
@@ -419,8 +404,5 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
         /// Implicit communication with Rte_IRead and Rte_IWrite.
         /// </summary>
         Implicit = 1,
-        // names the older inter-runnable variable wrapper (050) uses
-        Sender_Receiver = Explicit,
-        Client_Server = Implicit,
     }
 }

@@ -34,11 +34,5 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// </summary>
 		[Description("Sensor actuator component")]
         SensorActuatorSoftwareComponent = 4,
-        // short names the component dialogs (050) use
-        Application = ApplicationSoftwareComponent,
-        Service = ServiceComponent,
-        EcuAbstraction = EcuAbstractionComponent,
-        ComplexDeviceDriver = ComplexDeviceDriverComponent,
-        SensorActuator = SensorActuatorSoftwareComponent,
     };
 }
