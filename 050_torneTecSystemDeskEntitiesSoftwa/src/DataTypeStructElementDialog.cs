@@ -132,7 +132,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private void OnDataTypeClick()
         {
-            using (LibraryElementSelectionDialog dialog = LibraryElementSelectionDialog.CreateDataTypeSelectionDialog(this.entityCopy.GetProject().ProjectLibrary, this.editableEntity.EditableEntity.DataType, this.DialogManager))
+            using (LibraryElementSelectionDialog dialog = LibraryElementSelectionDialog.CreateDataTypeSelectionDialog(this.entityCopy.GetProject().ProjectLibrary, this.editableEntity.EditableEntity.DataType == null ? null : this.editableEntity.EditableEntity.DataType.DataTypeEntityType, this.DialogManager))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {

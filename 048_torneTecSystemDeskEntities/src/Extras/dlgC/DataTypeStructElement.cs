@@ -33,3 +33,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
+{
+    public partial class DataTypeStructElement
+    {
+        /// <summary>
+        /// Gives the element a part of the chosen library data type (SetDataTypeInstance) when the check
+        /// allows it; a refused check comes back with its first message (the struct element dialog, 050).
+        /// </summary>
+        public Entities.EntityFoundation.Core.ElementCheckResult TrySetDataType(DataType dataType)
+        {
+            Entities.EntityFoundation.EntityMessageContainer messages = new Entities.EntityFoundation.EntityMessageContainer();
+            if (!this.CheckSetDataTypeInstance(dataType, messages))
+            {
+                string text = messages.Messages.Count > 0 ? messages.Messages[0].ToString() : null;
+                return Entities.EntityFoundation.OlderCheckResults.From(false, text, "DataType");
+            }
+            this.SetDataTypeInstance(dataType);
+            return Entities.EntityFoundation.Core.ElementCheckResult.Empty;
+        }
+    }
+}
