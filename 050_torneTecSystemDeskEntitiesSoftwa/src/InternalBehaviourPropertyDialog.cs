@@ -120,7 +120,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             foreach (RteEvent item in this.editableEntity.RteEventsGui)
             {
-                item.RunnableGui.SetObjectReferenceToShallowCopy(item.RunnableGui, this.editableEntity.RunnablesGui);
+                item.RunnableGui.SetObjectReferenceToShallowCopy(item.RunnableGui, (IEntityList)this.editableEntity.RunnablesGui);
             }
 
             this.internalBehaviourRunnables.DataObjects = this.editableEntity.RunnablesGui;

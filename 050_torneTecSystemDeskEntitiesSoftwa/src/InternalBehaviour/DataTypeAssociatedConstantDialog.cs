@@ -296,13 +296,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.InternalBeha
         {
             using (LibraryElementSelectionDialog libSel = LibraryElementSelectionDialog.
                 CreateDataTypeSelectionDialog(editableEntity.EditableEntity.GetProject().ProjectLibrary,
-                editableEntity.EditableEntity.DataType, DialogManager))
+                editableEntity.EditableEntity.DataType == null ? null : editableEntity.EditableEntity.DataType.DataTypeEntityType, DialogManager))
             {
                 if (libSel.ShowDialog(this) == DialogResult.OK)
                 {
                     // The selection is written straight to the wrapped working copy and only
                     // reaches the entity itself when Apply or OK is pressed.
-                    this.editableEntity.EditableEntity.DataType = (DataType)libSel.SelectedElement;
+                    this.editableEntity.EditableEntity.SetDataTypeInstance((DataType)libSel.SelectedElement);
                     // Setting the text also raises TextChanged, which enables Apply.
                     textButtonDatatype.Text = editableEntity.DataTypeName;
                 }
