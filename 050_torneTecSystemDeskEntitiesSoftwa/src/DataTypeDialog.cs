@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using torneTec.SystemDesk.Components;
-using torneTec.SystemDesk.Components.Pool;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
@@ -120,7 +119,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // With copying enabled, the pool opens a working copy, and cancel or apply
                     // later go through that same pool.
                     if(canCopied)
-                        this.entityCopy = this.iPool.OpenDialog((IEntityId)(value as BaseElement), null) as BaseElement;
+                        this.entityCopy = this.iPool.OpenDialog(value as BaseElement, null) as BaseElement;
                     else
                         this.entityCopy = value as BaseElement;
                     // The simple properties control gets the working copy before InitDialog binds
@@ -194,7 +193,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             // A structure shows only its element grid. Every other base type binds the simple
             // property controls instead.
-            if (editableEntity.BaseType == BaseTypeEnum.STRUCTURE)
+            if (editableEntity.BaseType == BaseTypeEnum.structure)
             {
                 this.RebindDataTypeStructElements();
             }
@@ -292,8 +291,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             if (e.PropertyName == "ArrayWidth")
             {
-                dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = this.editableEntity.ArrayWidth == null && editableEntity.BaseType != BaseTypeEnum.INT64 && editableEntity.BaseType != BaseTypeEnum.UINT64;
-                dataTypeSimpleProperties.textAutosarArrayType.Enabled = this.editableEntity.ArrayWidth != null;
+                dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = string.IsNullOrEmpty(this.editableEntity.ArrayWidth) && editableEntity.BaseType != BaseTypeEnum.sint64 && editableEntity.BaseType != BaseTypeEnum.uint64;
+                dataTypeSimpleProperties.textAutosarArrayType.Enabled = !string.IsNullOrEmpty(this.editableEntity.ArrayWidth);
 
                 // When the array width is empty the element type box is cleared, so a stale
                 // element type is not written back through its binding.
@@ -331,10 +330,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.dataTypeSimpleProperties.textButtonScaling.Enabled = status.ScalingAllowed;
             // Array width is allowed only while the invalid value is empty, and the invalid value
             // only while the array width is empty.
-            this.dataTypeSimpleProperties.numericUIntArrayWidth.Enabled = status.ArrayWidthAllowed && editableEntity.InvalidValue == null;
+            this.dataTypeSimpleProperties.numericUIntArrayWidth.Enabled = status.ArrayWidthAllowed && string.IsNullOrEmpty(editableEntity.InvalidValue);
             this.dataTypeSimpleProperties.numericFloatMinValue.Enabled = status.MinValueAllowed;
             this.dataTypeSimpleProperties.numericFloatMaxValue.Enabled = status.MaxValueAllowed;
-            this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = status.InvalidValueAllowed && editableEntity.ArrayWidth == null;
+            this.dataTypeSimpleProperties.numericFloatInvalidValue.Enabled = status.InvalidValueAllowed && string.IsNullOrEmpty(editableEntity.ArrayWidth);
             this.dataTypeSimpleProperties.textAutosarArrayType.Enabled = editableEntity.EditableEntity.IsAutosarArrayElementTypeWriteable;
         }
 
@@ -496,20 +495,20 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // Structure, STRING, INT64 and the other types each pick a visible panel. INT64 also
             // turns on bitfield mode and reads back the number of bits so the control shows the
             // entity's value.
-            if (editableEntity.BaseType == BaseTypeEnum.STRUCTURE)
+            if (editableEntity.BaseType == BaseTypeEnum.structure)
             {
                 dataTypeSimpleProperties.Visible = false;
                 dataTypeStructure.Visible = true;
                 RebindDataTypeStructElements();
             }
-            else if (editableEntity.BaseType == BaseTypeEnum.STRING)
+            else if (editableEntity.BaseType == BaseTypeEnum.String)
             {
                 dataTypeSimpleProperties.Visible = true;
                 dataTypeStructure.Visible = false;
                 SetDataBindingOfSimpleDataTypeProperties();
                 dataTypeSimpleProperties.HideNonStringControls(true);
             }
-            else if (editableEntity.BaseType == BaseTypeEnum.INT64)
+            else if (editableEntity.BaseType == BaseTypeEnum.sint64)
             {
                 dataTypeSimpleProperties.Visible = true;
                 dataTypeStructure.Visible = false;
@@ -537,11 +536,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // The selection dialog opens on the project library with the current scaling
             // preselected. Only OK changes the scaling.
-            using (LibraryElementSelectionDialog selectionDialog = LibraryElementSelectionDialog.CreateScalingSelectionDialog(this.editableEntity.EditableEntity.GetProject().ProjectLibrary, this.editableEntity.EditableEntity.Scaling, DialogManager))
+            using (LibraryElementSelectionDialog selectionDialog = LibraryElementSelectionDialog.CreateScalingSelectionDialog(this.editableEntity.EditableEntity.GetProject().ProjectLibrary, this.editableEntity.EditableEntity.ScalingElement, DialogManager))
             {
                 if (selectionDialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.editableEntity.EditableEntity.Scaling = (ScalingElement)selectionDialog.SelectedElement;
+                    this.editableEntity.EditableEntity.SetScalingInstance((ScalingType)selectionDialog.SelectedElement);
 
                     this.dataTypeSimpleProperties.textButtonScaling.Text = this.editableEntity.EditableEntity.Scaling.Name;
                     this.dataTypeSimpleProperties.UpdatePhysicalButton();

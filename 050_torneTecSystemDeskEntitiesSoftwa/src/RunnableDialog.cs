@@ -257,11 +257,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         List<UsedExclusiveAreaDetailEntityWrapper> exclAreasDetails = editableEntity.ExlusiveAreas;
         if (j == 0)
         {
-          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.uses.ToString();
+          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.CanEnter.ToString();
         }
         else if (j == 1)
         {
-          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.runsIn.ToString();
+          exclAreasDetails[i].Type = ExclusiveAreaUsageEnum.Within.ToString();
         }
       }
     }

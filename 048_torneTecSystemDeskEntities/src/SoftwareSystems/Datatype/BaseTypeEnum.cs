@@ -76,6 +76,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
         sint64 = SQWord,
         uint64 = UQWord,
         derived,
-        unicode2string
+        unicode2string,
+        /// <summary>
+        /// A data type that carries no data (the runnable dialogs show it as such).
+        /// </summary>
+        NODATA,
     }
 }
