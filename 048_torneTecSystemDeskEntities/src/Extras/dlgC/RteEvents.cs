@@ -20,23 +20,4 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             return disabledMode;
         }
     }
-
-    public partial class ModeSwitchEvent
-    {
-        private ModeSwitchInterfacePart modeSwitchInterface;
-        private ModeDeclarationGroupPart modeDeclarationGroup;
-
-        /// <summary>
-        /// Sets the mode that triggers the event with the interface part and the group part it is reached
-        /// through (the mode switch event dialog, 050, sets them from the checked node).
-        /// </summary>
-        public void SetAccessedMode(ModeSwitchInterfacePart modeSwitchInterface, ModeDeclarationGroupPart modeDeclarationGroup, ModeDeclaration mode)
-        {
-            BaseElement.EvaluateResultForException(this.CheckIsWriteable());
-            this.modeSwitchInterface = modeSwitchInterface;
-            this.modeDeclarationGroup = modeDeclarationGroup;
-            this.mode.Update((IIdentifiable)mode);
-            this.NotifyPropertyChanged("Mode");
-        }
-    }
 }
