@@ -7,6 +7,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
    using System.Windows.Forms;
 
    using torneTec.SystemDesk.Components;
+   using torneTec.SystemDesk.Components.Pool;
    using torneTec.SystemDesk.Core;
    using torneTec.SystemDesk.DialogFoundation.DialogBase;
    using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
@@ -109,7 +110,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // Changes reach the model only through ApplyDialog; CancelDialog closes the
                     // copy. If OpenDialog returns null, nothing below runs and the controls stay
                     // unbound.
-                    this.entityCopy = this.iPool.OpenDialog((IEntityId)(value as BaseElement), null) as BaseElement;
+                    this.entityCopy = this.iPool.OpenDialog(value as BaseElement, null) as BaseElement;
 
                     if (this.entityCopy != null)
                     {
@@ -162,10 +163,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // from NO_ACCESS. A missing MeasurementData also disables the fields.
             bool enabled = (editableEntity != null) &&
                 (editableEntity.EditableEntity != null) &&
-                (editableEntity.EditableEntity.CalibrationAccess != torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NO_ACCESS) &&
+                (editableEntity.EditableEntity.CalibrationAccess != torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NotAccessible) &&
                 (editableEntity.EditableEntity.MeasurementData != null) &&
                 (((torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalMeasElementValue)(editableEntity.EditableEntity.MeasurementData)).CalibrationAccess !=
-                    torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NO_ACCESS);
+                    torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind.NotAccessible);
 
             this.textUniqueName.Enabled = enabled;
             this.textVariableGroup.Enabled = enabled;

@@ -6,10 +6,12 @@ using System.Windows.Forms;
 
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.DialogFoundation.DialogUtilities;
+using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 {

@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                 {
                     dialogManager.ShowDialog(selectedNodeElement.Element);
                     
-                    SelectedNode.Text = selectedNodeElement.Element.Name;
+                    SelectedNode.Text = ((INamedEntity)selectedNodeElement.Element).Name;
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
                     portNode.ImageIndex = index;
                     portNode.SelectedImageIndex = index;
 
-                    if (csInterfaceValue != null && csInterfaceValue.InterfaceMode == InterfaceClass.ClientServer)
+                    if (csInterfaceValue != null && csInterfaceValue.InterfaceMode == InterfaceClass.Required)
                     {
                         ThreeStateTreeNode interfaceNode = new ThreeStateTreeNode();
                         index = ImageList.Images.AddStrip(csInterfaceValue.ActualImage);

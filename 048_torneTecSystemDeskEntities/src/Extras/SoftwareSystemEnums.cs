@@ -7,6 +7,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
         Array,
         SingleValue,
         NotImported,
+        Value = SingleValue,
     }
 
     /// <summary>How a calibration tool may access a parameter.</summary>
