@@ -24,22 +24,3 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         }
     }
 }
-
-namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
-{
-    using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
-
-    public partial class ClientServerInterfacePart
-    {
-        private readonly List<ServerComSpec> providedComSpecs = new List<ServerComSpec>();
-
-        /// <summary>The server communication specifications of the operations of a provided interface part.</summary>
-        public IList<ServerComSpec> ProvidedComSpecs
-        {
-            get { return providedComSpecs; }
-        }
-
-        /// <summary>Adds a server specification.</summary>
-        public void AddServerComSpec(ServerComSpec comSpec) { providedComSpecs.Add(comSpec); }
-    }
-}

@@ -2,18 +2,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
-    /// <summary>New struct elements, table entries and symbol pairs, as the 3.x AUTOSAR import adds them.</summary>
-    public partial class DataType
-    {
-        /// <summary>Adds a new struct element to this data type.</summary>
-        public DataTypeStructElement AddNewDataTypeStructElement()
-        {
-            DataTypeStructElement element = new DataTypeStructElement();
-            DataTypeStructElements.Add(element);
-            return element;
-        }
-    }
-
+    /// <summary>New table entries and symbol pairs, as the 3.x AUTOSAR import adds them.</summary>
     public partial class ConversionWithTable
     {
         /// <summary>Adds a new entry to the conversion table.</summary>
@@ -50,20 +39,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 
         /// <summary>The description the scale was read with (kept with the pair, not stored).</summary>
         public string Desc { get; set; }
-    }
-}
-
-namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
-{
-    public partial class ComplexConstantValue
-    {
-        /// <summary>Adds a new portion to this constant value.</summary>
-        public ComplexConstantValuePortion AddNewComplexConstantValuePortion()
-        {
-            ComplexConstantValuePortion portion = new ComplexConstantValuePortion();
-            Portions.Add(portion);
-            return portion;
-        }
     }
 }
 

@@ -35,9 +35,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <summary>Adds a new runnable.</summary>
         public Runnable AddNewRunnable() { return AddTo(Runnables, new Runnable(this)); }
 
-        /// <summary>Adds a new exclusive area.</summary>
-        public ExclusiveArea AddNewExclusiveArea() { return AddTo(ExclusiveAreas, new ExclusiveArea(this)); }
-
         /// <summary>Adds a new inter-runnable variable.</summary>
         public InterRunnableVariable AddNewInterRunnableVariable()
         {

@@ -75,15 +75,6 @@ namespace torneTec.SystemDesk.Entities.Projects
 
         /// <summary>Adds an address method to this folder (the folder becomes its owner).</summary>
         public void AddSwAddrMethod(SwAddrMethod method) { UpdateOwner(method); }
-
-        /// <summary>Adds a new child library folder with a default name.</summary>
-        public LibraryFolder AddNewLibraryFolder()
-        {
-            string name = Namespace.CreateNewDefaultName(this, "Folder", null);
-            LibraryFolder folder = AddToList(new LibraryFolder(), ChildLibraryFolders);
-            folder.Name = name;
-            return folder;
-        }
     }
 
     public partial class Folder
