@@ -551,7 +551,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 return parent;
             }
 
-            foreach (DataInterfaceElement dataElement in (senderReceiver.TypeElement as SenderReceiverInterfaceType).DataInterfaceElements)
+            foreach (DataInterfaceElement dataElement in (senderReceiver.TypeElement as SenderReceiverInterfaceType).OwnedDataInterfaceElements)
             {
                 if (null != dataElement)
                 {
@@ -645,7 +645,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 return serverInterface;
             }
 
-            foreach (Operation operation in (clientServer.TypeElement as ClientServerInterfaceType).OperationInterfaceElements)
+            foreach (Operation operation in (clientServer.TypeElement as ClientServerInterfaceType).OwnedOperations)
             {
                 if (null != operation)
                 {
@@ -811,7 +811,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 // The first matching detail also copies its access type into the container as an
                 // int, so the editor can show the existing access kind.
-                if (accessDetail.AssociatedDataInterfaceElement == interfaceElementContainer.Element && accessDetail.AssociatedSenderReceiverInterfacePart == interfaceElementContainer.InterfacePart)
+                if (accessDetail.AssociatedLibraryDataInterfaceElement == interfaceElementContainer.Element && accessDetail.AssociatedSenderReceiverInterfacePart == interfaceElementContainer.InterfacePart)
                 {
                     interfaceElementContainer.AccessDetailInfo = (int)accessDetail.AccessType;
                     return accessDetail;

@@ -99,11 +99,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                     // An access whose interface element is gone is still listed with a placeholder
                     // text so a stale current choice remains visible and selectable.
-                    if ( runnableDataAccess.AssociatedDataInterfaceElement != null )
+                    if ( runnableDataAccess.AssociatedLibraryDataInterfaceElement != null )
                     {
                         node2.Text
                             = runnableDataAccess.Name;
-                        if ( runnableDataAccess.AssociatedDataInterfaceElement is DataElement )
+                        if ( runnableDataAccess.AssociatedLibraryDataInterfaceElement is DataElement )
                         {
                             node2.ImageKey
                                 = node2.SelectedImageKey
@@ -219,7 +219,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         = new ThreeStateTreeNode(partElement.Name);
                     // The cast assumes a sender/receiver part's type is always a
                     // SenderReceiverInterfaceType; any other type throws here.
-                    foreach ( DataInterfaceElement dataElement in ((SenderReceiverInterfaceType)partElement.TypeElement).DataInterfaceElements )
+                    foreach ( DataInterfaceElement dataElement in ((SenderReceiverInterfaceType)partElement.TypeElement).OwnedDataInterfaceElements )
                     {
                         node3
                             = new ThreeStateTreeNode(dataElement.Name);
@@ -320,7 +320,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         = new ThreeStateTreeNode(partElement.Name);
                     // Like the data case, this cast throws if the part's type is not a
                     // ClientServerInterfaceType.
-                    foreach ( Operation operation in ((ClientServerInterfaceType)partElement.TypeElement).OperationInterfaceElements )
+                    foreach ( Operation operation in ((ClientServerInterfaceType)partElement.TypeElement).OwnedOperations )
                     {
                         node3
                             = new ThreeStateTreeNode(operation.Name);

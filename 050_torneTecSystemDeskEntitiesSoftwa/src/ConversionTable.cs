@@ -45,5 +45,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.chkInterpolation.DataBindings.Clear();
             this.chkInterpolation.DataBindings.Add(new Binding("Checked", this.bindingSource, "UseInterpolationGui", true, DataSourceUpdateMode.OnPropertyChanged));
         }
+
+        /// <summary>
+        /// Apply the changes to the original entity.
+        /// </summary>
+        public void Apply()
+        {
+            this.originalEntity.DeepUpdate(this.editableEntity);
+        }
     }
 }

@@ -219,7 +219,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             if (checks == null)
             {
-                CalibrationArray array3 = this.editableEntity.EditableEntity as CalibrationArray;
+                CalibrationArray array3 = (object)this.editableEntity.EditableEntity as CalibrationArray;
                 if (array3 != null)
                 {
                     checks = array3.VariableChecks;

@@ -57,9 +57,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
              */
         protected override void LoadWrapper()
         {
-            // This clears the base wrapper list, not wrapperDelegationList, which is appended to
-            // on each load.
-            wrapperList.Clear();
+            wrapperDelegationList.Clear();
             if (editableDelegationConnection != null)
             {
                 // Null entries in the connection list are skipped and get no wrapper row.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Components;
 using torneTec.SystemDesk.Components.Pool;
@@ -95,7 +96,7 @@ public class EventMessageComSpecDialog : EventMessageDialog
         SenderReceiverInterfaceType senderReceiverType = interfaceCopy.TypeElement as SenderReceiverInterfaceType;
         if (senderReceiverType != null)
         {
-            foreach (EventMessage eventMessageDataType in senderReceiverType.EventMessages)
+            foreach (EventMessage eventMessageDataType in senderReceiverType.OwnedDataInterfaceElements.OfType<EventMessage>())
             {
                 if (eventMessageDataType.Id == eventMessage.Id)
                 {

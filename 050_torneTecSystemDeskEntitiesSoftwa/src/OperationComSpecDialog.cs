@@ -92,7 +92,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             if (csType != null)
             {
-                foreach (Operation operationCopy in csType.OperationInterfaceElements)
+                foreach (Operation operationCopy in csType.OwnedOperations)
                 {
                     if (operationCopy.Id == dataElement.Id)
                     {

@@ -358,7 +358,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // The interface is replaced only when the user picked Provided or Required, chose
                 // an InterfaceType, and chose something other than the current interface. A
                 // cancelled dialog or the same interface leaves the port unchanged.
-                if ((interfaceSelectionDialog.InterfaceDilogResult != InterfaceSelectionDialog.InterfaceDilogResultEnum.None)
+                if ((interfaceSelectionDialog.InterfaceDilogResult != InterfaceSelectionDialog.InterfaceDilogResultEnum.Cancel)
                    && (interfaceSelectionDialog.SelectedElement is InterfaceType)
                    && (interfaceSelectionDialog.SelectedElement != editableEntity.EditableEntity.InterfacePart)) {
 

@@ -312,7 +312,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 dialog.ShowDialog();
                 // The dialog result None or a selection that is not an InterfaceType leaves the
                 // current interface untouched.
-                if (dialog.InterfaceDilogResult != InterfaceSelectionDialog.InterfaceDilogResultEnum.None && dialog.SelectedElement is InterfaceType)
+                if (dialog.InterfaceDilogResult != InterfaceSelectionDialog.InterfaceDilogResultEnum.Cancel && dialog.SelectedElement is InterfaceType)
                 {
                     // The old interface is removed before the chosen one is set as provided or
                     // required.

@@ -864,14 +864,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // SenderReceiverInterface
             iEntityToCopyList.Add(currentDataAccess.AssociatedSenderReceiverInterfacePart.Owner);
             // DataInterfaceElement
-            iEntityToCopyList.Add(currentDataAccess.AssociatedDataInterfaceElement);
+            iEntityToCopyList.Add(currentDataAccess.AssociatedLibraryDataInterfaceElement);
             //Maybe WrappedVariable of element
-            iEntityToCopyList.Add(currentDataAccess.AssociatedDataInterfaceElement.WrappedVariable);
+            iEntityToCopyList.Add(currentDataAccess.AssociatedLibraryDataInterfaceElement.WrappedVariable);
             //Maybe DataType
-            iEntityToCopyList.Add(currentDataAccess.AssociatedDataInterfaceElement.DataType);
+            iEntityToCopyList.Add(currentDataAccess.AssociatedLibraryDataInterfaceElement.DataType);
 
             // if it is not a EventMessage, anaylze further
-            DataElement dataElement = currentDataAccess.AssociatedDataInterfaceElement as DataElement;
+            DataElement dataElement = currentDataAccess.AssociatedLibraryDataInterfaceElement as DataElement;
             // Only DataElement has measurement data. Other interface elements such as event
             // messages are skipped.
             if (dataElement != null)

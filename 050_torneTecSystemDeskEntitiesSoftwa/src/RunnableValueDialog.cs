@@ -912,10 +912,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 					}
 					similarList.AddRange(origCopy.UsedExclusiveAreasDetails);
 					similarList.AddRange(origCopy.CalibrationAccess);
-					foreach (CalibrationAccessDetailValue value in origCopy.CalibrationAccess)
+					foreach (CalibrationAccessDetailValue accessValue in origCopy.CalibrationAccess)
 					{
 						PortCalibrationAccessDetailValue pcValue =
-							value as PortCalibrationAccessDetailValue;
+							accessValue as PortCalibrationAccessDetailValue;
 						if (pcValue != null)
 						{
 							similarList.Add(pcValue.AssociatedCalibrationParameter);
@@ -926,7 +926,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 							similarList.Add(pcValue.AssociatedCalibrationParameter.Owner.Owner);
 						}
 						IBCalibrationAccessDetailValue ibValue =
-							value as IBCalibrationAccessDetailValue;
+							accessValue as IBCalibrationAccessDetailValue;
 						if (ibValue != null)
 						{
 							similarList.Add(ibValue.AssociatedCalibrationParameter);

@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
                 checkResult = comSpecWrapper.ComSpec.CheckSetNewOrUpdateInitValue();
                 if (!checkResult)
                 {
-                    checkResult = ((ConstantValueBase) comSpecWrapper.ComSpec.InitValue).IsCompatibleToDataType(((DataInterfaceElementValue)comSpecWrapper.EditableEntity).GetMergedDataType());
+                    checkResult = ((ConstantValueBase) comSpecWrapper.ComSpec.InitValue).CheckIsCompatibleToDataType(((DataInterfaceElementValue)comSpecWrapper.EditableEntity).GetMergedDataType());
                     if (!checkResult)
                     {
                         checkResult.Message.Submit().Display();

@@ -18,7 +18,7 @@ using System.Drawing;
 /// </remarks>
 [System.Serializable()]
 [NotificationDelegation("OwningLibraryFolder", "Namespace")]
-public class ClientServerInterfaceType : InterfaceType, IClientServerInterfaceType
+public partial class ClientServerInterfaceType : InterfaceType, IClientServerInterfaceType
 {
 	#region Private members
 
