@@ -46,6 +46,11 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
             {
                 box.DataBindings.Add("Text", dataObject, property, false, DataSourceUpdateMode.OnPropertyChanged);
             }
+            else if (dataObject != null && TypeDescriptor.GetProperties(dataObject)[property + "Gui"] != null)
+            {
+                // The entity wrappers show the name and description as NameGui and DescriptionGui.
+                box.DataBindings.Add("Text", dataObject, property + "Gui", false, DataSourceUpdateMode.OnPropertyChanged);
+            }
         }
 
         private void OnDataChanged()

@@ -104,9 +104,13 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
             }
 
             Binding binding = new Binding(controlProperty, dataObject, dataProperty, true, DataSourceUpdateMode.OnPropertyChanged);
-            binding.BindingComplete += (sender, e) =>
+            control.DataBindings.Add(binding);
+            // The field's change event (ValueChanged, TextChanged) comes after the binding has written the value into
+            // the data object (Mono raises no BindingComplete for that write); the first value, read while binding,
+            // comes before this handler is added. A field's handler of an earlier data object does nothing.
+            TypeDescriptor.GetEvents(control)[controlProperty + "Changed"].AddEventHandler(control, new EventHandler((sender, e) =>
             {
-                if (e.BindingCompleteContext != BindingCompleteContext.DataSourceUpdate)
+                if (control.DataBindings[controlProperty] != binding)
                 {
                     return;
                 }
@@ -114,9 +118,8 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
                 IDataErrorInfo errorInfo = dataObject as IDataErrorInfo;
                 errorProvider.SetError(control, errorInfo == null ? string.Empty : errorInfo[dataProperty] ?? string.Empty);
                 OnDataChanged(this, EventArgs.Empty);
-                BindungComplete?.Invoke(this, e);
-            };
-            control.DataBindings.Add(binding);
+                BindungComplete?.Invoke(this, new BindingCompleteEventArgs(binding, BindingCompleteState.Success, BindingCompleteContext.DataSourceUpdate));
+            }));
         }
     }
 }

@@ -74,6 +74,20 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers
             get { return (editableEntity as NamedEntity)?.Name ?? string.Empty; }
         }
 
+        /// <summary>The name of a named entity as the General page (NameDescriptionControl) edits it.</summary>
+        public string NameGui
+        {
+            get { return (editableEntity as NamedEntity)?.NameGui; }
+            set { if (editableEntity is NamedEntity named) { named.NameGui = value; } }
+        }
+
+        /// <summary>The description of a named entity as the General page edits it.</summary>
+        public string DescriptionGui
+        {
+            get { return (editableEntity as NamedEntity)?.DescriptionGui; }
+            set { if (editableEntity is NamedEntity named) { named.DescriptionGui = value; } }
+        }
+
         /// <summary>Caption of the dialog: the entity's name and its element type.</summary>
         public virtual string DialogCaption
         {
@@ -141,13 +155,13 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers
         {
         }
 
-        public string NameGui
+        public new string NameGui
         {
             get { return EditableEntity.NameGui; }
             set { EditableEntity.NameGui = value; }
         }
 
-        public string DescriptionGui
+        public new string DescriptionGui
         {
             get { return EditableEntity.DescriptionGui; }
             set { EditableEntity.DescriptionGui = value; }

@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors.Mask
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>Editor settings shared by grid cells and stand-alone editors.</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;

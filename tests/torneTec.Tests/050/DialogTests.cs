@@ -1,0 +1,144 @@
+using System;
+using torneTec.Examples;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using Xunit;
+
+namespace torneTec.Tests.P050
+{
+    /// <summary>
+    /// The property dialogs opened as the host's dialog manager opens them (examples Part050), on made-up entities
+    /// in a library, with the in-memory host pool as the entity model's pool (reset afterwards).
+    /// </summary>
+    [Collection("Pool component")]
+    public sealed class DialogTests : IDisposable
+    {
+        private readonly Part050Pool pool = Part050Pool.Install();
+        private readonly Part050DialogManager manager = new Part050DialogManager();
+        private readonly ProjectLibrary library = new Project { Name = "Demo" }.ProjectLibrary;
+
+        public void Dispose()
+        {
+            BaseElement.Pool = null;
+        }
+
+        [Fact]
+        public void J1_ComponentDialogRenamesTheComponent()
+        {
+            var component = new AtomicSoftwareComponentType("SpeedSensor", library);
+
+            string line = Part050.Rename(manager, component, "WheelSpeedSensor");
+
+            Assert.Equal("AtomicSoftwareComponentTypeDialog: SpeedSensor -> WheelSpeedSensor (OK)", line);
+            Assert.Equal("WheelSpeedSensor", component.Name);
+        }
+
+        [Fact]
+        public void J2_InterfaceDialogRenamesTheInterface()
+        {
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+
+            string line = Part050.Rename(manager, speed, "WheelSpeed");
+
+            Assert.Equal("SenderReceiverInterfaceTypeDialog: SpeedInterface -> WheelSpeed (OK)", line);
+            Assert.Equal("WheelSpeed", speed.Name);
+        }
+
+        [Fact]
+        public void J3_PickedEventKindBecomesATimingEventOfTheBehaviour()
+        {
+            InternalBehaviourEntity behaviour = new AtomicSoftwareComponentType("SpeedSensor", library).InternalBehaviours.AddNewInternalBehaviour();
+
+            RteEvent rteEvent = Part050.CreateEvent(manager, behaviour, "Timing");
+
+            Assert.IsType<TimingEvent>(rteEvent);
+        }
+
+        [Fact]
+        public void J4_UnitDialogPreviewShowsTheFractionWithoutFactorAndOffset()
+        {
+            Unit unit = library.AddNewUnit();
+
+            string[] preview = Part050.EditUnit(manager, unit, "m=1", "kg=1", "s=-2");
+
+            Assert.Null(manager.UserError);
+            Assert.Equal(new[] { string.Empty, "m kg", "s2", string.Empty }, preview);
+            Assert.Equal(new[] { 1, 1, -2 }, new[] { unit.Meter, unit.Kilogram, unit.Second });
+            Assert.True(pool.Flushes > 0);
+        }
+
+        [Fact]
+        public void J5_UnitPickerReturnsTheSelectedUnit()
+        {
+            library.AddNewUnit().TrySetName("Meter");
+            Unit second = library.AddNewUnit();
+            second.TrySetName("Second");
+
+            Assert.Same(second, Part050.PickUnit(manager, library, "Second"));
+        }
+
+        [Fact]
+        public void DialogManagerPicksTheDialogOfTheNearestRegisteredType()
+        {
+            Assert.Equal("UnitDialog", Part050DialogManager.DialogTypeFor(typeof(Unit)).Name);
+            Assert.Equal("AtomicSoftwareComponentTypeDialog", Part050DialogManager.DialogTypeFor(typeof(AdapterSoftwareComponentType)).Name);
+            Assert.False(manager.ExistsDialog("no entity"));
+        }
+
+        [Fact]
+        public void CancelDiscardsTheWorkingCopyWithoutApplying()
+        {
+            var component = new AtomicSoftwareComponentType("SpeedSensor", library);
+
+            Assert.Equal("Cancel", Part050.OpenAndCancel(manager, component));
+
+            Assert.Equal(new[] { "open", "cancel" }, pool.DialogLog);
+            Assert.Equal(0, pool.Flushes);
+        }
+
+        [Fact]
+        public void UnitWithOnlyNegativeExponentsReadsAsOneOver()
+        {
+            Unit unit = library.AddNewUnit();
+            unit.TrySetSecond(-1);
+
+            string[] preview = Part050.EditUnit(manager, unit);
+
+            Assert.Equal("1", preview[1]);
+            Assert.Equal("s", preview[2]);
+        }
+
+        [Fact]
+        public void FactorOtherThanOneIsShownBeforeTheUnit()
+        {
+            Unit unit = library.AddNewUnit();
+
+            string[] preview = Part050.EditUnit(manager, unit, "m=1", "factor=1000");
+
+            Assert.Equal("1000 ×", preview[0]);
+            Assert.Equal("m", preview[1]);
+        }
+
+        [Fact]
+        public void NameThatIsNoIdentifierIsRefused()
+        {
+            var component = new AtomicSoftwareComponentType("SpeedSensor", library);
+
+            Part050.Rename(manager, component, "10ms Sensor");
+
+            Assert.Equal("SpeedSensor", component.Name);
+        }
+
+        [Fact]
+        public void PickerWithoutAMatchingUnitSelectsNothing()
+        {
+            library.AddNewUnit().TrySetName("Meter");
+
+            Assert.Null(Part050.PickUnit(manager, library, "Parsec"));
+        }
+    }
+}
