@@ -74,19 +74,29 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common {
             panelPropertyContents.Controls.Add(propertiesControl.GetTabControl);
         }
         private void InitToolbar(System.Drawing.Image image, string elementName) {
-            toolStripNewElement.Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.IconHelper.OverlayBitmap(image, torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties.Resources.NewOverlay, 99, new System.Drawing.Point(0, 9));
+            // A class without a default icon gives no image: its button then has none (as in InitTree).
+            if (image != null) {
+                toolStripNewElement.Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.IconHelper.OverlayBitmap(image, torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties.Resources.NewOverlay, 99, new System.Drawing.Point(0, 9));
+            }
             toolStripNewElement.ToolTipText = toolStripNewElement.ToolTipText + " " + elementName;
             newElementMenuItem.Image = toolStripNewElement.Image;
             newElementMenuItem.Text = newElementMenuItem.Text + " " + elementName;
-            toolStripNewLibraryFolder.Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.IconHelper.OverlayBitmap(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.DefaultImageOfElement<torneTec.SystemDesk.Entities.Projects.LibraryFolder>(), torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties.Resources.NewOverlay, 99, new System.Drawing.Point(0, 9));
+            if (torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.DefaultImageOfElement<torneTec.SystemDesk.Entities.Projects.LibraryFolder>() != null) {
+                toolStripNewLibraryFolder.Image = torneTec.SystemDesk.Entities.EntityFoundation.Core.IconHelper.OverlayBitmap(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.DefaultImageOfElement<torneTec.SystemDesk.Entities.Projects.LibraryFolder>(), torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Properties.Resources.NewOverlay, 99, new System.Drawing.Point(0, 9));
+            }
             newLibraryFolderMenuItem.Image = toolStripNewLibraryFolder.Image;
             LoadLruFilter();
         }
         private void InitTree(System.Drawing.Image image, LibraryElementSelectionDialog.GetFolderContentsDelegate contentsDelegate) {
             treeViewBaseInternal.ImageList = new System.Windows.Forms.ImageList();
             treeViewBaseInternal.ImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            treeViewBaseInternal.ImageList.Images.AddStrip(library.ActualImage);
-            treeViewBaseInternal.ImageList.Images.AddStrip(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.DefaultImageOfElement<torneTec.SystemDesk.Entities.Projects.LibraryFolder>());
+            // A class without a default icon (StandardIcon) gives no image and no strip, as for the element image below.
+            if (library.ActualImage != null) {
+                treeViewBaseInternal.ImageList.Images.AddStrip(library.ActualImage);
+            }
+            if (torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.DefaultImageOfElement<torneTec.SystemDesk.Entities.Projects.LibraryFolder>() != null) {
+                treeViewBaseInternal.ImageList.Images.AddStrip(torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.DefaultImageOfElement<torneTec.SystemDesk.Entities.Projects.LibraryFolder>());
+            }
             // Without an element image, index 2 used for element nodes has no strip.
             if (image != null) {
                 treeViewBaseInternal.ImageList.Images.AddStrip(image);
@@ -259,6 +269,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common {
             get {
                 if (treeViewBaseInternal.SelectedNode != null && !(treeViewBaseInternal.SelectedNode.Tag is torneTec.SystemDesk.Entities.Projects.LibraryFolder)) {
                     return treeViewBaseInternal.SelectedNode.Tag;
+                }
+                // Mono clears the tree's selection when the closed dialog's window goes; the element accepted stays.
+                if (treeViewBaseInternal.SelectedNode == null && DialogResult == System.Windows.Forms.DialogResult.OK) {
+                    return selectedElement;
                 }
                 return null;
             }
