@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
@@ -50,6 +51,8 @@ namespace torneTec.Examples
                 case "j4":
                     return Unit(manager, pool, library, args);
                 case "j5":
+                    // Raw AUTOSAR element renamed in its dialog, then the unit picker (below).
+                    Rename(manager, new GenericArElement("RawElement", library), args[1] + "Element");
                     return Pick(manager, library, args[1]);
                 default:
                     Console.Error.WriteLine("unknown job " + args[0]);

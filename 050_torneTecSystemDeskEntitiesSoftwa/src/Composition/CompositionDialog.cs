@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Composition
 //BeginCodeCoverage
     [torneTec.SystemDesk.Components.EntityType(typeof(Diagrams.GraphicalCompositionTypeDiagram))]
 //EndCodeCoverage
-    public class CompositionDialog : GeneralAdvancedTabDialog, torneTec.SystemDesk.Components.IPropertiesDialog
+    public partial class CompositionDialog : GeneralAdvancedTabDialog, torneTec.SystemDesk.Components.IPropertiesDialog
     {
         #region fields
 
