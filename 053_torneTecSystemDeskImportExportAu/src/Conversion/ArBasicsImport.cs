@@ -670,6 +670,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             holder.identifiableData = data;
         }
 
+        internal void ExtractNamedEntity(SwcToImplMapping holder, IdentifiableData data)
+        {
+            holder.identifiableData = data;
+        }
+
         #endregion
 
         #region errors
@@ -798,6 +803,51 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                         break;
                 }
             }
+        }
+
+        /// <summary>WAKE-UP-CHANNEL of a FlexRay connector: CHANNEL-A or CHANNEL-B.</summary>
+        internal void ConvertWakeUpChannel(XmlReader reader, TopologyContext.CommunicationConnectorStruct connector, EntityNode node)
+        {
+            if (IsElement(reader, "WAKE-UP-CHANNEL"))
+            {
+                connector.WakeUpChannel = reader.ReadElementContentAsString().Trim() == "CHANNEL-B"
+                    ? Entities.Topology.FlexrayChannelName.ChannelB : Entities.Topology.FlexrayChannelName.ChannelA;
+            }
+        }
+
+        /// <summary>
+        /// The rest of a SUBSTITUTION-FRAME after its known children: kept on the frame as
+        /// unsupported data.
+        /// </summary>
+        internal void ConvertSubstitutionFrame(XmlReader reader, Identifiable frame, EntityNode node)
+        {
+            while (!reader.EOF && reader.NodeType == XmlNodeType.Element)
+            {
+                Internal.ArBasicsImport.StoreUnsupportedData(reader, frame);
+            }
+        }
+
+        /// <summary>
+        /// Whether a referenced element came from the files of this import (it has a result node)
+        /// rather than from the project.
+        /// </summary>
+        internal static bool ReferenceNotFromProject(PackageEntityNode node, NamedEntity entity)
+        {
+            return node != null && entity != null;
+        }
+
+        /// <summary>
+        /// The element that keeps the unsupported data of <paramref name="target"/>: the target
+        /// itself or its nearest owner that stores plain import data.
+        /// </summary>
+        internal static IStorePlainImportData GetStorageOwner(BaseElement target)
+        {
+            BaseElement element = target;
+            while (element != null && !(element is IStorePlainImportData))
+            {
+                element = element.Owner;
+            }
+            return element as IStorePlainImportData;
         }
 
         internal TransferPropertyType ConvertTransferProperty(string text)

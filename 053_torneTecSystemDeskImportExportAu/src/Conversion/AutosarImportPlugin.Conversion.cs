@@ -5,11 +5,11 @@ using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 namespace torneTec.SystemDesk.ImportExport.AutosarImport
 {
     /// <summary>
-    /// Gives the default working directory of an ECU configuration's IDE project.
+    /// Gives the default working directory of the IDE project of an ECU configuration or system.
     /// </summary>
     public interface IIdeAdapter
     {
-        string GetDefaultWorkingDirectory(EcuConfiguration ecuConfiguration);
+        string GetDefaultWorkingDirectory(torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity ecuConfiguration);
     }
 
     /// <summary>

@@ -73,12 +73,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal Datatype.Limit ImportLimit(XmlNode parent, string name)
 		{
-			// An absent limit element yields null, which callers read as "no bound".
+			// An absent limit element yields the default limit (0, closed): the conversions
+			// keep their limits as plain values.
 			XmlNode node = parent.SelectSingleNode(name, ArBasicsImport.namespaceMgr);
 
 			if (node == null)
 			{
-				return null;
+				return default(Datatype.Limit);
 			}
 
 			XmlNode intervalNode = node.SelectSingleNode("@INTERVAL-TYPE");
@@ -1543,7 +1544,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		private Datatype.Conversion CreateTableConversion(XmlElement data, string category)
 		{
-			Datatype.ConversionWithTable result = new Datatype.ConversionWithTable(null);
+			Datatype.ConversionWithTable result = new Datatype.ConversionWithTable((BaseElement)null);
 			XmlNodeList labels = data.SelectNodes("AR:COMPU-SCALES/AR:COMPU-SCALE", ArBasicsImport.namespaceMgr);
 
 			foreach (XmlNode label in labels)

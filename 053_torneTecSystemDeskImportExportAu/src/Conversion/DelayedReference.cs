@@ -47,6 +47,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
         }
 
+        /// <summary>Whether a context element of the path is a provide port (its DEST is P-PORT-PROTOTYPE).</summary>
+        internal bool anyPPort
+        {
+            get { return this.contextRefs.Exists(r => r.autosarType == "P-PORT-PROTOTYPE"); }
+        }
+
         /// <summary>A context reference without a target cannot be resolved.</summary>
         internal bool IsInvalid()
         {

@@ -291,7 +291,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             // The dest attribute is read but not stored on the parameter; only the type, the
             // definition reference and the value string are kept.
-            var p = new ParameterValue(container, definitionRef);
+            var p = new ParameterValue();
+            p.DefinitionReference = new torneTec.SystemDesk.Entities.EntityFoundation.Core.Pathname(definitionRef);
             p.EmbeddedType = type;
             p.ValueString = value;
             container.ParameterValues.Add(p);

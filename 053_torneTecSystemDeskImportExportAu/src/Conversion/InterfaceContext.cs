@@ -203,7 +203,7 @@ public class InterfaceContext
 		}
 		if (defProps.constraintReference != null && !defProps.constraintReference.IsEmpty())
 		{
-			parent.Search.SearchElement(defProps.constraintReference.referenceContent, out var resultNode2, onlyEntityMapping: false);
+			parent.Search.SearchElement(defProps.constraintReference.referenceContent, out var resultNode2, projectOnly: false);
 			if (resultNode2 is DataConstraintNode dataConstraintNode)
 			{
 				DataConstraint dataConstraint = (DataConstraint)resultNode2.Tag;
@@ -367,7 +367,7 @@ public class InterfaceContext
 		{
 			return;
 		}
-		parent.Search.SearchElement(constraintReference.referenceContent, out var resultNode, onlyEntityMapping: false);
+		parent.Search.SearchElement(constraintReference.referenceContent, out var resultNode, projectOnly: false);
 		if (resultNode is DataConstraintNode)
 		{
 			DataConstraint dataConstraint = (DataConstraint)resultNode.Tag;

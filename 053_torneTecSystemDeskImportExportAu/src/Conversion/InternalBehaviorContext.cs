@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
         internal ModeSwitchEvent CreateModeSwitchEvent(ArBasicsImport.IdentifiableData data, InternalBehaviourEntity behavior, EntityNode resultNode)
         {
-            ModeSwitchEvent arEvent = new ModeSwitchEvent(data.name, null, null, null, behavior);
+            ModeSwitchEvent arEvent = new ModeSwitchEvent(data.name, null, behavior);
             behavior.AddRteEvent(arEvent);
             return arEvent;
         }

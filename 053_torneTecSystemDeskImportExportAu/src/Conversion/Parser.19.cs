@@ -210,7 +210,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     }
                     // The unit is created with no namespace. Its placement comes from the result
                     // node being added to the package below.
-                    Unit resultEntity = new Unit(data.name, (Namespace)null);
+                    Unit resultEntity = new Unit(data.name, (IUnitBased)null);
                     PhysicalDimensionNode resultNode = new PhysicalDimensionNode(resultEntity, parent.ConversionContext.CurrentFileName);
                     parent.ExtractNamedEntity(resultEntity, data);
                     ownerElement.TryAddChild(resultNode);

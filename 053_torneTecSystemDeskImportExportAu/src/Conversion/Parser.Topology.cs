@@ -36,7 +36,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
                     // The cluster value and its result node are built only after the duplicate
                     // check, so a skipped cluster leaves no entity behind.
-                    var canCluster = new CanClusterValue(id.name);
+                    var canCluster = new CanClusterValue(id.name, null);
                     var node = new CanClusterValueResultNode(canCluster, this.parent.ConversionContext.CurrentFileName);
 
                     this.parent.ExtractNamedEntity(canCluster, id);

@@ -10,7 +10,35 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
     using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
     using torneTec.SystemDesk.ImportExport.AutosarImport.Helpers;
 
+    /// <summary>
+    /// How far below a namespace a search reaches: its direct members only, or every sub
+    /// namespace too.
+    /// </summary>
+    internal enum SearchDirection {
+        OneSub,
+        AllSubSameSys
+    }
+
     internal class SearchHelper {
+        /// <summary>
+        /// Searches the qualified name below <paramref name="entity"/>: as a path from its members,
+        /// and with <see cref="SearchDirection.AllSubSameSys"/> from the members of every sub
+        /// namespace too (the first match wins).
+        /// </summary>
+        internal static NamedEntity SearchInHEntity(Namespace entity, string[] qualifiers, SearchDirection direction, bool recursive) {
+            if (entity == null) return null;
+            NamedEntity found = SearchInHEntity(entity, qualifiers, 0, recursive);
+            if (found != null || direction == SearchDirection.OneSub) return found;
+            foreach (NamedEntity child in entity.OwnedMembers) {
+                Namespace sub = child as Namespace;
+                if (sub != null && !(child is InterfaceValue)) {
+                    found = SearchInHEntity(sub, qualifiers, direction, recursive);
+                    if (found != null) return found;
+                }
+            }
+            return null;
+        }
+
         /// <summary>
         /// Cache for <see cref="NamedEntity"/> instances by the AUTOSAR package path.<br/>
         /// Does not contain implicit package elements that have no package group.
@@ -125,7 +153,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         private void FillCacheForPackage(Package package) {
             // Package elements
             foreach (PackageGroup group in package.Groups) {
-                foreach (NamedEntity entity in group.PackageElements) {
+                foreach (NamedEntity entity in group.PackageElements.GetAliveTargetsWrapperEnumerable()) {
                     // The key has the form "/" + package path + "/" + name, the same leading-slash
                     // form as the references looked up in SearchInProject. A later entity with the
                     // same path overwrites an earlier one.

@@ -660,7 +660,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
             {
                 // File paths are compared relative to the project root with both slash kinds
                 // treated alike; a path that cannot be made relative compares as an empty string.
-                String tmpGroupName = UriTools.GetRelativeFileName(UriTools.ProjectRoot, curGroup.ARFile);
+                String tmpGroupName = UriTools.GetRelativeFileName(UriTools.ProjectRoot, UriTools.GetAbsoluteFileName(UriTools.ProjectRoot, curGroup.ARFile));
                 if(tmpGroupName == null)
                 {
                     tmpGroupName = String.Empty;

@@ -13,6 +13,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         {
             buggyName = buggedName;
         }
+        /// <summary>
+        /// The 3.x parser's form: the file position, the file, the kind and path of the owner that
+        /// already holds the name, and the name itself (which is the one recorded).
+        /// </summary>
+        public NameCollisionException(string filePosition, string fileName, string ownerType, string ownerPath, string buggedName)
+            : this(buggedName)
+        {
+        }
+
         public string BuggyName
         {
             get

@@ -452,6 +452,23 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
             this.AddParameter(name);
             this.AddParameter(package);
         }
+
+        /// <summary>
+        /// The 3.x parser's form: the file position with its link come first.
+        /// </summary>
+        public ImportConflictMessage(string filePosition, string fileLink, string name, string package) :
+            base(Severity.Warning)
+        {
+            this.ModuleName = "AutosarImport";
+            this.MainModuleNumber = 103;
+            this.SubModuleNumber = 10;
+            this.MessageCode = 1034;
+            this.DialogFormat = DialogFormat.Standard;
+
+            this.AddParameter(filePosition, fileLink);
+            this.AddParameter(name);
+            this.AddParameter(package);
+        }
     }
 
     public class UnresolvedDataSRMappingReference : BaseMessage

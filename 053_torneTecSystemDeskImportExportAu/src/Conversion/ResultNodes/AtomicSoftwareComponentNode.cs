@@ -226,7 +226,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes 
             // For an ECU composition target, the partner is looked up by name in the target, and
             // false is returned without any base configuration.
             if (distributor.Parent.ImportTarget is EcuSoftwareCompositionValue) {
-                this.ReplacePartner = ArDistributor.SearchReplacePartner(distributor.Parent.ImportTarget, null, this.Name);
+                this.ReplacePartner = ArDistributor.SearchReplacePartner((Namespace)distributor.Parent.ImportTarget, null, this.Name);
                 return false;
             }
             return base.PreconfigureTarget(distributor);

@@ -205,6 +205,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
 	/// </summary>
 	internal class SwcToImplMapping
 	{
+		/// <summary>The identifiable data (name, description) of the mapping.</summary>
+		public ArBasicsImport.IdentifiableData identifiableData;
+
 		/// <summary>
 		/// The reference of the component. 
 		/// Until it is mapped correctly this is an unresolved reference.

@@ -60,7 +60,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                         parent.PassEndElement(reader, myData, "SYSTEM-SIGNAL");
                         return;
                     }
-                    SystemSignalValue thisElement = new SystemSignalValue(myData.name);
+                    SystemSignalValue thisElement = new SystemSignalValue(myData.name, null);
                     SystemSignalValueResultNode findNode = new SystemSignalValueResultNode(thisElement, parent.ConversionContext.CurrentFileName);
 
                     parent.ExtractNamedEntity(thisElement, myData);
@@ -122,7 +122,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                         parent.PassEndElement(reader, myData, "SYSTEM-SIGNAL-GROUP");
                         return;
                     }
-                    SystemSignalGroupValue thisElement = new SystemSignalGroupValue(myData.name);
+                    SystemSignalGroupValue thisElement = new SystemSignalGroupValue(myData.name, null);
                     SystemSignalGroupValueResultNode findNode = new SystemSignalGroupValueResultNode(thisElement, parent.ConversionContext.CurrentFileName);
 
                     parent.ExtractNamedEntity(thisElement, myData);

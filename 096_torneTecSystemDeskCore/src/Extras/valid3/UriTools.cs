@@ -7,7 +7,7 @@ namespace torneTec.SystemDesk.Core
     /// File names as URIs: the model keeps the files it refers to as URIs, relative to a base
     /// folder (the working directory of a module or project).
     /// </summary>
-    public static class UriTools
+    public static partial class UriTools
     {
         /// <summary>
         /// The file URI of a path; a folder ends with a separator so that relative URIs resolve
