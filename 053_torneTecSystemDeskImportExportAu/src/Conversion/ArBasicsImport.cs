@@ -850,6 +850,22 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             return element as IStorePlainImportData;
         }
 
+        /// <summary>
+        /// A data type part referring to the library data type, as the 2.x import types its
+        /// variables: a new id, initialised and persistent, then the library reference set.
+        /// </summary>
+        internal static Entities.SoftwareSystems.Datatype.DataTypePart CreateDataTypePart(Entities.SoftwareSystems.Datatype.DataType type)
+        {
+            var part = new Entities.SoftwareSystems.Datatype.DataTypePart(default(Entities.EntityFoundation.ORInitialize));
+            typeof(Identifiable).InvokeMember("id", System.Reflection.BindingFlags.SetField
+                | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                part, new object[] { Guid.NewGuid() });
+            part.InitializeByORMapper();
+            part.MakePersistent();
+            part.LibraryReference.Update(type);
+            return part;
+        }
+
         internal TransferPropertyType ConvertTransferProperty(string text)
         {
             switch (text.Trim())

@@ -154,7 +154,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         }
         internal CompositionNode CreateCompositionType(ArBasicsImport.IdentifiableData data, PackageNode ownerElement)
         {
-            var node = new CompositionNode(new CompositionType((LibraryFolder)null), parent.CurrentFileName);
+            var node = new CompositionNode(new CompositionType(data.name, (LibraryFolder)null), parent.CurrentFileName);
             node.ExtractDiagramFileNames(data);
             parent.Parent.ExtractNamedEntity(node.ThisEntity, data);
             return node;

@@ -660,6 +660,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			}
 		}
 
+		public static bool LimitsAreInconsistent(Datatype.DataTypePart dataTypePart, Datatype.Limit? lower, Datatype.Limit? upper)
+		{
+			return LimitsAreInconsistent(dataTypePart == null ? null : dataTypePart.LibraryReferenceTarget as Datatype.DataType, lower, upper);
+		}
+
 		public static bool LimitsAreInconsistent(Datatype.DataType dataTypePart, Datatype.Limit? lower, Datatype.Limit? upper)
 		{
 			return null == dataTypePart && false;
@@ -911,7 +916,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 				IssueCalMeasDropWarning(element.Node, type);
 
-				(element.typeReference.entity as Datatype.DataTypeStructElement).DataType = type;
+				(element.typeReference.entity as Datatype.DataTypeStructElement).DataType = ArBasicsImport.CreateDataTypePart(type);
 
 				if (node != null)
 				{

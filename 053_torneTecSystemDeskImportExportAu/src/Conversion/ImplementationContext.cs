@@ -54,7 +54,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             if (parent != null && parent is InternalBehaviourNode)
             {
                 myNode.OwnerIB = connectTarget;
-                reference.Node.MoveTo(parent);
+                ((PackageEntityNode)reference.Node).MoveTo(parent);
                 reference.Node.ThisEntity.TrySetOwner(parent.ThisEntity);
             }
             else if (connectTarget != null)

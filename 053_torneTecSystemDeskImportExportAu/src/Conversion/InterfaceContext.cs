@@ -130,7 +130,7 @@ public class InterfaceContext
 		{
 			if (modeDeclaration.Name == lastQualifiers)
 			{
-				modeDeclarationGroup.TrySetDefaultMode(modeDeclaration);
+				modeDeclarationGroup.TrySetDefaultMode(new ObjectReference(modeDeclaration));
 				// The first mode with a matching name becomes the default. A missing mode is
 				// reported as an optional reference, not an error.
 				return;
@@ -316,7 +316,7 @@ public class InterfaceContext
 		// an inter-runnable variable.
 		if (parent.InternalBehaviorContext.SearchOrCreatedDataType(typeReference, out var resultNode, (variable is OperationArgument) ? "ARGUMENT-PROTOTYPE" : "INTER-RUNNABLE-VARIABLE", "data type") is DataType dataType)
 		{
-			variable.DataType = dataType;
+			variable.DataType = ArBasicsImport.CreateDataTypePart(dataType);
 			if (resultNode != null)
 			{
 				resultNode.AddReferencedBy((PackageEntityNode)typeReference.Node);

@@ -730,7 +730,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 InterfacePart inter = port.InterfacePart;
                 if (inter != null)
                 {
-                    (reference.entity as PortArgumentList).InterfacePart = inter;
+                    (reference.entity as PortArgumentList).InterfacePart = inter as ClientServerInterfacePart;
                     return;
                 }
                 (reference.entity as PortArgumentList).Delete();
@@ -800,7 +800,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         {
             foreach (DataAccessDetail detail in runnable.DataAccess)
             {
-                if (detail.AssociatedSenderReceiverInterfacePart == interface_ && detail.AssociatedDataInterfaceElement == interfaceElement)
+                if (detail.AssociatedSenderReceiverInterfacePart == interface_ && detail.AssociatedInterfaceElementTarget != null && detail.AssociatedInterfaceElementTarget.Name == interfaceElement.Name)
                 {
                     CombineDataAccessModifier(detail, access);
                     access.Delete();
@@ -1030,7 +1030,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             OperationAccessDetail detail = parent.SearchAndHandle(reference, typeof(OperationAccessDetail), "ASYNCHRONOUS-SERVER-CALL-RETURNS-EVENT", "OPERATION-ACCESS-DETAIL") as OperationAccessDetail;
             if (detail != null)
             {
-                (reference.entity as AsynchronousServerCallReturnEvent).ServerCallPoint = detail;
+                (reference.entity as AsynchronousServerCallReturnEvent).ServerCallPoint = new ObjectReference(detail);
             }
         }
 
@@ -1039,7 +1039,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             DataAccessDetail detail = parent.SearchAndHandle(reference, typeof(DataAccessDetail), "DATA-SEND-COMPLETED-EVENT", "DATA-ACCESS-DETAIL") as DataAccessDetail;
             if (detail != null)
             {
-                (reference.entity as DataSendCompletedEvent).DataSendPoint = detail;
+                (reference.entity as DataSendCompletedEvent).DataSendPoint = new ObjectReference(detail);
             }
         }
 
@@ -1050,7 +1050,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 OperationAccessDetail serviceCall = parent.SearchAndHandle(eventPair.Reference, typeof(OperationAccessDetail), "ASYNCHRONOUS-SERVER-CALL-RETURNS-EVENT", "SERVER-CALL-POINT") as OperationAccessDetail;
                 if (serviceCall != null)
                 {
-                    eventPair.Value.ServerCallPoint = serviceCall;
+                    eventPair.Value.ServerCallPoint = new ObjectReference(serviceCall);
                 }
             }
             // The list is cleared after linking so the same events are not linked twice.
@@ -1212,7 +1212,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         internal ConstantValueContainer CreateNewConstant(ArBasicsImport.IdentifiableData data, PortArgumentList ownerElement, InternalBehaviourNode ownerNode, BaseTypeEnum baseType)
         {
             ConstantValueContainer newConstant = new ConstantValueContainer();
-            newConstant.Entity = new DataTypeAssociatedConstant(ownerElement);
+            newConstant.Entity = new DataTypeAssociatedConstant();
             parent.Parent.ExtractNamedEntity(newConstant.Entity, data);
             newConstant.BaseType = baseType;
             ownerElement.AddArgument(newConstant.Entity as DataTypeAssociatedConstant);

@@ -380,7 +380,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
             }
         }
 
-        private static void RelinkConnectionEnds(ArDistributor arDistributor, Connection connection, CompositionType compositionType)
+        private static void RelinkConnectionEnds(ArDistributor arDistributor, LibraryElement connection, CompositionType compositionType)
         {
             var objektReferences = new List<IObjectReference>();
             // Only ends whose target resolves are updated. Unresolved ends are left untouched.
