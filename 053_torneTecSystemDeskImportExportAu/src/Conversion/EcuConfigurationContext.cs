@@ -278,7 +278,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             // The instance is taken from the first instance or service prototype reference of that
             // container, and only when that reference already resolved to an atomic component
             // value.
-            var refValue = container.ReferenceValues.FirstOrDefault(reference => reference.DefinitionReference.EndsWith("SoftwareComponentInstanceRef") || reference.DefinitionReference.EndsWith("ServiceComponentPrototypeRef"));
+            var refValue = container.AddedReferenceValues.FirstOrDefault(reference => reference.DefinitionReference.EndsWith("SoftwareComponentInstanceRef") || reference.DefinitionReference.EndsWith("ServiceComponentPrototypeRef"));
             if (refValue != null)
             {
                 return refValue.ValueReference.TargetObject as AtomicSoftwareComponentValue;

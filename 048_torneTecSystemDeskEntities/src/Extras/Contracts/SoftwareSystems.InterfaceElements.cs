@@ -8,7 +8,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     {
     }
 
-    public interface IMeasurable
+    public partial interface IMeasurable
     {
     }
 
