@@ -29,7 +29,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     [Serializable]
     [NotificationDelegation("OwningLibraryFolder", "Namespace")]
     [NotificationDelegation("OwningSoftwareSystem", "Owner")]
-    public class CompositionType : SoftwareComponentType, ICompositionType
+    public partial class CompositionType : SoftwareComponentType, ICompositionType
     {
 
         #region Fields
