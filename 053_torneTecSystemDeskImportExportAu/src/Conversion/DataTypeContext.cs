@@ -73,12 +73,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal Datatype.Limit ImportLimit(XmlNode parent, string name)
 		{
-			// An absent limit element yields null, which callers read as "no bound".
+			// An absent limit element yields the default limit (0, closed): the conversions
+			// keep their limits as plain values.
 			XmlNode node = parent.SelectSingleNode(name, ArBasicsImport.namespaceMgr);
 
 			if (node == null)
 			{
-				return null;
+				return default(Datatype.Limit);
 			}
 
 			XmlNode intervalNode = node.SelectSingleNode("@INTERVAL-TYPE");
@@ -659,6 +660,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			}
 		}
 
+		public static bool LimitsAreInconsistent(Datatype.DataTypePart dataTypePart, Datatype.Limit? lower, Datatype.Limit? upper)
+		{
+			return LimitsAreInconsistent(dataTypePart == null ? null : dataTypePart.LibraryReferenceTarget as Datatype.DataType, lower, upper);
+		}
+
 		public static bool LimitsAreInconsistent(Datatype.DataType dataTypePart, Datatype.Limit? lower, Datatype.Limit? upper)
 		{
 			return null == dataTypePart && false;
@@ -910,7 +916,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			{
 				IssueCalMeasDropWarning(element.Node, type);
 
-				(element.typeReference.entity as Datatype.DataTypeStructElement).DataType = type;
+				(element.typeReference.entity as Datatype.DataTypeStructElement).DataType = ArBasicsImport.CreateDataTypePart(type);
 
 				if (node != null)
 				{
@@ -1543,7 +1549,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		private Datatype.Conversion CreateTableConversion(XmlElement data, string category)
 		{
-			Datatype.ConversionWithTable result = new Datatype.ConversionWithTable(null);
+			Datatype.ConversionWithTable result = new Datatype.ConversionWithTable((BaseElement)null);
 			XmlNodeList labels = data.SelectNodes("AR:COMPU-SCALES/AR:COMPU-SCALE", ArBasicsImport.namespaceMgr);
 
 			foreach (XmlNode label in labels)
