@@ -49,7 +49,8 @@ namespace torneTec.Examples
                 case "j3":
                     return Behaviour(manager, library, args);
                 case "j4":
-                    return Unit(manager, pool, library, args);
+                    int unitResult = Unit(manager, pool, library, args);
+                    return unitResult != 0 ? unitResult : DataTypeMax(manager, library);
                 case "j5":
                     // Raw AUTOSAR element renamed in its dialog, then the unit picker (below).
                     Rename(manager, new GenericArElement("RawElement", library), args[1] + "Element");
@@ -188,6 +189,35 @@ namespace torneTec.Examples
                 denominator.Visible ? denominator.Text.Trim() : string.Empty,
                 Part050DialogManager.Find<Control>(dialog, "richTextBoxOffset").Text,
             };
+        }
+
+        /// <summary>J4: DataTypeDialog on a made-up uint16 data type 0..300; the user types max 250 and presses Apply and OK.</summary>
+        private static int DataTypeMax(Part050DialogManager manager, LibraryFolder library)
+        {
+            DataType speed = new DataType("VehicleSpeed", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+            string line = EditDataTypeMax(manager, speed, "250");
+            Console.WriteLine(line);
+            return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>
+        /// Opens the data type's dialog, types the max value (leaving the box validates it), presses Apply and OK;
+        /// returns "dialog: max before -> after (how it closed)".
+        /// </summary>
+        public static string EditDataTypeMax(Part050DialogManager manager, DataType dataType, string maxText)
+        {
+            string before = dataType.MaxValue.HasValue ? dataType.MaxValue.Value.Value.ToString() : "none";
+            manager.User = dialog =>
+            {
+                Part050DialogManager.Type(dialog, "numericFloatMaxValue", maxText);
+                dialog.ValidateChildren();
+                ((GenericDialog)dialog).ButtonApply.PerformClick();
+                ((GenericDialog)dialog).ButtonAccept.PerformClick();
+            };
+            DialogResult result = manager.ShowDialog(dataType);
+            return string.Format("{0}: max {1} -> {2} ({3})", manager.LastDialog.GetType().Name, before,
+                dataType.MaxValue.HasValue ? dataType.MaxValue.Value.Value.ToString() : "none",
+                manager.UserError != null ? manager.UserError.Message : manager.LeftOpen ? "left open, cancelled" : result.ToString());
         }
 
         private static string BaseUnitProperty(string symbol)
