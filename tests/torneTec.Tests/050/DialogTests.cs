@@ -72,6 +72,17 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J4_DataTypeDialogAppliesTheTypedMaxValue()
+        {
+            var speed = new DataType("VehicleSpeed", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+
+            string line = Part050.EditDataTypeMax(manager, speed, "250");
+
+            Assert.Equal("DataTypeDialog: max 300 -> 250 (OK)", line);
+            Assert.Equal(250, speed.MaxValue.Value.Value);
+        }
+
+        [Fact]
         public void J5_UnitPickerReturnsTheSelectedUnit()
         {
             library.AddNewUnit().TrySetName("Meter");
