@@ -5,6 +5,7 @@ using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
@@ -50,11 +51,15 @@ namespace torneTec.Examples
                     return Behaviour(manager, library, args);
                 case "j4":
                     int unitResult = Unit(manager, pool, library, args);
-                    return unitResult != 0 ? unitResult : DataTypeMax(manager, library);
+                    unitResult = unitResult != 0 ? unitResult : DataTypeMax(manager, library);
+                    return unitResult != 0 ? unitResult : Layout(manager, library);
                 case "j5":
                     // Raw AUTOSAR element renamed in its dialog, then the unit picker (below).
                     Rename(manager, new GenericArElement("RawElement", library), args[1] + "Element");
-                    return Pick(manager, library, args[1]);
+                    int pickResult = Pick(manager, library, args[1]);
+                    // An implementation file's notation, changed in its dialog.
+                    Console.WriteLine(EditFileNotation(manager, new XSoftwareSystemFile(), "MISRA-C"));
+                    return pickResult != 0 ? pickResult : manager.UserError != null ? 2 : 0;
                 default:
                     Console.Error.WriteLine("unknown job " + args[0]);
                     return 1;
@@ -217,6 +222,58 @@ namespace torneTec.Examples
             DialogResult result = manager.ShowDialog(dataType);
             return string.Format("{0}: max {1} -> {2} ({3})", manager.LastDialog.GetType().Name, before,
                 dataType.MaxValue.HasValue ? dataType.MaxValue.Value.Value.ToString() : "none",
+                manager.UserError != null ? manager.UserError.Message : manager.LeftOpen ? "left open, cancelled" : result.ToString());
+        }
+
+        /// <summary>J4: RecordLayoutDialog on a made-up uint8 record layout; the user selects base type uint32.</summary>
+        private static int Layout(Part050DialogManager manager, LibraryFolder library)
+        {
+            RecordLayout layout = new RecordLayout("SpeedLayout", library);
+            layout.TrySetBaseType(BaseTypeEnum.uint8);
+            Console.WriteLine(EditLayoutBaseType(manager, layout, BaseTypeEnum.uint32));
+            return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>Opens the record layout's dialog, selects the base type, presses Apply and OK.</summary>
+        public static string EditLayoutBaseType(Part050DialogManager manager, RecordLayout layout, BaseTypeEnum baseType)
+        {
+            return Edit(manager, layout, "base type", () => layout.BaseType.ToString(),
+                dialog =>
+                {
+                    ComboBox box = Part050DialogManager.Find<ComboBox>(dialog, "dropDownControlBaseType");
+                    box.SelectedItem = baseType;
+                    // Mono's ComboBox raises no SelectedItemChanged and its bindings skip validation, so the
+                    // selection is written to the wrapper here as leaving the box does under .NET.
+                    foreach (Binding binding in box.DataBindings)
+                    {
+                        binding.WriteValue();
+                    }
+                });
+        }
+
+        /// <summary>Opens the implementation file's dialog, types the notation, presses Apply and OK.</summary>
+        public static string EditFileNotation(Part050DialogManager manager, XSoftwareSystemFile file, string notation)
+        {
+            return Edit(manager, file, "notation", () => "'" + file.Notation + "'",
+                dialog => Part050DialogManager.Type(dialog, "textNotation", notation));
+        }
+
+        /// <summary>
+        /// Opens the entity's dialog, lets the user change one field, presses Apply and OK;
+        /// returns "dialog: field before -> after (how it closed)".
+        /// </summary>
+        private static string Edit(Part050DialogManager manager, object entity, string field, Func<string> read, Action<Form> change)
+        {
+            string before = read();
+            manager.User = dialog =>
+            {
+                change(dialog);
+                dialog.ValidateChildren();
+                ((GenericDialog)dialog).ButtonApply.PerformClick();
+                ((GenericDialog)dialog).ButtonAccept.PerformClick();
+            };
+            DialogResult result = manager.ShowDialog(entity);
+            return string.Format("{0}: {1} {2} -> {3} ({4})", manager.LastDialog.GetType().Name, field, before, read(),
                 manager.UserError != null ? manager.UserError.Message : manager.LeftOpen ? "left open, cancelled" : result.ToString());
         }
 

@@ -2,6 +2,8 @@ using System;
 using torneTec.Examples;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
@@ -80,6 +82,27 @@ namespace torneTec.Tests.P050
 
             Assert.Equal("DataTypeDialog: max 300 -> 250 (OK)", line);
             Assert.Equal(250, speed.MaxValue.Value.Value);
+        }
+
+        [Fact]
+        public void J4_RecordLayoutDialogAppliesTheSelectedBaseType()
+        {
+            var layout = new RecordLayout("SpeedLayout", library);
+            layout.TrySetBaseType(BaseTypeEnum.uint8);
+
+            string line = Part050.EditLayoutBaseType(manager, layout, BaseTypeEnum.uint32);
+
+            Assert.Equal("RecordLayoutDialog: base type uint8 -> uint32 (OK)", line);
+        }
+
+        [Fact]
+        public void J5_ImplementationFileDialogAppliesTheTypedNotation()
+        {
+            var file = new XSoftwareSystemFile();
+
+            string line = Part050.EditFileNotation(manager, file, "MISRA-C");
+
+            Assert.Equal("ImplementationFileDialog: notation '' -> 'MISRA-C' (OK)", line);
         }
 
         [Fact]
