@@ -52,8 +52,8 @@ namespace torneTec.SystemDesk.Entities.Projects
         /// <summary>Adds a scaling type to this folder.</summary>
         public bool TryAddScalingType(ScalingType type, out int index) { return TryAddToList(type, ScalingTypes, out index); }
 
-        /// <summary>Adds a calibration interface type to this folder (the folder becomes its owner).</summary>
-        public bool TryAddCalibrationInterfaceType(CalibrationInterfaceType type, out int index) { return TryAddOwned(type, out index); }
+        /// <summary>Adds a calibration interface type to this folder.</summary>
+        public bool TryAddCalibrationInterfaceType(CalibrationInterfaceType type, out int index) { return TryAddToList(type, CalibrationInterfaceTypes, out index); }
 
         /// <summary>Adds a calibration component type to this folder (the folder becomes its owner).</summary>
         public bool TryAddCalibrationComponentType(CalibrationComponentType type, out int index) { return TryAddOwned(type, out index); }
@@ -73,8 +73,8 @@ namespace torneTec.SystemDesk.Entities.Projects
         /// <summary>Whether the address method may go into this folder: the folder must be writeable.</summary>
         public bool CheckAddSwAddrMethod(SwAddrMethod method) { return method != null && (bool)CheckIsWriteable(); }
 
-        /// <summary>Adds an address method to this folder (the folder becomes its owner).</summary>
-        public void AddSwAddrMethod(SwAddrMethod method) { UpdateOwner(method); }
+        /// <summary>Adds an address method to this folder.</summary>
+        public void AddSwAddrMethod(SwAddrMethod method) { AddToList(method, SwAddrMethods); }
     }
 
     public partial class Folder
