@@ -391,7 +391,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // unchanged.
                 if (double.TryParse(value, out Gradient))
                 {
-                    ElementCheckResult checkResult = ElementCheckResult.FromBool(CastedEntity.CheckSetGradient(Gradient));
+                    ElementCheckResult checkResult = CastedEntity.CheckSetGradient(Gradient);
                     if (checkResult)
                     {
                         CastedEntity.Gradient = Gradient;
@@ -419,7 +419,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // Unparseable offset text is ignored the same way, with no error message recorded.
                 if (double.TryParse(value, out Offset))
                 {
-                    ElementCheckResult checkResult = ElementCheckResult.FromBool(CastedEntity.CheckSetOffset(Offset));
+                    ElementCheckResult checkResult = CastedEntity.CheckSetOffset(Offset);
                     if (checkResult)
                     {
                         CastedEntity.Offset = Offset;
