@@ -138,14 +138,18 @@ namespace torneTec.Examples
     }
 
     /// <summary>
-    /// The host's pool as the dialogs meet it (BaseElement.Pool): the entities of the example live in memory, so a
-    /// dialog edits the entity itself (OpenDialog hands it back; no working copy to discard), Apply and OK count as
-    /// a flush, lookups go through the elements the model registered with AddObjectToActualContext.
+    /// The host's pool as the dialogs meet it (BaseElement.Pool): the entities of the example live in memory. Each
+    /// open dialog is a session of working copies (the entity's ShallowCopy, as the dialogs make their own editable
+    /// copies): Apply and OK write them back into the originals with DeepUpdate and count as a flush, Cancel drops
+    /// them. An entity whose class has no shallow copy is edited in place. Lookups go through the elements the model
+    /// registered with AddObjectToActualContext.
     /// </summary>
     public sealed class Part050Pool : IPoolEntities
     {
         private readonly List<object> elements = new List<object>();
-        private int openDialogs;
+
+        /// <summary>The open dialog sessions, innermost on top: pairs of original and working copy.</summary>
+        private readonly Stack<List<KeyValuePair<IBaseElement, IBaseElement>>> sessions = new Stack<List<KeyValuePair<IBaseElement, IBaseElement>>>();
 
         /// <summary>Flushes so far (Apply, OK, direct flushes).</summary>
         public int Flushes { get; private set; }
@@ -163,43 +167,122 @@ namespace torneTec.Examples
 
         public IBaseElement OpenDialog(IBaseElement entity, IList<IBaseElement> prefetchElements = null)
         {
-            openDialogs++;
             DialogLog.Add("open");
-            return entity;
+            sessions.Push(new List<KeyValuePair<IBaseElement, IBaseElement>>());
+            return entity == null ? null : CopyToSession(entity);
         }
 
         public void CancelDialog()
         {
-            openDialogs = Math.Max(0, openDialogs - 1);
+            if (sessions.Count > 0)
+            {
+                sessions.Pop();
+            }
+
             DialogLog.Add("cancel");
         }
 
         public void OKDialog()
         {
-            Flushes++;
-            openDialogs = Math.Max(0, openDialogs - 1);
+            WriteBack();
+            if (sessions.Count > 0)
+            {
+                sessions.Pop();
+            }
+
             DialogLog.Add("ok");
         }
 
         public void ApplyDialog()
         {
-            Flushes++;
+            WriteBack();
             DialogLog.Add("apply");
         }
 
         public IBaseElement GetOriginalForPrefetch(IBaseElement entity)
         {
+            foreach (var pair in sessions.SelectMany(s => s))
+            {
+                if (ReferenceEquals(pair.Value, entity))
+                {
+                    return pair.Key;
+                }
+            }
+
             return entity;
         }
 
         public IEnumerable<T> CopyElementsToDialog<T>(IEnumerable<T> entities) where T : class
         {
-            return entities;
+            if (sessions.Count == 0)
+            {
+                return entities;
+            }
+
+            return entities.Select(e => e is IBaseElement element ? (T)CopyToSession(element) : e).ToList();
         }
 
         public IEnumerable<T> MergeElementsFromDialogIntoList<T>(IEnumerable<T> elements) where T : class, IBaseElement
         {
-            return elements;
+            if (sessions.Count == 0)
+            {
+                return elements;
+            }
+
+            // As the dialog session of the pool does: the elements without a copy, then the session's copies of type T.
+            var session = sessions.Peek();
+            return elements.Where(e => !session.Any(p => ReferenceEquals(p.Key, e))).Union(session.Select(p => p.Value).OfType<T>()).ToList();
+        }
+
+        /// <summary>The working copy of the entity in the innermost session, made on first use.</summary>
+        private IBaseElement CopyToSession(IBaseElement entity)
+        {
+            var session = sessions.Peek();
+            foreach (var pair in session)
+            {
+                if (ReferenceEquals(pair.Key, entity) || ReferenceEquals(pair.Value, entity))
+                {
+                    return pair.Value;
+                }
+            }
+
+            IBaseElement copy = entity;
+            try
+            {
+                if (entity is BaseElement element)
+                {
+                    copy = (IBaseElement)element.ShallowCopy();
+                }
+            }
+            catch (NotSupportedException)
+            {
+                // No shallow copy for this class: the dialog edits the entity itself.
+            }
+
+            session.Add(new KeyValuePair<IBaseElement, IBaseElement>(entity, copy));
+            return copy;
+        }
+
+        /// <summary>Writes the working copies of the innermost session into their originals (a flush).</summary>
+        private void WriteBack()
+        {
+            Flushes++;
+            if (sessions.Count == 0)
+            {
+                return;
+            }
+
+            foreach (var pair in sessions.Peek().Where(p => !ReferenceEquals(p.Key, p.Value)))
+            {
+                if (pair.Key is EntityBase entity)
+                {
+                    entity.DeepUpdate((EntityBase)pair.Value);
+                }
+                else
+                {
+                    ((BaseElement)pair.Key).DeepUpdate((BaseElement)pair.Value);
+                }
+            }
         }
 
         public void AddObjectToActualContext(object rootObject)
@@ -247,7 +330,7 @@ namespace torneTec.Examples
 
         public bool IsDialogOpen()
         {
-            return openDialogs > 0;
+            return sessions.Count > 0;
         }
 
         public void MakeFieldDirty(object element, string fieldName)
