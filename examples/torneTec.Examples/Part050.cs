@@ -21,7 +21,7 @@ namespace torneTec.Examples
     /// the entity as DataObject; the "user" types into the dialog's fields and presses OK; the entity's new values are
     /// printed. Needs a display (xvfb-run).
     /// </summary>
-    public static class Part050
+    public static partial class Part050
     {
         public static int Run(string[] args)
         {
@@ -40,6 +40,7 @@ namespace torneTec.Examples
                     // Components: the component type and the composition, renamed in their dialogs.
                     Rename(manager, new AtomicSoftwareComponentType("SpeedSensor", library), args[1]);
                     Rename(manager, new CompositionType("Vehicle", library), args[1] + "Composition");
+                    SystemValues(manager, library, args[1]);
                     break;
                 case "j2":
                     // Interfaces: a sender-receiver interface and an operation of a client-server interface.

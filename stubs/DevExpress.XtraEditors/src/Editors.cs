@@ -333,7 +333,8 @@ namespace DevExpress.XtraEditors
         {
             Controls.Add(textBox);
             Height = 20;
-            textBox.TextChanged += (s, e) => { IsModified = true; EditValue = textBox.Text; };
+            // The editor's own TextChanged follows its box's text, as the numeric edits and bindings listen to it.
+            textBox.TextChanged += (s, e) => { IsModified = true; EditValue = textBox.Text; OnTextChanged(e); };
         }
         public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)PropertiesCore;
         public override string Text { get => textBox.Text; set => textBox.Text = value; }

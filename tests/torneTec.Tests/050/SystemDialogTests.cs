@@ -1,0 +1,46 @@
+using System;
+using torneTec.Examples;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+using Xunit;
+
+namespace torneTec.Tests.P050
+{
+    /// <summary>
+    /// The value-side dialogs of J1 opened as the host's dialog manager opens them (examples Part050System), on the
+    /// port and connection values of a software system the model builds itself, with the in-memory host pool.
+    /// </summary>
+    [Collection("Pool component")]
+    public sealed class SystemDialogTests : IDisposable
+    {
+        private readonly Part050Pool pool = Part050Pool.Install();
+        private readonly Part050DialogManager manager = new Part050DialogManager();
+        private readonly AssemblyConnectionValue connection = Part050.BuildSystem(new Project { Name = "Demo" }.ProjectLibrary);
+
+        public void Dispose()
+        {
+            BaseElement.Pool = null;
+        }
+
+        [Fact]
+        public void J1_PortValueDialogRenamesThePortValue()
+        {
+            var port = (PortValue)connection.FirstAssemblyEnd;
+
+            string line = Part050.RenamePortValue(manager, port, "WheelSpeedOut");
+
+            Assert.Equal("PortValueDialog: name SpeedOut -> WheelSpeedOut (OK)", line);
+        }
+
+        [Fact]
+        public void J1_AssemblyConnectorDialogSetsTheDataElementsMaxJitter()
+        {
+            string line = Part050.EditMaxJitter(manager, connection, "VehicleSpeed", "0.005");
+
+            Assert.Equal("AssemblyConnectorValuePropertyDialog: max jitter of VehicleSpeed none -> 0.005 (OK)", line);
+            Assert.True(pool.Flushes > 0);
+        }
+    }
+}
