@@ -25,13 +25,13 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
-        public void J1_PortValueDialogRenamesThePortValue()
+        public void J1_PortValueDialogAppliesTheTypedDescription()
         {
             var port = (PortValue)connection.FirstAssemblyEnd;
 
-            string line = Part050.RenamePortValue(manager, port, "WheelSpeedOut");
+            string line = Part050.EditPortDescription(manager, port, "Wheel speed");
 
-            Assert.Equal("PortValueDialog: name SpeedOut -> WheelSpeedOut (OK)", line);
+            Assert.Equal("PortValueDialog: description '' -> 'Wheel speed' (OK)", line);
         }
 
         [Fact]
@@ -41,6 +41,16 @@ namespace torneTec.Tests.P050
 
             Assert.Equal("AssemblyConnectorValuePropertyDialog: max jitter of VehicleSpeed none -> 0.005 (OK)", line);
             Assert.True(pool.Flushes > 0);
+        }
+
+        [Fact]
+        public void PortValueOfALibraryComponentKeepsItsNameAndTheDialogStaysOpen()
+        {
+            var port = (PortValue)connection.FirstAssemblyEnd;
+
+            string line = Part050.RenamePortValue(manager, port, "WheelSpeedOut");
+
+            Assert.Equal("PortValueDialog: name SpeedOut -> SpeedOut (left open, cancelled)", line);
         }
     }
 }
