@@ -1056,9 +1056,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                                 // bool.
                                 if ((bool)result.CalibrationElement.CalibrationArray.CheckGetScaling())
                                 {
-                                    if (result.CalibrationElement.CalibrationArray.Scaling != null)
+                                    if (result.CalibrationElement.CalibrationArray.WrappedVariable.Scaling != null)
                                     {
-                                        ((ConstantValueContainer)constNode.Entity).referencedScaling = result.CalibrationElement.CalibrationArray.Scaling;
+                                        ((ConstantValueContainer)constNode.Entity).referencedScaling = result.CalibrationElement.CalibrationArray.WrappedVariable.Scaling.ScalingEntityType;
                                         ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                     }
                                 }
@@ -1098,9 +1098,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                                 {
                                     if ((bool)result.calprm.CalibrationArray.CheckGetScaling())
                                     {
-                                        if (result.calprm.CalibrationArray.Scaling != null)
+                                        if (result.calprm.CalibrationArray.WrappedVariable.Scaling != null)
                                         {
-                                            ((ConstantValueContainer)constNode.Entity).referencedScaling = result.calprm.CalibrationArray.Scaling;
+                                            ((ConstantValueContainer)constNode.Entity).referencedScaling = result.calprm.CalibrationArray.WrappedVariable.Scaling.ScalingEntityType;
                                             ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                         }
                                     }
@@ -1134,7 +1134,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                             {
                                 if (result.DataElement.Scaling != null)
                                 {
-                                    ((ConstantValueContainer)constNode.Entity).referencedScaling = result.DataElement.Scaling;
+                                    ((ConstantValueContainer)constNode.Entity).referencedScaling = result.DataElement.Scaling.ScalingEntityType;
                                     ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                 }
                             }
@@ -1349,7 +1349,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                             {
                                 if (result.DataElement.Scaling != null)
                                 {
-                                    ((ConstantValueContainer)constNode.Entity).referencedScaling = result.DataElement.Scaling;
+                                    ((ConstantValueContainer)constNode.Entity).referencedScaling = result.DataElement.Scaling.ScalingEntityType;
                                     ((ConstantValueContainer)constNode.Entity).CalculateConstantValue();
                                 }
                             }

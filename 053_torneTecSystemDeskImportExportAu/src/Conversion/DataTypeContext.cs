@@ -482,11 +482,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		{
 			Datatype.DataType type = element.entity as Datatype.DataType;
 
-			Datatype.ScalingElement scaling = parent.SearchAndHandle(element, typeof(Datatype.ScalingElement), GetElementNameForBaseType(type), "COMPU-METHOD") as Datatype.ScalingElement;
+			Datatype.ScalingType scaling = parent.SearchAndHandle(element, typeof(Datatype.ScalingType), GetElementNameForBaseType(type), "COMPU-METHOD") as Datatype.ScalingType;
 
 			if (scaling != null)
 			{
-				type.Scaling = scaling;
+				type.SetScalingInstance(scaling);
 				// The full-range check runs on the unscaled limits before AdjustPrimitiveLimits
 				// converts them. After conversion they would no longer match the base-type range.
 				RemoveTrivalLimit((DataTypeNode)element.Node);
@@ -498,10 +498,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		{
 			Datatype.DataType type = element.entity as Datatype.DataType;
 
-			Datatype.ScalingElement scaling = parent.SearchAndHandle(element, typeof(Datatype.ScalingElement), GetElementNameForBaseType(type), "COMPU-METHOD") as Datatype.ScalingElement;
+			Datatype.ScalingType scaling = parent.SearchAndHandle(element, typeof(Datatype.ScalingType), GetElementNameForBaseType(type), "COMPU-METHOD") as Datatype.ScalingType;
 			if (scaling != null)
 			{
-				type.Scaling = scaling;
+				type.SetScalingInstance(scaling);
 				RemoveTrivalLimit((DataTypeNode)element.Node);
 				AdjustPrimitiveLimits(type, scaling);
 			}
@@ -603,7 +603,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				// and the type has a scaling. Limits stated physically are used as they are.
 				if (constr.InternalDefined && !constr.PhysicalDefined && node.ThisType.Scaling != null)
 				{
-					ComputePhysicalLimit(constr, node.ThisType.Scaling);
+					ComputePhysicalLimit(constr, node.ThisType.Scaling.ScalingEntityType);
 				}
 
 				// The constraint's physical limits overwrite the type's limits, including with
@@ -670,7 +670,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			return null == dataTypePart && false;
 		}
 
-		public static void ComputePhysicalLimit(Internal.DataConstraint type, Datatype.ScalingElement scaling)
+		public static void ComputePhysicalLimit(Internal.DataConstraint type, Datatype.ScalingType scaling)
 		{
 			if (null == scaling)
 			{
@@ -729,7 +729,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 			if (value.DefProps.semanticsReference != null && !value.DefProps.semanticsReference.IsEmpty())
 			{
-				Datatype.ScalingElement scale = parent.SearchAndHandle(value.DefProps.semanticsReference, typeof(Datatype.ScalingElement), "CONSTANT-SPECIFICATION", "COMPU-METHOD") as Datatype.ScalingElement;
+				Datatype.ScalingType scale = parent.SearchAndHandle(value.DefProps.semanticsReference, typeof(Datatype.ScalingType), "CONSTANT-SPECIFICATION", "COMPU-METHOD") as Datatype.ScalingType;
 				if (scale != null)
 				{
 					value.referencedScaling = scale;
@@ -755,7 +755,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		internal void ScalingToUnitRef(DelayedReference element)
 		{
 			Datatype.Unit unit = parent.SearchAndHandle(element, typeof(Datatype.Unit), "COMPU-METHOD", "UNIT") as Datatype.Unit;
-			Datatype.ScalingElement type = (Datatype.ScalingElement)element.entity;
+			Datatype.ScalingType type = (Datatype.ScalingType)element.entity;
 
 			if (unit != null)
 			{
@@ -790,7 +790,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 		/// Each existing bound is passed through the scaling and keeps its inclusion flag. A null
 		/// bound stays null.
 		/// </summary>
-		private void AdjustPrimitiveLimits(Datatype.DataType dataType, Datatype.ScalingElement scaling)
+		private void AdjustPrimitiveLimits(Datatype.DataType dataType, Datatype.ScalingType scaling)
 		{
 			Datatype.Conversion conv = scaling.InternalToPhysConversion;
 
@@ -934,7 +934,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 					if (constr.InternalDefined && !constr.PhysicalDefined && type != null && type.Scaling != null)
 					{
-						ComputePhysicalLimit(constr, type.Scaling);
+						ComputePhysicalLimit(constr, type.Scaling.ScalingEntityType);
 					}
 
 					(element.typeReference.entity as Datatype.DataTypeStructElement).TrySetLocalMinValue(constr.PhysLowerLimit);
@@ -1335,7 +1335,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
 		internal ScalingNode CreateScalingType(ArBasicsImport.IdentifiableData data, PackageNode parentNode)
 		{
-			Datatype.ScalingElement scaling = new Datatype.ScalingElement(data.name, null);
+			Datatype.ScalingType scaling = new Datatype.ScalingType(data.name, null);
 
 			parent.Parent.ExtractNamedEntity(scaling, data);
 
@@ -1351,7 +1351,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			return res;
 		}
 
-		internal Datatype.Conversion CreateConversion(XmlReader reader, string fileName, XmlElement data, Datatype.ScalingElement scaling, bool importLimits)
+		internal Datatype.Conversion CreateConversion(XmlReader reader, string fileName, XmlElement data, Datatype.ScalingType scaling, bool importLimits)
 		{
 			switch (DetermineConversion(data, scalingCategory))
 			{
@@ -1381,7 +1381,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			}
 		}
 
-		private Datatype.Conversion CreateRationalAndSymbolicConversion(XmlElement data, Datatype.ScalingElement scaling)
+		private Datatype.Conversion CreateRationalAndSymbolicConversion(XmlElement data, Datatype.ScalingType scaling)
 		{
 			Datatype.RationalAndSymbolicConversion result = new Datatype.RationalAndSymbolicConversion(scaling);
 
@@ -1399,7 +1399,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			return result;
 		}
 
-		private Datatype.Conversion CreateLinearAndSymbolicConversion(XmlElement data, Datatype.ScalingElement owner)
+		private Datatype.Conversion CreateLinearAndSymbolicConversion(XmlElement data, Datatype.ScalingType owner)
 		{
 			Datatype.LinearAndSymbolicConversion result = new Datatype.LinearAndSymbolicConversion(owner);
 
@@ -1517,7 +1517,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			FillDefaultValue(result, rootNode);
 		}
 
-		private Datatype.Conversion CreateLinearConversion(XmlElement data, Datatype.ScalingElement scaling)
+		private Datatype.Conversion CreateLinearConversion(XmlElement data, Datatype.ScalingType scaling)
 		{
 			XmlNode firstScale = data.SelectSingleNode("AR:COMPU-SCALES/AR:COMPU-SCALE", ArBasicsImport.namespaceMgr);
 			Datatype.LinearConversion lConversion = new Datatype.LinearConversion(scaling);
@@ -1598,7 +1598,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			return result;
 		}
 
-		private Datatype.Conversion CreateRationalConversion(XmlElement data, Datatype.ScalingElement scaling)
+		private Datatype.Conversion CreateRationalConversion(XmlElement data, Datatype.ScalingType scaling)
 		{
 			XmlNode scale = data.SelectSingleNode("AR:COMPU-SCALES/AR:COMPU-SCALE", ArBasicsImport.namespaceMgr);
 			Datatype.RationalConversion result = new Datatype.RationalConversion(scaling);

@@ -289,7 +289,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             return string.Empty;
         }
 
-        internal void ParseCompuPhysToInternal(XmlReader reader, ScalingElement scaling, ScalingNode ownerNode)
+        internal void ParseCompuPhysToInternal(XmlReader reader, ScalingType scaling, ScalingNode ownerNode)
         {
             string currentFile = conversionContext.CurrentFileName;
 
@@ -304,7 +304,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             }
         }
 
-        internal void ParseCompuInternalToPhys(XmlReader reader, ScalingElement scaling, ScalingNode ownerNode)
+        internal void ParseCompuInternalToPhys(XmlReader reader, ScalingType scaling, ScalingNode ownerNode)
         {
             string currentFile = conversionContext.CurrentFileName;
 

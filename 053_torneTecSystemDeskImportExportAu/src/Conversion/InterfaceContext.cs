@@ -197,9 +197,9 @@ public class InterfaceContext
 				}
 			}
 		}
-		if (defProps.semanticsReference != null && !defProps.semanticsReference.IsEmpty() && parent.SearchAndHandle(defProps.semanticsReference, typeof(ScalingElement), "DATA-ELEMENT-PROTOTYPE", "COMPU-METHOD") is ScalingElement scaling)
+		if (defProps.semanticsReference != null && !defProps.semanticsReference.IsEmpty() && parent.SearchAndHandle(defProps.semanticsReference, typeof(ScalingType), "DATA-ELEMENT-PROTOTYPE", "COMPU-METHOD") is ScalingType scaling)
 		{
-			dataInterfaceElement.TrySetScaling(scaling);
+			dataInterfaceElement.TrySetScalingInstance(scaling);
 		}
 		if (defProps.constraintReference != null && !defProps.constraintReference.IsEmpty())
 		{
@@ -221,7 +221,7 @@ public class InterfaceContext
 					// known. Without one, the constraint keeps only its internal values.
 					if (dataInterfaceElement.Scaling != null)
 					{
-						DataTypeContext.ComputePhysicalLimit(dataConstraint, dataInterfaceElement.Scaling);
+						DataTypeContext.ComputePhysicalLimit(dataConstraint, dataInterfaceElement.Scaling.ScalingEntityType);
 					}
 					DataTypeContext.LimitsAreInconsistent(dataInterfaceElement.DataType, dataConstraint.InternalLowerLimit, dataConstraint.InternalUpperLimit);
 					// The element stores the internal limits when the constraint has no physical
@@ -343,9 +343,9 @@ public class InterfaceContext
 		{
 			return;
 		}
-		if (parent.SearchAndHandle(scalingReference, typeof(ScalingElement), (variable is OperationArgument) ? "ARGUMENT-PROTOTYPE" : "INTER-RUNNABLE-VARIABLE", "COMPU-METHOD") is ScalingElement scaling)
+		if (parent.SearchAndHandle(scalingReference, typeof(ScalingType), (variable is OperationArgument) ? "ARGUMENT-PROTOTYPE" : "INTER-RUNNABLE-VARIABLE", "COMPU-METHOD") is ScalingType scaling)
 		{
-			variable.TrySetScaling(scaling);
+			variable.TrySetScalingInstance(scaling);
 		}
 	}
 

@@ -435,9 +435,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 // The shared constant is recalculated with this parameter's scaling only once,
                 // while it is still uncalculated. After that, other referencers see the already
                 // computed value.
-                if (specNode != null && !((ConstantValueContainer)specNode.Entity).calculated && finalParameter.CalibrationArray != null && (bool)finalParameter.CalibrationArray.CheckGetScaling() && finalParameter.CalibrationArray.Scaling != null)
+                if (specNode != null && !((ConstantValueContainer)specNode.Entity).calculated && finalParameter.CalibrationArray != null && (bool)finalParameter.CalibrationArray.CheckGetScaling() && finalParameter.CalibrationArray.WrappedVariable.Scaling != null)
                 {
-                    ((ConstantValueContainer)specNode.Entity).referencedScaling = finalParameter.CalibrationArray.Scaling;
+                    ((ConstantValueContainer)specNode.Entity).referencedScaling = finalParameter.CalibrationArray.WrappedVariable.Scaling.ScalingEntityType;
                     ((ConstantValueContainer)specNode.Entity).CalculateConstantValue();
                 }
                 // The parameter gets its own deep copy of the constant. The AutosarUUID is then
@@ -866,7 +866,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     ConstantSpecificationNode specNode = node as ConstantSpecificationNode;
                     if (specNode != null && !((ConstantValueContainer)specNode.Entity).calculated && finalIrv.Scaling != null)
                     {
-                        ((ConstantValueContainer)specNode.Entity).referencedScaling = finalIrv.Scaling;
+                        ((ConstantValueContainer)specNode.Entity).referencedScaling = finalIrv.Scaling.ScalingEntityType;
                         ((ConstantValueContainer)specNode.Entity).CalculateConstantValue();
                     }
                     // The variable gets its own copy of the constant, keeping the source UUID, and

@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                         return;
                     }
                     ScalingNode node = context.DataTypeContext.CreateScalingType(identData, ownerElement);
-                    ScalingElement elem = node.Entity as ScalingElement;
+                    ScalingType elem = node.Entity as ScalingType;
 
                     // The node is added to the package and its partner looked up before the
                     // children are read. Children created from here on therefore already hang

@@ -97,7 +97,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         /// <summary>Set once the value was calculated; a later referencer does not calculate it again.</summary>
         internal bool calculated;
         /// <summary>The scaling of a referencing calibration parameter or variable; it wins over the type's scaling.</summary>
-        internal ScalingElement referencedScaling;
+        internal ScalingType referencedScaling;
 
         public string TypeReference
         {

@@ -141,7 +141,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       /// Creates a library type from the value, or simply re-enables the link when an existing
       /// in-sync type is still referenced. Returns whatever the value links to afterwards.
       /// </summary>
-      internal static TypeElement TriggerSynchronizationToLibrary(LibraryFolder targetLibraryFolder, SynchronizableValueElement valueToSynchronize)
+      internal static LibraryElement TriggerSynchronizationToLibrary(LibraryFolder targetLibraryFolder, SynchronizableValueElement valueToSynchronize)
       {
          // Check if there exists a corresponding type for the valueToSynchronize
          // If the corresponding LibraryLinkStatus is Disabled (checks if the reference leads to somwhere) and this corresponding value is not marked as not_in_sync (checks if it really has to be synchronized) then
@@ -183,7 +183,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             }
 
          }
-         return (TypeElement)valueToSynchronize.LibraryElementLink;
+         return valueToSynchronize.LibraryElementLink;
       }
 
       internal static bool IsSyncInProgress => SyncMutex > 0;

@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
     [Serializable]
     [DomainClassInfo]
     [PersistentAttribute()]
-	public abstract class DataInterfaceElement : LibraryElement, IDataInterfaceElement
+	public abstract partial class DataInterfaceElement : LibraryElement, IDataInterfaceElement
 	{
         
         /// <summary>

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 	/// </summary>
 	internal class ScalingNode : LibraryNode
 	{
-		internal ScalingNode(SimplexEntities.SoftwareSystems.Datatype.ScalingElement entity, string fileName)
+		internal ScalingNode(SimplexEntities.SoftwareSystems.Datatype.ScalingType entity, string fileName)
 			: base(entity, fileName)
 		{
 			this.Visible = true;
@@ -25,9 +25,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
 			targetFolder.TryAddScalingType(this.ThisType, out libIndex);
 		}
 
-		internal SimplexEntities.SoftwareSystems.Datatype.ScalingElement ThisType
+		internal SimplexEntities.SoftwareSystems.Datatype.ScalingType ThisType
 		{
-			get { return this.Entity as SimplexEntities.SoftwareSystems.Datatype.ScalingElement; }
+			get { return this.Entity as SimplexEntities.SoftwareSystems.Datatype.ScalingType; }
 		}
 		internal override BaseNode Clone()
 		{ return null; }
