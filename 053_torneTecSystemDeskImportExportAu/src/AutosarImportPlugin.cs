@@ -63,6 +63,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
         {
             this.arSystem = this.ImportTarget as ARSystem;
             this.typeTargetFolder = this.ImportTarget as LibraryFolder;
+            if (!this.Interactive && !string.IsNullOrEmpty(this.FileName))
+            {
+                this.UseParserFor(new string[] { this.FileName });
+            }
             return base.DoImport(hint);
         }
 

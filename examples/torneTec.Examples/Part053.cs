@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
@@ -11,7 +12,7 @@ namespace torneTec.Examples
     /// Part 053 (AUTOSAR import plug-in): the import host creates the plug-in, hands it the file
     /// without dialogs and lets its converter read the file into intermediate results; the
     /// resulting tree is printed (node kind, name, and base type and limits of data types).
-    /// Usage: 053 file.arxml [more files...]
+    /// Usage: 053 file.arxml [more files...]; 053 parse3 file.arxml (AUTOSAR 3.x: the generated parser).
     /// </summary>
     public static class Part053
     {
@@ -19,8 +20,12 @@ namespace torneTec.Examples
         {
             if (args.Length == 0)
             {
-                Console.WriteLine("usage: 053 file.arxml [more files...]");
+                Console.WriteLine("usage: 053 file.arxml [more files...] | 053 parse3 file.arxml");
                 return 1;
+            }
+            if (args[0] == "parse3")
+            {
+                return Parse3(args.Skip(1).ToArray());
             }
             Project project = new Project();
             project.Name = "Example";
@@ -55,6 +60,57 @@ namespace torneTec.Examples
                 }
             }
             return distributed ? 0 : 3;
+        }
+
+        /// <summary>
+        /// The same host run on AUTOSAR 3.x files: the plug-in reads them with its generated parser,
+        /// links the delayed references and distributes the results; the result nodes are printed.
+        /// </summary>
+        private static int Parse3(string[] files)
+        {
+            Project project = new Project();
+            project.Name = "Example";
+            LibraryFolder library = project.ProjectLibrary as LibraryFolder;
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = library;
+            plugin.Interactive = false;
+            plugin.PreselectAll = true;
+            plugin.ImportFileSelector.SelectedFiles = files;
+            bool distributed = plugin.DoImport(null);
+            Print3(plugin.ThisIntermediateResults.RootNode, 0);
+            Console.WriteLine("distributed: {0}", distributed);
+            PrintFolder(library, 0);
+            return distributed ? 0 : 3;
+        }
+
+        private static void Print3(torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.BaseNode node, int depth)
+        {
+            foreach (var child in node.Children)
+            {
+                string line = new string(' ', depth * 2) + child.GetType().Name + " " + child.Name;
+                var entityNode = child as torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.EntityNode;
+                object entity = entityNode != null ? entityNode.Entity : null;
+                DataType type = entity as DataType;
+                if (type != null)
+                {
+                    line += " (" + type.BaseType + ")";
+                    if (type.MinValue.HasValue && type.MaxValue.HasValue)
+                    {
+                        line += " " + type.MinValue.Value.Value + ".." + type.MaxValue.Value.Value;
+                    }
+                }
+                var component = entity as torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.SoftwareComponentType;
+                if (component != null)
+                {
+                    foreach (var port in component.Ports)
+                    {
+                        line += " port " + port.Name + (port.InterfacePart != null ? " : " + port.InterfacePart.Name : string.Empty);
+                    }
+                }
+                Console.WriteLine(line);
+                Print3(child, depth + 1);
+            }
         }
 
         private static void PrintFolder(LibraryFolder folder, int depth)

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion;
 
@@ -22,6 +24,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
         private Conversion.ArIntermediateResults thisIntermediateResults;
         private DiagramImporter diagramImporter;
         private int progressSteps;
+        private ImportExportBasics.ConverterBase internalConverter;
+        private ImportExportBasics.IntermediateResults internalResults;
+        private ImportExportBasics.IntermediateResultViewer internalResultViewer;
+        private ImportExportBasics.DataDistributor internalDistributor;
 
         /// <summary>The importer of the generated parser.</summary>
         public Conversion.ArBasicsImport ThisConverter
@@ -74,6 +80,60 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
 
         /// <summary>True to clear the "needs manual checking" marks after the distribution.</summary>
         public bool ClearNeedsManualChecking { get; set; }
+
+        /// <summary>
+        /// Files of AUTOSAR 3.x (root namespace "http://autosar.org/3.*", which the 2.x import does not
+        /// know) are read by the generated parser and distributed by its distributor; the others by
+        /// the 2.x import. The generated parser's results have no preview, so they go to the
+        /// distribution as parsed.
+        /// </summary>
+        internal void UseParserFor(string[] files)
+        {
+            if (this.internalConverter == null)
+            {
+                this.internalConverter = this.converter;
+                this.internalResults = this.intermediateResults;
+                this.internalResultViewer = this.resultViewer;
+                this.internalDistributor = this.distributor;
+            }
+            if (files != null && files.Length > 0 && IsGeneratedParserFile(files[0]))
+            {
+                this.converter = this.ThisConverter;
+                this.intermediateResults = this.ThisIntermediateResults;
+                this.resultViewer = null;
+                this.distributor = new Distribution.ArDistributor(this.ThisIntermediateResults, this);
+            }
+            else
+            {
+                this.converter = this.internalConverter;
+                this.intermediateResults = this.internalResults;
+                this.resultViewer = this.internalResultViewer;
+                this.distributor = this.internalDistributor;
+            }
+        }
+
+        /// <summary>True when the root element of the file is in an AUTOSAR 3.x namespace.</summary>
+        internal static bool IsGeneratedParserFile(string file)
+        {
+            if (!File.Exists(file))
+            {
+                return false;
+            }
+            XmlReaderSettings settings = new XmlReaderSettings();
+            settings.DtdProcessing = DtdProcessing.Ignore;
+            using (XmlReader reader = XmlReader.Create(file, settings))
+            {
+                try
+                {
+                    reader.MoveToContent();
+                }
+                catch (XmlException)
+                {
+                    return false;
+                }
+                return Conversion.ArBasicsImport.ExtractAutosarVersion(reader.NamespaceURI).StartsWith("3.");
+            }
+        }
 
         /// <summary>
         /// One parsed or linked element: every hundred steps the window messages are handled, so

@@ -36,7 +36,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
     {
       // Non-interactive runs skip the picker and return whatever SelectedFiles currently holds.
       if (!parent.Interactive)
+      {
+        ((AutosarImportPlugin)parent).UseParserFor(SelectedFiles);
         return SelectedFiles;
+      }
 
       OpenFileDialog d = new OpenFileDialog();
       d.DefaultExt = "xml";
@@ -51,6 +54,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
       if (r == DialogResult.OK)
       {
         SelectedFiles = d.FileNames;
+        ((AutosarImportPlugin)parent).UseParserFor(SelectedFiles);
         return SelectedFiles;
       }
       else

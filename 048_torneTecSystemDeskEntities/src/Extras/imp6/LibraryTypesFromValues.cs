@@ -26,7 +26,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// <summary>A new port element owned by the component type, named with the port prefix.</summary>
         public PortElement AddNewPort()
         {
-            return PortElement.CreateNew(this);
+            PortElement port = PortElement.CreateNew(this);
+            OwnedEntities.RegisterEntity(port, this, "Port " + port.Id);
+            return port;
         }
     }
 
