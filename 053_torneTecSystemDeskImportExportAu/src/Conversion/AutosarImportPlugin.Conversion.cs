@@ -84,8 +84,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
         /// <summary>
         /// Files of AUTOSAR 3.x (root namespace "http://autosar.org/3.*", which the 2.x import does not
         /// know) are read by the generated parser and distributed by its distributor; the others by
-        /// the 2.x import. The generated parser's results have no preview, so they go to the
-        /// distribution as parsed.
+        /// the 2.x import.
         /// </summary>
         internal void UseParserFor(string[] files)
         {
@@ -100,7 +99,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
             {
                 this.converter = this.ThisConverter;
                 this.intermediateResults = this.ThisIntermediateResults;
-                this.resultViewer = null;
+                this.resultViewer = new ThisResultViewer(this);
                 this.distributor = new Distribution.ArDistributor(this.ThisIntermediateResults, this);
             }
             else

@@ -706,7 +706,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
             }
 
             PackageGroup group = this.CreateOrGetGroup(arPath, node.FileName, entity);
-            if (entity != null && entity.PackageGroupReferenceTarget != null)
+            if (entity != null && entity.PackageGroupReference != null && entity.PackageGroupReference.IsAlive && entity.PackageGroupReferenceTarget != null)
             {
                 // Nothing is done when the entity is already in the target group; otherwise it is
                 // taken out of its old group first.

@@ -51,3 +51,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         }
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
+{
+    // An interface type is kept in a package group like the data types (it has the package group
+    // reference and its target); the AUTOSAR import assigns it to the group of its package.
+    public abstract partial class InterfaceType : torneTec.SystemDesk.Entities.EntityFoundation.Core.IPackageElement
+    {
+    }
+}
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
+{
+    // Atomic component and composition types are kept in package groups like the adapter
+    // component types (they have the package group reference and its target).
+    public partial class AtomicSoftwareComponentType : torneTec.SystemDesk.Entities.EntityFoundation.Core.IPackageElement
+    {
+    }
+
+    public partial class CompositionType : torneTec.SystemDesk.Entities.EntityFoundation.Core.IPackageElement
+    {
+    }
+}
