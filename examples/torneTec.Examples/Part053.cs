@@ -124,6 +124,14 @@ namespace torneTec.Examples
             {
                 Console.WriteLine(new string(' ', depth * 2 + 2) + "data type " + type.Name + " (" + type.BaseType + ")");
             }
+            foreach (var type in folder.InterfaceTypes)
+            {
+                Console.WriteLine(new string(' ', depth * 2 + 2) + "interface " + type.Name);
+            }
+            foreach (var type in folder.AtomicSoftwareComponentTypes)
+            {
+                Console.WriteLine(new string(' ', depth * 2 + 2) + "component " + type.Name + " (" + type.Ports.Count + " port(s))");
+            }
             foreach (LibraryFolder child in folder.ChildLibraryFolders)
             {
                 PrintFolder(child, depth + 1);
