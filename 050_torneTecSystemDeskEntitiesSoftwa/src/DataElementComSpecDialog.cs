@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             if (senderReceiverInterfaceType != null)
             {
-                foreach (var element in senderReceiverInterfaceType.DataElements)
+                foreach (var element in senderReceiverInterfaceType.OwnedDataInterfaceElements)
                 {
                     if (element.Id == dataElement.Id)
                     {

@@ -21,7 +21,7 @@ namespace torneTec.Examples
     /// the entity as DataObject; the "user" types into the dialog's fields and presses OK; the entity's new values are
     /// printed. Needs a display (xvfb-run).
     /// </summary>
-    public static class Part050
+    public static partial class Part050
     {
         public static int Run(string[] args)
         {
@@ -46,12 +46,13 @@ namespace torneTec.Examples
                     Rename(manager, new SenderReceiverInterfaceType("SpeedInterface", library), args[1]);
                     ClientServerInterfaceType service = new ClientServerInterfaceType("DiagService", library);
                     Rename(manager, new Operation("ReadSpeed", service), args[1] + "Read");
-                    break;
+                    return Values(manager, library, args[1]);
                 case "j3":
                     return Behaviour(manager, library, args);
                 case "j4":
                     int unitResult = Unit(manager, pool, library, args);
                     unitResult = unitResult != 0 ? unitResult : DataTypeMax(manager, library);
+                    unitResult = unitResult != 0 ? unitResult : ScalingOffset(manager, library);
                     return unitResult != 0 ? unitResult : Layout(manager, library);
                 case "j5":
                     // Raw AUTOSAR element renamed in its dialog, then the unit picker (below).

@@ -61,7 +61,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 		[OwnedEntities()]
 		[NonSynchronized()]
 		[NoAutosarImport()]
-		private ObjectReference packageGroupReference;
+		private ObjectReference packageGroupReference = ObjectReference.CreateTemporaryReference(typeof(torneTec.SystemDesk.Entities.EntityFoundation.Core.PackageGroup));
 
 		/// <summary>
 		/// Conversion from physical to internal value
@@ -693,8 +693,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 		/// </summary>
 		private void Initialize()
 		{
-			// Makes this element the owner of its package group reference, which is null for a
-			// freshly constructed element.
+			// Makes this element the owner of its package group reference (an empty reference for a
+			// freshly constructed element).
 			UpdateOwner(OpenAccessEnhancedGetpackageGroupReference(this));
 		}
 		

@@ -1,0 +1,134 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+
+namespace torneTec.Examples
+{
+    /// <summary>Part 050, value dialogs: the scaling dialog (j4), the init value page and the data element com spec (j2).</summary>
+    public static partial class Part050
+    {
+        /// <summary>J4: ScalingDialog on a made-up scaling with a linear internal-to-physical conversion (LSB 0.5); the user types offset -40.</summary>
+        private static int ScalingOffset(Part050DialogManager manager, LibraryFolder library)
+        {
+            ScalingElement scaling = new ScalingElement("SpeedScaling", library);
+            LinearConversion conversion = new LinearConversion(scaling);
+            conversion.Lsb = 0.5;
+            scaling.InternalToPhysConversion = conversion;
+            Console.WriteLine(EditScalingOffset(manager, scaling, "-40"));
+            return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>Opens the scaling's dialog, types the linear conversion's offset, presses Apply and OK.</summary>
+        public static string EditScalingOffset(Part050DialogManager manager, ScalingElement scaling, string offset)
+        {
+            return Edit(manager, scaling, "offset", () => ((LinearConversion)scaling.InternalToPhysConversion).Offset.ToString(),
+                dialog =>
+                {
+                    // Mono's bindings skip validation, so the typed text is written to the wrapper as leaving the box does.
+                    Control box = Part050DialogManager.Find<Control>(dialog, "numericFloatOffset");
+                    box.Text = offset;
+                    foreach (Binding binding in box.DataBindings)
+                    {
+                        binding.WriteValue();
+                    }
+                });
+        }
+    
+        /// <summary>
+        /// J2: DataElementComSpecDialog on the data element "Speed" (uint16) of a sender-receiver interface, seen through
+        /// the sender port of a component; the user ticks "ComSpec available" and "Sender can invalidate".
+        /// </summary>
+        private static int ComSpec(Part050DialogManager manager, LibraryFolder library, string name)
+        {
+            SenderReceiverInterfacePart part = SenderPort(library, name, out DataElement element);
+            Console.WriteLine(EditSenderComSpec(manager, new InterfaceDataElementContainer(element, part), part));
+            return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>A component with one sender port typed by a new interface holding one uint16 data element.</summary>
+        public static SenderReceiverInterfacePart SenderPort(LibraryFolder library, string name, out DataElement element)
+        {
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name, library);
+            element = speed.AddNewOwnedDataElement();
+            element.Name = "Speed";
+            element.DataType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+            PortElement port = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library));
+            return port.SetNewSenderInterfacePartInstance(speed);
+        }
+
+        /// <summary>Opens the data element's com spec dialog, ticks com spec available and sender can invalidate, Apply, OK.</summary>
+        public static string EditSenderComSpec(Part050DialogManager manager, InterfaceDataElementContainer container, SenderReceiverInterfacePart part)
+        {
+            Func<string> read = () =>
+            {
+                DataElementSenderComSpec comSpec = part.ProvidedDataElementComSpecs.FirstOrDefault(c => c.DataElement == container.Element);
+                return comSpec == null ? "none" : "can invalidate " + comSpec.SenderCanInvalidate;
+            };
+            return Edit(manager, container, "com spec", read, dialog =>
+            {
+                Part050DialogManager.Find<CheckBox>(dialog, "checkComSpecAvailable").Checked = true;
+                Part050DialogManager.Find<CheckBox>(dialog, "checkSenderCanInvalidate").Checked = true;
+            });
+        }
+    
+        /// <summary>J2: the com spec dialog (above), then the init value page on the value of a port's data element.</summary>
+        private static int Values(Part050DialogManager manager, LibraryFolder library, string name)
+        {
+            int result = ComSpec(manager, library, name + "Port");
+            DataElementValue value = SenderValue(library, name + "Value");
+            Console.WriteLine(EditInitValue(value, "42"));
+            return result;
+        }
+
+        /// <summary>
+        /// The value of data element "Speed" (uint16) as a port of a component instance sees it: an interface with the
+        /// element, a sender port typed by it, and the interface's value for that port (no software system around it).
+        /// </summary>
+        public static DataElementValue SenderValue(LibraryFolder library, string name)
+        {
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name, library);
+            DataElementPart element = speed.DataElements.AddNewDataElement();
+            element.SetDataTypeInstance(new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true)));
+            PortElement port = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library));
+            SenderReceiverInterfaceValue value = new SenderReceiverInterfaceValue(port.SetNewSenderInterfacePartInstance(speed), null);
+            return value.DataElementValues[0];
+        }
+
+        /// <summary>
+        /// The host's property sheet shows the init value page on the data element value; the user ticks "Init value
+        /// defined", types the value into the grid and the sheet applies the page. Returns "InitValueDialog: init value before -> after".
+        /// </summary>
+        public static string EditInitValue(DataElementValue value, string initValue)
+        {
+            Func<string> read = () => value.InitValue == null ? "none" : value.InitValue.ConstantGui.ToString();
+            string before = read();
+            using (Form sheet = new Form())
+            using (InitValueDialog page = new InitValueDialog())
+            {
+                sheet.Controls.Add(page);
+                page.DataObjects = new ArrayList { new DataElementValue.DataElementComSpecContainer(value) };
+                sheet.Shown += (s, e) =>
+                {
+                    Part050DialogManager.Find<CheckBox>(page, "initValueCheckBox").Checked = true;
+                    DataGridView grid = Part050DialogManager.Find<Control>(page, "grdInitValue").Controls.OfType<DataGridView>().First();
+                    grid.Rows[0].Cells["column2"].Value = initValue;
+                    page.Apply();
+                    sheet.Close();
+                };
+                sheet.ShowDialog();
+            }
+
+            return string.Format("InitValueDialog: init value {0} -> {1}", before, read());
+        }
+    }
+}
