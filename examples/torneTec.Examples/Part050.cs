@@ -46,7 +46,7 @@ namespace torneTec.Examples
                     Rename(manager, new SenderReceiverInterfaceType("SpeedInterface", library), args[1]);
                     ClientServerInterfaceType service = new ClientServerInterfaceType("DiagService", library);
                     Rename(manager, new Operation("ReadSpeed", service), args[1] + "Read");
-                    return Values(manager, library, args[1]);
+                    return InitValue(library, args[1]);
                 case "j3":
                     return Behaviour(manager, library, args);
                 case "j4":

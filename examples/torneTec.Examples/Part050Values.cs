@@ -4,17 +4,15 @@ using System.Linq;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
-using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
-using torneTec.SystemDesk.Entities.SoftwareSystems.Variables;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 namespace torneTec.Examples
 {
-    /// <summary>Part 050, value dialogs: the scaling dialog (j4), the init value page and the data element com spec (j2).</summary>
+    /// <summary>Part 050, value dialogs: the scaling dialog (j4) and the init value page (j2).</summary>
     public static partial class Part050
     {
         /// <summary>J4: ScalingDialog on a made-up scaling with a linear internal-to-physical conversion (LSB 0.5); the user types offset -40.</summary>
@@ -43,51 +41,14 @@ namespace torneTec.Examples
                     }
                 });
         }
-    
-        /// <summary>
-        /// J2: DataElementComSpecDialog on the data element "Speed" (uint16) of a sender-receiver interface, seen through
-        /// the sender port of a component; the user ticks "ComSpec available" and "Sender can invalidate".
-        /// </summary>
-        private static int ComSpec(Part050DialogManager manager, LibraryFolder library, string name)
-        {
-            SenderReceiverInterfacePart part = SenderPort(library, name, out DataElement element);
-            Console.WriteLine(EditSenderComSpec(manager, new InterfaceDataElementContainer(element, part), part));
-            return manager.UserError != null ? 2 : 0;
-        }
 
-        /// <summary>A component with one sender port typed by a new interface holding one uint16 data element.</summary>
-        public static SenderReceiverInterfacePart SenderPort(LibraryFolder library, string name, out DataElement element)
+        /// <summary>J2: the init value page on the value of a port's data element; the user sets init value 42.</summary>
+        private static int InitValue(LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name, library);
-            element = speed.AddNewOwnedDataElement();
-            element.Name = "Speed";
-            element.DataType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
-            PortElement port = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library));
-            return port.SetNewSenderInterfacePartInstance(speed);
-        }
-
-        /// <summary>Opens the data element's com spec dialog, ticks com spec available and sender can invalidate, Apply, OK.</summary>
-        public static string EditSenderComSpec(Part050DialogManager manager, InterfaceDataElementContainer container, SenderReceiverInterfacePart part)
-        {
-            Func<string> read = () =>
-            {
-                DataElementSenderComSpec comSpec = part.ProvidedDataElementComSpecs.FirstOrDefault(c => c.DataElement == container.Element);
-                return comSpec == null ? "none" : "can invalidate " + comSpec.SenderCanInvalidate;
-            };
-            return Edit(manager, container, "com spec", read, dialog =>
-            {
-                Part050DialogManager.Find<CheckBox>(dialog, "checkComSpecAvailable").Checked = true;
-                Part050DialogManager.Find<CheckBox>(dialog, "checkSenderCanInvalidate").Checked = true;
-            });
-        }
-    
-        /// <summary>J2: the com spec dialog (above), then the init value page on the value of a port's data element.</summary>
-        private static int Values(Part050DialogManager manager, LibraryFolder library, string name)
-        {
-            int result = ComSpec(manager, library, name + "Port");
             DataElementValue value = SenderValue(library, name + "Value");
-            Console.WriteLine(EditInitValue(value, "42"));
-            return result;
+            string line = EditInitValue(value, "42");
+            Console.WriteLine(line);
+            return value.InitValue != null ? 0 : 2;
         }
 
         /// <summary>

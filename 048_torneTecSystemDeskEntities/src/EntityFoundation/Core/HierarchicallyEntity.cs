@@ -595,6 +595,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 				case CopyKind.ShallowCopy:
                     ownedEntities = source.ownedEntities.ShallowCopy() 
                         as Collections.UnionEntityList<HierarchicallyEntity>;
+                    ownedEntities.ReplaceParent(source, this);
 				    // A shallow copy shares the source's owner. This is what makes IsShallowCopied
 				    // and IsShallowCopyDirty reach that owner.
 				    owner = source.owner;

@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
     /// passed on to the RegisteredEntity* hooks of the subclasses and to the own listeners.
     /// </summary>
     [Serializable]
-    public class UnionEntityList<T> : EntityBase, IUnionEntityList<T>, IUnionEntityListBase, IInternalListChangedListener
+    public partial class UnionEntityList<T> : EntityBase, IUnionEntityList<T>, IUnionEntityListBase, IInternalListChangedListener
     {
         /// <summary>A single entity of the union list, with the parent and property holding it.</summary>
         public struct EntityIDInformation

@@ -1014,6 +1014,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             if (this.initValue != value)
             {
                 this.initValue = value;
+                // The owned init value is registered under its role, as the element's roles are, so a deep update
+                // (a dialog's working copy applied) carries it over.
+                ((UnionEntityList<HierarchicallyEntity>)this.OwnedEntities).SetPropertyExplicit(this, "InitValue", value);
                 this.NotifyPropertyChanged("InitValue");
             }
         }
