@@ -1,0 +1,54 @@
+using System;
+using torneTec.Examples;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
+using Xunit;
+
+namespace torneTec.Tests.P050
+{
+    /// <summary>
+    /// The value dialogs (scaling, init value page) opened as the host opens them (examples
+    /// Part050Values), on made-up entities in a library, with the in-memory host pool (reset afterwards).
+    /// </summary>
+    [Collection("Pool component")]
+    public sealed class ValueDialogTests : IDisposable
+    {
+        private readonly Part050DialogManager manager = new Part050DialogManager();
+        private readonly ProjectLibrary library = new Project { Name = "Demo" }.ProjectLibrary;
+
+        public ValueDialogTests()
+        {
+            Part050Pool.Install();
+        }
+
+        public void Dispose()
+        {
+            BaseElement.Pool = null;
+        }
+
+        [Fact]
+        public void J4_ScalingDialogAppliesTheTypedOffset()
+        {
+            var scaling = new ScalingElement("SpeedScaling", library);
+            var conversion = new LinearConversion(scaling);
+            scaling.InternalToPhysConversion = conversion;
+
+            string line = Part050.EditScalingOffset(manager, scaling, "-40");
+
+            Assert.Equal("ScalingDialog: offset 0 -> -40 (OK)", line);
+            Assert.Same(conversion, scaling.InternalToPhysConversion);
+        }
+
+        [Fact]
+        public void J2_InitValuePageSetsTheTypedInitValue()
+        {
+            DataElementValue value = Part050.SenderValue(library, "SpeedInterface");
+
+            string line = Part050.EditInitValue(value, "42");
+
+            Assert.Equal("InitValueDialog: init value none -> 42", line);
+        }
+    }
+}
