@@ -1,44 +1,5 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
-namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
-{
-    // The class info of Variable, built once as for the other enhanced entity classes; the owner
-    // change of a data element's wrapped variable (3.x AUTOSAR import) reads it.
-    public partial class Variable
-    {
-        private static DomainClassInfo staticClassInfo;
-
-        protected override DomainClassInfo GetDomainClassInfo()
-        {
-            return staticClassInfo ?? (staticClassInfo = CreateDomainClassInfo());
-        }
-    }
-}
-
-namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
-{
-    // The class infos of the interface parts (sender-receiver, client-server, mode switch,
-    // calibration), built once per class; setting a port element's interface part reads them.
-    public abstract partial class InterfacePart
-    {
-        private static readonly System.Collections.Generic.Dictionary<System.Type, DomainClassInfo> classInfos = new System.Collections.Generic.Dictionary<System.Type, DomainClassInfo>();
-
-        protected override DomainClassInfo GetDomainClassInfo()
-        {
-            lock (classInfos)
-            {
-                DomainClassInfo info;
-                if (!classInfos.TryGetValue(GetType(), out info))
-                {
-                    info = CreateDomainClassInfo();
-                    classInfos.Add(GetType(), info);
-                }
-                return info;
-            }
-        }
-    }
-}
-
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
 {
     // The class info of the port element (its interface part field), built once into the class's
