@@ -47,7 +47,8 @@ namespace torneTec.Examples
                     Rename(manager, new SenderReceiverInterfaceType("SpeedInterface", library), args[1]);
                     ClientServerInterfaceType service = new ClientServerInterfaceType("DiagService", library);
                     Rename(manager, new Operation("ReadSpeed", service), args[1] + "Read");
-                    return InitValue(library, args[1]);
+                    int valueResult = InitValue(library, args[1]);
+                    return valueResult != 0 ? valueResult : ComSpec(manager, library, args[1]);
                 case "j3":
                     return Behaviour(manager, library, args);
                 case "j4":

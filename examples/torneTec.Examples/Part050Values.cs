@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
@@ -12,7 +13,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 namespace torneTec.Examples
 {
-    /// <summary>Part 050, value dialogs: the scaling dialog (j4) and the init value page (j2).</summary>
+    /// <summary>Part 050, value dialogs: the scaling dialog (j4), the init value page and the com spec dialog (j2).</summary>
     public static partial class Part050
     {
         /// <summary>J4: ScalingDialog on a made-up scaling with a linear internal-to-physical conversion (LSB 0.5); the user types offset -40.</summary>
@@ -90,6 +91,30 @@ namespace torneTec.Examples
             }
 
             return string.Format("InitValueDialog: init value {0} -> {1}", before, read());
+        }
+
+        /// <summary>
+        /// J2: DataElementComSpecDialog on data element "Speed" of the interface of a made-up component's sender port;
+        /// the user ticks "com spec available" and presses OK.
+        /// </summary>
+        private static int ComSpec(Part050DialogManager manager, LibraryFolder library, string name)
+        {
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name + "ComSpec", library);
+            DataElement element = speed.AddNewOwnedDataElement();
+            element.Name = "Speed";
+            PortElement port = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library));
+            SenderReceiverInterfacePart part = port.SetNewSenderInterfacePartInstance(speed);
+            string line = EditComSpecAvailable(manager, new InterfaceDataElementContainer(element, part));
+            Console.WriteLine(line);
+            return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>Opens the com spec dialog on the element seen through the port, ticks "com spec available", Apply, OK.</summary>
+        public static string EditComSpecAvailable(Part050DialogManager manager, InterfaceDataElementContainer container)
+        {
+            return Edit(manager, container, "sender com specs",
+                () => container.InterfacePart.ProvidedDataElementComSpecs.Count(c => c.DataElement == container.Element).ToString(),
+                dialog => Part050DialogManager.Find<CheckBox>(dialog, "checkComSpecAvailable").Checked = true);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// <summary>A new data element owned by the interface, with a default name unique in it.</summary>
         public DataElement AddNewOwnedDataElement()
         {
-            DataElement element = new DataElement(this);
+            DataElement element = JoinOwnedMembers(new DataElement(this));
             element.Name = Namespace.CreateNewDefaultName(this, null, "DataElement");
             return element;
         }
@@ -39,7 +39,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// <summary>A new event message owned by the interface, with a default name unique in it.</summary>
         public EventMessage AddNewOwnedEventMessage()
         {
-            EventMessage element = new EventMessage(this);
+            EventMessage element = JoinOwnedMembers(new EventMessage(this));
             element.Name = Namespace.CreateNewDefaultName(this, null, "EventMessage");
             return element;
         }

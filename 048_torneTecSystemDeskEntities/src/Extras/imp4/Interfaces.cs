@@ -11,13 +11,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
         /// <summary>Adds a new data element with a default name (owned by this interface).</summary>
         public DataElement AddNewDataElement()
         {
-            return new DataElement(this);
+            return JoinOwnedMembers(new DataElement(this));
         }
 
         /// <summary>Adds a new event message with a default name (owned by this interface).</summary>
         public EventMessage AddNewEventMessage()
         {
-            return new EventMessage(this);
+            return JoinOwnedMembers(new EventMessage(this));
         }
     }
 
