@@ -3,13 +3,17 @@ using torneTec.Examples;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
 
 namespace torneTec.Tests.P050
 {
     /// <summary>
-    /// The value dialogs (scaling, init value page) opened as the host opens them (examples
+    /// The value dialogs (scaling, init value page, data element com spec) opened as the host opens them (examples
     /// Part050Values), on made-up entities in a library, with the in-memory host pool (reset afterwards).
     /// </summary>
     [Collection("Pool component")]
@@ -49,6 +53,18 @@ namespace torneTec.Tests.P050
             string line = Part050.EditInitValue(value, "42");
 
             Assert.Equal("InitValueDialog: init value none -> 42", line);
+        }
+
+        [Fact]
+        public void J2_ComSpecDialogGivesThePortsDataElementASenderComSpec()
+        {
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+            DataElement element = speed.AddNewOwnedDataElement();
+            var part = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library)).SetNewSenderInterfacePartInstance(speed);
+
+            string line = Part050.EditComSpecAvailable(manager, new InterfaceDataElementContainer(element, part));
+
+            Assert.Equal("DataElementComSpecDialog: sender com specs 0 -> 1 (OK)", line);
         }
     }
 }
