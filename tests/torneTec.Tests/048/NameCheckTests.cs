@@ -1,5 +1,7 @@
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using Xunit;
 
 namespace torneTec.Tests.P048
@@ -18,6 +20,16 @@ namespace torneTec.Tests.P048
             Assert.True(Check("Speed_1"));
             Assert.IsType<NameCIdentifierFirstCharacterInvalidException>(Check("1Speed").Exception);
             Assert.IsType<NameContainsSpecialCharactersException>(Check("Sp:eed").Exception);
+        }
+
+        [Fact]
+        public void NewMembersGetDefaultNamesUniqueAmongTheOwnersMembers()
+        {
+            ModeDeclarationGroupType group = new ModeDeclarationGroupType("Modes", new LibraryFolder());
+            string first = group.AddNewModeDeclaration().Name;
+            string second = group.AddNewModeDeclaration().Name;
+            Assert.False(string.IsNullOrEmpty(first));
+            Assert.NotEqual(first, second);
         }
     }
 }

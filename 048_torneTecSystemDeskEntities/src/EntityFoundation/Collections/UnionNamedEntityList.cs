@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 public class UnionNamedEntityList<T> : 
     torneTec.SystemDesk.Entities.EntityFoundation.Collections.UnionEntityList<T>, 
 
-     INamedUnionEntityList<T>
+     INamedUnionEntityList<T>, IDerivedNamedEntityList<T>
     where T : torneTec.SystemDesk.Entities.EntityFoundation.Core.INamedEntity
 {
     /// <summary>

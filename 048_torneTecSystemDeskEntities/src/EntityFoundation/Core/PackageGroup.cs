@@ -152,7 +152,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       // Asks the owner's members for a free name with the group prefix, so the new group does not
       // clash with existing names. The owner is used only for naming. The group is not added to
       // the owner here.
-      string name = owner.OwnedMembers.GenerateValidNameWithPrefix(PackageGroupPrefix);
+      string name = ((IDerivedNamedEntityList<NamedEntity>)owner.OwnedMembers).GenerateValidNameWithPrefix(PackageGroupPrefix);
       return new PackageGroup() { Name = name };
     }
 
