@@ -510,6 +510,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         private void InitializeByConstructor()
         {
             InternalInitialize();
+            (Owner as CompositionValue)?.JoinConnection(this);
         }
         public override void InitializeByORMapper()
         {
