@@ -2,6 +2,7 @@ using System;
 
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
@@ -40,7 +41,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
 
         /// <summary>
         /// AUTOSAR files go into a library folder, a package, the project, or (ECU configurations)
-        /// a system; locked targets are refused.
+        /// a system or an ECU of a system; locked targets are refused.
         /// </summary>
         public override bool CanImport(EntityBase importTarget, object hint)
         {
@@ -53,15 +54,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport
                 return false;
             }
             return importTarget is LibraryFolder || importTarget is Package
-                || importTarget is Project || importTarget is ARSystem;
+                || importTarget is Project || importTarget is ARSystem || importTarget is Ecu;
         }
 
         /// <summary>
         /// A system target receives the ECU configurations; types then go into the project library.
+        /// For an ECU target the host hands the ECU's system as <paramref name="hint"/>.
         /// </summary>
         public override bool DoImport(object hint)
         {
-            this.arSystem = this.ImportTarget as ARSystem;
+            this.arSystem = this.ImportTarget as ARSystem ?? hint as ARSystem;
             this.typeTargetFolder = this.ImportTarget as LibraryFolder;
             if (!this.Interactive && !string.IsNullOrEmpty(this.FileName))
             {

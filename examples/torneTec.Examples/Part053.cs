@@ -1,8 +1,15 @@
 using System;
 using System.Linq;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
+using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 
@@ -12,7 +19,8 @@ namespace torneTec.Examples
     /// Part 053 (AUTOSAR import plug-in): the import host creates the plug-in, hands it the file
     /// without dialogs and lets its converter read the file into intermediate results; the
     /// resulting tree is printed (node kind, name, and base type and limits of data types).
-    /// Usage: 053 file.arxml [more files...]; 053 parse3 file.arxml (AUTOSAR 3.x: the generated parser).
+    /// Usage: 053 file.arxml [more files...]; 053 parse3 file.arxml (AUTOSAR 3.x: the generated parser);
+    /// 053 ecuc file.arxml (AUTOSAR 2.x ECU configuration, imported into an ECU of a system).
     /// </summary>
     public static class Part053
     {
@@ -26,6 +34,10 @@ namespace torneTec.Examples
             if (args[0] == "parse3")
             {
                 return Parse3(args.Skip(1).ToArray());
+            }
+            if (args[0] == "ecuc")
+            {
+                return Ecuc(args.Skip(1).ToArray());
             }
             Project project = new Project();
             project.Name = "Example";
@@ -84,6 +96,98 @@ namespace torneTec.Examples
             return distributed ? 0 : 3;
         }
 
+        /// <summary>
+        /// The system view's import of ECU configurations: the target is an ECU, the host hands the
+        /// ECU's system as hint; the configurations the import adds to the system are printed.
+        /// </summary>
+        private static int Ecuc(string[] files)
+        {
+            Project project = new Project();
+            project.Name = "Example";
+            ARSystem system = new ARSystem();
+            system.Name = "Vehicle";
+            project.Root.Systems.Add(system);
+            Ecu ecu = new Ecu();
+            ecu.Name = "Ecu1";
+
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            Console.WriteLine("can import into {0}: {1}", ecu.Name, plugin.CanImport(ecu, system));
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = ecu;
+            plugin.Interactive = false;
+            plugin.PreselectAll = true;
+            plugin.ImportFileSelector.SelectedFiles = files;
+            bool distributed = plugin.DoImport(system);
+            Print(plugin.ArIntermediateResults.RootNode, 0);
+            Console.WriteLine("distributed: {0}", distributed);
+            Console.WriteLine("configurations of {0}: {1}", ecu.Name, ((System.Collections.ICollection)ecu.EcuConfigurations).Count);
+            foreach (EcuConfiguration configuration in system.EcuConfigurations)
+            {
+                Console.WriteLine("ECU configuration {0}", configuration.Name);
+                OSConfiguration os = configuration.OS;
+                Console.WriteLine("  OS {0} ({1})", os.Name, os.DefinitionReference);
+                foreach (OSTask task in os.OSTasks)
+                {
+                    Console.WriteLine("    task {0}: priority {1}, activation {2}, schedule {3}, events {4}",
+                        task.Name, task.Priority, task.Activation, task.OSTaskSchedule,
+                        string.Join(",", task.OSEvents.Cast<NamedObjectReference>().Select(r => r.TargetName)));
+                    PrintParameters(task, "      ");
+                }
+                foreach (OSEvent osEvent in os.OSEvents)
+                {
+                    Console.WriteLine("    event {0}: mask {1}", osEvent.Name, osEvent.Mask);
+                }
+                foreach (OSAlarm alarm in os.OSAlarms)
+                {
+                    OSActivateTask activate = alarm.OSAlarmAction as OSActivateTask;
+                    Console.WriteLine("    alarm {0}: {1}", alarm.Name,
+                        activate != null ? "activates " + activate.OSTask.TargetName : "no action");
+                }
+                ComConfiguration com = configuration.Com;
+                Console.WriteLine("  Com {0} ({1})", com.Name, com.DefinitionReference);
+                foreach (ComIPdu pdu in com.ComIPdus)
+                {
+                    Console.WriteLine("    I-PDU {0}: size {1}, direction {2}", pdu.Name, pdu.ComIPduSize, pdu.Direction);
+                }
+                foreach (ComSignal signal in com.ComSignals)
+                {
+                    Console.WriteLine("    signal {0}: handle id {1}, length {2}, init value {3}", signal.Name, signal.HandleID, signal.Length, signal.InitValue);
+                }
+                RteConfiguration rte = configuration.Rte;
+                Console.WriteLine("  Rte {0} ({1})", rte.Name, rte.DefinitionReference);
+                Console.WriteLine("    runnable mappings: {0}", string.Join(",", rte.RunnableMappings.Select(m => m.Name + " -> " + m.Task.TargetName)));
+                PrintContainers(rte, "    ");
+                foreach (ModuleConfiguration module in configuration.Modules)
+                {
+                    Console.WriteLine("  module {0} ({1})", module.Name, module.DefinitionReference);
+                    PrintContainers(module, "    ");
+                }
+            }
+            return distributed ? 0 : 3;
+        }
+
+        private static void PrintContainers(ModuleConfiguration module, string indent)
+        {
+            foreach (EcuConfigurationContainer container in module.Container)
+            {
+                Console.WriteLine("{0}container {1} ({2})", indent, container.Name, container.DefinitionReference);
+                PrintParameters(container, indent + "  ");
+                foreach (ReferenceValue reference in container.AddedReferenceValues)
+                {
+                    Console.WriteLine("{0}  reference {1} -> {2}{3}", indent, reference.DefinitionReference, reference.ValueReference.TargetPath,
+                        reference.ValueReference.TargetObject != null ? " (linked)" : string.Empty);
+                }
+            }
+        }
+
+        private static void PrintParameters(EcuConfigurationContainer container, string indent)
+        {
+            foreach (ParameterValue parameter in container.ParameterValues)
+            {
+                Console.WriteLine("{0}parameter {1} = {2} ({3})", indent, parameter.DefinitionReference, parameter.ValueString, parameter.EmbeddedType);
+            }
+        }
+
         private static void Print3(torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes.BaseNode node, int depth)
         {
             foreach (var child in node.Children)
@@ -109,6 +213,11 @@ namespace torneTec.Examples
                     }
                 }
                 Console.WriteLine(line);
+                var module = entity as ModuleConfiguration;
+                if (module != null)
+                {
+                    PrintContainers(module, new string(' ', depth * 2 + 2));
+                }
                 Print3(child, depth + 1);
             }
         }

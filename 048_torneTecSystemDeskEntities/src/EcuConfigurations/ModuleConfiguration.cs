@@ -1078,7 +1078,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
       /// </summary>
       protected override void InitializeSubsettedRolls()
       {
-         ((EntityFoundation.Collections.IReadOnlyUnionEntityList<torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity>) this.OwnedEntities).RegisterEntityList(container);
+         ((EntityFoundation.Collections.IReadOnlyUnionEntityList<torneTec.SystemDesk.Entities.EntityFoundation.Core.NamedEntity>) this.OwnedMembers).RegisterEntityList(container);
          ((EntityFoundation.Collections.IReadOnlyUnionEntityList<torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity>) this.OwnedEntities).RegisterEntity(packageGroupReference, this, "PackageGroupReference");
          ((EntityFoundation.Collections.IReadOnlyUnionEntityList<torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity>) this.OwnedEntities).RegisterEntity(commonInformation, this, "CommonInformation");
 

@@ -168,14 +168,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal {
 		}
 
 		/// <summary>
-		/// For a nested container, the node is passed to AddChild twice: once inside
-		/// ConfigureCreatedContainer and once here.
+		/// For a nested container, the node is added to the parent node inside
+		/// ConfigureCreatedContainer.
 		/// </summary>
 		internal ArResultNode CreateEcuConfigurationContainer(ArBasicsImport.IdentifiableData data, ArResultNode parentNode, EcuConfigurationContainer owner, string definitionRef) {
 			EcuConfigurationContainer result = new EcuConfigurationContainer(ArBasicsImport.OrDummy);
 			ArResultNode container = ConfigureCreatedContainer(data, parentNode, result, definitionRef);
 			owner.SubContainers.Add(result);
-			parentNode.AddChild(container);
 			return container;
 		}
 

@@ -535,9 +535,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             MappingStruct struc = new MappingStruct();
             struc.mapping = mapping;
             struc.node = node;
-            // The node is linked into the result tree right away, even if the mapping is later
-            // dropped as incomplete.
-            resultNode.AddChild(node);
+            // The node is linked into the result tree right away (ConfigureCreatedContainer), even
+            // if the mapping is later dropped as incomplete.
             // This requires CreateRteConfig to have run first. After Clear, or before any RTE
             // configuration is created, mappingList is null. The mapping is always added to the
             // most recently created RTE configuration.

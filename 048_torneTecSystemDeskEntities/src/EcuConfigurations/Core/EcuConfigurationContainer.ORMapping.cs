@@ -120,7 +120,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         protected override void InitializeSubsettedRolls()
         {
             ((IReadOnlyUnionEntityList<HierarchicallyEntity>)this.OwnedEntities).RegisterEntityList(parameterValues);
-            ((IReadOnlyUnionEntityList<HierarchicallyEntity>)this.OwnedEntities).RegisterEntityList(subContainers);
+            ((IReadOnlyUnionEntityList<NamedEntity>)this.OwnedMembers).RegisterEntityList(subContainers);
             ((IReadOnlyUnionEntityList<HierarchicallyEntity>)this.OwnedEntities).RegisterEntityList(referenceValues);
             // This class's lists are registered before the base class registers its own members.
             base.InitializeSubsettedRolls();

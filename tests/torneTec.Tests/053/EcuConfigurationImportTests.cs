@@ -1,0 +1,150 @@
+using System;
+using System.IO;
+using System.Linq;
+using torneTec.SystemDesk.Entities.EcuConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
+using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
+using torneTec.SystemDesk.Entities.HardwareSystems;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.Systems;
+using torneTec.SystemDesk.ImportExport.AutosarImport;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
+using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
+using Xunit;
+
+namespace torneTec.Tests.P053
+{
+    /// <summary>Job J3: ECU configurations (OS/COM/RTE) of both parser generations.</summary>
+    public class EcuConfigurationImportTests
+    {
+        private const string Head = "<AUTOSAR xmlns=\"http://autosar.org/{0}\"><TOP-LEVEL-PACKAGES><AR-PACKAGE><SHORT-NAME>EcucConfig</SHORT-NAME><ELEMENTS>"
+            + "<ECU-CONFIGURATION><SHORT-NAME>EcuConfig1</SHORT-NAME><MODULE-REFS>{1}</MODULE-REFS></ECU-CONFIGURATION>";
+        private const string Tail = "</ELEMENTS></AR-PACKAGE></TOP-LEVEL-PACKAGES></AUTOSAR>";
+
+        private static string Module(string name, string definition, string containers)
+        {
+            return "<MODULE-CONFIGURATION><SHORT-NAME>" + name + "</SHORT-NAME><DEFINITION-REF DEST=\"MODULE-DEF\">" + definition
+                + "</DEFINITION-REF><CONTAINERS>" + containers + "</CONTAINERS></MODULE-CONFIGURATION>";
+        }
+
+        private static string Container(string name, string definition, string content)
+        {
+            return "<CONTAINER><SHORT-NAME>" + name + "</SHORT-NAME><DEFINITION-REF DEST=\"PARAM-CONF-CONTAINER-DEF\">" + definition
+                + "</DEFINITION-REF>" + content + "</CONTAINER>";
+        }
+
+        private static string Value(string kind, string definition, string value)
+        {
+            return "<PARAMETER-VALUES><" + kind + "><DEFINITION-REF>" + definition + "</DEFINITION-REF><VALUE>" + value + "</VALUE></" + kind + "></PARAMETER-VALUES>";
+        }
+
+        private static string File(string version, params string[] modules)
+        {
+            string refs = string.Concat(modules.Select(m => "<MODULE-REF DEST=\"MODULE-CONFIGURATION\">/EcucConfig/"
+                + m.Substring(m.IndexOf("<SHORT-NAME>") + 12, m.IndexOf("</SHORT-NAME>") - m.IndexOf("<SHORT-NAME>") - 12) + "</MODULE-REF>"));
+            string path = Path.Combine(Path.GetTempPath(), "p053e_" + Guid.NewGuid().ToString("N") + ".arxml");
+            System.IO.File.WriteAllText(path, string.Format(Head, version, refs) + string.Concat(modules) + Tail);
+            return path;
+        }
+
+        private static AutosarImportPlugin Plugin(params string[] files)
+        {
+            Project project = new Project();
+            project.Name = "P053";
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = project.ProjectLibrary as LibraryFolder;
+            plugin.Interactive = false;
+            plugin.PreselectAll = true;
+            plugin.ImportFileSelector.SelectedFiles = files;
+            return plugin;
+        }
+
+        private static ArResultNode Import2(params string[] modules)
+        {
+            AutosarImportPlugin plugin = Plugin();
+            ArIntermediateResults results = plugin.Converter.Import(new[] { File("2.1.4", modules) }) as ArIntermediateResults;
+            return results.RootNode.Children.Single();
+        }
+
+        [Fact]
+        public void DoImport_IntoAnEcuOfASystem_AddsTheConfigurationWithOsComAndRte()
+        {
+            string file = File("2.1.4",
+                Module("Os", "/AUTOSAR/Os", Container("Task10ms", "/AUTOSAR/Os/OsTask", Value("INTEGER-VALUE", "/AUTOSAR/Os/OsTask/OsTaskPriority", "5"))),
+                Module("Com", "/AUTOSAR/Com", Container("Speed", "/AUTOSAR/Com/ComSignal", Value("INTEGER-VALUE", "/AUTOSAR/Com/ComSignal/ComSignalLength", "16"))),
+                Module("Rte", "/AUTOSAR/Rte", Container("RteGeneration", "/AUTOSAR/Rte/RteGeneration", Value("BOOLEAN-VALUE", "/AUTOSAR/Rte/RteGeneration/RteDevErrorDetect", "true"))));
+            AutosarImportPlugin plugin = Plugin(file);
+            ARSystem system = new ARSystem();
+            system.Name = "Vehicle";
+            Ecu ecu = new Ecu();
+            ecu.Name = "Ecu1";
+            plugin.ImportTarget = ecu;
+
+            Assert.True(plugin.DoImport(system));
+
+            EcuConfiguration configuration = Assert.Single(system.EcuConfigurations);
+            Assert.Equal("EcuConfig1", configuration.Name);
+            Assert.Equal(5, configuration.OS.OSTasks.Single().Priority);
+            Assert.Equal(16u, configuration.Com.ComSignals.Single().Length);
+            Assert.Equal("true", configuration.Rte.Container.Single().ParameterValues.Single().ValueString);
+        }
+
+        [Fact]
+        public void Import_UnknownModuleDefinition_KeepsTheModuleAndItsParametersAsTheyAre()
+        {
+            ArResultNode package = Import2(Module("Dio", "/AUTOSAR/Dio",
+                Container("DioGeneral", "/AUTOSAR/Dio/DioGeneral", Value("INTEGER-VALUE", "/AUTOSAR/Dio/DioGeneral/DioIndex", "3"))));
+
+            EcuConfiguration configuration = (EcuConfiguration)package.Children.Single(n => n.Name == "EcuConfig1").Entity;
+            ModuleConfiguration module = configuration.Modules.Single();
+            Assert.Equal("Dio", module.Name);
+            ParameterValue parameter = module.Container.Single().ParameterValues.Single();
+            Assert.Equal("3", parameter.ValueString);
+            Assert.Equal(ParameterType.IntegerParameter, parameter.EmbeddedType);
+        }
+
+        [Fact]
+        public void Import_KnownParameterOfTheWrongType_IsKeptAsAPlainParameter()
+        {
+            ArResultNode package = Import2(Module("Os", "/AUTOSAR/Os",
+                Container("Task10ms", "/AUTOSAR/Os/OsTask", Value("FLOAT-VALUE", "/AUTOSAR/Os/OsTask/OsTaskPriority", "2.5"))));
+
+            OSTask task = (OSTask)package.Children.Single(n => n.Name == "Os").Children.Single().Entity;
+            Assert.Equal(0, task.Priority);
+            ParameterValue parameter = task.ParameterValues.Single();
+            Assert.Equal(ParameterType.FloatParameter, parameter.EmbeddedType);
+            Assert.Equal("2.5", parameter.ValueString);
+        }
+
+        [Fact]
+        public void Import_RunnableMappingWithoutRunnable_IsShownOnceAndDropped()
+        {
+            ArResultNode package = Import2(Module("Rte", "/AUTOSAR/Rte", Container("Mapping1", "/AUTOSAR/Rte/RunnableEntityMapping",
+                Value("INTEGER-VALUE", "/AUTOSAR/Rte/RunnableEntityMapping/PositionInTask", "2"))));
+
+            ArResultNode rte = package.Children.Single(n => n.Name == "Rte");
+            Assert.Single(rte.Children);
+            Assert.Empty(((EcuConfiguration)package.Children.Single(n => n.Name == "EcuConfig1").Entity).Rte.RunnableMappings);
+        }
+
+        [Fact]
+        public void Import3_ContainerValues_KeepParametersAndLinkContainerReferences()
+        {
+            string task = Container("Task10ms", "/AUTOSAR/Os/OsTask", Value("INTEGER-VALUE", "/AUTOSAR/Os/OsTask/OsTaskPriority", "5"));
+            string alarm = Container("AlarmTick", "/AUTOSAR/Os/OsAlarm", "<REFERENCE-VALUES><REFERENCE-VALUE><DEFINITION-REF DEST=\"REFERENCE-PARAM-DEF\">/AUTOSAR/Os/OsAlarm/OsAlarmTaskRef</DEFINITION-REF>"
+                + "<VALUE-REF DEST=\"CONTAINER\">/EcucConfig/Os/Task10ms</VALUE-REF></REFERENCE-VALUE></REFERENCE-VALUES>");
+            AutosarImportPlugin plugin = Plugin(File("3.1.4", Module("Os", "/AUTOSAR/Os", task + alarm)));
+            plugin.ImportFileSelector.SelectImportFiles();
+
+            plugin.Converter.Import(plugin.ImportFileSelector.SelectedFiles);
+
+            BaseNode package = plugin.ThisIntermediateResults.RootNode.Children.Single();
+            ModuleConfiguration os = ((EcuConfiguration)((EntityNode)package.Children.Single(n => n.Name == "EcuConfig1")).Entity).Modules.Single();
+            EcuConfigurationContainer taskContainer = os.Container.Single(c => c.Name == "Task10ms");
+            Assert.Equal("5", taskContainer.ParameterValues.Single().ValueString);
+            ReferenceValue reference = os.Container.Single(c => c.Name == "AlarmTick").AddedReferenceValues.Single();
+            Assert.Same(taskContainer, reference.ValueReference.TargetObject);
+        }
+    }
+}
