@@ -118,6 +118,14 @@ namespace torneTec.Examples
             plugin.PreselectAll = true;
             plugin.ImportFileSelector.SelectedFiles = files;
             bool distributed = plugin.DoImport(system);
+            if (plugin.ArIntermediateResults == null)
+            {
+                // AUTOSAR 3.x: the generated parser places ECU configurations on ECU instances of
+                // system values only; its results are printed.
+                Print3(plugin.ThisIntermediateResults.RootNode, 0);
+                Console.WriteLine("distributed: {0}", distributed);
+                return distributed ? 0 : 3;
+            }
             Print(plugin.ArIntermediateResults.RootNode, 0);
             Console.WriteLine("distributed: {0}", distributed);
             Console.WriteLine("configurations of {0}: {1}", ecu.Name, ((System.Collections.ICollection)ecu.EcuConfigurations).Count);
