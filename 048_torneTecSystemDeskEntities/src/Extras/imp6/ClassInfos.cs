@@ -1,18 +1,3 @@
-using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-
-namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
-{
-    // The class info of the port element (its interface part field), built once into the class's
-    // own static; setting the interface part reads it.
-    public partial class PortElement
-    {
-        protected override DomainClassInfo GetDomainClassInfo()
-        {
-            return staticClassInfo ?? (staticClassInfo = CreateDomainClassInfo());
-        }
-    }
-}
-
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 {
     // An interface type is kept in a package group like the data types (it has the package group

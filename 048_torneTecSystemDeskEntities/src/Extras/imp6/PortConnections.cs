@@ -9,14 +9,44 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
 {
     /// <summary>
-    /// An assembly connector between the port elements of two component parts of a composition
-    /// type (the port-element generation of the model, as the 3.x AUTOSAR import creates it).
+    /// The ends and removal the two port-element connectors below share: the ends are held here and
+    /// copied with the connector; removing the connector deletes it.
     /// </summary>
-    public class PortAssemblyConnection : Connection
+    public abstract class PortConnection : Connection
     {
         private ConnectionEnd firstEnd;
         private ConnectionEnd secondEnd;
 
+        protected PortConnection(CompositionType owner, ConnectionEnd firstEnd, ConnectionEnd secondEnd)
+            : base(owner, firstEnd, secondEnd)
+        {
+        }
+
+        protected PortConnection(PortConnection source, ICopyProtocol copyProtocol)
+            : base(source, copyProtocol)
+        {
+            firstEnd = source.firstEnd == null ? null : (ConnectionEnd)source.firstEnd.DeepCopy(copyProtocol);
+            secondEnd = source.secondEnd == null ? null : (ConnectionEnd)source.secondEnd.DeepCopy(copyProtocol);
+            UpdateOwnerAfterCopy(firstEnd);
+            UpdateOwnerAfterCopy(secondEnd);
+        }
+
+        protected override ConnectionEnd InternalFirstEnd { get { return firstEnd; } set { firstEnd = value; } }
+
+        protected override ConnectionEnd InternalSecondEnd { get { return secondEnd; } set { secondEnd = value; } }
+
+        protected override void RemoveConnection()
+        {
+            Delete();
+        }
+    }
+
+    /// <summary>
+    /// An assembly connector between the port elements of two component parts of a composition
+    /// type (the port-element generation of the model, as the 3.x AUTOSAR import creates it).
+    /// </summary>
+    public class PortAssemblyConnection : PortConnection
+    {
         internal PortAssemblyConnection(CompositionType owner, SoftwareComponentPart firstComponent, PortElement firstPort, SoftwareComponentPart secondComponent, PortElement secondPort)
             : base(owner, new AssemblyConnectionEnd(firstComponent, firstPort), new AssemblyConnectionEnd(secondComponent, secondPort))
         {
@@ -25,10 +55,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         private PortAssemblyConnection(PortAssemblyConnection source, ICopyProtocol copyProtocol)
             : base(source, copyProtocol)
         {
-            firstEnd = source.firstEnd == null ? null : (ConnectionEnd)source.firstEnd.DeepCopy(copyProtocol);
-            secondEnd = source.secondEnd == null ? null : (ConnectionEnd)source.secondEnd.DeepCopy(copyProtocol);
-            UpdateOwnerAfterCopy(firstEnd);
-            UpdateOwnerAfterCopy(secondEnd);
         }
 
         internal override object DeepCopy(ICopyProtocol copyProtocol)
@@ -41,10 +67,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
             copy.InitializeByORMapper();
             return copy;
         }
-
-        protected override ConnectionEnd InternalFirstEnd { get { return firstEnd; } set { firstEnd = value; } }
-
-        protected override ConnectionEnd InternalSecondEnd { get { return secondEnd; } set { secondEnd = value; } }
 
         protected override ConnectionEnd CreateFirstEnd(ISoftwareComponent swc, PortElement port)
         {
@@ -60,22 +82,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         {
             return CheckConnection((CompositionType)Owner, FirstEnd.Port, ((AssemblyConnectionEnd)FirstEnd).SoftwareComponent, SecondEnd.Port, ((AssemblyConnectionEnd)SecondEnd).SoftwareComponent, PortConnectionRules.SameInterfaceCount, PortConnectionRules.SameInterfaceType, null);
         }
-
-        protected override void RemoveConnection()
-        {
-            Delete();
-        }
     }
 
     /// <summary>
     /// A delegation connector between a port element of the composition type itself and a port
     /// element of one of its component parts.
     /// </summary>
-    public class PortDelegationConnection : Connection
+    public class PortDelegationConnection : PortConnection
     {
-        private ConnectionEnd firstEnd;
-        private ConnectionEnd secondEnd;
-
         internal PortDelegationConnection(CompositionType owner, PortElement outsidePort, SoftwareComponentPart innerComponent, PortElement insidePort)
             : base(owner, new DelegationConnectionEnd(owner, outsidePort), new DelegationAssemblyConnectionEnd(innerComponent, insidePort))
         {
@@ -84,10 +98,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         private PortDelegationConnection(PortDelegationConnection source, ICopyProtocol copyProtocol)
             : base(source, copyProtocol)
         {
-            firstEnd = source.firstEnd == null ? null : (ConnectionEnd)source.firstEnd.DeepCopy(copyProtocol);
-            secondEnd = source.secondEnd == null ? null : (ConnectionEnd)source.secondEnd.DeepCopy(copyProtocol);
-            UpdateOwnerAfterCopy(firstEnd);
-            UpdateOwnerAfterCopy(secondEnd);
         }
 
         internal override object DeepCopy(ICopyProtocol copyProtocol)
@@ -100,10 +110,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
             copy.InitializeByORMapper();
             return copy;
         }
-
-        protected override ConnectionEnd InternalFirstEnd { get { return firstEnd; } set { firstEnd = value; } }
-
-        protected override ConnectionEnd InternalSecondEnd { get { return secondEnd; } set { secondEnd = value; } }
 
         protected override ConnectionEnd CreateFirstEnd(ISoftwareComponent swc, PortElement port)
         {
@@ -119,11 +125,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
         {
             CompositionType owner = (CompositionType)Owner;
             return CheckConnection(owner, FirstEnd.Port, owner, SecondEnd.Port, ((DelegationAssemblyConnectionEnd)SecondEnd).SoftwareComponent, PortConnectionRules.SameInterfaceCount, PortConnectionRules.SameInterfaceType, null);
-        }
-
-        protected override void RemoveConnection()
-        {
-            Delete();
         }
     }
 

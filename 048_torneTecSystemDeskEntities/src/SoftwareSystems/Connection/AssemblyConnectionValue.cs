@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection {
     [DomainClassInfo]
     [Serializable]
     [Telerik.OpenAccess.Persistent]
-    public partial class AssemblyConnectionValue : ConnectionValue, torneTec.SystemDesk.Entities.Diagrams.Interfaces.IAssemblyConnectionInDiagram
+    public class AssemblyConnectionValue : ConnectionValue, torneTec.SystemDesk.Entities.Diagrams.Interfaces.IAssemblyConnectionInDiagram
     {
         /// <summary>
         /// Helper method for CreateRootMessageForAssemblyConnectionState.

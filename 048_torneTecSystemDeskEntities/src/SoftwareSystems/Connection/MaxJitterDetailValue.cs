@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
     [Serializable]
     [Persistent]
     [DomainClassInfo]
-    public partial class MaxJitterDetailValue : DataInterfaceElementDetailValue
+    public class MaxJitterDetailValue : DataInterfaceElementDetailValue
     {
         private float maxJitter;
 

@@ -32,7 +32,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
     [StandardIcon(typeof(SoftwareSystemsResources), "PortIcon")]
     [IsSearchable]
     [torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.DomainClassInfo]
-    public partial class PortElement : LibraryElement, IPortInDiagram
+    public class PortElement : LibraryElement, IPortInDiagram
     {
         /// <summary>
         /// Owned by the port: replacing or removing it deletes the old part.
