@@ -245,12 +245,7 @@ namespace torneTec.Examples
                 {
                     ComboBox box = Part050DialogManager.Find<ComboBox>(dialog, "dropDownControlBaseType");
                     box.SelectedItem = baseType;
-                    // Mono's ComboBox raises no SelectedItemChanged and its bindings skip validation, so the
-                    // selection is written to the wrapper here as leaving the box does under .NET.
-                    foreach (Binding binding in box.DataBindings)
-                    {
-                        binding.WriteValue();
-                    }
+                    Part050DialogManager.WriteBindings(box);
                 });
         }
 

@@ -135,6 +135,18 @@ namespace torneTec.Examples
             Find<Control>(dialog, name).Text = text;
             Application.DoEvents();
         }
+
+        /// <summary>
+        /// Writes the box's bindings to the wrapper as leaving the box does under .NET (Mono's bindings skip
+        /// validation, and its ComboBox raises no SelectedItemChanged).
+        /// </summary>
+        public static void WriteBindings(Control box)
+        {
+            foreach (Binding binding in box.DataBindings)
+            {
+                binding.WriteValue();
+            }
+        }
     }
 
     /// <summary>

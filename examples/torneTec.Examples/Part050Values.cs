@@ -33,13 +33,9 @@ namespace torneTec.Examples
             return Edit(manager, scaling, "offset", () => ((LinearConversion)scaling.InternalToPhysConversion).Offset.ToString(),
                 dialog =>
                 {
-                    // Mono's bindings skip validation, so the typed text is written to the wrapper as leaving the box does.
                     Control box = Part050DialogManager.Find<Control>(dialog, "numericFloatOffset");
                     box.Text = offset;
-                    foreach (Binding binding in box.DataBindings)
-                    {
-                        binding.WriteValue();
-                    }
+                    Part050DialogManager.WriteBindings(box);
                 });
         }
 

@@ -51,14 +51,9 @@ namespace torneTec.Examples
                 Console.WriteLine("the plug-in cannot import into {0}", library.Name);
                 return 2;
             }
-            plugin.ProjectRoot = project;
-            plugin.ImportTarget = library;
-            plugin.Interactive = false;
-            plugin.ImportFileSelector.SelectedFiles = args;
-
             // The host's import run: the plug-in's file selector (no dialog), converter, result
             // viewer (every element preselected, no dialog) and distributor into the project.
-            plugin.PreselectAll = true;
+            Prepare(plugin, project, library, args);
             bool distributed = plugin.DoImport(null);
             ArIntermediateResults results = plugin.ArIntermediateResults;
             Print(results.RootNode, 0);
@@ -84,11 +79,7 @@ namespace torneTec.Examples
             project.Name = "Example";
             LibraryFolder library = project.ProjectLibrary as LibraryFolder;
             AutosarImportPlugin plugin = new AutosarImportPlugin();
-            plugin.ProjectRoot = project;
-            plugin.ImportTarget = library;
-            plugin.Interactive = false;
-            plugin.PreselectAll = true;
-            plugin.ImportFileSelector.SelectedFiles = files;
+            Prepare(plugin, project, library, files);
             bool distributed = plugin.DoImport(null);
             Print3(plugin.ThisIntermediateResults.RootNode, 0);
             Console.WriteLine("distributed: {0}", distributed);
@@ -112,11 +103,7 @@ namespace torneTec.Examples
 
             AutosarImportPlugin plugin = new AutosarImportPlugin();
             Console.WriteLine("can import into {0}: {1}", ecu.Name, plugin.CanImport(ecu, system));
-            plugin.ProjectRoot = project;
-            plugin.ImportTarget = ecu;
-            plugin.Interactive = false;
-            plugin.PreselectAll = true;
-            plugin.ImportFileSelector.SelectedFiles = files;
+            Prepare(plugin, project, ecu, files);
             bool distributed = plugin.DoImport(system);
             if (plugin.ArIntermediateResults == null)
             {
@@ -172,6 +159,16 @@ namespace torneTec.Examples
                 }
             }
             return distributed ? 0 : 3;
+        }
+
+        /// <summary>The host's settings for a run without dialogs: target, files, everything preselected.</summary>
+        private static void Prepare(AutosarImportPlugin plugin, Project project, EntityBase target, string[] files)
+        {
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = target;
+            plugin.Interactive = false;
+            plugin.PreselectAll = true;
+            plugin.ImportFileSelector.SelectedFiles = files;
         }
 
         private static void PrintContainers(ModuleConfiguration module, string indent)
