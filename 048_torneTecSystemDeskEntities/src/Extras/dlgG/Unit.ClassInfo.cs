@@ -6,8 +6,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
     // unit's owner change (LibraryFolder.AddNewUnit) reads it.
     public partial class Unit
     {
-        private static DomainClassInfo staticClassInfo;
-
         protected override DomainClassInfo CreateDomainClassInfo()
         {
             DomainClassInfo info = base.CreateDomainClassInfo();
@@ -21,11 +19,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
             info.AddPrimitiveScalarFieldInfo<double>("offset", item => ((Unit)item).offset, (item, value) => ((Unit)item).offset = value);
             info.AddPrimitiveScalarFieldInfo<int>("second", item => ((Unit)item).second, (item, value) => ((Unit)item).second = value);
             return info;
-        }
-
-        protected override DomainClassInfo GetDomainClassInfo()
-        {
-            return staticClassInfo ?? (staticClassInfo = CreateDomainClassInfo());
         }
     }
 }

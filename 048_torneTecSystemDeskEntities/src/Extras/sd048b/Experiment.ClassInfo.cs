@@ -7,8 +7,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
     // hold theirs): the experiment's fields, read directly since it has no enhanced accessors.
     public sealed partial class Experiment
     {
-        private static DomainClassInfo staticClassInfo;
-
         protected override DomainClassInfo CreateDomainClassInfo()
         {
             DomainClassInfo info = base.CreateDomainClassInfo();
@@ -22,11 +20,6 @@ namespace torneTec.SystemDesk.Entities.Simulations
             info.AddListFieldInfo<Simulation>("simulations", item => ((Experiment)item).simulations, Namespace.OwnedMembersAttribute.ID);
             info.AddElementScalarFieldInfo<SimulationSystem>("simulationSystem", item => ((Experiment)item).simulationSystem, (item, value) => ((Experiment)item).simulationSystem = value, OwnedEntitiesAttribute.ID);
             return info;
-        }
-
-        protected override DomainClassInfo GetDomainClassInfo()
-        {
-            return staticClassInfo ?? (staticClassInfo = CreateDomainClassInfo());
         }
     }
 }
