@@ -142,9 +142,11 @@ namespace torneTec.Examples
                         {
                             Console.WriteLine("shortcut: {0}", link.Substring(Environment.CurrentDirectory.Length + 1));
                         }
-                        // The saved configuration holds every installation set of the machine; this one's entry:
-                        Console.WriteLine(System.Xml.Linq.XDocument.Load(config).Root.Elements("Installation")
-                            .First(i => string.Equals((string)i.Attribute("Guid"), code, StringComparison.OrdinalIgnoreCase)));
+                        // The saved configuration holds every installation set of the machine (none on a fresh
+                        // registry, before `set` activated one); this one's entry:
+                        Console.WriteLine((object)System.Xml.Linq.XDocument.Load(config).Root.Elements("Installation")
+                            .FirstOrDefault(i => string.Equals((string)i.Attribute("Guid"), code, StringComparison.OrdinalIgnoreCase))
+                            ?? "no installation set " + a[1] + " registered on this machine");
                         return 0;
                     }
             }

@@ -67,7 +67,8 @@ namespace torneTec.Examples
             var first = entities.GetEntity(ids[0]);
             Console.WriteLine($"rename {ids[0]}: {entities.UpdateId(first, ids[0] + "_renamed").Succeeded}, contains {ids[0]}: {entities.ContainsEntity(ids[0])}, contains {ids[0]}_renamed: {entities.ContainsEntity(ids[0] + "_renamed")}");
 
-            var last = ids[ids.Length - 1];
+            // With a single id, the last cluster is the renamed first one.
+            var last = ids.Length > 1 ? ids[ids.Length - 1] : ids[0] + "_renamed";
             Console.WriteLine($"delete {last}: {entities.Delete(last).Succeeded}, contains {last}: {entities.ContainsEntity(last)}");
 
             var wrapper = new DataAccessorWrapper<string>(names);

@@ -7,7 +7,8 @@ namespace torneTec.Examples
 {
     /// <summary>
     /// Does the simulator kernel's part for 066's access clients (its Services.Start and application
-    /// manager run inside 058's example): registers the clients given (host:process:pid), restricts
+    /// manager run inside 058's example): registers the clients given (host:process:pid; each distinct host name gets its own host id, as
+    /// the kernel gives each connected host), restricts
     /// the first to read access on application 1, lists the clients of the native host table,
     /// lifts the restriction and unregisters them.
     /// usage: 066 &lt;host:process:pid&gt;...
@@ -16,7 +17,9 @@ namespace torneTec.Examples
     {
         public static int Run(string[] args)
         {
-            var clients = args.Select(a => a.Split(':')).Select(p => new ClientInfo { HostName = p[0], ProcessName = p[1], ProcessId = uint.Parse(p[2]), WinUserAccountName = Environment.UserName }).ToList();
+            var parts = args.Select(a => a.Split(':')).ToList();
+            var hostNames = parts.Select(p => p[0]).Distinct().ToList();
+            var clients = parts.Select(p => new ClientInfo { HostName = p[0], HostId = new uint[] { (uint)hostNames.IndexOf(p[0]) + 1, 0 }, ProcessName = p[1], ProcessId = uint.Parse(p[2]), WinUserAccountName = Environment.UserName }).ToList();
             clients.ForEach(c => Console.WriteLine($"register {c.ProcessName}: {ARSNativeWrapper.RegisterClient(c)}"));
             Console.WriteLine($"restrict {clients[0].ProcessName} on application 1: {ARSNativeWrapper.RestrictAccess(clients[0], 1, AccessLevel.ReadOnly)}");
             foreach (IClientInfo client in ARSNativeWrapper.GetAllClients())
