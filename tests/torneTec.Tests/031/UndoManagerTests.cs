@@ -42,6 +42,34 @@ namespace torneTec.Tests.P031
         }
 
         [Fact]
+        public void AGlobalTaskAcrossTwoStacksIsUndoneAndRedoneInOrder()
+        {
+            var log = new List<string>();
+            var manager = new UndoManager();
+            var first = manager.CreateStack();
+            var second = manager.CreateStack();
+            // A task recorded on the second stack that also changes the first is global.
+            second.StartRecording("move");
+            second.Add(new Command(log, "g2"));
+            first.Add(new Command(log, "g1"));
+            second.StopRecording();
+            Record(first, "later", new Command(log, "a"));
+            log.Clear();
+            // Undoing the global task first undoes what the first stack did after it.
+            second.Undo(1);
+            Assert.Equal(new[] { "undo a", "undo g1", "undo g2" }, log);
+            Assert.Equal(0, first.UndoStackSize);
+            Assert.Equal(2, first.RedoStackSize);
+            log.Clear();
+            second.Redo(1);
+            Assert.Equal(new[] { "redo g2", "redo g1" }, log);
+            Assert.Equal(1, first.UndoStackSize);
+            log.Clear();
+            first.Redo(1);
+            Assert.Equal(new[] { "redo a" }, log);
+        }
+
+        [Fact]
         public void ActivatingAStackRaisesTheManagersEvents()
         {
             var manager = new UndoManager();

@@ -88,6 +88,30 @@ namespace torneTec.Tests.P060
             Assert.Throws<SmiParserException>(() => new SmiParser().ParseSmiFile(Write(Smi(Ns12, "", "", withGeneralInfo: false))));
         }
 
+        [Theory]
+        [InlineData("http://www.tornetec.de/SMI_1.0")]
+        [InlineData("http://www.tornetec.de/SMI_1.1")]
+        public void OlderVersionsAreWrittenInTheirOwnNamespaceAndParsedBack(string ns)
+        {
+            IXmlFormat root = ns.EndsWith("1.0")
+                ? (IXmlFormat)new torneTec.Veos.Common.Libraries.SmiReader.V10.SimulationModelMetaInformationType()
+                : new torneTec.Veos.Common.Libraries.SmiReader.V11.SimulationModelMetaInformationType();
+            using (var reader = XmlReader.Create(new StringReader(Smi(ns, Port("ReceiverPort", "In1", "M_U_in1", "sint16"), "", withEvents: false))))
+            {
+                reader.MoveToContent();
+                root.ReadFromXml(reader);
+            }
+            var builder = new StringBuilder();
+            using (var writer = XmlWriter.Create(builder))
+            {
+                writer.WriteStartElement("Smi", "SimulationModelMetaInformation", ns);
+                root.WriteAsXml(writer);
+                writer.WriteEndElement();
+            }
+            SmiParseInfo info = new SmiParser().ParseSmiFile(Write(builder.ToString().Replace("utf-16", "utf-8")));
+            Assert.Equal("M_U_in1", Assert.Single(info.Ports).SymbolName);
+        }
+
         [Fact]
         public void Version12RootIsWrittenAndReadBack()
         {

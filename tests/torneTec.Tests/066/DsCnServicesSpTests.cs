@@ -27,6 +27,34 @@ namespace torneTec.Tests.P066
         }
 
         [Fact]
+        public unsafe void TheApplicationManagerHandsItsCommandsToTheServerInOrder()
+        {
+            var server = new RecordingServer();
+            ApplicationManagerHelper.InitializeHelper(server);
+            var created = new ApplManCreateApplGroupHandleReturn { result = 5 };
+            var status = new SysManReturn();
+            fixed (byte* osa = System.Text.Encoding.ASCII.GetBytes("demo.osa\0"))
+            {
+                ApplicationManagerHelper.Initialize((sbyte*)osa, &created);
+            }
+            Assert.Equal(0, created.result);
+            ApplicationManagerHelper.Start(&status);
+            Assert.Equal(1, status.status);
+            ApplicationManagerHelper.Pause(&status);
+            ApplicationManagerHelper.Step(&status);
+            ApplicationManagerHelper.Stop(&status);
+            ApplicationManagerHelper.Reset(&status);
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            do
+            {
+                ApplicationManagerHelper.GetStatus(&status);
+            }
+            while (status.status == (int)SysManErrorCodes.SysManErrProcessing && waited.ElapsedMilliseconds < 5000);
+            Assert.Equal((int)SysManErrorCodes.SysManErrSuccess, status.status);
+            Assert.Equal(new[] { "Initialize", "Start", "Pause", "Step", "Stop", "Reset" }, server.Calls);
+        }
+
+        [Fact]
         public void AccessClientsAreRegisteredRestrictedAndUnregistered()
         {
             var client = new ClientInfo { HostName = "h66", ProcessName = "p66", ProcessId = 6601, WinUserAccountName = "u" };
