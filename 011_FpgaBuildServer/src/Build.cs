@@ -121,7 +121,7 @@ namespace FpgaBuildServer
         {
             try
             {
-                BuildResultMessage = RootAction.Execute();
+                BuildResultMessage = RootAction.Execute() ?? "";
                 return BuildResultMessage;
             }
             catch (System.Threading.ThreadInterruptedException)

@@ -26,7 +26,7 @@ namespace FpgaBuildServer
                 int ii = i;
                 // ii is copied per iteration so each lambda captures its own index rather than the
                 // shared loop variable.
-                threads[ii] = new Thread(() => { results[ii] = SubActions[ii].Execute(); });
+                threads[ii] = new Thread(() => { results[ii] = SubActions[ii].Execute() ?? ""; });
                 threads[ii].Start();
             }
 

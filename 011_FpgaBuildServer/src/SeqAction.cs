@@ -13,14 +13,13 @@ namespace FpgaBuildServer
         }
         /// <summary>
         /// Runs the children in order and stops at the first non-empty message; an empty SEQ
-        /// returns an empty message.
+        /// returns null, which its callers take as an empty message.
         /// </summary>
         public override string Execute()
         {
-            Message = "";
             foreach (Action a in SubActions)
             {
-                Message = a.Execute();
+                Message = a.Execute() ?? "";
                 if (Message.Length > 0)
                 {
                     break;

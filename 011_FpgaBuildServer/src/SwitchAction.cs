@@ -36,7 +36,7 @@ namespace FpgaBuildServer
         /// </summary>
         public override string Execute()
         {
-            Message = InitialAction.Execute();
+            Message = InitialAction.Execute() ?? "";
             for (int i = 0; i < CasePatterns.Length; ++i)
             {
                 if (CasePatterns[i].Length > 0 && Message.Contains(CasePatterns[i]))

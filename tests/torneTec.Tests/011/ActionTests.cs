@@ -52,9 +52,11 @@ namespace torneTec.Tests.P011
         }
 
         [Fact]
-        public void EmptySeqFinishesWithEmptyMessage()
+        public void EmptySeqReturnsNullAndItsCallersFinish()
         {
-            Assert.Equal("", Action.Create(dir, new object[] { "SEQ" }).Execute());
+            Assert.Null(Action.Create(dir, new object[] { "SEQ" }).Execute());
+            File.WriteAllText(dir + "/execution_plan.json", "[\"SEQ\", [\"SEQ\"]]");
+            Assert.Equal("", new Build(dir).Execute());
         }
 
         [Fact]

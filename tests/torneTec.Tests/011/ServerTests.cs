@@ -89,6 +89,9 @@ namespace torneTec.Tests.P011
             Assert.True(Fpga.WaitFor(() => f.Logged("Released build job builds/b/cancel"), 10), f.Output.ToString());
             Assert.True(f.Logged("[cancel] Build job canceled by user"));
             Assert.False(Fpga.ProcessRuns(dir + "/wait_start.tcl"));
+            // Cancelled in its first step, the SEQ has no message: not the "" of a finished build.
+            Assert.True(Fpga.WaitFor(() => Section(dir + "/progress.json", "Messages") != null), f.Output.ToString());
+            Assert.Null(Section(dir + "/progress.json", "Messages")["__total__"]);
         }
     }
 }
