@@ -76,11 +76,16 @@ namespace torneTec.HostCoreServer.VDFGenerator
       }
     }
 
+    /// <summary>
+    /// One XCP EVENT per service. A service carries no period, so the cycle is written as 0 (not
+    /// known); the short name is cut to the 8 characters the template's A2ML allows (char[9]).
+    /// </summary>
     internal void WriteEvents(IEnumerable<IVDFServiceInfo> serviceInfos)
     {
       foreach (IVDFServiceInfo service in serviceInfos)
       {
-        WriteLine("{0} EVENT \"{1}\" \"{1}\" {2} DAQ 0xFF 1 6 0 {3} EVENT", Formatter.BeginScope, service.Name, service.Index, Formatter.EndScope);
+        string shortName = service.Name.Length > 8 ? service.Name.Substring(0, 8) : service.Name;
+        WriteLine("{0} EVENT \"{1}\" \"{2}\" {3} DAQ 0xFF 0 6 0 {4} EVENT", Formatter.BeginScope, service.Name, shortName, service.Index, Formatter.EndScope);
       }
     }
 
