@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using torneTec.SimulationSystems.DataModel.Abstractions;
 using torneTec.SimulationSystems.DataModel.Abstractions.Base;
@@ -55,7 +56,35 @@ namespace torneTec.SimulationSystems.DataModel.Implementation
             }
 
             child.Parent = null;
+
+            // An element of a system takes the system's connections that start or end at it along.
+            if (this is TElementsNode && Parent is SystemDataElement system && child.Name is { } name)
+            {
+                system.RemoveConnectionsOf(name);
+            }
+
             return true;
+        }
+
+        /// <summary>
+        /// Removes this system's connections that name the element, and the Connections node once it
+        /// is empty, as the schema wants at least one connection in it.
+        /// </summary>
+        private void RemoveConnectionsOf(string element)
+        {
+            foreach (var node in children.OfType<TConnectionsNode>().ToList())
+            {
+                foreach (var connection in node.Children.OfType<TConnection>()
+                    .Where(c => (string)c.XElement.Attribute("startElement") == element || (string)c.XElement.Attribute("endElement") == element).ToList())
+                {
+                    node.Remove(connection);
+                }
+
+                if (node.Children.Count == 0)
+                {
+                    Remove(node);
+                }
+            }
         }
 
         public override string ToString() => $"{XElement.Name.LocalName} {Name}".TrimEnd();

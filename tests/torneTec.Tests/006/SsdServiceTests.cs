@@ -15,7 +15,7 @@ namespace torneTec.Tests.P006
     public class SsdServiceTests
     {
         private const string Ssd = "<ssd:SystemStructureDescription xmlns:ssd='http://ssp-standard.org/SSP1/SystemStructureDescription' version='1.0' name='Demo'>" +
-            "<ssd:System name='Sys'><ssd:Elements><ssd:Component name='C1' source='c1.fmu'/><ssd:System name='Sub'><ssd:Elements><ssd:Component name='C1' source='x.fmu'/></ssd:Elements></ssd:System></ssd:Elements>" +
+            "<ssd:System name='Sys'><ssd:Elements><ssd:Component name='C1' source='c1.fmu'/><ssd:System name='Sub'><ssd:Elements><ssd:Component name='C1' source='x.fmu'/></ssd:Elements><ssd:Connections><ssd:Connection startElement='C1' startConnector='y' endConnector='v'/></ssd:Connections></ssd:System></ssd:Elements>" +
             "<ssd:Connections><ssd:Connection startElement='C1' startConnector='y' endConnector='u'/></ssd:Connections></ssd:System></ssd:SystemStructureDescription>";
 
         private static readonly ServiceProvider Host = Part006.CreateHost();
@@ -25,7 +25,7 @@ namespace torneTec.Tests.P006
         private static Stream Text(string text) => new MemoryStream(Encoding.UTF8.GetBytes(text));
 
         [Fact]
-        public void ReadFindDeleteAndWriteRemovesTheComponent()
+        public void ReadFindDeleteAndWriteRemovesTheComponentWithItsConnections()
         {
             var ssd = Service.Read(Text(Ssd)).ResultElement;
             Assert.IsType<TComponent>(Service.FindObject(ssd, "Sys/C1").ResultElement);
@@ -38,6 +38,11 @@ namespace torneTec.Tests.P006
             output.Position = 0;
             var components = XDocument.Load(output).Descendants().Where(e => e.Name.LocalName == "Component");
             Assert.Equal(new[] { "x.fmu" }, components.Select(c => (string)c.Attribute("source")));
+            // Sys's only connection named C1 and goes with it; Sub's names Sub's own C1 and stays.
+            output.Position = 0;
+            var connections = XDocument.Load(output).Descendants().Where(e => e.Name.LocalName == "Connections");
+            Assert.Equal(new[] { "Sub" }, connections.Select(c => (string)c.Parent.Attribute("name")));
+            Assert.Equal(new[] { "v" }, connections.Elements().Select(c => (string)c.Attribute("endConnector")));
         }
 
         [Fact]
