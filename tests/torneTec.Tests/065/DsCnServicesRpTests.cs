@@ -17,6 +17,8 @@ namespace torneTec.Tests.P065
             Thread.Sleep(250);
             Assert.Equal(polls, Native.DaqPolls[1]);
             Assert.False(Services.InitDAQ(2, 0));
+            Assert.True(SpinWait.SpinUntil(() => Native.DaqPolls[1] >= polls + 2, 5000));
+            Assert.False(Native.DaqPolls.ContainsKey(2)); // refused, so never polled
             Assert.True(Services.StopDAQ());
         }
 

@@ -70,9 +70,12 @@ namespace torneTec.Veos.Libraries.DsCnServicesRp
                     daqService0 = Task.Factory.StartNew(Service0);
                 }
 
-                // The ID is added whether or not DsDaq_LoadApplication returned 0. The poll task
+                // Only an application that DsDaq_LoadApplication loaded (0) is polled. The poll task
                 // may iterate this list while it grows, and List<T> is not synchronized.
-                applicationIds.Add(applicationId);
+                if (result == 0)
+                {
+                    applicationIds.Add(applicationId);
+                }
 
                 // If an earlier native call throws, this release is skipped and the error list
                 // stays acquired.
