@@ -81,6 +81,10 @@ namespace torneTec.Tests.P056
             panel.Initialize(99, 257, "Panel", logDirectory);
             Assert.Equal(torneTec.Common.MessageHandler.DialogResultCode.None, panel.SubmitDisplay(Message(5, Severity.Information, "shown")));
             Assert.Contains("Test Message: Test::5: shown [None]", File.ReadAllText(panel.LogFilePath));
+            // A simulator message box is a plain box for the handler too: it answers OK, not Yes.
+            var box = Message(6, Severity.Warning, "box");
+            box.DialogFormat = DialogFormat.MessageBox;
+            Assert.Equal(torneTec.Common.MessageHandler.DialogResultCode.OK, panel.SubmitDisplay(box));
         }
 
         [Fact]
