@@ -40,7 +40,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
 
         public IVpu Load(IVpu vpuToRead)
         {
-            VpuXmlDocument vpuFile = new VpuXmlDocument(this.stream);
+            VpuXmlDocument vpuFile = new VpuXmlDocument(this.stream) { FileName = this.vpuUri.OriginalString };
             // Validation messages are evaluated even when reading throws, and the message context
             // opened by Submit is always removed, even when evaluation throws.
             try
@@ -69,7 +69,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
 
         public void Save(IVpu objectToSave)
         {
-            VpuXmlDocument vpuFile = new VpuXmlDocument(this.stream);
+            VpuXmlDocument vpuFile = new VpuXmlDocument(this.stream) { FileName = this.vpuUri.OriginalString };
             // The XML tree is filled before writing, and file contents are stored as package parts
             // during this step, before the XML itself is written and validated.
             this.WriteVpu(vpuFile, objectToSave);
@@ -263,7 +263,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
                 // File was changed...
                 OffSimMessageForwarder.Submit(new FileModificationDetectedMessage(Path.GetFileName(filePath), filePath));
 
-                throw new PersistenceManagerException(PersistenceManagerResources.VerificationFailed);
+                throw new PersistenceManagerException(string.Format(PersistenceManagerResources.VerificationFailed, Path.GetFileName(filePath)));
             }
 
             // New file was created. So set it into file reference

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Packaging;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -94,6 +95,24 @@ namespace torneTec.Tests.P057
             application.Close();
             Assert.False(application.IsOpen());
             Assert.Throws<ObjectDisposedException>(() => application.ApplicationFilePath);
+        }
+
+        [Fact]
+        public void AnArchiveWhoseVpuFileWasEditedAfterSigningIsRefused()
+        {
+            string osa = Path.Combine(directory, "tampered.osa");
+            persistence.SaveArchive(osa, TwoVpuSystem());
+            using (Package package = Package.Open(osa, FileMode.Open, FileAccess.ReadWrite))
+            {
+                PackagePart vpu = package.GetPart(new Uri("/Engine/Engine.vpu", UriKind.Relative));
+                string xml;
+                using (var reader = new StreamReader(vpu.GetStream())) { xml = reader.ReadToEnd(); }
+                Assert.Contains("speed", xml);
+                using (var writer = new StreamWriter(vpu.GetStream(FileMode.Create))) { writer.Write(xml.Replace("speed", "sped")); }
+            }
+
+            var exception = Assert.Throws<PersistenceManagerException>(() => persistence.LoadArchive(osa));
+            Assert.Equal("Verification of /Engine/Engine.vpu failed.", exception.Message);
         }
 
         [Fact]

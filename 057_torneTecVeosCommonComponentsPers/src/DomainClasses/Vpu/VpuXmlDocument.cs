@@ -90,6 +90,11 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
         public Stream Stream { get; set; }
 
         /// <summary>
+        /// Gets or sets the name of the VPU file, for the messages about it.
+        /// </summary>
+        public string FileName { get; set; }
+
+        /// <summary>
         /// Gets/sets the XML encoding of the VPU file.
         /// </summary>
         public Encoding XmlEncoding { get; private set; }
@@ -184,7 +189,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
                 {
                     // report the error
                     OffSimMessageForwarder.Submit(new XmlSigningErrorMessage());
-                    throw new PersistenceManagerException(PersistenceManagerResources.VerificationFailed);
+                    throw new PersistenceManagerException(string.Format(PersistenceManagerResources.VerificationFailed, FileName));
                 }
             }
             finally
@@ -378,7 +383,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
                 {
                     // report the error
                     OffSimMessageForwarder.Submit(new TamperedFileDetectedMessage());
-                    throw new PersistenceManagerException(PersistenceManagerResources.VerificationFailed);
+                    throw new PersistenceManagerException(string.Format(PersistenceManagerResources.VerificationFailed, FileName));
                 }
             }
             finally
