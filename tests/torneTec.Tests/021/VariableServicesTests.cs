@@ -51,6 +51,19 @@ namespace torneTec.Tests.P021
         }
 
         [Fact]
+        public void ImportThenExport_KeepsTypesAndGroups()
+        {
+            string file = Path.ChangeExtension(Path.GetTempFileName(), ".trc"), target = Path.ChangeExtension(Path.GetTempFileName(), ".trc");
+            File.WriteAllText(file, P016.VDConverterManagerTests.TypedTrc);
+            IVsVariableDescription vd = new VsVariablesManagement().VariableDescriptions.Import(file, null).Item(0);
+
+            vd.Export(target);
+
+            Assert.Equal(File.ReadAllText(file).Replace(" ", ""), File.ReadAllText(target).Replace(" ", ""));
+            vd.Delete();
+        }
+
+        [Fact]
         public void Delete_RemovesFromDatabase_ThenFurtherUseFails()
         {
             var management = new VsVariablesManagement();
