@@ -44,6 +44,17 @@ namespace torneTec.Tests.P021
         }
 
         [Fact]
+        public void PropertyView_ShowsTextsOfTheResources()
+        {
+            GridObject view = new GridVariableAccessor().GetGridObject(Variable(new ScalarClass(new VariableDescriptionClass(), "Kp"), BaseType.t_sint32, 4));
+            PropertyDescriptor unit = TypeDescriptor.GetConverter(view).GetProperties(null, view, new System.Attribute[] { BrowsableAttribute.Yes })["Unit"];
+
+            Assert.Equal("General", unit.Category);
+            Assert.Equal("Unit", unit.DisplayName);
+            Assert.Equal("The physical unit.", unit.Description);
+        }
+
+        [Fact]
         public void HardLimits_AreShownOnlyWhenGiven()
         {
             var parameter = Variable(new ScalarClass(new VariableDescriptionClass(), "gain"), BaseType.t_float64, 8);
