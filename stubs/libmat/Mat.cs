@@ -1,8 +1,10 @@
-// Stand-in for MATLAB's libmat (MAT-file access). Files are written and read in the MAT Level 5
-// format (uncompressed), whatever version the open mode asks for.
+// Stand-in for MATLAB's libmat (MAT-file access). Files are written in the MAT Level 5 format
+// (uncompressed), whatever version the open mode asks for; Level 5 files are read as MATLAB and
+// scipy write them (compressed elements, UTF-8/16 text, numbers stored in a smaller type).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -12,7 +14,8 @@ namespace MathWorks.Libmat
     public static class Mat
     {
         private const int miINT8 = 1, miUINT8 = 2, miINT16 = 3, miUINT16 = 4, miINT32 = 5, miUINT32 = 6,
-            miSINGLE = 7, miDOUBLE = 9, miINT64 = 12, miUINT64 = 13, miMATRIX = 14;
+            miSINGLE = 7, miDOUBLE = 9, miINT64 = 12, miUINT64 = 13, miMATRIX = 14, miCOMPRESSED = 15,
+            miUTF8 = 16, miUTF16 = 17;
 
         private sealed class MatFile
         {
@@ -173,6 +176,11 @@ namespace MathWorks.Libmat
             {
                 throw new InvalidDataException("Not a little-endian MAT Level 5 file.");
             }
+            ReadElements(reader, file);
+        }
+
+        private static void ReadElements(BinaryReader reader, MatFile file)
+        {
             while (reader.BaseStream.Position < reader.BaseStream.Length)
             {
                 int type = reader.ReadInt32();
@@ -182,6 +190,18 @@ namespace MathWorks.Libmat
                 {
                     IntPtr array = ReadMatrix(data, out string name);
                     file.Variables.Add(new KeyValuePair<string, IntPtr>(name, array));
+                }
+                else if (type == miCOMPRESSED)
+                {
+                    // a zlib stream (2-byte header, deflate data, checksum) holding whole elements
+                    var inflated = new MemoryStream();
+                    using (var deflate = new DeflateStream(new MemoryStream(data, 2, data.Length - 2), CompressionMode.Decompress))
+                    {
+                        deflate.CopyTo(inflated);
+                    }
+                    inflated.Position = 0;
+                    ReadElements(new BinaryReader(inflated), file);
+                    continue;
                 }
                 reader.ReadBytes((8 - size % 8) % 8);
             }
@@ -241,16 +261,70 @@ namespace MathWorks.Libmat
             {
                 Marshal.Copy(data, 0, target.Data, Math.Min(data.Length, target.DataBytes));
             }
-            else if (classId == MxClass.Char && dataType == miUINT8)
+            else if (classId == MxClass.Char && (dataType == miUINT8 || dataType == miUTF8 || dataType == miUTF16))
             {
-                char[] chars = Encoding.UTF8.GetString(data).ToCharArray();
+                char[] chars = (dataType == miUTF16 ? Encoding.Unicode : Encoding.UTF8).GetString(data).ToCharArray();
                 Marshal.Copy(chars, 0, target.Data, Math.Min(chars.Length, (int)target.NumberOfElements));
+            }
+            else if (classId != MxClass.Char && StoredSize(dataType) > 0)
+            {
+                // MATLAB stores numbers in the smallest type that holds them
+                int count = Math.Min(data.Length / StoredSize(dataType), (int)target.NumberOfElements);
+                byte[] values = Enumerable.Range(0, count).SelectMany(i => ToClass(Stored(data, i, dataType), classId)).ToArray();
+                Marshal.Copy(values, 0, target.Data, values.Length);
             }
             else
             {
                 throw new InvalidDataException("Unsupported storage type " + dataType + " for class " + classId + ".");
             }
             return numeric;
+        }
+
+        private static int StoredSize(int dataType)
+        {
+            switch (dataType)
+            {
+                case miINT8: case miUINT8: return 1;
+                case miINT16: case miUINT16: return 2;
+                case miINT32: case miUINT32: case miSINGLE: return 4;
+                case miDOUBLE: case miINT64: case miUINT64: return 8;
+                default: return 0;
+            }
+        }
+
+        private static double Stored(byte[] data, int index, int dataType)
+        {
+            int offset = index * StoredSize(dataType);
+            switch (dataType)
+            {
+                case miINT8: return (sbyte)data[offset];
+                case miUINT8: return data[offset];
+                case miINT16: return BitConverter.ToInt16(data, offset);
+                case miUINT16: return BitConverter.ToUInt16(data, offset);
+                case miINT32: return BitConverter.ToInt32(data, offset);
+                case miUINT32: return BitConverter.ToUInt32(data, offset);
+                case miSINGLE: return BitConverter.ToSingle(data, offset);
+                case miINT64: return BitConverter.ToInt64(data, offset);
+                case miUINT64: return BitConverter.ToUInt64(data, offset);
+                default: return BitConverter.ToDouble(data, offset);
+            }
+        }
+
+        private static byte[] ToClass(double value, MxClass classId)
+        {
+            switch (classId)
+            {
+                case MxClass.Double: return BitConverter.GetBytes(value);
+                case MxClass.Single: return BitConverter.GetBytes((float)value);
+                case MxClass.Int8: return new[] { (byte)(sbyte)value };
+                case MxClass.UInt8: case MxClass.Logical: return new[] { (byte)value };
+                case MxClass.Int16: return BitConverter.GetBytes((short)value);
+                case MxClass.UInt16: return BitConverter.GetBytes((ushort)value);
+                case MxClass.Int32: return BitConverter.GetBytes((int)value);
+                case MxClass.UInt32: return BitConverter.GetBytes((uint)value);
+                case MxClass.Int64: return BitConverter.GetBytes((long)value);
+                default: return BitConverter.GetBytes((ulong)value);
+            }
         }
     }
 }

@@ -47,6 +47,29 @@ namespace torneTec.Tests.P020
             Assert.Equal("tester", loaded.File.MeasurementProperties.User);
         }
 
+        /// <summary>
+        /// Files of examples/020 written by scipy's savemat (text as miUTF8; plain and miCOMPRESSED) and in
+        /// MATLAB's v6 layout (numbers stored in the smallest type that holds them).
+        /// </summary>
+        [Theory]
+        [InlineData("scipy.mat", "R10ms", "Speed", new[] { 1.0, 2, 3 })]
+        [InlineData("scipy-compressed.mat", "R10ms", "Speed", new[] { 1.0, 2, 3 })]
+        [InlineData("matlab-v6.mat", "R1s", "Gear", new[] { -1.0, 300, 7 })]
+        public void Load_FilesOfOtherWriters(string name, string rasterName, string signalName, double[] values)
+        {
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(d + "/examples/020/" + name)) { d = Path.GetDirectoryName(d) ?? throw new DirectoryNotFoundException("examples/020"); }
+
+            FileTypeResult loaded = FileType.Load(new FileTypeLoadOptions { FilePath = d + "/examples/020/" + name });
+
+            Assert.Empty(loaded.Messages);
+            MasterAxis raster = Assert.Single(loaded.File.Platforms.SelectMany(p => p.MasterAxes));
+            Signal signal = Assert.Single(raster.Signals);
+            Assert.Equal(rasterName, raster.Name);
+            Assert.Equal(signalName, signal.Name);
+            Assert.Equal(values, Enumerable.Range(0, 3).Select(i => BitConverter.ToDouble(signal.FetchResult.Bytes, i * 8)));
+        }
+
         [Fact]
         public void Save_RasterWithoutData_ReportsNoRasterData()
         {
