@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.Xml;
 using System.Xml.Serialization;
 
 // Classes of the test-file schema, version 5.5: test cases, their validation functions and results.
+// Attributes and elements that these classes don't model are kept (Other...) and written back.
 namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
 {
     [XmlRoot("Test", Namespace = Test.Namespace)]
@@ -16,6 +18,12 @@ namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
         [XmlArray]
         [XmlArrayItem("LogicalTestCase")]
         public List<LogicalTestCase> LogicalTestCases { get; set; }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     [XmlType(Namespace = Test.Namespace)]
@@ -27,6 +35,12 @@ namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
         [XmlArray]
         [XmlArrayItem("ConcreteTestCase")]
         public List<ConcreteTestCase> ConcreteTestCases { get; set; }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     [XmlType(Namespace = Test.Namespace)]
@@ -38,6 +52,12 @@ namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
         [XmlArray]
         [XmlArrayItem("ValidationFunctionConcrete")]
         public List<ValidationFunctionConcrete> ConcreteFunctions { get; set; }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     [XmlType(Namespace = Test.Namespace)]
@@ -47,11 +67,22 @@ namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
         public ValidationFunction ValidationFunction { get; set; }
 
         public ValidationFunctionResult Result { get; set; }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     [XmlType(Namespace = Test.Namespace)]
     public abstract class ValidationFunction
     {
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     [XmlType(Namespace = Test.Namespace)]
@@ -75,6 +106,12 @@ namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
         [XmlElement("ImageContent", typeof(ResultImageContent))]
         [XmlElement("TextContent", typeof(ResultTextContent))]
         public ResultContent ResultContent { get; set; }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     public enum ResultContentType
@@ -89,6 +126,12 @@ namespace www.tornetec.com.XMLSchema.ModelDesk.Testing.v55
     {
         [XmlAttribute]
         public ResultContentType ResultContentType { get; set; }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] OtherAttributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] OtherElements { get; set; }
     }
 
     [XmlType(Namespace = Test.Namespace)]

@@ -1,5 +1,9 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
+using torneTec.ModelDesk.PluginInterfaces;
+using torneTec.ModelDesk.PluginInterfaces.Interfaces;
 using torneTec.ModelDesk.Testing.Plugins.TST54TO55;
 using Xunit;
 
@@ -42,6 +46,39 @@ namespace torneTec.Tests.P013
             var target = Path.Combine(Path.GetTempPath(), "p013_value.tst");
             Assert.True(new TST54TO55().ConvertFile(Write("v.tst", "3", "Value"), target));
             Assert.DoesNotContain("Image ", File.ReadAllText(target));
+        }
+
+        private class Host : IHost
+        {
+        }
+
+        [Fact]
+        public void HostFindsThePluginByItsNameAndInitializesIt()
+        {
+            Type type = typeof(TST54TO55).Assembly.GetTypes()
+                .Single(t => ((PluginAttribute)Attribute.GetCustomAttribute(t, typeof(PluginAttribute)))?.Name == "TST54TO55");
+            using (var plugin = (IPluginConvertFile)Activator.CreateInstance(type))
+            {
+                Assert.Equal("TST54TO55", plugin.Data.Name);
+                Assert.True(plugin.Initialize(new Host()));
+                Assert.True(plugin.FeatureSupported());
+            }
+        }
+
+        [Fact]
+        public void ContentTheSchemaClassesDontModelIsKept()
+        {
+            var source = Path.Combine(Path.GetTempPath(), "p013_extra.tst");
+            File.WriteAllText(source, File.ReadAllText(Write("extra.tst", "3", "Activation"))
+                .Replace("<LogicalTestCase Name='L'>", "<LogicalTestCase Name='L' Owner='qa'><Parameters><Parameter Name='p' Value='1' /></Parameters>"));
+            var target = Path.Combine(Path.GetTempPath(), "p013_extra_out.tst");
+
+            Assert.True(new TST54TO55().ConvertFile(source, target));
+
+            var testCase = XDocument.Load(target).Root.Element(Ns + "LogicalTestCases").Element(Ns + "LogicalTestCase");
+            Assert.Equal("qa", (string)testCase.Attribute("Owner"));
+            Assert.Equal("1", (string)testCase.Element(Ns + "Parameters").Element(Ns + "Parameter").Attribute("Value"));
+            Assert.NotNull(testCase.Descendants(Ns + "ImageTextContent").Single().Element(Ns + "Image"));
         }
 
         [Fact]
