@@ -4,7 +4,8 @@ namespace torneTec.PlatformManagement.Automation
     /// The kind of a platform as platform management provides it. Codes of the processor boards
     /// are those of the system description files (ds1005 = 3, ds1103 = 15, ds1104 = 16,
     /// ds1006 = 17, SCALEXIO = 22, Offline = 26, ds1007 = 29, ds1202 = 30, MABX = 0); names that
-    /// the callers spell in more than one way share one code.
+    /// the callers spell in more than one way share one code, the first of them being the name the
+    /// recent hardware files use.
     /// </summary>
     public enum PlatformType
     {

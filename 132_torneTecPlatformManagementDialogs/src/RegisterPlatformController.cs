@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using torneTec.Common.MessageHandler.MessageWrapper;
@@ -53,7 +54,7 @@ namespace torneTec.PlatformManagement.Dialogs
                 return;
             }
 
-            var types = access.SupportedPlatforms.Keys.Cast<object>().Select(x => x.ToString());
+            var types = TypeNames(access.SupportedPlatforms.Keys.Cast<object>());
             var names = ((access.GetPlatformObjects() as IDictionary) ?? new Hashtable()).Keys.Cast<object>().Select(x => x.ToString());
             var model = new RegisterPlatformViewModel(types, names);
             using (var helper = new TransactionHelperAdvanced(FeatureManager as ITransactionState, TransactionType.RecentHardware, messageWrapper, false))
@@ -81,6 +82,24 @@ namespace torneTec.PlatformManagement.Dialogs
                     helper.CancelTransaction();
                 }
             }
+        }
+
+        /// <summary>
+        /// Each name of the supported platform types to the name the recent hardware files use for it:
+        /// an enum's names that share a value stand for one type, named by the first the enum declares.
+        /// </summary>
+        private static IDictionary<string, string> TypeNames(IEnumerable<object> types)
+        {
+            var names = new Dictionary<string, string>();
+            foreach (var type in types)
+            {
+                var aliases = type is Enum
+                    ? type.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => Equals(f.GetValue(null), type)).Select(f => f.Name).ToList()
+                    : new List<string> { type.ToString() };
+                aliases.ForEach(name => names[name] = aliases[0]);
+            }
+
+            return names;
         }
 
         public void Dispose()

@@ -14,10 +14,13 @@ namespace torneTec.PlatformManagement.ControlLibrary
     public class RegisterPlatformViewModel
     {
         private readonly HashSet<string> knownNames;
+        private readonly IDictionary<string, string> typeNames;
 
-        public RegisterPlatformViewModel(IEnumerable<string> platformTypes, IEnumerable<string> knownNames)
+        /// <param name="platformTypes">Each name a platform type can be given under, to the name it is offered and registered under.</param>
+        public RegisterPlatformViewModel(IDictionary<string, string> platformTypes, IEnumerable<string> knownNames)
         {
-            PlatformTypes = platformTypes.OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToList();
+            typeNames = platformTypes;
+            PlatformTypes = platformTypes.Values.Distinct().OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToList();
             this.knownNames = new HashSet<string>(knownNames, StringComparer.OrdinalIgnoreCase);
         }
 
@@ -33,7 +36,7 @@ namespace torneTec.PlatformManagement.ControlLibrary
         /// <summary>Why the platform cannot be registered as given; null when it can.</summary>
         public string Validate()
         {
-            if (string.IsNullOrEmpty(SelectedPlatformType) || !PlatformTypes.Contains(SelectedPlatformType))
+            if (string.IsNullOrEmpty(SelectedPlatformType) || !typeNames.ContainsKey(SelectedPlatformType))
             {
                 return "Select a platform type.";
             }
@@ -66,7 +69,7 @@ namespace torneTec.PlatformManagement.ControlLibrary
             {
                 Name = name,
                 DisplayName = name,
-                PlatformType = SelectedPlatformType,
+                PlatformType = typeNames[SelectedPlatformType],
                 Active = true,
                 ConnectionType = string.IsNullOrEmpty(IPAddress) ? PfmInterfaceConnectionType.Hardware : PfmInterfaceConnectionType.Eth,
                 IPAddress = IPAddress ?? string.Empty,

@@ -10,8 +10,7 @@ namespace torneTec.Common.MessageHandler.MessageWrapper
     public interface IContext : IDisposable
     {
         /// <summary>
-        /// The context's own message once submitted; for a lazy context null until a message has
-        /// been submitted in it.
+        /// The context's own message once submitted: null until a message has been submitted in it.
         /// </summary>
         IMessage ContextMessage { get; }
     }
@@ -52,7 +51,8 @@ namespace torneTec.Common.MessageHandler.MessageWrapper
             int mainModuleNumber, int messageCode, string moduleName);
 
         /// <summary>
-        /// Submits <paramref name="contextMessage"/> and opens a context under it.
+        /// Opens a context under <paramref name="contextMessage"/>, which is submitted only when a
+        /// first message is submitted in it, so a context that received no message writes nothing.
         /// </summary>
         IContext CreateContext(BaseMessage contextMessage);
 

@@ -8,7 +8,8 @@ namespace torneTec.Common.MessageHandler.MessageWrapper
 {
     /// <summary>
     /// The message wrapper of one module (see <see cref="IMessageWrapper"/>). Contexts nest: each
-    /// open context is the parent of what is submitted until it closes.
+    /// open context is the parent of what is submitted until it closes; a context's own message is
+    /// submitted with the first message submitted in it.
     /// </summary>
     public partial class MessageWrapper : IMessageWrapper
     {
@@ -58,7 +59,6 @@ namespace torneTec.Common.MessageHandler.MessageWrapper
         public IContext CreateContext(BaseMessage contextMessage)
         {
             var context = new Context(this, contextMessage, null, null);
-            context.SubmitOwnMessage();
             contexts.Add(context);
             return context;
         }

@@ -35,22 +35,21 @@ namespace torneTec.PlatformManagement.Foundation.Utils
             this.parentWindow = parentWindow;
         }
 
-        /// <summary>Submits <paramref name="contextMessage"/> and opens a context under it.</summary>
+        /// <summary>Opens a context under <paramref name="contextMessage"/>, submitted with the first message submitted in it.</summary>
         public IContext CreateContext(BaseMessage contextMessage)
         {
             return CreateContext(contextMessage, false, null);
         }
 
         /// <summary>
-        /// Submits <paramref name="contextMessage"/> and opens a context under it; when it closes,
-        /// <paramref name="showMessageBrowser"/> is asked with <paramref name="useReportMode"/> (it has
-        /// no message browser to show the messages in).
+        /// Opens a context under <paramref name="contextMessage"/>, which is submitted only with the
+        /// first message submitted in it (a context that received no message writes nothing); when
+        /// it closes, <paramref name="showMessageBrowser"/> is asked with <paramref name="useReportMode"/>
+        /// (it has no message browser to show the messages in).
         /// </summary>
         public IContext CreateContext(BaseMessage contextMessage, bool useReportMode, Func<bool, IContext, bool> showMessageBrowser)
         {
-            var context = Open(contextMessage, useReportMode, showMessageBrowser, null);
-            context.SubmitOwnMessage();
-            return context;
+            return Open(contextMessage, useReportMode, showMessageBrowser, null);
         }
 
         /// <summary>
@@ -111,7 +110,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
 
         public IMessage ContextMessage { get; private set; }
 
-        /// <summary>Whether the context's message has been submitted (for a lazy context: a message was submitted in it).</summary>
+        /// <summary>Whether the context's message has been submitted (a message was submitted in it).</summary>
         public bool IsSubmitted
         {
             get { return ContextMessage != null; }

@@ -9,9 +9,10 @@ namespace torneTec.PlatformManagement.Foundation.Utils
 {
     /// <summary>
     /// Runs one platform management transaction with the feature manager: requested (refused when
-    /// a running transaction conflicts with it), started, then finished or canceled. A transaction
-    /// still open when the helper is disposed is canceled. Unless silent, a refused request is
-    /// reported to the user.
+    /// a running transaction conflicts with it), started, then finished or canceled. Each state
+    /// change is announced through the feature manager's transaction control, whose listeners may
+    /// refuse it. A transaction still open when the helper is disposed is canceled. Unless silent,
+    /// a request refused for a conflict is reported to the user.
     /// </summary>
     public sealed class TransactionHelperAdvanced : IDisposable
     {
@@ -22,6 +23,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
         };
 
         private readonly ITransactionState transactionState;
+        private readonly ITransactionControl transactionControl;
         private readonly IMessageWrapper messageWrapper;
         private readonly bool silent;
         private readonly Transaction transaction;
@@ -30,6 +32,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
         public TransactionHelperAdvanced(ITransactionState transactionState, TransactionType type, IMessageWrapper messageWrapper, bool silent)
         {
             this.transactionState = transactionState;
+            transactionControl = transactionState as ITransactionControl;
             this.messageWrapper = messageWrapper;
             this.silent = silent;
             transaction = new Transaction(type) { Description = TransactionHelper.GetTransactionDescription(type) };
@@ -41,7 +44,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
         /// <summary>
         /// Requests the transaction for the platforms: refused when the feature manager has no
         /// transaction register or a running transaction conflicts (one of both concerns the whole
-        /// platform management, or both touch a common platform).
+        /// platform management, or both touch a common platform), or when a listener refuses it.
         /// </summary>
         public bool RequestTransaction(IEnumerable<string> affectedPlatforms)
         {
@@ -65,6 +68,13 @@ namespace torneTec.PlatformManagement.Foundation.Utils
 
             transaction.State = TransactionState.Preparing;
             id = register.AddTransaction(transaction);
+            if (!ChangeState(TransactionState.Requested))
+            {
+                register.RemoveTransaction(id);
+                id = Guid.Empty;
+                return false;
+            }
+
             return true;
         }
 
@@ -88,8 +98,7 @@ namespace torneTec.PlatformManagement.Foundation.Utils
 
             SetAffected(affectedPlatforms);
             SetDescription(description);
-            transaction.State = TransactionState.Active;
-            return true;
+            return ChangeState(TransactionState.Started);
         }
 
         public bool FinishTransaction()
@@ -134,9 +143,27 @@ namespace torneTec.PlatformManagement.Foundation.Utils
 
             SetAffected(affectedPlatforms);
             SetDescription(description);
-            transaction.State = state;
+            if (!ChangeState(state))
+            {
+                return false;
+            }
+
             ((ITransactionRegister)transactionState).RemoveTransaction(id);
             id = Guid.Empty;
+            return true;
+        }
+
+        /// <summary>Moves the transaction to the state and announces it; false (and the state kept) when a listener refuses it.</summary>
+        private bool ChangeState(TransactionState newState)
+        {
+            TransactionState oldState = transaction.State;
+            transaction.State = newState;
+            if (transactionControl != null && !transactionControl.ChangeTransactionState(id, newState))
+            {
+                transaction.State = oldState;
+                return false;
+            }
+
             return true;
         }
 

@@ -53,6 +53,7 @@ namespace torneTec.Tests.P002
 
             Assert.Equal("Hardware,OfflineSimulation", string.Join(",", ((Platform)host.PlatformObjectManager.GetPlatformObject("MicroAutoBox")).SearchedConnections));
             Assert.Equal("Hardware,OfflineSimulation", refreshed);
+            Assert.Equal(new[] { "Refresh: Preparing", "Refresh: Preparing -> Requested", "Refresh: Requested -> Started", "Refresh: Started -> Finished" }, host.TransactionLog);
             Assert.Empty(host.Transactions);
         }
 
@@ -75,10 +76,12 @@ namespace torneTec.Tests.P002
         {
             var host = Host("refresh.xml", "platforms.xml");
             host.GlobalStates.SetGlobalState(GlobalState.Measurement, (int)PlatformManagement.Automation.MeasurementState.OnlineMeasRun);
-            var id = host.AddTransaction(new Transaction(TransactionType.Refresh) { State = TransactionState.Preparing });
 
-            Assert.False(host.ChangeTransactionState(id, TransactionState.Requested));
-            Assert.Contains("Refresh: Requested refused", host.TransactionLog);
+            host.CommandManager.Execute(41031);
+
+            Assert.Empty(((Platform)host.PlatformObjectManager.GetPlatformObject("MicroAutoBox")).SearchedConnections);
+            Assert.Equal(new[] { "Refresh: Preparing", "Refresh: Requested refused" }, host.TransactionLog);
+            Assert.Empty(host.Transactions);
         }
 
         [Fact]

@@ -55,6 +55,15 @@ namespace torneTec.Tests.P002
         }
 
         [Fact]
+        public void Register_takes_a_type_under_any_of_its_names_and_records_the_name_the_files_use()
+        {
+            var host = Host();
+            Part002.Register(host, "Rig7", "SCALEXIO", "");
+            Part002.Register(host, "Rig8", "Scalexio", "");
+            Assert.Equal(new[] { "Rig7 SCALEXIO active", "Rig8 SCALEXIO active" }, Part002.RecentHardware(host).OrderBy(x => x));
+        }
+
+        [Fact]
         public void Register_refuses_a_name_already_registered()
         {
             var host = Host("Rig7");
