@@ -24,8 +24,7 @@ namespace torneTec.Tests.P048
             Assert.True(CutCopyPasteHelper.CopyAndPaste(sensors.Id, root, paste));
 
             var copies = root.ChildLibraryFolders.Skip(1).ToList();
-            Assert.Equal(2, copies.Select(f => f.Name).Distinct().Count());
-            Assert.All(copies, f => Assert.EndsWith("Sensors", f.Name));
+            Assert.Equal(new[] { "Copy of Sensors", "Copy (2) of Sensors" }, copies.Select(f => f.Name));
             Assert.All(copies, f => Assert.Equal("SpeedSensor", f.AtomicSoftwareComponentTypes.Single().Name));
             Assert.NotSame(sensors.AtomicSoftwareComponentTypes.Single(), copies[0].AtomicSoftwareComponentTypes.Single());
         }

@@ -1,0 +1,28 @@
+using System.Drawing;
+using System.Linq;
+using torneTec.SystemDesk.Entities.Diagrams;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using Xunit;
+
+namespace torneTec.Tests.P048
+{
+    [Collection("Pool component")]
+    public class DiagramTests
+    {
+        [Fact]
+        public void CompositionDiagramsGetDefaultNamesAndTheFirstIsTheDefaultOneWithTheNotice()
+        {
+            var composition = new CompositionType("Body", null as LibraryFolder);
+            GraphicalCompositionTypeDiagram first = composition.CompositionDiagrams.AddNewCompositionDiagram();
+            composition.CompositionDiagrams.AddNewCompositionDiagram();
+
+            GraphicalDiagramNotice notice = first.AddNewDiagramNotice(new PointF(10, 20));
+
+            Assert.Equal(new[] { "Software Composition", "Software Composition1" }, composition.CompositionDiagrams.Select(d => d.Name));
+            Assert.Same(first, composition.CompositionDiagrams.DefaultDiagram);
+            Assert.Same(notice, first.DiagramNotice);
+            Assert.Equal(new PointF(10, 20), notice.Position);
+        }
+    }
+}
