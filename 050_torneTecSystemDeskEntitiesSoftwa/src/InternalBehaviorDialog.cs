@@ -1010,7 +1010,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     break;
                 case SelectRteEventTypeDialog.EventTypes.ModeSwitch:
                     //these properties must be set later, they are not nullable but at least one should be filled
-                    createdEventBase = new ModeSwitchEvent(null, null, internalBehaviour);
+                    createdEventBase = new ModeSwitchEvent((ModeDeclaration)null, internalBehaviour);
                     break;
                 case SelectRteEventTypeDialog.EventTypes.ModeSwitchedAckEvent:
                     //Modegroup accessdetails must be set later, necessary but not nullable

@@ -61,6 +61,17 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J3_ModeSwitchEventIsCreatedUnderItsDefaultName()
+        {
+            InternalBehaviourEntity behaviour = new AtomicSoftwareComponentType("SpeedSensor", library).InternalBehaviours.AddNewInternalBehaviour();
+
+            RteEvent rteEvent = Part050.CreateEvent(manager, behaviour, "ModeSwitch");
+
+            Assert.IsType<ModeSwitchEvent>(rteEvent);
+            Assert.Equal("MoSwE1", rteEvent.Name);
+        }
+
+        [Fact]
         public void J4_UnitDialogPreviewShowsTheFractionWithoutFactorAndOffset()
         {
             Unit unit = library.AddNewUnit();
