@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using torneTec.Examples;
+using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
@@ -102,6 +103,20 @@ namespace torneTec.Tests.P051
 
             Assert.False(this.Plugin(project).Export(group));
             Assert.False(File.Exists(this.file));
+        }
+
+        [Fact]
+        public void FileInAMissingFolderIsReportedAndFailsTheExport()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("UInt8Type", "Types", out project);
+            AutosarExportPlugin plugin = this.Plugin(project);
+            plugin.FileName = Path.Combine(Path.GetTempPath(), "p051_" + Guid.NewGuid().ToString("N"), "out.arxml");
+            plugin.RootMessage = MessageForwarder.Submit(new RawMessage());
+
+            Assert.False(plugin.Export(type));
+
+            Assert.Equal(1011, Assert.Single(plugin.RootMessage.Children).Data.MessageCode.Code);
         }
     }
 }

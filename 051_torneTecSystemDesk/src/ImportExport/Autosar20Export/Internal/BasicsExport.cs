@@ -116,8 +116,16 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                     // whole group, so later entities reuse what earlier ones wrote.
                     StartExportConversion(entity);
                 }
-                // save to expected file
-                xmlDocument.Save(fileName);
+                // save to expected file; a file that cannot be written is reported and fails the export
+                try
+                {
+                    xmlDocument.Save(fileName);
+                }
+                catch (Exception e)
+                {
+                    MessageForwarder.SubmitDisplay(new FileWriteErrorMessage(e.Message), parent.RootMessage);
+                    return false;
+                }
             }
             catch (Exception)
             {
