@@ -200,8 +200,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 throw new NameCollisionException(((NamedEntity) (result.Entity as ModuleConfiguration)).Name);
             }
 
-            // The node is attached and enabled only after registration has succeeded.
-            node.AddChild(result);
+            // CreateModuleConfiguration has attached the node; it is enabled only after registration has succeeded.
             this.parent.ConversionContext.EnableResultNode(result);
             return true;
         }

@@ -96,6 +96,7 @@ namespace torneTec.Tests.P053
             ArResultNode package = Import2(Module("Dio", "/AUTOSAR/Dio",
                 Container("DioGeneral", "/AUTOSAR/Dio/DioGeneral", Value("INTEGER-VALUE", "/AUTOSAR/Dio/DioGeneral/DioIndex", "3"))));
 
+            Assert.Single(package.Children, n => n.Name == "Dio");
             EcuConfiguration configuration = (EcuConfiguration)package.Children.Single(n => n.Name == "EcuConfig1").Entity;
             ModuleConfiguration module = configuration.Modules.Single();
             Assert.Equal("Dio", module.Name);
