@@ -13,14 +13,23 @@ namespace torneTec.Examples
 {
     /// <summary>
     /// Does the simulator host's part for 059: points the target simulation modules at the
-    /// installation given, starts the system builder through the ComponentContainer (with the build
-    /// tool chain stand-ins and 057's persistence manager), creates a simulation system builder for
+    /// installation given (installing the symbol table parser library built beside this program into
+    /// it, as the installer would), starts the system builder through the ComponentContainer (with the
+    /// build tool chain components and 057's persistence manager), creates a simulation system builder for
     /// the .osa file, adds one VPU builder per VPU file (a VPU description or a C source) with an
-    /// operating system make package and its own build folder beside the .osa, builds synchronously and prints the result and the saved system.
+    /// operating system make package and its own build folder beside the .osa, builds synchronously and
+    /// prints the result, the symbols of each module and the saved system.
     /// usage: 059 &lt;target modules folder&gt; &lt;system.osa to write&gt; &lt;VPU file&gt;...
     /// </summary>
     public static class Part059
     {
+        /// <summary>The component assemblies of the system builder and its build tool chain.</summary>
+        public static readonly Type[] Components =
+        {
+            typeof(SystemBuilderComponent), typeof(BuildManagerComponent), typeof(BuildDataImporterComponent),
+            typeof(CodeGenerationControllerComponent), typeof(VariableDescriptionHandlerComponent),
+        };
+
         public static int Run(string[] args)
         {
             if (args.Length < 3)
@@ -40,11 +49,14 @@ namespace torneTec.Examples
                 return string.Empty;
             };
             SimulatorCore.TsmRoot = Path.GetFullPath(args[0]);
+            string parserLibrary = Path.Combine(SimulatorCore.TsmRoot, "ParserEngine", "bin", "SymbolTableParser.dll");
+            Directory.CreateDirectory(Path.GetDirectoryName(parserLibrary));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSymbolTableParser.so"), parserLibrary, true);
             ((TargetSimulationConfigurations)TargetSimulationConfigurations.Default).CompilerInstallationConfigurationFile =
                 Path.Combine(SimulatorCore.TsmRoot, "TargetProcessors.xml");
 
             // The host loads the component assemblies before the container scans the domain.
-            GC.KeepAlive(new[] { typeof(SystemBuilderComponent), typeof(VeosBuildToolChainStandIn.BuildManagerStandInComponent) });
+            GC.KeepAlive(Components);
             Part057.UseOwnSigningKey();
             var systemBuilder = ComponentContainer.Default.InitiateLifeCycleForComponent<ISystemBuilder>(null, true);
             Console.WriteLine("installed TSMs: " + string.Join(", ", systemBuilder.AvailableTsmList.Select(tsm => tsm.TsmString)));
@@ -75,6 +87,10 @@ namespace torneTec.Examples
             foreach (var vpuResult in result.BuiltVpus)
             {
                 Console.WriteLine($"  module {vpuResult.ModuleFile}, symbols {vpuResult.SymbolTableFile}, variables {vpuResult.GeneratedVariableDescriptionFile}");
+                foreach (string variable in File.ReadLines(vpuResult.GeneratedVariableDescriptionFile).Skip(1))
+                {
+                    Console.WriteLine("    " + variable);
+                }
             }
 
             var persistence = ComponentContainer.Default.GetProvidedComponentPart<IPersistenceManager>(true);

@@ -16,6 +16,34 @@ namespace torneTec.Veos.Common.Libraries.BuilderCore.IO
     }
 
     /// <summary>
+    /// A code file given by its full path; its kind follows its extension.
+    /// </summary>
+    public class CodeFileDescriptor : FileDescriptorBase, ICodeFileDescriptor
+    {
+        public CodeFileDescriptor(string fullPath)
+            : base(System.IO.Path.GetFileName(fullPath), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fullPath)))
+        {
+        }
+
+        public CodeFileFormat FileFormat
+        {
+            get
+            {
+                switch (System.IO.Path.GetExtension(Name).ToLowerInvariant())
+                {
+                    case ".h":
+                        return CodeFileFormat.Header;
+                    case ".s":
+                    case ".asm":
+                        return CodeFileFormat.Assembler;
+                    default:
+                        return CodeFileFormat.C;
+                }
+            }
+        }
+    }
+
+    /// <summary>
     /// A variable description file; made from a name and directory it gets the extension of its kind,
     /// made from a full path the kind is read from the extension.
     /// </summary>

@@ -40,7 +40,7 @@ namespace torneTec.Tests.P059
             // The TSMs may have been read before the compiler installation was known: they are read again with it.
             typeof(TargetSimulationConfigurations).GetField("configurationEntries", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(reader, null);
 
-            GC.KeepAlive(new[] { typeof(SystemBuilderComponent), typeof(VeosBuildToolChainStandIn.BuildManagerStandInComponent) });
+            GC.KeepAlive(Part059.Components);
             Part057.UseOwnSigningKey();
             Builder = ComponentContainer.Default.InitiateLifeCycleForComponent<ISystemBuilder>(null, true);
             Persistence = ComponentContainer.Default.GetProvidedComponentPart<IPersistenceManager>(true);

@@ -18,7 +18,7 @@ namespace torneTec.Tests.P064
             System.GC.KeepAlive(typeof(torneTec.Veos.Common.Components.MessageBrowserPanel.MessageBrowserPanelComponent));
             System.GC.KeepAlive(typeof(torneTec.Veos.Common.Components.SimulatorKernel.Messages.RestrictAccessFailed));
             System.GC.KeepAlive(typeof(VeosSimulatorStandIn.BackplaneStandInComponent));
-            System.GC.KeepAlive(new[] { typeof(torneTec.Veos.Common.Components.SystemBuilderComponent), typeof(VeosBuildToolChainStandIn.BuildManagerStandInComponent) });
+            System.GC.KeepAlive(torneTec.Examples.Part059.Components);
         }
     }
 }

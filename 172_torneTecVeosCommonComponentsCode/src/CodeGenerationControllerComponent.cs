@@ -1,13 +1,12 @@
-// Stands in for the VEOS code generation controller and its code generators: a code arranger holds
-// the VPU's module configurations and generates the simulation frame code (one C file calling the
-// configured modules), and the frame job records in the VPU topology the services the frame provides.
+// The code generation controller and its frame code generator: a code arranger holds the VPU's
+// module configurations and generates the simulation frame code (one C file calling the configured
+// modules), and the frame job records in the VPU topology the services the frame provides.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using torneTec.CmnEcuConfigBaseServices;
-using torneTec.Veos.Common.Components;
 using torneTec.Veos.Common.Components.CodeGenerationController;
 using torneTec.Veos.Common.Components.CodeGenerationController.Enumerations;
 using torneTec.Veos.Common.Libraries.BuilderCore.CodeGeneration;
@@ -19,10 +18,10 @@ using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 using torneTec.Veos.Common.Libraries.VeosCore.ComponentFoundation;
 using ITargetPlatform = torneTec.Veos.Common.Libraries.BuilderTypes.CodeGeneration.ITargetPlatform;
 
-namespace VeosBuildToolChainStandIn
+namespace torneTec.Veos.Common.Components
 {
     [MultiPortProvider(typeof(ICodeGenerationController))]
-    public class CodeGenerationControllerStandInComponent : ComponentBase
+    public class CodeGenerationControllerComponent : ComponentBase
     {
         protected override void ConnectRequiredInternal()
         {
@@ -30,11 +29,14 @@ namespace VeosBuildToolChainStandIn
 
         protected override void CreateParts()
         {
-            this.CreateIncludedComponentPart<CodeGenerationControllerStandIn>();
+            this.CreateIncludedComponentPart<CodeGenerationController.Internal.CodeGenerationControllerPart>();
         }
     }
+}
 
-    public class CodeGenerationControllerStandIn : ICodeGenerationController
+namespace torneTec.Veos.Common.Components.CodeGenerationController.Internal
+{
+    internal class CodeGenerationControllerPart : ICodeGenerationController
     {
         private readonly List<CodeArranger> arrangers = new List<CodeArranger>();
 
@@ -90,7 +92,7 @@ namespace VeosBuildToolChainStandIn
                 File.WriteAllText(file, frame.ToString());
 
                 var result = new FrameResult(new CodeFileCollection(platform), file);
-                result.CodeFiles.Add(new CodeFile(file));
+                result.CodeFiles.Add(new CodeFileDescriptor(file));
                 return new[] { result };
             }
         }

@@ -1,24 +1,24 @@
-// Stands in for the VEOS variable description handler: writes the CSV variable description of a
-// built VPU from its template's header, the symbols of the build's map file and the variables handed
-// in, with the custom sections other components add.
+// The variable description handler: writes the CSV variable description of a built VPU from its
+// template's header, the symbols and addresses of the build's symbol table (the symbol table parser's
+// XML) and the variables handed in, with the custom sections other components add.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using torneTec.Veos.Common.Components;
 using torneTec.Veos.Common.Components.VariableDescriptionHandler;
 using torneTec.Veos.Common.Libraries.BuilderCore.VariableDescription;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build;
 using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
+using torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser;
 using torneTec.Veos.Common.Libraries.VeosCore.ComponentFoundation;
 using ITargetPlatform = torneTec.Veos.Common.Libraries.BuilderTypes.CodeGeneration.ITargetPlatform;
 
-namespace VeosBuildToolChainStandIn
+namespace torneTec.Veos.Common.Components
 {
     [MultiPortProvider(typeof(IVariableDescriptionHandler))]
-    public class VariableDescriptionHandlerStandInComponent : ComponentBase
+    public class VariableDescriptionHandlerComponent : ComponentBase
     {
         protected override void ConnectRequiredInternal()
         {
@@ -26,11 +26,14 @@ namespace VeosBuildToolChainStandIn
 
         protected override void CreateParts()
         {
-            this.CreateIncludedComponentPart<VariableDescriptionHandlerStandIn>();
+            this.CreateIncludedComponentPart<VariableDescriptionHandler.Internal.VariableDescriptionHandlerPart>();
         }
     }
+}
 
-    public class VariableDescriptionHandlerStandIn : IVariableDescriptionHandler
+namespace torneTec.Veos.Common.Components.VariableDescriptionHandler.Internal
+{
+    internal class VariableDescriptionHandlerPart : IVariableDescriptionHandler
     {
         public IVariableDescriptionWriter CreateVariableDescriptionWriter(IVariableDescriptionFileDescriptor template, ITargetPlatform targetPlatform)
         {
@@ -65,12 +68,12 @@ namespace VeosBuildToolChainStandIn
                 text.Append(Section(CustomVariableSection.Header));
 
                 var written = new HashSet<string>();
-                if (BuildResult?.MapFile != null && BuildResult.MapFile.Exists)
+                var symbolTable = BuildResult?.SymbolTableFile;
+                if (symbolTable != null && symbolTable.Exists && string.Equals(System.IO.Path.GetExtension(symbolTable.Name), ".xml", StringComparison.OrdinalIgnoreCase))
                 {
-                    foreach (var fields in File.ReadAllLines(BuildResult.MapFile.FullPath).Select(line => line.Split(' ')).Where(f => f.Length >= 4))
+                    foreach (var symbol in TlParserWrapper.CreateLookupTable(symbolTable.FullPath).Where(symbol => written.Add(symbol.Key)))
                     {
-                        text.AppendLine(string.Join(";", fields.Take(4)));
-                        written.Add(fields[0]);
+                        text.AppendLine(string.Format("{0};0x{1:X8};;", symbol.Key, symbol.Value));
                     }
                 }
 

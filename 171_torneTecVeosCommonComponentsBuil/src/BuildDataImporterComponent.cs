@@ -1,13 +1,12 @@
-// Stands in for the VEOS build data importer: reads the build data of a VPU from a small VPU
-// description (XML: name, id, platform, application/frame files, module configurations, variable
-// descriptions, custom files) or from a single C source file, together with the make packages,
-// module configurations and files added as further import steps.
+// The build data importer: reads the build data of a VPU from a small VPU description (XML: name,
+// id, platform, application/frame files, module configurations, variable descriptions, custom files)
+// or from a single C source file, together with the make packages, module configurations and files
+// added as further import steps.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using torneTec.Veos.Common.Components;
 using torneTec.Veos.Common.Components.BuildDataImporter;
 using torneTec.Veos.Common.Libraries.BuilderCore.CodeGeneration;
 using torneTec.Veos.Common.Libraries.BuilderCore.IO;
@@ -17,10 +16,10 @@ using torneTec.Veos.Common.Libraries.BuilderTypes.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.VariableDescription;
 using torneTec.Veos.Common.Libraries.VeosCore.ComponentFoundation;
 
-namespace VeosBuildToolChainStandIn
+namespace torneTec.Veos.Common.Components
 {
     [MultiPortProvider(typeof(IBuildDataImporter))]
-    public class BuildDataImporterStandInComponent : ComponentBase
+    public class BuildDataImporterComponent : ComponentBase
     {
         protected override void ConnectRequiredInternal()
         {
@@ -28,40 +27,18 @@ namespace VeosBuildToolChainStandIn
 
         protected override void CreateParts()
         {
-            this.CreateIncludedComponentPart<BuildDataImporterStandIn>();
+            this.CreateIncludedComponentPart<BuildDataImporter.Internal.BuildDataImporterPart>();
         }
     }
+}
 
-    public class BuildDataImporterStandIn : IBuildDataImporter
+namespace torneTec.Veos.Common.Components.BuildDataImporter.Internal
+{
+    internal class BuildDataImporterPart : IBuildDataImporter
     {
         public IImportOrder CreateImportOrder(string extractionDirectory)
         {
             return new ImportOrder(extractionDirectory);
-        }
-    }
-
-    /// <summary>A code file; its kind follows its extension.</summary>
-    public sealed class CodeFile : FileDescriptorBase, ICodeFileDescriptor
-    {
-        public CodeFile(string fullPath) : base(System.IO.Path.GetFileName(fullPath), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fullPath)))
-        {
-        }
-
-        public CodeFileFormat FileFormat
-        {
-            get
-            {
-                switch (System.IO.Path.GetExtension(Name).ToLowerInvariant())
-                {
-                    case ".h":
-                        return CodeFileFormat.Header;
-                    case ".s":
-                    case ".asm":
-                        return CodeFileFormat.Assembler;
-                    default:
-                        return CodeFileFormat.C;
-                }
-            }
         }
     }
 
@@ -137,7 +114,7 @@ namespace VeosBuildToolChainStandIn
                 else
                 {
                     result.Name = result.Name ?? Path.GetFileNameWithoutExtension(file).Split('.')[0];
-                    result.ApplicationFiles.Add(new CodeFile(file));
+                    result.ApplicationFiles.Add(new CodeFileDescriptor(file));
                 }
             }
 
@@ -203,10 +180,10 @@ namespace VeosBuildToolChainStandIn
                 switch (element.Name)
                 {
                     case "ApplicationFile":
-                        result.ApplicationFiles.Add(new CodeFile(path(element.InnerText)));
+                        result.ApplicationFiles.Add(new CodeFileDescriptor(path(element.InnerText)));
                         break;
                     case "FrameFile":
-                        result.FrameFiles.Add(new CodeFile(path(element.InnerText)));
+                        result.FrameFiles.Add(new CodeFileDescriptor(path(element.InnerText)));
                         break;
                     case "ModuleConfiguration":
                         result.Modules.Add(new ModuleConfigurationFile(path(element.InnerText)));
