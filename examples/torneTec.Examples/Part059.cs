@@ -50,8 +50,11 @@ namespace torneTec.Examples
             };
             SimulatorCore.TsmRoot = Path.GetFullPath(args[0]);
             string parserLibrary = Path.Combine(SimulatorCore.TsmRoot, "ParserEngine", "bin", "SymbolTableParser.dll");
-            Directory.CreateDirectory(Path.GetDirectoryName(parserLibrary));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSymbolTableParser.so"), parserLibrary, true);
+            if (!File.Exists(parserLibrary))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(parserLibrary));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSymbolTableParser.so"), parserLibrary);
+            }
             ((TargetSimulationConfigurations)TargetSimulationConfigurations.Default).CompilerInstallationConfigurationFile =
                 Path.Combine(SimulatorCore.TsmRoot, "TargetProcessors.xml");
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,18 +12,20 @@ using torneTec.Veos.Common.Components.BuildManager;
 using torneTec.Veos.Common.Components.PersistenceManager;
 using torneTec.Veos.Common.Components.SystemBuilder;
 using torneTec.Veos.Common.Components.SystemBuilder.Exceptions;
+using torneTec.Veos.Common.Libraries.BuilderCore.IO;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build.LifeCycle;
 using torneTec.Veos.Common.Libraries.BuilderTypes.Build.OperatingSystem;
 using torneTec.Veos.Common.Libraries.VeosCore;
 using torneTec.Veos.Common.Libraries.VeosCore.ComponentFoundation;
 using torneTec.Veos.Common.Libraries.VeosObjectModel;
+using torneTec.Veos.Common.Libraries.VeosTypes;
 using Xunit;
 
 namespace torneTec.Tests.P059
 {
     /// <summary>
     /// The system builder as the simulator host starts it, with the gcc 9.0 compiler installed for
-    /// the HostPC target simulation module of the test process.
+    /// the HostPC target simulation module of the test process and the symbol table parser engine.
     /// </summary>
     public class SystemBuilderFixture
     {
@@ -40,6 +44,7 @@ namespace torneTec.Tests.P059
             // The TSMs may have been read before the compiler installation was known: they are read again with it.
             typeof(TargetSimulationConfigurations).GetField("configurationEntries", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(reader, null);
 
+            Part061.InstallParserEngine(root, new Part061.HostGccTsm());
             GC.KeepAlive(Part059.Components);
             Part057.UseOwnSigningKey();
             Builder = ComponentContainer.Default.InitiateLifeCycleForComponent<ISystemBuilder>(null, true);
@@ -75,6 +80,21 @@ namespace torneTec.Tests.P059
         private static readonly Lazy<SystemBuilderFixture> Shared = new Lazy<SystemBuilderFixture>(() => new SystemBuilderFixture());
 
         private readonly SystemBuilderFixture fixture = Shared.Value;
+
+        /// <summary>The HostPC target simulation module with a compiler the machine lacks.</summary>
+        private sealed class AbsentCompilerTsm : Part061.HostGccTsm, torneTec.Veos.Common.Libraries.VeosCore.ITsmConfiguration
+        {
+            public new string Compiler => "gcc-absent";
+        }
+
+        /// <summary>The address nm gives for a symbol of a linked module.</summary>
+        private static ulong NmAddress(string module, string symbol)
+        {
+            var nm = Process.Start(new ProcessStartInfo("nm", "\"" + module + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string line = nm.StandardOutput.ReadToEnd().Split('\n').Single(l => l.EndsWith(" " + symbol));
+            nm.WaitForExit();
+            return Convert.ToUInt64(line.Split(' ')[0], 16);
+        }
 
         private static BuildState BuildWithin(ISimulationSystemBuilder system, out ISimulationSystemBuildResult result)
         {
@@ -162,7 +182,9 @@ namespace torneTec.Tests.P059
 
             var built = result.BuiltVpus.Single();
             Assert.Equal("." + Path.DirectorySeparatorChar + "Controller.elf", built.ModuleFile);
-            Assert.Contains("setpoint;0x00001000;8;double", File.ReadAllLines(built.GeneratedVariableDescriptionFile));
+            string module = Path.Combine(Path.GetDirectoryName(description), "Controller.elf");
+            Assert.Equal(new byte[] { 0x7F, (byte)'E', (byte)'L', (byte)'F' }, File.ReadAllBytes(module).Take(4));
+            Assert.Contains($"setpoint;0x{NmAddress(module, "setpoint"):X8};;", File.ReadAllLines(built.GeneratedVariableDescriptionFile));
             using (var application = fixture.Persistence.LoadArchive(archive))
             {
                 IVpu saved = application.SimulationSystem.Vpus.Single();
@@ -218,8 +240,56 @@ namespace torneTec.Tests.P059
             var system = fixture.Builder.CreateSimulationSystemBuilder(archive);
             system.AddNewVpuBuilder(description);
 
-            Assert.Equal(BuildState.FailedButCodeSizeAvailable, BuildWithin(system, out _));
+            Assert.Equal(BuildState.Failed, BuildWithin(system, out _));
             Assert.False(File.Exists(archive));
+        }
+
+        [Fact]
+        public void ASyntaxErrorFailsTheBuildWithTheCompilersMessage()
+        {
+            string description = SystemBuilderFixture.WriteVpu("Typo", "double speed = ;\n");
+            string archive = Path.Combine(Path.GetDirectoryName(description), "Typo.osa");
+            var system = fixture.Builder.CreateSimulationSystemBuilder(archive);
+            system.AddNewVpuBuilder(description);
+            var messages = new List<string>();
+            SubmitMessageEventHandler handler = (message, type) => { messages.AddRange(message.Parameters.Select(p => p.Value?.ToString())); return string.Empty; };
+            OffSimMessageForwarder.SubmitMessageEvent += handler;
+            try
+            {
+                Assert.Equal(BuildState.Failed, BuildWithin(system, out _));
+            }
+            finally
+            {
+                OffSimMessageForwarder.SubmitMessageEvent -= handler;
+            }
+
+            Assert.Contains(messages, text => text != null && text.Contains("Typo.c:1:") && text.Contains("error:"));
+            Assert.False(File.Exists(archive));
+        }
+
+        [Fact]
+        public void ATargetWhoseCompilerTheMachineLacksFails()
+        {
+            string directory = Path.GetDirectoryName(SystemBuilderFixture.WriteVpu("Lacking", "int x;"));
+            var manager = ComponentContainer.Default.GetProvidedComponentPart<IBuildManager>(true);
+            manager.Reset();
+            ITargetBuilder target = manager.AddNewTargetBuilder();
+            target.ModuleName = "Lacking";
+            target.ModuleDir = directory;
+            target.TsmConfiguration = new AbsentCompilerTsm();
+            target.ApplicationFiles.Add(new CodeFileDescriptor(Path.Combine(directory, "Lacking.c")));
+            var done = new ManualResetEventSlim();
+            string reported = null;
+            BuildCompletedEventHandler handler = (state, message) => { reported = message; done.Set(); };
+            manager.BuildCompleted += handler;
+            manager.BuildTargets();
+
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
+            manager.BuildCompleted -= handler;
+            Assert.Equal(torneTec.Veos.Common.Components.BuildManager.BuildState.Failed, manager.State);
+            Assert.Contains("gcc-absent", reported);
+            Assert.Contains("not installed", reported);
+            Assert.False(File.Exists(Path.Combine(directory, "Lacking.elf")));
         }
 
         [Fact]
