@@ -4,6 +4,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Xml;
+using System.Xml.Serialization;
+
+using Microsoft.Win32;
 
 using torneTec.SetupGen.Helpers.Arp;
 using torneTec.SetupGen.Logging;
@@ -25,8 +30,8 @@ namespace torneTec.Examples
     /// the common files' torneTec\Setup\&lt;DvdId&gt; folder beside the saved InstallSessionData.xml, each
     /// product of the session is installed with its BootStrapper.exe (stand-in), and the application
     /// is started from there with the switches given (--uninstall, --repair, --modify, --load ...),
-    /// so its StartUp finds the maintenance session. A first installation needs the signed
-    /// DVDInfo.xml of a release, whose key isn't in the repository.
+    /// so its StartUp finds the maintenance session. With "install", runs the first installation of
+    /// a release from its media, begun behind the media's signature check (see Install).
     /// </summary>
     public static class Part037
     {
@@ -40,6 +45,11 @@ namespace torneTec.Examples
             {
                 UseWpfStandIns();
                 return RunSequence(args[1], args[2], (InstallStateEnum)Enum.Parse(typeof(InstallStateEnum), args[3], true), args.Skip(4).ToArray());
+            }
+            if (args.Length > 0 && args[0] == "install")
+            {
+                UseWpfStandIns();
+                return Install(args[1], args[2], args[3], Console.Out);
             }
             bool parsed = MsCmdLineArgs.ParseCommandLine(args, false);
             Console.WriteLine("parsed: {0}", parsed);
@@ -142,10 +152,7 @@ namespace torneTec.Examples
         /// </summary>
         public static int RunSequence(string sessionFile, string targetSystemFile, InstallStateEnum state, params string[] switches)
         {
-            Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_MainSetup", null, System.Text.Encoding.UTF8, null,
-                "${level:uppercase=true:padding=-5:fixedLength=true} ${message}");
-            Logger.Instance.SetLogLevel(Modes.Console, LoggingLevel.Warning);
-            DsTargetSystemInformations.Instance = DsEntitySerialization.DeSerializeEntity<DsTargetSystemInformations>(targetSystemFile);
+            InitApplication(targetSystemFile);
             // The list of programs that must not run during the setup ships with the application.
             File.Copy(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(sessionFile)), "ExecutableList.xml"),
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutableList.xml"), true);
@@ -189,6 +196,161 @@ namespace torneTec.Examples
                 Console.WriteLine("master setup uninstalled: {0}", session.UninstallMasterSetup());
             }
             return done ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The first run of the master setup from a release's media, which installs the product set
+        /// chosen on the selection page. The release's DVDInfo.xml must be signed with the release
+        /// key, which the repository doesn't hold, and the session reads it in InitEntitiesFirstRun
+        /// (new DsInstallSession); so the try begins behind that call: the session gets a new
+        /// session holding the release configuration as the loader yields it once the signature has
+        /// verified, and runs the rest of the first run (MasterSetupFirstRun), the selection and
+        /// the installation sequence of Install as the view model starts it. The machine is the one
+        /// the target-system file describes, without the release; the media is
+        /// &lt;root&gt;/media, a copy of <paramref name="release"/> with each product's
+        /// BootStrapper.exe (stand-in). The master setup's own copy goes to the target folder the
+        /// session names (the running program's folder is copied there).
+        /// </summary>
+        public static int Install(string release, string targetSystemFile, string productSet, TextWriter output)
+        {
+            InitApplication(targetSystemFile);
+            string media = Path.Combine(Path.GetDirectoryName(DsTargetSystemInformations.Instance.CommonProgramFilesFolderPathX86), "media");
+            LayOutMedia(release, media);
+
+            DsReleaseDvdConfig config = VerifiedConfig(Path.Combine(media, "MasterSetup", "DVDInfo.xml"));
+            // DsReleaseDvd's constructor validates the configuration after the loader.
+            List<string> errors = config.ValidateDvdConfig();
+            output.WriteLine("release {0}: configuration valid: {1}", config.DvdId, errors.Count == 0);
+            errors.ForEach(e => output.WriteLine("  error: " + e));
+            // Nothing of the release is on the machine yet.
+            var products = config.MsiSetups.Select(m => m.MainProductCode.ToString("B").ToUpper()).ToList();
+            foreach (string key in products.Concat(new[] { config.DvdId }))
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + key, false);
+            }
+            // The list of programs that must not run during the setup ships with the application.
+            File.Copy(Path.Combine(media, "MasterSetup", "ExecutableList.xml"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutableList.xml"), true);
+
+            // InitEntitiesFirstRun from the accepted configuration on.
+            MasterSetupSession session = MasterSetupSession.Instance;
+            DsBasicInformation.InitialDvdRoot = media;
+            session.InstallSession = NewInstallSession(config);
+            config.DsSelection.DsProductSetDefinitions.Sort();
+            DsBasicInformation.DvdArpNameConverted = config.DVDARPName.Replace('\n', ' ');
+            session.AllMsArpEntries = session.FindOldMasterSetupInstallations(true);
+            session.UpdateMsArpEntries = session.FindOldMasterSetupInstallations(false);
+            session.IsInitialized = session.InstallSession.DsReleaseDvd.InitializeProducts();
+            // MasterSetupFirstRun after InitEntitiesFirstRun.
+            bool ready = session.IsInitialized && session.PrepareInitialUserInput() && session.SetCompatibilityFlags()
+                && session.CheckSetupLocks() && session.CheckUpdatePossible() && session.CheckStartupDirectory();
+            session.PreSelectProductSets();
+            output.WriteLine("first run initialized: {0}", ready);
+            if (!ready)
+            {
+                return 1;
+            }
+
+            // The selection page: the chosen set to install, the others left as they are.
+            foreach (DsProductSetInstance instance in config.DsSelection.DsProductSetDefinitions
+                .Where(s => s.UniqueProductSetName == productSet).SelectMany(s => s.DsProductSetInstances))
+            {
+                instance.UiActionState = InstallationActionStateEnum.Install;
+                instance.SetSelectionState(instance, false, false);
+            }
+            session.InstallSequenceEndedBase += (s, e) => output.WriteLine("sequence ended: " + e.Value);
+            session.InstallationRebootRequired += (s, e) => output.WriteLine("reboot required");
+            session.RunPostInstall = true;
+            bool done = session.DoInstall(InstallStateEnum.Install);
+            output.WriteLine("Install: {0}", done);
+
+            foreach (DsMsiSetup setup in config.MsiSetups)
+            {
+                string instance = setup.MainProductCode.ToString("B").ToUpper();
+                string name = session.InstallSession.DsReleaseDvd.DsProductSetupsOnDvd[setup.MainProductCode].SetupInfoXml.DisplayName;
+                using (RegistryKey arp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + instance))
+                {
+                    output.WriteLine("{0} {1}: {2}", name, instance, arp == null ? "not installed" : "installed, ARP entry " + arp.GetValue("UninstallString"));
+                }
+            }
+            using (RegistryKey arp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + config.DvdId))
+            {
+                output.WriteLine("release ARP entry {0}: {1}", config.DvdId, arp == null ? "none" : arp.GetValue("DisplayName") + ", " + arp.GetValue("UninstallString"));
+            }
+            return done ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The release configuration as DsReleaseDvdConfig's loader yields it once the signature has
+        /// verified: the file read by the loader's XmlSerializer, the path length kept 12 below the
+        /// configured one, the EULAs sorted, the session-manager flag raised by a product set that
+        /// doesn't exclude it, and the product sets' instances generated (the loader's own step).
+        /// </summary>
+        public static DsReleaseDvdConfig VerifiedConfig(string file)
+        {
+            DsReleaseDvdConfig config;
+            using (FileStream stream = File.OpenRead(file))
+            {
+                config = (DsReleaseDvdConfig)new XmlSerializer(typeof(DsReleaseDvdConfig), "http://torneTec.SetupGen.MasterSetup.Entities").Deserialize(stream);
+            }
+            config.MaxPathLength = (int.Parse(config.MaxPathLength) - 12).ToString();
+            config.DsEulaConfigurations.Sort();
+            config.SessionManagerIncluded |= config.DsSelection.DsProductSetDefinitions.Any(s => s.SessionManagerIncluded != false);
+            typeof(DsReleaseDvdConfig).GetMethod("GenerateInstances", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, null);
+            return config;
+        }
+
+        /// <summary>
+        /// A new install session (as DsInstallSession's constructor starts it) on the release
+        /// configuration given, read as the sessions are read, through their data contract.
+        /// </summary>
+        public static DsInstallSession NewInstallSession(DsReleaseDvdConfig config)
+        {
+            string xml = "<DsInstallSession xmlns=\"http://torneTec.SetupGen.MasterSetup.Entities\"><ExecutionTime>"
+                + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + "</ExecutionTime><InstallSessionFinalLogDir/><DsBootStrapperSessions/>"
+                + "<DsReleaseDvd><DsProductSetupsOnDvd/></DsReleaseDvd><DsUserInputProducts/><DsMasterSetupInput><DsUserInputGlobal/></DsMasterSetupInput>"
+                + "<MasterSetupDvdFolderName>MasterSetup</MasterSetupDvdFolderName></DsInstallSession>";
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+            {
+                var session = (DsInstallSession)new DataContractSerializer(typeof(DsInstallSession)).ReadObject(reader);
+                session.DsReleaseDvd.DsReleaseDvDConfig = config;
+                session.DsMasterSetupInput.DvdId = config.DvdId;
+                return session;
+            }
+        }
+
+        /// <summary>The release's files, with each product's bootstrapper (stand-in) beside them.</summary>
+        private static void LayOutMedia(string release, string media)
+        {
+            if (Directory.Exists(media))
+            {
+                Directory.Delete(media, true);
+            }
+            string source = Path.GetFullPath(release);
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(media, file.Substring(source.Length).TrimStart(Path.DirectorySeparatorChar));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            // The session reads the media with Bootstrapper\Bootstrapper.exe and runs
+            // BootStrapper\BootStrapper.exe, one file on Windows; Mono's file names keep their case.
+            foreach (string product in Directory.GetDirectories(Path.Combine(media, "Products", "Common")))
+            {
+                foreach (string name in new[] { "Bootstrapper", "BootStrapper" })
+                {
+                    Directory.CreateDirectory(Path.Combine(product, name));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Bootstrapper.exe"), Path.Combine(product, name, name + ".exe"));
+                }
+            }
+        }
+
+        /// <summary>The application's logger (warnings and errors on the console) and the machine's folders.</summary>
+        private static void InitApplication(string targetSystemFile)
+        {
+            Logger.Instance.InitWithLayout(Modes.Console, null, "torneTec_MainSetup", null, System.Text.Encoding.UTF8, null,
+                "${level:uppercase=true:padding=-5:fixedLength=true} ${message}");
+            Logger.Instance.SetLogLevel(Modes.Console, LoggingLevel.Warning);
+            DsTargetSystemInformations.Instance = DsEntitySerialization.DeSerializeEntity<DsTargetSystemInformations>(targetSystemFile);
         }
 
         private static readonly HashSet<string> wpfStandIns = new HashSet<string>();

@@ -8,13 +8,17 @@
 // --verbose. It answers the master setup's start handshake and reports its progress on the pipes when
 // it can open them, keeps the product's Add/Remove-Programs entry (HKLM ...\Uninstall\{instance}):
 // written on install/modify/repair, removed on uninstall, and appends the run to Bootstrapper.log
-// beside itself. It returns 0, 1603 when a search path is missing, or 87 for an invalid command line.
+// beside itself. An install, modify or repair of a package whose MSI sets REBOOT=Force records the
+// reboot it needs, as the product bootstrappers do (HKLM SOFTWARE\torneTec\Tools\Install, value
+// RebootRequired = the time the system started). It returns 0, 1603 when a search path is missing, or
+// 87 for an invalid command line.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Microsoft.Win32;
 
 namespace BootstrapperStandIn
@@ -77,9 +81,9 @@ namespace BootstrapperStandIn
             string action = modes[0].Substring(2);
             if (instance == null && load != null && File.Exists(load))
             {
-                // The install configuration names the instance's product code.
-                Match m = Regex.Match(File.ReadAllText(load), @"\{[0-9A-Fa-f\-]{36}\}");
-                instance = m.Success ? m.Value.ToUpperInvariant() : null;
+                // The install configuration names the instance's product code (braced or not).
+                Match m = Regex.Match(File.ReadAllText(load), @"\{?([0-9A-Fa-f]{8}(-[0-9A-Fa-f]{4}){3}-[0-9A-Fa-f]{12})\}?");
+                instance = m.Success ? "{" + m.Groups[1].Value.ToUpperInvariant() + "}" : null;
             }
 
             values.TryGetValue("--pipe1", out string pipeOut);
@@ -103,11 +107,27 @@ namespace BootstrapperStandIn
                         key.SetValue("UninstallString", exe + " --uninstall \"" + instance + "\"");
                         key.SetValue("ModifyPath", exe + " --modify \"" + instance + "\"");
                     }
+                    string msiSearchPath = args.Where(a => a.StartsWith("--msisearchpath=", StringComparison.OrdinalIgnoreCase)).Select(a => a.Substring(16).Trim('"')).FirstOrDefault();
+                    if (msiSearchPath != null && Directory.GetFiles(msiSearchPath, "*.msi").Any(RebootForced))
+                    {
+                        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\torneTec\Tools\Install"))
+                        {
+                            key.SetValue("RebootRequired", DateTime.UtcNow.AddMilliseconds(-(uint)Environment.TickCount).ToString("o"));
+                        }
+                        Console.WriteLine("Bootstrapper: reboot required");
+                    }
                 }
             }
             Send(progress, "1000#BootStrapper#" + action + " done");
             progress?.Dispose();
             return Finish(0, action + " done, switches: " + string.Join(" ", given));
+        }
+
+        /// <summary>True when the package's Property table sets REBOOT to Force.</summary>
+        private static bool RebootForced(string msi)
+        {
+            return XDocument.Load(msi).Descendants("Table").Where(t => (string)t.Attribute("Name") == "Property")
+                .SelectMany(t => t.Elements("Row")).Any(r => r.Elements("Field").Select(f => f.Value).SequenceEqual(new[] { "REBOOT", "Force" }));
         }
 
         private static StreamWriter OpenProgress(string pipeOut, string pipeIn)

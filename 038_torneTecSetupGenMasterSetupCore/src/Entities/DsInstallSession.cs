@@ -42,16 +42,16 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         public DsMasterSetupInput DsMasterSetupInput { get; set; } = new DsMasterSetupInput();
 
         /// <summary>
-        /// Folder the master setup of this release is installed to:
-        /// &lt;Common Files&gt;\torneTec\Setup\MasterSetup\&lt;DvdId&gt;.
+        /// Folder the master setup of this release is installed to, where a maintenance run finds it:
+        /// &lt;Common Files (x86)&gt;\torneTec\Setup\&lt;DvdId&gt;.
         /// </summary>
         [DataMember(Order = 7)]
         public string MasterSetupTargetDir
         {
             get
             {
-                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles),
-                    "torneTec", "Setup", "MasterSetup", DsReleaseDvd.DsReleaseDvDConfig.DvdId);
+                return Path.Combine(DsTargetSystemInformations.Instance.CommonProgramFilesFolderPathX86,
+                    "torneTec", "Setup", DsReleaseDvd.DsReleaseDvDConfig.DvdId);
             }
             private set { }
         }

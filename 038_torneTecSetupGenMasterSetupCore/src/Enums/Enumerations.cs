@@ -44,10 +44,12 @@ namespace torneTec.SetupGen.MasterSetup.Core.Enums
         Failed,
         InstallationStateInit,
         Installed,
-        Invalid,
         Maintenance,
         Unknown,
-        Upgrade
+        Upgrade,
+        // The start-up names a session without a saved installation (the first run) by the one,
+        // MasterSetupMain by the other.
+        Invalid = InstallationStateInit
     }
 
     /// <summary>
@@ -99,8 +101,6 @@ namespace torneTec.SetupGen.MasterSetup.Core.Enums
         InstalledAndNotSelected,
         // Members the master setup session (037) and the dialog configuration (039) use.
         AutoSelected,
-        AvailableDeselected,
-        AvalilableSelected,
         Closed,
         Deselected,
         Install,
@@ -110,6 +110,10 @@ namespace torneTec.SetupGen.MasterSetup.Core.Enums
         Locked,
         Open,
         SelectedReadOnly,
-        Update
+        Update,
+        // The session's names for a product set chosen for installation and for one installed
+        // and not chosen again (after the install), as the selection page sets them.
+        AvalilableSelected = NotInstalledAndSelected,
+        AvailableDeselected = InstalledAndNotSelected
     }
 }

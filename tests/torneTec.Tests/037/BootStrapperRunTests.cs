@@ -43,8 +43,6 @@ namespace torneTec.Tests.P037
         public void KeptProductIsLeftUntouched()
         {
             string root = SampleRelease.Make(out string session, out string target);
-            string file = Path.Combine(Path.GetDirectoryName(session), "InstallSessionDataPartlyKept.xml");
-            File.WriteAllText(file, File.ReadAllText(file).Replace("InstalledAndNotSelected", "InstalledAndSelected"));
             try
             {
                 string output = RunSequence(session, "InstallSessionDataPartlyKept.xml Modify", out int exit);

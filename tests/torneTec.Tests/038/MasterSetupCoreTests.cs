@@ -87,6 +87,22 @@ namespace torneTec.Tests.P038
             Assert.StartsWith("Signature error", e.Message);
         }
 
+        /// <summary>A signature that the release key doesn't verify (another signer's) is refused the same way.</summary>
+        [Fact]
+        public void DvdConfigWithAnotherSignatureIsRejected()
+        {
+            string file = Path.Combine(NewFolder(), "DVDInfo.xml");
+            const string dsig = "http://www.w3.org/2000/09/xmldsig#";
+            File.WriteAllText(file, "<DsReleaseDvdConfig xmlns=\"http://torneTec.SetupGen.MasterSetup.Entities\"><DvdId>REL</DvdId><MaxPathLength>260</MaxPathLength>"
+                + "<Signature xmlns=\"" + dsig + "\"><SignedInfo><CanonicalizationMethod Algorithm=\"http://www.w3.org/TR/2001/REC-xml-c14n-20010315\"/>"
+                + "<SignatureMethod Algorithm=\"" + dsig + "rsa-sha1\"/><Reference URI=\"\"><Transforms><Transform Algorithm=\"" + dsig + "enveloped-signature\"/></Transforms>"
+                + "<DigestMethod Algorithm=\"" + dsig + "sha1\"/><DigestValue>" + Convert.ToBase64String(new byte[20]) + "</DigestValue></Reference></SignedInfo>"
+                + "<SignatureValue>" + Convert.ToBase64String(new byte[128]) + "</SignatureValue></Signature></DsReleaseDvdConfig>");
+
+            Exception e = Assert.Throws<Exception>(() => new DsReleaseDvdConfig(file));
+            Assert.StartsWith("Signature error", e.Message);
+        }
+
         [Fact]
         public void DvdConfigRulesReportEveryBrokenValue()
         {

@@ -151,6 +151,12 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
 
                     DsBasicInformation.InitialDvdRoot = dvdRoot;
                     InstallSession = new DsInstallSession();
+                    // The products on the media are read once its configuration is accepted, as
+                    // VerifyNewDvdRootPath does for a maintenance run.
+                    if (!InstallSession.DsReleaseDvd.InitializeProducts())
+                    {
+                        throw new System.Exception("Could not read the products on the DVD.");
+                    }
                     InstallSession.DsReleaseDvd.DsReleaseDvDConfig.DsSelection.DsProductSetDefinitions.Sort();
                     // Change LogFolder and ProductDvd data
                     SwitchLogFolder();
