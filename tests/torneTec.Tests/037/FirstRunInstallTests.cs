@@ -26,6 +26,7 @@ namespace torneTec.Tests.P037
         {
             string root = SampleRelease.Make(out string session, out string target);
             string release = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "examples", "037", "release");
+            ClearRebootFlag();
             try
             {
                 var psi = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "torneTec.Examples.exe"),
@@ -55,12 +56,17 @@ namespace torneTec.Tests.P037
             {
                 Registry.LocalMachine.DeleteSubKeyTree(Uninstall + ProductB, false);
                 Registry.LocalMachine.DeleteSubKeyTree(Uninstall + "REL2026B", false);
-                using (RegistryKey flag = Registry.LocalMachine.OpenSubKey(RebootRequired.FlagKeyName, true))
-                {
-                    flag?.DeleteValue(RebootRequired.FlagValueName, false);
-                }
+                ClearRebootFlag();
                 // The master setup copied the running program's folder into the machine's folders.
                 Directory.Delete(root, true);
+            }
+        }
+
+        private static void ClearRebootFlag()
+        {
+            using (RegistryKey flag = Registry.LocalMachine.OpenSubKey(RebootRequired.FlagKeyName, true))
+            {
+                flag?.DeleteValue(RebootRequired.FlagValueName, false);
             }
         }
     }
