@@ -9,21 +9,31 @@ using torneTec.Veos.Common.Libraries.VeosCore.Collections;
 using torneTec.Veos.Common.Libraries.VeosCore.ComponentFoundation;
 using torneTec.Veos.Common.Libraries.VeosCore.Preferences;
 using torneTec.Veos.Common.Libraries.VeosObjectModel;
+using torneTec.Veos.Components.BusManager;
+using torneTec.Veos.Components.BusManager.Exceptions;
+using torneTec.Veos.Components.BusManager.Internal;
+using SimulatedBus = torneTec.Veos.Components.BusManager.Internal.BusImplementation.Base.Bus;
 
 namespace torneTec.Examples
 {
     /// <summary>
     /// Does the simulator kernel's and backplane's part for 064: installs the installation set
-    /// instance (as 067's example does) and points the licence client at the licence file, builds a
-    /// simulation system with one CAN bus between two VPUs, starts the bus manager through the
-    /// ComponentContainer, hands it the messages given on the command line as sent by the VPUs at
-    /// time 0, runs the sim commands it queues in time order and prints deliveries and the transfer logs.
-    /// usage: 064 &lt;InstallationSetInstance.xml&gt; &lt;licence file&gt; [A|B:frameId:hexdata]...
+    /// instance (as 067's example does), builds a simulation system with one CAN bus between two
+    /// VPUs and starts the bus manager through the ComponentContainer. Its Initialize checks the
+    /// CAN bus licence out, which the licence server refuses: the refusal is printed.
+    /// With "bus" the example starts behind that check, at what the bus manager does once the
+    /// licence is checked out: it creates the bus simulation of the CAN bus and opens the transfer
+    /// logs in the system's documents folder, hands the bus the messages given on the command line
+    /// as sent by the VPUs at time 0, runs the sim commands it queues in time order and prints
+    /// deliveries and the transfer logs.
+    /// usage: 064 [bus] &lt;InstallationSetInstance.xml&gt; [A|B:frameId:hexdata]...
     /// </summary>
     public static class Part064
     {
         public static int Run(string[] args)
         {
+            bool behindLicenceCheck = args[0] == "bus";
+            args = args.Skip(behindLicenceCheck ? 1 : 0).ToArray();
             string programDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
             string installationRoot = Directory.GetParent(programDirectory).FullName;
             string isiFile = Path.Combine(installationRoot, "InstallationSet", "Info", "InstallationSetInstance.xml");
@@ -32,7 +42,6 @@ namespace torneTec.Examples
             Directory.CreateDirectory(Path.Combine(installationRoot, "Schemas"));
             File.Copy(Path.Combine(programDirectory, "Schemas", "InstallationSetInstance.xsd"),
                 Path.Combine(installationRoot, "Schemas", "InstallationSetInstance.xsd"), true);
-            Environment.SetEnvironmentVariable("TORNETEC_LICENSE_FILE", Path.GetFullPath(args[1]));
 
             // The simulation system: VPUs A and B, each with a CAN controller on one 500 kbit/s bus.
             var system = ObjectFactory.CreateNew<ISimulationSystem>(Guid.NewGuid());
@@ -70,7 +79,7 @@ namespace torneTec.Examples
             busManager.ConfirmBusMessage += (sender, message) => Console.WriteLine($"{Now(queue)}: {message.Name} confirmed to {sender.Owner.Name}");
 
             // Every message on the command line is defined on the bus, sent by its VPU and received by the other one.
-            foreach (string spec in args.Skip(2))
+            foreach (string spec in args.Skip(1))
             {
                 string[] parts = spec.Split(':');
                 IBusMessage message = bus.AddNewBusMessage(Guid.NewGuid());
@@ -80,14 +89,41 @@ namespace torneTec.Examples
                 controllers.Values.Where(c => c.Owner.Name != parts[0]).ToList().ForEach(c => c.AddRxMessageReference(message));
             }
 
-            busManager.Initialize(system);
-            busManager.PrepareToStart();
-            foreach (string spec in args.Skip(2))
+            SimulatedBus canBus = null;
+            try
+            {
+                if (behindLicenceCheck)
+                {
+                    BusManagerComponent.EnvironmentManager.Initialize();
+                    canBus = SimulatedBus.Create(bus);
+                    TransferLogger.IsEnabled = SimulatorPreferences.GenerateBusMessageLog;
+                    TransferLogger.StartUp(BusManagerComponent.EnvironmentManager.ApplicationEnvironment.GetSimulationSystemDocumentsDirectory(system.Name, DateTime.Now));
+                }
+                else
+                {
+                    busManager.Initialize(system);
+                    busManager.PrepareToStart();
+                }
+            }
+            catch (BusManagerException exception)
+            {
+                Console.WriteLine("initialize failed: " + exception.Message);
+                Console.WriteLine("shut down: " + ComponentContainer.Default.ShutDownComponent<IBusManager>());
+                return 3;
+            }
+            foreach (string spec in args.Skip(1))
             {
                 string[] parts = spec.Split(':');
                 IBusMessage message = bus.BusMessages.First(m => m.Name == "MSG_" + parts[1]);
                 byte[] data = Enumerable.Range(0, parts[2].Length / 2).Select(i => Convert.ToByte(parts[2].Substring(2 * i, 2), 16)).ToArray();
-                busManager.BusMessageReceived(0.0, controllers[parts[0]], message, data, null);
+                if (canBus != null)
+                {
+                    canBus.ReceiveBusMessage(0.0, controllers[parts[0]], message, data, null);
+                }
+                else
+                {
+                    busManager.BusMessageReceived(0.0, controllers[parts[0]], message, data, null);
+                }
             }
 
             while (queue.Count > 0)
@@ -95,10 +131,21 @@ namespace torneTec.Examples
                 SimCommand command = queue.Pop();
                 now = command.TriggerTime;
                 command.Trigger(queue);
-                busManager.CyclicNotification();
+                if (canBus == null)
+                {
+                    busManager.CyclicNotification();
+                }
             }
 
-            busManager.SimulationComplete();
+            if (canBus != null)
+            {
+                canBus.Reset();
+                TransferLogger.Shutdown();
+            }
+            else
+            {
+                busManager.SimulationComplete();
+            }
             busManager.Reset();
             Console.WriteLine("shut down: " + ComponentContainer.Default.ShutDownComponent<IBusManager>());
             return 0;

@@ -14,8 +14,8 @@ namespace torneTec.Examples
     /// instance file given on the command line (and the schema shipped with the part) where the
     /// installation keeps them, one folder above the program's folder, then initializes the
     /// EnvironmentManager and prints the installation context, the application paths and the
-    /// simulation environments (their licences come from the licence server, here the file
-    /// TORNETEC_LICENSE_FILE names). Without a file argument no installation set is installed.
+    /// simulation environments (their licences come from the licence server, whose stand-in
+    /// refuses them). Without a file argument no installation set is installed.
     /// </summary>
     public static class Part067
     {
