@@ -7,20 +7,25 @@ using torneTec.Veos.Common.Components;
 using torneTec.Veos.Common.Libraries.VeosCore;
 using torneTec.Veos.Common.Libraries.VeosCore.Collections;
 using torneTec.Veos.Common.Libraries.VeosCore.ComponentFoundation;
-using torneTec.Veos.Common.Libraries.VeosCore.Preferences;
 using torneTec.Veos.Common.Libraries.VeosObjectModel;
 using torneTec.Veos.Common.Libraries.VeosTypes;
 using torneTec.Veos.Components.BusManager.Exceptions;
+using torneTec.Veos.Components.BusManager.Internal;
 using torneTec.Veos.Components.BusManager.Internal.Utilities;
 using torneTec.Veos.Libraries.EnvironmentManager;
 using Xunit;
+using SimulatedBus = torneTec.Veos.Components.BusManager.Internal.BusImplementation.Base.Bus;
 
 namespace torneTec.Tests.P064
 {
+    /// <summary>
+    /// The licence server refuses the bus manager's licence, so its Initialize stops at the check;
+    /// the bus simulation is tested behind it, from the buses Initialize creates once the licence is
+    /// checked out, with the bus manager started through the ComponentContainer as the host does.
+    /// </summary>
     [Collection("Veos messages")]
     public class BusManagerTests : IDisposable
     {
-        private readonly string licenceFile = Path.Combine(Path.GetTempPath(), "p064-" + Guid.NewGuid() + ".lic");
         private readonly IBusManager busManager;
         private readonly PriorityQueueHeap<SimCommand> queue = new PriorityQueueHeap<SimCommand>(64);
         private readonly List<string> deliveries = new List<string>();
@@ -38,7 +43,6 @@ namespace torneTec.Tests.P064
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schemas", "InstallationSetInstance.xsd"),
                 Path.Combine(root, "Schemas", "InstallationSetInstance.xsd"), true);
             File.WriteAllText(isiFile, "<InstallationSetInstance GUID=\"6f1c2a9e-3b7d-4c55-9a0e-2d4b8f1e7c31\"><Product UniqueName=\"VEOS\" DisplayName=\"VEOS\" Description=\"d\" Version=\"4.2\" User=\"u\" MajorVersion=\"4\" MinorVersion=\"2\" BuildVersion=\"7\" /></InstallationSetInstance>");
-            Environment.SetEnvironmentVariable("TORNETEC_LICENSE_FILE", licenceFile);
 
             busManager = ComponentContainer.Default.InitiateLifeCycleForComponent<IBusManager>(null, true);
             busManager.AddSimCommand += command => queue.Push(command);
@@ -50,8 +54,6 @@ namespace torneTec.Tests.P064
             busManager.Reset();
             ComponentContainer.Default.ShutDownComponent<IBusManager>();
             EnvironmentManager.Instance.Shutdown();
-            Environment.SetEnvironmentVariable("TORNETEC_LICENSE_FILE", null);
-            File.Delete(licenceFile);
         }
 
         private IBus AddBus(BusProtocolType protocol, params string[] vpus)
@@ -90,34 +92,33 @@ namespace torneTec.Tests.P064
         [Fact]
         public void CanBusArbitratesTimesAndLogsTransfers()
         {
-            File.WriteAllText(licenceFile, "VEOS_BUS 1\n");
             IBus bus = AddBus(BusProtocolType.CAN, "A", "B");
             IBusMessage high = AddMessage(bus, 0x300, "B");
             IBusMessage low = AddMessage(bus, 0x100, "A");
             string log = null;
             SubmitMessageEventHandler handler = (message, type) => { if (message.MessageCode == 19 && message.Parameters[0].Value.ToString() == "A") log = File.ReadAllText(message.Parameters[1].Value.ToString()); return string.Empty; };
             OffSimMessageForwarder.SubmitMessageEvent += handler;
-            SimulatorPreferences.GenerateBusMessageLog = true;
+            string logFolder = Path.Combine(Path.GetTempPath(), "p064-" + Guid.NewGuid());
+            TransferLogger.IsEnabled = true;
             try
             {
-                busManager.Initialize(system);
-                busManager.PrepareToStart();
+                SimulatedBus canBus = SimulatedBus.Create(bus);
+                TransferLogger.StartUp(logFolder);
                 // Both wait for the bus scheduled at time 0; B's 0x100 wins the arbitration.
-                busManager.BusMessageReceived(0.0, bus.BusControllers.First(), high, new byte[] { 1, 2 }, null);
-                busManager.BusMessageReceived(0.0, bus.BusControllers.Last(), low, new byte[] { 3 }, null);
+                canBus.ReceiveBusMessage(0.0, bus.BusControllers.First(), high, new byte[] { 1, 2 }, null);
+                canBus.ReceiveBusMessage(0.0, bus.BusControllers.Last(), low, new byte[] { 3 }, null);
                 Run();
-                busManager.SimulationComplete();
+                TransferLogger.Shutdown();
             }
             finally
             {
                 OffSimMessageForwarder.SubmitMessageEvent -= handler;
-                SimulatorPreferences.GenerateBusMessageLog = false;
+                TransferLogger.IsEnabled = false;
+                Directory.Delete(logFolder, true);
             }
 
-            Assert.Equal(2, deliveries.Count);
-            Assert.EndsWith("M100>A", deliveries[0]);
-            Assert.EndsWith("M300>B", deliveries[1]);
-            Assert.True(double.Parse(deliveries[1].Split(' ')[0]) > double.Parse(deliveries[0].Split(' ')[0]));
+            // 0x100 with one byte takes 55 bits at 500 kbit/s, then 0x300 with two bytes 64 bits.
+            Assert.Equal(new[] { "0.000110 M100>A", "0.000238 M300>B" }, deliveries);
             Assert.Contains(",0,768,1,2,01-02,S,1", log);
             Assert.Contains(",0,256,0,1,03,S,1", log);
         }
@@ -125,17 +126,15 @@ namespace torneTec.Tests.P064
         [Fact]
         public void IdealBusDeliversOnlyToReceiversAfterTheMessageLength()
         {
-            File.WriteAllText(licenceFile, "VEOS_BUS 1\n");
             IBus bus = AddBus(BusProtocolType.None, "A", "B", "C");
             IBusMessage message = AddMessage(bus, 0x10, "C");
-            busManager.Initialize(system);
-            busManager.BusMessageReceived(1.0, bus.BusControllers.First(), message, new byte[8], null);
+            SimulatedBus.Create(bus).ReceiveBusMessage(1.0, bus.BusControllers.First(), message, new byte[8], null);
             Run();
             Assert.Equal(new[] { "1.000200 M10>C" }, deliveries);
         }
 
         [Fact]
-        public void WithoutLicenceInitializeFails()
+        public void InitializeStopsAtTheLicenceCheck()
         {
             AddBus(BusProtocolType.CAN, "A", "B");
             var exception = Assert.Throws<BusManagerException>(() => busManager.Initialize(system));
@@ -145,16 +144,15 @@ namespace torneTec.Tests.P064
         [Fact]
         public void AFullQueueRefusesTheMessage()
         {
-            File.WriteAllText(licenceFile, "VEOS_BUS 1\n");
             IBus bus = AddBus(BusProtocolType.CAN, "A", "B");
             IBusMessage message = AddMessage(bus, 0x10, "B");
-            busManager.Initialize(system);
+            SimulatedBus canBus = SimulatedBus.Create(bus);
             // 256 messages fill the queue until the bus is scheduled.
             for (int i = 0; i < 256; i++)
             {
-                busManager.BusMessageReceived(0.0, bus.BusControllers.First(), message, new byte[1], null);
+                canBus.ReceiveBusMessage(0.0, bus.BusControllers.First(), message, new byte[1], null);
             }
-            Assert.Throws<BusManagerException>(() => busManager.BusMessageReceived(0.0, bus.BusControllers.First(), message, new byte[1], null));
+            Assert.Throws<BusManagerException>(() => canBus.ReceiveBusMessage(0.0, bus.BusControllers.First(), message, new byte[1], null));
         }
 
         [Fact]

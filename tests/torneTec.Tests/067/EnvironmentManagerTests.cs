@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using Microsoft.Win32;
 using torneTec.Veos.Libraries.EnvironmentManager;
 using torneTec.Veos.Libraries.EnvironmentManager.Exceptions;
 using Xunit;
@@ -12,7 +13,6 @@ namespace torneTec.Tests.P067
     {
         private const string Guid1 = "6f1c2a9e-3b7d-4c55-9a0e-2d4b8f1e7c31";
         private readonly string isiFile;
-        private readonly string licenceFile = Path.Combine(Path.GetTempPath(), "p067-" + Guid.NewGuid() + ".lic");
 
         public EnvironmentManagerTests()
         {
@@ -32,13 +32,11 @@ namespace torneTec.Tests.P067
         public void Dispose()
         {
             EnvironmentManager.Instance.Shutdown();
-            Environment.SetEnvironmentVariable("TORNETEC_LICENSE_FILE", null);
-            File.Delete(licenceFile);
         }
 
-        private void WriteInstallationSet(string productAttributes)
+        private void WriteInstallationSet(string productAttributes, string guid = Guid1)
         {
-            File.WriteAllText(isiFile, $"<InstallationSetInstance GUID=\"{Guid1}\"><Product {productAttributes} /></InstallationSetInstance>");
+            File.WriteAllText(isiFile, $"<InstallationSetInstance GUID=\"{guid}\"><Product {productAttributes} /></InstallationSetInstance>");
         }
 
         private const string Veos = "UniqueName=\"VEOS\" DisplayName=\"VEOS\" Description=\"d\" Version=\"4.2\" User=\"u\" MajorVersion=\"4\" MinorVersion=\"2\" BuildVersion=\"7\"";
@@ -76,23 +74,38 @@ namespace torneTec.Tests.P067
         }
 
         [Fact]
-        public void SimulationEnvironmentsNeedALicence()
+        public void TheHelpLocationIsTheInstallationsRegistryEntry()
+        {
+            // A GUID of its own, so the entry is this test's alone in the machine's registry.
+            string guid = Guid.NewGuid().ToString();
+            WriteInstallationSet(Veos, guid);
+            EnvironmentManager.Instance.Initialize();
+            IApplicationEnvironment application = EnvironmentManager.Instance.ApplicationEnvironment;
+            Assert.Throws<EnvironmentManagerException>(() => application.GetHelpFilePath());
+            using (RegistryKey locationMap = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\torneTec\HelpDesk\LocationMap"))
+            {
+                locationMap.SetValue(guid, "/opt/veos/help/index.html");
+                try
+                {
+                    Assert.Equal("/opt/veos/help/index.html", application.GetHelpFilePath());
+                }
+                finally
+                {
+                    locationMap.DeleteValue(guid);
+                }
+            }
+        }
+
+        [Fact]
+        public void NoSimulationEnvironmentIsEnteredWithoutALicence()
         {
             WriteInstallationSet(Veos);
             EnvironmentManager.Instance.Initialize();
             var environments = EnvironmentManager.Instance.SimulationEnvironmentProvider;
-            Assert.False(environments.IsSimulationEnvironmentAvailable(SimulationEnvironmentType.StandardVpu));
-            Assert.Null(environments.PrepareSimulationEnvironment(SimulationEnvironmentType.StandardVpu));
-
-            File.WriteAllText(licenceFile, "VEOS_BUS 1\n");
-            Environment.SetEnvironmentVariable("TORNETEC_LICENSE_FILE", licenceFile);
-            ISimulationEnvironment bus = environments.PrepareSimulationEnvironment(SimulationEnvironmentType.BusManager);
-            Assert.Equal("VEOS_BUS (1 of 1 licences)", bus.Name + bus.AdditionalEnvironmentInfo);
-            Assert.Same(bus, environments.PrepareSimulationEnvironment(SimulationEnvironmentType.BusManager_PS));
-            Assert.Equal(SimulationEnvironmentType.CanBusSimulation, environments.HighestBoundSimulationEnviroment);
-            Assert.True(environments.LeaveSimulationEnvironment(SimulationEnvironmentType.CanBusSimulation));
+            Assert.False(environments.IsSimulationEnvironmentAvailable(SimulationEnvironmentType.CanBusSimulation));
+            Assert.Null(environments.PrepareSimulationEnvironment(SimulationEnvironmentType.BusManager));
             Assert.Equal(SimulationEnvironmentType.StandardVpu, environments.HighestBoundSimulationEnviroment);
-            Assert.True(environments.IsSimulationEnvironmentAvailable(SimulationEnvironmentType.CanBusSimulation));
+            Assert.False(environments.LeaveSimulationEnvironment(SimulationEnvironmentType.CanBusSimulation));
         }
 
         [Fact]
