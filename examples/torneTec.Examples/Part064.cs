@@ -111,6 +111,7 @@ namespace torneTec.Examples
                 Console.WriteLine("shut down: " + ComponentContainer.Default.ShutDownComponent<IBusManager>());
                 return 3;
             }
+
             foreach (string spec in args.Skip(1))
             {
                 string[] parts = spec.Split(':');
