@@ -236,6 +236,16 @@ namespace torneTec.SystemDesk.GuiFoundation.Controls.TreeListControl
             {
                 return this;
             }
+            foreach (ITreeNode child in Children)
+            {
+                ITreeNode node = child.LocateElement(element, exactMatch);
+                if (node != null)
+                {
+                    // Expanded on the path to a match below, so the located node becomes visible.
+                    IsExpanded = true;
+                    return node;
+                }
+            }
             return null;
         }
 
