@@ -129,13 +129,13 @@ namespace torneTec.Examples
             return result;
         }
 
-        /// <summary>Runs the command; once its dialog of type T is shown, the user acts in it.</summary>
-        private static void WhenShown<T>(Action<T> user, Action command) where T : Form
+        /// <summary>Runs the command; once its dialog of type T (the one <paramref name="which"/> picks, if given) is shown, the user acts in it.</summary>
+        internal static void WhenShown<T>(Action<T> user, Action command, Func<T, bool> which = null) where T : Form
         {
             bool done = false;
             EventHandler answer = (s, e) =>
             {
-                var dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                var dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => which == null || which(f));
                 if (dlg != null && !done)
                 {
                     done = true;

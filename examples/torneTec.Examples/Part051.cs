@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
@@ -19,9 +22,11 @@ namespace torneTec.Examples
     {
         public static int Run(string[] args)
         {
+            bool dialog = args.Length > 0 && args[0] == "dialog";
+            args = dialog ? args.Skip(1).ToArray() : args;
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: 051 OutFile [TypeName] [PackageName] [ExportDepth]");
+                Console.Error.WriteLine("usage: 051 [dialog] OutFile [TypeName] [PackageName] [ExportDepth]");
                 return 1;
             }
             string file = Path.GetFullPath(args[0]);
@@ -29,19 +34,58 @@ namespace torneTec.Examples
             DataType dataType = MakeModel(Arg(args, 1, "UInt8Type"), Arg(args, 2, "Types"), out project);
 
             // The framework hands the plug-in the project of the selection.
-            var plugin = new AutosarExportPlugin { Interactive = false, FileName = file, ProjectRoot = project };
+            var plugin = new AutosarExportPlugin { Interactive = dialog, FileName = file, ProjectRoot = project };
             Console.WriteLine("plug-in:    {0} ({1})", plugin.Name, plugin.Description);
             Console.WriteLine("can export: {0}", plugin.CanExport(dataType));
-            plugin.AddAdvancedProperty("EXPORTDEPTH", Arg(args, 3, "exportchildren"));
+            bool done;
+            if (dialog)
+            {
+                done = ExportInDialog(plugin, dataType, file, Arg(args, 3, "exportchildren"));
+            }
+            else
+            {
+                plugin.AddAdvancedProperty("EXPORTDEPTH", Arg(args, 3, "exportchildren"));
+                done = plugin.Export(dataType);
+            }
             Console.WriteLine("depth:      main only {0}, children {1}, all referenced {2}",
                 plugin.ExportMainElementOnly, plugin.ExportChildElements, plugin.ExportReferecedEntities);
-            bool done = plugin.Export(dataType);
             Console.WriteLine("exported:   {0} -> {1}", done, file);
             if (done)
             {
                 Console.WriteLine(File.ReadAllText(file));
             }
             return done ? 0 : 2;
+        }
+
+        /// <summary>The radio button of the configure dialog for each export depth name.</summary>
+        private static readonly Dictionary<string, string> DepthButtons = new Dictionary<string, string>
+        {
+            { "ELEMENTONLY", "radExportSelectedElements" },
+            { "EXPORTCHILDREN", "radExportWithChildObjects" },
+            { "EXPORTALLREFERENCED", "radExportAllReferencedElements" },
+        };
+
+        /// <summary>
+        /// The interactive export: once the plug-in's configure dialog is shown, the user types the
+        /// target file, clicks the export depth's radio button and presses OK. Where the dialog stays
+        /// open (an existing file that is not to be overwritten), the user presses Cancel.
+        /// </summary>
+        public static bool ExportInDialog(AutosarExportPlugin plugin, EntityBase entity, string file, string depth)
+        {
+            bool done = false;
+            Part002.WhenShown<Form>(dialog =>
+            {
+                Console.WriteLine("dialog:     {0}", dialog.Text);
+                dialog.Controls.Find("combTargetFile", true)[0].Text = file;
+                ((RadioButton)dialog.Controls.Find(DepthButtons[depth.ToUpperInvariant()], true)[0]).PerformClick();
+                ((Button)dialog.Controls.Find("btnOk", true)[0]).PerformClick();
+                if (dialog.DialogResult != DialogResult.OK)
+                {
+                    Console.WriteLine("dialog:     left open, Cancel");
+                    ((Button)dialog.Controls.Find("btnCancel", true)[0]).PerformClick();
+                }
+            }, () => done = plugin.Export(entity), f => f.Name == "ExportConfigurationDialog");
+            return done;
         }
 
         /// <summary>

@@ -93,6 +93,31 @@ namespace torneTec.Tests.P051
         }
 
         [Fact]
+        public void ConfigureDialogSetsTargetFileAndDepth()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("UInt8Type", "Types", out project);
+            AutosarExportPlugin plugin = new AutosarExportPlugin { ProjectRoot = project };
+
+            Assert.True(Part051.ExportInDialog(plugin, type, this.file, "elementonly"));
+
+            Assert.True(plugin.ExportMainElementOnly);
+            Assert.Contains("<SHORT-NAME>UInt8Type</SHORT-NAME>", File.ReadAllText(this.file));
+        }
+
+        [Fact]
+        public void ConfigureDialogKeepsAnExistingFileUnlessOverwriteIsConfirmed()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("UInt8Type", "Types", out project);
+            File.WriteAllText(this.file, "old");
+
+            Assert.False(Part051.ExportInDialog(new AutosarExportPlugin { ProjectRoot = project }, type, this.file, "exportchildren"));
+
+            Assert.Equal("old", File.ReadAllText(this.file));
+        }
+
+        [Fact]
         public void NameCollisionInAGroupStopsTheExport()
         {
             Project project;
