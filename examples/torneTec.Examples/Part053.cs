@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
@@ -12,6 +14,8 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
+using torneTec.SystemDesk.Libraries.Forms.Tree;
+using torneTec.SystemDesk.Libraries.Forms.Tree.NodeControls;
 
 namespace torneTec.Examples
 {
@@ -20,7 +24,9 @@ namespace torneTec.Examples
     /// without dialogs and lets its converter read the file into intermediate results; the
     /// resulting tree is printed (node kind, name, and base type and limits of data types).
     /// Usage: 053 file.arxml [more files...]; 053 parse3 file.arxml (AUTOSAR 3.x: the generated parser);
-    /// 053 ecuc file.arxml (AUTOSAR 2.x ECU configuration, imported into an ECU of a system).
+    /// 053 ecuc file.arxml (AUTOSAR 2.x ECU configuration, imported into an ECU of a system);
+    /// 053 interactive file.arxml [Name] (the plug-in's file selection and result view open, the
+    /// user picks the file there and unticks the node Name, default Percent).
     /// </summary>
     public static class Part053
     {
@@ -39,6 +45,10 @@ namespace torneTec.Examples
             {
                 return Ecuc(args.Skip(1).ToArray());
             }
+            if (args[0] == "interactive")
+            {
+                return Interactive(args.Skip(1).ToArray());
+            }
             Project project = new Project();
             project.Name = "Example";
 
@@ -54,11 +64,87 @@ namespace torneTec.Examples
             // The host's import run: the plug-in's file selector (no dialog), converter, result
             // viewer (every element preselected, no dialog) and distributor into the project.
             Prepare(plugin, project, library, args);
-            bool distributed = plugin.DoImport(null);
+            return Report(plugin, project, library, plugin.DoImport(null));
+        }
+
+        /// <summary>
+        /// The host's interactive import into the project library: the plug-in's file selection and
+        /// result view open, the user picks the file in the one and unticks a node in the other.
+        /// </summary>
+        private static int Interactive(string[] args)
+        {
+            string file = Path.GetFullPath(args.Length > 0 ? args[0] : string.Empty);
+            if (!File.Exists(file))
+            {
+                Console.WriteLine("usage: 053 interactive file.arxml [Name] (an existing file)");
+                return 1;
+            }
+            Project project = new Project();
+            project.Name = "Example";
+            LibraryFolder library = project.ProjectLibrary as LibraryFolder;
+            AutosarImportPlugin plugin = new AutosarImportPlugin();
+            plugin.ProjectRoot = project;
+            plugin.ImportTarget = library;
+            plugin.PreselectAll = true;
+            return Report(plugin, project, library, ImportInDialogs(plugin, file, args.Length > 1 ? args[1] : "Percent"));
+        }
+
+        /// <summary>
+        /// The user in the interactive import: in the file selection (the WinForms file dialog, a form
+        /// of its own under Mono) types the file name and presses Open; in the result view unticks the
+        /// node of the given name and presses Finish (Cancel when the view stays open).
+        /// </summary>
+        public static bool ImportInDialogs(AutosarImportPlugin plugin, string file, string untick)
+        {
+            bool distributed = false;
+            Part002.WhenShown<ArResultViewDialog>(view =>
+            {
+                var tree = (TreeViewAdv)view.Controls.Find("treeView", true)[0];
+                TreeNodeAdv node = FindNode(tree.Root, untick);
+                Console.WriteLine("result view: {0} {1}", untick, node != null ? "unticked" : "not found");
+                tree.NodeControls.OfType<NodeCheckBox>().First().Toggle(node);
+                ((Button)view.Controls.Find("btnFinishImport", true)[0]).PerformClick();
+                if (view.DialogResult != DialogResult.OK)
+                {
+                    Console.WriteLine("result view: left open, Cancel");
+                    ((Button)view.Controls.Find("btnCancel", true)[0]).PerformClick();
+                }
+            }, () => Part002.WhenShown<Form>(selection =>
+            {
+                Console.WriteLine("file selection: {0}", selection.Text);
+                selection.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                ((Button)selection.AcceptButton).PerformClick();
+            }, () => distributed = plugin.DoImport(null), f => f.GetType().DeclaringType == typeof(CommonDialog)));
+            return distributed;
+        }
+
+        private static TreeNodeAdv FindNode(TreeNodeAdv node, string name)
+        {
+            foreach (TreeNodeAdv child in node.Children)
+            {
+                TreeNodeAdv found = ((ArResultNode)child.Tag).Name == name ? child : FindNode(child, name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Prints the result tree, the library and the package groups of a 2.x import; a file that
+        /// could not be read leaves no results, and the messages above say why.
+        /// </summary>
+        private static int Report(AutosarImportPlugin plugin, Project project, LibraryFolder library, bool distributed)
+        {
             ArIntermediateResults results = plugin.ArIntermediateResults;
+            if (results == null)
+            {
+                return Failed();
+            }
             Print(results.RootNode, 0);
             Console.WriteLine("distributed: {0}", distributed);
-            PrintFolder(library, 0);
+            PrintFolder(library, 0, false);
             foreach (Package package in project.RootPackage.SubPackages)
             {
                 foreach (PackageGroup group in package.Groups)
@@ -83,7 +169,7 @@ namespace torneTec.Examples
             bool distributed = plugin.DoImport(null);
             Print3(plugin.ThisIntermediateResults.RootNode, 0);
             Console.WriteLine("distributed: {0}", distributed);
-            PrintFolder(library, 0);
+            PrintFolder(library, 0, true);
             return distributed ? 0 : 3;
         }
 
@@ -105,6 +191,10 @@ namespace torneTec.Examples
             Console.WriteLine("can import into {0}: {1}", ecu.Name, plugin.CanImport(ecu, system));
             Prepare(plugin, project, ecu, files);
             bool distributed = plugin.DoImport(system);
+            if (plugin.ArConverter != null && plugin.ArIntermediateResults == null)
+            {
+                return Failed();
+            }
             if (plugin.ArIntermediateResults == null)
             {
                 // AUTOSAR 3.x: the generated parser places ECU configurations on ECU instances of
@@ -159,6 +249,12 @@ namespace torneTec.Examples
                 }
             }
             return distributed ? 0 : 3;
+        }
+
+        private static int Failed()
+        {
+            Console.WriteLine("import failed: the file could not be read, nothing was distributed");
+            return 3;
         }
 
         /// <summary>The host's settings for a run without dialogs: target, files, everything preselected.</summary>
@@ -227,7 +323,11 @@ namespace torneTec.Examples
             }
         }
 
-        private static void PrintFolder(LibraryFolder folder, int depth)
+        /// <summary>
+        /// The library folder and what it holds; a component's ports are those of the list its
+        /// import fills: the port elements (3.x) or the assembly ports (2.x).
+        /// </summary>
+        private static void PrintFolder(LibraryFolder folder, int depth, bool portElements)
         {
             if (folder == null)
             {
@@ -244,11 +344,12 @@ namespace torneTec.Examples
             }
             foreach (var type in folder.AtomicSoftwareComponentTypes)
             {
-                Console.WriteLine(new string(' ', depth * 2 + 2) + "component " + type.Name + " (" + type.Ports.Count + " port(s))");
+                int ports = portElements ? type.Ports.Count : ((System.Collections.ICollection)type.AssemblyPorts).Count;
+                Console.WriteLine(new string(' ', depth * 2 + 2) + "component " + type.Name + " (" + ports + " port(s))");
             }
             foreach (LibraryFolder child in folder.ChildLibraryFolders)
             {
-                PrintFolder(child, depth + 1);
+                PrintFolder(child, depth + 1, portElements);
             }
         }
 

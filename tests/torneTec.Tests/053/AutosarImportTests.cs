@@ -137,6 +137,27 @@ namespace torneTec.Tests.P053
         }
 
         [Fact]
+        public void DoImport_Interactive_FileSelectionAndResultView_DistributeOnlyTickedElements()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+            plugin.Interactive = true;
+            plugin.PreselectAll = true;
+
+            Assert.True(torneTec.Examples.Part053.ImportInDialogs(plugin, File(string.Format(Types, "http://autosar.org/2.1.4")), "Percent"));
+
+            Assert.Equal(new[] { "UInt8" }, (project.ProjectLibrary as LibraryFolder).DataTypes.Select(t => t.Name).ToArray());
+        }
+
+        [Fact]
+        public void Example_TruncatedFile_ReportsTheFailedImport()
+        {
+            string types = string.Format(Types, "http://autosar.org/2.1.4");
+
+            Assert.Equal(3, torneTec.Examples.Part053.Run(new[] { File(types.Substring(0, types.Length / 2)) }));
+        }
+
+        [Fact]
         public void CanImport_LibraryFolderAndProjectYes_DataTypeNo_NullThrows()
         {
             Project project;
