@@ -132,19 +132,26 @@ namespace torneTec.Examples
         }
 
         /// <summary>
-        /// Prints the result tree, the library and the package groups of a 2.x import; a file that
-        /// could not be read leaves no results, and the messages above say why.
+        /// Prints the result tree, the library and the package groups; a 2.x file that could not be
+        /// read leaves no results, and the messages above say why. A 3.x file went to the generated parser.
         /// </summary>
         private static int Report(AutosarImportPlugin plugin, Project project, LibraryFolder library, bool distributed)
         {
-            ArIntermediateResults results = plugin.ArIntermediateResults;
-            if (results == null)
+            bool generatedParser = plugin.ArConverter is torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport;
+            if (!generatedParser && plugin.ArIntermediateResults == null)
             {
                 return Failed();
             }
-            Print(results.RootNode, 0);
+            if (generatedParser)
+            {
+                Print3(plugin.ThisIntermediateResults.RootNode, 0);
+            }
+            else
+            {
+                Print(plugin.ArIntermediateResults.RootNode, 0);
+            }
             Console.WriteLine("distributed: {0}", distributed);
-            PrintFolder(library, 0, false);
+            PrintFolder(library, 0, generatedParser);
             foreach (Package package in project.RootPackage.SubPackages)
             {
                 foreach (PackageGroup group in package.Groups)
@@ -191,7 +198,7 @@ namespace torneTec.Examples
             Console.WriteLine("can import into {0}: {1}", ecu.Name, plugin.CanImport(ecu, system));
             Prepare(plugin, project, ecu, files);
             bool distributed = plugin.DoImport(system);
-            if (plugin.ArConverter != null && plugin.ArIntermediateResults == null)
+            if (!(plugin.ArConverter is torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport) && plugin.ArIntermediateResults == null)
             {
                 return Failed();
             }
