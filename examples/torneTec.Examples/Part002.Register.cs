@@ -130,7 +130,7 @@ namespace torneTec.Examples
         }
 
         /// <summary>Runs the command; once its dialog of type T is shown, the user acts in it.</summary>
-        private static void WhenShown<T>(Action<T> user, Action command) where T : Form
+        public static void WhenShown<T>(Action<T> user, Action command) where T : Form
         {
             bool done = false;
             EventHandler answer = (s, e) =>

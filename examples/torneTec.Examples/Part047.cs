@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Components.ValidationManager;
 using torneTec.SystemDesk.Components.ValidationManager.Internal;
@@ -17,18 +20,25 @@ namespace torneTec.Examples
     /// it and validates an element with a procedure. The rule library here holds two rules for
     /// data types: R1 warns about every data type, R2 fails with an exception (the manager reports
     /// it as an internal error of the rule). A rule configuration file may switch rules off.
-    /// Usage: 047 [configuration.xml]
+    /// Usage: 047 [configuration.xml]. `047 edit CONFIGURATION.xml COPY.xml RULE` opens the
+    /// configuration editor on a copy of the file as the part does, switches the rule off there,
+    /// saves and closes, then validates with the saved copy.
     /// </summary>
     public static class Part047
     {
         public static int Run(string[] args)
         {
-            ValidationManagerComponent component = new ValidationManagerComponent();
-            component.ConnectProvided();
-            component.ConnectRequired();
-            component.PrepareToStart();
-            ValidationManagerPart part = (ValidationManagerPart)component.PpValidationManager.GetService(typeof(ValidationManagerPart));
+            if (args.Length > 0 && args[0] == "edit")
+            {
+                File.Copy(args[1], args[2], true);
+                foreach (string row in EditConfiguration(CreatePart(), args[2], args[3]))
+                {
+                    Console.WriteLine(row);
+                }
+                args = new[] { args[2] };
+            }
 
+            ValidationManagerPart part = CreatePart();
             DataTypeValue speed = new DataTypeValue("Speed", (ValueElement)null);
             string configuration = args.Length > 0 ? args[0] : null;
             ValidateProcedure procedure = new ValidateProcedure(part, speed, false, null, new StringCollection { "R1", "R2" },
@@ -45,6 +55,51 @@ namespace torneTec.Examples
                 Console.WriteLine("  {0,-8} {1}", message.Severity, string.Join(" | ", message.Parameters.Select(p => p.Value)));
             }
             return ok ? 0 : 2;
+        }
+
+        /// <summary>The validation manager's part, created and connected by its component as the host does.</summary>
+        public static ValidationManagerPart CreatePart()
+        {
+            ValidationManagerComponent component = new ValidationManagerComponent();
+            component.ConnectProvided();
+            component.ConnectRequired();
+            component.PrepareToStart();
+            return (ValidationManagerPart)component.PpValidationManager.GetService(typeof(ValidationManagerPart));
+        }
+
+        /// <summary>
+        /// The part opens its configuration editor on the file; the user clicks the rule's Enabled
+        /// box off, presses Save and Close. The editor's rows as the user left them.
+        /// </summary>
+        public static List<string> EditConfiguration(ValidationManagerPart part, string file, string ruleId)
+        {
+            var rows = new List<string>();
+            var procedure = new ValidateProcedure(part, null, false, null, null, file, false, null, true, false, false, true,
+                ValidateProcedure.ValidateProcedureType.Automation);
+            bool changed = false;
+            Part002.WhenShown<ConfigurationEditorWindow>(window =>
+            {
+                var grid = Part050DialogManager.Find<DataGridView>(window, "datagridviewRuleList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => ruleId.Equals(r.Cells["clmID"].Value));
+                Click(grid, row.Cells["clmEnabled"]);
+                Part050DialogManager.Find<Button>(window, "buttonSave").PerformClick();
+                rows.Add(string.Format("editor: {0} rules, {1} enabled", grid.Rows.Count, grid.Rows.Cast<DataGridViewRow>().Count(r => (bool)r.Cells["clmEnabled"].Value)));
+                foreach (DataGridViewRow r in grid.Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells["clmID"].Value).Length < 3))
+                {
+                    rows.Add(string.Format("editor: {0} {1,-8} {2}", r.Cells["clmID"].Value, r.Cells["clmSeverity"].Value, (bool)r.Cells["clmEnabled"].Value ? "enabled" : "disabled"));
+                }
+                Part050DialogManager.Find<Button>(window, "buttonClose").PerformClick();
+            }, () => changed = part.EditConfig(procedure));
+            rows.Add("changed: " + changed);
+            return rows;
+        }
+
+        /// <summary>A click on a check box cell: the cell becomes current, the grid toggles it and reports the click on its content.</summary>
+        private static void Click(DataGridView grid, DataGridViewCell cell)
+        {
+            grid.CurrentCell = cell;
+            typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
         }
     }
 

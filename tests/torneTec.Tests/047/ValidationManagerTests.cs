@@ -117,6 +117,43 @@ namespace torneTec.Tests.P047
         }
 
         [Fact]
+        public void ConfigurationEditor_RuleSwitchedOffAndSaved_IsDisabledByTheFile()
+        {
+            string file = Config("R1", true);
+
+            var rows = Part047.EditConfiguration(CreatePart(), file, "R1");
+
+            Assert.Contains("editor: R1 warning  disabled", rows);
+            Assert.Equal("changed: True", rows.Last());
+            var procedure = Procedure(DataType("Speed"), false, file, "R1");
+            Assert.True(procedure.Do());
+            Assert.Equal(0, procedure.RulesNormalExecutedCount);
+        }
+
+        [Fact]
+        public void ConfigurationManager_AddActivateDeactivateRemove()
+        {
+            var manager = new ConfigurationManager();
+            manager.AddConfiguration("a.xml", false);
+            manager.AddConfiguration("b.xml", false);
+            manager.AddConfiguration("a.xml", false);
+            manager.AddConfiguration("", false);
+            Assert.Equal(new[] { "a.xml", "b.xml" }, manager.ConfigurationFiles.Select(c => c.Path));
+
+            manager.SetActiveConfiguration(manager.GetConfiguration("a.xml"));
+            manager.SetActiveConfiguration(manager.GetConfiguration(1));
+            Assert.Equal("b.xml", manager.GetActiveConfiguration().Path);
+            Assert.False(manager.GetConfiguration("a.xml").Active);
+
+            manager.SetInactiveConfiguration(manager.GetConfiguration("b.xml"));
+            Assert.Equal("", manager.GetActiveConfiguration().Path);
+
+            manager.RemoveConfiguration(0);
+            Assert.Equal("b.xml", manager.GetConfiguration(0).Path);
+            Assert.Equal("Nothing", manager.GetConfiguration(1).Path);
+        }
+
+        [Fact]
         public void PythonRule_RunsWhenCustomRulesAreImported()
         {
             string folder = Path.Combine(Path.GetTempPath(), "p047_" + Guid.NewGuid().ToString("N"));
