@@ -21,7 +21,11 @@ namespace torneTec.Examples
     /// instrument shows. `007 clipboard IN.csv` imports the file, copies the first row of function
     /// values with the host's copy command, pastes it over the second row with the paste command
     /// and prints the clipboard and the values. `007 axis IN.csv INDEX VALUE` selects an X axis point
-    /// and types the value into its header cell of the page's grid.
+    /// and types the value into its header cell of the page's grid. `007 properties VALUES.csv SUMMAND`
+    /// connects the variable as `connect` does, reads the function values and adds the summand to them
+    /// through the page's automation object, then shows the instrument in the host's property grid
+    /// window (brought up by the page's Properties command), prints the table editor's rows and sets the
+    /// page's write mode to read-only in its row.
     /// </summary>
     public static class Part007
     {
@@ -48,6 +52,11 @@ namespace torneTec.Examples
             if (args[0] == "reload")
             {
                 return Reload(args);
+            }
+
+            if (args[0] == "properties")
+            {
+                return Properties(args);
             }
 
             if (args[0] == "clipboard" || args[0] == "axis")
@@ -122,6 +131,90 @@ namespace torneTec.Examples
         {
             var cells = (torneTec.Visualization.ComponentOne_Wrapper.GridModel)instrument.SelectedPage.PageElementGrid.DataGrid.Cells;
             ((torneTec.Visualization.ComponentOne_Wrapper.DataGrid)cells.Grid).SetCellValue(row, column, text);
+        }
+
+        private static int Properties(string[] args)
+        {
+            var layout = new Layout();
+            Variable variable = layout.VariableAccess.Add(ReadVariable(args[1]));
+            var instrument = layout.Create<TableEditorInstrument>();
+            instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { variable });
+            DataContainer data = instrument.SelectedPage.DataContainer;
+
+            // A script reaches the page through the instrument's active sub-instrument.
+            var page = (torneTec.Visualization.Automation.IViTableEditorInstrument)((torneTec.Visualization.Automation.IViTableEditorArrayInstrument)instrument).ActiveSubInstrument;
+            Console.WriteLine("automation read: " + Join(((Array)page.FunctionValues).Cast<object>().Select(Convert.ToDouble)));
+            double value = double.Parse(args[2], System.Globalization.CultureInfo.InvariantCulture);
+            // The user has selected all values; the script adds the value to the selection.
+            data.FunctionValues.SelectAll();
+            page.ValueAdjustment.Add(value);
+            Console.WriteLine("automation added {0}: {1}; variable {2}", args[2], Join(((Array)page.FunctionValues).Cast<object>().Select(Convert.ToDouble)), Join(VariableValues(variable)));
+
+            // The user picks ReadOnly in the write mode row of the page's properties.
+            foreach (string row in EditInPropertyGrid(instrument, nameof(TableEditorInstrument.SelectedPageProperties), nameof(PagePropertyGrid.WriteMode), WriteModeTableEditor.ReadOnly))
+            {
+                Console.WriteLine("row: " + row);
+            }
+            Console.WriteLine($"function values read-only: {data.FunctionValues.ReadOnly}");
+            return 0;
+        }
+
+        /// <summary>
+        /// The host's property grid window, offered as its IXGrid service, shows the selected instrument;
+        /// the page's Properties command brings it up. The rows of the table editor's own categories (the
+        /// others are the control's), then the user sets the property of the row to the value; the rows
+        /// as "category / row: its rows" and the row set as "row = value".
+        /// </summary>
+        public static System.Collections.Generic.List<string> EditInPropertyGrid(TableEditorInstrument instrument, string row, string property, object value)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            var grid = new torneTec.Visualization.PropertyGrid.XGrid { Dock = System.Windows.Forms.DockStyle.Fill };
+            using (var window = new System.Windows.Forms.Form { Text = "Properties" })
+            {
+                window.Controls.Add(grid);
+                torneTec.Visualization.ServiceProvider.Instance.AddService<torneTec.Visualization.PropertyGrid.IXGrid>(grid);
+                window.Show();
+                grid.SelectedObject = instrument;
+                var pageItem = (torneTec.Visualization.Navigator.NavigatorInfoBase)instrument.NavigatorInfo.Children[0];
+                var context = new torneTec.Visualization.Navigator.NavigatorCommandContext(pageItem);
+                var command = pageItem.Commands.OfType<TableEditorPropertiesCommand>().Single();
+                command.Executing(context);
+                command.Execute(context);
+                command.Executed(context);
+                System.Windows.Forms.Application.DoEvents();
+
+                var rows = PropertyRows(grid).SelectMany(c => c.GridItems.Cast<System.Windows.Forms.GridItem>())
+                    .Where(item => item.PropertyDescriptor?.Attributes[typeof(TableEditorCategoryAttribute)] != null).ToList();
+                foreach (var item in rows)
+                {
+                    lines.Add($"{item.Parent.Label} / {item.Label}: {string.Join(", ", item.GridItems.Cast<System.Windows.Forms.GridItem>().Select(child => child.Label))}");
+                }
+                var target = rows.Single(item => item.PropertyDescriptor.Name == row)
+                    .GridItems.Cast<System.Windows.Forms.GridItem>().Single(item => item.PropertyDescriptor?.Name == property);
+                target.PropertyDescriptor.SetValue(target.Parent.Value, value);
+                grid.Refresh();
+                lines.Add($"{target.Label} = {target.Value}");
+            }
+            return lines;
+        }
+
+        /// <summary>The values the variable holds.</summary>
+        public static double[] VariableValues(Variable variable)
+        {
+            var values = new double[((IValueStore)variable.Value).NumberOfBaseValuesInItem];
+            ((IValueStoreFastRedefinition)variable.Value).Fill8ByteArray(values.Length, values, 5, 0);
+            return values;
+        }
+
+        /// <summary>The top rows (categories) of a property grid.</summary>
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.GridItem> PropertyRows(System.Windows.Forms.PropertyGrid grid)
+        {
+            System.Windows.Forms.GridItem root = grid.SelectedGridItem;
+            while (root?.Parent != null)
+            {
+                root = root.Parent;
+            }
+            return root == null ? Enumerable.Empty<System.Windows.Forms.GridItem>() : root.GridItems.Cast<System.Windows.Forms.GridItem>();
         }
 
         private static int Reload(string[] args)

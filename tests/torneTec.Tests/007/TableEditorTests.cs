@@ -97,12 +97,32 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
-        public void Automation_ReadsTheFunctionValues()
+        public void Automation_ReadsTheFunctionValuesAndAddsToTheVariable()
         {
-            DataContainer data = NewPage();
-            data.ImportValues(Temp("map.csv", "0,10\n1,11\n2,21"), calledViaAutomation: true);
-            var automation = (torneTec.Visualization.Automation.IViTableEditorInstrument)data.Page.AutomationObject;
-            Assert.NotNull(automation.FunctionValues);
+            var layout = new Layout();
+            Variable map = layout.VariableAccess.Add(new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, new double[] { 1, 2, 3, 4, 5, 6 }, 3, 2));
+            var instrument = layout.Create<TableEditorInstrument>();
+            instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { map });
+            var page = (torneTec.Visualization.Automation.IViTableEditorInstrument)((torneTec.Visualization.Automation.IViTableEditorArrayInstrument)(object)instrument).ActiveSubInstrument;
+            Assert.Equal(new object[,] { { 1.0, 4.0 }, { 2.0, 5.0 }, { 3.0, 6.0 } }, page.FunctionValues);
+
+            instrument.SelectedPage.DataContainer.FunctionValues.SelectAll();
+            page.ValueAdjustment.Add(0.5);
+
+            Assert.Equal(new[] { 1.5, 2.5, 3.5, 4.5, 5.5, 6.5 }, torneTec.Examples.Part007.VariableValues(map));
+        }
+
+        [Fact]
+        public void PropertyGridWindow_ShowsTheTableEditorRows_AndItsWriteModeRowSetsReadOnly()
+        {
+            var instrument = new Layout().Create<TableEditorInstrument>();
+
+            var rows = torneTec.Examples.Part007.EditInPropertyGrid(instrument, "SelectedPageProperties", "WriteMode", WriteModeTableEditor.ReadOnly);
+
+            Assert.Equal(new[] { "TABLEEDITOR_ACTIVETABLEEDITOR / SelectedPageProperties", "TABLEEDITOR_ACTIVEVARIABLES / TABLEEDITOR_VARIABLES_DISPLAYNAME", "TABLEEDITOR_TABPAGES / TableEditorProperties" },
+                rows.Take(3).Select(row => row.Substring(0, row.IndexOf(':'))));
+            Assert.Equal("PAGE_WRITEMODE_DISPLAYNAME = ReadOnly", rows.Last());
+            Assert.True(instrument.SelectedPage.DataContainer.FunctionValues.ReadOnly);
         }
 
         [Fact]
