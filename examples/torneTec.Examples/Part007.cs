@@ -23,7 +23,7 @@ namespace torneTec.Examples
     /// and prints the clipboard and the values. `007 axis IN.csv INDEX VALUE` selects an X axis point
     /// and types the value into its header cell of the page's grid. `007 properties VALUES.csv SUMMAND`
     /// connects the variable as `connect` does, reads the function values and adds the summand to them
-    /// through the page's automation object, then shows the instrument in the host's property grid
+    /// through the page's automation object (its value adjustment), then shows the instrument in the host's property grid
     /// window (brought up by the page's Properties command), prints the table editor's rows and sets the
     /// page's write mode to read-only in its row.
     /// </summary>
@@ -145,8 +145,7 @@ namespace torneTec.Examples
             var page = (torneTec.Visualization.Automation.IViTableEditorInstrument)((torneTec.Visualization.Automation.IViTableEditorArrayInstrument)instrument).ActiveSubInstrument;
             Console.WriteLine("automation read: " + Join(((Array)page.FunctionValues).Cast<object>().Select(Convert.ToDouble)));
             double value = double.Parse(args[2], System.Globalization.CultureInfo.InvariantCulture);
-            // The user has selected all values; the script adds the value to the selection.
-            data.FunctionValues.SelectAll();
+            // The script adds the value to the function values.
             page.ValueAdjustment.Add(value);
             Console.WriteLine("automation added {0}: {1}; variable {2}", args[2], Join(((Array)page.FunctionValues).Cast<object>().Select(Convert.ToDouble)), Join(VariableValues(variable)));
 

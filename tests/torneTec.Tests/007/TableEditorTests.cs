@@ -106,7 +106,6 @@ namespace torneTec.Tests.P007
             var page = (torneTec.Visualization.Automation.IViTableEditorInstrument)((torneTec.Visualization.Automation.IViTableEditorArrayInstrument)(object)instrument).ActiveSubInstrument;
             Assert.Equal(new object[,] { { 1.0, 4.0 }, { 2.0, 5.0 }, { 3.0, 6.0 } }, page.FunctionValues);
 
-            instrument.SelectedPage.DataContainer.FunctionValues.SelectAll();
             page.ValueAdjustment.Add(0.5);
 
             Assert.Equal(new[] { 1.5, 2.5, 3.5, 4.5, 5.5, 6.5 }, torneTec.Examples.Part007.VariableValues(map));
