@@ -17,10 +17,10 @@ namespace torneTec.SystemDesk.ValidationRulesBase
             HierarchyBranch,
             /// <summary>A rule written in Python.</summary>
             PythonScript,
-            /// <summary>Only shown in the configuration, not run on entities.</summary>
-            NetOnly,
             /// <summary>A rule bound to further entity types; not written to configuration files.</summary>
             Multi,
+            /// <summary>The configuration editor's name for a rule written in .NET: a normal rule.</summary>
+            NetOnly = Normal,
         }
 
         private bool enabled;

@@ -94,7 +94,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Internal
                     this.RuleConfiguration.AddRule(addrule);
                 }
                 // add .net rule
-                else if (rule.RuleType == ValidationRuleBase.ValidationRuleType.NetOnly || rule.RuleType == ValidationRuleBase.ValidationRuleType.Normal)
+                else if (rule.RuleType == ValidationRuleBase.ValidationRuleType.NetOnly)
 				{
 					// Built-in rules carry no file, class or module, so those three values are
 					// null and custom rule is false.

@@ -236,8 +236,7 @@ namespace torneTec.SystemDesk.Components.ValidationManager
                     {
                         bool isBranch = rule.RuleType == ValidationRuleBase.ValidationRuleType.HierarchyBranch;
                         if (rule.Enabled && rule.EntityType != null && rule.EntityType.IsAssignableFrom(entityType)
-                            && isBranch == (level == BranchRulesLevel)
-                            && rule.RuleType != ValidationRuleBase.ValidationRuleType.NetOnly)
+                            && isBranch == (level == BranchRulesLevel))
                         {
                             subset.AddRule(rule);
                         }
