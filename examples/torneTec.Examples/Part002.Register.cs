@@ -130,7 +130,7 @@ namespace torneTec.Examples
         }
 
         /// <summary>Runs the command; once its dialog of type T (the one <paramref name="which"/> picks, if given) is shown, the user acts in it.</summary>
-        internal static void WhenShown<T>(Action<T> user, Action command, Func<T, bool> which = null) where T : Form
+        public static void WhenShown<T>(Action<T> user, Action command, Func<T, bool> which = null) where T : Form
         {
             bool done = false;
             EventHandler answer = (s, e) =>
