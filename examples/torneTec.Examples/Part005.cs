@@ -28,6 +28,8 @@ namespace torneTec.Examples
     /// migrate (J4): the same part, with a project open, moves a module configuration that follows a vendor
     /// definition file of an older edition to the installation's current definition file; prints the result.
     /// paramdefs (J6): the preference page of parameter definition files for the automatic assignment.
+    /// locate (J5): the ECUC view's tree of an ECU configuration, in which the root node locates a component prototype
+    /// of the extract system's root composition, two levels down; prints the path of the node found.
     /// </summary>
     public static class Part005
     {
@@ -49,6 +51,10 @@ namespace torneTec.Examples
             {
                 return Create(args);
             }
+            if (args.Length >= 2 && args[0] == "locate")
+            {
+                return Locate(Path.GetFullPath(args[1]));
+            }
             if (args.Length < 6 || args[0] != "convert")
             {
                 Console.Error.WriteLine("usage: 005 convert <source definitions .arxml> <source module e.g. /torneTec_Sim/Can> <target definitions .arxml> <target module> <work folder> [--perform Container/Parameter=value ...]");
@@ -56,6 +62,7 @@ namespace torneTec.Examples
                 Console.Error.WriteLine("       005 create <work folder> <system> <ECU instance> [configuration name ...]");
                 Console.Error.WriteLine("       005 paramdefs <installation folder> <user's definition file list .xml> <work folder> [definition file to take off the list]");
                 Console.Error.WriteLine("       005 migrate <installation folder> <module configuration path> <definition reference> <definition file the configuration uses>");
+                Console.Error.WriteLine("       005 locate <work folder>");
                 return 1;
             }
 
@@ -232,6 +239,58 @@ namespace torneTec.Examples
             }
             var project = torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager.ActiveProject;
             Console.WriteLine("project " + project.Name.Value + " holds: " + string.Join(", ", project.EcuConfigurations.Select(c => c.Name.Value)));
+            return 0;
+        }
+
+        /// <summary>
+        /// Locating in the ECUC tree view (J5): with a project open whose ECU configuration holds the module
+        /// configuration Can and refers to an ECU extract system whose root composition holds a prototype of another
+        /// composition, the configuration's root node (as the view model makes it on the selection of an ECU
+        /// instance) locates the prototype, which shows under the composition's node, two levels down. Prints the
+        /// path of the node found. The tree nodes name WPF types in their members, so the WPF stand-ins answer first.
+        /// </summary>
+        private static int Locate(string work)
+        {
+            StartHostServices(work, null);
+            OpenProject(Path.Combine(work, "Example.sdp"));
+            Part037.UseWpfStandIns();
+            return LocateInTree();
+        }
+
+        /// <summary>The tree and the location (see Locate); a method of its own, compiled after the WPF stand-ins answer.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static int LocateInTree()
+        {
+            var project = torneTec.SystemDesk.Components.ProjectManagerComponentAccess.ProjectManager.ActiveProject;
+            var ecuConfiguration = project.EcuConfigurations.AddNew();
+            ecuConfiguration.Name.Set("EcuConfiguration");
+            var collection = torneTec.SystemDesk.DomainModel.EntityFoundation.Core.EcuSystemGenerator.GetOrCreateEcucValueCollection(ecuConfiguration, null);
+            var module = (EcucModuleConfigurationValues)collection.OwningPackage.Elements.AddNewEcucModuleConfigurationValues();
+            module.ShortName = "Can";
+            collection.EcucValues.AddNew().EcucModuleConfigurationValuesRef.Set(module);
+            var system = new torneTec.SystemDesk.DomainModel.Ecuc.SystemElement("EcuExtract");
+            system.RootSoftwareComposition = new torneTec.SystemDesk.DomainModel.Ecuc.CompositionSwComponentType("EcuComposition");
+            var prototype = system.RootSoftwareComposition.TryAddNewComponentPrototype(new torneTec.SystemDesk.DomainModel.Ecuc.CompositionSwComponentType("SensorComposition"));
+            ecuConfiguration.EcuExtractSystemRef.Set(system);
+
+            // The configuration's root node as the view model's selection of an ECU instance makes it, without the
+            // view model (its construction drives the ribbon commands, which are WPF elements).
+            var root = new torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView.ViewModel.EcuConfigRootTreeNode(ecuConfiguration, null);
+            root.ConnectEvents();
+
+            var node = root.LocateElement(prototype, true);
+            if (node == null)
+            {
+                Console.WriteLine("not found: " + prototype.ShortName.Value);
+                return 3;
+            }
+            // The nodes' names as the view shows them depend on its ribbon's type-information switch: the elements' names.
+            var path = new System.Collections.Generic.List<string>();
+            for (var owner = node; owner != null; owner = owner.Owner)
+            {
+                path.Insert(0, (owner.Tag as torneTec.SystemDesk.DomainModel.AUTOSAR.GenericStructure.GeneralTemplateClasses.IReferrable)?.ShortName.Value ?? owner.DisplayName);
+            }
+            Console.WriteLine("located " + prototype.ShortName.Value + ": " + string.Join(" / ", path) + " (" + node.GetType().Name + ")");
             return 0;
         }
 

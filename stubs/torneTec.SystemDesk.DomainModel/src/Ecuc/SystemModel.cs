@@ -1,5 +1,6 @@
-// Stand-in for the modelling tool's domain model: the project, systems, ECU instances and ECU configurations the
-// ECU configuration component (part 005) creates ECU configurations from, kept in memory.
+// Stand-in for the modelling tool's domain model: the project, systems (with their root software composition), ECU
+// instances and ECU configurations the ECU configuration component (part 005) creates ECU configurations from, kept
+// in memory.
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.SystemDesk.DomainModel.AUTOSAR.AsamHdo.AdminData;
@@ -46,10 +47,12 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
 
         public IEnumerable<IBaseElement> Mappings => Enumerable.Empty<IBaseElement>();
 
-        /// <summary>The stand-in's systems have no software composition.</summary>
-        public ICompositionSwComponentType GetRootSoftwareComposition() => null;
+        /// <summary>The composition the system's root software composition prototype is typed by; none until set.</summary>
+        public ICompositionSwComponentType RootSoftwareComposition { get; set; }
 
-        public ICompositionSwComponentType GetRootSoftwareCompositionTref() => null;
+        public ICompositionSwComponentType GetRootSoftwareComposition() => RootSoftwareComposition;
+
+        public ICompositionSwComponentType GetRootSoftwareCompositionTref() => RootSoftwareComposition;
 
         /// <summary>A new ECU instance, named after the system's count of ECU instances, which the system refers to.</summary>
         public IEcuInstance AddNewEcuInstance()
@@ -72,6 +75,63 @@ namespace torneTec.SystemDesk.DomainModel.Ecuc
         IAttributeAccessor<string> IEcuInstance.SdDescription => SdDescription;
 
         public EntityAttribute<string> SdDescription { get; } = new EntityAttribute<string>();
+    }
+
+    /// <summary>A composition software component type: the prototypes of the component types it is made of.</summary>
+    public class CompositionSwComponentType : ReferrableObject, ICompositionSwComponentType
+    {
+        public CompositionSwComponentType(string shortName, IARPackage owningPackage = null) : base(shortName, owningPackage)
+        {
+        }
+
+        public IList<ISwComponentPrototype> Components { get; } = new List<ISwComponentPrototype>();
+
+        public IEntityList<Diagram.IGraphicalServiceConnectionDiagram> ServiceConnectionDiagrams { get; } = new EntityList<Diagram.IGraphicalServiceConnectionDiagram>(null);
+
+        public IEntityReference<Diagram.IGraphicalCompositionDiagram> DefaultDiagram { get; } = new EntityAttribute<Diagram.IGraphicalCompositionDiagram>();
+
+        public AUTOSAR.SWComponentTemplate.Components.IPortPrototypes Ports { get; } = new PortPrototypes();
+
+        /// <summary>A new prototype of the type, named after it, in the composition.</summary>
+        public ISwComponentPrototype TryAddNewComponentPrototype(AUTOSAR.SWComponentTemplate.Components.ISwComponentType type)
+        {
+            var prototype = new SwComponentPrototype(type.ShortName.Value, this);
+            prototype.TypeTref.Set(type);
+            Components.Add(prototype);
+            return prototype;
+        }
+
+        public AUTOSAR.SWComponentTemplate.Components.IServiceSwComponentType AddNewServiceSwComponentType() => throw new System.NotSupportedException("The stand-in makes no component types in a composition.");
+
+        public AUTOSAR.SWComponentTemplate.Components.IAtomicSwComponentType AddNewComplexDeviceDriverSwComponentType() => throw new System.NotSupportedException("The stand-in makes no component types in a composition.");
+
+        public AUTOSAR.SWComponentTemplate.Components.IAtomicSwComponentType AddNewEcuAbstractionSwComponentType() => throw new System.NotSupportedException("The stand-in makes no component types in a composition.");
+
+        public ElementCheckResult CheckAddNewServiceSwComponentType() => new ElementCheckResult(false, "The stand-in makes no component types in a composition.");
+
+        public ElementCheckResult CheckAddNewComplexDeviceDriverSwComponentType() => new ElementCheckResult(false, "The stand-in makes no component types in a composition.");
+
+        public ElementCheckResult CheckAddNewEcuAbstractionSwComponentType() => new ElementCheckResult(false, "The stand-in makes no component types in a composition.");
+
+        /// <summary>The ports of a component type; the stand-in makes no new ones.</summary>
+        private sealed class PortPrototypes : List<AUTOSAR.SWComponentTemplate.Components.IPortPrototype>, AUTOSAR.SWComponentTemplate.Components.IPortPrototypes
+        {
+            public AUTOSAR.SWComponentTemplate.Components.IPPortPrototype AddNewPPortPrototype(bool setDefaultName = false) => throw new System.NotSupportedException("The stand-in makes no ports.");
+
+            public AUTOSAR.SWComponentTemplate.Components.IRPortPrototype AddNewRPortPrototype(bool setDefaultName = false) => throw new System.NotSupportedException("The stand-in makes no ports.");
+
+            public AUTOSAR.SWComponentTemplate.Components.IPRPortPrototype AddNewPRPortPrototype(bool setDefaultName = false) => throw new System.NotSupportedException("The stand-in makes no ports.");
+        }
+    }
+
+    /// <summary>A prototype of a component type in a composition.</summary>
+    public class SwComponentPrototype : ReferrableObject, ISwComponentPrototype
+    {
+        public SwComponentPrototype(string shortName, ICompositionSwComponentType composition) : base(shortName, composition)
+        {
+        }
+
+        public IEntityReference<AUTOSAR.SWComponentTemplate.Components.ISwComponentType> TypeTref { get; } = new EntityAttribute<AUTOSAR.SWComponentTemplate.Components.ISwComponentType>();
     }
 
     /// <summary>A system's reference to one of its FIBEX elements.</summary>
