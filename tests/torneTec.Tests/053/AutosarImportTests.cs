@@ -139,14 +139,27 @@ namespace torneTec.Tests.P053
         [Fact]
         public void DoImport_Interactive_FileSelectionAndResultView_DistributeOnlyTickedElements()
         {
-            Project project;
-            AutosarImportPlugin plugin = Plugin(out project);
-            plugin.Interactive = true;
-            plugin.PreselectAll = true;
-
-            Assert.True(torneTec.Examples.Part053.ImportInDialogs(plugin, File(string.Format(Types, "http://autosar.org/2.1.4")), "Percent"));
-
-            Assert.Equal(new[] { "UInt8" }, (project.ProjectLibrary as LibraryFolder).DataTypes.Select(t => t.Name).ToArray());
+            // The dialogs run in the examples program's own process, with a home folder of its own: Mono's
+            // file dialog hangs when the folder it remembered from an earlier run (~/.mono/mwf_config) is gone.
+            string home = Path.Combine(Path.GetTempPath(), "p053home_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            var psi = new System.Diagnostics.ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "torneTec.Examples.exe"),
+                "053 interactive \"" + File(string.Format(Types, "http://autosar.org/2.1.4")) + "\" Percent")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            psi.EnvironmentVariables["HOME"] = home;
+            using (var process = System.Diagnostics.Process.Start(psi))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Assert.True(process.ExitCode == 0, output);
+                Assert.Contains("result view: Percent unticked", output);
+                Assert.Contains("  data type UInt8 (uint8)", output);
+                Assert.DoesNotContain("data type Percent", output);
+            }
+            Directory.Delete(home, true);
         }
 
         [Fact]
