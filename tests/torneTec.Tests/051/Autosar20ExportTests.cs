@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using torneTec.Examples;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -104,6 +107,25 @@ namespace torneTec.Tests.P051
 
             Assert.True(plugin.ExportMainElementOnly);
             Assert.Contains("<SHORT-NAME>UInt8Type</SHORT-NAME>", File.ReadAllText(this.file));
+        }
+
+        [Fact]
+        public void ConfigureDialogTakesItsCaptionsAndPlacesFromItsResources()
+        {
+            Project project;
+            DataType type = Part051.MakeModel("UInt8Type", "Types", out project);
+            List<Control> controls = null;
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+            Part002.WhenShown<Form>(dialog =>
+            {
+                controls = All(dialog).ToList();
+                ((Button)dialog.CancelButton).PerformClick();
+            }, () => new AutosarExportPlugin { ProjectRoot = project }.Export(type), f => f.Name == "ExportConfigurationDialog");
+
+            Assert.Equal("Export with child objects", controls.Single(c => c.Name == "radExportWithChildObjects").Text);
+            Assert.All(controls.Where(c => c is ButtonBase || c is Label || c is GroupBox), c => Assert.NotEmpty(c.Text));
+            Assert.Equal(controls.Count, controls.Select(c => new { c.Parent, c.Location }).Distinct().Count());
         }
 
         [Fact]
