@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
+using torneTec.SystemDesk.Libraries.Forms.Tree;
 using Xunit;
 
 namespace torneTec.Tests.P053
@@ -160,6 +163,20 @@ namespace torneTec.Tests.P053
                 Assert.DoesNotContain("data type Percent", output);
             }
             Directory.Delete(home, true);
+        }
+
+        [Fact]
+        public void ResultView_TakesItsCaptionsAndPlacesFromItsResources()
+        {
+            IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            using (ArResultViewDialog view = new ArResultViewDialog(new AutosarImportPlugin()))
+            {
+                List<Control> controls = All(view).ToList();
+
+                Assert.Equal("Element", ((TreeViewAdv)view.Controls["treeView"]).Columns[0].Header);
+                Assert.All(controls.Where(c => c is ButtonBase || c is Label || c is GroupBox), c => Assert.NotEmpty(c.Text));
+                Assert.Equal(controls.Count, controls.Select(c => new { c.Parent, c.Location }).Distinct().Count());
+            }
         }
 
         [Fact]
