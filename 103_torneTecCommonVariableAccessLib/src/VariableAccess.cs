@@ -145,6 +145,10 @@ namespace torneTec.Common.VariableAccessLib
         vaStructureSubVariableTypeYAxis
     }
 
+    /// <summary>
+    /// The kinds of variables. The callers name a kind in several spellings (CharMap, VaMap, VC_2dMap, ...);
+    /// the spellings of one kind stand for its one value.
+    /// </summary>
     public enum VaVariableCharacteristicsConstants
     {
         Array,
@@ -154,50 +158,36 @@ namespace torneTec.Common.VariableAccessLib
         Matrix,
         MeasurementArray,
         None,
-        VA_VARIABLECHARACTERISTICS_UNKNOWN,
-        VC_2dMap,
         VC_3dMap,
         VC_3dMapZAxis,
-        VC_Axis,
-        VC_Curve,
-        VaAxis,
         VaBitfield,
         VaBitmap,
-        VaCurve,
         VaInputsAxis,
-        VaMap,
         VaScalar,
         VaStructureComponent,
         VaValArray,
         VaValAxisOrPpCurve,
-        VaValCurve,
         VaValDependentValue,
-        VaValMap,
         VaValue,
         VaValueAxis,
         VaVector,
-        ValueArray,
         ValueBlock,
         VarArray,
-        VarAxis,
         VarCube4,
-        VarCurve,
         VarMatrix,
         VarScalar,
-        VarTable,
-        none,
-        vaVariableCharacteristicsStructureCurve,
-        vaVariableCharacteristicsStructureMap,
         vaVariableCharacteristicsStructureValue,
         vaVariableCharacteristicsStructureValue1DOr2D,
         vaVariableCharacteristicsStructureXAxisMap,
         vaVariableCharacteristicsStructureZAxisMap,
-        vaVariableCharacteristicsUndefined,
         vaVariableCharacteristicsValue,
         vaVariableCharacteristicsValue1DOr2D,
         vaVariableCharacteristicsValueMultiDim,
-        vaVcNone,
-        vaVcStructured
+        vaVcStructured,
+        VaMap = CharMap, VaValMap = CharMap, VC_2dMap = CharMap, VarTable = CharMap, vaVariableCharacteristicsStructureMap = CharMap,
+        VaCurve = CharCurve, VaValCurve = CharCurve, VC_Curve = CharCurve, VarCurve = CharCurve, vaVariableCharacteristicsStructureCurve = CharCurve,
+        ValueArray = AxisPoints, VaAxis = AxisPoints, VC_Axis = AxisPoints, VarAxis = AxisPoints,
+        none = None, VA_VARIABLECHARACTERISTICS_UNKNOWN = None, vaVcNone = None, vaVariableCharacteristicsUndefined = None,
     }
 
     public enum VaVariableConversionTypeConstants

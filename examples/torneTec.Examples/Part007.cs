@@ -23,7 +23,7 @@ namespace torneTec.Examples
     /// and prints the clipboard and the values. `007 axis IN.csv INDEX VALUE` selects an X axis point
     /// and types the value into its header cell of the page's grid. `007 properties VALUES.csv SUMMAND`
     /// connects the variable as `connect` does, reads the function values and adds the summand to them
-    /// through the page's automation object (its value adjustment), then shows the instrument in the host's property grid
+    /// through the page's automation object (its value adjustment) and sets the values read with its SetFunctionValues, then shows the instrument in the host's property grid
     /// window (brought up by the page's Properties command), prints the table editor's rows and sets the
     /// page's write mode to read-only in its row.
     /// </summary>
@@ -143,11 +143,15 @@ namespace torneTec.Examples
 
             // A script reaches the page through the instrument's active sub-instrument.
             var page = (torneTec.Visualization.Automation.IViTableEditorInstrument)((torneTec.Visualization.Automation.IViTableEditorArrayInstrument)instrument).ActiveSubInstrument;
-            Console.WriteLine("automation read: " + Join(((Array)page.FunctionValues).Cast<object>().Select(Convert.ToDouble)));
+            object read = page.FunctionValues;
+            Console.WriteLine("automation read: " + Join(((Array)read).Cast<object>().Select(Convert.ToDouble)));
             double value = double.Parse(args[2], System.Globalization.CultureInfo.InvariantCulture);
             // The script adds the value to the function values.
             page.ValueAdjustment.Add(value);
             Console.WriteLine("automation added {0}: {1}; variable {2}", args[2], Join(((Array)page.FunctionValues).Cast<object>().Select(Convert.ToDouble)), Join(VariableValues(variable)));
+            // Then it sets the function values it read.
+            page.SetFunctionValues(read);
+            Console.WriteLine($"automation set ({data.ConnectionMode}): variable {Join(VariableValues(variable))}");
 
             // The user picks ReadOnly in the write mode row of the page's properties.
             foreach (string row in EditInPropertyGrid(instrument, nameof(TableEditorInstrument.SelectedPageProperties), nameof(PagePropertyGrid.WriteMode), WriteModeTableEditor.ReadOnly))
@@ -200,8 +204,10 @@ namespace torneTec.Examples
         /// <summary>The values the variable holds.</summary>
         public static double[] VariableValues(Variable variable)
         {
-            var values = new double[((IValueStore)variable.Value).NumberOfBaseValuesInItem];
-            ((IValueStoreFastRedefinition)variable.Value).Fill8ByteArray(values.Length, values, 5, 0);
+            // A map's or curve's function values are its structure's FNC_VALUES part.
+            var store = (IValueStore)(((IValueStores)variable.Value.ValueStores)["FNC_VALUES"] ?? variable.Value);
+            var values = new double[store.NumberOfBaseValuesInItem];
+            ((IValueStoreFastRedefinition)store).Fill8ByteArray(values.Length, values, 5, 0);
             return values;
         }
 
@@ -254,7 +260,6 @@ namespace torneTec.Examples
         {
             var layout = new Layout();
             Variable variable = layout.VariableAccess.Add(ReadVariable(args[1]));
-            var values = new double[((IValueStore)variable.Value).NumberOfBaseValuesInItem];
             var instrument = layout.Create<TableEditorInstrument>();
             instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { variable });
             DataContainer data = instrument.SelectedPage.DataContainer;
@@ -266,9 +271,7 @@ namespace torneTec.Examples
             {
                 data.FunctionValues.SelectAll();
                 data.FunctionValues.SetSelectedValues(summand, torneTec.Common.Automation.Enums.WriteMode.Add);
-                var written = new double[values.Length];
-                ((IValueStoreFastRedefinition)variable.Value).Fill8ByteArray(written.Length, written, 5, 0);
-                Console.WriteLine($"variable after adding {summand}: {Join(written)}");
+                Console.WriteLine($"variable after adding {summand}: {Join(VariableValues(variable))}");
             }
             return 0;
         }

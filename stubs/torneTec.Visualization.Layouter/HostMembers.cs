@@ -265,6 +265,7 @@ namespace torneTec.Visualization
             GlobalDisplayFormat = globalDisplayFormat;
             Owner = owner;
             Instrument = owner;
+            ConnectionObject = ConnectionObject ?? (owner as ConnectableInstrument)?.ConnectionObject;
         }
 
         /// <summary>Connects the manager to a variable (or, with <c>null</c>, disconnects it).</summary>

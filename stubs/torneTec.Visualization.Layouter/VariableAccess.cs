@@ -54,11 +54,15 @@ namespace torneTec.Visualization.Layouter
 
     /// <summary>
     /// One variable: its path, characteristic and dimensions, and its value as a value store
-    /// (values column by column: X index first). It is its own accessor.
+    /// (values column by column: X index first). It is its own accessor. A map or curve is a
+    /// structure: its value holds its parts, the function values (FNC_VALUES) and the axis points
+    /// (AXIS_PTS_X, a map's AXIS_PTS_Y; here 1, 2, ...), each a variable info of its own.
     /// </summary>
-    public partial class Variable : IVaVariableInfo, IVaVariableAccessor, IVaDimensions
+    public partial class Variable : IVaVariableInfo, IVaVariableAccessor, IVaDimensions, IVaStructureVariableInfo, IVaAxisVariableInfo
     {
         private readonly int[] m_Dimensions;
+
+        private readonly Dictionary<VaStructureSubVariableConstants, Variable> m_Parts = new Dictionary<VaStructureSubVariableConstants, Variable>();
 
         public Variable(string path, VaVariableCharacteristicsConstants characteristics, double[] values, params int[] dimensions)
         {
@@ -70,6 +74,26 @@ namespace torneTec.Visualization.Layouter
             store.SetDimensions(dimensions.Length > 0 ? dimensions[0] : 1, dimensions.Length > 1 ? dimensions[1] : 0, 0);
             store.Put8ByteArray(values.Length, values, 5);
             Value = store;
+            if (characteristics == VaVariableCharacteristicsConstants.CharMap || characteristics == VaVariableCharacteristicsConstants.CharCurve)
+            {
+                m_Parts[VaStructureSubVariableConstants.vaStructureSubVariableTypeMap] = new Variable(path + "/FNC_VALUES", VaVariableCharacteristicsConstants.ValueBlock, values, dimensions);
+                for (int axis = 0; axis < dimensions.Length; axis++)
+                {
+                    double[] points = new double[dimensions[axis]];
+                    for (int i = 0; i < points.Length; i++)
+                    {
+                        points[i] = i + 1;
+                    }
+                    m_Parts[axis == 0 ? VaStructureSubVariableConstants.vaStructureSubVariableTypeXAxis : VaStructureSubVariableConstants.vaStructureSubVariableTypeYAxis] =
+                        new Variable(path + (axis == 0 ? "/AXIS_PTS_X" : "/AXIS_PTS_Y"), VaVariableCharacteristicsConstants.AxisPoints, points, points.Length);
+                }
+                var structure = new ValueStoreClass();
+                foreach (Variable part in m_Parts.Values)
+                {
+                    ((IValueStores)structure.ValueStores).Add(part.VariableName, part.Value);
+                }
+                Value = structure;
+            }
         }
 
         public string Path { get; }
@@ -101,11 +125,32 @@ namespace torneTec.Visualization.Layouter
         {
         }
 
+        /// <summary>A part of a map or curve; <c>null</c> for any other part or variable.</summary>
+        public IVaVariableInfo GetVariableInfo(VaStructureSubVariableConstants subVariable) => m_Parts.TryGetValue(subVariable, out Variable part) ? part : null;
+
+        public bool IsCommon => false;
+
+        public VaAxisKindConstants AxisKind => VaAxisKindConstants.vaAxisKindNormal;
+
+        public bool IsResizeable => false;
+
         /// <summary>Writes a block of values (its dimensions and start indices say where) into the value.</summary>
-        public void Write(IValueStore block)
+        public void Write(IValueStore block) => Write((ValueStoreClass)Value, (ValueStoreClass)block);
+
+        /// <summary>A block without values of its own holds blocks for the structure's parts, under their names.</summary>
+        private static void Write(ValueStoreClass target, ValueStoreClass source)
         {
-            var source = (ValueStoreClass)block;
-            var target = (ValueStoreClass)Value;
+            if (source.NumberOfBaseValuesInItem == 0)
+            {
+                foreach (ValueStoreClass part in (IValueStores)source.ValueStores)
+                {
+                    if (((IValueStores)target.ValueStores)[part.Key] is ValueStoreClass targetPart)
+                    {
+                        Write(targetPart, part);
+                    }
+                }
+                return;
+            }
             var values = new double[target.NumberOfBaseValuesInItem];
             target.Fill8ByteArray(values.Length, values, 5, 0);
             var written = new double[source.NumberOfBaseValuesInItem];

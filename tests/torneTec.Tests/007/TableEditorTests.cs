@@ -81,9 +81,7 @@ namespace torneTec.Tests.P007
             Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6 }, data.FunctionValues.Value.Cast<double>().OrderBy(v => v));
             data.FunctionValues.SelectAll();
             data.FunctionValues.SetSelectedValues(10, torneTec.Common.Automation.Enums.WriteMode.Add);
-            var written = new double[6];
-            ((IValueStoreFastRedefinition)map.Value).Fill8ByteArray(6, written, 5, 0);
-            Assert.Equal(new double[] { 11, 12, 13, 14, 15, 16 }, written);
+            Assert.Equal(new double[] { 11, 12, 13, 14, 15, 16 }, torneTec.Examples.Part007.VariableValues(map));
         }
 
         [Fact]
@@ -109,6 +107,21 @@ namespace torneTec.Tests.P007
             page.ValueAdjustment.Add(0.5);
 
             Assert.Equal(new[] { 1.5, 2.5, 3.5, 4.5, 5.5, 6.5 }, torneTec.Examples.Part007.VariableValues(map));
+        }
+
+        [Fact]
+        public void Automation_SetFunctionValuesWritesAConnectedMap()
+        {
+            var layout = new Layout();
+            Variable map = layout.VariableAccess.Add(new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, new double[] { 1, 2, 3, 4, 5, 6 }, 3, 2));
+            var instrument = layout.Create<TableEditorInstrument>();
+            instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { map });
+            var page = (torneTec.Visualization.Automation.IViTableEditorInstrument)((torneTec.Visualization.Automation.IViTableEditorArrayInstrument)(object)instrument).ActiveSubInstrument;
+
+            page.SetFunctionValues(new object[,] { { 10.0, 40.0 }, { 20.0, 50.0 }, { 30.0, 60.0 } });
+
+            Assert.Equal(ConnectionMode.Map, instrument.SelectedPage.DataContainer.ConnectionMode);
+            Assert.Equal(new double[] { 10, 20, 30, 40, 50, 60 }, torneTec.Examples.Part007.VariableValues(map));
         }
 
         [Fact]
