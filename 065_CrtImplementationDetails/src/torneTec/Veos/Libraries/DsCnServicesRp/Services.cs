@@ -71,10 +71,13 @@ namespace torneTec.Veos.Libraries.DsCnServicesRp
                 }
 
                 // Only an application that DsDaq_LoadApplication loaded (0) is polled. The poll task
-                // may iterate this list while it grows, and List<T> is not synchronized.
+                // iterates this list, so it grows under the lock that the poll task holds meanwhile.
                 if (result == 0)
                 {
-                    applicationIds.Add(applicationId);
+                    lock (applicationIds)
+                    {
+                        applicationIds.Add(applicationId);
+                    }
                 }
 
                 // If an earlier native call throws, this release is skipped and the error list
@@ -335,11 +338,14 @@ namespace torneTec.Veos.Libraries.DsCnServicesRp
             // The loop runs until StopDAQ (or native code) sets terminate to non-zero.
             while (DsCnServicesRPWrapper.ExportedMethods.terminate == 0)
             {
-                // A foreach over a list that InitDAQ adds to at the same time can throw
-                // InvalidOperationException. That exception would end this task unobserved.
-                foreach (var id in applicationIds)
+                // InitDAQ adds to the list under the same lock, so it does not change while it
+                // is iterated here.
+                lock (applicationIds)
                 {
-                    DsCnServicesRPWrapper.ExportedMethods.daq_service_wrapper(id, 0U, 0.0);
+                    foreach (var id in applicationIds)
+                    {
+                        DsCnServicesRPWrapper.ExportedMethods.daq_service_wrapper(id, 0U, 0.0);
+                    }
                 }
 
                 // The services are polled about every 100 ms, plus the time the native calls take.
