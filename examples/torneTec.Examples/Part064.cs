@@ -94,7 +94,18 @@ namespace torneTec.Examples
             {
                 if (behindLicenceCheck)
                 {
-                    BusManagerComponent.EnvironmentManager.Initialize();
+                    // The environment as the bus manager's Initialize prepares it: a failure is its BusManagerException.
+                    try
+                    {
+                        if (!BusManagerComponent.EnvironmentManager.IsInitialized && !BusManagerComponent.EnvironmentManager.Initialize())
+                        {
+                            throw new BusManagerException("Failed to initialize. Reason: " + BusManagerComponent.EnvironmentManager.GetRecentErrors());
+                        }
+                    }
+                    catch (Exception exception)
+                    {
+                        throw new BusManagerException("Failed to initialize.", exception);
+                    }
                     canBus = SimulatedBus.Create(bus);
                     TransferLogger.IsEnabled = SimulatorPreferences.GenerateBusMessageLog;
                     TransferLogger.StartUp(BusManagerComponent.EnvironmentManager.ApplicationEnvironment.GetSimulationSystemDocumentsDirectory(system.Name, DateTime.Now));
