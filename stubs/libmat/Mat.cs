@@ -189,7 +189,10 @@ namespace MathWorks.Libmat
                 if (type == miMATRIX)
                 {
                     IntPtr array = ReadMatrix(data, out string name);
-                    file.Variables.Add(new KeyValuePair<string, IntPtr>(name, array));
+                    if (array != IntPtr.Zero)
+                    {
+                        file.Variables.Add(new KeyValuePair<string, IntPtr>(name, array));
+                    }
                 }
                 else if (type == miCOMPRESSED)
                 {
@@ -239,6 +242,11 @@ namespace MathWorks.Libmat
             byte[] dimBytes = ReadElement(reader, out _);
             ulong[] dims = Enumerable.Range(0, dimBytes.Length / 4).Select(i => (ulong)BitConverter.ToInt32(dimBytes, i * 4)).ToArray();
             name = Encoding.ASCII.GetString(ReadElement(reader, out _));
+            if (classId != MxClass.Struct && (classId < MxClass.Logical || classId == MxClass.Void || classId > MxClass.UInt64))
+            {
+                // a class not read here (cell, object, sparse, function, ...) is not handed out
+                return IntPtr.Zero;
+            }
             if (classId == MxClass.Struct)
             {
                 int nameLength = BitConverter.ToInt32(ReadElement(reader, out _), 0);

@@ -49,11 +49,13 @@ namespace torneTec.Tests.P020
 
         /// <summary>
         /// Files of examples/020 written by scipy's savemat (text as miUTF8; plain and miCOMPRESSED) and in
-        /// MATLAB's v6 layout (numbers stored in the smallest type that holds them).
+        /// MATLAB's v6 layout (numbers stored in the smallest type that holds them); scipy-cell.mat holds a
+        /// cell array before the measurement struct.
         /// </summary>
         [Theory]
         [InlineData("scipy.mat", "R10ms", "Speed", new[] { 1.0, 2, 3 })]
         [InlineData("scipy-compressed.mat", "R10ms", "Speed", new[] { 1.0, 2, 3 })]
+        [InlineData("scipy-cell.mat", "R10ms", "Speed", new[] { 1.0, 2, 3 })]
         [InlineData("matlab-v6.mat", "R1s", "Gear", new[] { -1.0, 300, 7 })]
         public void Load_FilesOfOtherWriters(string name, string rasterName, string signalName, double[] values)
         {
