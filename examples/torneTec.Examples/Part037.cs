@@ -244,6 +244,8 @@ namespace torneTec.Examples
             bool ready = session.IsInitialized && session.PrepareInitialUserInput() && session.SetCompatibilityFlags()
                 && session.CheckSetupLocks() && session.CheckUpdatePossible() && session.CheckStartupDirectory();
             session.PreSelectProductSets();
+            // Last step of the first run: the features whose setup sets a default base folder get a fixed target folder.
+            typeof(MasterSetupSession).GetMethod("SetFixedTargetDir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(session, null);
             output.WriteLine("first run initialized: {0}", ready);
             if (!ready)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Microsoft.Win32;
 using torneTec.SetupGen.Helpers;
 using Xunit;
@@ -43,13 +44,16 @@ namespace torneTec.Tests.P037
                     Assert.True(process.ExitCode == 0, output);
                 }
 
-                Assert.Contains("reboot required", output);
+                // The session's own line, not the bootstrapper's "Bootstrapper: reboot required".
+                Assert.Contains("reboot required", output.Split('\n').Select(line => line.TrimEnd('\r')));
                 Assert.Contains("Product B " + ProductB + ": installed, ARP entry ", output);
                 Assert.Contains("Product C " + ProductC + ": not installed", output);
                 Assert.Contains("release ARP entry REL2026B: Release 2026-B", output);
                 Assert.NotNull(Registry.LocalMachine.OpenSubKey(Uninstall + ProductB));
                 Assert.Null(Registry.LocalMachine.OpenSubKey(Uninstall + ProductC));
-                Assert.False(File.Exists(Path.Combine(root, "media", "Products", "Common", "ProductC", "BootStrapper", "Bootstrapper.log")));
+                // A bootstrapper (stand-in) run logs beside itself, on the media below the product's folder.
+                Assert.NotEmpty(Directory.GetFiles(Path.Combine(root, "media", "Products", "Common", "ProductB"), "Bootstrapper.log", SearchOption.AllDirectories));
+                Assert.Empty(Directory.GetFiles(Path.Combine(root, "media", "Products", "Common", "ProductC"), "Bootstrapper.log", SearchOption.AllDirectories));
                 Assert.True(RebootRequired.CheckIsPreviousRebootRequiredEx() > 0);
             }
             finally

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Xml;
+using System.Xml;
 using Microsoft.Win32;
 using torneTec.SetupGen.Helpers.Arp;
 using torneTec.SetupGen.MasterSetup.Core;
@@ -87,17 +90,27 @@ namespace torneTec.Tests.P038
             Assert.StartsWith("Signature error", e.Message);
         }
 
-        /// <summary>A signature that the release key doesn't verify (another signer's) is refused the same way.</summary>
+        /// <summary>
+        /// A valid signature of another signer (a key made here, its public half in the signature) is
+        /// refused the same way: only the release key verifies.
+        /// </summary>
         [Fact]
         public void DvdConfigWithAnotherSignatureIsRejected()
         {
             string file = Path.Combine(NewFolder(), "DVDInfo.xml");
-            const string dsig = "http://www.w3.org/2000/09/xmldsig#";
-            File.WriteAllText(file, "<DsReleaseDvdConfig xmlns=\"http://torneTec.SetupGen.MasterSetup.Entities\"><DvdId>REL</DvdId><MaxPathLength>260</MaxPathLength>"
-                + "<Signature xmlns=\"" + dsig + "\"><SignedInfo><CanonicalizationMethod Algorithm=\"http://www.w3.org/TR/2001/REC-xml-c14n-20010315\"/>"
-                + "<SignatureMethod Algorithm=\"" + dsig + "rsa-sha1\"/><Reference URI=\"\"><Transforms><Transform Algorithm=\"" + dsig + "enveloped-signature\"/></Transforms>"
-                + "<DigestMethod Algorithm=\"" + dsig + "sha1\"/><DigestValue>" + Convert.ToBase64String(new byte[20]) + "</DigestValue></Reference></SignedInfo>"
-                + "<SignatureValue>" + Convert.ToBase64String(new byte[128]) + "</SignatureValue></Signature></DsReleaseDvdConfig>");
+            var doc = new XmlDocument();
+            doc.LoadXml("<DsReleaseDvdConfig xmlns=\"http://torneTec.SetupGen.MasterSetup.Entities\"><DvdId>REL</DvdId><MaxPathLength>260</MaxPathLength></DsReleaseDvdConfig>");
+            using (var otherKey = new RSACryptoServiceProvider(1024))
+            {
+                var signed = new SignedXml(doc) { SigningKey = otherKey, KeyInfo = new KeyInfo() };
+                var reference = new Reference { Uri = "" };
+                reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+                signed.AddReference(reference);
+                signed.KeyInfo.AddClause(new RSAKeyValue(otherKey));
+                signed.ComputeSignature();
+                doc.DocumentElement.AppendChild(doc.ImportNode(signed.GetXml(), true));
+            }
+            File.WriteAllText(file, doc.OuterXml);
 
             Exception e = Assert.Throws<Exception>(() => new DsReleaseDvdConfig(file));
             Assert.StartsWith("Signature error", e.Message);
