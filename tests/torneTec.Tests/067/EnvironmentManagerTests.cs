@@ -13,6 +13,7 @@ namespace torneTec.Tests.P067
     {
         private const string Guid1 = "6f1c2a9e-3b7d-4c55-9a0e-2d4b8f1e7c31";
         private readonly string isiFile;
+        private readonly byte[] isiFileBefore;
 
         public EnvironmentManagerTests()
         {
@@ -22,6 +23,7 @@ namespace torneTec.Tests.P067
             string root = Directory.GetParent(Path.GetDirectoryName(location)).FullName;
             isiFile = Path.Combine(root, "InstallationSet", "Info", "InstallationSetInstance.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(isiFile));
+            isiFileBefore = File.Exists(isiFile) ? File.ReadAllBytes(isiFile) : null;
             Directory.CreateDirectory(Path.Combine(root, "Schemas"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schemas", "InstallationSetInstance.xsd"),
                 Path.Combine(root, "Schemas", "InstallationSetInstance.xsd"), true);
@@ -32,6 +34,15 @@ namespace torneTec.Tests.P067
         public void Dispose()
         {
             EnvironmentManager.Instance.Shutdown();
+            // The instance file as the test found it.
+            if (isiFileBefore != null)
+            {
+                File.WriteAllBytes(isiFile, isiFileBefore);
+            }
+            else
+            {
+                File.Delete(isiFile);
+            }
         }
 
         private void WriteInstallationSet(string productAttributes, string guid = Guid1)
