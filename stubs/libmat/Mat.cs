@@ -1,6 +1,7 @@
 // Stand-in for MATLAB's libmat (MAT-file access). Files are written in the MAT Level 5 format
 // (uncompressed), whatever version the open mode asks for; Level 5 files are read as MATLAB and
-// scipy write them (compressed elements, UTF-8/16 text, numbers stored in a smaller type).
+// scipy write them (compressed elements, UTF-8/16 text, numbers stored in a smaller type); variables
+// of other classes than struct, text and numbers are not handed out.
 using System;
 using System.Collections.Generic;
 using System.IO;
