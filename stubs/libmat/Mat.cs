@@ -1,6 +1,7 @@
 // Stand-in for MATLAB's libmat (MAT-file access). Files are written in the MAT Level 5 format
 // (uncompressed), whatever version the open mode asks for; Level 5 files are read as MATLAB and
-// scipy write them (compressed elements, UTF-8/16 text, numbers stored in a smaller type).
+// scipy write them (compressed elements, UTF-8/16 text, numbers stored in a smaller type); variables
+// of other classes than struct, text and numbers are not handed out.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -189,7 +190,10 @@ namespace MathWorks.Libmat
                 if (type == miMATRIX)
                 {
                     IntPtr array = ReadMatrix(data, out string name);
-                    file.Variables.Add(new KeyValuePair<string, IntPtr>(name, array));
+                    if (array != IntPtr.Zero)
+                    {
+                        file.Variables.Add(new KeyValuePair<string, IntPtr>(name, array));
+                    }
                 }
                 else if (type == miCOMPRESSED)
                 {
@@ -239,6 +243,11 @@ namespace MathWorks.Libmat
             byte[] dimBytes = ReadElement(reader, out _);
             ulong[] dims = Enumerable.Range(0, dimBytes.Length / 4).Select(i => (ulong)BitConverter.ToInt32(dimBytes, i * 4)).ToArray();
             name = Encoding.ASCII.GetString(ReadElement(reader, out _));
+            if (classId != MxClass.Struct && (classId < MxClass.Logical || classId == MxClass.Void || classId > MxClass.UInt64))
+            {
+                // a class not read here (cell, object, sparse, function, ...) is not handed out
+                return IntPtr.Zero;
+            }
             if (classId == MxClass.Struct)
             {
                 int nameLength = BitConverter.ToInt32(ReadElement(reader, out _), 0);
