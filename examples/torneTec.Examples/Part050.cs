@@ -246,6 +246,7 @@ namespace torneTec.Examples
                     ComboBox box = Part050DialogManager.Find<ComboBox>(dialog, "dropDownControlBaseType");
                     box.SelectedItem = baseType;
                     Part050DialogManager.WriteBindings(box);
+                    Application.DoEvents();
                 });
         }
 
