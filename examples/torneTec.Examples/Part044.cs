@@ -104,9 +104,14 @@ namespace torneTec.Examples
         }
 
         // The host's preference manager: keeps the pages the components register.
-        private sealed class HostPreferences : IPreference, IPreferenceTreeNodeList
+        internal sealed class HostPreferences : IPreference, IPreferenceTreeNodeList
         {
             private readonly ArrayList nodes = new ArrayList();
+
+            public IList Nodes
+            {
+                get { return nodes; }
+            }
 
             public IPreferenceTreeNodeList TreeNodeList
             {

@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using torneTec.Common.MessageHandler;
+using torneTec.SystemDesk.Components;
+using torneTec.SystemDesk.Components.Foundation;
 using torneTec.SystemDesk.Components.ValidationManager;
 using torneTec.SystemDesk.Components.ValidationManager.Internal;
 using torneTec.SystemDesk.Core.Messages;
@@ -22,7 +24,9 @@ namespace torneTec.Examples
     /// it as an internal error of the rule). A rule configuration file may switch rules off.
     /// Usage: 047 [configuration.xml]. `047 edit CONFIGURATION.xml COPY.xml RULE` opens the
     /// configuration editor on a copy of the file as the part does, switches the rule off there,
-    /// saves and closes, then validates with the saved copy.
+    /// saves and closes, then validates with the saved copy. `047 branch [configuration.xml]` validates
+    /// as a branch with the host's main window: the part shows its progress dialog meanwhile.
+    /// `047 preferences` has the part put its page into the host's preference dialog, which shows it.
     /// </summary>
     public static class Part047
     {
@@ -37,14 +41,26 @@ namespace torneTec.Examples
                 }
                 args = new[] { args[2] };
             }
+            if (args.Length > 0 && args[0] == "preferences")
+            {
+                ShowPreferences().ForEach(Console.WriteLine);
+                return 0;
+            }
+            bool branch = args.Length > 0 && args[0] == "branch";
+            if (branch)
+            {
+                args = args.Skip(1).ToArray();
+            }
 
             ValidationManagerPart part = CreatePart();
             DataTypeValue speed = new DataTypeValue("Speed", (ValueElement)null);
             string configuration = args.Length > 0 ? args[0] : null;
-            ValidateProcedure procedure = new ValidateProcedure(part, speed, false, null, new StringCollection { "R1", "R2" },
+            StringCollection rules = branch ? new StringCollection { "R1", "R2", "R1B" } : new StringCollection { "R1", "R2" };
+            ValidateProcedure procedure = new ValidateProcedure(part, speed, branch, null, rules,
                 configuration, false, null, true, false, false, true, ValidateProcedure.ValidateProcedureType.Automation);
+            var mainWindowEnabled = new List<bool>();
 
-            bool ok = procedure.Do();
+            bool ok = branch ? ValidateWithMainWindow(part, procedure, mainWindowEnabled) : procedure.Do();
             Console.WriteLine("configuration: {0}", configuration ?? "(default)");
             Console.WriteLine("result:        {0}", ok ? "no errors" : "errors found");
             Console.WriteLine("errors:        {0}", procedure.RulesErrorCount);
@@ -54,13 +70,23 @@ namespace torneTec.Examples
             {
                 Console.WriteLine("  {0,-8} {1}", message.Severity, string.Join(" | ", message.Parameters.Select(p => p.Value)));
             }
+            if (branch)
+            {
+                Console.WriteLine("main window:   {0}", string.Join(", ", mainWindowEnabled.Select(e => e ? "enabled" : "disabled")));
+            }
             return ok ? 0 : 2;
         }
 
         /// <summary>The validation manager's part, created and connected by its component as the host does.</summary>
-        public static ValidationManagerPart CreatePart()
+        public static ValidationManagerPart CreatePart(IPreference preferences = null)
         {
             ValidationManagerComponent component = new ValidationManagerComponent();
+            if (preferences != null)
+            {
+                MultiPort preferenceManager = new MultiPort("ppPreferenceManager", "Host", "IPreference");
+                preferenceManager.AddService(typeof(IPreference), preferences);
+                component.RpPreferenceManager.Connect(preferenceManager);
+            }
             component.ConnectProvided();
             component.ConnectRequired();
             component.PrepareToStart();
@@ -91,6 +117,51 @@ namespace torneTec.Examples
                 Part050DialogManager.Find<Button>(window, "buttonClose").PerformClick();
             }, () => changed = part.EditConfig(procedure));
             rows.Add("changed: " + changed);
+            return rows;
+        }
+
+        /// <summary>
+        /// Validates with the host's main window shown and the progress dialog asked for. The list
+        /// gets the window's state each time the part switches it.
+        /// </summary>
+        public static bool ValidateWithMainWindow(ValidationManagerPart part, ValidateProcedure procedure, List<bool> mainWindowEnabled)
+        {
+            using (var window = new Form { Text = "Main window", Width = 640, Height = 480 })
+            {
+                window.EnabledChanged += (s, e) => mainWindowEnabled.Add(window.Enabled);
+                window.Show();
+                part.MainWindow = window;
+                procedure.ShowProgressDialog = true;
+                return procedure.Do();
+            }
+        }
+
+        /// <summary>
+        /// The part puts its page into the host's preferences; the host's preference dialog shows it.
+        /// The page as it opens; the user ticks "Enable Python rules" and presses Cancel.
+        /// </summary>
+        public static List<string> ShowPreferences()
+        {
+            var preferences = new Part044.HostPreferences();
+            CreatePart(preferences).InitPreferenceDialog();
+            var node = (IPreferenceTreeNode)preferences.Nodes[0];
+            var rows = new List<string> { string.Format("page:          {0} / {1}", node.Name, node.Description) };
+            using (var dialog = new Form { Text = "Preferences", ClientSize = node.Control.Size })
+            {
+                node.Control.Dock = DockStyle.Fill;
+                dialog.Controls.Add(node.Control);
+                node.Control.Initialize();
+                Part002.WhenShown<Form>(shown =>
+                {
+                    var python = Part050DialogManager.Find<CheckBox>(shown, "checkBoxEnablePythonRules");
+                    rows.Add("configuration: " + Part050DialogManager.Find<Label>(shown, "labelRuleConfigurationFileName").Text);
+                    rows.Add("python rules:  " + (python.Checked ? "enabled" : "disabled"));
+                    python.Checked = !python.Checked;
+                    rows.Add("modified:      " + preferences.PreferencesModified);
+                    node.Control.Cancel();
+                    shown.Close();
+                }, () => dialog.ShowDialog(), shown => shown == dialog);
+            }
             return rows;
         }
 
@@ -132,6 +203,25 @@ namespace torneTec.Examples
         public override ValidationRuleResult Execute(BaseElement entity)
         {
             throw new InvalidOperationException("R2 cannot check " + entity.GetType().Name);
+        }
+    }
+
+    /// <summary>
+    /// Leads from a data type to its elements in the host's model. Finding them in a large model
+    /// takes a while (a second and a half here); the data types here have none.
+    /// </summary>
+    [ValidationRule("R1B", typeof(DataTypeValue))]
+    public class Part047ElementsBranch : ValidationRuleBranchBase
+    {
+        public Part047ElementsBranch(string ruleId, Type entityType)
+            : base(ruleId, entityType, "Elements")
+        {
+        }
+
+        public override object GetBranchObject(BaseElement entity)
+        {
+            System.Threading.Thread.Sleep(1500);
+            return null;
         }
     }
 

@@ -176,6 +176,9 @@ namespace torneTec.SystemDesk.Components.ValidationManager
             procedure.RulesElementsValidated++;
             if (validationProgress != null)
             {
+                // A branch's size is known only as it is followed: the bar's end is the elements reached so far.
+                procedure.RulesElementsValidatedMax = Math.Max(procedure.RulesElementsValidatedMax, procedure.RulesElementsValidated);
+                validationProgress.ElementsValidatedMax(procedure);
                 validationProgress.ElementsValidatedCount(procedure);
             }
 

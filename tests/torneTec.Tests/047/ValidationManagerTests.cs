@@ -131,6 +131,30 @@ namespace torneTec.Tests.P047
         }
 
         [Fact]
+        public void BranchValidation_WithTheHostsMainWindow_DisablesItWhileTheProgressDialogShows()
+        {
+            var part = CreatePart();
+            var procedure = new ValidateProcedure(part, DataType("Speed"), true, null, new StringCollection { "R1", "R1B" }, null,
+                false, null, true, false, false, true, ValidateProcedure.ValidateProcedureType.UnitTest);
+            var mainWindowEnabled = new List<bool>();
+
+            Assert.True(Part047.ValidateWithMainWindow(part, procedure, mainWindowEnabled));
+
+            Assert.Equal(new[] { false, true }, mainWindowEnabled);
+            Assert.Equal(1, procedure.RulesWarningCount);
+        }
+
+        [Fact]
+        public void PreferencePage_InTheHostsPreferenceDialog_ShowsTheSettingsAndReportsAChange()
+        {
+            var rows = Part047.ShowPreferences();
+
+            Assert.Equal("page:          Validation Manager / Validation", rows[0]);
+            Assert.Contains("configuration: ValidationConfiguration.xml", rows);
+            Assert.Equal("modified:      True", rows.Last());
+        }
+
+        [Fact]
         public void ConfigurationManager_AddActivateDeactivateRemove()
         {
             var manager = new ConfigurationManager();
