@@ -150,8 +150,9 @@ namespace torneTec.Examples
         /// <summary>
         /// J4: a library folder holding a component type is copied to the project clipboard (as
         /// the project's copy command does) and pasted twice into the root library; each copy
-        /// gets a free copy name and a deep copy of the folder's content. A calibration component
-        /// is then cut from the folder and pasted into the first copy.
+        /// gets a free copy name and a deep copy of the folder's content; the component type is
+        /// pasted into its own folder. A calibration component is then cut from the folder and
+        /// pasted into the first copy.
         /// </summary>
         public static int Copy(string[] args)
         {
@@ -168,6 +169,11 @@ namespace torneTec.Examples
                 ElementCheckResult pasted = CutCopyPasteHelper.CopyAndPaste(sensors.Id, root, pasteInto);
                 Console.WriteLine("copy pasted: {0}", pasted ? "ok" : pasted.MessageText);
             }
+
+            // The component type pasted into its own folder gets a copy name its C-identifier name check accepts.
+            Project.SetClipboardDataFromCopy(sensor);
+            ElementCheckResult typePasted = CutCopyPasteHelper.CopyAndPaste(sensor.Id, sensors, element => ElementCheckResult.FromBool(sensors.AtomicSoftwareComponentTypes.TryAdd((AtomicSoftwareComponentType)element)));
+            Console.WriteLine("copy pasted: {0}", typePasted ? "ok" : typePasted.MessageText);
             Print(root);
 
             // Cut and paste: a calibration component moves from the folder into its first copy.

@@ -30,6 +30,23 @@ namespace torneTec.Tests.P048
         }
 
         [Fact]
+        public void CopiedComponentTypeGetsACIdentifierCopyNameAndACompositionAPlainOne()
+        {
+            var folder = new LibraryFolder { Name = "Components" };
+            var sensor = new AtomicSoftwareComponentType("SpeedSensor", folder);
+            folder.AtomicSoftwareComponentTypes.Add(sensor);
+            var body = new CompositionType("Body", folder);
+            folder.CompositionTypes.Add(body);
+
+            Assert.True(CutCopyPasteHelper.CopyAndPaste(sensor, folder, e => ElementCheckResult.FromBool(folder.AtomicSoftwareComponentTypes.TryAdd((AtomicSoftwareComponentType)e))));
+            Assert.True(CutCopyPasteHelper.CopyAndPaste(sensor, folder, e => ElementCheckResult.FromBool(folder.AtomicSoftwareComponentTypes.TryAdd((AtomicSoftwareComponentType)e))));
+            Assert.True(CutCopyPasteHelper.CopyAndPaste(body, folder, e => ElementCheckResult.FromBool(folder.CompositionTypes.TryAdd((CompositionType)e))));
+
+            Assert.Equal(new[] { "SpeedSensor", "Copy_SpeedSensor", "Copy2_SpeedSensor" }, folder.AtomicSoftwareComponentTypes.Select(t => t.Name));
+            Assert.Equal("Copy of Body", folder.CompositionTypes.Last().Name);
+        }
+
+        [Fact]
         public void CutElementIsMovedByTheDelegate()
         {
             var source = new LibraryFolder();

@@ -10,8 +10,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 {
     // Atomic component and composition types are kept in package groups like the adapter
-    // component types (they have the package group reference and its target).
-    public partial class AtomicSoftwareComponentType : torneTec.SystemDesk.Entities.EntityFoundation.Core.IPackageElement
+    // component types (they have the package group reference and its target). An atomic
+    // component type's name is a C identifier (its name check), so a pasted copy gets the
+    // C-identifier copy name; a composition's copy keeps the plain one.
+    public partial class AtomicSoftwareComponentType : torneTec.SystemDesk.Entities.EntityFoundation.Core.IPackageElement, torneTec.SystemDesk.Entities.EntityFoundation.Core.ICIdentifier
     {
     }
 
