@@ -111,7 +111,8 @@ namespace torneTec.Examples
                 }
             }, () => Part002.WhenShown<Form>(selection =>
             {
-                Console.WriteLine("file selection: {0}", selection.Text);
+                Console.WriteLine("file selection: {0}, files of type {1}", selection.Text,
+                    selection.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDownList).Text);
                 selection.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 ((Button)selection.AcceptButton).PerformClick();
             }, () => distributed = plugin.DoImport(null), f => f.GetType().DeclaringType == typeof(CommonDialog)));

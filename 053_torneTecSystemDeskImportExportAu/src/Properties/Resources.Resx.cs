@@ -101,7 +101,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to AUTOSAR XML files (*.xml)|*.xml.
+        ///   Looks up a localized string similar to AUTOSAR XML files (*.arxml;*.xml)|*.arxml;*.xml.
         /// </summary>
         internal static string FileFilter {
             get {

@@ -155,6 +155,7 @@ namespace torneTec.Tests.P053
                 string output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
                 Assert.True(process.ExitCode == 0, output);
+                Assert.Contains("files of type AUTOSAR XML files (*.arxml;*.xml)", output);
                 Assert.Contains("result view: Percent unticked", output);
                 Assert.Contains("  data type UInt8 (uint8)", output);
                 Assert.DoesNotContain("data type Percent", output);
