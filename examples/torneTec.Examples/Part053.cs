@@ -10,7 +10,9 @@ using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
@@ -24,7 +26,8 @@ namespace torneTec.Examples
     /// without dialogs and lets its converter read the file into intermediate results; the
     /// resulting tree is printed (node kind, name, and base type and limits of data types).
     /// Usage: 053 file.arxml [more files...]; 053 parse3 file.arxml (AUTOSAR 3.x: the generated parser);
-    /// 053 ecuc file.arxml (AUTOSAR 2.x ECU configuration, imported into an ECU of a system);
+    /// 053 ecuc file.arxml [software.arxml] (AUTOSAR 2.x ECU configuration, imported into an ECU of a
+    /// system; the software file first into the project, its composition made a software system);
     /// 053 interactive file.arxml [Name] (the plug-in's file selection and result view open, the
     /// user picks the file there and unticks the node Name, default Percent).
     /// </summary>
@@ -183,12 +186,27 @@ namespace torneTec.Examples
 
         /// <summary>
         /// The system view's import of ECU configurations: the target is an ECU, the host hands the
-        /// ECU's system as hint; the configurations the import adds to the system are printed.
+        /// ECU's system as hint; the configurations the import adds to the system are printed. A
+        /// software file given after the ECU configuration is what the user had done before: it is
+        /// imported into the project and a software system is made of its composition, so the
+        /// runnables and component instances it holds are known to the ECU configuration's import.
         /// </summary>
         private static int Ecuc(string[] files)
         {
             Project project = new Project();
             project.Name = "Example";
+            if (files.Length > 1)
+            {
+                AutosarImportPlugin software = new AutosarImportPlugin();
+                Prepare(software, project, project, files.Skip(1).ToArray());
+                software.DoImport(null);
+                CompositionType composition = ((LibraryFolder)project.ProjectLibrary).ChildLibraryFolders.SelectMany(f => f.CompositionTypes).FirstOrDefault();
+                if (composition != null)
+                {
+                    project.Root.SoftwareSystems.Add(new SoftwareSystem(composition.Name, project.Root, composition));
+                    Console.WriteLine("software system {0}", composition.Name);
+                }
+            }
             ARSystem system = new ARSystem();
             system.Name = "Vehicle";
             project.Root.Systems.Add(system);
@@ -197,7 +215,7 @@ namespace torneTec.Examples
 
             AutosarImportPlugin plugin = new AutosarImportPlugin();
             Console.WriteLine("can import into {0}: {1}", ecu.Name, plugin.CanImport(ecu, system));
-            Prepare(plugin, project, ecu, files);
+            Prepare(plugin, project, ecu, files.Take(1).ToArray());
             bool distributed = plugin.DoImport(system);
             if (!(plugin.ArConverter is torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ArBasicsImport) && plugin.ArIntermediateResults == null)
             {
@@ -248,7 +266,8 @@ namespace torneTec.Examples
                 }
                 RteConfiguration rte = configuration.Rte;
                 Console.WriteLine("  Rte {0} ({1})", rte.Name, rte.DefinitionReference);
-                Console.WriteLine("    runnable mappings: {0}", string.Join(",", rte.RunnableMappings.Select(m => m.Name + " -> " + m.Task.TargetName)));
+                Console.WriteLine("    runnable mappings: {0}", string.Join(",", rte.RunnableMappings.Select(m => m.Name + " -> " + m.Task.TargetName
+                    + " (" + string.Join(",", m.Runnables.Cast<NamedObjectReference>().Select(r => r.TargetName)) + ")")));
                 PrintContainers(rte, "    ");
                 foreach (ModuleConfiguration module in configuration.Modules)
                 {

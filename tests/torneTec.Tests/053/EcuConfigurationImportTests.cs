@@ -4,8 +4,12 @@ using System.Linq;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
+using torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
@@ -127,6 +131,46 @@ namespace torneTec.Tests.P053
             ArResultNode rte = package.Children.Single(n => n.Name == "Rte");
             Assert.Single(rte.Children);
             Assert.Empty(((EcuConfiguration)package.Children.Single(n => n.Name == "EcuConfig1").Entity).Rte.RunnableMappings);
+        }
+
+        [Fact]
+        public void DoImport_RunnableMappingNamingARunnableAndInstanceOfTheProject_IsImportedBesideTheIncompleteOne()
+        {
+            // The project holds what an earlier import brought: a component type with its behaviour's
+            // runnable, and a software system made of the composition that instantiates it.
+            string software = Path.Combine(Path.GetTempPath(), "p053s_" + Guid.NewGuid().ToString("N") + ".arxml");
+            System.IO.File.WriteAllText(software, "<AUTOSAR xmlns=\"http://autosar.org/2.1.4\"><TOP-LEVEL-PACKAGES><AR-PACKAGE><SHORT-NAME>Components</SHORT-NAME><ELEMENTS>"
+                + "<ATOMIC-SOFTWARE-COMPONENT-TYPE><SHORT-NAME>SpeedSensor</SHORT-NAME></ATOMIC-SOFTWARE-COMPONENT-TYPE>"
+                + "<INTERNAL-BEHAVIOR><SHORT-NAME>SpeedSensorBehavior</SHORT-NAME><COMPONENT-REF DEST=\"ATOMIC-SOFTWARE-COMPONENT-TYPE\">/Components/SpeedSensor</COMPONENT-REF>"
+                + "<RUNNABLES><RUNNABLE-ENTITY><SHORT-NAME>Run10ms</SHORT-NAME></RUNNABLE-ENTITY></RUNNABLES></INTERNAL-BEHAVIOR>"
+                + "<COMPOSITION-TYPE><SHORT-NAME>VehicleSoftware</SHORT-NAME><COMPONENTS><COMPONENT-PROTOTYPE><SHORT-NAME>SpeedSensor1</SHORT-NAME>"
+                + "<TYPE-TREF DEST=\"ATOMIC-SOFTWARE-COMPONENT-TYPE\">/Components/SpeedSensor</TYPE-TREF></COMPONENT-PROTOTYPE></COMPONENTS></COMPOSITION-TYPE>" + Tail);
+            AutosarImportPlugin softwareImport = Plugin(software);
+            Project project = softwareImport.ProjectRoot;
+            softwareImport.ImportTarget = project;
+            Assert.True(softwareImport.DoImport(null));
+            CompositionType composition = ((LibraryFolder)project.ProjectLibrary).ChildLibraryFolders.SelectMany(f => f.CompositionTypes).Single();
+            project.Root.SoftwareSystems.Add(new SoftwareSystem(composition.Name, project.Root, composition));
+
+            string task = "<REFERENCE-VALUES><REFERENCE-VALUE><DEFINITION-REF>/AUTOSAR/Rte/RunnableEntityMapping/MappedToTaskRef</DEFINITION-REF><VALUE-REF>/EcucConfig/Os/Task10ms</VALUE-REF></REFERENCE-VALUE>";
+            string runnable = "<REFERENCE-VALUE><DEFINITION-REF>/AUTOSAR/Rte/RunnableEntityMapping/RunnableEntityRef</DEFINITION-REF><VALUE-REF>/Components/SpeedSensorBehavior/Run10ms</VALUE-REF></REFERENCE-VALUE>"
+                + "<INSTANCE-REFERENCE-VALUE><DEFINITION-REF>/AUTOSAR/Rte/RunnableEntityMapping/SoftwareComponentInstanceRef</DEFINITION-REF>"
+                + "<VALUE-IREF><CONTEXT-REF>/VehicleSoftware</CONTEXT-REF><TARGET-REF>/Components/VehicleSoftware/SpeedSensor1</TARGET-REF></VALUE-IREF></INSTANCE-REFERENCE-VALUE>";
+            AutosarImportPlugin plugin = Plugin(File("2.1.4",
+                Module("Os", "/AUTOSAR/Os", Container("Task10ms", "/AUTOSAR/Os/OsTask", Value("INTEGER-VALUE", "/AUTOSAR/Os/OsTask/OsTaskPriority", "5"))),
+                Module("Rte", "/AUTOSAR/Rte", Container("Mapping1", "/AUTOSAR/Rte/RunnableEntityMapping", task + "</REFERENCE-VALUES>")
+                    + Container("Mapping2", "/AUTOSAR/Rte/RunnableEntityMapping", task + runnable + "</REFERENCE-VALUES>"))));
+            plugin.ProjectRoot = project;
+            ARSystem system = new ARSystem();
+            system.Name = "Vehicle";
+            plugin.ImportTarget = new Ecu();
+
+            Assert.True(plugin.DoImport(system));
+
+            RunnableMapping mapping = Assert.Single(Assert.Single(system.EcuConfigurations).Rte.RunnableMappings);
+            Assert.Equal("Mapping2", mapping.Name);
+            Assert.Equal("Task10ms", mapping.Task.TargetName);
+            Assert.Equal("Run10ms", Assert.IsType<NamedObjectReference>(Assert.Single(mapping.Runnables)).TargetName);
         }
 
         [Fact]

@@ -21,3 +21,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
     {
     }
 }
+
+namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
+{
+    // An internal behaviour is an element of its package in a 2.x file (it has the package group
+    // reference and its target); the AUTOSAR import assigns it to the group of its package.
+    public partial class InternalBehaviourEntity : torneTec.SystemDesk.Entities.EntityFoundation.Core.IPackageElement
+    {
+    }
+}
