@@ -299,7 +299,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public virtual void RefreshData() { }
         public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>The view shows its columns as set during initialization (captions, visible indexes from resources).</summary>
+        public void EndInit() => RefreshData();
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void BeginDataUpdate() { }
