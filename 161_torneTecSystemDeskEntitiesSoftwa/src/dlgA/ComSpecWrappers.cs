@@ -198,6 +198,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return OwnerElement as SenderReceiverInterfacePart; }
         }
 
+        /// <summary>The resync time the receiver com spec page shows: only a value of the element holds one, so the type's is 0.</summary>
+        public float ReceiverResyncTime
+        {
+            get { return 0; }
+        }
+
         protected override BaseElementWriteability InterfacePartWriteability
         {
             get { return BaseElementWriteability.Of(Part); }

@@ -48,7 +48,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
             {
                 result = new ConstantValue();
             }
-            result.Name = name ?? String.Empty;
+            // The com specs create a new init value with an empty name: it keeps the default name then.
+            if (!String.IsNullOrEmpty(name))
+            {
+                result.Name = name;
+            }
+
             return result;
         }
 
@@ -177,7 +182,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
             {
                 result = new ConstantValue();
             }
-            result.Name = name ?? String.Empty;
+            // The com specs create a new init value with an empty name: it keeps the default name then.
+            if (!String.IsNullOrEmpty(name))
+            {
+                result.Name = name;
+            }
+
             return result;
         }
 
