@@ -47,6 +47,7 @@ namespace torneTec.Examples
                     Rename(manager, new SenderReceiverInterfaceType("SpeedInterface", library), args[1]);
                     ClientServerInterfaceType service = new ClientServerInterfaceType("DiagService", library);
                     Rename(manager, new Operation("ReadSpeed", service), args[1] + "Read");
+                    OpenInterfaceScreens(manager, library, service);
                     int valueResult = InitValue(library, args[1]);
                     return valueResult != 0 ? valueResult : ComSpec(manager, library, args[1]);
                 case "j3":
