@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.DialogFoundation.Controls;
@@ -22,22 +23,25 @@ namespace torneTec.Examples
         /// <summary>
         /// J2: a calibration interface's dialog as the interface selection makes it (no working copy); the application error selection of an operation (New on the operation
         /// dialog's error page); the receiver com spec of a data element and its init value (the init value's "..."
-        /// button). Each is opened and cancelled.
+        /// button). Each is opened and cancelled; returns the screens shown, in order, and the errors met.
         /// </summary>
-        public static void OpenInterfaceScreens(Part050DialogManager manager, LibraryFolder library, ClientServerInterfaceType service)
+        public static string OpenInterfaceScreens(Part050DialogManager manager, LibraryFolder library, ClientServerInterfaceType service)
         {
+            List<string> shown = new List<string>();
             manager.User = null;
             manager.Show(new CalibrationInterfaceDialog(false), new CalibrationInterfaceType("SpeedCalibration", library));
+            Met(manager, shown);
 
             ApplicationError error = new ApplicationError(service);
             error.TrySetName("E_TIMEOUT");
             service.PossibleErrors.Add(error);
-            manager.User = dialog => CancelNested("ApplicationErrorsSelectionDialog", () =>
+            manager.User = dialog => CancelNested(shown, "ApplicationErrorsSelectionDialog", () =>
             {
                 SelectPage(dialog, "tabApplicationErrors");
                 Part050DialogManager.Find<Button>(Part050DialogManager.Find<GridButtonControl>(dialog, "gridApplicationErrors"), "buttonNew").PerformClick();
             });
             manager.ShowDialog(new Operation("ReadStatus", service));
+            Met(manager, shown);
 
             SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("SpeedReceiverInterface", library);
             DataElement element = speed.AddNewOwnedDataElement();
@@ -50,9 +54,17 @@ namespace torneTec.Examples
                 SelectPage(dialog, "tabPageComSpec");
                 Part050DialogManager.Find<CheckBox>(dialog, "checkComSpecAvailable").Checked = true;
                 Control initValue = Part050DialogManager.Find<Control>(dialog, "initValueControl");
-                CancelNested("ConstantValueDialog", () => Part050DialogManager.Find<TextButtonControl>(initValue, "textButtonControlInitValue").ButtonControl.PerformClick());
+                CancelNested(shown, "ConstantValueDialog", () => Part050DialogManager.Find<TextButtonControl>(initValue, "textButtonControlInitValue").ButtonControl.PerformClick());
             };
             manager.ShowDialog(container);
+            Met(manager, shown);
+            return string.Join(" ", shown);
+        }
+
+        /// <summary>Notes the dialog last shown, or the error its user met.</summary>
+        private static void Met(Part050DialogManager manager, List<string> shown)
+        {
+            shown.Add(manager.UserError == null ? manager.LastDialog.GetType().Name : "error: " + manager.UserError.Message);
         }
 
         /// <summary>Brings the named page of the dialog to the front, as the user clicks its tab.</summary>
@@ -63,10 +75,13 @@ namespace torneTec.Examples
         }
 
         /// <summary>Runs the click that opens the named form modally and presses its Cancel once it shows.</summary>
-        private static void CancelNested(string formType, System.Action click)
+        private static void CancelNested(List<string> shown, string formType, System.Action click)
         {
-            Part002.WhenShown<Form>(form => (form is GenericDialog generic ? generic.ButtonCancel : Part050DialogManager.Find<Button>(form, "btnCancel")).PerformClick(),
-                click, form => form.GetType().Name == formType);
+            Part002.WhenShown<Form>(form =>
+            {
+                shown.Add(formType);
+                (form is GenericDialog generic ? generic.ButtonCancel : Part050DialogManager.Find<Button>(form, "btnCancel")).PerformClick();
+            }, click, form => form.GetType().Name == formType);
         }
     }
 }

@@ -51,6 +51,14 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J2_InterfaceScreensOpen()
+        {
+            string shown = Part050.OpenInterfaceScreens(manager, library, new ClientServerInterfaceType("DiagService", library));
+
+            Assert.Equal("CalibrationInterfaceDialog ApplicationErrorsSelectionDialog OperationDialog ConstantValueDialog DataElementComSpecDialog", shown);
+        }
+
+        [Fact]
         public void J3_PickedEventKindBecomesATimingEventOfTheBehaviour()
         {
             InternalBehaviourEntity behaviour = new AtomicSoftwareComponentType("SpeedSensor", library).InternalBehaviours.AddNewInternalBehaviour();
