@@ -17,6 +17,8 @@ namespace torneTec.SystemDesk.DialogFoundation.ComplexControls
             var labelDescription = new Label { Text = "Description:", Left = 4, Top = 35, Width = 80 };
             textName.SetBounds(90, 4, 300, 20);
             textDescription.SetBounds(90, 32, 300, 60);
+            // The anchored boxes keep their margins to this size: it holds them, so they stretch with the page.
+            Size = new System.Drawing.Size(400, 100);
             textName.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
             textDescription.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
             Controls.AddRange(new Control[] { labelName, textName, labelDescription, textDescription });
