@@ -153,7 +153,7 @@ namespace torneTec.Examples
     /// The host's pool as the dialogs meet it (BaseElement.Pool): the entities of the example live in memory. Each
     /// open dialog is a session of working copies (the entity's ShallowCopy, as the dialogs make their own editable
     /// copies): Apply and OK write them back into the originals with DeepUpdate and count as a flush, Cancel drops
-    /// them. An entity whose class has no shallow copy is edited in place. Lookups go through the elements the model
+    /// them. An entity whose class has no shallow copy of its own is edited in place. Lookups go through the elements the model
     /// registered with AddObjectToActualContext.
     /// </summary>
     public sealed class Part050Pool : IPoolEntities
@@ -261,9 +261,10 @@ namespace torneTec.Examples
             IBaseElement copy = entity;
             try
             {
-                if (entity is BaseElement element)
+                // A shallow copy inherited from a base class (of the base class) is no working copy of this one.
+                if (entity is BaseElement element && element.ShallowCopy() is IBaseElement shallow && shallow.GetType() == entity.GetType())
                 {
-                    copy = (IBaseElement)element.ShallowCopy();
+                    copy = shallow;
                 }
             }
             catch (NotSupportedException)

@@ -21,7 +21,8 @@ namespace torneTec.Examples
     public static partial class Part050
     {
         /// <summary>
-        /// J2: a calibration interface's dialog as the interface selection makes it (no working copy); the application error selection of an operation (New on the operation
+        /// J2: a calibration interface's dialog as the interface selection makes it (no working copy); a calibration
+        /// interface value's, as a port value's interface button creates one; the application error selection of an operation (New on the operation
         /// dialog's error page); the receiver com spec of a data element and its init value (the init value's "..."
         /// button). Each is opened and cancelled; returns the screens shown, in order, and the errors met.
         /// </summary>
@@ -30,6 +31,8 @@ namespace torneTec.Examples
             List<string> shown = new List<string>();
             manager.User = null;
             manager.Show(new CalibrationInterfaceDialog(false), new CalibrationInterfaceType("SpeedCalibration", library));
+            Met(manager, shown);
+            manager.ShowDialog(CalibrationInterfaceValue.CreateNew((PortValue)BuildSystem(library).FirstAssemblyEnd, InterfaceClass.Required));
             Met(manager, shown);
 
             ApplicationError error = new ApplicationError(service);

@@ -173,6 +173,24 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
         }
     }
 
+    public partial class CalibrationInterfaceValueEntityWrapper
+    {
+        public bool IsService
+        {
+            get { return EditableEntity.IsService; }
+        }
+
+        public string ARPortName
+        {
+            get { return EditableEntity.ARPortName; }
+        }
+
+        public InterfaceClass InterfaceMode
+        {
+            get { return EditableEntity.InterfaceMode; }
+        }
+    }
+
     public partial class ModeSwitchInterfacePartEntityWrapper
     {
         public string ArPortName

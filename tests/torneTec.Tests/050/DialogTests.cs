@@ -55,7 +55,7 @@ namespace torneTec.Tests.P050
         {
             string shown = Part050.OpenInterfaceScreens(manager, library, new ClientServerInterfaceType("DiagService", library));
 
-            Assert.Equal("CalibrationInterfaceDialog ApplicationErrorsSelectionDialog OperationDialog ConstantValueDialog DataElementComSpecDialog", shown);
+            Assert.Equal("CalibrationInterfaceDialog CalibrationInterfaceValueDialog ApplicationErrorsSelectionDialog OperationDialog ConstantValueDialog DataElementComSpecDialog", shown);
         }
 
         [Fact]

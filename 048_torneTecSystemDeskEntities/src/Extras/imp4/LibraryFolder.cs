@@ -77,6 +77,7 @@ namespace torneTec.SystemDesk.Entities.Projects
         public void AddSwAddrMethod(SwAddrMethod method) { AddToList(method, SwAddrMethods); }
     }
 
+    [global::torneTec.SystemDesk.Entities.EntityFoundation.FoundationAttributes.StandardIcon(typeof(global::torneTec.SystemDesk.Entities.Properties.ProjectsProperties.ProjectsResources), "DefaultTreeNodeIcon")]
     public partial class Folder
     {
         /// <summary>Adds a system to this folder (the folder becomes its owner).</summary>

@@ -119,10 +119,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
             return InterfaceEntityPartTarget.IsTypeEqualInterface(other.InterfaceEntityPartTarget);
         }
 
-        /// <summary>Whether the interface is a service interface (kept on its interface type).</summary>
+        /// <summary>
+        /// Whether the interface is a service interface (kept on its interface type): a value without an interface
+        /// part (a calibration interface value the port value made) asks its library interface type, if any.
+        /// </summary>
         public bool IsService
         {
-            get { return InterfaceEntityPartTarget.IsService; }
+            get { return InterfaceEntityPart != null && InterfaceEntityPart.TryTargetAs(out InterfacePart part) ? part.IsService : LibraryElementLink is InterfaceType type && type.IsService; }
         }
 
         /// <summary>
