@@ -97,6 +97,8 @@ namespace torneTec.Examples
             User = null;
             dialog.Shown += (s, e) =>
             {
+                // The dialog is drawn, as the user sees it, before the user acts on it.
+                Application.DoEvents();
                 try
                 {
                     if (user != null)

@@ -43,6 +43,8 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
 
         public GenericDialog()
         {
+            // The size the dialogs' designers lay their pages out on: anchored controls keep their margins to it.
+            ClientSize = new System.Drawing.Size(542, 423);
             panelMain = new Panel { Name = "panelMain", Dock = DockStyle.Fill };
             panelContents = new Panel { Name = "panelContents", Dock = DockStyle.Fill };
             panelMain.Controls.Add(panelContents);
