@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
@@ -109,11 +110,28 @@ namespace torneTec.Examples
             Runnable runnable = behaviour.Runnables.AddNewRunnable();
             Rename(manager, behaviour, args[1] + "Behaviour");
             Rename(manager, runnable, args[1]);
+            library.AddNewSwAddrMethod().TrySetName("CODE_FAST");
+            Console.WriteLine(PickSwAddrMethod(manager, runnable, "CODE_FAST"));
 
             string kind = args.Length > 2 ? args[2] : "Timing";
             RteEvent rteEvent = CreateEvent(manager, behaviour, kind);
             Console.WriteLine("event {0}: {1}", kind, rteEvent == null ? "none" : rteEvent.GetType().Name + " " + rteEvent.Name);
             return rteEvent == null ? 2 : 0;
+        }
+
+        /// <summary>
+        /// Opens the runnable's dialog; its SwAddrMethod button opens the picker, where the user selects the named
+        /// address method and presses OK; then Apply and OK.
+        /// </summary>
+        public static string PickSwAddrMethod(Part050DialogManager manager, Runnable runnable, string name)
+        {
+            return Edit(manager, runnable, "sw addr method", () => runnable.SwAddrMethodRef == null ? "none" : runnable.SwAddrMethodRef.Name,
+                dialog => Part002.WhenShown<LibraryElementSelectionDialog>(picker =>
+                {
+                    TreeView tree = Part050DialogManager.Find<TreeView>(picker, "treeViewBaseInternal");
+                    tree.SelectedNode = Nodes(tree.Nodes).FirstOrDefault(n => n.Text == name);
+                    picker.ButtonAccept.PerformClick();
+                }, () => Part050DialogManager.Find<TextButtonControl>(dialog, "textButtonSwAddrMethod").ButtonControl.PerformClick()));
         }
 
         /// <summary>The user picks the event kind in the drop-down and presses OK; the behaviour dialog's factory makes the event.</summary>

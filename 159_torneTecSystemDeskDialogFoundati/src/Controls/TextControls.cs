@@ -50,7 +50,6 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
         private readonly ToolTip toolTip = new ToolTip();
         private ButtonPredefines buttonKind = ButtonPredefines.Ellipsis;
         private bool readOnly;
-        private bool automaticEnabling = true;
 
         public TextButtonControl()
         {
@@ -99,23 +98,16 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
             set { text.Text = value; }
         }
 
+        /// <summary>The text is never typed into (it is always read-only here); the buttons stay usable.</summary>
         public bool ReadOnly
         {
             get { return readOnly; }
-            set
-            {
-                readOnly = value;
-                if (automaticEnabling)
-                {
-                    ButtonControl.Enabled = !value; ButtonLocalElementControl.Enabled = !value; ButtonDelete.Enabled = !value;
-                }
-            }
+            set { readOnly = value; }
         }
 
-        /// <summary>ReadOnly no longer enables or disables the buttons: the owner sets their Enabled itself.</summary>
+        /// <summary>The owner sets the delete and local element buttons' Enabled itself; this control enables none on its own.</summary>
         public void SetNoAutomaticEnabling()
         {
-            automaticEnabling = false;
         }
 
         public Color ReadOnlyBackColor

@@ -69,6 +69,18 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J3_SwAddrMethodPickedForTheRunnableReachesIt()
+        {
+            Runnable runnable = new AtomicSoftwareComponentType("SpeedSensor", library).InternalBehaviours.AddNewInternalBehaviour().Runnables.AddNewRunnable();
+            SwAddrMethod method = library.AddNewSwAddrMethod();
+
+            string line = Part050.PickSwAddrMethod(manager, runnable, method.Name);
+
+            Assert.Equal("RunnableDialog: sw addr method none -> " + method.Name + " (OK)", line);
+            Assert.Same(method, runnable.SwAddrMethodRef);
+        }
+
+        [Fact]
         public void J3_ModeSwitchEventIsCreatedUnderItsDefaultName()
         {
             InternalBehaviourEntity behaviour = new AtomicSoftwareComponentType("SpeedSensor", library).InternalBehaviours.AddNewInternalBehaviour();

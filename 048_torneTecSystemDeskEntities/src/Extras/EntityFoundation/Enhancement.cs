@@ -88,6 +88,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// </summary>
     public abstract partial class EntityBase : BaseElement
     {
+        /// <summary>
+        /// The project of a hierarchical entity is its owner's, as HierarchicallyEntity finds it (the older root
+        /// keeps its owner itself), also where it is asked as a BaseElement (a dialog's working copy).
+        /// </summary>
+        public override torneTec.SystemDesk.Entities.Projects.Project GetProject()
+        {
+            HierarchicallyEntity entity = this as HierarchicallyEntity;
+            return entity != null ? entity.GetProject() : base.GetProject();
+        }
     }
 
     /// <summary>

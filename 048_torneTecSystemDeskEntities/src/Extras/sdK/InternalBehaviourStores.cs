@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
@@ -119,6 +120,24 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     this.swAddrMethodRef = value;
                     NotifyPropertyChanged("SwAddrMethodRef");
                 }
+            }
+        }
+
+        /// <summary>The working copy a dialog edits starts with the runnable's address method.</summary>
+        protected override void InitializeShallowCopy(EntityBase source)
+        {
+            base.InitializeShallowCopy(source);
+            this.swAddrMethodRef = ((Runnable)source).swAddrMethodRef;
+        }
+
+        /// <summary>Updating the runnable from its working copy (Apply/OK) takes the copy's address method over.</summary>
+        internal override void DeepUpdateWithProtocol(EntityBase sourceEntity, IUpdateProtocol protocol)
+        {
+            base.DeepUpdateWithProtocol(sourceEntity, protocol);
+            Runnable source = sourceEntity as Runnable;
+            if (source != null && source != this)
+            {
+                SwAddrMethodRef = source.swAddrMethodRef;
             }
         }
     }
