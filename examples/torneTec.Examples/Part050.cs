@@ -265,7 +265,6 @@ namespace torneTec.Examples
                     ComboBox box = Part050DialogManager.Find<ComboBox>(dialog, "dropDownControlBaseType");
                     box.SelectedItem = baseType;
                     Part050DialogManager.WriteBindings(box);
-                    Application.DoEvents();
                 });
         }
 
