@@ -17,7 +17,6 @@ using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Internal;
 using torneTec.SystemDesk.Libraries.Forms.Tree;
-using torneTec.SystemDesk.Libraries.Forms.Tree.NodeControls;
 
 namespace torneTec.Examples
 {
@@ -29,7 +28,7 @@ namespace torneTec.Examples
     /// 053 ecuc file.arxml [software.arxml] (AUTOSAR 2.x ECU configuration, imported into an ECU of a
     /// system; the software file first into the project, its composition made a software system);
     /// 053 interactive file.arxml [Name] (the plug-in's file selection and result view open, the
-    /// user picks the file there and unticks the node Name, default Percent).
+    /// user picks the file there and unticks the node Name, default Percent, by a click on its check box).
     /// </summary>
     public static class Part053
     {
@@ -95,7 +94,8 @@ namespace torneTec.Examples
         /// <summary>
         /// The user in the interactive import: in the file selection (the WinForms file dialog, a form
         /// of its own under Mono) types the file name and presses Open; in the result view unticks the
-        /// node of the given name and presses Finish (Cancel when the view stays open).
+        /// node of the given name by a click on its check box and presses Finish (Cancel when the view
+        /// stays open).
         /// </summary>
         public static bool ImportInDialogs(AutosarImportPlugin plugin, string file, string untick)
         {
@@ -104,8 +104,12 @@ namespace torneTec.Examples
             {
                 var tree = (TreeViewAdv)view.Controls.Find("treeView", true)[0];
                 TreeNodeAdv node = FindNode(tree.Root, untick);
-                Console.WriteLine("result view: {0} {1}", untick, node != null ? "unticked" : "not found");
-                tree.NodeControls.OfType<NodeCheckBox>().First().Toggle(node);
+                if (node != null)
+                {
+                    ClickCheckBox(tree, node);
+                }
+                Console.WriteLine("result view: {0} {1}", untick, node == null ? "not found"
+                    : ((ArResultNode)node.Tag).ToggleSelection ? "still ticked" : "unticked");
                 ((Button)view.Controls.Find("btnFinishImport", true)[0]).PerformClick();
                 if (view.DialogResult != DialogResult.OK)
                 {
@@ -120,6 +124,37 @@ namespace torneTec.Examples
                 ((Button)selection.AcceptButton).PerformClick();
             }, () => distributed = plugin.DoImport(null), f => f.GetType().DeclaringType == typeof(CommonDialog)));
             return distributed;
+        }
+
+        /// <summary>
+        /// The user clicks the node's check box where the tree shows it: one 18-pixel row per shown
+        /// node (the root's children and those of each expanded node) below the 18-pixel column
+        /// headers; the box follows 16 pixels of indentation per level and the 16-pixel expand glyph.
+        /// </summary>
+        private static void ClickCheckBox(TreeViewAdv tree, TreeNodeAdv node)
+        {
+            var rows = new System.Collections.Generic.List<TreeNodeAdv>();
+            Action<TreeNodeAdv> add = null;
+            add = parent =>
+            {
+                foreach (TreeNodeAdv child in parent.Children)
+                {
+                    rows.Add(child);
+                    if (child.IsExpanded)
+                    {
+                        add(child);
+                    }
+                }
+            };
+            add(tree.Root);
+            int level = 0;
+            for (TreeNodeAdv parent = node.Parent; parent != tree.Root; parent = parent.Parent)
+            {
+                level++;
+            }
+            var click = new MouseEventArgs(MouseButtons.Left, 1, (level + 1) * 16 + 8, 18 + rows.IndexOf(node) * 18 + 9, 0);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(tree, new object[] { click });
         }
 
         private static TreeNodeAdv FindNode(TreeNodeAdv node, string name)
