@@ -228,15 +228,26 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
     {
         protected TabPage tabPageGeneral;
 
+        /// <summary>The Name/Description box at the top of the General page; null in a dialog without it.</summary>
         protected ComplexControls.NameDescriptionControl nameDescriptionControl;
 
         public GeneralTabDialog()
+            : this(true)
+        {
+        }
+
+        /// <summary>A General page with or without the Name/Description box at its top.</summary>
+        protected GeneralTabDialog(bool withNameDescription)
         {
             tabPageGeneral = new TabPage { Name = "tabPageGeneral", Text = "General", UseVisualStyleBackColor = true };
-            nameDescriptionControl = new ComplexControls.NameDescriptionControl { Name = "nameDescriptionControl", Dock = DockStyle.Top, Height = 100 };
-            tabPageGeneral.Controls.Add(nameDescriptionControl);
+            if (withNameDescription)
+            {
+                nameDescriptionControl = new ComplexControls.NameDescriptionControl { Name = "nameDescriptionControl", Dock = DockStyle.Top, Height = 100 };
+                tabPageGeneral.Controls.Add(nameDescriptionControl);
+                nameDescriptionControl.DataChanged += ActivateApply;
+            }
+
             tabControlInternal.TabPages.Add(tabPageGeneral);
-            nameDescriptionControl.DataChanged += ActivateApply;
         }
 
         /// <summary>Setting the data object also shows its name and description.</summary>
@@ -246,12 +257,18 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             set
             {
                 base.DataObject = value;
-                nameDescriptionControl.DataObject = value;
+                if (nameDescriptionControl != null)
+                {
+                    nameDescriptionControl.DataObject = value;
+                }
             }
         }
     }
 
-    /// <summary>A tab dialog with a General and an (empty) Advanced page.</summary>
+    /// <summary>
+    /// A tab dialog with a General and an (empty) Advanced page. Its dialogs lay their own fields out from the top of
+    /// the General page, so it has no Name/Description box there; GeneralAdvancedTabDialog has one.
+    /// </summary>
     public class GeneralEmptyAdvancedTabDialog : GeneralTabDialog
     {
         /// <summary>The help page of the dialogs (topic file 730 of help file 101) and its anchors of the General and Advanced tabs.</summary>
@@ -262,6 +279,13 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         protected TabPage tabPageAdvanced;
 
         public GeneralEmptyAdvancedTabDialog()
+            : this(false)
+        {
+        }
+
+        /// <summary>The General and Advanced pages, the General page with or without the Name/Description box.</summary>
+        protected GeneralEmptyAdvancedTabDialog(bool withNameDescription)
+            : base(withNameDescription)
         {
             tabPageAdvanced = new TabPage { Name = "tabPageAdvanced", Text = "Advanced", UseVisualStyleBackColor = true };
             tabControlInternal.TabPages.Add(tabPageAdvanced);
@@ -271,8 +295,12 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         public bool VisibleAuthorControl { get; set; } = true;
     }
 
-    /// <summary>A tab dialog with a General and an Advanced page.</summary>
+    /// <summary>A tab dialog with a General page showing the Name/Description box and an Advanced page.</summary>
     public class GeneralAdvancedTabDialog : GeneralEmptyAdvancedTabDialog
     {
+        public GeneralAdvancedTabDialog()
+            : base(true)
+        {
+        }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using torneTec.Examples;
+using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
@@ -7,6 +9,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
 
@@ -134,6 +137,17 @@ namespace torneTec.Tests.P050
             string line = Part050.EditFileNotation(manager, file, "MISRA-C");
 
             Assert.Equal("ImplementationFileDialog: notation '' -> 'MISRA-C' (OK)", line);
+        }
+
+        [Fact]
+        public void J5_FileDialogsGeneralPageHasNoNameDescriptionBoxOverItsFields()
+        {
+            using (var fileDialog = new ImplementationFileDialog())
+            using (var componentDialog = new AtomicSoftwareComponentTypeDialog())
+            {
+                Assert.Empty(fileDialog.GetTabControl.TabPages["tabPageGeneral"].Controls.OfType<NameDescriptionControl>());
+                Assert.Single(componentDialog.GetTabControl.TabPages["tabPageGeneral"].Controls.OfType<NameDescriptionControl>());
+            }
         }
 
         [Fact]
