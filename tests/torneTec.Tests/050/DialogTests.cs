@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using torneTec.Examples;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
@@ -7,6 +8,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
 
@@ -56,6 +58,21 @@ namespace torneTec.Tests.P050
             string shown = Part050.OpenInterfaceScreens(manager, library, new ClientServerInterfaceType("DiagService", library));
 
             Assert.Equal("CalibrationInterfaceDialog CalibrationInterfaceValueDialog ApplicationErrorsSelectionDialog OperationDialog ConstantValueDialog DataElementComSpecDialog", shown);
+        }
+
+        [Fact]
+        public void J2_ConstantValueDialogNamesTheElementAndKeepsItsGridInItsPanel()
+        {
+            var speedType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+
+            using (var dialog = new ConstantValueDialog(null, speedType, "Speed"))
+            {
+                dialog.Show();
+                DataGridView grid = Part050DialogManager.Find<DataGridView>(dialog, "dataGridConstantValue");
+
+                Assert.Equal("Constant Value - Speed", dialog.Text);
+                Assert.True(grid.Parent.ClientRectangle.Contains(grid.Bounds), grid.Bounds + " in " + grid.Parent.ClientSize);
+            }
         }
 
         [Fact]
