@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using torneTec.Examples;
 using torneTec.SystemDesk.DialogFoundation.ComplexControls;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
@@ -59,6 +60,21 @@ namespace torneTec.Tests.P050
             string shown = Part050.OpenInterfaceScreens(manager, library, new ClientServerInterfaceType("DiagService", library));
 
             Assert.Equal("CalibrationInterfaceDialog CalibrationInterfaceValueDialog ApplicationErrorsSelectionDialog OperationDialog ConstantValueDialog DataElementComSpecDialog", shown);
+        }
+
+        [Fact]
+        public void J2_ConstantValueDialogNamesTheElementAndKeepsItsGridInItsPanel()
+        {
+            var speedType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+
+            using (var dialog = new ConstantValueDialog(null, speedType, "Speed"))
+            {
+                dialog.Show();
+                DataGridView grid = Part050DialogManager.Find<DataGridView>(dialog, "dataGridConstantValue");
+
+                Assert.Equal("Constant Value - Speed", dialog.Text);
+                Assert.True(grid.Parent.ClientRectangle.Contains(grid.Bounds), grid.Bounds + " in " + grid.Parent.ClientSize);
+            }
         }
 
         [Fact]
