@@ -152,12 +152,24 @@ namespace torneTec.Examples
         /// the project's copy command does) and pasted twice into the root library; each copy
         /// gets a free copy name and a deep copy of the folder's content; the component type is
         /// pasted into its own folder. A calibration component is then cut from the folder and
-        /// pasted into the first copy.
+        /// pasted into the first copy. The folder is named through CheckSetName/TrySetName; a name
+        /// the check refuses is printed with its messages.
         /// </summary>
         public static int Copy(string[] args)
         {
             var root = new LibraryFolder { Name = "Library" };
-            var sensors = new LibraryFolder { Name = args.Length > 0 ? args[0] : "Sensors" };
+            var sensors = new LibraryFolder();
+            string wanted = args.Length > 0 ? args[0] : "Sensors";
+            var messages = new EntityMessageContainer();
+            if (!(sensors.CheckSetName(wanted, messages) && sensors.TrySetName(wanted)))
+            {
+                Console.WriteLine("folder name '{0}': refused", wanted);
+                foreach (string text in Texts(messages))
+                {
+                    Console.WriteLine("  {0}", text);
+                }
+                return 2;
+            }
             root.ChildLibraryFolders.Add(sensors);
             var sensor = new AtomicSoftwareComponentType("SpeedSensor", sensors);
             sensors.AtomicSoftwareComponentTypes.Add(sensor);
