@@ -198,10 +198,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return OwnerElement as SenderReceiverInterfacePart; }
         }
 
-        /// <summary>The resync time the receiver com spec page shows: only a value of the element holds one, so the type's is 0.</summary>
+        /// <summary>The resync time of the element's receiver com spec in the interface part (0 without com spec or value).</summary>
         public float ReceiverResyncTime
         {
-            get { return 0; }
+            get
+            {
+                DataElementReceiverComSpec comSpec = FindComSpec() as DataElementReceiverComSpec;
+                return comSpec == null ? 0f : comSpec.ReceiverResyncTime.GetValueOrDefault();
+            }
+            set
+            {
+                DataElementReceiverComSpec comSpec = FindComSpec() as DataElementReceiverComSpec;
+                HandleErrorProvider(comSpec != null && comSpec.TrySetReceiverResyncTime(value), "ReceiverResyncTime");
+            }
         }
 
         protected override BaseElementWriteability InterfacePartWriteability

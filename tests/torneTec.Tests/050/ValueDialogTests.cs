@@ -1,4 +1,7 @@
 using System;
+using System.Globalization;
+using System.Windows.Forms;
+using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.Examples;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
@@ -65,6 +68,35 @@ namespace torneTec.Tests.P050
             string line = Part050.EditComSpecAvailable(manager, new InterfaceDataElementContainer(element, part));
 
             Assert.Equal("DataElementComSpecDialog: sender com specs 0 -> 1 (OK)", line);
+        }
+
+        [Fact]
+        public void J2_ReceiverComSpecPageShowsAndSetsTheResyncTime()
+        {
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+            DataElement element = speed.AddNewOwnedDataElement();
+            SenderReceiverInterfacePart part = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedController", library)).SetNewReceiverInterfacePartInstance(speed);
+            DataElementReceiverComSpec comSpec = DataElementReceiverComSpec.CreateNewOwnerless();
+            comSpec.DataElement = element;
+            comSpec.ReceiverResyncTime = 0.25f;
+            part.RequiredDataElementComSpecs.Add(comSpec);
+            string shown = null;
+            manager.User = dialog =>
+            {
+                TabPage page = Part050DialogManager.Find<TabPage>(dialog, "tabPageComSpec");
+                ((TabControl)page.Parent).SelectedTab = page;
+                Control box = Part050DialogManager.Find<Control>(dialog, "numericFloatReceiverResyncTime");
+                shown = box.Text;
+                Part050DialogManager.Type(dialog, "numericFloatReceiverResyncTime", "0.5");
+                Part050DialogManager.WriteBindings(box);
+                ((GenericDialog)dialog).ButtonAccept.PerformClick();
+            };
+
+            manager.ShowDialog(new InterfaceDataElementContainer(element, part));
+
+            Assert.Null(manager.UserError);
+            Assert.Equal(0.25, double.Parse(shown, CultureInfo.InvariantCulture));
+            Assert.Equal(0.5f, Assert.Single(part.RequiredDataElementComSpecs).ReceiverResyncTime);
         }
     }
 }
