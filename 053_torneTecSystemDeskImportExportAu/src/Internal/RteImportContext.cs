@@ -399,7 +399,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     // the previous one.
                     lastPos = i;
                 }
+
+                newTaskRef = list[i].osTaskReference.referenceContent;
             }
+
+            // the last group ends with the list
+            list.Sort(lastPos, list.Count - lastPos, new MappingPosComparer());
         }
 
         /// <summary>

@@ -174,6 +174,46 @@ namespace torneTec.Tests.P053
         }
 
         [Fact]
+        public void DoImport_RunnableMappingsOfOneTask_AreJoinedInTheirPositionOrder()
+        {
+            // Each task's mappings are listed with the later position first; TaskFast's group sorts before TaskSlow's.
+            string software = Path.Combine(Path.GetTempPath(), "p053s_" + Guid.NewGuid().ToString("N") + ".arxml");
+            System.IO.File.WriteAllText(software, "<AUTOSAR xmlns=\"http://autosar.org/2.1.4\"><TOP-LEVEL-PACKAGES><AR-PACKAGE><SHORT-NAME>Components</SHORT-NAME><ELEMENTS>"
+                + "<ATOMIC-SOFTWARE-COMPONENT-TYPE><SHORT-NAME>Brake</SHORT-NAME></ATOMIC-SOFTWARE-COMPONENT-TYPE>"
+                + "<INTERNAL-BEHAVIOR><SHORT-NAME>BrakeBehavior</SHORT-NAME><COMPONENT-REF DEST=\"ATOMIC-SOFTWARE-COMPONENT-TYPE\">/Components/Brake</COMPONENT-REF><RUNNABLES>"
+                + string.Concat(new[] { "BrakeInit", "Brake5ms", "BrakeIdle", "BrakeLog" }.Select(r => "<RUNNABLE-ENTITY><SHORT-NAME>" + r + "</SHORT-NAME></RUNNABLE-ENTITY>"))
+                + "</RUNNABLES></INTERNAL-BEHAVIOR><COMPOSITION-TYPE><SHORT-NAME>VehicleSoftware</SHORT-NAME><COMPONENTS><COMPONENT-PROTOTYPE><SHORT-NAME>Brake1</SHORT-NAME>"
+                + "<TYPE-TREF DEST=\"ATOMIC-SOFTWARE-COMPONENT-TYPE\">/Components/Brake</TYPE-TREF></COMPONENT-PROTOTYPE></COMPONENTS></COMPOSITION-TYPE>" + Tail);
+            AutosarImportPlugin softwareImport = Plugin(software);
+            Project project = softwareImport.ProjectRoot;
+            softwareImport.ImportTarget = project;
+            Assert.True(softwareImport.DoImport(null));
+            CompositionType composition = ((LibraryFolder)project.ProjectLibrary).ChildLibraryFolders.SelectMany(f => f.CompositionTypes).Single();
+            project.Root.SoftwareSystems.Add(new SoftwareSystem(composition.Name, project.Root, composition));
+
+            Func<string, string, string, int, string> mapping = (name, task, runnable, position) => Container(name, "/AUTOSAR/Rte/RunnableEntityMapping",
+                Value("INTEGER-VALUE", "/AUTOSAR/Rte/RunnableEntityMapping/PositionInTask", position.ToString())
+                + "<REFERENCE-VALUES><REFERENCE-VALUE><DEFINITION-REF>/AUTOSAR/Rte/RunnableEntityMapping/MappedToTaskRef</DEFINITION-REF><VALUE-REF>/EcucConfig/Os/" + task + "</VALUE-REF></REFERENCE-VALUE>"
+                + "<REFERENCE-VALUE><DEFINITION-REF>/AUTOSAR/Rte/RunnableEntityMapping/RunnableEntityRef</DEFINITION-REF><VALUE-REF>/Components/BrakeBehavior/" + runnable + "</VALUE-REF></REFERENCE-VALUE>"
+                + "<INSTANCE-REFERENCE-VALUE><DEFINITION-REF>/AUTOSAR/Rte/RunnableEntityMapping/SoftwareComponentInstanceRef</DEFINITION-REF>"
+                + "<VALUE-IREF><CONTEXT-REF>/VehicleSoftware</CONTEXT-REF><TARGET-REF>/Components/VehicleSoftware/Brake1</TARGET-REF></VALUE-IREF></INSTANCE-REFERENCE-VALUE></REFERENCE-VALUES>");
+            AutosarImportPlugin plugin = Plugin(File("2.1.4",
+                Module("Os", "/AUTOSAR/Os", Container("TaskFast", "/AUTOSAR/Os/OsTask", "") + Container("TaskSlow", "/AUTOSAR/Os/OsTask", "")),
+                Module("Rte", "/AUTOSAR/Rte", mapping("MapLog", "TaskSlow", "BrakeLog", 2) + mapping("MapBrake", "TaskFast", "Brake5ms", 2)
+                    + mapping("MapIdle", "TaskSlow", "BrakeIdle", 1) + mapping("MapInit", "TaskFast", "BrakeInit", 1))));
+            plugin.ProjectRoot = project;
+            ARSystem system = new ARSystem();
+            system.Name = "Vehicle";
+            plugin.ImportTarget = new Ecu();
+
+            Assert.True(plugin.DoImport(system));
+
+            string[] mappings = Assert.Single(system.EcuConfigurations).Rte.RunnableMappings
+                .Select(m => m.Task.TargetName + " (" + string.Join(",", m.Runnables.Cast<NamedObjectReference>().Select(r => r.TargetName)) + ")").ToArray();
+            Assert.Equal(new[] { "TaskFast (BrakeInit,Brake5ms)", "TaskSlow (BrakeIdle,BrakeLog)" }, mappings);
+        }
+
+        [Fact]
         public void Import3_ContainerValues_KeepParametersAndLinkContainerReferences()
         {
             string task = Container("Task10ms", "/AUTOSAR/Os/OsTask", Value("INTEGER-VALUE", "/AUTOSAR/Os/OsTask/OsTaskPriority", "5"));
