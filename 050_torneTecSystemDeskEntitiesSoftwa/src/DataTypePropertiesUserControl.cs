@@ -61,6 +61,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.textButtonDataType.ButtonControl.Image = BaseElement.DefaultImageOfElement<ProjectLibrary>();
             this.textButtonScaling.ButtonKind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
             this.textButtonScaling.ButtonControl.Image = BaseElement.DefaultImageOfElement<ProjectLibrary>();
+            // Mono draws no line of a label's text that does not fit it whole; the designer's 13 pixels fit the
+            // Windows font only, so the caption over the data type's column gets the height of its own font's line.
+            this.labelReferencedDataType.Height = this.labelReferencedDataType.PreferredHeight;
         }
 
         /// <summary>

@@ -44,13 +44,15 @@ namespace torneTec.Examples
                     SystemValues(manager, library, args[1]);
                     break;
                 case "j2":
-                    // Interfaces: a sender-receiver interface and an operation of a client-server interface.
+                    // Interfaces: a sender-receiver interface and an operation of a client-server interface; then the
+                    // init value page, the com spec dialog and the data type page of a data element (below).
                     Rename(manager, new SenderReceiverInterfaceType("SpeedInterface", library), args[1]);
                     ClientServerInterfaceType service = new ClientServerInterfaceType("DiagService", library);
                     Rename(manager, new Operation("ReadSpeed", service), args[1] + "Read");
                     OpenInterfaceScreens(manager, library, service);
                     int valueResult = InitValue(library, args[1]);
-                    return valueResult != 0 ? valueResult : ComSpec(manager, library, args[1]);
+                    valueResult = valueResult != 0 ? valueResult : ComSpec(manager, library, args[1]);
+                    return valueResult != 0 ? valueResult : ElementDataType(manager, library, args[1]);
                 case "j3":
                     return Behaviour(manager, library, args);
                 case "j4":

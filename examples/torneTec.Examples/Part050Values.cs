@@ -2,18 +2,23 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
+using torneTec.SystemDesk.DialogFoundation.Controls;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 
 namespace torneTec.Examples
 {
-    /// <summary>Part 050, value dialogs: the scaling dialog (j4), the init value page and the com spec dialog (j2).</summary>
+    /// <summary>
+    /// Part 050, value dialogs: the scaling dialog (j4), the init value page, the com spec dialog and a data element's
+    /// data type page (j2).
+    /// </summary>
     public static partial class Part050
     {
         /// <summary>J4: ScalingDialog on a made-up scaling with a linear internal-to-physical conversion (LSB 0.5); the user types offset -40.</summary>
@@ -111,6 +116,41 @@ namespace torneTec.Examples
             return Edit(manager, container, "sender com specs",
                 () => container.InterfacePart.ProvidedDataElementComSpecs.Count(c => c.DataElement == container.Element).ToString(),
                 dialog => Part050DialogManager.Find<CheckBox>(dialog, "checkComSpecAvailable").Checked = true);
+        }
+
+        /// <summary>
+        /// J2: DataElementDialog on data element "Speed" (typed by uint16 SpeedType, 0..300) of a sender-receiver
+        /// interface; the user picks the library's data type NAMEType (uint8, 0..250) with the General page's data type
+        /// button.
+        /// </summary>
+        private static int ElementDataType(Part050DialogManager manager, LibraryFolder library, string name)
+        {
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name + "Data", library);
+            DataElement element = speed.AddNewOwnedDataElement();
+            element.Name = "Speed";
+            element.DataType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+            DataType wheelSpeed = library.AddNewDataType();
+            wheelSpeed.TrySetName(name + "Type");
+            wheelSpeed.BaseType = BaseTypeEnum.uint8;
+            wheelSpeed.MinValue = new Limit(0, true);
+            wheelSpeed.MaxValue = new Limit(250, true);
+            Console.WriteLine(PickDataType(manager, element, name + "Type"));
+            return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>
+        /// Opens the data element's dialog; the data type button of its General page opens the data type picker, where
+        /// the user selects the named data type and presses OK; then Apply and OK.
+        /// </summary>
+        public static string PickDataType(Part050DialogManager manager, DataElement element, string name)
+        {
+            return Edit(manager, element, "data type", () => element.DataType == null ? "none" : element.DataType.Name,
+                dialog => Part002.WhenShown<LibraryElementSelectionDialog>(picker =>
+                {
+                    TreeView tree = Part050DialogManager.Find<TreeView>(picker, "treeViewBaseInternal");
+                    tree.SelectedNode = Nodes(tree.Nodes).FirstOrDefault(n => n.Text == name);
+                    picker.ButtonAccept.PerformClick();
+                }, () => Part050DialogManager.Find<TextButtonControl>(dialog, "textButtonDataType").ButtonControl.PerformClick()));
         }
     }
 }

@@ -482,18 +482,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
 {
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
-    using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
     using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 
-    // The texts the data type page binds to: the element's own limits and array width (a calibration array
-    // keeps them; they are its weak limits), and those of its data type (the hard limits).
+    // The texts the data type page binds to: the element's own limits and array width (a calibration array's are
+    // its weak limits), and those of its data type (the hard limits).
     public partial class DataTypePropertiesEntityWrapper
     {
-        private CalibrationArray Array
-        {
-            get { return (object)EditableEntity as CalibrationArray; }
-        }
-
         public string ScalingName
         {
             get { return Scaling == null ? string.Empty : Scaling.Name; }
@@ -505,41 +499,41 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers
             get { return DataType == null || DataType.Scaling == null; }
         }
 
-        /// <summary>The array width can be set on an element that keeps one.</summary>
+        /// <summary>The array width can be set on every element the page edits: each keeps one.</summary>
         public bool IsArrayWidthEnabled
         {
-            get { return Array != null; }
+            get { return true; }
         }
 
         public string ArrayWidth
         {
-            get { return Array == null ? string.Empty : DataTypeTexts.NumberText(Array.ArrayWidth); }
+            get { return DataTypeTexts.NumberText(EditableEntity.ArrayWidth); }
             set
             {
                 int? width;
                 bool parsed = DataTypeTexts.TryParse(value, out width);
-                HandleErrorProvider(parsed && Array != null && Array.TrySetArrayWidth(width), "ArrayWidth");
+                HandleErrorProvider(parsed && EditableEntity.TrySetArrayWidth(width), "ArrayWidth");
             }
         }
 
         public string MinValue
         {
-            get { return Array == null ? string.Empty : DataTypeTexts.LimitText(Array.MinValue); }
+            get { return DataTypeTexts.LimitText(EditableEntity.MinValue); }
             set
             {
                 Limit? limit;
-                bool parsed = Array != null && DataTypeTexts.TryParseLimit(value, Array.MinValue, out limit) && Array.TrySetMinValue(limit);
+                bool parsed = DataTypeTexts.TryParseLimit(value, EditableEntity.MinValue, out limit) && EditableEntity.TrySetMinValue(limit);
                 HandleErrorProvider(parsed, "MinValue");
             }
         }
 
         public string MaxValue
         {
-            get { return Array == null ? string.Empty : DataTypeTexts.LimitText(Array.MaxValue); }
+            get { return DataTypeTexts.LimitText(EditableEntity.MaxValue); }
             set
             {
                 Limit? limit;
-                bool parsed = Array != null && DataTypeTexts.TryParseLimit(value, Array.MaxValue, out limit) && Array.TrySetMaxValue(limit);
+                bool parsed = DataTypeTexts.TryParseLimit(value, EditableEntity.MaxValue, out limit) && EditableEntity.TrySetMaxValue(limit);
                 HandleErrorProvider(parsed, "MaxValue");
             }
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using torneTec.Examples;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
@@ -6,6 +8,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
@@ -56,6 +59,42 @@ namespace torneTec.Tests.P050
             string shown = Part050.OpenInterfaceScreens(manager, library, new ClientServerInterfaceType("DiagService", library));
 
             Assert.Equal("CalibrationInterfaceDialog CalibrationInterfaceValueDialog ApplicationErrorsSelectionDialog OperationDialog ConstantValueDialog DataElementComSpecDialog", shown);
+        }
+
+        [Fact]
+        public void J2_DataElementDialogShowsTheElementsDataTypeAndLimits()
+        {
+            DataElement element = SpeedElement();
+            string[] shown = null;
+            manager.User = dialog => shown = new[] { "textButtonDataType", "numericFloatMaxValue", "textControlDataTypeMaxValue" }
+                .Select(name => Part050DialogManager.Find<Control>(dialog, name).Text).ToArray();
+
+            manager.ShowDialog(element);
+
+            Assert.Null(manager.UserError);
+            Assert.Equal(new[] { "SpeedType", "300", "300" }, shown);
+        }
+
+        [Fact]
+        public void J2_DataTypePickedOnTheDataElementsPageReachesTheElement()
+        {
+            DataElement element = SpeedElement();
+            DataType wheelSpeed = library.AddNewDataType();
+            wheelSpeed.TrySetName("WheelSpeedType");
+
+            string line = Part050.PickDataType(manager, element, "WheelSpeedType");
+
+            Assert.Equal("DataElementDialog: data type SpeedType -> WheelSpeedType (OK)", line);
+            Assert.Same(wheelSpeed, element.DataType);
+        }
+
+        /// <summary>Data element "Speed" of a sender-receiver interface, typed by uint16 SpeedType (0..300).</summary>
+        private DataElement SpeedElement()
+        {
+            DataElement element = new SenderReceiverInterfaceType("SpeedInterface", library).AddNewOwnedDataElement();
+            element.Name = "Speed";
+            element.DataType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+            return element;
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
   [ContextID(101, 720, 252)]
   [Persistent]
   [StandardIcon(typeof(SoftwareSystemsResources), "CalibrationScalarIcon")]
-  public sealed class CalibrationArray : CalibrationParameterBase
+  public sealed partial class CalibrationArray : CalibrationParameterBase
   {
     #region Fields
 
