@@ -9,6 +9,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
@@ -75,6 +76,42 @@ namespace torneTec.Tests.P050
                 Assert.Equal("Constant Value - Speed", dialog.Text);
                 Assert.True(grid.Parent.ClientRectangle.Contains(grid.Bounds), grid.Bounds + " in " + grid.Parent.ClientSize);
             }
+        }
+
+        [Fact]
+        public void J2_DataElementDialogShowsTheElementsDataTypeAndLimits()
+        {
+            DataElement element = SpeedElement();
+            string[] shown = null;
+            manager.User = dialog => shown = new[] { "textButtonDataType", "numericFloatMaxValue", "textControlDataTypeMaxValue" }
+                .Select(name => Part050DialogManager.Find<Control>(dialog, name).Text).ToArray();
+
+            manager.ShowDialog(element);
+
+            Assert.Null(manager.UserError);
+            Assert.Equal(new[] { "SpeedType", "300", "300" }, shown);
+        }
+
+        [Fact]
+        public void J2_DataTypePickedOnTheDataElementsPageReachesTheElement()
+        {
+            DataElement element = SpeedElement();
+            DataType wheelSpeed = library.AddNewDataType();
+            wheelSpeed.TrySetName("WheelSpeedType");
+
+            string line = Part050.PickDataType(manager, element, "WheelSpeedType");
+
+            Assert.Equal("DataElementDialog: data type SpeedType -> WheelSpeedType (OK)", line);
+            Assert.Same(wheelSpeed, element.DataType);
+        }
+
+        /// <summary>Data element "Speed" of a sender-receiver interface, typed by uint16 SpeedType (0..300).</summary>
+        private DataElement SpeedElement()
+        {
+            DataElement element = new SenderReceiverInterfaceType("SpeedInterface", library).AddNewOwnedDataElement();
+            element.Name = "Speed";
+            element.DataType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+            return element;
         }
 
         [Fact]
