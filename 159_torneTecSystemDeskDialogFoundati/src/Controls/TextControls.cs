@@ -181,9 +181,14 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
         }
     }
 
-    /// <summary>A check box that raises DataChanged when the user changes it.</summary>
+    /// <summary>A check box that raises DataChanged when the user changes it; it fits its size to its text (the designers set no AutoSize for it).</summary>
     public class CheckControl : CheckBox
     {
+        public CheckControl()
+        {
+            AutoSize = true;
+        }
+
         public event EventHandler DataChanged;
 
         protected override void OnCheckStateChanged(EventArgs e)

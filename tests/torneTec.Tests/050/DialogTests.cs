@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using torneTec.Examples;
@@ -53,6 +54,20 @@ namespace torneTec.Tests.P050
 
             Assert.Equal("SenderReceiverInterfaceTypeDialog: SpeedInterface -> WheelSpeed (OK)", line);
             Assert.Equal("WheelSpeed", speed.Name);
+        }
+
+        [Fact]
+        public void J2_InterfaceDialogsIsServiceCaptionFitsOnOneLineBesideItsBox()
+        {
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+            CheckBox check = null;
+            manager.User = dialog => check = Part050DialogManager.Find<CheckBox>(dialog, "checkControlIsService");
+
+            manager.ShowDialog(speed);
+
+            Assert.Null(manager.UserError);
+            Size text = TextRenderer.MeasureText(check.Text, check.Font, new Size(check.Width - 13, int.MaxValue), TextFormatFlags.WordBreak);
+            Assert.True(text.Height <= check.Height, check.Size + " for '" + check.Text + "' (" + text + ")");
         }
 
         [Fact]
