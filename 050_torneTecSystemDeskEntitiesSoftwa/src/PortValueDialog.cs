@@ -40,6 +40,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         public PortValueDialog()
         {
             this.isValid = true;
+            // The size its designer lays the General page out on: the interface field keeps its margin to it.
+            ClientSize = new Size(625, 441);
 
             InitializeComponent();
             CausesValidation = false;

@@ -240,6 +240,8 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
         protected GeneralTabDialog(bool withNameDescription)
         {
             tabPageGeneral = new TabPage { Name = "tabPageGeneral", Text = "General", UseVisualStyleBackColor = true };
+            // Its size on the 542x423 dialog: the fields a derived dialog anchors on it keep their margins to it.
+            tabPageGeneral.Size = new Size(535, 362);
             if (withNameDescription)
             {
                 nameDescriptionControl = new ComplexControls.NameDescriptionControl { Name = "nameDescriptionControl", Dock = DockStyle.Top, Height = 100 };
