@@ -79,6 +79,22 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J1_FieldsAnchoredOnTheGeneralPageStayInsideIt()
+        {
+            using (var portDialog = new PortValueDialog())
+            using (var componentDialog = new AtomicSoftwareComponentTypeDialog())
+            {
+                portDialog.Show();
+                componentDialog.Show();
+                Control field = Part050DialogManager.Find<Control>(portDialog, "textButtonControlInterface");
+                Control kind = Part050DialogManager.Find<Control>(componentDialog, "dropDownKind");
+
+                Assert.True(field.Parent.ClientRectangle.Contains(field.Bounds), field.Bounds + " in " + field.Parent.ClientSize);
+                Assert.True(kind.Parent.ClientRectangle.Contains(kind.Bounds), kind.Bounds + " in " + kind.Parent.ClientSize);
+            }
+        }
+
+        [Fact]
         public void J2_DataElementDialogShowsTheElementsDataTypeAndLimits()
         {
             DataElement element = SpeedElement();
