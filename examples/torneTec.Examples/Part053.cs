@@ -127,12 +127,36 @@ namespace torneTec.Examples
         }
 
         /// <summary>
-        /// The user clicks the node's check box where the tree shows it: one 18-pixel row per shown
-        /// node (the root's children and those of each expanded node) below the 18-pixel column
-        /// headers; the box follows 16 pixels of indentation per level and the 16-pixel expand glyph.
+        /// The user clicks the node's check box where the tree shows it, after the expand glyph of each
+        /// collapsed node above it: one 18-pixel row per shown node (the root's children and those of
+        /// each expanded node) below the 18-pixel column headers; a level's 16 pixels of indentation
+        /// hold the glyph, the box follows the glyph.
         /// </summary>
         private static void ClickCheckBox(TreeViewAdv tree, TreeNodeAdv node)
         {
+            var path = new System.Collections.Generic.List<TreeNodeAdv>();
+            for (TreeNodeAdv parent = node; parent != tree.Root; parent = parent.Parent)
+            {
+                path.Insert(0, parent);
+            }
+            for (int level = 0; level < path.Count - 1; level++)
+            {
+                if (!path[level].IsExpanded)
+                {
+                    ClickRow(tree, path[level], level * 16 + 8);
+                }
+            }
+            ClickRow(tree, node, path.Count * 16 + 8);
+        }
+
+        /// <summary>
+        /// Clicks the node's row at x once the tree shows its rows (it draws them and sets its scroll
+        /// bar when the view is idle), first scrolling the tree by the arrows of its scroll bar until
+        /// the row shows.
+        /// </summary>
+        private static void ClickRow(TreeViewAdv tree, TreeNodeAdv node, int x)
+        {
+            Application.DoEvents();
             var rows = new System.Collections.Generic.List<TreeNodeAdv>();
             Action<TreeNodeAdv> add = null;
             add = parent =>
@@ -147,14 +171,29 @@ namespace torneTec.Examples
                 }
             };
             add(tree.Root);
-            int level = 0;
-            for (TreeNodeAdv parent = node.Parent; parent != tree.Root; parent = parent.Parent)
+            VScrollBar scrollBar = tree.Controls.OfType<VScrollBar>().First();
+            int row = rows.IndexOf(node) - scrollBar.Value;
+            while (row < 0 || 18 + (row + 1) * 18 > tree.ClientSize.Height)
             {
-                level++;
+                int value = scrollBar.Value;
+                Click(scrollBar, 8, row < 0 ? 8 : scrollBar.Height - 8);
+                if (scrollBar.Value == value)
+                {
+                    break;
+                }
+                row = rows.IndexOf(node) - scrollBar.Value;
             }
-            var click = new MouseEventArgs(MouseButtons.Left, 1, (level + 1) * 16 + 8, 18 + rows.IndexOf(node) * 18 + 9, 0);
-            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(tree, new object[] { click });
+            Click(tree, x, 18 + row * 18 + 9);
+        }
+
+        private static void Click(Control control, int x, int y)
+        {
+            var click = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(control, new object[] { click });
+            }
         }
 
         private static TreeNodeAdv FindNode(TreeNodeAdv node, string name)

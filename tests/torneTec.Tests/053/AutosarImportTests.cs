@@ -139,15 +139,15 @@ namespace torneTec.Tests.P053
             Assert.Empty((project.ProjectLibrary as LibraryFolder).DataTypes);
         }
 
-        [Fact]
-        public void DoImport_Interactive_FileSelectionAndResultView_DistributeOnlyTickedElements()
+        /// <summary>Runs the examples program's interactive import of the file, unticking the node name; returns what it prints.</summary>
+        private static string Interactive(string file, string name)
         {
             // The dialogs run in the examples program's own process, with a home folder of its own: Mono's
             // file dialog hangs when the folder it remembered from an earlier run (~/.mono/mwf_config) is gone.
             string home = Path.Combine(Path.GetTempPath(), "p053home_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             var psi = new System.Diagnostics.ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "torneTec.Examples.exe"),
-                "053 interactive \"" + File(string.Format(Types, "http://autosar.org/2.1.4")) + "\" Percent")
+                "053 interactive \"" + file + "\" " + name)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
@@ -157,13 +157,42 @@ namespace torneTec.Tests.P053
             {
                 string output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
+                Directory.Delete(home, true);
                 Assert.True(process.ExitCode == 0, output);
-                Assert.Contains("files of type AUTOSAR XML files (*.arxml;*.xml)", output);
-                Assert.Contains("result view: Percent unticked", output);
-                Assert.Contains("  data type UInt8 (uint8)", output);
-                Assert.DoesNotContain("data type Percent", output);
+                return output;
             }
-            Directory.Delete(home, true);
+        }
+
+        [Fact]
+        public void DoImport_Interactive_FileSelectionAndResultView_DistributeOnlyTickedElements()
+        {
+            string output = Interactive(File(string.Format(Types, "http://autosar.org/2.1.4")), "Percent");
+
+            Assert.Contains("files of type AUTOSAR XML files (*.arxml;*.xml)", output);
+            Assert.Contains("result view: Percent unticked", output);
+            Assert.Contains("  data type UInt8 (uint8)", output);
+            Assert.DoesNotContain("data type Percent", output);
+        }
+
+        [Theory]
+        [InlineData("BrakeCtrlIb", "package Components, group {0}: 1 element(s)")]
+        [InlineData("T28", "package Types, group {0}: 29 element(s)")]
+        public void DoImport_Interactive_NodeUnderACollapsedRowOrBelowTheTreesBottom_IsUntickedAndLeftOut(string name, string group)
+        {
+            // The result view expands packages only: the internal behaviour lies under its collapsed
+            // component; of the 33 rows, T28 lies below the tree's bottom.
+            string file = File("<AUTOSAR xmlns=\"http://autosar.org/2.1.4\"><TOP-LEVEL-PACKAGES>"
+                + "<AR-PACKAGE><SHORT-NAME>Components</SHORT-NAME><ELEMENTS><ATOMIC-SOFTWARE-COMPONENT-TYPE><SHORT-NAME>BrakeCtrl</SHORT-NAME></ATOMIC-SOFTWARE-COMPONENT-TYPE>"
+                + "<INTERNAL-BEHAVIOR><SHORT-NAME>BrakeCtrlIb</SHORT-NAME><COMPONENT-REF DEST=\"ATOMIC-SOFTWARE-COMPONENT-TYPE\">/Components/BrakeCtrl</COMPONENT-REF></INTERNAL-BEHAVIOR>"
+                + "</ELEMENTS></AR-PACKAGE><AR-PACKAGE><SHORT-NAME>Types</SHORT-NAME><ELEMENTS>"
+                + string.Concat(Enumerable.Range(1, 30).Select(i => "<INTEGER-TYPE><SHORT-NAME>T" + i.ToString("00") + "</SHORT-NAME></INTEGER-TYPE>"))
+                + "</ELEMENTS></AR-PACKAGE></TOP-LEVEL-PACKAGES></AUTOSAR>");
+
+            string output = Interactive(file, name);
+
+            Assert.Contains("result view: " + name + " unticked", output);
+            Assert.Contains(string.Format(group, Path.GetFileName(file)), output);
+            Assert.DoesNotContain("data type " + name + " ", output);
         }
 
         [Fact]
