@@ -216,7 +216,7 @@ namespace torneTec.Examples
             return value.ToString(CultureInfo.InvariantCulture);
         }
 
-        private static IEnumerable<string> Texts(EntityMessageContainer messages)
+        internal static IEnumerable<string> Texts(EntityMessageContainer messages)
         {
             return messages.Messages.Select(m => m.GetType().Name + ": " + MessageForwarder.GetMessageText(m));
         }

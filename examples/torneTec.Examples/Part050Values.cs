@@ -3,6 +3,7 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using torneTec.SystemDesk.DialogFoundation.Controls;
+using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
@@ -48,6 +49,11 @@ namespace torneTec.Examples
         private static int InitValue(LibraryFolder library, string name)
         {
             DataElementValue value = SenderValue(library, name + "Value");
+            if (value == null)
+            {
+                return 2;
+            }
+
             string line = EditInitValue(value, "42");
             Console.WriteLine(line);
             return value.InitValue != null ? 0 : 2;
@@ -56,10 +62,16 @@ namespace torneTec.Examples
         /// <summary>
         /// The value of data element "Speed" (uint16) as a port of a component instance sees it: an interface with the
         /// element, a sender port typed by it, and the interface's value for that port (no software system around it).
+        /// Null when the interface's name is refused.
         /// </summary>
         public static DataElementValue SenderValue(LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name, library);
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
+            if (!Named(speed, name))
+            {
+                return null;
+            }
+
             DataElementPart element = speed.DataElements.AddNewDataElement();
             element.SetDataTypeInstance(new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true)));
             PortElement port = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library));
@@ -100,7 +112,12 @@ namespace torneTec.Examples
         /// </summary>
         private static int ComSpec(Part050DialogManager manager, LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name + "ComSpec", library);
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
+            if (!Named(speed, name + "ComSpec"))
+            {
+                return 2;
+            }
+
             DataElement element = speed.AddNewOwnedDataElement();
             element.Name = "Speed";
             PortElement port = PortElement.CreateNew(new AtomicSoftwareComponentType("SpeedSensor", library));
@@ -125,7 +142,12 @@ namespace torneTec.Examples
         /// </summary>
         private static int ElementDataType(Part050DialogManager manager, LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType(name + "Data", library);
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
+            if (!Named(speed, name + "Data"))
+            {
+                return 2;
+            }
+
             DataElement element = speed.AddNewOwnedDataElement();
             element.Name = "Speed";
             element.DataType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
@@ -136,6 +158,26 @@ namespace torneTec.Examples
             wheelSpeed.MaxValue = new Limit(250, true);
             Console.WriteLine(PickDataType(manager, element, name + "Type"));
             return manager.UserError != null ? 2 : 0;
+        }
+
+        /// <summary>
+        /// Names the interface through CheckSetName/TrySetName; a name the check refuses is printed with its messages.
+        /// </summary>
+        private static bool Named(SenderReceiverInterfaceType speed, string name)
+        {
+            var messages = new EntityMessageContainer();
+            if (speed.CheckSetName(name, messages) && speed.TrySetName(name))
+            {
+                return true;
+            }
+
+            Console.WriteLine("interface name '{0}': refused", name);
+            foreach (string text in Part048Architecture.Texts(messages))
+            {
+                Console.WriteLine("  {0}", text);
+            }
+
+            return false;
         }
 
         /// <summary>

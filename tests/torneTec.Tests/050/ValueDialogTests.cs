@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using torneTec.SystemDesk.DialogFoundation.DialogBase;
 using torneTec.Examples;
@@ -56,6 +57,25 @@ namespace torneTec.Tests.P050
             string line = Part050.EditInitValue(value, "42");
 
             Assert.Equal("InitValueDialog: init value none -> 42", line);
+        }
+
+        [Fact]
+        public void J2_NameTheInterfaceCheckRefusesIsPrintedWithExitCode2()
+        {
+            TextWriter previous = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal(2, Part050.Run(new[] { "j2", "Wheel Speed" }));
+            }
+            finally
+            {
+                Console.SetOut(previous);
+            }
+
+            Assert.Contains("interface name 'Wheel SpeedValue': refused", output.ToString());
+            Assert.Contains("The name contains illegal characters", output.ToString());
         }
 
         [Fact]
