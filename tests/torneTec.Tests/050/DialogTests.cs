@@ -110,6 +110,22 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J1_TheInterfaceFieldsButtonsLieWholeWithinIt()
+        {
+            using (var dialog = new PortValueDialog())
+            {
+                dialog.Show();
+                var field = Part050DialogManager.Find<torneTec.SystemDesk.DialogFoundation.Controls.TextButtonControl>(dialog, "textButtonControlInterface");
+
+                foreach (Button button in new[] { field.ButtonControl, field.ButtonDelete })
+                {
+                    Rectangle bounds = field.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+                    Assert.True(field.ClientRectangle.Contains(bounds), bounds + " in " + field.ClientSize);
+                }
+            }
+        }
+
+        [Fact]
         public void J2_DataElementDialogShowsTheElementsDataTypeAndLimits()
         {
             DataElement element = SpeedElement();
