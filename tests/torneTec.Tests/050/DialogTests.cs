@@ -13,6 +13,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
 using torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
 
@@ -200,6 +201,22 @@ namespace torneTec.Tests.P050
 
             Assert.Equal("DataTypeDialog: max 300 -> 250 (OK)", line);
             Assert.Equal(250, speed.MaxValue.Value.Value);
+        }
+
+        [Fact]
+        public void J4_J5_DataTypeDialogAndUnitPickerTitlesNameTheElementType()
+        {
+            var speed = new DataType("VehicleSpeed", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+            string title = null;
+            manager.User = dialog => title = dialog.Text;
+
+            manager.ShowDialog(speed);
+
+            using (var picker = LibraryElementSelectionDialog.CreateUnitSelectionDialog(library, null, manager))
+            {
+                Assert.Equal("DataType 'VehicleSpeed' Properties", title);
+                Assert.Equal("Select  Unit", picker.Text);
+            }
         }
 
         [Fact]

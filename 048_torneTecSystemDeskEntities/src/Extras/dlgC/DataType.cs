@@ -2,6 +2,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
+    /// <summary>The element type name the selection dialogs (050) show in their title, as DataTypeValue gives it.</summary>
+    [EntityFoundation.FoundationAttributes.ElementTypeName("Data Type")]
     public partial class DataType
     {
         /// <summary>

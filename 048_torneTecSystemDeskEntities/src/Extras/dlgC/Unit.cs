@@ -3,6 +3,8 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 {
+    /// <summary>The element type name the selection dialogs (050) show in their title, as UnitValue gives it.</summary>
+    [EntityFoundation.FoundationAttributes.ElementTypeName("Unit")]
     public partial class Unit
     {
         /// <summary>
