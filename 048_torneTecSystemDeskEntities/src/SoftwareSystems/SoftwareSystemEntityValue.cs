@@ -1223,7 +1223,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
     /// <remarks>
     /// </remarks>
     [Category("Debug")]
-    public string Name {
+    public override string Name {
       get {
         string value;
         this.TryGetName(out value, ErrorHandlingEnum.INTERNAL);
@@ -1493,7 +1493,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
     /// </seealso>
     /// <remarks>
     /// </remarks>
-    public bool TryGetName(out string value, params EntityMessageContainer[] messages) {
+    public override bool TryGetName(out string value, params EntityMessageContainer[] messages) {
       return this.TryGetName(out value, ErrorHandlingEnum.RETURN, messages);
     }
     

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using torneTec.Examples;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
@@ -41,6 +44,23 @@ namespace torneTec.Tests.P050
 
             Assert.Equal("AssemblyConnectorValuePropertyDialog: max jitter of VehicleSpeed none -> 0.005 (OK)", line);
             Assert.True(pool.Flushes > 0);
+        }
+
+        [Fact]
+        public void J1_AssemblyConnectorDialogsTreeShowsTheElementsNames()
+        {
+            var rows = new List<string>();
+            manager.User = dialog => rows.AddRange(Rows(Part050DialogManager.Find<TreeView>(dialog, "treeViewControlAssemblyConnection").Nodes));
+
+            manager.ShowDialog(connection);
+
+            Assert.Equal(new[] { "SpeedSensor", "SpeedOut", "SpeedInterface", "VehicleSpeed",
+                "SpeedController", "SpeedIn", "SpeedInterface", "VehicleSpeed" }, rows);
+        }
+
+        private static IEnumerable<string> Rows(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(Rows(n.Nodes)));
         }
 
         [Fact]
