@@ -92,6 +92,7 @@ namespace torneTec.Examples
             {
                 sheet.Controls.Add(page);
                 page.DataObjects = new ArrayList { new DataElementValue.DataElementComSpecContainer(value) };
+                sheet.Text = page.DialogCaption;
                 sheet.Shown += (s, e) =>
                 {
                     Part050DialogManager.Find<CheckBox>(page, "initValueCheckBox").Checked = true;

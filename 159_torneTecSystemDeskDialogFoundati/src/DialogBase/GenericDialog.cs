@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Components;
@@ -103,11 +104,18 @@ namespace torneTec.SystemDesk.DialogFoundation.DialogBase
             }
         }
 
-        /// <summary>The entity (or its wrapper) the dialog shows.</summary>
+        /// <summary>The entity (or its wrapper) the dialog shows; a wrapper's DialogCaption (its element type and name) titles the dialog.</summary>
         public virtual object DataObject
         {
             get { return dataObject; }
-            set { dataObject = value; }
+            set
+            {
+                dataObject = value;
+                if (value != null && TypeDescriptor.GetProperties(value)["DialogCaption"]?.GetValue(value) is string caption)
+                {
+                    Text = caption;
+                }
+            }
         }
 
         /// <summary>The entities a list dialog shows.</summary>

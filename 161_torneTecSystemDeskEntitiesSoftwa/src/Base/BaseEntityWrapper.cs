@@ -68,10 +68,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.EntityWrappers
             }
         }
 
-        /// <summary>The entity's name.</summary>
+        /// <summary>The entity's name; empty while it has none to give (a value without its part).</summary>
         public virtual string EntityName
         {
-            get { return (editableEntity as NamedEntity)?.Name ?? string.Empty; }
+            get
+            {
+                string name = null;
+                (editableEntity as NamedEntity)?.TryGetName(out name);
+                return name ?? string.Empty;
+            }
         }
 
         /// <summary>The name of a named entity as the General page (NameDescriptionControl) edits it.</summary>

@@ -72,6 +72,18 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J2_InterfaceDialogsTitleNamesTheElementTypeOnceShown()
+        {
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+            string title = null;
+            manager.User = dialog => title = dialog.Text;
+
+            manager.ShowDialog(speed);
+
+            Assert.Equal("SenderReceiverInterfaceType 'SpeedInterface' Properties", title);
+        }
+
+        [Fact]
         public void J2_InterfaceScreensOpen()
         {
             string shown = Part050.OpenInterfaceScreens(manager, library, new ClientServerInterfaceType("DiagService", library));
