@@ -66,8 +66,8 @@ namespace torneTec.Examples
         /// </summary>
         public static DataElementValue SenderValue(LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
-            if (!Named(speed, name))
+            SenderReceiverInterfaceType speed = NewInterface(library, name);
+            if (speed == null)
             {
                 return null;
             }
@@ -113,8 +113,8 @@ namespace torneTec.Examples
         /// </summary>
         private static int ComSpec(Part050DialogManager manager, LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
-            if (!Named(speed, name + "ComSpec"))
+            SenderReceiverInterfaceType speed = NewInterface(library, name + "ComSpec");
+            if (speed == null)
             {
                 return 2;
             }
@@ -143,8 +143,8 @@ namespace torneTec.Examples
         /// </summary>
         private static int ElementDataType(Part050DialogManager manager, LibraryFolder library, string name)
         {
-            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
-            if (!Named(speed, name + "Data"))
+            SenderReceiverInterfaceType speed = NewInterface(library, name + "Data");
+            if (speed == null)
             {
                 return 2;
             }
@@ -162,14 +162,16 @@ namespace torneTec.Examples
         }
 
         /// <summary>
-        /// Names the interface through CheckSetName/TrySetName; a name the check refuses is printed with its messages.
+        /// A new interface in the library, named through CheckSetName/TrySetName; a name the check refuses is printed
+        /// with its messages, and null returned.
         /// </summary>
-        private static bool Named(SenderReceiverInterfaceType speed, string name)
+        private static SenderReceiverInterfaceType NewInterface(LibraryFolder library, string name)
         {
+            SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
             var messages = new EntityMessageContainer();
             if (speed.CheckSetName(name, messages) && speed.TrySetName(name))
             {
-                return true;
+                return speed;
             }
 
             Console.WriteLine("interface name '{0}': refused", name);
@@ -178,7 +180,7 @@ namespace torneTec.Examples
                 Console.WriteLine("  {0}", text);
             }
 
-            return false;
+            return null;
         }
 
         /// <summary>

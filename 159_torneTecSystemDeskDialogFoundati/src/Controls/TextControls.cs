@@ -58,8 +58,18 @@ namespace torneTec.SystemDesk.DialogFoundation.Controls
             ButtonDelete = new Button { Name = "ButtonDelete", Width = 24, Text = "X", Visible = false };
             buttons.Controls.AddRange(new Control[] { ButtonControl, ButtonLocalElementControl, ButtonDelete });
             // The buttons take the field's height; laid out as text before an (absent) image, Mono shows their captions below the font's height plus 8 px too.
-            foreach (Button button in buttons.Controls) { button.Margin = Padding.Empty; button.TextImageRelation = TextImageRelation.TextBeforeImage; }
-            buttons.SizeChanged += (s, e) => { foreach (Control button in buttons.Controls) button.Height = buttons.Height; };
+            foreach (Button button in buttons.Controls)
+            {
+                button.Margin = Padding.Empty;
+                button.TextImageRelation = TextImageRelation.TextBeforeImage;
+            }
+            buttons.SizeChanged += (s, e) =>
+            {
+                foreach (Control button in buttons.Controls)
+                {
+                    button.Height = buttons.Height;
+                }
+            };
             Controls.Add(text);
             Controls.Add(buttons);
             Height = 22;
