@@ -160,14 +160,8 @@ namespace torneTec.Examples
             var root = new LibraryFolder { Name = "Library" };
             var sensors = new LibraryFolder();
             string wanted = args.Length > 0 ? args[0] : "Sensors";
-            var messages = new EntityMessageContainer();
-            if (!(sensors.CheckSetName(wanted, messages) && sensors.TrySetName(wanted)))
+            if (!Named(sensors, wanted, "folder"))
             {
-                Console.WriteLine("folder name '{0}': refused", wanted);
-                foreach (string text in Texts(messages))
-                {
-                    Console.WriteLine("  {0}", text);
-                }
                 return 2;
             }
             root.ChildLibraryFolders.Add(sensors);
@@ -216,7 +210,27 @@ namespace torneTec.Examples
             return value.ToString(CultureInfo.InvariantCulture);
         }
 
-        internal static IEnumerable<string> Texts(EntityMessageContainer messages)
+        /// <summary>
+        /// Names the entity through CheckSetName/TrySetName; a name the check refuses is printed
+        /// ("{what} name '...': refused") with its messages.
+        /// </summary>
+        internal static bool Named(NamedEntity entity, string wanted, string what)
+        {
+            var messages = new EntityMessageContainer();
+            if (entity.CheckSetName(wanted, messages) && entity.TrySetName(wanted))
+            {
+                return true;
+            }
+
+            Console.WriteLine("{0} name '{1}': refused", what, wanted);
+            foreach (string text in Texts(messages))
+            {
+                Console.WriteLine("  {0}", text);
+            }
+            return false;
+        }
+
+        private static IEnumerable<string> Texts(EntityMessageContainer messages)
         {
             return messages.Messages.Select(m => m.GetType().Name + ": " + MessageForwarder.GetMessageText(m));
         }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using torneTec.SystemDesk.DialogFoundation.Controls;
-using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.SoftwareSystems.EntityWrappers;
@@ -168,19 +167,7 @@ namespace torneTec.Examples
         private static SenderReceiverInterfaceType NewInterface(LibraryFolder library, string name)
         {
             SenderReceiverInterfaceType speed = new SenderReceiverInterfaceType("Speed", library);
-            var messages = new EntityMessageContainer();
-            if (speed.CheckSetName(name, messages) && speed.TrySetName(name))
-            {
-                return speed;
-            }
-
-            Console.WriteLine("interface name '{0}': refused", name);
-            foreach (string text in Part048Architecture.Texts(messages))
-            {
-                Console.WriteLine("  {0}", text);
-            }
-
-            return null;
+            return Part048Architecture.Named(speed, name, "interface") ? speed : null;
         }
 
         /// <summary>
