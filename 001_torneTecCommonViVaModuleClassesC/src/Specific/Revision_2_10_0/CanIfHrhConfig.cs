@@ -97,7 +97,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
         [DefinitionRef("/torneTec_Sim/CanIf/CanIfInitConfiguration/CanIfInitHohConfig/CanIfHrhConfig/CanIfCanControllerHrhIdRef")]
-        [ParameterType(EnumParameterType.STRING)]
+        [ParameterType(EnumParameterType.REFERENCE)]
         [PropertyType(EnumPropertyType.REQUIRED)]
         [DestinationRef("/AUTOSAR/EcucDefs/CanIf/CanIfControllerConfig", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         public string CanIfCanControllerHrhIdRef
