@@ -75,7 +75,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 		[MaxValue("254")]
 		[SymbolicNameValue(true)]
 		[ParameterType(EnumParameterType.EnumEcucIntegerParamDef)]
-		[PropertyType(EnumPropertyType.EnumEcucBooleanParamDef)]
+		[PropertyType(EnumPropertyType.ECUCPARAMETERDEF)]
 		public long EepDriverIndex
 		{
 			get
@@ -177,7 +177,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 					new ContainerPropertyInformation("EepDevErrorDetect", EnumPropertyType.EnumEcucBooleanParamDef, new string[]
 						{
 							"/torneTec_Sim/Eep/EepGeneral/EepDevErrorDetect"}),
-					new ContainerPropertyInformation("EepDriverIndex", EnumPropertyType.EnumEcucBooleanParamDef, new string[]
+					new ContainerPropertyInformation("EepDriverIndex", EnumPropertyType.ECUCPARAMETERDEF, new string[]
 						{
 							"/torneTec_Sim/Eep/EepGeneral/EepDriverIndex"}),
 					new ContainerPropertyInformation("EepUseInterrupts", EnumPropertyType.EnumEcucBooleanParamDef, new string[]
