@@ -14,7 +14,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     [torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
     [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Icu/IcuConfigSet/IcuChannel/IcuSignalMeasurement")]
     [System.ComponentModel.Browsable(false)]
-    [torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute((torneTec.CmnEcuConfigBaseServices.EnumContainerType.Module))]
+    [torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute((torneTec.CmnEcuConfigBaseServices.EnumContainerType.Container))]
     public class IcuSignalMeasurement : torneTec.CmnEcuConfigBaseServices.ContainerBase, IIcuSignalMeasurement
     {
         public IcuSignalMeasurement()
