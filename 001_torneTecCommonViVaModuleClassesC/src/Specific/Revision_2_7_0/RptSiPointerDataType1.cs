@@ -39,7 +39,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0 {
         [DefinitionRefAttribute(@"/torneTec_Sim/RptSi/RptSIFunctionPrototype/RptSiArgument/RptSiFunctionArgumentTypeExtension/RptSiPointerDataType/RptSiPointerIndirection")]
         [MinValueAttribute(@"1")]
         [SymbolicNameValueAttribute(false)]
-        [ParameterTypeAttribute(EnumParameterType.Parameter)]
+        [ParameterTypeAttribute(EnumParameterType.Integer)]
         [PropertyTypeAttribute(EnumPropertyType.Required)]
         public long RptSiPointerIndirection {
             get {
