@@ -251,7 +251,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
         [global::torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapSignal/DapUnit")]
         [global::torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
-        [global::torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(global::torneTec.CmnEcuConfigBaseServices.EnumParameterType.FloatLiteralOrUndefined)]
+        [global::torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(global::torneTec.CmnEcuConfigBaseServices.EnumParameterType.String)]
         [global::torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Parameter)]
         public string DapUnit
         {
