@@ -16,7 +16,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
   [UpperMultiplicityAttribute("")]
   [DefinitionRefAttribute("/torneTec_Sim/Eth/EthConfigSet/EthCtrlConfig/EthCtrlConfigIngress/EthCtrlConfigIngressFifo")]
   [Browsable(false)]
-  [ContainerType(EnumContainerType.ChoiceContainerDef)]
+  [ContainerType(EnumContainerType.ParamConfContainerDef)]
   [System.CodeDom.Compiler.GeneratedCode("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
   public class EthCtrlConfigIngressFifo : ContainerBase, IEthCtrlConfigIngressFifo
   {
