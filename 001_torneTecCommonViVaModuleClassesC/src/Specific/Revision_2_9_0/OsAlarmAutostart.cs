@@ -128,7 +128,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Os/OsAlarm/OsAlarmAutostart/OsAlarmAppModeRef")]
         [global::System.ComponentModel.TypeConverterAttribute(typeof(global::System.ComponentModel.ExpandableObjectConverter))]
         [global::System.ComponentModel.DisplayName("OsAlarmAppModeRef [1...inf]")]
-        [torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(enParameterType: torneTec.CmnEcuConfigBaseServices.EnumParameterType.FUNCTION_NAME_REFERENCE)]
+        [torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(enParameterType: torneTec.CmnEcuConfigBaseServices.EnumParameterType.REFERENCE)]
         [torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(enPropertyType: torneTec.CmnEcuConfigBaseServices.EnumPropertyType.local)]
         [torneTec.CmnEcuConfigBaseServices.DestinationRefAttribute("/AUTOSAR/EcucDefs/Os/OsAppMode", "ECUC-PARAM-CONF-CONTAINER-DEF")]
         public global::torneTec.CmnEcuConfigBaseServices.IParameters<System.String> OsAlarmAppModeRef
