@@ -181,7 +181,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 		[torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
 		[torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapBinarySignal/DapMimeType")]
 		[torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
-		[torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(EnumParameterType.BOOLEAN)]
+		[torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(EnumParameterType.STRING)]
 		[torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(EnumPropertyType.PRIMITIVE)]
 		[System.ComponentModel.DefaultValue("")]
 		[System.ComponentModel.Description("Describes the MIME type of the opaque binary data being sent or received. Two" +
