@@ -42,6 +42,15 @@ namespace torneTec.Tests.P001
             Assert.Equal("/torneTec_Sim/Apu", catalog.Instantiate<Cur.IApu>().DefinitionReference);
         }
 
+        [Theory]
+        [InlineData("3.1"), InlineData("3.2"), InlineData("3.3"), InlineData("3.4")]
+        public void RfmRefinesNoAutosarModule(string revision)
+        {
+            var rfm = VersionSpecificModuleCatalog.CreateForSpecificVersion(new Version(revision)).Instantiate("/torneTec_Sim/Rfm");
+
+            Assert.Equal("", rfm.RefinedModuleDefinition);
+        }
+
         [Fact]
         public void UnknownRevisionHasNoModules()
         {

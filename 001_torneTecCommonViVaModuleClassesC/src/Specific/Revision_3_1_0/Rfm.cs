@@ -35,7 +35,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
         {
             this.NamespaceURI = "http://autosar.org/schema/r4.0";
             this.SchemaInstanceNamespace = "http://www.w3.org/2001/XMLSchema-instance";
-            this.RefinedModuleDefinition = "/AUTOSAR/EcucDefs/Rfc";
+            this.RefinedModuleDefinition = "";
             this.DefinitionReference = "/torneTec_Sim/Rfm";
             this.parameterDefinitionVersion = "3.1.0";
             this._RfmLoadConfig = new torneTec.CmnEcuConfigBaseServices.Containers<Classes.Specific.Revision_3_1_0.RfmLoadConfig, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0.IRfmLoadConfig>(this, false);
