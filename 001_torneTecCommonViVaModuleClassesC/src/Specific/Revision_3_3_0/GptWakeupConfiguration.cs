@@ -33,7 +33,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
         [DefinitionRef("/torneTec_Sim/Gpt/GptChannelConfigSet/GptChannelConfiguration/GptWakeupConfiguration/GptWakeupSourcePolling")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.BOOLEAN)]
-        [PropertyType(EnumPropertyType.Reference)]
+        [PropertyType(EnumPropertyType.Value)]
         public bool GptWakeupSourcePolling
         {
             get
@@ -79,7 +79,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
             return propertyInformation;
         }
         private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[]{
-            new ContainerPropertyInformation("GptWakeupSourcePolling",EnumPropertyType.Reference,new System.Collections.Generic.List<string>{@"/torneTec_Sim/Gpt/GptChannelConfigSet/GptChannelConfiguration/GptWakeupConfiguration/GptWakeupSourcePolling"}),
+            new ContainerPropertyInformation("GptWakeupSourcePolling",EnumPropertyType.Value,new System.Collections.Generic.List<string>{@"/torneTec_Sim/Gpt/GptChannelConfigSet/GptChannelConfiguration/GptWakeupConfiguration/GptWakeupSourcePolling"}),
             new ContainerPropertyInformation("GptWakeupSourceRef",EnumPropertyType.Mixed,new System.Collections.Generic.List<string>{@"/torneTec_Sim/Gpt/GptChannelConfigSet/GptChannelConfiguration/GptWakeupConfiguration/GptWakeupSourceRef"}),
         };
 
