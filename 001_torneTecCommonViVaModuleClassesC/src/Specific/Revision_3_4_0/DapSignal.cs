@@ -171,7 +171,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
 		[UpperMultiplicity("1")]
 		[DefinitionRef("/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapSignal/DapUnit")]
 		[SymbolicNameValue(false)]
-		[ParameterType(EnumParameterType.FLOAT)]
+		[ParameterType(EnumParameterType.STRING)]
 		[PropertyType(EnumPropertyType.Unrestricted)]
 		public string DapUnit
 		{
