@@ -105,7 +105,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0 {
         [DefinitionRefAttribute("/torneTec_Sim/Edge/EdgeGeneral/EdgeDevErrorDetect")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.Boolean)]
-        [PropertyType(EnumPropertyType.DefinitionRef)]
+        [PropertyType(EnumPropertyType.Parameter)]
         public bool EdgeDevErrorDetect 
         {
             get {
@@ -127,7 +127,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0 {
         
         private static ContainerPropertyInformation[] propertyInformation = 
         { 
-            new ContainerPropertyInformation("EdgeDevErrorDetect", EnumPropertyType.DefinitionRef, new string[] {"/torneTec_Sim/Edge/EdgeGeneral/EdgeDevErrorDetect"})
+            new ContainerPropertyInformation("EdgeDevErrorDetect", EnumPropertyType.Parameter, new string[] {"/torneTec_Sim/Edge/EdgeGeneral/EdgeDevErrorDetect"})
         };
         
         void IModuleContainer.SetName(string name) {
