@@ -693,6 +693,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 if (dr == DialogResult.OK)
                 {
                     autoRefreshInterfaceConnection = browserRefreshItfsConneciton;
+                    RefreshInterfaceConnection(refreshItfsConnection);
                 }
             }
             finally

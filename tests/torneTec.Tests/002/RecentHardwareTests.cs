@@ -26,13 +26,17 @@ namespace torneTec.Tests.P002
         /// <summary>Platform management with empty recent hardware and the given platforms registered.</summary>
         private static FeatureManager Host(params string[] registered) => Host(false, registered);
 
-        private static FeatureManager Host(bool newDialog, params string[] registered)
+        private static FeatureManager Host(bool newDialog, params string[] registered) => Host(newDialog, false, registered);
+
+        private static FeatureManager Host(bool newDialog, bool refresh, params string[] registered)
         {
             var host = new FeatureManager();
             var features = new XmlDocument();
             features.Load(Examples("recenthw.xml"));
             if (newDialog)
                 features.SelectSingleNode("//Options").InnerXml += "<ShowNewDialog>1</ShowNewDialog>";
+            if (refresh)
+                features.DocumentElement.InnerXml += "<Feature Name='RefreshInterfaceConnectionProvider' Type='torneTec.PlatformManagement.FeatureProvider.RefreshInterfaceConnectionProvider, torneTec.PlatformManagement.FeatureProvider' />";
             Assert.Empty(host.LoadFeatures(features));
             Part002.ConnectRecentHardware(host);
             host.Startup();
@@ -91,6 +95,14 @@ namespace torneTec.Tests.P002
             var exported = new XmlDocument();
             exported.Load(export);
             Assert.Equal("192.0.2.11", exported.SelectSingleNode("//Platform[@Name='Bench2']/@IPAddress").Value);
+        }
+
+        [Fact]
+        public void Interface_connections_are_refreshed_on_OK_after_an_import()
+        {
+            var host = Host(false, true);
+            Part002.ManageRecentHardware(host, dlg => dlg.Model.Import(Examples("recenthw-import.xml")));
+            Assert.Contains("Refresh: Started -> Finished", host.TransactionLog);
         }
 
         [Fact]
