@@ -96,7 +96,7 @@ namespace torneTec.PlatformManagement.FeatureProvider.Messages
       MainModuleNumber = 6;
       SubModuleNumber = 1803;
       MessageCode = 102;
-      DialogFormat = DialogFormat.MessageBoxIconError;
+      DialogFormat = DialogFormat.MessageBoxYesIconQuestion;
 
       AddParameter(param1);
       AddParameter(param2);
