@@ -504,7 +504,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 // The result of the lookup is not used; an empty submenu shows up only as
                 // MENUITEM_ILLEGAL left in plSubMenuItemId.
                 bool bHasSubMenuItem = node.GetFirstSubmenuItem(lParentMenuItemId, ref plSubMenuItemId);
-                CheckVisibleAttribute(ref plSubMenuItemId, bstrNodeName, node);
+                CheckVisibleSubMenuAttribute(ref plSubMenuItemId, bstrNodeName, lParentMenuItemId, node);
             }
             return NativeMethods.S_OK;
         }
@@ -520,13 +520,39 @@ namespace torneTec.PlatformManagement.FeatureProvider
             if (null != node)
             {
                 node.GetNextSubmenuItem(lParentMenuItemId, ref plSubMenuItemId);
-                CheckVisibleAttribute(ref plSubMenuItemId, bstrNodeName, node);
+                CheckVisibleSubMenuAttribute(ref plSubMenuItemId, bstrNodeName, lParentMenuItemId, node);
             }
             else
             {
                 plSubMenuItemId = MenuDefinitions.MENUITEM_ILLEGAL;
             }
             return NativeMethods.S_OK;
+        }
+
+        /// <summary>
+        /// Skips a hidden submenu item by moving to the next submenu item of the same parent.
+        /// </summary>
+        private void CheckVisibleSubMenuAttribute(ref int plSubMenuItemId, string bstrNodeName, int lParentMenuItemId, NavigatorNode selectedNode)
+        {
+            switch (selectedNode.GetVisibleAttribute(plSubMenuItemId))
+            {
+                case MenuItemVisibleAttribute.miaAllNodes:
+                    if (string.IsNullOrEmpty(m_SelectedNode))
+                    {
+                        GetNextSubMenuItem(bstrNodeName, lParentMenuItemId, ref plSubMenuItemId);
+                    }
+                    break;
+                case MenuItemVisibleAttribute.miaAllNodesButHost:
+                    if (string.IsNullOrEmpty(m_SelectedNode) || m_SelectedNode == "Interface")
+                    {
+                        GetNextSubMenuItem(bstrNodeName, lParentMenuItemId, ref plSubMenuItemId);
+                    }
+                    break;
+                default:
+                    break;
+            }
+
+            CheckMenuItemState(selectedNode, ref plSubMenuItemId);
         }
 
         /// <summary>Call the menu item handler for the context menu item clicked by the user.</summary>
