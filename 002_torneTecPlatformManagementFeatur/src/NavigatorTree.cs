@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using torneTec.Common.DataTypes;
 
@@ -73,7 +74,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
           this.myNameToNode.Add(platformNewNode.Name, platformNewNode);
 
           // store the object property ID to the node
-          platformNewNode.Id = this.myNameToNode.Count;
+          platformNewNode.Id = this.myNameToNode.Values.Max(n => n.Id) + 1;
 
           // A null parent name throws here; only the empty string marks a root.
           if (parentNodeName.Length == 0)
@@ -511,8 +512,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
         {
           // remove all child nodes and the pointer to the node itself from the lists
           long i = 0;
-          // Removes only direct children from the map; grandchildren stay mapped but unreachable,
-          // and the cap of 1000 matches InsertNode.
+          // Removes the children and their descendants from the map; the cap of 1000 matches
+          // InsertNode.
           while (true)
           {
             // get the child node
@@ -521,7 +522,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
               break;
             }
-            this.myNameToNode.Remove(childNode);
+            this.RemoveNode(childNode, null);
             i++;
             // prevent neverending loop in case of error
             if (i >= 1000)
@@ -635,7 +636,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
               // create the node
               string nodeName = this.CreateNode(platformNavigatorNode);
-              this.myRootNodes.Add(nodeName);
+              if (0 < nodeName.Length)
+              {
+                this.myRootNodes.Add(nodeName);
+              }
               platformNavigatorNode = platformNavigatorNode.NextSibling;
             }
           }
