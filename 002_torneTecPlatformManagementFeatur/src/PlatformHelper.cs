@@ -175,11 +175,14 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     IBasePlatform platform = GetPlatformObject(platformName) as IBasePlatform;
                     if (platform != null)
                     {
-                        // Connect is attempted before reading the state, so only a platform that
-                        // stays disconnected after the attempt is destroyed.
-                        platform.Connect();
+                        // The state is read before any connect attempt, so a platform that has
+                        // been set to disconnected is destroyed; others are connected.
                         Object state = platform.GetPlatformState(PlatformStates.ConnectionState);
                         isDisconnected = ConnectionState.Disconnected.Equals((ConnectionState)state);
+                        if (!isDisconnected)
+                        {
+                            platform.Connect();
+                        }
                     }
                 }
                 if (isDisconnected)
