@@ -802,9 +802,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 IPlatformInformation platformObj = identifier as IPlatformInformation;
                 if (platformObj != null)
                 {
-                    // The platform type value itself is returned as the index, without going
-                    // through GetIconIndexForPlatformType.
-                    iconIndex = (int)platformObj.GetPlatformInformation(PlatformInformation.Type);
+                    // The platform type is mapped to its node image index.
+                    iconIndex = GetIconIndexForPlatformType((PlatformType)platformObj.GetPlatformInformation(PlatformInformation.Type));
                 }
             }
             else if (identifier is PlatformType)
