@@ -305,8 +305,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
         }
 
         // After a failed subscribe the access object is disposed and set to null. Later calls that
-        // use _pmServiceAccess without a null check, such as Unsubscribe or RequestActivity, would
-        // then fail. GetConflictingTransactions guards against this.
+        // use _pmServiceAccess without a null check, such as RequestActivity, would
+        // then fail. Unsubscribe and GetConflictingTransactions guard against this.
         _pmServiceAccess.Dispose();
         _pmServiceAccess = null;
       }
@@ -323,6 +323,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
     /// </summary>
     public void Unsubscribe()
     {
+      if (_pmServiceAccess == null)
+      {
+        return;
+      }
+
       _pmServiceAccess.Unsubscribe();
 
       _pmServiceAccess.ActivityCanceled -= pmServiceAccess_ActivityCanceled;
@@ -528,7 +533,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
       // reference, because the event carries a fresh ActivityInfo. The lambda dereferences
       // x.Token, so every cached transaction must have a token. Events for unknown activities are
       // ignored.
-      var transaction = _externalTransactions.FirstOrDefault(x => info.Equals(x.Token.ActivityInfo, e.Activity));
+      ExternalTransaction transaction;
+      lock (_externalTransactions)
+      {
+        transaction = _externalTransactions.FirstOrDefault(x => info.Equals(x.Token.ActivityInfo, e.Activity));
+      }
       if (transaction != null)
       {
         MessageWrapper.SubmitAndForget(new Messages.InfoActivityCanceled(
@@ -539,14 +548,21 @@ namespace torneTec.PlatformManagement.FeatureProvider
         OnExternalTransactionCanceled(args);
         // The transaction is removed only after the handlers have run, so they still see it in
         // ExternalTransactions.
-        _externalTransactions.Remove(transaction);
+        lock (_externalTransactions)
+        {
+          _externalTransactions.Remove(transaction);
+        }
       }
     }
 
     private void pmServiceAccess_ActivityCompleted(object sender, ActivityEventArgs e)
     {
       var info = new ActivityInfoComparer();
-      var transaction = _externalTransactions.FirstOrDefault(x => info.Equals(x.Token.ActivityInfo, e.Activity));
+      ExternalTransaction transaction;
+      lock (_externalTransactions)
+      {
+        transaction = _externalTransactions.FirstOrDefault(x => info.Equals(x.Token.ActivityInfo, e.Activity));
+      }
       if (transaction != null)
       {
         MessageWrapper.SubmitAndForget(new Messages.InfoActivityCompleted(
@@ -571,7 +587,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
         transaction.State = TransactionState.Finished;
         var args = new PlatformManagementServiceProviderEventArgs(transaction);
         OnExternalTransactionCompleted(args);
-        _externalTransactions.Remove(transaction);
+        lock (_externalTransactions)
+        {
+          _externalTransactions.Remove(transaction);
+        }
       }
     }
 
@@ -590,7 +609,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
         State = TransactionState.Started,
         Token = token
       };
-      _externalTransactions.Add(transaction);
+      lock (_externalTransactions)
+      {
+        _externalTransactions.Add(transaction);
+      }
 
       MessageWrapper.SubmitAndForget(new Messages.InfoActivityStarted(
         TransactionHelper.GetTransactionDescription(transaction.Type)));
@@ -610,7 +632,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
       {
         // This returns a snapshot, so callers can enumerate it while service events add or remove
         // entries.
-        return new List<Transaction>(_externalTransactions);
+        lock (_externalTransactions)
+        {
+          return new List<Transaction>(_externalTransactions);
+        }
       }
     }
 
@@ -619,7 +644,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
     /// </summary>
     public void ClearExternalTransactions()
     {
-      _externalTransactions.Clear();
+      lock (_externalTransactions)
+      {
+        _externalTransactions.Clear();
+      }
     }
 
     /// <summary>
@@ -820,15 +848,21 @@ namespace torneTec.PlatformManagement.FeatureProvider
           // cache below. The call serves only as a round trip to the service.
           _pmServiceAccess.GetActivities(ai => info.Conflicting(activityInfo, ai));
 
-          transactions.AddRange(
-              _externalTransactions.Where(x => (x.Token != null) && info.Conflicting(activityInfo, x.Token.ActivityInfo)));
+          lock (_externalTransactions)
+          {
+            transactions.AddRange(
+                _externalTransactions.Where(x => (x.Token != null) && info.Conflicting(activityInfo, x.Token.ActivityInfo)));
+          }
         }
         else
         {
           // When the service is not alive, every cached external transaction is dropped as stale,
           // and an empty list is returned. When there is no service access at all, the cache is
           // left untouched and the list is also empty.
-          _externalTransactions.Clear();
+          lock (_externalTransactions)
+          {
+            _externalTransactions.Clear();
+          }
         }
       }
 
