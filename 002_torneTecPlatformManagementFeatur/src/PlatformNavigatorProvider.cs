@@ -274,7 +274,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                         {
                             // A queued removal is skipped when the platform no longer has a
                             // platform tree by the time it is replayed.
-                            if (queueElem.PlatformNodes.PlatformTree != null)
+                            if (queueElem.PlatformNodes != null && queueElem.PlatformNodes.PlatformTree != null)
                             {
                                 m_PlatformNavigator.RemoveNode(queueElem.PlatformNodes);
                             }
@@ -945,7 +945,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         {
             // Drops are accepted only on nodes of hardware type "MpSystem" or "ProcessorBoard".
             // All others return without a message.
-            if ((targetPlatformNode.Source as IHardwareNode).HardwareType != "MpSystem" && (targetPlatformNode.Source as IHardwareNode).HardwareType != "ProcessorBoard")
+            if (!(targetPlatformNode.Source is IHardwareNode) || (targetPlatformNode.Source as IHardwareNode).HardwareType != "MpSystem" && (targetPlatformNode.Source as IHardwareNode).HardwareType != "ProcessorBoard")
             {
                 return;
             }
