@@ -554,8 +554,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
 				result &= IsValidName(name, curItem);
 				// The name is added to the duplicate check even when it failed validation, so a
 				// duplicate of an invalid name is also counted.
-				processorNames.Add(name.ToLower());
-				processorNamesHashSet.Add(name.ToLower());
+				if (name != null)
+				{
+					processorNames.Add(name.Trim().ToLower());
+					processorNamesHashSet.Add(name.Trim().ToLower());
+				}
 			}
 
 			foreach (IObjectBase item in forest.Children(curItem))
@@ -865,7 +868,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
 										// The stored values of all registered boards of the
 										// platform are collected, and one empty value is enough
 										// for true.
-										processorNamesList.Add(pair.Value.ToString());
+										processorNamesList.Add(pair.Value != null ? pair.Value.ToString() : null);
 									}
 								}
 							}

@@ -110,5 +110,21 @@ namespace torneTec.Tests.P002
             Assert.False(provider.ApplyProcessorNames(forest));
             Assert.All(server.RegisteredPlatforms.Single().Children.SelectMany(u => u.Configuration.Values), v => Assert.Equal("", v));
         }
+
+        [Fact]
+        public void Processor_names_differing_only_in_blanks_are_refused()
+        {
+            var host = Host("processornames.xml", "processornames-platforms.xml");
+            var server = Part002.UseRecentHardware(host, Examples("processornames-recenthw.xml"));
+            var provider = (ProcessorNameEditingProvider)host.GetFeature("ProcessorNameEditingProvider");
+            var forest = new ProcessorNameForest(new[] { host.PlatformObjectManager.GetPlatformObject("Rig1") });
+            var cores = forest.TopNodes.SelectMany(forest.Children).SelectMany(forest.Children).ToList();
+            var names = new[] { "Main", " Main ", "Aux" };
+            for (int i = 0; i < cores.Count; i++)
+                PlatformManagement.Foundation.DataAccessors.DataAccessors.ProcessorName.SetValue(cores[i], names[i]);
+
+            Assert.False(provider.ApplyProcessorNames(forest));
+            Assert.All(server.RegisteredPlatforms.Single().Children.SelectMany(u => u.Configuration.Values), v => Assert.Equal("", v));
+        }
     }
 }
