@@ -354,10 +354,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
 
                 m_CurrentGlobalActivity.Step();
-                // Indexes by m_SimpleActivityID whenever any mapping exists, so this throws
-                // KeyNotFoundException if only advanced mappings exist and the simple one was
-                // never created.
-                if (m_ProgressAddInMappingDictionary.Count > 0 && m_ProgressAddInMappingDictionary[m_SimpleActivityID].Activity != null)
+                // Steps the simple sub-activity only when the simple mapping has been created.
+                if (m_ProgressAddInMappingDictionary.ContainsKey(m_SimpleActivityID) && m_ProgressAddInMappingDictionary[m_SimpleActivityID].Activity != null)
                     m_ProgressAddInMappingDictionary[m_SimpleActivityID].Activity.Step();
 
             }
@@ -514,9 +512,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     double progress = 0;
                     foreach (ClientActivityMapping mapping in mappingEntries)
                     {
-                        // Assumes every matching mapping has a registered Activity; a mapping
-                        // still waiting for registration throws here.
-                        progress += mapping.Activity.Value;
+                        // A mapping still waiting for registration counts as zero progress.
+                        if (mapping.Activity != null)
+                            progress += mapping.Activity.Value;
                     }
                     // The global value is the mean of the sub-activity values. Two subs at 30 and
                     // 70 give 50.
@@ -708,13 +706,13 @@ namespace torneTec.PlatformManagement.FeatureProvider
             }
             set
             {
-                window.MainProgress.Description = value;
+                RunOnUI(() => window.MainProgress.Description = value);
             }
         }
 
         public void Increment(int incrementValue)
         {
-            window.MainProgress.Value += incrementValue;
+            RunOnUI(() => window.MainProgress.Value += incrementValue);
 
         }
 
@@ -735,9 +733,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
 
         public void Step()
         {
-            // Value changes go straight to the form's MainProgress control from the caller's
-            // thread, not the form's own thread.
-            window.MainProgress.Value++;
+            // Value changes are marshalled to the form's own thread.
+            RunOnUI(() => window.MainProgress.Value++);
         }
 
         public int StepCount
@@ -765,13 +762,21 @@ namespace torneTec.PlatformManagement.FeatureProvider
         public int Value
         {
             get { return (int)window.MainProgress.Value; }
-            set { window.MainProgress.Value = value; }
+            set { RunOnUI(() => window.MainProgress.Value = value); }
         }
 
         public void Dispose()
         {
             // Only signals the UI loop; the form is closed later on its own thread.
             bDisposed = true;
+        }
+
+        private void RunOnUI(Action action)
+        {
+            if (window.InvokeRequired)
+                window.Invoke(action);
+            else
+                action();
         }
     }
 
