@@ -931,9 +931,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
                             }
 
                             DialogResult userSelection = (DialogResult)this.MessageWrapper.Submit(new Messages.QuestDisconnectWhenContinue(concatenatedPlatformNames));
-                            // Only an explicit No cancels. Any other dialog result lets the
-                            // transaction go ahead.
-                            e.Cancel = (userSelection == DialogResult.No);
+                            // Only an explicit No cancels. Any other dialog result keeps the
+                            // decision made so far.
+                            e.Cancel = e.Cancel || (userSelection == DialogResult.No);
                         }
                     }
                 }
