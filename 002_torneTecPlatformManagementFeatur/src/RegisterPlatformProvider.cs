@@ -232,7 +232,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
         public void InvokeMenuCommand(string nodeType, string platformName, long lMenuCommand, long lMenuItemId)
         {
             int commandId = RegisterPlatformMenuCommand;
-            if (lMenuCommand == commandId)
+            if (lMenuCommand == commandId
+                && registerDlgController != null)
             {
                 ShowRegisterPlatformDialog();
             }
