@@ -725,10 +725,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     {
                         ParseCyvanixSection(sdfPath, cyvanixSection, out platform, out targetPath, out boardName);
 
-                        // Unlike the parameterless overload, this call passes false, so the check
-                        // does not look at the path. For any valid version the system path always
-                        // replaces the processor path.
-                        if (ValidSdfFileVerison(versionInfo, false, targetPath))
+                        // As in the single-argument overload, the system path is used only for
+                        // version 2.1 or 2.2 when the processor section has no File key.
+                        if (ValidSdfFileVerison(versionInfo, true, targetPath))
                         {
                             targetPath = systemTargetPath;
                         }
@@ -775,9 +774,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     {
                         ParseCyvanixSection(sdfPath, cyvanixSection, out platform, out targetPath, out boardName, out serviceId, out state, out applicationId);
 
-                        // As above, a valid version makes the File key of the system section
-                        // always replace the processor path.
-                        if (ValidSdfFileVerison(versionInfo, false, targetPath))
+                        // As above, the File key of the system section is used only for version
+                        // 2.1 or 2.2 when the processor section has no File key.
+                        if (ValidSdfFileVerison(versionInfo, true, targetPath))
                         {
                             targetPath = systemTargetPath;
                         }

@@ -87,6 +87,18 @@ namespace torneTec.Tests.P002
         }
 
         [Fact]
+        public void Sdf_parser_gives_the_path_of_the_named_processor()
+        {
+            var parser = (ISdfParser2)Host(typeof(SdfParserProvider)).GetFeature(nameof(SdfParserProvider));
+            string sdf = Path.GetTempFileName();
+            File.WriteAllText(sdf, "[System]\r\nSystemType=SingleProcessorSystem\r\nVersion=2.1\r\nCYVANIX=CPU1\r\n\r\n[CPU1]\r\nType=ds1007\r\nFile=app.x86\r\n");
+            string expected = Path.Combine(Path.GetDirectoryName(sdf), "app.x86");
+            Assert.Equal(expected, parser.GetTargetPath(sdf, "CPU1"));
+            Assert.Equal(expected, parser.GetCyvanixInfo(sdf, "CPU1").TargetPath);
+            File.Delete(sdf);
+        }
+
+        [Fact]
         public void Clear_flash_unloads_the_application_first()
         {
             var provider = new FlashManagementProvider();
