@@ -106,10 +106,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
 						INavigatorItemSupportEvents memberItemEvents = ProjectExperimentHelper.GetNewNavigatorEventsObject(memberPo, true, fromProject);
 						if (memberItemEvents != null)
 						{
-							// Advise is called here already, and AdviseNavigatorItemEvents calls
-							// Advise again for a new item; for an item already in the list this
-							// advised adapter is dropped without being stored.
-							memberItemEvents.Advise();
+							// AdviseNavigatorItemEvents calls Advise for a new item; for an item
+							// already in the list this adapter is dropped without being advised.
 							AdviseNavigatorItemEvents(memberItemEvents);
 						}
 					}
@@ -1231,9 +1229,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
 					object mpMembership;
 					props.GetProperty(PlatformProperty.MpMemberType, out mpMembership);
 					// The membership property decides whether the member item is looked up in the
-					// experiment (true) or in the project (false).
+					// experiment or in the project.
 					bool memberInExperiment = mpMembership.Equals(DeviceMembershipValue.DeviceMpMemberInExperiment);
-                    object item = ProjectExperimentHelper.GetCorrespondingMpMemberItem(props as IPlatformObject, memberInExperiment);
+                    object item = ProjectExperimentHelper.GetCorrespondingMpMemberItem(props as IPlatformObject, !memberInExperiment);
 					if (item != null)
 					{
 						return ProjectExperimentHelper.GetMpGroupParent(item);
