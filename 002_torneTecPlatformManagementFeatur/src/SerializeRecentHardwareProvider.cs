@@ -230,9 +230,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
             // Serialize must run before the fields are cleared below, because it returns false and
             // writes nothing once m_PoAccess is null.
             Serialize(null);
-            // m_CommandManager is set only in the startup-completed handler, so a shutdown request
-            // without that event would throw here.
-            m_CommandManager.Unregister(CommandId.ID_REMOVERECENTHARDWARE, this);
+            // m_CommandManager is set only in the startup-completed handler and cleared on
+            // automation shutdown, so it may be null here.
+            m_CommandManager?.Unregister(CommandId.ID_REMOVERECENTHARDWARE, this);
             m_CommandManager = null;
             m_FeatureManager = null;
             m_PoAccess = null;
