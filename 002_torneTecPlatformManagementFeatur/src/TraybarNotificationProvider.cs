@@ -144,7 +144,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
                 // Dispose may run after RemoveComponentConnections has already disposed it; it is
                 // null here if Create failed.
-                m_trayNotification.Dispose();
+                if (m_trayNotification != null)
+                {
+                    m_trayNotification.Dispose();
+                }
                 m_trayNotification = null;
                 m_ProductContext = null;
             }
