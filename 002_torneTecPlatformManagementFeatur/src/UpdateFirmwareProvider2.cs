@@ -828,9 +828,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
 
     private void UpdateFirmwareItems(IEnumerable<BasicControls.Controls.UpdateFirmware.FirmwareItem> selectedItems)
     {
-      // The wizard is disabled for the whole run and re-enabled at the end. An exception in
-      // between leaves it disabled.
+      // The wizard is disabled for the whole run and re-enabled at the end, also when an
+      // exception is thrown in between.
       this.wizard.IsEnabled = false;
+      try
+      {
 
       List<string> treeLoadingErrorMessages = new List<string>();
       bool isErrorOccured = false;
@@ -905,6 +907,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
             if (transactionHelper.StartTransaction(affectedPlatforms))
             {
               OnFirmwareOpertionStarted();
+              try
+              {
 
               // Items run in UpdateOrder, not in tree order. The matching UI item is looked up by
               // its Tag so that its repair, update or force flag selects the command.
@@ -1000,10 +1004,13 @@ namespace torneTec.PlatformManagement.FeatureProvider
                 wizard.SelectionControl.FirmwareTree = firmwareItems;
               }
 
-              // Clears FirmwareOperationPending through the event handler, which makes navigator
-              // selection changes effective again. It is not reached if an unexpected exception is
-              // thrown above.
-              OnFirmwareOpertionFinished();
+              }
+              finally
+              {
+                // Clears FirmwareOperationPending through the event handler, which makes navigator
+                // selection changes effective again, also when an exception is thrown above.
+                OnFirmwareOpertionFinished();
+              }
             }
             else
             {
@@ -1033,7 +1040,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
         }
       }
 
-      this.wizard.IsEnabled = true;
+      }
+      finally
+      {
+        this.wizard.IsEnabled = true;
+      }
     }
 
     public event EventHandler CurrentArchiveChanged;
