@@ -95,10 +95,11 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     }
                     if (s == null)
                     {
-                        // No CloseSection follows here, unlike the branch above, so the stream is
-                        // left inside the newly created section after the write.
+                        // As in the branch above, CloseSection returns the stream to the level it
+                        // was at before the newly created section was entered.
                         this.stream.NewSection(sections[idx]);
                         done = SetDataForSection(sections, ++idx, data);
+                        this.stream.CloseSection();
                     }
                 }
                 else
