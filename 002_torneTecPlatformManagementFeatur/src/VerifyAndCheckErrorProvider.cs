@@ -23,6 +23,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         private bool enabled = true;
         private System.Timers.Timer timer;
         private int checkErrorCounter;
+        private readonly object verifyLock = new object();
         private const int CHECK_ERR_INTERVAL_ITERATION = 5;
         private bool startTimer = false;
         private bool suspendTimer = false;
@@ -306,7 +307,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             if (platformFilter == null)
                 platformFilter = PlatformFilter;
 
-            this.checkErrorCounter++;
+            System.Threading.Interlocked.Increment(ref this.checkErrorCounter);
 
             IPlatformObjectManager2 poAccess = this.FeatureManager.GetPlatformObjectAccess() as IPlatformObjectManager2;
 
@@ -314,7 +315,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
                 IEnumerable<IPlatformObject> allPlatformObjects = poAccess.GetRegisteredPlatforms(platformFilter.Invoke);
 
-                lock (new object())
+                lock (this.verifyLock)
                 {
                     // Only platforms whose seeker reports a Master driver type are checked with
                     // clib access. The remaining registered platforms are verified further down
