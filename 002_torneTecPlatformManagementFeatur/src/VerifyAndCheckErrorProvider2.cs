@@ -23,6 +23,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
         
         private int _verifyInterval = 1000;
         private object _syncObject = new object();
+        // Set only around the one-shot run on the caller's thread, so a background loop on its own
+        // thread never sees it.
+        [ThreadStatic]
+        private static bool _singlePass;
 
         #region Public Properties
 
@@ -141,6 +145,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
                                 }
                                 VerifyAndCheckError(PlatformFilter, conType => ConnectionType.Bus == conType ? clibMgmtBus : clibMgmtNet,
                                     () => { return token.IsCancellationRequested; });
+                                if (_singlePass)
+                                {
+                                    break;
+                                }
                                 // Waiting on the token's handle instead of sleeping lets Cancel
                                 // end the pause at once, so a stop does not have to sit out the
                                 // full interval.
@@ -179,6 +187,10 @@ namespace torneTec.PlatformManagement.FeatureProvider
                             }
                             VerifyAndCheckError(PlatformFilter, conType => null,
                                             () => { return token.IsCancellationRequested; });
+                            if (_singlePass)
+                            {
+                                break;
+                            }
                             token.WaitHandle.WaitOne(VerifyInterval);
                         }
                         catch (Exception ex)
@@ -403,7 +415,15 @@ namespace torneTec.PlatformManagement.FeatureProvider
                     using (var cancellationTokenSource = VerifyCancellationTokenSource = new CancellationTokenSource())
                     {
                         //Verify platforms for one time
-                        DoVerifyAndCheckError(VerifyCancellationTokenSource.Token);
+                        _singlePass = true;
+                        try
+                        {
+                            DoVerifyAndCheckError(VerifyCancellationTokenSource.Token);
+                        }
+                        finally
+                        {
+                            _singlePass = false;
+                        }
                     }
                     VerifyCancellationTokenSource = null;
                 }
