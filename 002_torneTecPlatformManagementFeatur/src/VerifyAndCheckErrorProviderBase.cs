@@ -227,6 +227,8 @@ namespace torneTec.PlatformManagement.FeatureProvider {
         /// <param name="e">The event data for this event.</param>
         protected override void ConnectToOtherComponents(object sender, ComponentStateEventArgs e) {
             // Messages, Message Browsing
+            (FeatureManager as ITransactionStateEvents).TransactionStateChanging -= this.VerifyAndCheckErrorProvider_TransactionStateChanging;
+            (FeatureManager as ITransactionStateEvents).TransactionStateChanged -= this.VerifyAndCheckErrorProvider_TransactionStateChanged;
             (FeatureManager as ITransactionStateEvents).TransactionStateChanging += this.VerifyAndCheckErrorProvider_TransactionStateChanging;
             (FeatureManager as ITransactionStateEvents).TransactionStateChanged += this.VerifyAndCheckErrorProvider_TransactionStateChanged;
             // The result is null when the feature is missing or does not implement
@@ -314,10 +316,12 @@ namespace torneTec.PlatformManagement.FeatureProvider {
         /// platform Management is started
         /// </summary>
         private void pmInitializationEvents_StartingUp(object sender, EventArgs e) {
-            // These handlers are also attached in ConnectToStOtherComponents. When both paths run,
-            // each handler is registered twice and fires twice per transaction state change; the
-            // ShuttingDown and RemoveComponentConnections paths each remove one registration.
+            // These handlers are also attached in ConnectToStOtherComponents. Both paths remove an
+            // existing registration before adding, so each handler stays registered once; the
+            // ShuttingDown and RemoveComponentConnections paths each remove it.
             CreateMessageBrowser();
+            (FeatureManager as ITransactionStateEvents).TransactionStateChanging -= this.VerifyAndCheckErrorProvider_TransactionStateChanging;
+            (FeatureManager as ITransactionStateEvents).TransactionStateChanged -= this.VerifyAndCheckErrorProvider_TransactionStateChanged;
             (FeatureManager as ITransactionStateEvents).TransactionStateChanging += this.VerifyAndCheckErrorProvider_TransactionStateChanging;
             (FeatureManager as ITransactionStateEvents).TransactionStateChanged += this.VerifyAndCheckErrorProvider_TransactionStateChanged;
         }
