@@ -104,9 +104,9 @@ namespace torneTec.PlatformManagement.FeatureProvider
 						}
 						// The timer callback skips the refresh if any real-time transaction of
 						// type None, Start or Stop is Running or RunningShouldFail; with no such
-						// transactions it counts as stopped. Only element 0 is checked, so the
-						// selection must hold at least one entry here.
-						if (isRTNoneOrStopped && m_XGrid != null && m_XGrid.SelectedObjects != null && m_XGrid.SelectedObjects[0] is IPlatformFacade)
+						// transactions it counts as stopped. Only element 0 is checked, and an
+						// empty selection is skipped.
+						if (isRTNoneOrStopped && m_XGrid != null && m_XGrid.SelectedObjects != null && m_XGrid.SelectedObjects.Length > 0 && m_XGrid.SelectedObjects[0] is IPlatformFacade)
 						{
 							RefreshXGrid();
 						}
