@@ -355,8 +355,9 @@ namespace torneTec.PlatformManagement
         /// <inheritdoc />
         public override void Clear()
         {
-            // This runs without taking syncRoot, unlike the other accesses to the set.
-            this.registeredPlatforms.Clear();
+            // This takes syncRoot, like the other accesses to the set.
+            lock (this.syncRoot)
+                this.registeredPlatforms.Clear();
             OnCleared();
         }
 
