@@ -252,8 +252,8 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Base
 
 		internal static void SetMixedContent(IEcucNumericalParamValue param, bool value)
 		{
-			// Produces "True" or "False", with a capital letter.
-			string stringValue = value.ToString(CultureInfo.InvariantCulture);
+			// Produces "true" or "false", in lowercase.
+			string stringValue = value ? "true" : "false";
 			SetMixedContent(param, stringValue);
 		}
 
