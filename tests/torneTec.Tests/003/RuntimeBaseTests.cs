@@ -65,6 +65,16 @@ namespace torneTec.Tests.P003
         }
 
         [Fact]
+        public void GetRefParameters_ListsInstanceReferencesBesidePlainReferences()
+        {
+            var values = new EcucAbstractReferenceValues(null);
+            values.AddNewEcucReferenceValue().SetDefinitionRefByPath("/Demo/Demo/DemoGeneral/DemoRef", "ECUC-REFERENCE-DEF");
+            var iref = values.AddNewEcucInstanceReferenceValue();
+            iref.SetDefinitionRefByPath("/Demo/Demo/DemoGeneral/DemoIref", "ECUC-INSTANCE-REFERENCE-DEF");
+            Assert.Same(iref, SubContainer.GetRefParameters("/Demo/Demo/DemoGeneral/DemoIref", values).Single());
+        }
+
+        [Fact]
         public void ModuleConfig_SubContainerOutsideItsDefinitionThrows()
         {
             var demo = NewDemo(out _);

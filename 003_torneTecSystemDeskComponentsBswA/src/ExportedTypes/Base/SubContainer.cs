@@ -429,7 +429,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Base
         public static List<IEcucAbstractReferenceValue> GetRefParameters(string definitionReference, IEcucAbstractReferenceValues referenceValues)
         {
             List<IEcucAbstractReferenceValue> refParameters = new List<IEcucAbstractReferenceValue>();
-            foreach (IEcucReferenceValue reference in referenceValues.Elements)
+            foreach (IEcucAbstractReferenceValue reference in referenceValues.Elements)
             {
                 if (reference.DefinitionReference == definitionReference)
                 {
@@ -514,7 +514,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.ExportedTypes.Base
             {
                 value.Delete();
             }
-            if (paramObj is IEcucReferenceValue referenceValue)
+            if (paramObj is IEcucAbstractReferenceValue referenceValue)
             {
                 referenceValue.Delete();
             }
