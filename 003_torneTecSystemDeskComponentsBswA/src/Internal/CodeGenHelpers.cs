@@ -490,6 +490,7 @@ public static class CodeGenHelpers
         {
             moduleDef = GetName(modules[0]);
             List<XmlNode> arPackages = GetElementsByXPath(document, element, "ancestor-or-self::ns:AR-PACKAGE");
+            arPackages.Reverse();
             foreach (XmlNode package in arPackages)
             {
                 moduleDef = GetName(package) + "/" + moduleDef;
@@ -1089,7 +1090,7 @@ public static class CodeGenHelpers
 
     internal static string MakeStringLiteral(string str)
     {
-        string literal = str.Replace("\"", "\\\"");
+        string literal = str.Replace("\\", "\\\\").Replace("\"", "\\\"");
         literal = literal.Replace("\r\n", "\"+\"\\r\\n\"+\"");
         literal = literal.Replace("\n", "\"+\"\\n\"+\"");
         if (literal.EndsWith("\"+\"")) // hack

@@ -46,6 +46,28 @@ namespace torneTec.Tests.P003
         }
 
         [Fact]
+        public void Generate_NestedPackages_TypesSameModuleReferencesAndEscapesBackslashDefaults()
+        {
+            // The Demo definition inside an outer package, with a reference list into its own
+            // container and a string parameter whose default is a Windows path.
+            var arxml = File.ReadAllText(DemoGeneration.Arxml).Replace("\r\n", "\n")
+                .Replace("<AR-PACKAGES>\n    <AR-PACKAGE>", "<AR-PACKAGES><AR-PACKAGE><SHORT-NAME>Outer</SHORT-NAME><AR-PACKAGES>\n    <AR-PACKAGE>")
+                .Replace("</AR-PACKAGE>\n  </AR-PACKAGES>", "</AR-PACKAGE>\n  </AR-PACKAGES></AR-PACKAGE></AR-PACKAGES>")
+                .Replace("</PARAMETERS>", "<ECUC-STRING-PARAM-DEF><SHORT-NAME>DemoPath</SHORT-NAME><LOWER-MULTIPLICITY>1</LOWER-MULTIPLICITY><UPPER-MULTIPLICITY>1</UPPER-MULTIPLICITY><DEFAULT-VALUE>C:\\temp</DEFAULT-VALUE></ECUC-STRING-PARAM-DEF></PARAMETERS>"
+                    + "<REFERENCES><ECUC-REFERENCE-DEF><SHORT-NAME>DemoPeer</SHORT-NAME><LOWER-MULTIPLICITY>0</LOWER-MULTIPLICITY><UPPER-MULTIPLICITY>2</UPPER-MULTIPLICITY>"
+                    + "<DESTINATION-REF DEST=\"ECUC-PARAM-CONF-CONTAINER-DEF\">/Outer/Demo/Demo/DemoGeneral</DESTINATION-REF></ECUC-REFERENCE-DEF></REFERENCES>");
+            var options = DemoGeneration.Options(false, "/Outer/Demo/Demo");
+            Directory.CreateDirectory(options.OutputDir);
+            options.DefinitionFile = Path.Combine(options.OutputDir, "Nested_bswmd.arxml");
+            File.WriteAllText(options.DefinitionFile, arxml);
+            Generator.Generate(options);
+
+            var source = string.Concat(Directory.GetFiles(options.OutputDir, "*.cs").Select(File.ReadAllText));
+            Assert.Contains("IDemoGeneral[] Elements", source);
+            Assert.Contains("[ParameterDefaultValue(\"C:\\\\temp\")]", source);
+        }
+
+        [Fact]
         public void Generate_UnknownModule_ListsTheModulesOfTheFile()
         {
             var e = Assert.Throws<ModuleNotFoundException>(() => Generator.Generate(DemoGeneration.Options(false, "/Demo/Dem")));
