@@ -68,9 +68,8 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
             // empty array.
             XmlNode containerNode = mappings.GetXmlNodeByDefinitionReferences(destinationRefs.Length == 0 ? "" : destinationRefs[0]);
 
-            // CreateClass has no matching branch at the top; it reaches its INSTANCEREFERENCE
-            // branch only when destinationRefs is empty, because a non-empty list is handled
-            // earlier.
+            // CreateClass has no matching branch at the top; its earlier branches exclude
+            // INSTANCEREFERENCE, so it always reaches its INSTANCEREFERENCE branch.
             if (paramType == EnumParameterType.INSTANCEREFERENCE)
             {
                 // INSTANCEREFERENCE: only a creator and a getter are generated
@@ -136,7 +135,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
             // the interface; the two methods use the same condition order.
             string destinationRefValue = destinationRefs.Length == 0 ? "" : destinationRefs[0];
             XmlNode containerNode = mappings.GetXmlNodeByDefinitionReferences(destinationRefValue);
-            if (destinationRefs.Length == 1 && containerNode != null)
+            if (paramType != EnumParameterType.INSTANCEREFERENCE && destinationRefs.Length == 1 && containerNode != null)
             {
                 Container container = mappings.GetContainerClass(containerNode);
                 sourceCode.WriteLine("        public " + container.InterfaceName + " " + propertyName);
@@ -151,7 +150,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
                 sourceCode.WriteLine("            set{ SetRefParameter(\"" + definitionRef + "\", value);}");
                 sourceCode.WriteLine("        }");
             }
-            else if (parameterDataType.Equals("unknown", StringComparison.InvariantCulture))
+            else if (paramType != EnumParameterType.INSTANCEREFERENCE && parameterDataType.Equals("unknown", StringComparison.InvariantCulture))
             {
                 sourceCode.WriteLine("        public object " + propertyName);
                 sourceCode.WriteLine("        {");
@@ -184,7 +183,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
                 sourceCode.WriteLine("            set{ SetRefParameter(\"" + definitionRef + "\", value);}");
                 sourceCode.WriteLine("        }");
             }
-            else if (destinationRefs.Length != 0)
+            else if (paramType != EnumParameterType.INSTANCEREFERENCE && destinationRefs.Length != 0)
             {
                 sourceCode.WriteLine("        public " + parameterDataType + " " + propertyName);
                 sourceCode.WriteLine("        {");
