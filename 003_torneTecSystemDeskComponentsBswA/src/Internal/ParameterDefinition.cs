@@ -213,7 +213,7 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
           break;
         case EnumParameterType.FLOAT:
           double defaultFloat = 0;
-          hasDefaultValue = hasDefaultValue && double.TryParse(defaultValueString, out defaultFloat);
+          hasDefaultValue = hasDefaultValue && double.TryParse(defaultValueString, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out defaultFloat);
           // An out-of-range float default is replaced by 0.0 rather than emitted as an unusable
           // literal.
           if (defaultFloat.IsOverflow(defaultValueString))
