@@ -53,6 +53,47 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
       }
     }
 
+    private static string GetTypeName(System.Type type)
+    {
+      if (type.IsArray)
+      {
+        return GetTypeName(type.GetElementType()) + "[" + new string(',', type.GetArrayRank() - 1) + "]";
+      }
+      if (type.IsGenericParameter)
+      {
+        return type.Name;
+      }
+      System.Type[] args = type.GetGenericArguments();
+      return GetTypeName(type, args, args.Length);
+    }
+
+    private static string GetTypeName(System.Type type, System.Type[] args, int count)
+    {
+      string name = type.Name;
+      int tick = name.IndexOf('`');
+      if (tick >= 0)
+      {
+        name = name.Substring(0, tick);
+      }
+      int start = 0;
+      string prefix = type.Namespace;
+      if (type.IsNested)
+      {
+        start = type.DeclaringType.GetGenericArguments().Length;
+        prefix = GetTypeName(type.DeclaringType, args, start);
+      }
+      if (count > start)
+      {
+        string[] names = new string[count - start];
+        for (int i = start; i < count; i++)
+        {
+          names[i - start] = GetTypeName(args[i]);
+        }
+        name += "<" + string.Join(", ", names) + ">";
+      }
+      return string.IsNullOrEmpty(prefix) ? name : prefix + "." + name;
+    }
+
     public void GenerateDefinition(StreamWriter sourceCode)
     {
       string propertyType = string.Empty;
@@ -60,13 +101,13 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
       // write-only properties.
       if (Getter != null)
       {
-        propertyType = Getter.ReturnType.FullName;
+        propertyType = GetTypeName(Getter.ReturnType);
       }
       else
       {
         if (Setter != null)
         {
-          propertyType = Setter.GetParameters()[0].ParameterType.FullName;
+          propertyType = GetTypeName(Setter.GetParameters()[0].ParameterType);
         }
       }
       // With no accessor set, nothing is written.
@@ -94,13 +135,13 @@ namespace torneTec.SystemDesk.Components.BswAutomationBase.Internal
       string propertyType = string.Empty;
       if (Getter != null)
       {
-        propertyType = Getter.ReturnType.FullName;
+        propertyType = GetTypeName(Getter.ReturnType);
       }
       else
       {
         if (Setter != null)
         {
-          propertyType = Setter.GetParameters()[0].ParameterType.FullName;
+          propertyType = GetTypeName(Setter.GetParameters()[0].ParameterType);
         }
       }
       if (!string.IsNullOrEmpty(propertyType))
