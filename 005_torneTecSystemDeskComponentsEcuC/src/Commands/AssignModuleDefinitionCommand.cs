@@ -45,7 +45,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
 
             // Requires exactly one selected module configuration node, so Execute's use of the
             // first node is unambiguous.
-            return EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.IsCommandEnabledDueSyncConfig() && ((EcuConfigurationManagerComponent.EcuCViewPart?.EcuCViewViewModel?.SelectedTreenodes?.OfType<ModuleConfigTreeNode>()).Count() == 1);
+            return EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.IsCommandEnabledDueSyncConfig() && (EcuConfigurationManagerComponent.EcuCViewPart?.EcuCViewViewModel?.SelectedTreenodes?.OfType<ModuleConfigTreeNode>().Count() == 1);
         }
 
         #endregion
