@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
         {
             // Requires the view part to exist; the view model must permit sorting globally and for
             // the current selection.
-            return EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel != null &&
+            return EcuConfigurationManagerComponent.EcuCViewPart?.EcuCViewViewModel != null &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.CanSort &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.IsCommandEnabledDueSyncConfig() &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.SelectedTreenodesCanSort &&
