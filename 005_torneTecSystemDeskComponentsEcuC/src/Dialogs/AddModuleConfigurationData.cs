@@ -107,7 +107,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Dialogs
             // Built once on first call, so modules added to the configuration afterwards are not
             // seen by later calls.
             modules = new Dictionary<string, IList<IEcucModuleConfigurationValues>>();
-            if (EcuConfiguration != null)
+            if (EcuConfiguration?.EcucValueCollectionRef.Value != null)
             {
                CollectModuleConfigurations();
             }
