@@ -298,7 +298,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.EcucView
                 // SelectItem may not change the selection, for example when the item is not among
                 // the current selection items. In that case locating fails instead of searching
                 // the wrong tree.
-                if (!ecucViewControl.TypedViewModel.SelectedItem.Equals(nav.SelectedEcu))
+                if (ecucViewControl.TypedViewModel.SelectedItem?.Equals(nav.SelectedEcu) != true)
                 {
                     return false;
                 }
