@@ -337,6 +337,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
             if (IsUseExistingConversionFileChecked)
             {
                 moduleConversion.ConversionFile = ConversionFilePath;
+                createdConversionFilePath = null;
             }
             else if (IsCreateNewConversionFileChecked)
             {
@@ -368,6 +369,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
             else if (IsNameMatchingChecked)
             {
                 moduleConversion.ConversionFile = null;
+                createdConversionFilePath = null;
             }
 
             // KeepSource is written on every path, including a failed generation.
