@@ -81,6 +81,21 @@ namespace torneTec.Tests.P005
         }
 
         [Fact]
+        public void GenerateConversionFile_MultilineDefaultWithQuoteAndBackslash_IsEscapedAndLoadsInIronPython()
+        {
+            // Optional in the source, mandatory in the target: the script writes the source default.
+            const string param = "<ECUC-MULTILINE-STRING-PARAM-DEF><SHORT-NAME>CanNote</SHORT-NAME><LOWER-MULTIPLICITY>{0}</LOWER-MULTIPLICITY><UPPER-MULTIPLICITY>1</UPPER-MULTIPLICITY>"
+                + "<DEFAULT-VALUE>say \"hi\"\nC:\\temp</DEFAULT-VALUE></ECUC-MULTILINE-STRING-PARAM-DEF></PARAMETERS>";
+            var source = Path.Combine(Work, Guid.NewGuid().ToString("N") + ".arxml");
+            Directory.CreateDirectory(Work);
+            File.WriteAllText(source, File.ReadAllText(Path.Combine(Examples, "Can_source.arxml")).Replace("</PARAMETERS>", string.Format(param, 0)));
+            var file = Generate(source, TargetVariant("</PARAMETERS>", string.Format(param, 1)));
+
+            Assert.Contains("= \"say \\\"hi\\\"\\nC:\\\\temp\"", File.ReadAllText(file));
+            IronPythonHandling.LoadConversionFile(file).Shutdown();
+        }
+
+        [Fact]
         public void PerformConversion_ScriptCopiesMatchingParameterIntoTarget_AndReportsIt()
         {
             var file = Generate(Path.Combine(Examples, "Can_source.arxml"), Path.Combine(Examples, "Can_target.arxml"));

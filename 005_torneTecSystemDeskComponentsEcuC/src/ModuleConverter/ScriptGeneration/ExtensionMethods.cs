@@ -102,6 +102,9 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.ModuleConverter
             {
                 var result = (multiLineDef.EcucMultilineStringParamDefVariants.FirstOrDefault()?.DefaultValue.Value ?? "");
 
+                result = result.Replace(@"\", @"\\");
+                result = result.Replace("\"", "\\\"");
+
                 //Use Escape Sequences for line breaks
                 result = result.Replace("\r", @"\r");
                 result = result.Replace("\n", @"\n");
