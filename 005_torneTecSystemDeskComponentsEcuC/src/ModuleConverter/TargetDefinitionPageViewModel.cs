@@ -434,8 +434,8 @@ public class TargetDefinitionPageViewModel : WizardPageViewModel<TargetDefinitio
             return;
         }
 
-        // Any failure reading or parsing the file is swallowed, leaving the previous list and
-        // selection unchanged; the getters still flag a missing file.
+        // Any failure reading or parsing the file is swallowed and clears the list and
+        // selection; the getters still flag a missing file.
         try
         {
             var resolvedFilePath = this.ParameterDefinitionFileResolved;
@@ -465,7 +465,8 @@ public class TargetDefinitionPageViewModel : WizardPageViewModel<TargetDefinitio
         }
         catch (Exception)
         {
-            ////Do nothing
+            this.DefinitionItems.Clear();
+            this.SelectedDefinitionReference = string.Empty;
         }
     }
 
@@ -473,7 +474,7 @@ public class TargetDefinitionPageViewModel : WizardPageViewModel<TargetDefinitio
     {
         // The source module's definition wins; with none, the current selection's short name is
         // kept, so reloading a file tries to reselect the same module.
-        return (string.IsNullOrEmpty(this.SourceModuleDef) ? this.SelectedDefinitionReference : this.SourceModuleDef).Split('/').Last();
+        return (string.IsNullOrEmpty(this.SourceModuleDef) ? this.SelectedDefinitionReference : this.SourceModuleDef)?.Split('/').Last();
     }
 
     /// <summary>
