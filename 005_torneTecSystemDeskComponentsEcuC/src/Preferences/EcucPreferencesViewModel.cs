@@ -413,6 +413,10 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences
     /// <param name="obj">Parameter for command execution, not used.</param>
     private void ExecuteAddModuleCommand(object obj)
     {
+      if (selectedConfiguration == null)
+      {
+        return;
+      }
       CreateOrGetDefinitionDialog();
       var dialogOk = DialogManagerComponentAccess.DialogManager.ShowDialog(defDialog);
       if ((dialogOk != null) && dialogOk.Value)
@@ -441,8 +445,8 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences
                                                                           defDialog.
                                                                             UseBuildActionManifestFilesFromModuleDefinition,
                                                                           defDialog.BuildActionManifestFiles);
-        // selectedConfiguration is dereferenced without a check, because the "Add module" command
-        // can always execute.
+        // selectedConfiguration is not null here, because the method returns early when no
+        // configuration is selected.
         selectedConfiguration.Modules.Add(newMod);
         NotifyChange();
       }
@@ -550,6 +554,10 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences
     /// <param name="obj">Parameter for command execution, not used.</param>
     private void ExecuteSelectRunnableMappingAbstractionFileCommand(object obj)
     {
+      if (selectedConfiguration == null)
+      {
+        return;
+      }
       var fileDlgConfig = new OpenFileDialogConfiguration();
       fileDlgConfig.CheckFileExists = true;
       fileDlgConfig.CheckPathExists = true;
@@ -676,6 +684,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences
       // The current selection is remembered by name, because the objects are recreated below and
       // the previous references will not match.
       var prevSelectedConfig = SelectedConfiguration != null ? SelectedConfiguration.Name : string.Empty;
+      DeleteError(null);
       // Clearing the selection before the list is cleared keeps the bindings from pointing at a
       // configuration that is no longer shown.
       SelectedConfiguration = null;
@@ -729,7 +738,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Preferences
         var cfgSet = new EcuDefaultConfigurations();
         foreach (var cfg in ecuConfigurations)
         {
-          cfgSet.Configurations.Add(cfg);
+          cfgSet.Configurations.Add(new EcuDefaultConfiguration(cfg));
         }
         EcuConfigurationSettings.Default.EcuDefaultConfigurations = cfgSet;
         EcuConfigurationSettings.Default.ShowEcuConfigInProjectManager = ShowInProjectManager;
