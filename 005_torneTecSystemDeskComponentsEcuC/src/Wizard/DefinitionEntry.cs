@@ -201,6 +201,11 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard
             {
                 // The value is stored before swapping, so handlers refresh with the new mode; each
                 // switch saves the list being left and restores the other.
+                if (useDefaultBamf == value)
+                {
+                    return;
+                }
+
                 SetValue(ref useDefaultBamf, value);
                 if (value)
                 {
