@@ -50,8 +50,8 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Wizard
             IsSelected      = original.IsSelected;
             Namespace       = original.Namespace;
             IsAR4Definition = original.IsAR4Definition;
-            moduleDefinitions = original.ModuleDefinitions.ToDictionary(kv => kv.Key,
-                                                                        kv => kv.Value);
+            moduleDefinitions = original.ModuleDefinitions?.ToDictionary(kv => kv.Key,
+                                                                         kv => kv.Value);
         }
 
         /// <summary>
