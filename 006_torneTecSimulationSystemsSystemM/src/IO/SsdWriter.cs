@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using torneTec.SimulationSystems.DataModel.Implementation;
 using torneTec.SimulationSystems.SystemModelEditor.SsdSupport.DataModelTransformers.Interfaces;
 using torneTec.SimulationSystems.SystemModelEditor.SsdSupport.IO.Interfaces;
@@ -41,10 +42,12 @@ namespace torneTec.SimulationSystems.SystemModelEditor.SsdSupport.IO
 
             var tree = ssdDataModelToXmlTree.SsdNodeToXmlTree(node);
 
-            // Validation runs on a copy wrapped in a new document, and its result is not used, so
-            // an invalid tree is still written out.
+            // Validation runs on a copy wrapped in a new document; failures are logged, and an
+            // invalid tree is still written out.
             var validation = SsdValidator.ValidateSsd(new XDocument(tree));
-            _ = validation.IsFailed;
+            if (validation.IsFailed)
+                logger.LogWarning("Generated SSD failed schema validation: {Errors}",
+                    string.Join("; ", validation.Errors.Select(e => e.Message)));
 
             logger.LogInformation(Resources.Writer_ExportToStream);
             // The caller owns the returned stream and is responsible for disposing it.
