@@ -90,12 +90,12 @@ namespace torneTec.SimulationSystems.SystemModelEditor.SsdSupport.Workflows
                     {
                         logger.LogError(error.Message);
                     }
-                    // create the SSD anyway, keeping the self-healing principle
+                    return Result.Fail<MemoryStream>(resultModification.Errors);
                 }
 
                 // The writer is given a null node tree because no stream was read, so the output
-                // is built only from the new model. If creation failed, the errors are logged but
-                // Value is still written out.
+                // is built only from the new model. If creation failed, the errors are logged and
+                // returned as a failed result.
                 return Result.Ok(this.ssdWriter.Write(resultModification.Value, null));
             }
             
