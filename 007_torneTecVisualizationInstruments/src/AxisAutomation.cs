@@ -314,16 +314,21 @@ namespace torneTec.Visualization.Instruments.TableEditor
         /// </summary>
         private void SetValues(object[] axisValue, AxisWriteOptions axisWriteOptions, int index, bool dimensionsMustBeEqual)
         {
+            var currentValue = this.Value;
+            if (currentValue == null)
+            {
+                throw new ArgumentException(Resources.WARNING_UNEXPECTEDSAFEARRAYBOUNDS);
+            }
             if (dimensionsMustBeEqual)
             {
-                if (axisValue.Length + index != this.Value.Length)
+                if (axisValue.Length + index != currentValue.Length)
                 {
                     throw new ArgumentException(Resources.WARNING_UNEXPECTEDSAFEARRAYBOUNDS);
                 }
             }
             else
             {
-                if (axisValue.Length + index > this.Value.Length)
+                if (axisValue.Length + index > currentValue.Length)
                 {
                     throw new ArgumentException(Resources.WARNING_UNEXPECTEDSAFEARRAYBOUNDS);
                 }
