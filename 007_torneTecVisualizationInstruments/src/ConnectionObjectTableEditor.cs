@@ -1018,15 +1018,16 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
                         if (cellRng != null && cellRng.Count > 0)
                         {
-                            // In source-value mode with a conversion table, the summand is first
-                            // turned into a source value. The same converted summand is then used
-                            // for the X and Y axes, which may convert it again.
+                            // In source-value mode with a conversion table, a copy of the summand
+                            // is turned into a source value for the function values. The X and Y
+                            // axes keep the original summand.
+                            double funcValSummand = summand;
                             if (funcVal.ValueConversionMode == ValueConversionMode.SourceValue && funcVal.HasConversionTable)
                             {
-                                funcVal.CalculateSourceValue(ref summand);
+                                funcVal.CalculateSourceValue(ref funcValSummand);
                             }
 
-                            funcVal.SetSelectedValues(summand, WriteMode.Add, true, funcVal.HasConversionTable);
+                            funcVal.SetSelectedValues(funcValSummand, WriteMode.Add, true, funcVal.HasConversionTable);
                         }
                     }
                 }
@@ -1039,12 +1040,13 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
                     if (selection != null && selection.Count > 0)
                     {
+                        double xAxisValue = summand;
                         if (xAxis.ValueConversionMode == ValueConversionMode.SourceValue && xAxis.HasConversionTable)
                         {
-                            xAxis.CalculateSourceValue(ref summand);
+                            xAxis.CalculateSourceValue(ref xAxisValue);
                         }
 
-                        xAxis.SetSelectedValues(summand, WriteMode.Add, true, xAxis.HasConversionTable);
+                        xAxis.SetSelectedValues(xAxisValue, WriteMode.Add, true, xAxis.HasConversionTable);
                     }
                 }
 
@@ -1090,14 +1092,15 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
                         if (cellRng != null && cellRng.Count > 0)
                         {
-                            // The value passed by ref is converted in place, so the axis writes
-                            // below get a value already changed by the function-value conversion.
+                            // A copy of the value is converted in place, so the axis writes below
+                            // get the original value.
+                            double funcValValue = value;
                             if (funcVal.ValueConversionMode == ValueConversionMode.SourceValue && funcVal.HasConversionTable)
                             {
-                                funcVal.CalculateSourceValue(ref value);
+                                funcVal.CalculateSourceValue(ref funcValValue);
                             }
 
-                            funcVal.SetSelectedValues(value, WriteMode.Assign, true, funcVal.HasConversionTable);
+                            funcVal.SetSelectedValues(funcValValue, WriteMode.Assign, true, funcVal.HasConversionTable);
                         }
                     }
                 }
@@ -1110,12 +1113,13 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
                     if (selection != null && selection.Count > 0)
                     {
+                        double xAxisValue = value;
                         if (xAxis.ValueConversionMode == ValueConversionMode.SourceValue && xAxis.HasConversionTable)
                         {
-                            xAxis.CalculateSourceValue(ref value);
+                            xAxis.CalculateSourceValue(ref xAxisValue);
                         }
 
-                        xAxis.SetSelectedValues(value, WriteMode.Assign, true, xAxis.HasConversionTable);
+                        xAxis.SetSelectedValues(xAxisValue, WriteMode.Assign, true, xAxis.HasConversionTable);
                     }
                 }
 
@@ -3462,8 +3466,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 // skipped without a message.
                 if (int.TryParse(sortedKeyCollection.Key.Replace("TableEditor", string.Empty), out index))
                 {
-                    // The index is not range-checked here, so keys must refer to pages that exist.
-                    DataContainer dataContainer = this.Instrument.Pages[index].DataContainer;
+                    // An index outside the existing pages gives no container and leads to a warning.
+                    DataContainer dataContainer = index >= 0 && index < this.Instrument.Pages.Count ? this.Instrument.Pages[index].DataContainer : null;
                     if (dataContainer != null)
                     {
                         List<ConnectionInfo> connInfo = new List<ConnectionInfo>();
