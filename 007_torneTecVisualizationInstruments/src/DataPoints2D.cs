@@ -175,8 +175,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
         private void UpdateColor()
         {
             IChart2D? c2d = this.Chart;
-            // Without a selection nothing is recolored, not even unselected points.
-            if (c2d != null && this.FunctionValuesSelection != null)
+            // Without a selection every point is recolored.
+            if (c2d != null)
             {
                 c2d.SuspendLayout();
 
@@ -186,7 +186,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                     {
                         // Selected points keep their own coloring; only unselected points get the
                         // point color.
-                        if (!this.FunctionValuesSelection.Contains(i, curve.Index))
+                        if (this.FunctionValuesSelection == null || !this.FunctionValuesSelection.Contains(i, curve.Index))
                         {
                             curve.Points[i].Color = this.Color;
                             curve.Points[i].OutlineColor = this.Color;
