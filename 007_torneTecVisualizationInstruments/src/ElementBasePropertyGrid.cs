@@ -29,8 +29,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
         [Browsable(false)]
         public bool UseCustomColor
         {
-            // The getter is not guarded the way the setter is, so it needs a non-null element.
-            get => visualizationElement.UseCustomColors;
+            // Like the setter, the getter tolerates a null element and then returns false.
+            get => visualizationElement?.UseCustomColors ?? false;
             set
             {
                 if (visualizationElement != null)
@@ -43,8 +43,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
         [Browsable(false)]
         public bool UseCustomFont
         {
-            // Same asymmetry as UseCustomColor: only the setter checks for null.
-            get => visualizationElement.UseCustomFonts;
+            // Same as UseCustomColor: both getter and setter check for null.
+            get => visualizationElement?.UseCustomFonts ?? false;
             set
             {
                 if (visualizationElement != null)
