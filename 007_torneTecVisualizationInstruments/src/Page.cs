@@ -412,9 +412,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 PageElementGrid.Deactivate();
             }
 
-            // The multi-dimension view also checks Enabled here but not in Activate, so a visible
-            // but disabled element is activated and never deactivated by this method.
-            if (PageElementMultiDimensions.Visible && PageElementMultiDimensions.Enabled)
+            // The multi-dimension view uses the same visibility test as Activate, so every element
+            // activated there is deactivated here.
+            if (PageElementMultiDimensions.Visible)
             {
                 PageElementMultiDimensions.Deactivate();
             }
