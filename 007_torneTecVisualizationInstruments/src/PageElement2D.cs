@@ -1758,10 +1758,10 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 // The mirror of InterpolateYValueForMap for the XY projection: the weights are
                 // applied the other way round to the same four corner values.
                 var e = container.FunctionValues.SelectedValue[container.XInputQuantity.LowerIndex[xindex], container.YInputQuantity.LowerIndex[yindex]];
-                var f = container.FunctionValues.SelectedValue[container.XInputQuantity.LowerIndex[xindex], container.YInputQuantity.UpperIndex[yindex]];
+                var f = container.FunctionValues.SelectedValue[container.XInputQuantity.UpperIndex[xindex], container.YInputQuantity.LowerIndex[yindex]];
                 var z1 = e + (dx * (f - e));
 
-                var g = container.FunctionValues.SelectedValue[container.XInputQuantity.UpperIndex[xindex], container.YInputQuantity.LowerIndex[yindex]];
+                var g = container.FunctionValues.SelectedValue[container.XInputQuantity.LowerIndex[xindex], container.YInputQuantity.UpperIndex[yindex]];
                 var h = container.FunctionValues.SelectedValue[container.XInputQuantity.UpperIndex[xindex], container.YInputQuantity.UpperIndex[yindex]];
                 var z2 = g + (dx * (h - g));
 
@@ -1894,12 +1894,12 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 {
                     // Indices beyond the new length are dropped; without a length the whole list
                     // is cleared.
-                    for (var i = 0; i < selectedXIndices.Count; i++)
+                    for (var i = selectedXIndices.Count - 1; i >= 0; i--)
                     {
                         var index = selectedXIndices[i];
                         if (index >= xDimension)
                         {
-                            selectedXIndices.Remove(i);
+                            selectedXIndices.Remove(index);
                         }
                     }
                 }
@@ -1961,12 +1961,12 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 var yDimension = DataContainer?.YAxis?.Value?.Length;
                 if (yDimension != null)
                 {
-                    for (var i = 0; i < selectedYIndices.Count; i++)
+                    for (var i = selectedYIndices.Count - 1; i >= 0; i--)
                     {
                         var index = selectedYIndices[i];
                         if (index >= yDimension)
                         {
-                            selectedYIndices.Remove(i);
+                            selectedYIndices.Remove(index);
                         }
                     }
                 }
