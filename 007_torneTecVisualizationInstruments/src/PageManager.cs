@@ -683,12 +683,12 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
 				if (PanelGridBounds.Contains(position))
 				{
-					return SelectedPage.PageElementGrid.GetInstrumentPart((new Point(PanelGridBounds.Location.X, PanelGridBounds.Location.Y)));
+					return SelectedPage.PageElementGrid.GetInstrumentPart((new Point(position.X - PanelGridBounds.Location.X, position.Y - PanelGridBounds.Location.Y)));
 				}
 
 				if (PanelDimensionsBounds.Contains(position))
 				{
-					return SelectedPage.PageElementMultiDimensions.GetInstrumentPart(new Point(PanelDimensionsBounds.Location.X, PanelDimensionsBounds.Location.Y));
+					return SelectedPage.PageElementMultiDimensions.GetInstrumentPart(new Point(position.X - PanelDimensionsBounds.Location.X, position.Y - PanelDimensionsBounds.Location.Y));
 				}
 			}
 			return InstrumentPart.Main;
