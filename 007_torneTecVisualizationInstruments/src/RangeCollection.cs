@@ -37,12 +37,17 @@ namespace torneTec.Visualization.Instruments.TableEditor
     /// <param name="index">Zero-based index of the element</param>
     public T this[int index]
     {
-      // Reads pass straight through to the inner list; this indexer never raises ItemsChanged.
+      // Reads pass straight through to the inner list and raise no ItemsChanged.
       get => items[index];
 
-      // Replacing an element here raises no ItemsChanged, so listeners are not told about the
-      // swap.
-      set => items[index] = value;
+      // Replacing an element reports the old element as removed and the new one as added.
+      set
+      {
+        var oldItem = items[index];
+        items[index] = value;
+        OnItemsChanged(new[] { oldItem }, ItemsChangedReason.ItemsRemoved);
+        OnItemsChanged(new[] { value }, ItemsChangedReason.ItemsAdded);
+      }
     }
 
     /// <summary>
@@ -207,7 +212,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
     private void OnItemsChanged(IEnumerable<T> changedItems, ItemsChangedReason reason)
     {
       // Event args are built only through this method, so every mutating call above yields exactly
-      // one event.
+      // one event, except the indexer setter, which yields a removal and an addition.
       ItemsChanged?.Invoke(this, new ItemsChangedEventArgs<T>(changedItems, reason));
     }
   }
