@@ -559,7 +559,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
                 // The drop index comes from the pointer's side of the tab under it. The target is
                 // taken after any auto-scroll.
-                this.currentDropTarget = this.Tabs[this.GetTabDropIndex(p)];
+                this.currentDropTarget = this.GetTabAtPosition(p) != null
+                    ? this.Tabs[this.GetTabDropIndex(p)]
+                    : null;
                 this.CalculateBoundaries();
 
                 this.Invalidate();
