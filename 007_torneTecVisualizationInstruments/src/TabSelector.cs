@@ -61,32 +61,32 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 }
 
                 var direction = ToolStripDropDownDirection.BelowRight;
-                var position = parent.Location;
+                var position = Point.Empty;
 
                 // The anchor point and opening direction keep the menu inside the control's edge:
                 // for Top it opens below-left from the bottom-right corner, for Bottom above-left
-                // from the top-right corner. Any other alignment keeps the control's location and
+                // from the top-right corner. Any other alignment keeps the control's origin and
                 // BelowRight.
                 switch (parent.Alignment)
                 {
                     case TabAlignment.Top:
-                        position.X = parent.Location.X + parent.Width;
-                        position.Y = parent.Location.Y + parent.Height;
+                        position.X = parent.Width;
+                        position.Y = parent.Height;
                         direction = ToolStripDropDownDirection.BelowLeft;
                         break;
                     case TabAlignment.Bottom:
-                        position.X = parent.Location.X + parent.Width;
-                        position.Y = parent.Location.Y;
+                        position.X = parent.Width;
+                        position.Y = 0;
                         direction = ToolStripDropDownDirection.AboveLeft;
                         break;
                     case TabAlignment.Left:
-                        position.X = parent.Location.X;
-                        position.Y = parent.Location.Y + Bounds.Height;
+                        position.X = 0;
+                        position.Y = Bounds.Height;
                         direction = ToolStripDropDownDirection.BelowRight;
                         break;
                     case TabAlignment.Right:
-                        position.X = parent.Location.X + parent.Width;
-                        position.Y = parent.Location.Y + Bounds.Height;
+                        position.X = parent.Width;
+                        position.Y = Bounds.Height;
                         direction = ToolStripDropDownDirection.BelowLeft;
                         break;
                 }
