@@ -23,6 +23,10 @@ namespace torneTec.Visualization.Instruments.TableEditor
     /// </summary>
     public override void Execute(NavigatorCommandContext context)
     {
+      if (VariableAccessManager == null)
+      {
+        return;
+      }
       // Executing may skip creation when no access manager exists, so it is created here again if
       // still null.
       if (variableInfos == null)
