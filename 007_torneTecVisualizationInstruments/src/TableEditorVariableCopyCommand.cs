@@ -42,7 +42,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
     }
 
     /// <summary>
-    /// The created collection is not kept, so this property always returns null.
+    /// Returns a new collection holding this manager's variable info, or null when none can be created.
     /// </summary>
     protected override IVaVariableInfos ConnectedVariableInfos
     {
@@ -51,7 +51,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
         IVaVariableAccessManager manager = VariableAccessManager;
         if ((VariableManager is VariableManagerTableEditor variableManager) && (manager != null))
         {
-          (manager.CreateInstance(typeof(IVaVariableInfos).GUID) as IVaVariableInfos)?.Add(variableManager.GetVariableInfo());
+          IVaVariableInfos infos = manager.CreateInstance(typeof(IVaVariableInfos).GUID) as IVaVariableInfos;
+          infos?.Add(variableManager.GetVariableInfo());
+          return infos;
         }
         return null;
       }
@@ -91,7 +93,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
         IVaVariableAccessManager manager = VariableAccessManager;
         if ((VariableManager is VariableManagerTableEditor variableManager) && (manager != null))
         {
-          (manager.CreateInstance(typeof(IVaVariableInfos).GUID) as IVaVariableInfos)?.Add(variableManager.GetVariableInfo());
+          IVaVariableInfos infos = manager.CreateInstance(typeof(IVaVariableInfos).GUID) as IVaVariableInfos;
+          infos?.Add(variableManager.GetVariableInfo());
+          return infos;
         }
         return null;
       }

@@ -85,6 +85,20 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
+        public void VariableCopy_OfAConnectedMap_HandsOverItsVariable()
+        {
+            var layout = new Layout();
+            Variable map = layout.VariableAccess.Add(new Variable("Model/Map", torneTec.Common.VariableAccessLib.VaVariableCharacteristicsConstants.VaMap, new double[] { 1, 2, 3, 4, 5, 6 }, 3, 2));
+            var instrument = layout.Create<TableEditorInstrument>();
+            instrument.ConnectionObject.ConnectWithVariables(new torneTec.Common.VariableAccessLib.VaVariableInfos { map });
+            var copy = new TableEditorVariableCopyCommand(instrument.SelectedPage.DataContainer.FunctionValues);
+            var infos = (torneTec.Common.VariableAccessLib.IVaVariableInfos)typeof(TableEditorVariableCopyCommand)
+                .GetProperty("ConnectedVariableInfos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(copy);
+            Assert.NotNull(infos);
+            Assert.Equal(1, infos.Count);
+        }
+
+        [Fact]
         public void Graph2D_ImportDrawsOneCurvePerRow()
         {
             var instrument = new Layout().Create<TableEditorInstrument>();
