@@ -509,6 +509,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 		{
 			if (!IsAxisAutoCreated && !ReadOnly)
 			{
+				double[] oldValue = Value;
 				// The axis grows only as far as MaximumAxisPoints allows. For example, with 5
 				// current points, a maximum of 8, and 6 values pasted at index 3, 3 points are
 				// added and not 4.
@@ -532,7 +533,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 				// CurrentAxisPoints is read again after the insert, so resultvalue already has the
 				// grown length. Values beyond it are dropped.
 				double[] resultvalue = new double[CurrentAxisPoints];
-				Value?.CopyTo(resultvalue, 0);
+				oldValue?.CopyTo(resultvalue, 0);
 
 				// Check whether double arrays are from same length - when they're not only set first newValue.Length elements
 				for (int i = 0; i < newValue.Length; ++i)
@@ -585,10 +586,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
 				}
 				if (CurrentAxisPoints > refPageValue.Length)
 				{
-					// The loop bound is recomputed each pass because every delete shrinks
-					// CurrentAxisPoints. So only half of the extra points are removed, for example
-					// 2 of 4.
-					for (int i = 0; i < CurrentAxisPoints - refPageValue.Length; i++)
+					// The number of extra points is computed once because every delete shrinks
+					// CurrentAxisPoints.
+					for (int i = 0, count = CurrentAxisPoints - refPageValue.Length; i < count; i++)
 					{
 						DeleteAxisPoint(0);
 					}
@@ -601,7 +601,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 		}
 		/// <summary>
 		/// Copies reference values into the selected range. Selected indexes beyond the reference
-		/// array keep their current values, and unselected gaps become 0.
+		/// array keep their current values, and unselected gaps keep their current values too.
 		/// </summary>
 		internal void SetSelectedReferenceValues(TableEditorInterpolationModeConstants interpolationMode, bool alertAxisMonotonyViolation)
 		{
@@ -629,6 +629,10 @@ namespace torneTec.Visualization.Instruments.TableEditor
 					{
 						newValue[i] = value[i + startIndex];
 					}
+				}
+				else if (value != null && value.Length > i + startIndex)
+				{
+					newValue[i] = value[i + startIndex];
 				}
 			}
 
