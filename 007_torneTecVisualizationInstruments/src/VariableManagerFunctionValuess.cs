@@ -837,6 +837,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
                                     if (res == DialogResult.Cancel)
                                     {
                                         OnValueChanged();
+                                        OnEndValueChange();
                                         return;
                                     }
                                     else if (res == DialogResult.Yes)
@@ -1288,7 +1289,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
 
             if (values != null)
             {
-                SetValues(values, 0, 0);
+                SetValues(values, 0, 0, true, ValuePairList != null);
             }
         }
 
