@@ -134,8 +134,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
                     if (i < _max)
                         _clipboardData += _transpose ? "\t" : "\r\n";
                 }
-                // SetText throws on an empty string, so this fails when no selected index is
-                // within Value.
+                // SetText throws on an empty string, so nothing is copied when the text is empty.
+                if (string.IsNullOrEmpty(_clipboardData))
+                    return;
                 System.Windows.Forms.Clipboard.SetText(_clipboardData);
                 new System.Windows.Forms.DataObject().SetData(_clipboardData);
             }
