@@ -126,8 +126,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
                     if (i < _max)
                         _clipboardData += _transpose ? "\r\n" : "\t";
                 }
-                // SetText throws on an empty string, so this fails when no selected index is
-                // within Value.
+                // SetText throws on an empty string, so nothing is copied when no text was built.
+                if (_clipboardData.Length == 0)
+                    return;
                 System.Windows.Forms.Clipboard.SetText(_clipboardData);
                 new System.Windows.Forms.DataObject().SetData(_clipboardData);
             }
