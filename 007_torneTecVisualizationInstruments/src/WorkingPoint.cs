@@ -108,9 +108,9 @@ public class WorkingPoint : VisualizationElement, IList<SingleWorkingPoint>, INo
     public SingleWorkingPoint this[int index]
     {
         get { return workingPointList[index]; }
-        // Replacing through the indexer raises CollectionChanged but does not call Update, so the
-        // views are not refreshed by this setter.
-        set { workingPointList[index] = value; }
+        // Replacing through the indexer raises CollectionChanged and calls Update, so the views
+        // are refreshed by this setter.
+        set { workingPointList[index] = value; Update(); }
     }
 
     /// <summary>
