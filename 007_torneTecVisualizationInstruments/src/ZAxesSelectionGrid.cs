@@ -17,7 +17,7 @@ public class ZAxesSelectionGrid : VisualizationElement
     /// <summary>
     /// Row 0 is the header, so the focus starts on the first value row.
     /// </summary>
-    private int focusColumn = 1;
+    private int focusColumn = 0;
     private int focusRow = 1;
 
     private IDimensionCell mouseCell;
