@@ -199,9 +199,15 @@ namespace torneTec.Visualization.Instruments.TableEditor
                             // Page updates are locked so the table does not redraw between partial
                             // connection steps.
                             Page.Instrument.PageManager.LockUpdates();
-                            this.VariableManager.ConnectionObject.Connect((VariableManagerTableEditor)this.VariableManager, varInfo);
-                            // Not in a finally block: if Connect throws, updates stay locked.
-                            Page.Instrument.PageManager.UnlockUpdates();
+                            try
+                            {
+                                this.VariableManager.ConnectionObject.Connect((VariableManagerTableEditor)this.VariableManager, varInfo);
+                            }
+                            finally
+                            {
+                                // Updates are unlocked even if Connect throws.
+                                Page.Instrument.PageManager.UnlockUpdates();
+                            }
                         }
                         else
                         {
