@@ -190,8 +190,8 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.Foundation.Implementa
         /// </summary>
         public virtual void Disconnect()
         {
-            // Only a deleted target is released; a live one stays connected.
-            if (_targetAsReferrable != null && _targetAsReferrable.IsDeleted)
+            // The target is released after its path is kept, so Connect can resolve it again.
+            if (_targetAsReferrable != null)
             {
                 _targetPath = _targetAsReferrable.ElementPath;
                 _targetAsReferrable = null;
