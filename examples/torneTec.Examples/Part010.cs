@@ -42,7 +42,7 @@ namespace torneTec.Examples
                             var document = FoundationMain.Factory.CreatePlatformDescriptionXmlDocument(args[1]);
                             document.PreLoadXmlFile();
                             bool valid = document.ValidateXmlFile(args.Length > 2 ? args[2] : string.Empty);
-                            // Without a log file the result only tells of exceptions; the messages tell the rest.
+                            // Without a log file the result tells of errors and exceptions; the messages tell the rest.
                             Console.WriteLine("schema " + document.SchemaDescriptor.SchemaFile + ": " + (valid ? "valid" : "invalid") + ", " + document.Validator.NumOfErrors + " errors");
                             Console.Write(document.Validator.GetValidationMessages());
                             return valid && document.Validator.NumOfErrors == 0 ? 0 : 3;

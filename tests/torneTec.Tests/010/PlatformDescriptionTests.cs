@@ -148,8 +148,8 @@ namespace torneTec.Tests.P010
             old.PreLoadXmlStream(new MemoryStream(bytes));
 
             Assert.Equal("1.0.0", old.SchemaDescriptor.FormatVersion);
-            // Without a log file the result only tells of exceptions; the messages are counted all the same.
-            Assert.True(old.ValidateXmlStream(new MemoryStream(bytes), string.Empty));
+            // Without a log file the errors still make the result false.
+            Assert.False(old.ValidateXmlStream(new MemoryStream(bytes), string.Empty));
             Assert.Equal(1u, old.Validator.NumOfErrors);
             Assert.Contains("invalid child element 'CStandardVersion'", old.Validator.GetValidationMessages());
             Load(Pdesc(body), out IPlatformDescription current);

@@ -428,11 +428,16 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.Foundation.Implementa
                 }
             }
 
+            if (this.Validator.NumOfErrors > 0)
+            {
+                result = false;
+            }
+
             // Write validation messages to the log file.
             if (!string.IsNullOrEmpty(validationLogFile))
             {
                 // Warnings count as failure here, but only when a log file is requested; without a
-                // log file the result reflects only exceptions.
+                // log file the result reflects errors and exceptions.
                 if (this.Validator.NumOfErrors + this.Validator.NumOfWarnings > 0)
                 {
                     result = false;
