@@ -194,6 +194,28 @@ namespace torneTec.Tests.P010
         }
 
         [Fact]
+        public void IsCompatible_FractionalRangesDoNotDependOnTheCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                IAbstractDataType needed = Platform("DS1007", TargetOsEnum.Linux64).AbstractDataTypes.AddNew();
+                needed.Min = "0.5";
+                needed.Max = "1.5";
+                IAbstractDataType offered = Platform("DS1007", TargetOsEnum.Linux64).AbstractDataTypes.AddNew();
+                offered.Min = "0.25";
+                offered.Max = "10";
+
+                Assert.True(needed.IsCompatible(offered));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void IsCompatible_BrokenAbiVersionOfTheOtherSideThrowsWithTheResourceText()
         {
             IPlatformDescription first = Platform("DS1007", TargetOsEnum.Linux64);

@@ -1,6 +1,7 @@
 namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
 {
     using System;
+    using System.Globalization;
     using System.Xml;
     using Foundation;
     using Foundation.Implementation;
@@ -71,7 +72,7 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
                 {
                     // Any '.', 'E' or 'e' on either side switches both values to double
                     // comparison, so "1e3" and "1000" compare as numbers.
-                    if (double.TryParse(Min, out var minDouble) && double.TryParse(otherAbstractDataType.Min, out var otherMinDouble))
+                    if (double.TryParse(Min, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var minDouble) && double.TryParse(otherAbstractDataType.Min, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var otherMinDouble))
                     {
                         // A comparison with NaN is always false, so NaN values never cause a
                         // mismatch through the less-than test.
@@ -102,7 +103,7 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
                 }
                 else
                 {
-                    if (double.TryParse(Max, out var maxDouble) && double.TryParse(otherAbstractDataType.Max, out var otherMaxDouble))
+                    if (double.TryParse(Max, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var maxDouble) && double.TryParse(otherAbstractDataType.Max, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var otherMaxDouble))
                     {
                         if (maxDouble != double.NaN && otherMaxDouble != double.NaN && maxDouble > otherMaxDouble)
                         {
