@@ -542,9 +542,9 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
                     {
                         string name = referrable.Name;
                         // A null name is written as "/(null)" so the depth of the path stays
-                        // visible, and "$(slash)" inside a name is turned into a real "/", so such
-                        // a name adds an extra path level to the result.
-                        path = (name != null ? "/" + name.Replace("$(slash)", "/") : "/(null)") + path;
+                        // visible, and a "/" inside a name is written as "$(slash)", so such a
+                        // name stays a single path level in the result.
+                        path = (name != null ? "/" + name.Replace("/", "$(slash)") : "/(null)") + path;
                     }
                     current = current.ParentElement;
                 }
