@@ -28,9 +28,9 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
 			// Every parameter defaults to null, so optional parameters are given null instead of
 			// their declared default values.
 			object[] parameters = new object[mi.GetParameters().Length];
-			// The name is placed only in the first slot. Passing a name to a parameterless method
-			// makes this line throw, because the array has length 0.
-			if(name != null)
+			// The name is placed only in the first slot. A name passed to a parameterless method
+			// is ignored.
+			if(name != null && parameters.Length > 0)
 			{
 			   parameters[0] = name;
 			}
