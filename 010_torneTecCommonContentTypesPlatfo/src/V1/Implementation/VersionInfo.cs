@@ -228,10 +228,15 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
                 return false;
             }
 
-            // Splitting with a matching pattern returns an empty string followed by the capture
-            // groups, so values[1] is Major, values[3] is Minor, values[5] is Maintenance and
+            // The capture groups are read by number, and an unmatched group gives an empty string,
+            // so values[1] is Major, values[3] is Minor, values[5] is Maintenance and
             // values[6] is the postfix.
-            var values = versionInfoRegex.Split(versionAsString);
+            var match = versionInfoRegex.Match(versionAsString);
+            var values = new string[match.Groups.Count];
+            for (var i = 0; i < values.Length; i++)
+            {
+                values[i] = match.Groups[i].Value;
+            }
             if (values.Length >= 1)
             {
                 // This can throw an overflow exception for digit runs beyond uint range even
