@@ -256,6 +256,9 @@ namespace FpgaBuildServer
                     // directory keeps it from being built again.
                     TopLevelMonitor.ReleaseBuild(b.Directory);
                     b.getProgress();
+                    // The last progress is written before its timer is disposed with the build.
+                    b.LogProgress();
+                    b.Dispose();
                 }
 
                 // accquire new builds
