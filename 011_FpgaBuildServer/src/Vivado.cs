@@ -29,14 +29,21 @@ namespace FpgaBuildServer
             return null;
         }
 
+        private static int CompareLinuxVersions(Vivado a, Vivado b)
+        {
+            System.Version va, vb;
+            if (System.Version.TryParse(a.Version, out va) && System.Version.TryParse(b.Version, out vb)) { return va.CompareTo(vb); }
+            return string.Compare(a.Version, b.Version, StringComparison.Ordinal);
+        }
+
         static string LastPathComponent(string path)
         {
             return Path.GetFileName(path.TrimEnd(Path.DirectorySeparatorChar));
         }
 
         /// <summary>
-        /// Entries keep the order of discovery on Linux, where they are not sorted; on Windows they
-        /// are sorted ascending by version number.
+        /// Entries are sorted ascending by version on Linux, falling back to ordinal order for
+        /// unparseable folder names; on Windows they are sorted ascending by version number.
         /// </summary>
         public static List<Vivado> GetAll()
         {
@@ -59,6 +66,7 @@ namespace FpgaBuildServer
                         }
                     }
                 }
+                avail.Sort(CompareLinuxVersions);
                 return avail;
             }
             // Matches Vivado or Vitis uninstall entries; the version group is taken from the key
