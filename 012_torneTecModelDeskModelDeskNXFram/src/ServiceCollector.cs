@@ -46,10 +46,10 @@ namespace torneTec.ModelDesk.ModelDeskNXFrameAccess
             var environmentAccessor = site.Services.TryGetExport<IEnvironmentAccessor2>();
             serviceProvider.RegisterService(environmentAccessor, typeof(IEnvironmentAccessor).GUID);
             serviceProvider.RegisterService(environmentAccessor, typeof(IEnvironmentAccessor2).GUID);
-            // The settings readers and writers are dereferenced from the accessor here, so this
-            // step needs the export to be present.
-            serviceProvider.RegisterService(environmentAccessor.ReadSettings, typeof(IReadSettings).GUID);
-            serviceProvider.RegisterService(environmentAccessor.WriteSettings, typeof(IWriteSettings).GUID);
+            // The settings readers and writers are taken from the accessor here, and are
+            // registered as null when the export is missing.
+            serviceProvider.RegisterService(environmentAccessor?.ReadSettings, typeof(IReadSettings).GUID);
+            serviceProvider.RegisterService(environmentAccessor?.WriteSettings, typeof(IWriteSettings).GUID);
 
             var application = new torneTec.ModelDesk.ModelDeskNXFrameAccess.Interfaces.Application(site.Application);
             serviceProvider.RegisterService(application, typeof(IMNXApplication).GUID);

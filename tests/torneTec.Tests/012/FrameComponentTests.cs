@@ -19,7 +19,22 @@ namespace torneTec.Tests.P012
             T torneTec.Common.FrameComponent.IFrameServices.TryGetExport<T>() => (Python as T) ?? TryGetExport<T>();
         }
 
+        private class HostWithoutSettings : Part012.Host, torneTec.Common.FrameComponent.IFrameServices
+        {
+            T torneTec.Common.FrameComponent.IFrameServices.TryGetExport<T>() => typeof(T) == typeof(IEnvironmentAccessor2) ? null : TryGetExport<T>();
+        }
+
         private static T Get<T>() => (T)ServiceProvider.Instance.GetService(typeof(T).GUID);
+
+        [Fact]
+        public void WithoutAnEnvironmentAccessorTheOtherServicesAreStillRegistered()
+        {
+            var host = new HostWithoutSettings();
+            ServiceCollector.RegisterServices(host);
+            Assert.Null(Get<IReadSettings>());
+            Get<IHelpManager>().KeywordLookUp("b.chm", "map", 0);
+            Assert.Equal("b.chm?map", host.Opened);
+        }
 
         [Fact]
         public void SetSiteRegistersTheHostServicesAndPythonAfterInitialization()
