@@ -284,9 +284,9 @@ public class Scalexio : IHardwareLayer
             // The earlier messages count only after the first set, and only when this driver has
             // an entry under this key. Otherwise previousMessages stays null and the builder gets
             // no baseline.
-            if (!firstFiuErrorSet && this.previousMessageDataList.ContainsKey(driverId) && this.previousMessageDataList[driverId].ContainsKey(fiuTimeTrigger))
+            if (!firstFiuErrorSet && this.previousMessageDataList.ContainsKey(driverId) && this.previousMessageDataList[driverId].ContainsKey(fiuTrigger))
             {
-                previousMessages = this.previousMessageDataList[driverId][fiuTimeTrigger];
+                previousMessages = this.previousMessageDataList[driverId][fiuTrigger];
             }
 
             var transmitMessages = messageBuilder.CreateTransmitMessages(previousMessages, currentMessagesOfAllConfigs, fiuTrigger);
