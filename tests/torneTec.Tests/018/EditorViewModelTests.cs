@@ -97,5 +97,15 @@ namespace torneTec.Tests.P018
             Assert.Empty(editor.LogicalExpressionManager.LogicalExpressions);
             Assert.False(editor.DeleteCommand.CanExecute(null));
         }
+
+        [Fact]
+        public void CtrlNNeedsACurrentExpression()
+        {
+            var editor = Editor(0);
+            editor.DeleteCommand.Execute(null);
+            Assert.False(editor.AddConditionCommand.CanExecute(null));
+            editor.AddConditionCommand.Execute(null);
+            Assert.Empty(editor.LogicalExpressionManager.LogicalExpressions);
+        }
     }
 }

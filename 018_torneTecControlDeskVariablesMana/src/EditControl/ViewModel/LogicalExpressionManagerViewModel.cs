@@ -203,7 +203,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.EditC
 
         private bool AddConditionCommandCanExecute()
         {
-            return SelectedConditionType != null;
+            return SelectedConditionType != null && CurrentLogicalExpression != null;
         }
 
         private void AddConditionCommandExecute()
@@ -214,7 +214,7 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.EditC
             }
 
             // AddConditionCommandCanExecute has confirmed that a type is selected.
-            // CurrentLogicalExpression is still assumed non-null here.
+            // It has also confirmed that CurrentLogicalExpression is non-null.
             LogicalConditionViewModel viewModel = SelectedConditionType!.CreateCondition();
 
             if (CurrentLogicalExpression!.SelectedCondition != null)
