@@ -61,6 +61,22 @@ namespace torneTec.Tests.P018
         }
 
         [Fact]
+        public void AConditionInsideAGroupCanBeSelected()
+        {
+            var editor = Editor(1);
+            var expression = editor.CurrentLogicalExpression;
+            editor.SelectedConditionType = editor.LogicalConditionTypes.Single(t => t.LogicalConditionType is LogicalConditionGroupType);
+            editor.AddConditionCommand.Execute(null);
+            editor.SelectedConditionType = editor.LogicalConditionTypes.Single(t => t.DisplayName == "Variable name");
+            editor.AddConditionCommand.Execute(null);
+            var nested = expression.LogicalConditions[1].LogicalConditions[0];
+            Assert.Same(nested, expression.SelectedCondition);
+            expression.SelectedCondition = expression.LogicalConditions[0];
+            Assert.Same(expression.LogicalConditions[0], expression.SelectedCondition);
+            Assert.False(nested.IsSelected);
+        }
+
+        [Fact]
         public void CtrlUAndCtrlDMoveModelAndViewTogetherAndStopAtTheEnds()
         {
             var editor = Editor(3);

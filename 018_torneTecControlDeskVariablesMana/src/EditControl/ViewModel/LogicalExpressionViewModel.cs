@@ -142,8 +142,8 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.EditC
             }
             set
             {
-                // Only top-level conditions are visited here; children are not pushed. Conditions
-                // nested in groups keep their IsSelected state.
+                // Walks the whole condition tree, including conditions nested in groups, and
+                // selects only the given item.
                 Stack<LogicalConditionViewModel> s = new Stack<LogicalConditionViewModel>(LogicalConditions!);
                 while (s.Count > 0)
                 {
@@ -152,6 +152,11 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.EditC
                     if (item != null)
                     {
                         item.IsSelected = item == value;
+
+                        foreach (LogicalConditionViewModel item2 in item.LogicalConditions!)
+                        {
+                            s.Push(item2);
+                        }
                     }
                 }
             }
