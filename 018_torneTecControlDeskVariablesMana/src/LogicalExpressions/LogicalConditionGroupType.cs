@@ -27,14 +27,15 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
 
         #region ILogicalConditionType Members
 
+        private static Icon _groupIcon;
+
         /// <summary>
         /// Gets the icon.
         /// </summary>
         public override Icon Icon
         {
-            // A new Icon is built from a fresh handle on every read, so callers that keep many of
-            // them hold many handles.
-            get { return Icon.FromHandle(Resource.Folder_Blue.GetHicon()); }
+            // The Icon is built from a handle once and the same instance is returned on every read.
+            get { return _groupIcon ?? (_groupIcon = Icon.FromHandle(Resource.Folder_Blue.GetHicon())); }
             
         }
 
