@@ -37,10 +37,10 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
             if (itemPos > -1 && itemPos < this.Items.Count - 1 && this.Items.Count > 1)
             {
                 ILogicalCondition temp = this.Items[itemPos + 1];
-                // Writing through Items bypasses the observable setter, so no CollectionChanged
-                // event is raised for the swap.
-                this.Items[itemPos + 1] = this.Items[itemPos];
-                this.Items[itemPos] = temp;
+                // Writing through the observable indexer raises a CollectionChanged event for
+                // each replacement in the swap.
+                this[itemPos + 1] = this[itemPos];
+                this[itemPos] = temp;
             }
         }
 
@@ -54,8 +54,8 @@ namespace torneTec.ControlDesk.VariablesManagement.LogicalExpressionEditor.Logic
             if (itemPos > 0 && this.Items.Count > 1 )
             {
                 ILogicalCondition temp = this.Items[itemPos - 1];
-                this.Items[itemPos - 1] = this.Items[itemPos];
-                this.Items[itemPos] = temp;
+                this[itemPos - 1] = this[itemPos];
+                this[itemPos] = temp;
             }
         }
         #endregion
