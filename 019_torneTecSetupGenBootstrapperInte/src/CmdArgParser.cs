@@ -39,7 +39,9 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
             {
                 // The count of 3 keeps later colons in the value, e.g. "/import:c:\t.cnf" gives
                 // ["", "import", "c:\t.cnf"].
-                parts = splitter.Split(arg, 3);
+                parts = (arg.StartsWith("-") || arg.StartsWith("/"))
+                    ? splitter.Split(arg, 3)
+                    : new string[] { arg };
                 switch (parts.Length)
                 {
                     // Found a value (for the last parameter

@@ -48,6 +48,14 @@ namespace torneTec.Tests.P019
         }
 
         [Fact]
+        public void ASpacedValueWithADriveColonStaysTheSwitchsValue()
+        {
+            CmdArgParser parser = new CmdArgParser(new[] { "/import", @"c:\t.cnf" });
+
+            Assert.Equal(new object[] { @"c:\t.cnf" }, parser["import"].ToArray());
+        }
+
+        [Fact]
         public void CascadedInstallStartsTheChildWithSearchPathAndCascadeSwitches()
         {
             string searchPath = MsiPackages.NewFolder();
