@@ -219,7 +219,7 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
                         string PostinstallScript = Path.Combine(PythonPath, @"Scripts\pywin32_postinstall.py");
                         // pywin32_postinstall.py exists only after pip has installed pywin32. When
                         // it is missing, this throws into the catch below, which logs the error
-                        // but does not set result.
+                        // and sets result to 1.
                         if (!System.IO.File.Exists(PostinstallScript))
                         {
                             throw new System.IO.FileNotFoundException("Could not find \"" + PostinstallScript + "\"");
@@ -238,6 +238,7 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
             {
                 Logger.Instance.LogErrorMessage("Error while installing Python extensions: {0}", ex.Message);
                 Logger.Instance.LogErrorMessage(ex.StackTrace);
+                result = 1;
             }
 
             RegistryKey regKeyEnv = null;
