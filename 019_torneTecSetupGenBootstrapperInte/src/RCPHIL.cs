@@ -426,16 +426,20 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
             try
             {
                 string regMasterSetup = "SOFTWARE\\torneTec\\torneTec Master Setup";
-                Logger.Instance.LogTraceMessage("Remove Setup from Master Setup registrykey: \"{0}\"", regMasterSetup + "\\" + release + "_X64\\Set1\\" + DataStores.PropertyStore.GlobalProperties.GetProperty("MAINPRODUCTCODE"));
-                // Removal only looks at the "_X64" version key and at Set1, whatever set number
-                // MasterSetupReg used. If the key is missing, DeleteSubKeyTree throws and the
+                string platform = DataStores.PropertyStore.GlobalProperties.GetProperty("MsiPlatform");
+                string regVersionName = release + ("x86".Equals(platform, StringComparison.OrdinalIgnoreCase) ? string.Empty : "_X64");
+                string regVersion = regMasterSetup + "\\" + regVersionName;
+                string setName = FindSetName(regVersion, DataStores.PropertyStore.GlobalProperties.GetProperty("MAINPRODUCTCODE"));
+                Logger.Instance.LogTraceMessage("Remove Setup from Master Setup registrykey: \"{0}\"", regVersion + "\\" + setName + "\\" + DataStores.PropertyStore.GlobalProperties.GetProperty("MAINPRODUCTCODE"));
+                // Removal looks at the version key for this platform and at the set that holds
+                // this product code. If the key is missing, DeleteSubKeyTree throws and the
                 // whole removal is rethrown as a failure.
-                Registry.LocalMachine.DeleteSubKeyTree(regMasterSetup + "\\" + release + "_X64\\Set1\\" + DataStores.PropertyStore.GlobalProperties.GetProperty("MAINPRODUCTCODE"));
-                RegistryKey regVersionSubKey = Registry.LocalMachine.OpenSubKey(regMasterSetup + "\\" + release + "_X64", true);
+                Registry.LocalMachine.DeleteSubKeyTree(regVersion + "\\" + setName + "\\" + DataStores.PropertyStore.GlobalProperties.GetProperty("MAINPRODUCTCODE"));
+                RegistryKey regVersionSubKey = Registry.LocalMachine.OpenSubKey(regVersion, true);
 
                 // regVersionSubKey is null if the version key does not exist, and this call then
                 // throws.
-                RegistryKey regSubkey = regVersionSubKey.OpenSubKey("Set1", true);
+                RegistryKey regSubkey = regVersionSubKey.OpenSubKey(setName, true);
 
                 string[] productCodes = null;
 
@@ -447,8 +451,8 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
 
                 // When no product code is left in the set, the active markers and the whole
                 // version key are removed. ActiveSet is deleted before the version key, and
-                // ActiveVersion on the root key is deleted without checking that it still names
-                // this release.
+                // ActiveVersion on the root key is deleted only while it still names this
+                // release.
                 if (productCodes == null || productCodes.Length == 0)
                 {
                     regVersionSubKey.DeleteValue("ActiveSet");
@@ -456,15 +460,19 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
 
                     //Version
                     RegistryKey versionkey = Registry.LocalMachine.OpenSubKey(regMasterSetup, true);
-                    versionkey.DeleteValue("ActiveVersion");
+                    object activeVersion = versionkey.GetValue("ActiveVersion");
+                    if (activeVersion != null && activeVersion.ToString() == regVersionName)
+                    {
+                        versionkey.DeleteValue("ActiveVersion");
+                    }
                     versionkey.Close();
 
                     // Deletes torneTec Master Setup Version Key (X.YY_ZZZZZ)
-                    Registry.LocalMachine.DeleteSubKeyTree(regMasterSetup + "\\" + release + "_X64");
+                    Registry.LocalMachine.DeleteSubKeyTree(regVersion);
                 }
                 else
                 {
-                    regSubkey = regVersionSubKey.OpenSubKey("Set1", true);
+                    regSubkey = regVersionSubKey.OpenSubKey(setName, true);
                     // The first remaining product takes over the set-level values, so the set
                     // keeps pointing at an installed product. Each of its values must exist, or
                     // ToString on null throws.
@@ -483,6 +491,27 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
             {
                 throw new Exception(e.Message);
             }
+        }
+
+        private static string FindSetName(string regVersion, string productCode)
+        {
+            using (RegistryKey versionKey = Registry.LocalMachine.OpenSubKey(regVersion, false))
+            {
+                if (versionKey != null)
+                {
+                    foreach (string name in versionKey.GetSubKeyNames())
+                    {
+                        using (RegistryKey productKey = versionKey.OpenSubKey(name + "\\" + productCode, false))
+                        {
+                            if (productKey != null)
+                            {
+                                return name;
+                            }
+                        }
+                    }
+                }
+            }
+            return "Set1";
         }
 
         public void CleanUpUninstall()
