@@ -355,6 +355,11 @@ namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
             for (long masterAxisIndex = 0; masterAxisIndex < masterAxes.Length; masterAxisIndex++)
             {
                 var masterAxis = masterAxes[masterAxisIndex];
+                if (masterAxis == null)
+                {
+                    continue;
+                }
+
                 ulong numberOfValues = masterAxis.NumberOfAvailableSamples ?? default;
 
                 // Can be assumed that untyped_X_Infos are available because the same function
@@ -395,7 +400,7 @@ namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
         {
             foreach (var masterAxis in masterAxes)
             {
-                masterAxis.CheckDataConsistency();
+                masterAxis?.CheckDataConsistency();
             }
         }
 
