@@ -587,8 +587,17 @@ namespace torneTec.ControlDesk.MeasureDataManagement.MatFileType
             // The variable is named after the final file name, not the temporary write path, since
             // the file is renamed afterwards.
             string name = CreateCompatibleStructName(Path.GetFileNameWithoutExtension(finalFilePath));
-            LibmatDllAccess.matPutVariable(filePtr, name, mainStructure);
-            LibmatDllAccess.matClose(filePtr);
+            int putStatus = LibmatDllAccess.matPutVariable(filePtr, name, mainStructure);
+            int putError = putStatus != 0 ? Marshal.GetLastWin32Error() : 0;
+            int closeStatus = LibmatDllAccess.matClose(filePtr);
+            if (putStatus != 0)
+            {
+                throw new MatException(putError);
+            }
+            if (closeStatus != 0)
+            {
+                throw new MatException(Marshal.GetLastWin32Error());
+            }
         }
         #endregion
     }
