@@ -19,6 +19,8 @@ namespace torneTec.Common.VariableServices.FilterExpressions
     {
         private VariableMemorySegments memorySegments = new VariableMemorySegments();
 
+        private static Icon icon;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="VariableMemorySegmentFilterConditionType"/> class.
         /// </summary>
@@ -67,8 +69,15 @@ namespace torneTec.Common.VariableServices.FilterExpressions
         {
             get
             {
-                // A new icon is created from a fresh handle on every access.
-                return Icon.FromHandle(torneTec.Common.ManagedResources.Resource.VariableMemorySegmentFilter.GetHicon());
+                // The icon is created once and shared by all accesses.
+                if (icon == null)
+                {
+                    using (Bitmap bitmap = torneTec.Common.ManagedResources.Resource.VariableMemorySegmentFilter)
+                    {
+                        icon = Icon.FromHandle(bitmap.GetHicon());
+                    }
+                }
+                return icon;
             }
         }
 
