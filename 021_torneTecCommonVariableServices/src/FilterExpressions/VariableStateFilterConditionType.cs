@@ -20,6 +20,8 @@ namespace torneTec.Common.VariableServices.FilterExpressions
     {
         private readonly IVsVariableStates supportedStates = new VariableStates();
 
+        private static Icon icon;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="VariableStateFilterConditionType"/> class.
         /// </summary>
@@ -72,8 +74,13 @@ namespace torneTec.Common.VariableServices.FilterExpressions
         {
             get
             {
-                // A new icon is created from a fresh handle on every access.
-                return Icon.FromHandle(torneTec.Common.ManagedResources.Resource.VariableStateFilter.GetHicon());
+                // The icon is created once from a handle and reused on later accesses.
+                if (icon == null)
+                {
+                    icon = Icon.FromHandle(torneTec.Common.ManagedResources.Resource.VariableStateFilter.GetHicon());
+                }
+
+                return icon;
             }
         }
 
