@@ -22,6 +22,11 @@ namespace torneTec.Common.VariableServices.FilterExpressions
         private IVsVariableTypes supportedTypes = new VariableTypes();
 
         /// <summary>
+        /// GDI icon handle shared by all Icon reads; created once on first use.
+        /// </summary>
+        private static IntPtr iconHandle = IntPtr.Zero;
+
+        /// <summary>
         /// Empty constructor. The Name and DisplayName properties are initialized and also the supported variable types.
         /// </summary>
         public VariableTypeFilterConditionType()
@@ -72,8 +77,12 @@ namespace torneTec.Common.VariableServices.FilterExpressions
         {
              get
             {                
-                // A new Icon is created from a new GDI handle on every read.
-                return System.Drawing.Icon.FromHandle(Common.ManagedResources.Resource.VariableTypeFilter.GetHicon());
+                // The GDI handle is created once and reused for every read.
+                if (iconHandle == IntPtr.Zero)
+                {
+                    iconHandle = Common.ManagedResources.Resource.VariableTypeFilter.GetHicon();
+                }
+                return System.Drawing.Icon.FromHandle(iconHandle);
             }
         }
 
