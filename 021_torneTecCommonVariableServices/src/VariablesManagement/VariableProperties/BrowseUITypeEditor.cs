@@ -151,7 +151,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                 m_XGridPopUp.ShowDialog();
             }
 
-            return null;
+            return value;
         }
 
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
