@@ -1208,9 +1208,9 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
             bool error = false;
             string stringText = string.Empty;
 
-            if (coeffs.GetType().ToString() == "System.Double[]")
+            if (coeffs is double[] || coeffs is double[,])
             {
-                var coeffsArray = coeffs as double[];
+                var coeffsArray = coeffs as Array;
                 if (coeffsArray != null)
                 {
                     string convSrcText = string.Empty;
@@ -1239,7 +1239,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                                 convConvText = String.Format(NumberFormatInfo.CurrentInfo, ScalingNumerator, a1, Conv, a2, Conv, a3);
                             }
                         }
-                        else if (2 == coeffsArray.GetLength(1))
+                        else if (2 == coeffsArray.GetLength(0))
                         {
                             long[] index = new long[2];
                             index[0] = 0;
