@@ -73,7 +73,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
         /// </summary>
         [SortOrder(18)]
         [LocalizableCategory(@"VariableProperties_AxisCategory", @"torneTec.Common.VariableServices.Properties.Resources", @"torneTec.Common.VariableServices", 1), LocalizableDisplayName(@"VariableProperties_XAxisName_Name", @"torneTec.Common.VariableServices.Properties.Resources", @"torneTec.Common.VariableServices"), LocalizableDescription(@"VariableProperties_XAxisName_Description", @"torneTec.Common.VariableServices.Properties.Resources", @"torneTec.Common.VariableServices")]
-        [Editor(typeof(BrowseUITypeEditor), typeof(BrowseUITypeEditor)), Appearance.UIAppearance(typeof(ReadOnlyAppearance), Appearance.UIAppearanceTarget.Property), HelpID(16781332)]
+        [Editor(typeof(BrowseUITypeEditor), typeof(UITypeEditor)), Appearance.UIAppearance(typeof(ReadOnlyAppearance), Appearance.UIAppearanceTarget.Property), HelpID(16781332)]
         public string XAxisName
         {
             get
