@@ -110,5 +110,24 @@ namespace torneTec.Tests.P021
             Assert.Equal(12.5, parameter.LimitInfo.MinWeak);
             Assert.Equal(new[] { "MinWeakHex" }, changed);
         }
+
+        private class FormulaScaling : ScalingClass
+        {
+            public override VDConversionTypeConstants ConversionType => VDConversionTypeConstants.VDConversionInternal;
+        }
+
+        [Fact]
+        public void MinWeak_OfInternalConversion_IgnoresText()
+        {
+            var parameter = Variable(new ScalarClass(new VariableDescriptionClass(), "gain"), BaseType.t_float64, 8);
+            parameter.Scaling = new FormulaScaling();
+            parameter.LimitInfo.MinWeak = 5;
+            parameter.LimitInfo.MaxWeak = 100;
+            var view = (GridVariable)new GridVariableAccessor().GetGridObject(parameter);
+
+            view.MinWeak = "abc";
+
+            Assert.Equal(5, parameter.LimitInfo.MinWeak);
+        }
     }
 }

@@ -671,7 +671,8 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                             // This branch is reached when parsing or the bounds check failed.
                             // Internal conversions get a second chance if their calculator can
                             // convert back to source values.
-                            if (innerVariable.Scaling.ConversionType == VDConversionTypeConstants.VDConversionInternal)
+                            if (innerVariable.Scaling.ConversionType == VDConversionTypeConstants.VDConversionInternal &&
+                                double.TryParse(value, out retLimit))
                             {
                                 IVDInternalCalculator internalCalculator = innerVariable.Scaling.Calculator;
                                 // A missing calculator, or one that reports any error other than
@@ -915,7 +916,8 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                             // Fallback for internal conversions whose calculator can convert back
                             // to source. This is the only way an input rejected above can still be
                             // applied.
-                            if (innerVariable.Scaling.ConversionType == VDConversionTypeConstants.VDConversionInternal)
+                            if (innerVariable.Scaling.ConversionType == VDConversionTypeConstants.VDConversionInternal &&
+                                double.TryParse(value, out retLimit))
                             {
                                 IVDInternalCalculator internalCalculator = innerVariable.Scaling.Calculator;
                                 if ((internalCalculator != null) && (internalCalculator.IsConvertedToSourcePossible() ==
