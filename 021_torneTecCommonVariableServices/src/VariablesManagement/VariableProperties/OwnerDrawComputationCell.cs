@@ -76,9 +76,9 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
             {
                 var x = Cell.Bounds.Right - Cell.Bounds.Width;
                 textBoxWidth = Cell.Bounds.Width;
-                // Space from the cell's top down to the grid's bottom edge.
-                int textBoxHeight = ParentControl.Height - Cell.Bounds.Y;
-                Size textSize = TextRenderer.MeasureText(PropertyHolder.Value.ToString(), textBox.Font);
+                // Space from the cell's bottom down to the grid's bottom edge.
+                int textBoxHeight = ParentControl.Height - Cell.Bounds.Bottom;
+                Size textSize = TextRenderer.MeasureText(Convert.ToString(PropertyHolder.Value), textBox.Font);
                 // Two extra pixels keep the last text line from touching the border.
                 int tempHeight = textSize.Height + 2;
                 // How far the box must move up to fit: with 100 pixels of space and 130 of text it
@@ -150,8 +150,8 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                 RemoveTextBox();
                 return;
             }
-            // The value must be non-null here, since ToString is called on it without a check.
-            var stringToBeDisplayed = PropertyHolder.Value.ToString();
+            // A null value is shown as an empty text.
+            var stringToBeDisplayed = Convert.ToString(PropertyHolder.Value);
             int indexOfNewLine = stringToBeDisplayed.IndexOf("\r\n");
             if (indexOfNewLine != -1) //to leave out the first line, we start from the index indexOfNewLine + 2
             {
@@ -161,7 +161,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
             // When nothing follows the first line, e.g. "A\r\n", the full text is shown instead.
             if (stringToBeDisplayed.Length == 0)  //Even if the first line belongs to the specification when the formular references multiple variables
             {
-                stringToBeDisplayed = PropertyHolder.Value.ToString();// take the whole string and display it as it in the text box.
+                stringToBeDisplayed = Convert.ToString(PropertyHolder.Value);// take the whole string and display it as it in the text box.
             }
             textBox.Text = stringToBeDisplayed;
             // The box must be in the parent's controls before sizing, since the size step only
