@@ -67,7 +67,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                 IVDScaling scaling = ((IVDVariable)variable.InnerVariable).Scaling;
 
                 // we have a numeric value so we don't need any conversion
-                if ((scaling.ConversionType == VDConversionTypeConstants.VdCONVTYPE_LINEAR) 
+                if ((scaling == null) || (scaling.ConversionType == VDConversionTypeConstants.VdCONVTYPE_LINEAR) 
                     || (scaling.ConversionType == VDConversionTypeConstants.VdCONVTYPE_NONE))
                 {
                     drawString = localValueColumn1 + " (source)";
