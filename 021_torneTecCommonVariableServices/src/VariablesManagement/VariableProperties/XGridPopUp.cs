@@ -24,6 +24,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
         /// </summary>
         public XGridPopUp()
         {
+            InitializeComponent();
             // Create a new XGrid.
             this.xGrid = new XGrid();
             // Fill docking lets the grid follow any resize of the form.
@@ -37,6 +38,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
         /// <param name="gridObject">Selected object.</param>
         public XGridPopUp(GridObject gridObject)
         {
+            InitializeComponent();
             // Create a new XGrid.
             this.xGrid = new XGrid();
             xGrid.Dock = DockStyle.Fill;
