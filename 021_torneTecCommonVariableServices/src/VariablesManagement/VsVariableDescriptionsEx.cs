@@ -160,9 +160,12 @@ namespace torneTec.Common.VariableServices.VariablesManagement
                 {
                     IVsVariableDescription variableDescription = new VsVariableDescription(this);
                     variableDescription.VariableDescription = internalVd;
-                    // Every imported wrapper is added to this collection as well as to the
-                    // returned one, previews included.
-                    this.Add(variableDescription);
+                    // Every imported wrapper is added to the returned collection, and to this
+                    // collection as well unless it is an in-memory preview.
+                    if (globalOptions != CMGlobalOptionsConstants.cmgocPreview)
+                    {
+                        this.Add(variableDescription);
+                    }
                     importVariableDescriptions.Add(variableDescription);
                 }
             }

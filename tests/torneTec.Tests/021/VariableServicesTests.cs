@@ -38,6 +38,17 @@ namespace torneTec.Tests.P021
         }
 
         [Fact]
+        public void Preview_LeavesTheManagedCollectionUnchanged()
+        {
+            var management = new VsVariablesManagement();
+            int before = management.VariableDescriptions.Count;
+
+            management.VariableDescriptions.Preview(TrcFile("a"), null);
+
+            Assert.Equal(before, management.VariableDescriptions.Count);
+        }
+
+        [Fact]
         public void Export_WritesDescriptionThroughConverter()
         {
             var management = new VsVariablesManagement();
