@@ -2,6 +2,7 @@ using torneTec.Common.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -204,9 +205,9 @@ namespace torneTec.DM.Controls
         /// <param name="getColorForItem">The function to obtain a background color for a node from an item.</param>
         public void Render<T>(ICollection<T> data, Func<T, string> getVersionFromItem, Func<T, string> getTooltipFromItem = null, Func<T, ContextMenu> getContextMenuFromItem = null, Func<T, Brush> getColorForItem = null)
         {
-            // Keys are sorted as plain strings, so the tree is built from ordinal order, not
-            // numeric order; "10" sorts before "9".
-            var sortedData = data.OrderBy(getVersionFromItem);
+            // Keys are sorted with their numeric runs zero padded, so the tree is built from
+            // numeric order; "9" sorts before "10".
+            var sortedData = data.OrderBy(item => Regex.Replace(getVersionFromItem(item) ?? string.Empty, @"\d+", m => m.Value.PadLeft(10, '0')));
 
             RenderableTreeNode<T> previousNode = null;
             // The stack holds the chain from the root to the last placed node. Each item pops
@@ -265,9 +266,10 @@ namespace torneTec.DM.Controls
                     }
                 }
 
-                // Empty data leaves no root, so the grid keeps whatever it showed before.
+                // Empty data leaves no root, so the grid is cleared and nothing is drawn.
                 if (previousNode == null)
                 {
+                    grid.Children.Clear();
                     return;
                 }
 
