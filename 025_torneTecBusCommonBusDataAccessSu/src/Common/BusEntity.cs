@@ -168,6 +168,11 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Common
                 return base.UpdateId(entity, newId);
             }
 
+            if (newId != null && newId != oldId && this.indexedEntities.ContainsKey(newId))
+            {
+                return Result.Error;
+            }
+
             // The container is told to drop the entity under its old id before the change and
             // re-add it afterwards, also when setting the id fails, so it is never left removed.
             UpdateDataContainerDictionary(entity, true);

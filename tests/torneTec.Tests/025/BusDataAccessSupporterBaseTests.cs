@@ -61,6 +61,16 @@ namespace torneTec.Tests.P025
         }
 
         [Fact]
+        public void RenameToAnExistingIdFailsAndKeepsBothEntities()
+        {
+            var can1 = entities.Generate("CAN1");
+            var can2 = entities.Generate("CAN2");
+            Assert.False(entities.UpdateId(can1, "CAN2").Succeeded);
+            Assert.Same(can1, entities.GetEntity("CAN1"));
+            Assert.Same(can2, entities.GetEntity("CAN2"));
+        }
+
+        [Fact]
         public void EntityFacadeRefusesDuplicatesAndUnknownIds()
         {
             var can1 = entities.Generate("CAN1");
