@@ -148,6 +148,7 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Helpers
             // Basically a .Select(child => child.Get().SelectMany(...)).SelectMany(children => children) chain.
             // However, some optimizations are made since ensureDistinctResult can be set.
             var parents = parent.Yield();
+            var level = 0;
             foreach (var accessor in this.mCascadedRelationAccessors)
             {
                 // With distinct results, duplicates reached by several paths are dropped at each
@@ -163,8 +164,8 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Helpers
 
                 // Results are yielded only after the last accessor; intermediate levels are just
                 // stepping stones.
-                var lastAccessor = this.mCascadedRelationAccessors[this.mCascadedRelationAccessors.Count - 1];
-                if (object.ReferenceEquals(lastAccessor, accessor))
+                var isLastLevel = ++level == this.mCascadedRelationAccessors.Count;
+                if (isLastLevel)
                 {
                     foreach (var child in parents)
                     {
@@ -180,6 +181,7 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Helpers
         private IEnumerable<IObjectBase> ToChildrenFirst(IObjectBase parent)
         {
             IObjectBase currentChild = parent;
+            var currentLevel = 0;
             foreach (var accessor in this.mCascadedRelationAccessors)
             {
                 currentChild = accessor.Children(currentChild).FirstOrDefault();
@@ -190,7 +192,7 @@ namespace torneTec.Bus.Common.BusDataAccessSupporterBase.Helpers
                     break;
                 }
 
-                var isCurrentAccessorLast = object.ReferenceEquals(this.mCascadedRelationAccessors[this.mCascadedRelationAccessors.Count - 1], accessor);
+                var isCurrentAccessorLast = ++currentLevel == this.mCascadedRelationAccessors.Count;
                 if (isCurrentAccessorLast)
                 {
                     yield return currentChild;
