@@ -239,14 +239,14 @@ namespace torneTec.Common.Foundation.TestDatabase
         }
         /// <summary>
         /// A missing attribute gives the default, but a present value that does not parse makes
-        /// float.Parse throw, and the parse follows the current culture.
+        /// float.Parse throw, and the parse uses the invariant culture.
         /// </summary>
         public static float GetFloatAttr(XmlNode node, string name, float defaultValue)
         {
             string s = GetStringAttr(node, name, null);
             if (s == null)
                 return defaultValue;
-            return float.Parse(s);
+            return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static bool GetBoolAttr(XmlNode node, string name, bool defaultValue)
         {
