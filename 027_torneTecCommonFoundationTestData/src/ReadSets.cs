@@ -69,9 +69,9 @@ namespace torneTec.Common.Foundation.TestDatabase
       IProperty<T, T> prop = env.CoreModel.ParentProperties.GetterFunction.Apply(propertyAtt.InnerText);
       T rootID = env.CoreModel.Create(rootIDAtt.InnerText);
       IReadSet<T> readSet = new PropertyBasedReadSet<T, T>(prop, rootID);
-      // Stored through the dictionary indexer, not SetReadSet, so a parsed read set adds no
-      // read-sets change to the event args.
-      m_Dictionary[nameAtt.InnerText] = readSet;
+      // Stored through SetReadSet, so a parsed read set adds a read-sets change to the event
+      // args.
+      SetReadSet(new Pair<string, IReadSet<T>>(nameAtt.InnerText, readSet));
       return readSet;
     }
 

@@ -92,6 +92,16 @@ namespace torneTec.Tests.P027
         }
 
         [Fact]
+        public void ImportedReadSetIsReportedAsChange()
+        {
+            Import(@"<sequence>
+  <ParentProperty ID='Pin' Property='P'>Block</ParentProperty>
+  <ReadSet Name='Parts' RootID='Block' ParentProperty='P'/>
+</sequence>");
+            Assert.Contains(changes, c => c.ReadSetsChanges.Any(p => p.First == "Parts"));
+        }
+
+        [Fact]
         public void LevelledForestFromForestsStacksTheNamedForests()
         {
             Import(@"<sequence>
