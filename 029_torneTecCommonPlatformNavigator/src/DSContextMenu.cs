@@ -573,11 +573,11 @@ namespace torneTec.Common.PlatformNavigator
                 else
                     cMS.Items.Add(menuItem);
 
-                // The strip's ItemClicked is hooked only when the count is exactly one, so it is
-                // attached once per strip.
-                if (cMS.Items.Count == 1)
-                    // we just have to add the handler for the upper level menu, children are later added from the form that creates this tree
-                    cMS.ItemClicked += Show_ItemClicked;
+                // The strip's ItemClicked is unhooked before it is hooked, so it is attached once
+                // per strip.
+                cMS.ItemClicked -= Show_ItemClicked;
+                // we just have to add the handler for the upper level menu, children are later added from the form that creates this tree
+                cMS.ItemClicked += Show_ItemClicked;
             }
             else
             {
