@@ -338,8 +338,8 @@ namespace torneTec.Common.PlatformNavigator
                 }
             }
             // Default: nodes at levels 0, 1 and 2 start expanded, level 3 and deeper start
-            // collapsed. This line also runs when pN is null and would then throw.
-            return pN.First < 3;
+            // collapsed. This line also runs when pN is null, and the node then starts collapsed.
+            return pN != null && pN.First < 3;
         }
     }
 }
