@@ -972,7 +972,7 @@ namespace torneTec.Common.PlatformNavigator
                     return;
 
                 IPlatformNode pNode = null;
-                if (treeView.TryGetPlatformNodeFromClickPoint(value, out pNode))
+                if (treeView.TryGetPlatformNodeFromClickPoint(value, out pNode) && pNode != null)
                 {
                     if (type == "SelectImage")
                     {
