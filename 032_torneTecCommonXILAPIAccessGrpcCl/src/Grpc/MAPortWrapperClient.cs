@@ -124,9 +124,15 @@ public class MaPortWrapperClient : IMAPortWrapper, IDisposable
     public void Dispose()
     {
         // Order matters: the server must release the port before its process is shut down. If this
-        // call throws, ShutDown is skipped.
-        client.CallAction(MethodType.Dispose);
-        serverProcess.ShutDown();
+        // call throws, ShutDown still runs.
+        try
+        {
+            client.CallAction(MethodType.Dispose);
+        }
+        finally
+        {
+            serverProcess.ShutDown();
+        }
     }
 
     public void GetTargetTimeEx(out long targetTime, out long preTime, out long postTime)

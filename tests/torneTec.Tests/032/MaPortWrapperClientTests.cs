@@ -81,6 +81,18 @@ namespace torneTec.Tests.P032
         }
 
         [Fact]
+        public void AFailedDisposeCallStillShutsTheServerDown()
+        {
+            var closed = new Channel("localhost", serverProcess.Port, ChannelCredentials.Insecure);
+            closed.ShutdownAsync().Wait();
+            var other = new MaPortWrapperClient(new GenericServiceClient(new GenericCallService.GenericCallServiceClient(closed)), messages, serverProcess);
+
+            Assert.ThrowsAny<System.Exception>(() => other.Dispose());
+            disposed = true;
+            Assert.Equal(StatusCode.Unavailable, Assert.Throws<RpcException>(() => port.State).StatusCode);
+        }
+
+        [Fact]
         public void CalibrationWritesAndReportsTheChange()
         {
             Configure();
