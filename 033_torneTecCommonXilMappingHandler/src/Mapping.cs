@@ -405,7 +405,7 @@ namespace torneTec.Common.XilMappingHandler
 						//we do not use the uri contained in the schema (http://www.asam.net/XIL/Mapping/1.0.0, that we used in version 1.x) but 2.2.0. This
 						//way the upcoming 2.x versions are hopefully compatible
 						schemaSet.Add("http://www.asam.net/XIL/Mapping/2.2.0", reader);
-						XmlDocument xmlDocument = CreateXmlDocument(version);
+						XmlDocument xmlDocument = CreateXmlDocument(new Version(CurrentVersion));
 						xmlDocument.Schemas.Add(schemaSet);
 						ValidationEventHandler validationEventHandler = (sender, eventArgs) => {
 							if (eventArgs.Exception != null)

@@ -82,6 +82,15 @@ namespace torneTec.Tests.P033
         }
 
         [Fact]
+        public void MappingOfANewerMinorVersionIsValidatedInTheCurrentVersion()
+        {
+            var mapping = new XilMapping();
+            mapping.Load(Write("v23.xml", File.ReadAllText(MappingFile("v22.xml", "Speed", "Type=\"FloatVariable\"", "Model/n")).Replace("Mapping/2.2.0", "Mapping/2.3.0")));
+            Assert.Equal(new Version(2, 3, 0), mapping.Version);
+            Assert.True(mapping.Validate(), mapping.ErrorMessage);
+        }
+
+        [Fact]
         public void FileOfAnotherNamespaceIsNoMappingFile()
         {
             var mapping = new XilMapping();
