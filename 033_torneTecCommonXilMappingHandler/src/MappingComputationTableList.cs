@@ -3,8 +3,8 @@ namespace torneTec.Common.XilMappingHandler
     using System.Xml;
 
     /// <summary>
-    /// Unlike the unit and conversion lists, Description is read but never written back, so it is
-    /// lost on a round trip.
+    /// Like the unit and conversion lists, Description is read and written back, so it is
+    /// kept on a round trip.
     /// </summary>
     internal class MappingComputationTableList
     {
@@ -56,6 +56,10 @@ namespace torneTec.Common.XilMappingHandler
         internal XmlElement CreateXmlElement(XmlDocument xmlDoc)
         {
             XmlElement xmlElement = xmlDoc.CreateElement("ComputationTableList");
+            if (!string.IsNullOrEmpty(Description))
+            {
+                xmlElement.SetAttribute("Description", Description);
+            }
 
             if (ComputationTable != null)
             {
