@@ -45,14 +45,13 @@ namespace torneTec.Common.XilMappingHandler
                         switch (elem.Name)
                         {
                             case "CustomProperties":
-                                // The foreach casts every child to XmlElement, so a comment or
-                                // whitespace node inside CustomProperties throws
-                                // InvalidCastException.
+                                // Only element children are read; comments and other non-element
+                                // nodes inside CustomProperties are skipped.
                                 if (elem.HasChildNodes)
                                 {
-                                    foreach (XmlElement childElem in elem.ChildNodes)
+                                    foreach (XmlNode childNode in elem.ChildNodes)
                                     {
-                                        if (childElem.Name == "Entry")
+                                        if (childNode is XmlElement childElem && childElem.Name == "Entry")
                                         {
                                             string key = childElem.GetAttribute ("key");
                                             string val = childElem.GetAttribute ("value");
@@ -182,10 +181,10 @@ namespace torneTec.Common.XilMappingHandler
             if (null == other)
                 return false;
             var otherLabel = (MappingFrameworkLabelListFrameworkLabel) other;
-            // XAxisUnitId and YAxisUnitId are not compared, so labels that differ only in axis
-            // units are equal. The hash still includes them, so such equal labels can hash
-            // differently.
+            // XAxisUnitId and YAxisUnitId are compared as well, matching the hash.
             if ((Id == otherLabel.Id) &&
+                (XAxisUnitId == otherLabel.XAxisUnitId) &&
+                (YAxisUnitId == otherLabel.YAxisUnitId) &&
                 (Description == otherLabel.Description) &&
                 (Type == otherLabel.Type) &&
                 (UnitId == otherLabel.UnitId) &&

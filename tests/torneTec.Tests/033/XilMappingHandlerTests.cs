@@ -140,6 +140,16 @@ namespace torneTec.Tests.P033
         }
 
         [Fact]
+        public void CommentInAFrameworkLabelsCustomPropertiesIsSkipped()
+        {
+            var mapping = new XilMapping();
+            mapping.Load(Write("fwcomment.xml", "<Mapping xmlns=\"http://www.asam.net/XIL/Mapping/2.2.0\"><FrameworkLabelList><FrameworkLabel Id=\"Speed\" Type=\"FloatVariable\">"
+                + "<CustomProperties><!-- note --><Entry key=\"k\" value=\"v\" /></CustomProperties></FrameworkLabel></FrameworkLabelList></Mapping>"));
+            Assert.Equal(string.Empty, mapping.ErrorMessage);
+            Assert.Equal("v", mapping.FrameworkLabels.Single().CustomProperties.Single().Value);
+        }
+
+        [Fact]
         public void FrameworkConfigurationChecksNamespaceAndSchemaOnLoad()
         {
             Assert.StartsWith("Unexpected namespace: http://example.com/Other.",
