@@ -80,10 +80,12 @@ namespace torneTec.Common.XilMappingHandler {
                             if ((xmlChildElement1.HasChildNodes == false)) {
                                 continue;
                             }
-                            // This cast assumes every child of CustomProperties is an element; a
-                            // comment or text node here throws InvalidCastException.
-                            foreach (System.Xml.XmlElement entryElement1 in xmlChildElement1.ChildNodes) {
-                                if ((entryElement1.Name == "Entry")) {
+                            // Children of CustomProperties that are not elements, such as comments
+                            // or text nodes, are skipped.
+                            foreach (System.Xml.XmlNode entryNode1 in xmlChildElement1.ChildNodes) {
+                                System.Xml.XmlElement entryElement1 = (entryNode1 as System.Xml.XmlElement);
+                                if (((entryElement1 != null) 
+                                            && (entryElement1.Name == "Entry"))) {
                                     string xb1 = entryElement1.GetAttribute("key");
                                     string xb2 = entryElement1.GetAttribute("value");
                                     // An entry with an empty key or value is skipped, and

@@ -170,6 +170,16 @@ namespace torneTec.Tests.P033
         }
 
         [Fact]
+        public void CommentInATestbenchLabelsCustomPropertiesIsSkipped()
+        {
+            var mapping = new XilMapping();
+            mapping.Load(Write("tbcomment.xml", "<Mapping xmlns=\"http://www.asam.net/XIL/Mapping/2.2.0\"><TestbenchLabelList PortId=\"MAPort1\"><TestbenchLabel Id=\"Model/n\">"
+                + "<CustomProperties><!-- note --><Entry key=\"a\" value=\"b\" /></CustomProperties><TestbenchSimpleType Type=\"FloatValue\" /></TestbenchLabel></TestbenchLabelList></Mapping>"));
+            Assert.Equal(string.Empty, mapping.ErrorMessage);
+            Assert.Equal("b", mapping.TestbenchLabels.Single().CustomProperties.Single().Value);
+        }
+
+        [Fact]
         public void MergerJoinsMappingFilesIntoOneSavedMapping()
         {
             var merger = new Merger();
