@@ -36,10 +36,9 @@ namespace torneTec.Common.XilMappingHandler {
 			string attributeValue = xmlUnit.GetAttribute("Factor");
 			if (!string.IsNullOrEmpty(attributeValue)) {
 				double factor;
-				// Parsing uses the current culture, while CreateXmlElement writes with the
-				// invariant culture, so "1.5" may not be read back on a machine whose decimal
-				// separator is a comma.
-				if (double.TryParse(attributeValue, out factor)) {
+				// Parsing uses the invariant culture, as CreateXmlElement does when writing,
+				// so "1.5" is read back the same on any machine.
+				if (double.TryParse(attributeValue, NumberStyles.Float, CultureInfo.InvariantCulture, out factor)) {
 					this.Factor = factor;
 					this.FactorSpecified = true;
 				}
@@ -47,7 +46,7 @@ namespace torneTec.Common.XilMappingHandler {
 			attributeValue = xmlUnit.GetAttribute("Offset");
 			if (!string.IsNullOrEmpty(attributeValue)) {
 				double offset;
-				if (double.TryParse(attributeValue, out offset)) {
+				if (double.TryParse(attributeValue, NumberStyles.Float, CultureInfo.InvariantCulture, out offset)) {
 					this.Offset = offset;
 					this.OffsetSpecified = true;
 				}

@@ -99,6 +99,25 @@ namespace torneTec.Tests.P033
         }
 
         [Fact]
+        public void UnitFactorIsReadTheSameUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                var mapping = new XilMapping();
+                mapping.Load(Write("units.xml", "<Mapping xmlns=\"http://www.asam.net/XIL/Mapping/2.2.0\"><UnitList>"
+                    + "<Unit Id=\"km\" PhysicalDimensionId=\"Length\" Factor=\"1000.5\" Offset=\"0.25\" /></UnitList></Mapping>"));
+                Assert.Equal(1000.5, mapping.Units.Single().Factor);
+                Assert.Equal(0.25, mapping.Units.Single().Offset);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void MappingFileBreakingTheSchemaFailsToLoad()
         {
             var mapping = new XilMapping();
