@@ -41,9 +41,9 @@ namespace torneTec.Common.XilMappingHandler {
 			attributeValue = xmlMetadata.GetAttribute("Min");
 			if (!string.IsNullOrEmpty(attributeValue)) {
 				double min;
-				// Same current-culture parse as the unit factor; an unparseable Min leaves
-				// MinSpecified false.
-				if (double.TryParse(attributeValue, out min)) {
+				// Parsed with the invariant culture, matching how the value is written; an
+				// unparseable Min leaves MinSpecified false.
+				if (double.TryParse(attributeValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out min)) {
 					this.Min = min;
 					this.MinSpecified = true;
 				}
@@ -51,7 +51,7 @@ namespace torneTec.Common.XilMappingHandler {
 			attributeValue = xmlMetadata.GetAttribute("Max");
 			if (!string.IsNullOrEmpty(attributeValue)) {
 				double max;
-				if (double.TryParse(attributeValue, out max)) {
+				if (double.TryParse(attributeValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out max)) {
 					this.Max = max;
 					this.MaxSpecified = true;
 				}

@@ -127,6 +127,25 @@ namespace torneTec.Tests.P033
         }
 
         [Fact]
+        public void TestbenchLimitsAreReadTheSameUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                var mapping = new XilMapping();
+                mapping.Load(Write("limits.xml", "<Mapping xmlns=\"http://www.asam.net/XIL/Mapping/2.2.0\"><TestbenchLabelList PortId=\"MAPort1\"><TestbenchLabel Id=\"Model/n\">"
+                    + "<TestbenchSimpleType Type=\"FloatValue\"><Metadata Min=\"0.5\" Max=\"1000.5\" /></TestbenchSimpleType></TestbenchLabel></TestbenchLabelList></Mapping>"));
+                Assert.Equal(0.5, mapping.TestbenchLabels.Single().SimpleType.Metadata.Min);
+                Assert.Equal(1000.5, mapping.TestbenchLabels.Single().SimpleType.Metadata.Max);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void MappingSaveRejectsUnknownSchemaVersion()
         {
             var mapping = new XilMapping();
