@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 
 namespace torneTec.HostCoreServer.VDFGenerator
 {
@@ -184,17 +185,18 @@ namespace torneTec.HostCoreServer.VDFGenerator
     {
       get
       {
-        // The values become the keys of a SortedList, so two entries with equal values make Add
-        // throw ArgumentException. Values must therefore be unique under valueCmp.
-        var sortedMap = new SortedList<TValue, TKey>(map.Count, valueCmp);
+        // The entries are copied and sorted by value, so entries with equal values are all kept.
+        var sortedMap = new List<KeyValuePair<TKey, TValue>>(map.Count);
         lock (syncRoot)
         {
           foreach (var kvp in map)
           {
-            sortedMap.Add(kvp.Value, kvp.Key);
+            sortedMap.Add(kvp);
           }
         }
-        return (sortedMap.Values.GetEnumerator());
+        var cmp = valueCmp ?? Comparer<TValue>.Default;
+        sortedMap.Sort((a, b) => cmp.Compare(a.Value, b.Value));
+        return (sortedMap.Select(kvp => kvp.Key).GetEnumerator());
       }
     }
     #endregion
