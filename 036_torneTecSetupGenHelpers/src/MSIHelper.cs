@@ -255,7 +255,7 @@ namespace torneTec.SetupGen.Helpers
                     // plus "X" plus the package name. The prefix test is case-sensitive.
                     if (Filesystem.EndWithPathSeperator(fiDestinationFile.FullName).StartsWith(commonFilesFolder))
                     {
-                        string commonFilesSuffix = fiDestinationFile.DirectoryName.Substring(commonFilesFolder.Length);
+                        string commonFilesSuffix = Filesystem.EndWithPathSeperator(fiDestinationFile.DirectoryName).Substring(commonFilesFolder.Length);
                         string destMsiFile64 = Path.Combine(commonFiles64Folder, commonFilesSuffix, fiMsiFile.Name);
 
                         Logging.Logger.Instance.LogTraceMessage("targetDir starts with commonFilesFolder, suffix: \"{0}\"", commonFilesSuffix);
@@ -1028,10 +1028,9 @@ namespace torneTec.SetupGen.Helpers
                     case 3010:
                         {
                             Logging.Logger.Instance.LogInfoMessage("Installation succeeded. MSI indicates that a reboot is necessary.");
-                            // This branch leaves both flags false, so exit code 3010 (success,
-                            // reboot needed) makes this method return 0, the same as a plain
-                            // success.
-                            rebootRequired = false;
+                            // This branch sets the reboot flag, so exit code 3010 (success,
+                            // reboot needed) makes this method return 1.
+                            rebootRequired = true;
                             break;
                         }
                     default:
