@@ -117,9 +117,9 @@ namespace torneTec.SetupGen.Helpers.MsInstallerInterface
 		}
 
 		/// <summary>
-		/// This is declared as ulong and passed by value to MsiEndTransaction.
+		/// This is declared as uint and passed by value to MsiEndTransaction.
 		/// </summary>
-		public enum MsiTransactionState : ulong
+		public enum MsiTransactionState : uint
 		{
 			MSITRANSACTIONSTATE_ROLLBACK = 0,
 			MSITRANSACTIONSTATE_COMMIT = 1
@@ -129,8 +129,8 @@ namespace torneTec.SetupGen.Helpers.MsInstallerInterface
 		public enum LogAttributes : uint 
 		{
 			// Flags to specify logging attributes in call to MsiSetExternalUI and MsiSetExternalUIRecord.
-			INSTALLLOGATTRIBUTES_APPEND		= 0, // CreateFile()::dwCreationDisposition == OPEN_ALWAYS
-			INSTALLLOGATTRIBUTES_FLUSHEACHLINE	= 1 // CreateFile()::dwFlagsAndAttributes =| FILE_FLAG_WRITE_THROUGH
+			INSTALLLOGATTRIBUTES_APPEND		= 1 << 0, // CreateFile()::dwCreationDisposition == OPEN_ALWAYS
+			INSTALLLOGATTRIBUTES_FLUSHEACHLINE	= 1 << 1 // CreateFile()::dwFlagsAndAttributes =| FILE_FLAG_WRITE_THROUGH
 		}
 
 		/// <summary>
