@@ -19,8 +19,9 @@ using System;
 
             if (candidate != null)
             {
-                // The pattern limits input to the hex layouts the Guid constructor accepts.
-                if (isGuid.IsMatch(candidate))
+                // The pattern and the brace pairing check limit input to the hex layouts the Guid constructor accepts.
+                if (isGuid.IsMatch(candidate)
+                    && (candidate[0] == '{') == (candidate[candidate.Length - 1] == '}'))
                 {
                     output = new Guid(candidate);
                     isValid = true;
