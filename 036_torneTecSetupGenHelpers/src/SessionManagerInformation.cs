@@ -245,7 +245,7 @@ namespace torneTec.SetupGen.Helpers
                                         {
                                             foreach (Extension extension in product.Extensions)
                                             {
-                                                System.Version extensionVersion = new System.Version(lockXmlVersion);
+                                                System.Version extensionVersion = xmlVersion;
                                                 string sReferenceVersion;
                                                 // Extensions follow the same rule as products: with
                                                 // a major version of 0 the text version is widened,
@@ -282,7 +282,7 @@ namespace torneTec.SetupGen.Helpers
                                         {
                                             foreach (Extension extension in product.Extensions)
                                             {
-                                                System.Version extensionVersion = new System.Version(lockXmlVersion);
+                                                System.Version extensionVersion = xmlVersion;
                                                 string sReferenceVersion;
                                                 if (extension.MajorVersion == 0)
                                                 {
@@ -318,7 +318,7 @@ namespace torneTec.SetupGen.Helpers
                                             {
                                                 foreach (Extension extension in product.Extensions)
                                                 {
-                                                    System.Version extensionVersion = new System.Version(lockXmlVersion);
+                                                    System.Version extensionVersion = xmlVersion;
                                                     string sReferenceVersion;
                                                     if (extension.MajorVersion == 0)
                                                     {
@@ -423,7 +423,7 @@ namespace torneTec.SetupGen.Helpers
 
                                         foreach (Extension extension in product.Extensions)
                                         {
-                                            System.Version localPatchVersion = new System.Version(lockXmlVersion);
+                                            System.Version localPatchVersion = xmlVersion;
                                             string sReferenceVersion;
                                             if (extension.MajorVersion == 0)
                                             {
@@ -470,7 +470,7 @@ namespace torneTec.SetupGen.Helpers
 
                                         foreach (Extension extension in product.Extensions)
                                         {
-                                            System.Version localPatchVersion = new System.Version(lockXmlVersion);
+                                            System.Version localPatchVersion = xmlVersion;
                                             string sReferenceVersion;
                                             if (extension.MajorVersion == 0)
                                             {
@@ -519,7 +519,7 @@ namespace torneTec.SetupGen.Helpers
 
                                         foreach (Extension extension in product.Extensions)
                                         {
-                                            System.Version localPatchVersion = new System.Version(lockXmlVersion);
+                                            System.Version localPatchVersion = xmlVersion;
                                             string sReferenceVersion;
                                             if (extension.MajorVersion == 0)
                                             {
@@ -565,7 +565,7 @@ namespace torneTec.SetupGen.Helpers
 
                                         foreach (Extension extension in product.Extensions)
                                         {
-                                            System.Version localPatchVersion = new System.Version(lockXmlVersion);
+                                            System.Version localPatchVersion = xmlVersion;
                                             string sReferenceVersion;
                                             if (extension.MajorVersion == 0)
                                             {
@@ -607,7 +607,7 @@ namespace torneTec.SetupGen.Helpers
 
                                         foreach (Extension extension in product.Extensions)
                                         {
-                                            System.Version localPatchVersion = new System.Version(lockXmlVersion);
+                                            System.Version localPatchVersion = xmlVersion;
                                             string sReferenceVersion;
                                             if (extension.MajorVersion == 0)
                                             {
@@ -675,6 +675,7 @@ namespace torneTec.SetupGen.Helpers
                 // An empty list is prepared for the case of an unsupported Session Manager; the
                 // flag is still left unset here.
                 InstalledSets = new List<InstallationSet>();
+                return;
             }
 
             Log.Logger.Trace("CheckValidSessionManagerVersion returned true.");

@@ -74,6 +74,28 @@ namespace torneTec.Tests.P036
         }
 
         [Fact]
+        public void LockVersionsInShortFormAreWidened()
+        {
+            // The same installed session manager and installation set as above (the data is loaded once per process).
+            string folder = MsiPackages.NewFolder();
+            MSIHelper.InstallSingleMSIFile(MsiPackages.Write(folder, "{D71E17C0-D641-4A0F-9AA3-2DFD600CB15D}", "3.4.0", "SessionManager.msi"), null, false);
+            string setGuid = "{C0FFEE00-1111-2222-3333-444455556661}";
+            File.WriteAllText(Path.Combine(folder, "InstallationSetInfo.xml"),
+                "<InstallationSetInstance GUID=\"" + setGuid + "\" Version=\"2026.1\" SetupBuildNumber=\"7\">" +
+                "<Product UniqueName=\"Tool\" Version=\"2.1\" MajorVersion=\"2\" MinorVersion=\"1\" MaintenanceVersion=\"0\" BuildVersion=\"0\">" +
+                "<Extension Kind=\"Patch\" HotFixLevel=\"1\" Version=\"2.1.0.9\" MajorVersion=\"2\" MinorVersion=\"1\" MaintenanceVersion=\"0\" BuildVersion=\"9\"/>" +
+                "</Product></InstallationSetInstance>");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\torneTec\InstallationInformation\InstallationInstances\" + setGuid))
+            {
+                key.SetValue("InstallationRoot", folder);
+            }
+            var arp = new ArpMainEntry("{00000000-0000-0000-0000-000000000000}");
+
+            Assert.False(SessionManagerInformation.CheckLockConditions(arp, "ExactVersion", "Product", "Tool", setGuid, "2"));
+            Assert.True(SessionManagerInformation.CheckLockConditions(arp, "LSVersion", "Product", "Tool", setGuid, "2"));
+        }
+
+        [Fact]
         public void HistoryLogGetsOneRowPerEntry()
         {
             new GlobalLog().CreateGlobalLogEntry("Tool 2.1", "Installation", "Success", "/tmp/tool.log");
