@@ -123,10 +123,9 @@ namespace torneTec.SetupGen.MasterSetup.Main.Execute
                                             break;
                                     } while (err == null || !err.StartsWith("SYNC"));
 
-                                    // HasExited is checked before each read, so lines still
-                                    // buffered when the child ends are not forwarded.
-                                    while (!pProcess.HasExited &&
-                                           (err = sr.ReadLine()) != null)
+                                    // Lines are read until the child closes its end, so lines
+                                    // still buffered when the child ends are forwarded too.
+                                    while ((err = sr.ReadLine()) != null)
                                     {
                                         if (MsCmdLineStates.VerboseCmd)
                                         {
