@@ -334,8 +334,8 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
 
                 // The executable path is cut just after the file name, so any arguments or quoting
                 // after it are dropped. For example, "  C:\S\torneTec.MasterSetup.exe /x" becomes
-                // "C:\S\torneTec.MasterSetup.exe". A quote character before the path is kept.
-                var path = us.Substring(0, i + uninstallString.Length);
+                // "C:\S\torneTec.MasterSetup.exe". A quote character before the path is dropped too.
+                var path = us.Substring(0, i + uninstallString.Length).TrimStart('"');
                 var ret = RunMasterSetupCascadedUninstall(path);
                 if (ret != 0)
                 {
