@@ -446,8 +446,7 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
                         // This allows to do more BootStrapper sessions. 
                         // Afterwards Master Setup must not be removed
                         // This needs to be handled, because an already removed ARP entry will raise this issue.
-                        if (bsSession.BsInstallAction == BsInstallActionEnum.Uninstall &&
-                            (SessionState == InstallStateEnum.Install))
+                        if (bsSession.BsInstallAction == BsInstallActionEnum.Uninstall)
                         {
                             ArpMainEntry arpDvdUninstallMain =
                                 new ArpMainEntry(GuidExt.FormatGuid(bsSession.InstanceGuid));
