@@ -360,10 +360,9 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
                     // check if any major setup/ installation is already present on the target machine. if yes, enforce the corresponding path (no GUI section for this path will be possible afterwards), which got installed with this active installation
                     if ((AllMsArpEntries.Count(a => a.Value.RegKeyExists) > 0) && IsTargetDirUnchangeable())
                     {
-                        // Only the first registry entry in the dictionary is used for the
-                        // location, although the check above only needs any entry to exist, so the
-                        // chosen location depends on that first entry.
-                        var activeSetupEntryMsArp = AllMsArpEntries.ElementAt(0).Value;
+                        // The first entry in the dictionary whose registry key exists is used for
+                        // the location, so the chosen location depends on that entry.
+                        var activeSetupEntryMsArp = AllMsArpEntries.First(a => a.Value.RegKeyExists).Value;
                         string activeInstallLocation = activeSetupEntryMsArp.InstallLocation;
                         // Both global folders are overwritten with the installed location only
                         // when it differs from both current defaults, so x64 and x86 then point to
