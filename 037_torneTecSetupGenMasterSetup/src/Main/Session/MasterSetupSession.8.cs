@@ -115,7 +115,9 @@ namespace torneTec.SetupGen.MasterSetup.Main.Session
             {
                 if (MsCmdLineStates.Unattended)
                 {
-                    throw new UnattendedIniException(Base.Properties.Resources.Could_not_read_the_unattended_configuration_file__ + " <" + cfgFile + ">. Reason: <" + ex.Message + ">", setMessage: false);
+                    DsErrorState.IncrementErrorCount();
+                    Logger.Instance.LogErrorMessage(Base.Properties.Resources.Could_not_read_the_unattended_configuration_file__ + " <" + cfgFile + ">. Reason: <" + ex.Message + ">");
+                    return false;
                 }
 
                 string msg = string.Format(Base.Properties.Resources.Error_reading_configuration_file___0____Applying_default_values, cfgFile);
