@@ -11,12 +11,11 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
         internal override string BarItemKey => BarItemKeys.MoveDownBarButtonItem;
 
         /// <summary>
-        /// Unlike most commands here, this dereferences EcuCViewPart without a null check, so it
-        /// requires the view part to exist.
+        /// Requires the view part to exist; without it the command is disabled.
         /// </summary>
         public override bool CanExecute()
         {
-            return EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel != null &&
+            return EcuConfigurationManagerComponent.EcuCViewPart?.EcuCViewViewModel != null &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.IsCommandEnabledDueSyncConfig() &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.SelectedTreenodesCanMove &&
                    canExecute;
