@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Components.EcuConfigurationManager.Commands
         /// </summary>
         public override bool CanExecute()
         {
-            return EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel != null &&
+            return EcuConfigurationManagerComponent.EcuCViewPart?.EcuCViewViewModel != null &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.IsCommandEnabledDueSyncConfig() &&
                    EcuConfigurationManagerComponent.EcuCViewPart.EcuCViewViewModel.SelectedTreenodesCanMove &&
                    canExecute;
