@@ -132,6 +132,9 @@ namespace torneTec.Visualization.Instruments.TableEditor
                     if (i < _max)
                         _clipboardData += "\r\n";
                 }
+                // SetText throws on an empty string, so nothing is copied when no text was built.
+                if (_clipboardData.Length == 0)
+                    return;
                 System.Windows.Forms.Clipboard.SetText(_clipboardData);
             }
         }
