@@ -595,8 +595,8 @@ namespace torneTec.Visualization.Instruments.TableEditor
 				}
 
 				// Do not consider any custom value conversion or range monitoring related to the write access
-				// -> write source value (false)
-				SetValues(0, refPageValue, AxisWriteOptions.NoOptions);
+				// -> raw source reference values are written as source values
+				SetValues(0, refPageValue, AxisWriteOptions.NoOptions, onlySource: ValuePairList != null);
 			}
 		}
 		/// <summary>
