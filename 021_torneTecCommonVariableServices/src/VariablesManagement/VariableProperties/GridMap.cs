@@ -60,7 +60,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
         [LocalizableCategory("VariableProperties_AxisCategory", "torneTec.Common.VariableServices.Properties.Resources", "torneTec.Common.VariableServices", 1)]
         [LocalizableDisplayName("VariableProperties_YAxisName_Name", "torneTec.Common.VariableServices.Properties.Resources", "torneTec.Common.VariableServices")]
         [LocalizableDescription("VariableProperties_YAxisName_Description", "torneTec.Common.VariableServices.Properties.Resources", "torneTec.Common.VariableServices")]
-        [Editor(typeof(BrowseUITypeEditor), typeof(BrowseUITypeEditor))]
+        [Editor(typeof(BrowseUITypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [UIAppearance(typeof(ReadOnlyAppearance), UIAppearanceTarget.SurroundingControl)]
         [HelpID(16781345)]
         public string YAxisName
