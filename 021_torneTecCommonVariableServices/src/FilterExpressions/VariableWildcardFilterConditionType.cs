@@ -25,6 +25,8 @@ namespace torneTec.Common.VariableServices.FilterExpressions
     /// </summary>
     private IVsVariableWildcardFilterColumns supportedColumns = new VariableWildcardFilterColumns();
 
+    private static System.Drawing.Icon icon;
+
     /// <summary>
     /// Creates a new <see cref="VariableWildcardFilterConditionType"/> object. Not for explicit call!
     /// </summary>
@@ -72,8 +74,12 @@ namespace torneTec.Common.VariableServices.FilterExpressions
     {
       get 
       { 
-        // Each read converts the resource bitmap to a new icon handle.
-        return System.Drawing.Icon.FromHandle(Resource.WildcardFilter.GetHicon());
+        // The icon is created once from a handle and reused on later reads.
+        if (icon == null)
+        {
+          icon = System.Drawing.Icon.FromHandle(Resource.WildcardFilter.GetHicon());
+        }
+        return icon;
       }
     }
 
