@@ -109,8 +109,8 @@ namespace torneTec.Common.Foundation.TestDatabase
       ret.CallDelay = env.CoreModel.CallDelay;
       ret.DataDelayFunctor = env.CoreModel.DataDelayFunctor;
       ret.DelayFunctions = true;
-      // Stored through the indexer, not SetSignalChain, so no signal-chains change is recorded.
-      this.m_Dictionary[nameAtt.InnerText] = ret;
+      // Stored through SetSignalChain, so a parsed chain adds a signal-chains change.
+      SetSignalChain(new Pair<string, ISignalChain<T>>(nameAtt.InnerText, ret));
       return null;
     }
 

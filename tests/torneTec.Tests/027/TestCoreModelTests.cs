@@ -102,6 +102,13 @@ namespace torneTec.Tests.P027
         }
 
         [Fact]
+        public void ImportedSignalChainIsReportedAsChange()
+        {
+            Import("<SignalChain Name='Chain'/>");
+            Assert.Contains(changes, c => c.SignalChainsChanges.Any(p => p.First == "Chain"));
+        }
+
+        [Fact]
         public void LevelledForestFromForestsStacksTheNamedForests()
         {
             Import(@"<sequence>
