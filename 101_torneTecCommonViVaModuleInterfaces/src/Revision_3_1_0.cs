@@ -1574,7 +1574,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
     }
 
     [DefinitionRef("/torneTec_Sim/Rfm")]
-    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Rfc")]
+    [RefinedDefinitionRef("")]
     public interface IRfm : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IContainers<IRfmLoadConfig> RfmLoadConfig { get; }
@@ -1582,14 +1582,14 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
     }
 
     [DefinitionRef("/torneTec_Sim/Rfm")]
-    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Rfc")]
+    [RefinedDefinitionRef("")]
     public interface IRfm_RfmLoadConfig : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IContainers<IRfmLoadConfig> RfmLoadConfig { get; }
     }
 
     [DefinitionRef("/torneTec_Sim/Rfm")]
-    [RefinedDefinitionRef("/AUTOSAR/EcucDefs/Rfc")]
+    [RefinedDefinitionRef("")]
     public interface IRfm_RfmSaveConfig : IModule, IContainerHome, IContainerSource, IApplyCancel
     {
         IContainers<IRfmSaveConfig> RfmSaveConfig { get; }
