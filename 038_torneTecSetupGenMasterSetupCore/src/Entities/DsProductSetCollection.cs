@@ -8,7 +8,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
     /// Hits are paged across the sets in order: _index picks the set, and each set's UiSearchIndex
     /// picks the hit within it.
     /// </summary>
-    [DataContract(Namespace = "http://torneTec.SetupGen.MasterSetup.Entities")]
+    [CollectionDataContract(Namespace = "http://torneTec.SetupGen.MasterSetup.Entities")]
     public class DsProductSetCollection : List<DsProductSet>
     {
         private int _index;
@@ -50,7 +50,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
         {
             // An index of 1 is the first hit in this set, so stepping back moves to the previous
             // set and wraps to the last hit of the last set. An empty collection throws.
-            if (this[_index].UiSearchIndex == 1)
+            if (this[_index].UiSearchIndex <= 1)
             {
                 _index--;
                 if (_index < 0)
