@@ -538,8 +538,8 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
 
             try
             {
-                this.ProductDvdBsFullName = arpUninstallstring.Substring(0, exeIndex + exeSuffix.Length);
-                bootStrapperArgs = arpUninstallstring.Substring(exeIndex + exeSuffix.Length);
+                this.ProductDvdBsFullName = arpUninstallstring.Substring(0, exeIndex + exeSuffix.Length).Trim('"');
+                bootStrapperArgs = arpUninstallstring.Substring(exeIndex + exeSuffix.Length).TrimStart('"');
                 bootStrapperArgs = bootStrapperArgs.Trim();
 
                 StringBuilder builder = new StringBuilder();
