@@ -272,9 +272,9 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
                 restOfDirectory = directorySplitted[1];
             }
 
-            resultBaseDir = resultBaseDir.TrimEnd('\\');
+            restOfDirectory = restOfDirectory.TrimStart('\\');
 
-            // If restOfDirectory starts with '\', Path.Combine returns it alone and drops the
+            // restOfDirectory has no leading '\' here, so Path.Combine keeps the
             // resolved base.
             resultBaseDir = Path.Combine(baseDirPath, restOfDirectory);
             return resultBaseDir;
