@@ -1841,18 +1841,23 @@ namespace torneTec.SetupGen.MasterSetup.DialogConfiguration
                         }
 
                         // Only OK shuts the application down, with exit code 2. In unattended mode
-                        // OK is forced, so a failed selection update ends the run. In the GUI,
-                        // when Application.Current is null, the result stays Cancel and the loop
-                        // goes on to the next set.
+                        // OK is forced, so a failed selection update ends the run. When
+                        // Application.Current is null no shutdown can happen, so the method
+                        // returns false.
                         if (result == MessageBoxResult.OK)
                         {
                             Application.Current?.Shutdown(2);
                         }
+
+                        if (Application.Current == null)
+                        {
+                            return false;
+                        }
                     }
                 }
 
-                // This returns true even when a set failed in the catch block above, provided the
-                // application was not shut down.
+                // This returns true even when a set failed in the catch block above, provided a
+                // WPF application exists.
                 return true;
             }
             else
