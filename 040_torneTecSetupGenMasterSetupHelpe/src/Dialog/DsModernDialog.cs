@@ -1286,9 +1286,10 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Dialog
                 Content = "..."
             };
 
+            var initialFile = file;
             button.Click += (sender, args) =>
             {
-                var fileToCheck = new System.IO.FileInfo(textBox.Text);
+                var fileToCheck = string.IsNullOrWhiteSpace(textBox.Text) ? initialFile : new System.IO.FileInfo(textBox.Text);
                 var newFile = fileToCheck.OpenFileDialog(filter);
                 if (newFile != null)
                 {
