@@ -156,7 +156,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.LogFiles
 
         /// <summary>
         /// Copies sourceFile to targetDir, or if a file of that name already exists, appends it
-        /// below a separator banner with the current time. Errors are swallowed.
+        /// below a separator banner with the current time. Errors are passed on to the caller.
         /// </summary>
         internal static void CopyAppendLogfiles(FileInfo sourceFile, string targetDir)
         {
@@ -219,7 +219,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.LogFiles
             }
             catch (Exception)
             {
-                // ignored
+                throw;
             }
         }
 
