@@ -17,9 +17,17 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Path
 			{
 				// Did we style the string correct
 				dir1 = dir1.TrimEnd(trimchar);
+				if (dir1.EndsWith(":", StringComparison.Ordinal))
+				{
+					dir1 += "\\";
+				}
 				// Trailing backslashes are removed so that "C:\a\" and "C:\a" give the same full
 				// name.
 				dir2 = dir2.TrimEnd(trimchar);
+				if (dir2.EndsWith(":", StringComparison.Ordinal))
+				{
+					dir2 += "\\";
+				}
 
 				var d1 = new DirectoryInfo(dir1);
 				var d2 = new DirectoryInfo(dir2);
