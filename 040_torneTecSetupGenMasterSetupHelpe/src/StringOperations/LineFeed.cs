@@ -45,10 +45,11 @@ namespace torneTec.SetupGen.MasterSetup.Helper.StringOperations
                                              null))
                     {
 
-                        // The last character counted in each line is left out of the token but
+                        // Trailing whitespace counted in each line is left out of the token but
                         // still skipped. For example, a line of length 3 over "ab cd" adds "ab",
                         // and the next line starts at index 3.
-                        tokens.Add(candidate.Substring(firstCharacterIndex, line.Length - 1));
+                        int tokenLength = Math.Min(line.Length, candidate.Length - firstCharacterIndex);
+                        tokens.Add(candidate.Substring(firstCharacterIndex, tokenLength).TrimEnd());
                         firstCharacterIndex += line.Length;
                     }
                 }
