@@ -114,7 +114,9 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                                                                                 .Cast<JObject>()
                                                                                 .FirstOrDefault());
 
-                                            string elementPath = $"{deviceSignal.SignalGroup.Device.Name}/{deviceSignal.SignalGroup.Name}/{deviceSignal.Name}";
+                                            string elementPath = deviceSignal != null
+                                                ? $"{deviceSignal.SignalGroup.Device.Name}/{deviceSignal.SignalGroup.Name}/{deviceSignal.Name}"
+                                                : Resources.HilMapping_DeviceSignalRefs;
 
                                             List<string> hilSignalGroup = hilSignals
                                                                             .Where(hilSignal => hilSignal.Type == HilSignalType.Load)
@@ -162,7 +164,9 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                                                                                 .Cast<JObject>()
                                                                                 .FirstOrDefault());
 
-                                            string elementPath = $"{deviceSignal.SignalGroup.Device.Name}/{deviceSignal.SignalGroup.Name}/{deviceSignal.Name}";
+                                            string elementPath = deviceSignal != null
+                                                ? $"{deviceSignal.SignalGroup.Device.Name}/{deviceSignal.SignalGroup.Name}/{deviceSignal.Name}"
+                                                : Resources.HilMapping_LoadSignalRefs;
 
                                             List<string> hilSignalGroup = hilSignals
                                                                             .Where(hilSignal => hilSignal.Type == HilSignalType.Device)
