@@ -243,7 +243,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                                     // only as the foreach reaches it. A reference that fails is
                                     // logged inside ReadChannelRef.
                                     var ConnectedSignals = connectedSignalNodes.Select((channelRef) =>
-                                        this.ReadChannelRef(hardwareTopology, channelRef));
+                                        this.ReadChannelRef(hardwareTopology, channelRef)).OfType<IChannel>();
                                     foreach (IChannel connectedSignal in ConnectedSignals)
                                     {
                                         potential.FiuSignals.Add(connectedSignal);
@@ -437,7 +437,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                                 // Select is lazy, so ReadChannelRef runs during UnionWith, once
                                 // per element.
                                 hilSignal.FiuSignals.UnionWith(connectedSignalsArrayNode.Cast<JObject>().Select((channelRefObject) =>
-                                    this.ReadChannelRef(hardwareTopology, channelRefObject)));
+                                    this.ReadChannelRef(hardwareTopology, channelRefObject)).OfType<IChannel>());
                             }
                             else
                             {
@@ -455,7 +455,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                                 // signals. ReadSignalRef logs its own failures.
                                 hilSignal.IoSignals.Clear();
                                 hilSignal.IoSignals.UnionWith(ioSignalsArrayNode.Cast<JObject>().Select((signalRefObject) =>
-                                    this.ReadSignalRef(hardwareTopology, signalRefObject)));
+                                    this.ReadSignalRef(hardwareTopology, signalRefObject)).OfType<IIoSignal>());
                             }
                             else
                             {
