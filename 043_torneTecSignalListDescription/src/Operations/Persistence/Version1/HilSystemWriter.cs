@@ -129,9 +129,9 @@ public class HilSystemWriter : IHilSystemWriter
                     [Resources.FiuBoard_FiuBoardRef] = ElementWriter.WriteBoardRef(fiuBoard.Board)
                 };
                 ValidationOutputData validationData;
-                // The Length check reads FiuDomain before IsNullOrWhiteSpace, so a null domain
-                // throws here instead of being logged as empty.
-                if (fiuBoard.FiuDomain.Length < 1 || (string.IsNullOrWhiteSpace(fiuBoard.FiuDomain)))
+                // IsNullOrWhiteSpace is checked before the Length check, so a null domain
+                // is logged as empty instead of throwing.
+                if ((string.IsNullOrWhiteSpace(fiuBoard.FiuDomain)) || fiuBoard.FiuDomain.Length < 1)
                 { 
                     validationData = new ValidationOutputData() { PropertyName = Resources.FiuBoard_Domain};
                     ExceptionHandlingHelper.HandleErrorLog(ErrorType.EmptyNameProperty, validationData);
