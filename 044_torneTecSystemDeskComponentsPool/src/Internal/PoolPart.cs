@@ -413,7 +413,6 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
         
         if (this.Manager != null)
         {
-          callBeforeSave();
           
           // version is always 0 here, so the entity info refresh never runs.
           if (version != 0)
@@ -425,14 +424,17 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
           int transId = BeginTransaction();
           if (transId >= 0)
           {
-            // Commit(int) itself runs the before-save and after-save hooks again, so each hook
-            // runs twice during one parameterless Commit.
+            // Commit(int) itself runs the before-save and after-save hooks.
             Commit(transId);
             // ClearAllPools drops every pooled SqlClient connection in the process, not just the
             // ones this pool used, so the next query opens a new connection.
             SqlConnection.ClearAllPools();
           }
-          callAfterSave();
+          else
+          {
+            callBeforeSave();
+            callAfterSave();
+          }
         }
       }
       private void callBeforeSave()
@@ -853,7 +855,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
       }
 
       /// <summary>
-      /// BlockAutosave is called here without a matching ReleaseAutosave on any path.
+      /// Autosave is blocked while the project is closed and released afterwards.
       /// </summary>
       public void CloseProject(object project)
       {
@@ -874,6 +876,10 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
         {
           WilsonExceptionHandler.handleExceptionWithOk(e);
           throw new torneTec.SystemDesk.Components.Pool.Exceptions.PoolCloseProjectFailedException();
+        }
+        finally
+        {
+          ReleaseAutosave();
         }
 
       }
