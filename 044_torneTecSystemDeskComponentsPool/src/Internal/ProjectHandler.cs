@@ -60,7 +60,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 				throw new PoolDatabaseInstallationException("RegKey of SQLServer not found");
 			}
 			ActualInstanceName = SQLDefaultInstanceName;
-			string[] instances = (string[])LMkey.GetValue("InstalledInstances");
+			string[] instances = (string[])LMkey.GetValue("InstalledInstances") ?? new string[0];
 			foreach (string instance in instances)
 			{
 				if (instance == SQLInstanceName)
@@ -165,13 +165,13 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 				// A recovered session has no path of its own, so the path is taken from the
 				// project record. The lock is taken only at this point, after the record has been
 				// read.
-				if (recoveryMode)
+				if (openedProject != null && recoveryMode)
 				{
 					projectPath = openedProject.File;
 					SetProjectRoot(projectPath);
 					LockProjectFile(projectPath);
 				}
-				else
+				else if (openedProject != null)
 				{
 					// The stored path is rewritten and committed only when the file was opened
 					// from a different location than the one recorded.
