@@ -32,9 +32,9 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
             {
                 if (!String.IsNullOrEmpty(value))
                 {
-                    // A relative value is kept as given; LocalPath is used for every file
-                    // operation below.
-                    projectPath = new Uri(value, UriKind.RelativeOrAbsolute);
+                    // A relative value is resolved against the current directory; LocalPath is
+                    // used for every file operation below.
+                    projectPath = new Uri(Path.GetFullPath(value), UriKind.RelativeOrAbsolute);
 
                     String newPath = Path.GetDirectoryName(projectPath.LocalPath);
                     String fileName = Path.GetFileName(projectPath.LocalPath);
