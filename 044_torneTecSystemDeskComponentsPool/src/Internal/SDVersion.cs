@@ -49,7 +49,7 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
 
         // Keyword form such as "$Rev: 123 $": the text from the last ':' loses its ": " prefix and
         // its two-character " $" tail, so ": 123 $" yields "123".
-        if (v.revision.StartsWith("$Rev"))
+        if (v.revision.StartsWith("$Rev") && v.revision.LastIndexOf(':') >= 0)
         {
           r = v.revision.Substring(v.revision.LastIndexOf(':'));
           r = r.Substring(2, r.Length - 4);
