@@ -112,9 +112,8 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
             if (obj is SearchResultElement)
             {
                 SearchResultElement element = (SearchResultElement)obj;
-                // Compares only the lazily built keys. If this instance has not yet built its key,
-                // objectKey is null and this line throws.
-                return this.objectKey.Equals(element.objectKey);
+                // Compares the values the key is built from, so the lazily built keys are not needed.
+                return this.ElementId == element.ElementId && this.ClassId == element.ClassId;
             }
 
             return false;
@@ -128,8 +127,8 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
         /// <returns></returns>
         public static bool operator ==(SearchResultElement a, SearchResultElement b)
         {
-            // The left operand must not be null, because Equals is called on it.
-            return a.Equals(b);
+            // Two null references are equal; a null and a non-null reference are not.
+            return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
         }
 
         /// <summary>
@@ -140,14 +139,13 @@ namespace torneTec.SystemDesk.Components.Pool.Internal
         /// <returns></returns>
         public static bool operator !=(SearchResultElement a, SearchResultElement b)
         {
-            return !a.Equals(b);
+            return !(a == b);
         }
 
         public override int GetHashCode()
         {
-            // Uses the reference hash, so two elements that are equal by key can still hash
-            // differently in sets and dictionaries.
-            return base.GetHashCode();
+            // Uses the same values as Equals, so equal elements hash alike.
+            return this.ElementId.GetHashCode() ^ this.ClassId;
         }
 
         /// <summary>
