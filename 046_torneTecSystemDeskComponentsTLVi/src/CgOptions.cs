@@ -664,7 +664,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
             tlCodeOptions.Add("OptimizationIterationThreshold", "10");
             tlCodeOptions.Add("GlobalOptimizationIterationThreshold", "10");
             tlCodeOptions.Add("SwitchOffDDOut", "off");
-            tlCodeOptions.Add("EfficientVectorHandling", getRteCodeOpt("RteEfficientVectorHandling", "on"));
+            tlCodeOptions.Add("EfficientVectorHandling", getRteCodeOptBool("RteEfficientVectorHandling", "on"));
             // This passes the raw option text without the range check in LoopUnrollThreshold.
             tlCodeOptions.Add("LoopUnrollThreshold", getRteCodeOpt("RteLoopUnrollThreshold", "5"));
             return tlCodeOptions;
