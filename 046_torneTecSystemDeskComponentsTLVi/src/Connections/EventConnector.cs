@@ -505,6 +505,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                         else
                         {
                             fb = env.RteFeedbackBuilder[id];
+                            if (!this.feedbacks.Contains(fb))
+                            {
+                                this.feedbacks.Add(fb);
+                            }
                         }
 
                         fb.AddConnector(this);
@@ -901,7 +905,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                     }
                 }
             }
-            else if (CgOptions.RteTlStubGenerationMode)
+            else if (CgOptions.RteTlStubGenerationMode && senderList.Count > 0)
             {
                 //Fake a qeueu variable since we next to have it, we simply use some sender
                 this.queuedSenderVariable = RteVariableServer.DemandTlStubQueuedMessageVariable(this, senderList[0]);
