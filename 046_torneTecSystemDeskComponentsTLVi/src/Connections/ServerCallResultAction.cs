@@ -147,6 +147,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                     {
                         if (wakeupRunnables == null) wakeupRunnables = new WakeUpClientRunnables(resultStateVarName);
                         flag &= wakeupRunnables.AddPort(rPort, null, rPort.Timeout);
+                        RteOsBuilder.RegisterTimeout(rPort.Timeout);
                     }
                 }
             }
