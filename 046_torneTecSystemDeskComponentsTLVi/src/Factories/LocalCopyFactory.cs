@@ -397,6 +397,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
                         isInvalidateStatement.IfCodeBlock.AddAsCmdLineExpStatement(assignInvalidValueExpression); //buffer = <InvalidValue>
                         isInvalidateStatement.ElseCodeBlock.AddCodeBlock(copyBlock);
                     }
+                    else
+                    {
+                        codeBlock.AddCodeBlock(copyBlock);
+                    }
                 }
                 else
                 {
