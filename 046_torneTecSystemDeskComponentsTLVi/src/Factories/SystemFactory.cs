@@ -254,7 +254,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
 		{
 			DSDataDictionary dd = parent.DD;
 
-			TLSubsystem subsystem = new TLSubsystem("Increment");
+			TLSubsystem subsystem = new TLSubsystem("Decrement");
 			parent.AddChildBlock(subsystem);
 
 			DDFunctionClassID functionClass = DDFunctionClassServer.demandForceInline(dd);
