@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 }
             }
 
-            if (wpIsValid)
+            if (wpIsValid && waitPoints != null && waitPoints.Count > 0)
             {
                 waitPointTask = waitPoints[0].Task;
                 // The timeout of the first wait point is converted into OS counter increments.
