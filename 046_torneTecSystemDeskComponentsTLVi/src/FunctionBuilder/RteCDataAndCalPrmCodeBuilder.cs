@@ -149,7 +149,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 if (CgOptions.RteTlStubGenerationMode)
                 {
                     // add per instance memory variable to be filled with initial values from StData startup
-                    env.startupCreator.AddVariableInitialization(perInstMemVar.Variables[0].Root, fcnArg.Root);
+                    if (fcnArg != null)
+                    {
+                        env.startupCreator.AddVariableInitialization(perInstMemVar.Variables[0].Root, fcnArg.Root);
+                    }
                     return result;
                 }
             }
