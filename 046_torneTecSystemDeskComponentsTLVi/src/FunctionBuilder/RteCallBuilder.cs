@@ -355,7 +355,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             else
             {
                 // For an asynchronous call with a timeout, the alarm is armed only if no call is
-                // outstanding. No return statement is emitted on this path.
+                // outstanding. Otherwise RTE_E_LIMIT is returned.
                 if (resultAction.Timeout > 0)
                 {
                     RteILIfStatement rteILIfStatement = this.createCheckStatusNoData(null, argBuffer, 0);
@@ -370,6 +370,18 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                     DDEventID rteEvent;
                     rteILIfStatement.IfCodeBlock.AddStatement(resultAction.GetSetRelAlarm(out rteEvent));
+
+                    // set return
+                    RteILExpression stdReturn;
+                    RteILExpression retVar = RteVariableServer.DemandCCStdReturnVariable(STD_RETURN_VARIABLES.RTE_E_LIMIT);
+                    retVar = RteTestPointServer.DemandStatusTestPoint(clientPort, retVar, this.GetApiName());
+                    stdReturn = new RteILReturnExpression(retVar);
+                    rteILIfStatement.ElseCodeBlock.AddAsCmdLineExpStatement(stdReturn);
+
+                    retVar = RteVariableServer.DemandCCStdReturnVariable(STD_RETURN_VARIABLES.RTE_E_OK);
+                    retVar = RteTestPointServer.DemandStatusTestPoint(clientPort, retVar, this.GetApiName());
+                    stdReturn = new RteILReturnExpression(retVar);
+                    statements.Add(new RteILCmdLineExpression(stdReturn));
                 }
                 else
                 {
