@@ -509,7 +509,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 foreach (RteArgument argument in server.Operation.Arguments)
                 {
                     RteILTypeIdent argType = new RteILSimpleTypeIdent(argument);
-                    RteILSymbolExpression argSym = new RteILSymbolExpression(argument.Name);
+                    RteILSymbolExpression argSym = new RteILSymbolExpression("Rte_" + argument.Name);
                     RteILStructCompDef comp = new RteILStructCompDef(argType, argSym);
                     components.Add(comp);
                 }
@@ -830,7 +830,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             foreach (RteArgument rteArg in server.Operation.Arguments)
             {
                 // Operation argument fields are named "Rte_" plus the argument name, for example
-                // "Rte_Speed". This differs from the plain names given to the fields in
+                // "Rte_Speed". This matches the names given to the fields in
                 // getServerArgBufferType.
                 componentAccess = new RteILComponentAccess(accessType,
                                 bufferOrPointerToBuffer,
