@@ -539,6 +539,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                     ifStatement.IfCodeBlock.AddCodeBlock(connector.CreateSetComStoppedAckStatus());
                     ifStatement.IfCodeBlock.AddStatement(actionCreator.GetActionStatements());
                 }
+                else
+                {
+                    codeBlock.AddCodeBlock(connector.CreateSetComStoppedAckStatus());
+                }
             }
 
             ret &= this.createCallback(
