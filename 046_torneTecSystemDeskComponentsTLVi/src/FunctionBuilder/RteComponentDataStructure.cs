@@ -453,10 +453,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 string dataParameterName = rteCDataFcnBuilder.GetParameterName();
                 entryName = "CData_" + dataParameterName; // HandleFcn__[DataParameter]
 
-                RteApiFcn fcnObj = new RteApiFcn("CData", dataParameterName, fcnBuilder.GetReturnType(), fcnBuilder.GetFunctionArguments());
-                // Unlike the other registrations there is no duplicate check, so a second
-                // registration of the same data parameter makes SortedList.Add throw.
-                cdataApiHandlesList.Add(entryName, fcnObj);
+                if (!cdataApiHandlesList.ContainsKey(entryName))
+                {
+                    RteApiFcn fcnObj = new RteApiFcn("CData", dataParameterName, fcnBuilder.GetReturnType(), fcnBuilder.GetFunctionArguments());
+                    // Like the other registrations, a repeated data parameter keeps the first entry.
+                    cdataApiHandlesList.Add(entryName, fcnObj);
+                }
 
                 instanceObject.RegisterCalDataFunction(entryName, fcnSymbol);
             }
