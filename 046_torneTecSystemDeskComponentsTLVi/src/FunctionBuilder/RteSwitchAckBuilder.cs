@@ -61,7 +61,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
     {
       // Each provide port yields its own function, named by appending the port id to the fixed
       // prefix.
-      return "Rte_Feedback_" + this.swcPortId;
+      return "Rte_SwitchAck_" + this.swcPortId;
     }
 
     /// <summary>
