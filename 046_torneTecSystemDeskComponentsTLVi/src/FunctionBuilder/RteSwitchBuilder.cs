@@ -58,15 +58,15 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
          RteILCodeBlock resetBlock = connector.CreateResetAckStatus();
          switchBlock.AddCodeBlock(resetBlock);
          //-----------------------------
-         if ((currentMode != null) && (modeSwitchCreator != null))
+         if (modeSwitchCreator != null)
          {
             RteILSymbolExpression paraSymbol = this.GetFunctionArguments()[0].ArgSymbol;
             modeSwitchCreator.CreateModeSwitchSynchronous(switchBlock, paraSymbol);
          }
          else
          {
-            // This branch is taken when either currentMode or modeSwitchCreator is null, so
-            // currentMode may be null here when it reaches the assignment.
+            // This branch is taken when modeSwitchCreator is null, and currentMode is then
+            // used for the assignment.
             RteILSymbolExpression paraSymbol = this.GetFunctionArguments()[0].ArgSymbol;
             switchBlock.AddStatement(
                             RteILCodePatterns.CreateAssignmentWithDDVar(currentMode, paraSymbol));
