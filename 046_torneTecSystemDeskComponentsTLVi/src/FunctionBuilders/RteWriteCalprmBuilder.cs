@@ -205,7 +205,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Functio
                                 else
                                 {
                                     // CalPrm with pointer or is whole array
-                                    if (CgOptions.UsePtr2ArrayBaseTypeForArguments)
+                                    if (variantPtr2ArrayBaseType)
                                     {
                                         RteILCodePatterns.WriteArraySignal(funcBody, calSymbol, new RteILSymbolExpression(((RtePort)calPrmPort).Element.Name), ArraySize.Value, null, null);
                                     }
