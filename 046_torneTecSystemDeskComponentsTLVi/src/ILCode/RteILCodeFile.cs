@@ -412,24 +412,6 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
       // appear only in headers. A header therefore never gets a FUNCTION DEFINITIONS banner.
       if (!IsHeaderFile)
       {
-        this.addSectionHeader(CustomCodeSectionEnum.FunctionDefinitionsBeginSection, xmlDoc, xmlImpl);
-        if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionDefinitionsInFileSection))
-        {
-          this.toXml(CustomCodeSectionEnum.FunctionDefinitionsInFileSection, this.codeSections[CustomCodeSectionEnum.FunctionDefinitionsInFileSection], xmlDoc, xmlImpl);
-        }
-        if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionDefinitionsBeginSection))
-        {
-          this.toXml(CustomCodeSectionEnum.FunctionDefinitionsBeginSection, this.codeSections[CustomCodeSectionEnum.FunctionDefinitionsBeginSection], xmlDoc, xmlImpl);
-        }
-        if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionDefinitionsEndSection))
-        {
-          this.toXml(CustomCodeSectionEnum.FunctionDefinitionsEndSection, this.codeSections[CustomCodeSectionEnum.FunctionDefinitionsEndSection], xmlDoc, xmlImpl);
-        }
-      }
-
-      // In source files the prototypes section comes after the definitions section.
-      if (!IsHeaderFile)
-      {
         this.addSectionHeader(CustomCodeSectionEnum.FunctionPrototypesBeginSection, xmlDoc, xmlImpl);
         if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionPrototypesInFileSection))
         {
@@ -442,6 +424,24 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
         if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionPrototypesEndSection))
         {
           this.toXml(CustomCodeSectionEnum.FunctionPrototypesEndSection, this.codeSections[CustomCodeSectionEnum.FunctionPrototypesEndSection], xmlDoc, xmlImpl);
+        }
+      }
+
+      // In source files the definitions section comes after the prototypes section.
+      if (!IsHeaderFile)
+      {
+        this.addSectionHeader(CustomCodeSectionEnum.FunctionDefinitionsBeginSection, xmlDoc, xmlImpl);
+        if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionDefinitionsInFileSection))
+        {
+          this.toXml(CustomCodeSectionEnum.FunctionDefinitionsInFileSection, this.codeSections[CustomCodeSectionEnum.FunctionDefinitionsInFileSection], xmlDoc, xmlImpl);
+        }
+        if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionDefinitionsBeginSection))
+        {
+          this.toXml(CustomCodeSectionEnum.FunctionDefinitionsBeginSection, this.codeSections[CustomCodeSectionEnum.FunctionDefinitionsBeginSection], xmlDoc, xmlImpl);
+        }
+        if (this.codeSections.ContainsKey(CustomCodeSectionEnum.FunctionDefinitionsEndSection))
+        {
+          this.toXml(CustomCodeSectionEnum.FunctionDefinitionsEndSection, this.codeSections[CustomCodeSectionEnum.FunctionDefinitionsEndSection], xmlDoc, xmlImpl);
         }
       }
 
@@ -762,7 +762,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
     /// </summary>
     public bool ToDD(dsdddotnetapi.DSCDDModel model)
     {
-      // Error codes from the DD calls are OR-ed into res, but the return value is always true.
+      // Error codes from the DD calls are OR-ed into res, and any nonzero code makes the return value false.
       bool success = true;
 
       /* write RTE source code meta information into DD */
@@ -784,10 +784,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
       // RTE configuration XML file
       res |= fileObject.WriteString2DDK("ConfigXml", RteILFileInfo.ConfigXml, 0);
 
+      success = (res == 0);
       // dummy XMLDeclaration node to provide tag <?xml version="1.0" encoding="ISO-8859-1"?> for TL_XmlModelSS.xsl
       var xmlDecl = fileObject.AddGenericObject("XMLDeclaration", ref res, true);
       res |= xmlDecl.WriteString2DDK("version", "1.0", 0);
       res |= xmlDecl.WriteString2DDK("encoding", "ISO-8859-1", 0);
+      success = success && (res == 0);
 
 
       // write XML node into DD
