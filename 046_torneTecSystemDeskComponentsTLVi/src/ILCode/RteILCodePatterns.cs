@@ -397,12 +397,16 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
                 // example a test-point call kept for its side effects.
                 if (leftSideArray != null)
                 {
+                    RteILExpression leftSideData;
                     if (indexOpLeft == null)
-                        indexOpLeft = new RteILOpIndexExpr(leftSideArray, intIndex.Symbol);
+                        leftSideData = new RteILOpIndexExpr(leftSideArray, intIndex.Symbol);
                     else
+                    {
                         indexOpLeft.RigthSideExpr = intIndex.Symbol;
+                        leftSideData = leftSideArray;
+                    }
 
-                    RteILOpBinaryExpr rigthSideDataAssignment = new RteILOpBinaryExpr(RteILBinaryOpType.ASSIGNMENT, indexOpLeft, rigthSideData);
+                    RteILOpBinaryExpr rigthSideDataAssignment = new RteILOpBinaryExpr(RteILBinaryOpType.ASSIGNMENT, leftSideData, rigthSideData);
                     forStatement.CodeBlock.AddStatement(new RteILCmdLineExpression(rigthSideDataAssignment));
                 }
                 else
