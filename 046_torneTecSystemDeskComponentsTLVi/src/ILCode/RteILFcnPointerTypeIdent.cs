@@ -34,7 +34,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
         /// </summary>
         /// <param name="returnType">The type of the return value of the destination type</param>
         /// <param name="parameters">The parameters of the destination type</param>
-        public RteILFcnPointerTypeIdent(RteILTypeIdent returnType, RteILFormalArgument[] parameters) : base(returnType.Anonymous)
+        public RteILFcnPointerTypeIdent(RteILTypeIdent returnType, RteILFormalArgument[] parameters) : base((returnType ?? RteDataTypeServer.DemandCCPlatformTypeVoid()).Anonymous)
         {
             this.returnType = returnType;
             this.parameters = parameters;
