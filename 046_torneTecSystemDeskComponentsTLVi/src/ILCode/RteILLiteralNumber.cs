@@ -78,8 +78,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             // G10 keeps ten significant digits; a whole number such as 3 becomes "3." and then
             // "3.F" so it stays a float literal.
             string floatStr = value.ToString("G10",CultureInfo.InvariantCulture);
-            // Exponent output such as "1E+20" has no dot, so a dot is appended after the exponent.
-            if (!floatStr.Contains("."))
+            // Exponent output such as "1E+20" has no dot but is already a valid literal, so it is left as is.
+            if (!floatStr.Contains(".") && !floatStr.Contains("E"))
             {
               floatStr += ".";
             }
@@ -91,7 +91,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             // The round-trip format keeps full precision; a value of 2 becomes "2." so it is read
             // as a double.
             string floatStr = value.ToString("R", CultureInfo.InvariantCulture);
-            if (!floatStr.Contains("."))
+            if (!floatStr.Contains(".") && !floatStr.Contains("E"))
             {
               floatStr += ".";
             }
