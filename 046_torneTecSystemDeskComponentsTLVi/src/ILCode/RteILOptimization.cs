@@ -141,6 +141,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
                                                                     }
                                                                     return null;
                                                                 }
+                                                                macroDef.FormalArguments = fcnDef.FormalArguments;
                                                             }
                                                             else
                                                             {
@@ -1017,7 +1018,8 @@ public static bool TryToTransformSwitchToIfStatement(RteILSwitchStatement switch
 bool didTransform = false;
 ifStatement = null;
 // Only a switch with exactly one case is turned into an if statement.
-if (switchStatement != null && switchStatement.Cases != null && switchStatement.Cases.Count == 1)
+if (switchStatement != null && switchStatement.Cases != null && switchStatement.Cases.Count == 1 &&
+(switchStatement.DefaultBlock == null || switchStatement.DefaultBlock.Statements.Count == 0))
 {
 // The case becomes "if (switchExpr == caseValue)".
 RteILOpBinaryExpr expression = new RteILOpBinaryExpr(RteILBinaryOpType.EQUAL, switchStatement.SwitchExpr, switchStatement.Cases[0].ConditionExpr);
