@@ -70,8 +70,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Initial
         }
 
         /// <summary>
-        /// The initSymbol passed here is stored but not read by GetInitStatements, which sees the
-        /// default useInitMacro of true.
+        /// The initSymbol passed here takes precedence over both the init macro and the literal
+        /// path in GetInitStatements.
         /// </summary>
         public ArrayInitPartition(uint arrayLength, DDVariableID variable, DDVariableID initSymbol)
         {
@@ -83,7 +83,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Initial
         {
             RteILExpression scalarArg = null;
             RteILExpression varExp = GetVariableExpression();
-            if (this.useInitMacro)
+            if (null != this.initSymbol)
+            {
+                scalarArg = new RteILSymbolExpression(this.initSymbol);
+            }
+            else if (this.useInitMacro)
             {
                 scalarArg = InitValueServer.DemandVectorInitValue(this.variable);
             }
