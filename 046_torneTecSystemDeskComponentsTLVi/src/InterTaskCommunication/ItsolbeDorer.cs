@@ -733,10 +733,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                             {
                                 if (other != port)
                                 {
-                                    // other.Owner is passed as is, so this relies on the other
-                                    // ports having owners. isSameResourceUsed reads its
+                                    // A port without an owner cannot share the resource. For the
+                                    // others, isSameResourceUsed reads the owner's
                                     // UsedExclusiveAreas.
-                                    if (!isSameResourceUsed(other.Owner, area.ExclusiveArea))
+                                    if (other.Owner == null || !isSameResourceUsed(other.Owner, area.ExclusiveArea))
                                     {
                                         allUseTheSameResource = false;
                                         break;
