@@ -239,7 +239,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os
             {
                 ddResource = createResource(resource.LinkedResource, defaultResourceId);
             }
-            else
+            else if (resource == null)
             {
                 resource = new RteResource("Rte_OsResource_" + defaultResourceId);
                 resource.ResourceType = RteResourceType.eLocal;
