@@ -503,7 +503,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os
 
             // if the OsEventGroup is not the same => 
             //		AND due to the fact you cannot OR with wait points on the time base anyway...
-            if (w1.RteViewEvent.OSEventName != w2.RteViewEvent.OSEventName) { success = false; reason += (String.IsNullOrEmpty(reason)) ? "3" : ",3"; }
+            if (((w1.RteViewEvent == null) != (w2.RteViewEvent == null)) || ((w1.RteViewEvent != null) && (w1.RteViewEvent.OSEventName != w2.RteViewEvent.OSEventName))) { success = false; reason += (String.IsNullOrEmpty(reason)) ? "3" : ",3"; }
 
             if (!success)
             {
