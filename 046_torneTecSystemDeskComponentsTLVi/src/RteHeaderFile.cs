@@ -137,11 +137,15 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
             {
                 Dictionary<String, List<ForwardDeclaration>> fSwc = new Dictionary<String, List<ForwardDeclaration>>();
                 // Only entries that had at least one duplicate are regrouped; their kept
-                // declarations are pulled out and collected by software component. Each such entry
-                // also has a kept list, because a duplicate can only be found after something was
-                // kept.
+                // declarations are pulled out and collected by software component. An entry whose
+                // declarations were all kept under earlier entries has no kept list and is skipped
+                // here.
                 foreach (IDDDeclarationStatements ckey in notUsedDeclarations.Keys)
                 {
+                    if (!usedDeclarations.ContainsKey(ckey))
+                    {
+                        continue;
+                    }
                     foreach (ForwardDeclaration fd in usedDeclarations[ckey])
                     {
                         if (!fSwc.ContainsKey(fd.Swc))
