@@ -243,11 +243,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
 						int calprmVarnumber = env.NumberOfCalprmVariables - 1;
 				
 						CalParameterType type = CalParameterType.SHARED;
-						if (calPrm.PerInstanceMemory != null)
+						if (calPrm.PerInstanceMemory != null && !perInstanceMemCalPrmAssociation.ContainsKey(calPrm.PerInstanceMemory))
 						{
-							// Dictionary.Add throws when two shared calibration parameters use the
-							// same per-instance memory. Per-instance parameters below check first
-							// and fall back to plain PER_INSTANCE.
+							// Only the first shared calibration parameter that uses a per-instance
+							// memory is linked to it; later ones fall back to plain SHARED, as
+							// per-instance parameters below fall back to plain PER_INSTANCE.
 							perInstanceMemCalPrmAssociation.Add(calPrm.PerInstanceMemory, calPrm);
 							type = CalParameterType.SHARED_NVRAM;
 						}
