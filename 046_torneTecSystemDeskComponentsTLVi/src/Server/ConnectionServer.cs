@@ -199,8 +199,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
       }
       else if (newConnector is CalprmConnector)
       {
-        // The calibration counter is read here without being incremented.
-        newConnector.Id = env.NumberOfCalprmConnectors.ToString();
+        newConnector.Id = (++env.NumberOfCalprmConnectors).ToString();
       }
       else
       {
