@@ -80,13 +80,13 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 			RteILExpression initValue = null;
 
 			// An empty initValues array keeps uniformValues true with uniformValue null, so the
-			// cast to double on line 88 throws.
+			// scaling's default init value is used as the uniform value.
 			if (uniformValues)
 			{
 				RteBaseType baseType = RteDataTypeServer.GetBaseType(variable.Type);
 				// When every element has the same value, a single literal stands for the whole
 				// vector instead of a separate init constant.
-				initValue = new RteILLiteralNumber(baseType.TypeKind, variable.Scaling, (double)uniformValue);
+				initValue = new RteILLiteralNumber(baseType.TypeKind, variable.Scaling, uniformValue ?? variable.Scaling.DefaultInitValue);
 			}
 			else
 			{
@@ -124,9 +124,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 				else //Scalar signal
 				{
 					double[] initValues = DDVariableServer.GetInitialValues(signal);
-					// Only the first value is used; an empty array here throws
-					// IndexOutOfRangeException.
-					initValue = RteVariableServer.DemandInitConstForScalarSignal(env.DD, signal, initValues[0]);
+					// Only the first value is used; an empty array falls back to the scaling's
+					// default init value.
+					initValue = RteVariableServer.DemandInitConstForScalarSignal(env.DD, signal,
+						(initValues != null && initValues.Length > 0) ? initValues[0] : signal.Scaling.DefaultInitValue);
 				}
 			}
 			return initValue;
