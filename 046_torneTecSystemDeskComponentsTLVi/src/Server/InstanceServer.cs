@@ -228,11 +228,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 string apiFcnEntryHandle = string.Empty;
 
                 // This is null for an SWC that RegisterSoftwareComponent did not give an instance.
-                // It is dereferenced below, so in that case each matching branch depends on the
-                // component having been registered under the same conditions.
+                // In that case the following switch registers nothing, and the mapping block below
+                // repeats the registration condition before dereferencing it.
                 ComponentInstance rInstance = GetComponentInstanceObject(swc);
 
-                switch (apiFcnType)
+                switch (rInstance == null ? string.Empty : apiFcnType)
                 {
                     case "CData":
                         {
