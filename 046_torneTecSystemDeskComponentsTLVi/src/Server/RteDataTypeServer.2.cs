@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             }
 
             // InitValues of DataElement are copied to add RteComponentType. Required for the RteProvided/RequiredDataElement and TLProvidedDataIn/RequiredDataOut comparison.
-            if ((portDirection == RtePortDirection.Provided && sourceElementWithInitValue.InitValue != null && targetElementWithInitValue.InitValue == null)
+            if ((portDirection == RtePortDirection.Provided && sourceElementWithInitValue != null && sourceElementWithInitValue.InitValue != null && (targetElementWithInitValue == null || targetElementWithInitValue.InitValue == null))
                 || portDirection == RtePortDirection.Required)
             {
                 // Add InitValue info from the Source DataType to Target if necessary.
