@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
             //  Pattern for accepted identifyers.
             cIdentPattern
-                = new Regex("[_A-Za-z][_A-Za-z0-1]");
+                = new Regex("^[_A-Za-z][_A-Za-z0-9]*$");
 
             // Restarting the counter means ids handed out before a reboot can repeat afterwards.
             uniqueID = 0;
@@ -230,9 +230,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 else
                 {
                     // The first instance is always in runnableSymbolNames if it had runnables. If
-                    // it had none, the indexer throws KeyNotFoundException.
+                    // it had none, an empty list is used.
                     RteSwc encoutneredSwc = encounteredSwc[swc.SwcTypeName];
-                    List<string> runnableSymbolNamesOfEncoutneredSwc = runnableSymbolNames[encoutneredSwc];
+                    List<string> runnableSymbolNamesOfEncoutneredSwc = runnableSymbolNames.ContainsKey(encoutneredSwc) ? runnableSymbolNames[encoutneredSwc] : new List<string>();
 
                     foreach (RteRunnable runnable in swc.Runnables)
                     {
@@ -254,6 +254,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                                 new MultiInstRunnableNameIsDifferentErrMessage(
                                     encoutneredSwc.SwcInstanceName, swcLinkInfo,
                                     swc.SwcInstanceName, runnableLinkInfo));
+                            retVal = MessageService.SuccessFalse;
                             // One message per differing instance is enough, so the rest of its
                             // runnables are skipped.
                             break;
@@ -289,7 +290,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
         /// </summary>
         /// <param name="identifierer">The identifierer.</param>
         /// <returns>
-        ///   <c>true</c>.
+        ///   <c>true</c> if the identifier is outside the RTE namespace, else <c>false</c>.
         /// </returns>
         private static bool checkRteNamespace(string identifierer)
         {
@@ -298,7 +299,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             if (identifierer.StartsWith("Rte_") ||
                 identifierer.StartsWith("rte_"))
             {
-                retVal = true;
+                retVal = false;
             }
 
             return retVal;
