@@ -612,13 +612,19 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 testPoint.OpArgument = opArgument;
                 testPoint.RteVariable = rteVariable;
 
-                if (testPointServiceMapping.ContainsKey(portKeyName))
+                string serviceKeyName = portKeyName;
+                if (dataAccess is RteClientServerPort && opArgument != null)
+                {
+                    serviceKeyName = portKeyName + "_" + opArgument.Name;
+                }
+
+                if (testPointServiceMapping.ContainsKey(serviceKeyName))
                 {
                     // The first service for this port whose first configured test point has a
                     // matching category is bound. RTE_TESTPOINTS services take read/write ids, and
                     // RTE_RTEVAR_SIMULATIONLOG services take status ids. Feedback status ids are
                     // bound to neither.
-                    foreach (TestService testService in testPointServiceMapping[portKeyName])
+                    foreach (TestService testService in testPointServiceMapping[serviceKeyName])
                     {
                         if (testService.TestPoints != null && testService.TestPoints.Count > 0)
                         {
@@ -1195,10 +1201,18 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
                 RteILCodeBlock codeBlock = function.CodeBlock;
 
-                // The service branch is emitted only when the first status test point handled has
-                // a bound service. Because the function is generated once, that first test point
-                // decides for all.
-                if (testPointService != null)
+                // The service branch is emitted when any status test point has a bound service,
+                // because the function is generated once for all of them.
+                bool hasStatusService = testPointService != null;
+                foreach (TestPointID statusTp in testPointIds.Values)
+                {
+                    if ((statusTp.TestPointKind == TestPointKind.STATUS || statusTp.TestPointKind == TestPointKind.FEEDBACK_STATUS) && statusTp.TestPointService != null)
+                    {
+                        hasStatusService = true;
+                    }
+                }
+
+                if (hasStatusService)
                 {
 
 
@@ -1633,7 +1647,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 // rejected.
                 if (testPointID.StatusSymbolNames == null || testPointID.StatusSymbolNames.Count == 0)
                 {
-                    functionArgs = new RteILFormalArgument[1];
+                    functionArgs[0] = new RteILFormalArgument(null, new RteILSymbolExpression(ArgTpValueName));
                     body1 = new RteILSymbolExpression(ArgTpValueName);
                     body1.Braces = true;
 
