@@ -670,7 +670,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                                 }
                                 idx++;
                             }
-                            ec = newDdScaling.SetConversionType(ConversionTypeEnum.DSCD_CONVERSION_TYPE_TAB_VERB);
+                            ec = newDdScaling.SetConversionType(conversionType);
                             ec = newDdScaling.SetLSB(1);
                             ec = newDdScaling.SetOffset(0);
                             ec = newDdScaling.SetDefaultValue((rteScaling as RteSymbolicScaling).DefaultValue);
