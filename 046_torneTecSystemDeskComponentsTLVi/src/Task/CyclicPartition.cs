@@ -169,7 +169,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
                 foreach (KeyValuePair<DDVariableID, uint> resetCounterVariable in this.resetCounterVariables)
                 {
                     ifStmt.IfCodeBlock.AddStatement(new RteILCommentStatement(RteCodeComments.CodeCommentResetRteCounter));
-                    ifStmt.IfCodeBlock.AddStatement(				
+                    RteILIfStatement resetIfStmt = new RteILIfStatement(new RteILOpBinaryExpr(RteILBinaryOpType.EQUAL, new RteILVariableAccessExpression(resetCounterVariable.Key), new RteILLiteralNumber(RteBaseTypeEnum.SByte, null, 0)));
+                    ifStmt.IfCodeBlock.AddStatement(resetIfStmt);
+                    resetIfStmt.IfCodeBlock.AddStatement(				
                         RteILCodePatterns.CreateAssignment(new RteILVariableAccessExpression(resetCounterVariable.Key), 
                             new RteILLiteralNumber(
 									resetCounterVariable.Key.Type.RteBaseType.Value, 
