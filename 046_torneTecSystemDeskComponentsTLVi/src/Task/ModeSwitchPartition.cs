@@ -26,12 +26,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
             TaskPartition result = this;
             RteModeSwitchBuilder[] modeSwitchBuilders = this.env.PartitionData.GetModeSwitchBuilder(runnable);
 
-            // A runnable without exactly one builder is not added; the exception object is created
-            // but not thrown, so the partition is returned unchanged.
+            // A runnable without exactly one builder is not added; an exception is thrown.
             if (modeSwitchBuilders == null || modeSwitchBuilders.Length != 1)
             {
-                new TlViewException();
-                return result;
+                throw new TlViewException();
             }
 
             // Builders are compared by reference.
