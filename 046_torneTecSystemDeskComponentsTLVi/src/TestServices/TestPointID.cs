@@ -59,7 +59,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
             else if (Port != null)
             {
                 isComplex = RteDataTypeServer.HasComplexType(Port);
-                isArray = RteDataTypeServer.HasComplexType(Port);
+                isArray = RteDataTypeServer.HasArrayType(Port);
             }
         }
 
