@@ -231,7 +231,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
         }
 
         /// <summary>
-        /// Emits the output export code framed by the PRE_OUTPUT custom block; signal code is
+        /// Emits the output export code framed by the PRE_OUTPUT and POST_OUTPUT custom blocks; signal code is
         /// produced only when at least one test point id is registered.
         /// </summary>
         public bool generateOutput(RteILFunctionDef funcDef, Dictionary<CustomCodeSections, RteILCustomCode> sections)
@@ -252,7 +252,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.TestSer
                     }
                 }
             }
-            funcDef.CodeBlock.AddStatement(sections[CustomCodeSections.PRE_OUTPUT]);
+            funcDef.CodeBlock.AddStatement(sections[CustomCodeSections.POST_OUTPUT]);
 
             return success;
         }
