@@ -76,7 +76,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Transfo
                     {
                         string containingSWCUriString = MessageService.EncodeParameterLinkInfo(port.SystemDeskEntity);
                         MessageService.Submit(new TlViewInvalidRteViewObjectErrMessage(port.Name, containingSWCUriString));
-
+                        return null;
                     }
                     return port.Owner.Swc.SwcTypeName;
                 } else
