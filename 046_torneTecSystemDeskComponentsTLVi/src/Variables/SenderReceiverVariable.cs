@@ -395,9 +395,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
                 }
             }
 
-            // dataAccess.Owner is dereferenced without the null check the callers make, so an
-            // access without an owner throws here.
-            return new LocalCopySenderReceiverVariable(signalVariables.ToArray(), implicitVariableId, this, localCopyVarName, kind, protection, this.Connector,dataAccess.Owner.Task, itcData);
+            // An access without an owner is given no task.
+            return new LocalCopySenderReceiverVariable(signalVariables.ToArray(), implicitVariableId, this, localCopyVarName, kind, protection, this.Connector, dataAccess.Owner != null ? dataAccess.Owner.Task : null, itcData);
         }
 
 
@@ -419,7 +418,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
             get
             {
                 // localCopies is created lazily by the Demand methods, so reading this before any
-                // demand throws. Port buffers are not included.
+                // demand returns an empty array. Port buffers are not included.
+                if (localCopies == null)
+                {
+                    return new LocalCopySenderReceiverVariable[0];
+                }
                 LocalCopySenderReceiverVariable[] bufferArray = new LocalCopySenderReceiverVariable[localCopies.Count];
                 localCopies.Values.CopyTo(bufferArray, 0);
                 return bufferArray;
