@@ -80,7 +80,7 @@ namespace torneTec.Internal.RTEViewToTLView.Factories
                     if (isMacro)
                     {
                         double value = 0.0d;
-                        // The double is truncated toward zero by the int cast. For example, 2.9 is
+                        // The double is truncated toward zero by the integer cast. For example, 2.9 is
                         // written as 2 and -2.9 as -2.
                         ret |= macro.GetValue(ref value, 0);
                         bool omitCast = false;
@@ -90,12 +90,12 @@ namespace torneTec.Internal.RTEViewToTLView.Factories
                         // as "#define X ((uint8)5)".
                         if (omitCast)
                         {
-                            env.rteType.AddCodeDefineStatement("#define " + macro.Name + " " + (int)value + "\n");
+                            env.rteType.AddCodeDefineStatement("#define " + macro.Name + " " + (long)value + "\n");
                         }
                         else
                         {
                             DSCDDTypedef tempType = macro.GetTypeTarget(ref ret, 0);
-                            env.rteType.AddCodeDefineStatement("#define " + macro.Name + " ((" + tempType.Name + ")" + (int)value + ")\n");
+                            env.rteType.AddCodeDefineStatement("#define " + macro.Name + " ((" + tempType.Name + ")" + (long)value + ")\n");
                         }
                     }
                 }
