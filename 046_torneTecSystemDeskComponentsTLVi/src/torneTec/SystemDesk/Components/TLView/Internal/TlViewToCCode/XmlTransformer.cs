@@ -34,7 +34,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
         private string xslMainStyleSheet = string.Empty;
 
         // Objects for optimizing XSL transformation
-        private static System.Xml.Xsl.XslCompiledTransform xslCompiledTransform;
+        private System.Xml.Xsl.XslCompiledTransform xslCompiledTransform;
         private System.Collections.Generic.List<string> schemas;
         
         /// <summary>
@@ -54,8 +54,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
             StringReader sr = new StringReader(xslMainStyleSheet);
             reader = System.Xml.XmlReader.Create(sr);
 
-            // Enables the XSLT document() function and embedded scripts in the stylesheets.
-            XsltSettings settings = new XsltSettings(true, true);
+            // Enables the XSLT document() function, through which the layout configuration reads
+            // the layout file, and disables embedded scripts in the stylesheets.
+            XsltSettings settings = new XsltSettings(true, false);
             xslCompiledTransform.Load(reader, settings, new XmlUrlResolver());
             System.IO.File.Delete(tmpXslConfigFile);
             sr.Close();
