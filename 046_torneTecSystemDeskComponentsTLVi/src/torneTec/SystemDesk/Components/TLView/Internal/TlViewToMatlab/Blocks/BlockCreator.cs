@@ -356,7 +356,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToMatlab.Blocks {
                     // The threshold value is written only when threshold data exists. The criteria
                     // and scaling flags are written in every case.
                     if (swich.TlThresholdData != null) {
-                        command += getBlockOutputData(fullQualifiedName, swich.TlThresholdData);
+                        command += getBlockOutputData(fullQualifiedName, swich.TlThresholdData).Replace("','output.", "','threshold.");
 
                         string thresholdList = null;
 
@@ -725,26 +725,26 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToMatlab.Blocks {
             // The comment is added after every handled block type. Newlines become \n so the text
             // stays on one script line, and sprintf restores them.
             if (block.CodeComment != "") {
-                string code = block.CodeComment.Replace("\n", "\\n");
+                string code = block.CodeComment.Replace("\\", "\\\\").Replace("\n", "\\n").Replace("%", "%%").Replace("'", "''");
                 command = command + "\n    tl_set('" + fullQualifiedName + "','codecomment',sprintf('" + code + "'));";
             }
             return command;
         }
 
         /// <summary>
-        /// Writes the state data under the output.* keys and never writes width, type or scaling.
+        /// Writes the state data under the state.* keys and never writes width, type or scaling.
         /// </summary>
         private static string getBlockStateData(string fullQualifiedName, TLBlockOutputData data) {
             string command = "";
             if (data.Variable != null) {
-                command = command + "\n    tl_set('" + fullQualifiedName + "','output.variable','" + data.Variable.Name + "');";
+                command = command + "\n    tl_set('" + fullQualifiedName + "','state.variable','" + data.Variable.Name + "');";
             }
             else {
                 if (data.Class != null) {
-                    command = command + "\n    tl_set('" + fullQualifiedName + "','output.class','" + data.Class.Name + "');";
+                    command = command + "\n    tl_set('" + fullQualifiedName + "','state.class','" + data.Class.Name + "');";
                 }
                 if (data.Name != null) {
-                    command = command + "\n    tl_set('" + fullQualifiedName + "','output.name','" + data.Name + "');";
+                    command = command + "\n    tl_set('" + fullQualifiedName + "','state.name','" + data.Name + "');";
                 }
             }
             return command;
