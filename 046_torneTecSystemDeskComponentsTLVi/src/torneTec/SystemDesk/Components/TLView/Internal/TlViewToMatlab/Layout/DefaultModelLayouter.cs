@@ -105,13 +105,14 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToMatlab.Layout
                 case BlockType.SwitchCase:
                     y = moveFromLastBlocksInY(new BlockType[] {BlockType.Subsystem, BlockType.SwitchCase}, block, data, 50, 100);
                     // Once a subsystem column passes y 10000, the next one starts 1000 further
-                    // right at y 1000. The moved column is kept in xSubsystem, but the returned x
-                    // stays 0 for these types.
+                    // right at y 1000. The moved column is kept in xSubsystem and used as the
+                    // returned x for these types.
                     if (y > 10000)
                     {
                         xSubsystem += 1000;
                         y = 1000;
                     }
+                    x = xSubsystem;
                     break;
 
                 case BlockType.DataStoreRead:
