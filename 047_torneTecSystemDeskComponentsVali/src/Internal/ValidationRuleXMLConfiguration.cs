@@ -244,7 +244,12 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Internal
 					XmlNodeList nodeList = ruleNode.SelectNodes(valueName);
 					if (nodeList != null)
 					{
+						List<XmlNode> oldNodes = new List<XmlNode>();
 						foreach (XmlNode node in nodeList)
+						{
+							oldNodes.Add(node);
+						}
+						foreach (XmlNode node in oldNodes)
 						{
 							ruleNode.RemoveChild(node);
 						}
