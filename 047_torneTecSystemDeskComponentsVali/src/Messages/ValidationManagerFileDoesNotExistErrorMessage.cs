@@ -23,8 +23,8 @@ namespace torneTec.SystemDesk.Components.ValidationManager.Messages
             this.MainModuleNumber = ValidationManagerComponent.MainModuleNumber;
             this.SubModuleNumber = ValidationManagerComponent.SubModuleNumber;
             this.MessageCode = (int)ValidationMessageHandler.MessageCodes.ValidationManagerFileDoesNotExist;
-            // The severity is set to Normal even though this is an error message.
-            this.Severity = Severity.Normal;
+            // The severity is set to Error for this error message.
+            this.Severity = Severity.Error;
 
             // The path is encoded as a "url" link, and the raw path is shown as the tooltip for
             // the same parameter.
