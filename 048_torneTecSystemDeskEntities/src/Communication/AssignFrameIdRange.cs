@@ -409,9 +409,9 @@ namespace torneTec.SystemDesk.Entities.Communication
     /// </param>
     public bool MoveFramePid(int from, int to)
     {
-      // The upper bound for "to" is Count, not Count - 1, because the item is removed before being
+      // The upper bound for "to" is Count - 1, because the item is removed before being
       // reinserted. A bad index returns false instead of throwing.
-      if (from < 0 || from >= OpenAccessEnhancedGetframePids(this).Count || to < 0 || to > OpenAccessEnhancedGetframePids(this).Count)
+      if (from < 0 || from >= OpenAccessEnhancedGetframePids(this).Count || to < 0 || to >= OpenAccessEnhancedGetframePids(this).Count)
       {
         return false;
       }
