@@ -98,6 +98,7 @@ namespace torneTec.SystemDesk.Entities.Communication
         [EditorBrowsable(EditorBrowsableState.Never)]
         public override void OpenAccessEnhancedCopyField(int fieldIndex)
         {
+            base.OpenAccessEnhancedCopyField(fieldIndex);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
