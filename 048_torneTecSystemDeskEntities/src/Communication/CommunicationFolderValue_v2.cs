@@ -578,9 +578,8 @@ namespace torneTec.SystemDesk.Entities.Communication
 		{
 			DoAssert.IfArgumentNull(item, "item");
 
-			// ElementCheckResult.Empty is returned, so removal from this list passes for any
-			// non-null item, whether or not the folder is writeable.
-			return torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult.Empty;
+			// Removal of a multiplexed IPdu is refused only when the folder is not writeable.
+			return CheckIsWriteable();
 		}
 
 		/// <summary>
@@ -665,7 +664,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 		public torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult CheckMoveMultiplexedIPduTo(MultiplexedIPduValue item, System.Collections.IList destinationList, int newIndex)
 		{
 			// The move uses the same removal check, so moving a multiplexed IPdu out of this
-			// folder is not blocked by this folder's write state.
+			// folder is refused when this folder is not writeable.
 			torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult checkResult = CheckRemoveMultiplexedIPdu(item);
 			if (checkResult)
 			{
