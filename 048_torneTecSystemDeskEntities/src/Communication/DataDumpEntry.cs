@@ -173,9 +173,9 @@ namespace torneTec.SystemDesk.Entities.Communication
 
 		public bool MoveByteValue(int from, int to)
 		{
-			// Neither write access nor the limit is checked here. Note that "to" may equal Count,
-			// while "from" must be an existing index.
-			if (from < 0 || from >= OpenAccessEnhancedGetbyteValues(this).Count || to < 0 || to > OpenAccessEnhancedGetbyteValues(this).Count)
+			// Neither write access nor the limit is checked here. Note that both "from" and "to"
+			// must be existing indexes.
+			if (from < 0 || from >= OpenAccessEnhancedGetbyteValues(this).Count || to < 0 || to >= OpenAccessEnhancedGetbyteValues(this).Count)
 			{
 				return false;
 			}
