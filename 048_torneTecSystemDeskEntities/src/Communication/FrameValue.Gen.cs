@@ -529,6 +529,8 @@ namespace torneTec.SystemDesk.Entities.Communication
 
 		        var eventArgs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetframeTriggerings(this), index, wrapper);
 		        this.UpdateAfterORListChange(null, wrapper, OpenAccessEnhancedGetframeTriggerings(this), eventArgs);
+		        if (item.Frame != this)
+		            item.Frame = this;
 		    }
 		}
 	
