@@ -238,7 +238,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 
 		public bool MoveByteValue(int from, int to)
 		{
-			if ((from < 0) || (from >= this.byteValues.Count) || (to < 0) || (to > this.byteValues.Count))
+			if ((from < 0) || (from >= this.byteValues.Count) || (to < 0) || (to >= this.byteValues.Count))
 			{
 				return false;
 			}
