@@ -261,9 +261,10 @@ namespace torneTec.SystemDesk.Entities.Communication
         /// <param name="item">entity to add</param>
         public void InsertIPduTriggering(int index, IPduTriggeringValue item)
         {
-            // A failed check is silently ignored here, and unlike TryAdd no back-reference is
+            // A failed check is reported as an exception, and like TryAdd a back-reference is
             // added to the triggering's IPduPorts.
-            if (CheckAddIPduTriggering(item))
+            ElementCheckResult result = CheckAddIPduTriggering(item);
+            if (result)
             {
                 ObjectReference newReference = null;
 
@@ -271,6 +272,13 @@ namespace torneTec.SystemDesk.Entities.Communication
                 
                 EntityListChangedEventArgs eargs = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetiPduTriggerings(this), index, newReference);
                 this.UpdateAfterORListChange(null, newReference, OpenAccessEnhancedGetiPduTriggerings(this), eargs);
+
+                if (item.IPduPorts.GetReferenceForTarget(this) == null)
+                    item.AddIPduPort(this);
+            }
+            else
+            {
+                EvaluateResultForException(result);
             }
         }
 
