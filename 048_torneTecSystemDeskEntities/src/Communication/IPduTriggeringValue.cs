@@ -409,6 +409,10 @@ namespace torneTec.SystemDesk.Entities.Communication
         OpenAccessEnhancedGetiPduPorts(this).InternalInsert(index, item, out reference);
         EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetiPduPorts(this), index, reference);
         UpdateAfterORListChange(null, reference, OpenAccessEnhancedGetiPduPorts(this), args);
+        if (item.IPduTriggerings.GetReferenceForTarget(this) == null) 
+        {
+          item.AddIPduTriggering(this);
+        }
       }
     }
 
