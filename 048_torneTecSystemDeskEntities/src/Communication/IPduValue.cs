@@ -388,7 +388,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 
         public void InsertIPduTriggering( int index, IPduTriggeringValue item )
         {
-            // Insert fails silently when the check fails, and unlike add it does not set the
+            // Insert fails silently when the check fails, and like add it sets the
             // triggering back reference to this PDU.
             if ( CheckAddIPduTriggering( item ) )
             {
@@ -396,6 +396,10 @@ namespace torneTec.SystemDesk.Entities.Communication
                 this.iPduTriggerings.InternalInsert( index, item, out newORef );
                 EntityListChangedEventArgs changedEventArgs = EntityListChangedEventArgs.InsertItem( this.iPduTriggerings, index, newORef );
                 UpdateAfterORListChange( null, newORef, this.iPduTriggerings, changedEventArgs );
+                if ( item.IPdu != this )
+                {
+                item.IPdu = this;
+                }
             }
         }
         #endregion add
