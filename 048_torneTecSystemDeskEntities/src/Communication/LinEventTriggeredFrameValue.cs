@@ -354,14 +354,19 @@ namespace torneTec.SystemDesk.Entities.Communication
 		public void InsertFrame(Int32 index, FrameValue item)
 		{
 
-			// Unlike AddFrame, a failed check here is silently ignored: nothing is inserted and
-			// nothing is thrown.
-			if (this.CheckAddFrame(item))
+			// As in AddFrame, a failed check inserts nothing and the exception is raised from the
+			// check result.
+			ElementCheckResult checkResult = this.CheckAddFrame(item);
+			if (checkResult)
 			{
 				ObjectReference newOR=null;
 				this.linUnconditionalFrames.InternalInsert(index, item, out newOR);
 				EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(this.linUnconditionalFrames, index, newOR);
 				this.UpdateAfterORListChange(null, newOR, this.linUnconditionalFrames, args);
+			}
+			else
+			{
+				BaseElement.EvaluateResultForException(checkResult);
 			}
 		}
 
