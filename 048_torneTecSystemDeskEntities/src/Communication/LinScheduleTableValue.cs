@@ -795,6 +795,7 @@ namespace torneTec.SystemDesk.Entities.Communication
 
         private void InitializePrimitivesForCopy(LinScheduleTableValue source)
         {
+            this.priority = source.priority;
             this.resumePosition = source.resumePosition;
             this.runMode = source.runMode;
         }
