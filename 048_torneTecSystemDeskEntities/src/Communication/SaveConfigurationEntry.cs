@@ -136,11 +136,12 @@ namespace torneTec.SystemDesk.Entities.Communication
    }
 
    /// <summary>
-   /// Left empty because this class has no managed fields of its own to copy.
+   /// Delegates to the base class because this class has no managed fields of its own to copy.
    /// </summary>
    [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
    public override void OpenAccessEnhancedCopyField(int index)
    {
+       base.OpenAccessEnhancedCopyField(index);
    }
 
    [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
