@@ -274,12 +274,12 @@ namespace torneTec.SystemDesk.Entities.Communication {
         }
 
         /// <summary>
-        /// This method is left empty on purpose because this type has no fields of its own to copy.
+        /// This type has no fields of its own to copy, so every index is copied by the base class.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public override void OpenAccessEnhancedCopyField(int fieldIndex)
         {
-    
+            base.OpenAccessEnhancedCopyField(fieldIndex);
         }
 
         /// <summary>
