@@ -107,11 +107,12 @@ namespace torneTec.SystemDesk.Entities.Communication {
         }
 
         /// <summary>
-        /// This stays empty because there are no own fields to copy.
+        /// There are no own fields to copy, so every index goes to the base class.
         /// </summary>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public override void OpenAccessEnhancedCopyField(int fieldIndex)
         {
+            base.OpenAccessEnhancedCopyField(fieldIndex);
     
         }
 
