@@ -552,6 +552,7 @@ namespace torneTec.SystemDesk.Entities.CommunicationSystems
             // object still counts as a change and notifies listeners.
             if (this.networkNode != value)
             {
+                torneTec.SystemDesk.Entities.EntityFoundation.Core.EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "NetworkNode", this.networkNode, value);
                 this.networkNode = value;
                 this.NotifyPropertyChanged("NetworkNode");
             }
