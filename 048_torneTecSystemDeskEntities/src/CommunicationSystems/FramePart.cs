@@ -762,11 +762,11 @@ namespace torneTec.SystemDesk.Entities.CommunicationSystems {
       internal
       bool CheckRemoveNetworkNodeFromTxNetworkNodes(NetworkNode networkNode, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
       {
-        bool returnValue = true;
+        bool returnValue = CheckIsWriteable(errorHandling, messages);
 
-        // The list membership check runs only while the entity is writeable. CheckIsWriteable is
-        // called here without an error mode, so it adds nothing to messages.
-        if (this.CheckIsWriteable())
+        // The list membership check runs only while the entity is writeable. A locked entity
+        // fails the check and is reported through the given error mode.
+        if (returnValue)
         {
             // A null reference means the node is not in Transmitter.
             if (this.Transmitter.GetReferenceForTarget(networkNode) == null) {
