@@ -33,7 +33,7 @@ namespace torneTec.SystemDesk.Entities.CommunicationSystems
         /// PropertyErrorMessages. The check methods clear this key first, so errors from an earlier
         /// check do not linger after a new check.
         /// </summary>
-        private const string CommunicationMatrixPropertyName = "CommunicationMatrixGui";
+        private const string CommunicationMatrixPropertyName = "CommunicationMatrix";
         #endregion
         #region Property RxMessages
         /// <summary>
