@@ -846,7 +846,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             return CalculateInterfaceConnectionVector(
                     graphicalAssemblyPort,
                     graphicalInterface,
-                    PortAlignment.Undefined);
+                    CalculateInterfacePortAlignment(graphicalAssemblyPort, graphicalInterface));
         }
 
         /// <summary>
