@@ -89,7 +89,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         public override bool CheckGetSoftwareComponentValue(ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
         {
             bool success = true;
-            if (!AtomicSoftwareComponentPart.CheckGetTarget(errorHandling, messages))
+            if (AtomicSoftwareComponentPart == null || !AtomicSoftwareComponentPart.CheckGetTarget(errorHandling, messages))
             {
                 success &= DoErrorHandlingGetter(
                     "ContainedEntity",
@@ -202,7 +202,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 ObjectReference value;
                 this.TryGetAtomicSoftwareComponentPart(out value, ErrorHandlingEnum.NoErrorHandling);
                 // Yields null when the reference's target is not an AtomicSoftwareComponentPart.
-                return value.Target as AtomicSoftwareComponentPart;
+                return value == null ? null : value.Target as AtomicSoftwareComponentPart;
             }
         }
 
@@ -229,7 +229,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 ObjectReference value;
                 this.TryGetAtomicSoftwareComponentType(out value, ErrorHandlingEnum.NoErrorHandling);
                 // Yields null when the reference's target is not an AtomicSoftwareComponentType.
-                return value.Target as AtomicSoftwareComponentType;
+                return value == null ? null : value.Target as AtomicSoftwareComponentType;
             }
         }
 
