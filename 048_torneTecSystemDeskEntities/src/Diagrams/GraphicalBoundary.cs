@@ -522,7 +522,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     this.components = source.components.DeepCopy(copyProtocol) as ObjectReferenceList;
                     this.interfaces = source.interfaces.DeepCopy(copyProtocol) as ObjectReferenceList;
                     this.textElements = source.textElements.DeepCopy(copyProtocol) as ObjectReferenceList;
-                    this.boundaryElements = source.boundaryElements.DeepCopy(copyProtocol) as BoundaryElementCollection;
+                    this.boundaryElements = new BoundaryElementCollection(this);
 
                     this.InitializePrimitivesForCopy(source);
                     this.InitializeForDeepCopy(source, copyProtocol);
