@@ -59,10 +59,13 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             operationInterfaceElm.Name = Namespace.CreateNewDefaultNameCopyCIdentifier(iflType, pasteData.InterfaceElementPartTarget.Name);
           }
 
-          // Every pasted operation is added, renamed or not; one that came from a different
-          // interface type keeps its name, so CheckPasteSelectionWithoutIdenticalNames is what
-          // keeps such names unique.
-          iflType.OperationInterfaceElements.Add(operationInterfaceElm);
+          // When there is an interface type, every pasted operation is added, renamed or not; one
+          // that came from a different interface type keeps its name, so
+          // CheckPasteSelectionWithoutIdenticalNames is what keeps such names unique.
+          if (iflType != null)
+          {
+            iflType.OperationInterfaceElements.Add(operationInterfaceElm);
+          }
         }
         else if (identifiable is GraphicalTextNotice)
         {
