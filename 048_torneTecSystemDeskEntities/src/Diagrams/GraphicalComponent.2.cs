@@ -47,9 +47,9 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
             }
             
             Object value;
-            // Reading EntityTypeAccess on the target dereferences it before the null check below,
-            // so a missing target raises here rather than reaching the exception at the end.
-            value = SoftwareComponentPartTarget.EntityTypeAccess;
+            // EntityTypeAccess is read only when the target resolves, so a missing target reaches
+            // the exception at the end.
+            value = (SoftwareComponentPart.CheckGetTarget() && (SoftwareComponentPartTarget != null)) ? (Object)SoftwareComponentPartTarget.EntityTypeAccess : null;
             
             if ((SoftwareComponentPart.CheckGetTarget() && (SoftwareComponentPartTarget != null))) {
                 // The original part is kept as the auxiliary technical entity, while the component
