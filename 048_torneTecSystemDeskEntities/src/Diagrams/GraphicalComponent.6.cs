@@ -645,7 +645,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			{
 				// The null test after the check only guards construction; the check itself already
 				// asserts that assemblyPort is not null.
-				if (this.CheckAddAssemblyPort(assemblyPort, ErrorHandlingEnum.ThrowAllExceptions) && assemblyPort != null)
+				if (this.CheckAddAssemblyPort(assemblyPort, position, ErrorHandlingEnum.ThrowAllExceptions) && assemblyPort != null)
 				{
 					// The port is added to this collection before it synchronizes with its
 					// technical entity, so synchronization runs while the port is already a
