@@ -246,7 +246,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 						if (isCheckSuccessful)
 						{
 							// assembly component
-							if (GraphicalComponent.CheckGetSoftwareComponentValue(ErrorHandlingEnum.Throw) &&
+							if (GraphicalComponent.CheckGetSoftwareComponentValue(ErrorHandlingEnum.DoNotThrow) &&
 								GraphicalComponent.SoftwareComponentValue != null)
 							{
 								isCheckSuccessful					= isCheckSuccessful &&
