@@ -935,7 +935,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
             // A component whose contained entity is not readable after synchronization removes
             // itself.
-            if (!this.CheckGetContainedEntity(ErrorHandlingEnum.ThrowException))
+            if (!this.CheckGetContainedEntity(ErrorHandlingEnum.ReturnNull))
             {
                 this.Delete();
             }
