@@ -190,6 +190,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		public override void OpenAccessEnhancedCopyField( int openAccessFieldNumber )
 		{
+			base.OpenAccessEnhancedCopyField( openAccessFieldNumber );
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
