@@ -340,16 +340,15 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			get { return base.Name; }
 			set
 			{
-				// The undo command is recorded with the old diagram name before base.Name is
-				// overwritten, so undo restores the previous value.
-				EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Name", base.Name, value);
-				// The diagram name is set first and unconditionally. The component is renamed only
-				// when both name checks pass, so on failure the two names can differ.
-				base.Name = value;
+				// The diagram and the component are renamed only when both name checks pass.
 
 				// check both diagram name and component name
 				if (CheckSetName(value) && Component.CheckSetName(value))
 				{
+					// The undo command is recorded with the old diagram name before base.Name is
+					// overwritten, so undo restores the previous value.
+					EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Name", base.Name, value);
+					base.Name = value;
 					// then set both diagram name and component name
 					// Important: set component name which sets diagram name PER NOTIFICATION!
 					Component.Name = value;
@@ -797,13 +796,15 @@ namespace torneTec.SystemDesk.Entities.Diagrams
    
 			if (!graphicalAtomicComponent.AtomicSoftwareComponentType.CheckGetTarget())
 			{
-				this.DoErrorHandlingMethodCheck(DiagramsResources.ComponentObjectReferenceNotAvailableErrorProviderString, errorHandling, messages);
+				checkOk &= this.DoErrorHandlingMethodCheck(DiagramsResources.ComponentObjectReferenceNotAvailableErrorProviderString, errorHandling, messages);
 			}
-            
+			else
+			{
 			// The target composition is taken from the owner of the current atomic type, and the
 			// core check decides whether the conversion is allowed.
 			CompositionType componentType = graphicalAtomicComponent.AtomicSoftwareComponentTypeTarget.Owner as CompositionType;
 			checkOk &= graphicalAtomicComponent.AtomicSoftwareComponentTypeTarget.CheckConvertToCompositionType(componentType, errorHandling, messages);
+			}
 
 			return checkOk;
 		}
