@@ -248,6 +248,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
       // Only the part context is set here; the value context stays empty, and the two contexts
       // share one Context slot.
       this.SoftwareComponentPartContext.Update(softwareComponentPartContext);
+      this.InitializeByConstructor(true);
     }
 
     /// <summary>Initializes a new instance of the <see cref="GraphicalComponentTypeDiagramReference"/> class.</summary>
@@ -260,6 +261,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
       // Only the value context is set here; it uses the same Context slot as the part context, so
       // an object holds one of the two kinds.
       this.SoftwareComponentValueContext.Update(softwareComponentValueContext);
+      this.InitializeByConstructor(true);
     }
 
     /// <summary>Checks, if the COMPONENT of the current GraphicalComponentTypeDiagramReference can be read.</summary>
