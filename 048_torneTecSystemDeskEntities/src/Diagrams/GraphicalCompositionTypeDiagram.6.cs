@@ -54,6 +54,11 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
       // The reference and faulty-interface checks run regardless of earlier failures, so all of
       // these problems are reported together.
+      if (!sourcePort.AssemblyPortPart.CheckGetTarget())
+      {
+        seemsToWork &= this.DoErrorHandlingMethodCheck(Properties.DiagramsProperties.DiagramsResources.PortObjectReferenceNotAvailableErrorProviderString, errorHandling, messages);
+      }
+
       if (!destinationPort.AssemblyPortPart.CheckGetTarget())
       {
         seemsToWork &= this.DoErrorHandlingMethodCheck(Properties.DiagramsProperties.DiagramsResources.PortObjectReferenceNotAvailableErrorProviderString, errorHandling, messages);
@@ -216,7 +221,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         seemsToWork = seemsToWork && ((GraphicalCompositionValueDiagram)this).CheckLibraryRelevance(errorHandling, messages);
       }
 
-      // Unlike the port-to-port overload, both port references are checked here. Both port kinds
+      // As in the port-to-port overload, both port references are checked here. Both port kinds
       // are resolved later in this method.
       if (!assemblyPort.AssemblyPortPart.CheckGetTarget())
       {
