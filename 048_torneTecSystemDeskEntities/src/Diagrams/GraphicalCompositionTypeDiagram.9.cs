@@ -122,7 +122,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
                     }
 
                     if (retval) {
-                        retval &= Remove(graphicalComponent);
+                        retval &= Remove(graphicalComponent) && graphicalComponent.RemoveTextNotices();
                     }
                     
                     // The model entry is removed only after the graphical side is fully detached;
