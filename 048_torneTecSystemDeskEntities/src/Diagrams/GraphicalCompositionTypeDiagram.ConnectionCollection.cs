@@ -274,8 +274,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             {
                 bool success = true;
                 EntityListChangedEventArgs elce = lce as EntityListChangedEventArgs;
-                // The cases match the assembly handler except that there is no EntityInserted
-                // case, so an insert into the delegation list causes no change here.
+                // The cases match the assembly handler, including the EntityInserted case.
                 switch (elce.EntityListChangedType)
                 {
                     case EntityListChangedType.Clear:
@@ -302,6 +301,11 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                             break;
                         }
                     case EntityListChangedType.EntityAdded:
+                        {
+                            AddDelegationConnection(elce.NewEntity as DelegationConnection);
+                            break;
+                        }
+                    case EntityListChangedType.EntityInserted:
                         {
                             AddDelegationConnection(elce.NewEntity as DelegationConnection);
                             break;
