@@ -434,15 +434,17 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 				PropertyErrorMessages.Remove(CompositionTypePropertyName);
 			}
 			bool result = CheckCompositionType(errorHandling, messages);
-			// There is no if (result) guard here, but && short-circuits, so the target is reached
-			// only after CheckCompositionType has passed.
-			result = result && this.GraphicalCompositionTypeDiagramTarget.CheckGetCompositionType(errorHandling, messages);
-			if (!result && errorHandling == ErrorHandlingEnum.ExceptionAndDialog)
+			// The target is reached only after CheckCompositionType has passed.
+			if (result)
 			{
-				// When the diagram rejects the read, its own error text for the same key is copied
-				// here, so the dialog shows why. This relies on the diagram using the same Gui key
-				// names.
-				PropertyErrorMessages.Append(CompositionTypePropertyName, ((IDataErrorInfo)this.GraphicalCompositionTypeDiagramTarget)[CompositionTypePropertyName]);
+				result = result && this.GraphicalCompositionTypeDiagramTarget.CheckGetCompositionType(errorHandling, messages);
+				if (!result && errorHandling == ErrorHandlingEnum.ExceptionAndDialog)
+				{
+					// When the diagram rejects the read, its own error text for the same key is copied
+					// here, so the dialog shows why. This relies on the diagram using the same Gui key
+					// names.
+					PropertyErrorMessages.Append(CompositionTypePropertyName, ((IDataErrorInfo)this.GraphicalCompositionTypeDiagramTarget)[CompositionTypePropertyName]);
+				}
 			}
 			result = result && InternalCheckGetCompositionType(errorHandling, messages);
 			return result;
