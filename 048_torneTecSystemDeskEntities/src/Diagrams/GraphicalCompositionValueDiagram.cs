@@ -105,7 +105,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
             // Unlike the first constructor, SetOwner is not called here, so the owner comes only
             // from the CompositionValueContext setter at the end.
-            InitializeByConstructor(true);
+            InitializeByConstructor(makePersistent);
             // The three lists are snapshots taken before any move, because MoveTo removes each
             // element from the source collection and iterating that collection directly would
             // change it while it is being enumerated.
@@ -591,7 +591,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
 				// Each later test runs only while the diagram is not yet faulty, because each one
 				// reads members of the objects the earlier tests proved present.
-				if (this.CompositionValueContext == null || !this.CheckGetCompositionValueContext(null))
+				if (!this.CheckGetCompositionValueContext(null) || this.CompositionValueContext == null)
 				{
 					faultyStatus = true;
 				}
