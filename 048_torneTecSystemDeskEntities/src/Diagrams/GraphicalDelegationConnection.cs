@@ -142,14 +142,14 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             // The target check runs only while result is still true, because
             // AssemblyPortPartTarget must resolve to a live object before its type can be
             // inspected.
-            if (result && graphicalAssemblyPort.AssemblyPortPartTarget.IsTypePartValueCorrectRecursively == false)
+            if (result && graphicalAssemblyPort.AssemblyPortPart.IsEmpty == false && graphicalAssemblyPort.AssemblyPortPartTarget.IsTypePartValueCorrectRecursively == false)
             {
                 result &= EntityBase.DoErrorHandlingMethodCheck(graphicalAssemblyPort, DiagramsProperties.DiagramsResources.SelectionContainsTechnicalEntitiesWithMissingLibraryTypeErrorProviderString, errorHandling, messages);
             }
 
             // This is guarded by result for the same reason: the delegation port part target must
             // already be known to be alive.
-            if (result && graphicalDelegationPort.DelegationPortPartTarget.IsTypePartValueCorrectRecursively == false)
+            if (result && graphicalDelegationPort.DelegationPortPart.IsEmpty == false && graphicalDelegationPort.DelegationPortPartTarget.IsTypePartValueCorrectRecursively == false)
             {
                 result &= EntityBase.DoErrorHandlingMethodCheck(graphicalDelegationPort, DiagramsProperties.DiagramsResources.SelectionContainsTechnicalEntitiesWithMissingLibraryTypeErrorProviderString, errorHandling, messages);
             }
@@ -446,7 +446,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     GraphicalPort graphicalPort = null;
                     // The assembly port takes precedence, and the delegation port is used only as
                     // the alternative end.
-                    if (AssemblyPort != null)
+                    if (AssemblyPort.IsEmpty == false)
                     {
                         graphicalPort = this.AssemblyPortTarget;
                     }
@@ -507,7 +507,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 result &= DoErrorHandlingGetter("ConnectedInterfaceTypes", DiagramsProperties.DiagramsResources.ConnectionWithoutAnyPortErrorProviderString, null, errorHandling, messages);
             }
 
-            if (AssemblyPort != null)
+            if (AssemblyPort.IsEmpty == false)
             {
                 graphicalPort = this.AssemblyPortTarget;
             }
