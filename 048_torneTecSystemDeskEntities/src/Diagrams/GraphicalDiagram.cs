@@ -509,7 +509,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 GraphicalText result = new GraphicalText(graphicalText, offset, true);
                 Add(result);
 
-                GraphicalDiagram.UpdateParentBoundary(graphicalText);
+                GraphicalDiagram.UpdateParentBoundary(result);
                 result.Diagram = GraphicalDiagram;
                 return result;
             }
@@ -628,8 +628,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                         break;
 
                     case CopyKind.ShallowCopy:
-                        if (source.graphicalDiagram != null) graphicalDiagram = source.graphicalDiagram.ShallowCopy() as GraphicalDiagram;
-                        else graphicalDiagram = null;
+                        graphicalDiagram = source.graphicalDiagram;
                         InitializeForShallowCopy(source);
                         break;
                     default:
@@ -1230,12 +1229,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 // elements are re-evaluated against a boundary.
                 GraphicalBoundary result = new GraphicalBoundary(graphicalBoundary, offset, true);
 
-                GraphicalDiagram.UpdateParentBoundary(graphicalBoundary);
+                GraphicalDiagram.UpdateParentBoundary(result);
                 // The owner is set before Add.
                 result.TrySetOwner(GraphicalDiagram);
                 Add(result);
 
-                GraphicalDiagram.UpdateBoundaryElements(graphicalBoundary, false);
+                GraphicalDiagram.UpdateBoundaryElements(result, false);
 
                 return result;
             }
@@ -2628,6 +2627,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     IBoundaryElement innerBoundary = null;
                     foreach (ObjectReference item in ((GraphicalBoundary)element).BoundaryElements)
                     {
+                        boundaryCopy = null;
                         if (item.CheckGetTarget())
                         {
                             innerBoundary = item.Target as GraphicalBoundary;
