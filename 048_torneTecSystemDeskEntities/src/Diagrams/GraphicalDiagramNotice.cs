@@ -349,8 +349,8 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     }
     
     /// <summary>
-    /// Rejects sizes outside the text-element limits. The error is always raised with Exception
-    /// handling, whatever mode the caller passed.
+    /// Rejects sizes outside the text-element limits. The error is raised with the handling mode
+    /// the caller passed.
     /// </summary>
     internal bool InternalCheckSetSize(
                     SizeF value, 
@@ -360,7 +360,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
       bool retval = true;
       if (!ValidateSize(value))
       {
-        retval = (retval && this.DoErrorHandlingSetter("Size", string.Format(DiagramsResources.InvalidBoundarySizeErrorProviderString, GraphicalConstants.MinimumTextElementSize.Width, GraphicalConstants.MinimumTextElementSize.Height, GraphicalConstants.MaximumTextElementSize.Width, GraphicalConstants.MaximumTextElementSize.Height), null, ErrorHandlingEnum.Exception, messages));
+        retval = (retval && this.DoErrorHandlingSetter("Size", string.Format(DiagramsResources.InvalidBoundarySizeErrorProviderString, GraphicalConstants.MinimumTextElementSize.Width, GraphicalConstants.MinimumTextElementSize.Height, GraphicalConstants.MaximumTextElementSize.Width, GraphicalConstants.MaximumTextElementSize.Height), null, errorHandling, messages));
       }
       return retval;
     }
