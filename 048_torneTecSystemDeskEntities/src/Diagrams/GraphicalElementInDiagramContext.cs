@@ -121,7 +121,9 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     // Only reached with a non-null element, so the faulty state comes from the
                     // element alone.
-                    faulty = ((IEntityContainer)this.GraphicalElement).IsFaulty;
+                    faulty = (this.GraphicalElement is IEntityContainer)
+                        ? ((IEntityContainer)this.GraphicalElement).IsFaulty
+                        : this.GraphicalElement.IsFaulty;
                 }
                 return faulty;
             }
