@@ -330,11 +330,12 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     {
       if (originalInterface != null && interfaceCopy != null)
       {
+        int position = 0;
         foreach (GraphicalInterfaceElement original in originalInterface.InterfaceElements)
         {
-          // Every copy is inserted at index 0, so after the loop the children are in the reverse
-          // of their original order.
-          interfaceCopy.InterfaceElements.AddInterfaceElementCopy(original, 0, makePersistent);
+          // Each copy is inserted after the previous one, so after the loop the children keep
+          // their original order.
+          interfaceCopy.InterfaceElements.AddInterfaceElementCopy(original, position++, makePersistent);
         }
       }
     }
@@ -1501,9 +1502,8 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           element.InterfaceElementPartTarget != null &&
           copyProtocol.Contains(element.InterfaceElementPartTarget))
         {
-          // The protocol lookup uses the reference object as the key, while the Contains check
-          // above uses the target.
-          element.InterfaceElementPart.Update(ObjectReference.CreateTemporaryReference(copyProtocol[element.InterfaceElementPart] as IIdentifiable));
+          // The protocol lookup uses the same target as the Contains check above.
+          element.InterfaceElementPart.Update(ObjectReference.CreateTemporaryReference(copyProtocol[element.InterfaceElementPartTarget] as IIdentifiable));
         }
         else
         {
