@@ -102,6 +102,10 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           // yields null if that target is not a mode declaration group part.
           ModeDeclarationGroupPart modeDeclarationGroupPart =
             graphicalIfEl.InterfaceElementPartTarget.DeepCopy() as ModeDeclarationGroupPart;
+          if (modeDeclarationGroupPart == null)
+          {
+            continue;
+          }
 
           // The copy is renamed only when it comes from this same interface type. Adding it under
           // its original name would clash with the group it was copied from.
@@ -158,6 +162,11 @@ namespace torneTec.SystemDesk.Entities.Diagrams
           // and the Owner comparison below depend on it being non-null.
           ModeDeclarationGroupPart modeDeclarationGroupPart = 
             ((GraphicalInterfaceElement)selectedElement).InterfaceElementPartTarget as  ModeDeclarationGroupPart;
+          if (modeDeclarationGroupPart == null)
+          {
+            returnValue = false;
+            continue;
+          }
 
           // Compares against the rest of the same selection. Clashes with groups already in the
           // interface are left to the add check below.
