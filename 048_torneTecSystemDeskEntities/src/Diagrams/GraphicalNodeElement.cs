@@ -97,7 +97,8 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     originalObject.TechnicalEntityTarget));
             // The auxiliary reference is copied only when the source's target can be resolved;
             // otherwise the copy keeps its own empty temporary reference.
-            if (originalObject.AuxiliaryTechnicalEntity.CheckGetTarget())
+            if (null != originalObject.AuxiliaryTechnicalEntity
+                && originalObject.AuxiliaryTechnicalEntity.CheckGetTarget())
             {
                 AuxiliaryTechnicalEntity.Update(
                     ObjectReference.CreateTemporaryReference(
@@ -122,7 +123,8 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             TechnicalEntity.Update(
                 ObjectReference.CreateTemporaryReference(
                     originalObject.TechnicalEntityTarget));
-            if (originalObject.AuxiliaryTechnicalEntity.CheckGetTarget())
+            if (null != originalObject.AuxiliaryTechnicalEntity
+                && originalObject.AuxiliaryTechnicalEntity.CheckGetTarget())
             {
                 AuxiliaryTechnicalEntity.Update(
                     ObjectReference.CreateTemporaryReference(
