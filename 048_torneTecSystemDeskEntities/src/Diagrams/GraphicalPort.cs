@@ -354,11 +354,11 @@ namespace torneTec.SystemDesk.Entities.Diagrams
         {
             if (originalPort != null && portCopy != null)
             {
-				// Each interface is copied at its original position. The position is passed
-				// through the offset parameter of AddInterfaceCopy.
+				// Each interface is copied at its original position. An empty offset is passed
+				// to AddInterfaceCopy.
 				foreach (GraphicalInterface originalInterface in originalPort.Interfaces)
                 {
-					portCopy.Interfaces.AddInterfaceCopy(originalInterface, originalInterface.Position, makePersistent);
+					portCopy.Interfaces.AddInterfaceCopy(originalInterface, PointF.Empty, makePersistent);
                 }
             }
         }
@@ -2522,7 +2522,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             /// <summary>
