@@ -395,8 +395,8 @@ namespace torneTec.SystemDesk.Entities.Diagrams
             {
                 ObjectReference value;
                 TryGetSelectorSoftwareComponentPart(out value, ErrorHandlingEnum.Return);
-                // If the checks fail, value is null and this dereference throws.
-                return value.Target as SelectorSoftwareComponentPart;
+                // If the checks fail, value is null and null is returned.
+                return value == null ? null : value.Target as SelectorSoftwareComponentPart;
             }
         }
 
