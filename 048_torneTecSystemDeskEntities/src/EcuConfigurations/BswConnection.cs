@@ -337,7 +337,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
                         message = new ConnectionAlreadyExistsMessage(firstPort.Name, secondPort.Name);
                         break;
                     case PortConnectivity.Undefined:
-                        message = new PortsHaveUndefinedConnectionStateMessage(firstPort.Name, secondPort.Name);
+                        message = new PortsHaveUndefinedConnectionStateMessage(firstPort != null ? firstPort.Name : null, secondPort != null ? secondPort.Name : null);
                         break;
                 }
                 if (message != null)
@@ -516,7 +516,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
             InterfaceValue interfaceValue = firstPortTarget.InterfaceValue;
             if ((interfaceValue != null) && interfaceValue.IsService)
             {
-                if (checkConnectionSubMessages != null)
+                if (checkConnectionSubMessages != null && child != null)
                 {
                     checkConnectionSubMessages.Add(child);
                 }
