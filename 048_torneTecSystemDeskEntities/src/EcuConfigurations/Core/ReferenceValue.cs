@@ -95,9 +95,9 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
       : base(owner)
     {
       #region " initialize owned lists "
-      // The context list is owned by the container passed in. The value reference below is created
+      // The context list is owned by this element. The value reference below is created
       // with this element as its owner.
-      this.contextRefs = new EntityList<ARTarget>(owner);
+      this.contextRefs = new EntityList<ARTarget>(this);
       #endregion
 
       #region " initialize other children "
@@ -116,7 +116,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
       : base(owner)
     {
       #region " initialize owned lists "
-      this.contextRefs = new EntityList<ARTarget>(owner);
+      this.contextRefs = new EntityList<ARTarget>(this);
       #endregion
       #region " initialize other children "
       this.valueReference = ARTarget.CreateNew(this);
