@@ -1132,8 +1132,9 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
         }
 
         this.rte = value;
-        // The MappedRunnables dictionary is not pushed into the new RTE here. Only the constructor
-        // paths and the MappedRunnables setter do that.
+        // The MappedRunnables dictionary is pushed into the new RTE, so that both keep pointing to
+        // one instance.
+        this.rte.MappedRunnables = mappedRunnables;
         Connect(this.rte.GetType());
 
         NotifyPropertyChanged("Rte");
