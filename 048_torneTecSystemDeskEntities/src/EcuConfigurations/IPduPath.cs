@@ -1164,6 +1164,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
         
         private void InitializePrimitivesForCopy(IPduPath source)
         {
+            IPduPath.OpenAccessEnhancedSetdirection(this, IPduPath.OpenAccessEnhancedGetdirection(source));
             IPduPath.OpenAccessEnhancedSetsourceModule(this, IPduPath.OpenAccessEnhancedGetsourceModule(source));
             IPduPath.OpenAccessEnhancedSetdestModules(this, IPduPath.OpenAccessEnhancedGetdestModules(source));
         }
