@@ -408,6 +408,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
         
         public void ClearIPduPaths()
         {
+            EvaluateResultForException(this.CheckIsWriteable());
             // The snapshot is taken before clearing because the Cleared notification and the later
             // deletion both need the paths that were in the list.
             var removedList = new List<IPduPath>(this.ipduPaths);
