@@ -67,7 +67,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
 		/// <summary>
 		/// Holds the all the images that are defined in this class.
 		/// </summary>
-		public static readonly KeyValuePair<string, Image>[] AllIcons = { OSConfiguration.DefaultIcon };
+		public static readonly KeyValuePair<string, Image>[] AllIcons = { DefaultIcon };
 		#endregion
 
 		#region properties
