@@ -16,7 +16,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
 	{
 
 		#region Constants
-        private const string DataSRMappingsPropertyName = "DataSRMappingsGui";
+        private const string DataSRMappingsPropertyName = "DataSRMappings";
         #endregion Constants
 		#region Entity Construction
 
