@@ -630,11 +630,11 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
 		/// <param name="value">The value.</param>
 		internal void SetOSResource(NamedObjectReference value)
 		{
-						// The OS resource reference is replaced as a whole object. No undo command
-						// is recorded here.
+						// The OS resource reference is updated in place, so the registered instance
+						// stays current. No undo command is recorded here.
 						if ( osResource != value )
 			{
-				osResource = value;
+				osResource.Update(value);
 				NotifyPropertyChanged("OSResource");
 			}
 					}
