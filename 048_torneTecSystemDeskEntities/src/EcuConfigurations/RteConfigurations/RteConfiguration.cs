@@ -152,6 +152,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                                 var newSelection = new ProtectionMechanismSelection();
                                 newSelection.ProtectedEntity.Update(ea);
                                 this.ExclusiveAreaProtectionSelections.Add(newSelection);
+                                exclusiveAreasToProtectionSelections.Add(ea, newSelection);
                             }
                         }
                     }
@@ -198,14 +199,15 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
                             foreach (var irv in runnable.UsedInterRunnableVariablesDetail)
                             {
                                 // The same detail reached through several runnables gets a
-                                // selection only once per pass unless it is new. New selections
-                                // are not added to the dictionary, so a detail first seen twice in
-                                // this loop would get two selections.
+                                // selection only once per pass. New selections are added to the
+                                // dictionary as well, so a detail first seen twice in this loop
+                                // gets only one selection.
                                 if (!irvToProtectionMechanismSelection.ContainsKey(irv) && irv.AssociatedVariable.CheckGetTarget())
                                 {
                                     var newSelection = new ProtectionMechanismSelection();
                                     newSelection.ProtectedEntity.Update(irv);
                                     this.IrvAccessProtectionSelections.Add(newSelection);
+                                    irvToProtectionMechanismSelection.Add(irv, newSelection);
                                 }
                             }
                         } 
