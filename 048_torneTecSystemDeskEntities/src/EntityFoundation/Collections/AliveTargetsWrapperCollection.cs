@@ -418,9 +418,19 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         /// </summary>
         public void CopyTo(Array array, int index)
         {
-            // Only a TTargetType[] array works; any other array type becomes null through the as
-            // cast.
-            this.CopyTo(array as TTargetType[], index);
+            // A TTargetType[] array uses the typed copy; any other array type is filled element by
+            // element.
+            TTargetType[] typedArray = array as TTargetType[];
+            if (typedArray != null)
+            {
+                this.CopyTo(typedArray, index);
+                return;
+            }
+            foreach (TTargetType item in this)
+            {
+                if (index >= array.Length) break;
+                array.SetValue(item, index++);
+            }
         }
 
         /// <summary>
