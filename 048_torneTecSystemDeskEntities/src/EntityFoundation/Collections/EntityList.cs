@@ -961,9 +961,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 
 		protected internal virtual bool InternalMove(int from, int to)
 		{
-			// Negative indexes are not rejected here; they reach the underlying list, which
+			// A negative source index is not rejected here; it reaches the underlying list, which
 			// throws.
-			if (from >= this.Count || to >= this.Count)
+			if (from >= this.Count || to < 0 || to >= this.Count)
 				return false;
 
 			// After RemoveAt the list is one shorter, so to equal to the new Count appends.
