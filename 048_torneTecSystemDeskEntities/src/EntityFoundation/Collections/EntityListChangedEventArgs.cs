@@ -67,9 +67,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         public static EntityListChangedEventArgs RemoveItem(IReadOnlyBaseEntityList sourceList, int index,
                 object item)
         {
-            // The removed item goes in the old index, as ItemDeleted expects, and the new index is
-            // -1.
-            return new EntityListChangedEventArgs(ListChangedType.ItemDeleted, -1, index,
+            // The removed position goes in the new index, as ItemDeleted expects, and also in the
+            // old index.
+            return new EntityListChangedEventArgs(ListChangedType.ItemDeleted, index, index,
                 EntityListChangedType.EntityRemoved, null, new ArrayList(new object[] {item}),
                 sourceList, null);
         }
