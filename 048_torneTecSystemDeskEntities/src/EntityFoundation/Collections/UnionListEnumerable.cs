@@ -14,10 +14,12 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         where T : IBaseElement
     {
         /// <summary>
-        /// One enumerator instance is shared by every GetEnumerator call, so two enumerations at
-        /// once over the same enumerable disturb each other.
+        /// Enumerator created with the enumerable; every GetEnumerator call hands out a fresh
+        /// instance, so enumerations at once over the same enumerable stay independent.
         /// </summary>
         private UnionListEnumerator<T> enumerator;
+        private UnionListTreeNode unionList;
+        private IBaseElement item;
 
         internal static UnionListEnumerable<T> Create(UnionListTreeNode unionList, IBaseElement item)
         {
@@ -26,6 +28,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
 
         private UnionListEnumerable(UnionListTreeNode unionList, IBaseElement item)
         {
+            this.unionList = unionList;
+            this.item = item;
             enumerator = new UnionListEnumerator<T>( unionList, item );
         }
 
@@ -35,10 +39,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         /// <returns>An enumerator which serve the collected contents.</returns>
         public IEnumerator<T> GetEnumerator()
         {
-            // Reset is required because the same instance is handed out again; without it a second
-            // foreach would start where the last one stopped.
-            enumerator.Reset();
-            return enumerator;
+            // A fresh instance per call, so each foreach starts at the beginning.
+            return new UnionListEnumerator<T>( unionList, item );
         }
 
         /// <summary>
@@ -47,8 +49,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         /// <returns>An enumerator which serve the collected contents.</returns>
         IEnumerator IEnumerable.GetEnumerator()
         {
-            enumerator.Reset();
-            return enumerator;
+            return new UnionListEnumerator<T>( unionList, item );
         }
 
         private class UnionListEnumerator<TItem> : IEnumerator<TItem>
@@ -107,15 +108,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
                         item = (TItem)currentListItemEnumerator.Current;
                     }
                 }
-                if (item == null && currentListEnumerator.MoveNext())
+                while (item == null && currentListEnumerator.MoveNext())
                 {
                     IEnumerable list = currentListEnumerator.Current.GetList( this.item );
                     if (list != null)
                     {
                         currentListItemEnumerator = list.GetEnumerator();
                         // Recursion moves on to the next list whenever the list just opened is
-                        // empty or holds only nulls; a null list returned by a getter ends this
-                        // call, and the next MoveNext tries the following list.
+                        // empty or holds only nulls; a null list returned by a getter is skipped
+                        // and the loop tries the following list.
                         if (GetNextListItem( out item )) return true;
                     }
                 }
@@ -163,6 +164,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
                 currentTreeNode = unionList;
                 currentPropertyEnumerator = currentTreeNode.ElementScalarChildren.GetEnumerator(); 
                 currentListEnumerator = currentTreeNode.ElementListChildren.GetEnumerator();
+                currentListItemEnumerator = null;
                 current = default( TItem );
                 actualIndex = -1;
             }
