@@ -13,8 +13,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
   public class GlobalizedExpandableObjectConverter : ExpandableObjectConverter
   {
     /// <summary>
-    /// Built on the first call and reused for every later call, so the list reflects the first
-    /// value's type and read-only state only.
+    /// Rebuilt on every call, so the list reflects the current value's type and read-only state.
     /// </summary>
     private PropertyDescriptorCollection globalizedProps;
 
@@ -34,8 +33,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     /// </summary>
     public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
     {
-      // The resource managers are created on every call, even when the cached collection is
-      // returned unchanged.
+      // The resource managers are created on every call.
       ResourceManager categoryRm = new ResourceManager(typeof(Properties.EntityFoundationProperties.PropertyCategories));
       ResourceManager entityFoundationRm = new ResourceManager(typeof(Properties.EntityFoundationProperties.EntityFoundationResources));
 
@@ -50,6 +48,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
       // or mscorlib, and the ResourceManager constructor then throws.
       ResourceManager entityPackageRm = new ResourceManager(Type.GetType(resourcesTypeName));
 
+      globalizedProps = null;
       if (globalizedProps == null)
       {
         globalizedProps = new PropertyDescriptorCollection(null);
