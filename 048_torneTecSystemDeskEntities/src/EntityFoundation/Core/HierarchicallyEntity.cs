@@ -745,6 +745,14 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 		/// </summary>
 		private HierarchicallyEntity GetOwner()
 		{
+			if (this.owner == null && this.ownerProxy != null)
+			{
+				this.owner = OwnerProxy.ResolveOwner(this.ownerProxy);
+				if (this.owner != null)
+				{
+					this.ownerProxy = null;
+				}
+			}
 			return this.owner;
 		}
 		/// <summary>
