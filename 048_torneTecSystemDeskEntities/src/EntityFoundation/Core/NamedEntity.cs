@@ -465,7 +465,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             // nothing.
             if (pathPosition == autosarPath.NameList.Count - 1)
             {
-                if (!autosarPath.NameList[pathPosition].Equals(Name))
+                if (autosarPath.NameList[pathPosition].Equals(Name))
                 {
                     resultElements.Add(this);
                 }
