@@ -492,6 +492,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         // store old value for undo
         EntityBase.UndoRedoWrapper.CreateFieldChangeCommand(this, "packageTargetPath", packageTargetPath, source.packageTargetPath);
         this.packageTargetPath = source.packageTargetPath;
+        // store old value for undo
+        EntityBase.UndoRedoWrapper.CreateFieldChangeCommand(this, "targetName", targetName, source.targetName);
+        this.targetName = source.targetName;
 
 
       }
