@@ -89,8 +89,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             }
 
             // Array elements are compared after the fields. Object arrays are compared
-            // recursively. Other arrays are treated as value-type arrays, and only their first
-            // dimension is checked.
+            // recursively. Other arrays are treated as value-type arrays, and all their elements
+            // are compared in order.
             if (obj1 is Array)
             {
                 if (obj1 is object[])
@@ -112,14 +112,19 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                 {
                     Array objarray1 = (Array)obj1;
                     Array objarray2 = (Array)obj2;
-                    for (int i = 0; i < objarray1.GetLength(0); i++)
+                    if (objarray1.Rank != objarray2.Rank) return false;
+                    for (int d = 0; d < objarray1.Rank; d++)
+                        if (objarray1.GetLength(d) != objarray2.GetLength(d)) return false;
+                    System.Collections.IEnumerator enum2 = objarray2.GetEnumerator();
+                    foreach (object item1 in objarray1)
                     {
-                        if (objarray1.GetValue(i).GetType() !=
-                            objarray2.GetValue(i).GetType())
+                        enum2.MoveNext();
+                        object item2 = enum2.Current;
+                        if (item1 != null && item2 != null &&
+                            item1.GetType() != item2.GetType())
                             return false;
 
-                        if (!((ValueType)objarray1.GetValue(i)).Equals(
-                          ((ValueType)objarray2.GetValue(i))))
+                        if (!Object.Equals(item1, item2))
                         { return false; }
                     }
                     return true;
