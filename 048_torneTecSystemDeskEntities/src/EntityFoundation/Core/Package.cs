@@ -168,8 +168,14 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
 			{
 				// A name mismatch prunes this whole subtree. Nothing below this package is
 				// visited.
-				if (!autosarPath.NameList[pathPosition].Equals(Name))
+				if (pathPosition >= autosarPath.NameList.Count || !autosarPath.NameList[pathPosition].Equals(Name))
 				{
+					return;
+				}
+				// The last element of the query names this package, so it is a match.
+				if (pathPosition == autosarPath.NameList.Count - 1)
+				{
+					resultElements.Add(this);
 					return;
 				}
 			}
