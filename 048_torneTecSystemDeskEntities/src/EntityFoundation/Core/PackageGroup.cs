@@ -227,7 +227,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
     internal static ObjectReference GetRelevantPackageGroupReference(IPackageElement element)
     {
       // if packageGroupReference is empty, search ar-package reference through the owning packages
-      if (element.CheckGetPackageGroupReference())
+      if (element != null && element.CheckGetPackageGroupReference())
       {
         if (!element.PackageGroupReference.IsEmpty)
         {
