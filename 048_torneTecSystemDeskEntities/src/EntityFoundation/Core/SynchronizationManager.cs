@@ -56,6 +56,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
             // Makes SynchronizationStarted and SynchronizationEnded skip their per-element
             // bookkeeping, because this loop resolves references itself.
             isGlobalSynchronization = true;
+            try
+            {
             List<ElementCheckResult> checkResultList = new List<ElementCheckResult>();
             GetModifiedInformationFromDataBase(system);
             while (toDo.Count > 0)
@@ -110,10 +112,15 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
                }
                submissionMessage.Submit().Display();
             }
+            }
+            finally
+            {
             // Elements added during message display or left over are discarded so the next run
             // starts from an empty state.
+            isGlobalSynchronization = false;
             toDo.Clear();
             toUpdate.Clear();
+            }
          }
       }
 
