@@ -1154,10 +1154,11 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
                 if (this.EntityTypeAccess == EntityTypeAccessKind.LocalType && this.entityType != null)
                 {
                     this.entityType.Delete();
+                    this.InternalSetEntityType(null);
                 }
 
                 // Runs for both LibraryReference and DisabledLibraryReference sources; only the
-                // reference is copied, and any existing entityType is left set.
+                // reference is copied, and any remaining disabled entityType is left set.
                 this.libraryReference.ShallowUpdate(((EntityPart)sourceEntity).libraryReference);
             }
 
