@@ -715,7 +715,7 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
         {
             // An active link makes every property read-only except those the class info lists as
             // unsynchronized.
-            return this.IsWriteable && (!this.isLibraryLinkActive || this.ClassInfo.IsPropertyUnSynchronized(propertyName));
+            return this.IsWriteable && (!this.IsLibraryLinkEnabled || this.ClassInfo.IsPropertyUnSynchronized(propertyName));
         }
 
         protected sealed override void IncrementLocalVersion()
@@ -1009,6 +1009,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
                     // A library element whose add check failed has no entry in the map, so this
                     // lookup yields null for it.
                     ListElementValueType ourItem = (ListElementValueType)tmpListElements[item];
+                    if (ourItem == null)
+                        continue;
                     var prevIndex = tmp.IndexOf(ourItem);
                     if (!prevIndex.Equals(correctIndex))
                     {
