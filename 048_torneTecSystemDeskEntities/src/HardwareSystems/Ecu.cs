@@ -108,6 +108,7 @@ namespace torneTec.SystemDesk.Entities.HardwareSystems
 				comPort.NotifyDeleted += new System.EventHandler(ecuComPortsNotifyDeleted);
 				EntityBase.UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler", new System.EventHandler(ecuComPortsNotifyDeleted));
 			}
+			this.ecuComPorts.ListChanged += new System.ComponentModel.ListChangedEventHandler(ecuComPorts_ListChanged);
 		}
 
 		private void ecuComPorts_ListChanged(object sender,System.ComponentModel.ListChangedEventArgs e)
