@@ -624,7 +624,7 @@ namespace torneTec.SystemDesk.Entities.HardwareSystems {
         }
         
         public HardwareSystem copy() {
-            return new HardwareSystem();
+            return this.ShallowCopy() as HardwareSystem;
         }
         
         public HardwareSystem(ORInitialize init) : 
