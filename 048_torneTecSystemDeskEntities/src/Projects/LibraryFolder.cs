@@ -454,7 +454,7 @@ namespace torneTec.SystemDesk.Entities.Projects
 			// Walks up the owner chain from target, one owner per step, until the owner getter
 			// check fails. Example: chain target -> A -> source gives true on the second step.
 			for (
-			; target.CheckGetLibraryFolderOwner(); 
+			; ((target != null) && target.CheckGetLibraryFolderOwner(ErrorHandlingEnum.checkOnly)); 
 			target = target.LibraryFolderOwner)
 			{
 				if ((target.LibraryFolderOwner == source))
