@@ -229,11 +229,13 @@ namespace torneTec.SystemDesk.Entities.Simulations {
         }
 
         /// <summary>
-        /// Only the plotter layout is copied here. The serialized byte arrays are not copied by
-        /// this method.
+        /// The plotter layout and the serialized byte arrays are copied here.
         /// </summary>
         private void InitializePrimitivesForCopy(ExperimentPanel source) {
             plotterArrayType = source.plotterArrayType;
+            serializedConnections = source.serializedConnections != null ? (byte[])source.serializedConnections.Clone() : null;
+            serializedInstruments = source.serializedInstruments != null ? (byte[])source.serializedInstruments.Clone() : null;
+            serializedWrapper = source.serializedWrapper != null ? (byte[])source.serializedWrapper.Clone() : null;
         }
         #endregion
 
