@@ -105,8 +105,8 @@ namespace torneTec.SystemDesk.Entities.Simulations
             // The port list is deep-copied through the same copy protocol, so a port that has
             // already been copied elsewhere in the graph is reused rather than duplicated.
             this.externalVpuPorts = source.externalVpuPorts.DeepCopy(copyProtocol) as OrderedEntityList<ExternalVpuPort>;
-            // Only drift, offset and the PIL port are copied here. The other fields are taken as
-            // they come from the base copy and field initialisers.
+            // The primitive fields of this class are copied here. The other fields are taken as
+            // they come from the base copy.
             this.InitializePrimitivesForCopy(source);
             // This must run after the list copy. Until then, the copied ports and the list still
             // refer to the source VPU as their owner.
@@ -670,6 +670,11 @@ namespace torneTec.SystemDesk.Entities.Simulations
             this.drift = source.drift;
             this.offset = source.offset;
             this.pilCommunicationPort = source.pilCommunicationPort;
+            this.originId = source.originId;
+            this.vpuKind = source.vpuKind;
+            this.xcpPort1 = source.xcpPort1;
+            this.xcpPort2 = source.xcpPort2;
+            this.stoAreSynchronToOsaFile = source.stoAreSynchronToOsaFile;
         }
 
         /// <summary>
