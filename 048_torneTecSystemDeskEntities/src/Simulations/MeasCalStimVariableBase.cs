@@ -212,7 +212,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
                 dataType.TryGetScaling(out statusScaling);
 
                 // If the data type carries no scaling, the scaling is looked up from SwaElement.
-                // This fallback exists only in the getter.
+                // The setter uses the same fallback.
                 if (statusScaling == null)
                 {
                     statusScaling = DataTypeHelpers.DetermineScaling(this.SwaElement);
@@ -274,10 +274,15 @@ namespace torneTec.SystemDesk.Entities.Simulations
                         if (dataType == null) { return; }
                     }
 
-                    // Only the data type's own scaling is used here. A null scaling is passed to
-                    // the converter as it is.
+                    // The data type's own scaling is used first. Without one, the scaling is
+                    // looked up from SwaElement, as in the getter.
                     ScalingValue statusScaling = null;
                     dataType.TryGetScaling(out statusScaling);
+
+                    if (statusScaling == null)
+                    {
+                        statusScaling = DataTypeHelpers.DetermineScaling(this.SwaElement);
+                    }
 
                     // We copy the internal values to not modify them. 
                     ConstantValue internalValues = (ConstantValue)value.DeepCopy();
