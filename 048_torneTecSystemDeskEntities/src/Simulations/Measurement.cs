@@ -161,9 +161,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
             // the chain of ownership is only created in the constructor 
             UpdateOwnerAfterCopy(osTaskReference);
 
-            // Subscribers are notified for copies too, the same as for new and loaded
-            // measurements.
-            OnNotifyMeasurementCreated();
+            // Subscribers are notified for copies too, through InitializeByORMapper in DeepCopy.
         }
 
         /// <summary>
@@ -278,10 +276,10 @@ namespace torneTec.SystemDesk.Entities.Simulations
 
             base.SetVpu(value);
 
-            // The default task is reselected only when the Vpu really changes to a non-null value.
-            // Setting the same Vpu again keeps a task chosen by hand, and setting null leaves
-            // OsTask untouched.
-            if (Vpu != null && oldValue != Vpu)
+            // The default task is reselected only when the Vpu really changes.
+            // Setting the same Vpu again keeps a task chosen by hand, and setting null clears
+            // OsTask.
+            if (oldValue != Vpu)
             {
                 SelectDefaultOsTaskFromVpu();
             }
@@ -489,7 +487,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
             Measurement copyMeasurement = new Measurement(this, copyProtocol);
 
             // The copy then runs the same post-load initialization as an object created by the ORM
-            // mapper, which raises the creation event again.
+            // mapper, which raises the creation event.
             copyMeasurement.InitializeByORMapper();
             return copyMeasurement;
         }
