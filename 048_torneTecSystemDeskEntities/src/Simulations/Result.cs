@@ -883,10 +883,12 @@ namespace torneTec.SystemDesk.Entities.Simulations
         /// </remarks>
         public void ClearSignalGenerators()
         {
+            // Like the other list operations, clearing first checks writeability.
+            ElementCheckResult checkClearSignalGenerators = this.CheckIsWriteable();
+            EvaluateResultForException(checkClearSignalGenerators);
             // The snapshot keeps the items for the cleared event and for deletion after the list
             // is emptied.
             List<SignalGenerator> toDelete = new List<SignalGenerator>(this.signalGenerators);
-            // Unlike the other list operations, clearing runs no writeability check.
             this.signalGenerators.InternalClear();
             EntityListChangedEventArgs changedEventArgs = EntityListChangedEventArgs.Cleared(this.signalGenerators, toDelete);
             this.UpdateAfterListChange<SignalGenerator>(null, null, this.signalGenerators, changedEventArgs);
