@@ -297,15 +297,15 @@ public bool MoveTransientResult(int from, int to)
 /// </returns>
 public bool MoveTransientResultTo(Result resultItem, IList destinationList, int newIndex)
 {
-    ElementCheckResult checkResult = CheckRemoveTransientResult(resultItem);
+    ElementCheckResult checkResult = CheckMoveTransientResultTo(resultItem, destinationList, newIndex);
     if(checkResult)
     {
         bool returnValue = transientResults.InternalRemove(resultItem);
         // The item is inserted into the destination after removal from the source. The
         // destination's own Insert decides ownership and its checks.
         destinationList.Insert(newIndex, resultItem);
-        // The destination is cast to IReadOnlyBaseEntityList here. A destination list that does
-        // not implement it throws InvalidCastException after the item has already moved.
+        // The destination is cast to IReadOnlyBaseEntityList here. The move check above has
+        // already required an entity list whose owner accepts the item.
         EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.ItemMovedExtern(transientResults, -1, (IReadOnlyBaseEntityList)destinationList, newIndex, resultItem as IEntityBase);
         UpdateAfterListChange(null, null, transientResults, eventArgs);
         return returnValue;
