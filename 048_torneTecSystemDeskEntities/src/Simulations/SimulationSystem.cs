@@ -364,6 +364,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
     public override void InitializeByORMapper()
     {
       base.InitializeByORMapper();
+      this.InternalInitialize();
     }
 
     /// <summary>
@@ -386,7 +387,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
         EntityListChangedEventArgs args = EntityListChangedEventArgs.AddItem(this.vpus, index, newObject);
         UpdateAfterListChange((Vpu)null, (Vpu)newObject, this.vpus, args);
       }
-      if (System.Object.ReferenceEquals(list, this.externalVpus))
+      else if (System.Object.ReferenceEquals(list, this.externalVpus))
       {
         int index = this.externalVpus.InternalAdd((ExternalVpu)newObject);
         EntityListChangedEventArgs args = EntityListChangedEventArgs.AddItem(this.externalVpus, index, newObject);
@@ -420,7 +421,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
       {
         InsertVpu(index, (Vpu)newObject);
       }
-      if (System.Object.ReferenceEquals(list, this.externalVpus))
+      else if (System.Object.ReferenceEquals(list, this.externalVpus))
       {
         InsertExternalVpu(index, (ExternalVpu)newObject);
       }
@@ -582,7 +583,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
         EntityListChangedEventArgs args = EntityListChangedEventArgs.Reorganized(this.vpus);
         UpdateAfterListChange((Vpu)null, (Vpu)null, this.vpus, args);
       }
-      if (System.Object.ReferenceEquals(list, this.externalVpus))
+      else if (System.Object.ReferenceEquals(list, this.externalVpus))
       {
         this.externalVpus.InternalSort();
         EntityListChangedEventArgs args = EntityListChangedEventArgs.Reorganized(this.externalVpus);
@@ -600,7 +601,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
       {
         ClearVpus();
       }
-      if (System.Object.ReferenceEquals(list, this.externalVpus))
+      else if (System.Object.ReferenceEquals(list, this.externalVpus))
       {
         ClearExternalVpus();
       }
