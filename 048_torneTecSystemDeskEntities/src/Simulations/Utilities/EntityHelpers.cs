@@ -190,10 +190,12 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
     public static class EntityListHelpers
     {
         /// <summary>
-        /// These statics hold the input and outputs of the threaded collection, so concurrent calls
-        /// to ListAllEntitiesForTheSimulation overwrite each other's state.
+        /// These statics hold the input and outputs of the threaded collection, so calls
+        /// to ListAllEntitiesForTheSimulation are serialized by listLock.
         /// </summary>
         private static Simulation simulationEntity;
+
+        private static readonly object listLock = new object();
 
         private static List<Measurement> myMeasurementList;
         private static List<Calibratable> myCalibratableList;
@@ -398,6 +400,8 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// <returns>The list of <see cref="Measurement"/>s of the passed in simulation.</returns>
         public static List<Measurement> ListAllEntitiesForTheSimulation(Simulation simulation, out List<Calibratable> calibratableList, out List<StimulusVariable> stimulusVariablesList)
         {
+            lock (listLock)
+            {
             // The simulation is passed through a static field because the worker methods take no
             // arguments.
             simulationEntity = simulation;
@@ -435,6 +439,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
             calibratableList = myCalibratableList;
             stimulusVariablesList = myStimulusVariableList;
             return myMeasurementList;
+            }
         }
 
         private static void InitiateCalibratableList()
