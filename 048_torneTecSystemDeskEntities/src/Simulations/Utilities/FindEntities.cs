@@ -590,7 +590,7 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
                 else
                 {
                     // SWC is noch not mapped. Find out if SWC could be mapped on given VPU
-                    if (vpu.EcuConfiguration.EcuSWComposition != null)
+                    if (vpu.EcuConfiguration != null && vpu.EcuConfiguration.EcuSWComposition != null)
                     {
                         foreach (SoftwareComponentValue composedSWC in vpu.EcuConfiguration.EcuSWComposition.ComponentValues)
                         {
@@ -810,15 +810,15 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
 
             SystemValue system = entity.OwnerSystemValue;
 
-            // For a mapped component, a VPU is looked up or created even when the ECU has no
-            // configurations. In that case no task container is returned.
+            // For a mapped component, a VPU is looked up or created only when the ECU has
+            // configurations. Otherwise no VPU and no task container are returned.
             if (swc.Ecu != null)
             {
                 EcuInstanceValue ecu = swc.Ecu;
-                vpu = GetVpuForEcuConfiguration(experiment, ecu.EcuConfigurations);
 
                 if (ecu.EcuConfigurations.Count > 0)
                 {
+                    vpu = GetVpuForEcuConfiguration(experiment, ecu.EcuConfigurations);
                     var rasterList = new MeasurementRasterList(vpu);
                     osTaskContainer = rasterList.DefaultTaskContainer;
                 }
@@ -1569,9 +1569,12 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
                 return false;
             }
 
-            // A non-data element becomes null here. That null is then passed to
-            // FindSoftwareComponentValue, which reads its owner without checking for null.
+            // A non-data element becomes null here, and the update is not performed.
             var dataValElement = measurement.SwaElement as DataElementValue;
+            if (dataValElement == null)
+            {
+                return false;
+            }
 
             EcuConfigurationContainer osTaskContainer = null;
             Vpu vpu = null;
