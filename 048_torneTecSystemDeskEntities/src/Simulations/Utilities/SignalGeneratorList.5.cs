@@ -80,8 +80,8 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// The list is filled with the signal generators of the specified result.
         /// </remarks>
         public SignalGeneratorList(Result result, bool connnectToEvents) {
-            // The experiment field stays null here, so connecting events, refreshing or adding
-            // from a result-backed list dereferences null.
+            // The experiment field stays null here, so refreshing or adding from a result-backed
+            // list dereferences null.
             InitiateSignalGeneratorList(result, connnectToEvents);
         }
         /// <summary>
@@ -186,10 +186,10 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
             this.newSignalGenerator = SignalGenerator.CreateNew(result);
             this.newSignalGenerator.Name = "Add New Signal Generator";
             this.Add(new SignalGeneratorElement(this.newSignalGenerator));
-            if (connectToEvents) 
+            if (connectToEvents && (this.experiment != null)) 
             {
-                // Subscribes through the experiment field, which the result constructor never
-                // sets.
+                // Subscribes only when an experiment is set; the result constructor never sets
+                // it.
                 ConnectEvents();
             }
         }
