@@ -144,9 +144,10 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// Must be called if this object is dissolved, to disconnect it from the events of the vpu.
         /// </summary>
         public void DisconnectEvents() {
-            // On an element built without a vpu this throws; the list calls it for every element
-            // it holds.
-            vpuEntitie.PropertyChanged -= new PropertyChangedEventHandler(vpuEntitie_PropertyChanged);
+            // An element built without a vpu has nothing to disconnect; the list calls this for
+            // every element it holds.
+            if (vpuEntitie != null)
+                vpuEntitie.PropertyChanged -= new PropertyChangedEventHandler(vpuEntitie_PropertyChanged);
         }
         private void vpuEntitie_PropertyChanged(object sender, PropertyChangedEventArgs e) {
             // Only a rename refreshes bound views, reported as "GetVpu"; other property changes
