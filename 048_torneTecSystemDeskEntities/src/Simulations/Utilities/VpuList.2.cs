@@ -16,6 +16,10 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// </summary>
         private readonly SimulationSystem simulationSystem;
         /// <summary>
+        /// True if the list was created with event connection, so rebuilt elements connect as well.
+        /// </summary>
+        private readonly bool connectToEvents;
+        /// <summary>
         /// Initializes the vpu list with the vpus of the specified simulation system.
         /// </summary>
         /// <param name="simulationSystem">Simulation system whose vpus are listed.</param>
@@ -30,18 +34,25 @@ namespace torneTec.SystemDesk.Entities.Simulations.Utilities
         /// <param name="ConnectToEvents">If set to true, the list and its elements are connected to the events.</param>
         public VpuList(SimulationSystem simulationSystem, bool ConnectToEvents) {
             this.simulationSystem = simulationSystem;
+            this.connectToEvents = ConnectToEvents;
             InitiateVpuList(ConnectToEvents);
         }
         /// <summary>
         /// Refreshes the Vpu List
         /// </summary>
         public void RefreshVpuList() {
-            // Unlike SignalGeneratorList, the old element handlers are not disconnected before the
-            // list is cleared.
+            // As in SignalGeneratorList, the old element handlers are disconnected before the list
+            // is cleared, so rebuilt connected elements do not pile up on the vpus' events.
+            DisconnectChildEvents();
             this.Clear();
-            // Rebuilds with the overload that connects nothing, so after a refresh the new
-            // elements no longer forward vpu changes.
-            InitiateVpuList();
+            // Rebuilds the elements with the same event connection the list was created with.
+            if (connectToEvents) {
+                foreach (Vpu vp in simulationSystem.Vpus) {
+                    this.Add(new VpuElement(vp, true));
+                }
+            } else {
+                InitiateVpuList();
+            }
         }
         /// <summary>
         /// Copies the Vpu entity collection of the simulation system to the Vpu element collection.
