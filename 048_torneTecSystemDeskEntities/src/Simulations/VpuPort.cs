@@ -127,11 +127,12 @@ namespace torneTec.SystemDesk.Entities.Simulations
         private void InitializePrimitivesForCopy(VpuPort source)
         {
             vpuPortDirection = source.vpuPortDirection;
-            // The initial-values list reference is shared with the source, not cloned, so edits
-            // through either port's InitialValues affect both. mathQuantity and vpuPortKind are
-            // not copied here.
-            initialValues = source.initialValues;
+            // The initial-values list is cloned, so edits through either port's InitialValues
+            // affect only that port.
+            initialValues = source.initialValues == null ? null : new List<double>(source.initialValues);
             proposedType = source.proposedType;
+            mathQuantity = source.mathQuantity;
+            vpuPortKind = source.vpuPortKind;
         }
 
         /// <exclude/>
