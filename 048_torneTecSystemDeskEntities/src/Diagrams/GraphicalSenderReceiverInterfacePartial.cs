@@ -62,13 +62,13 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                     }
                     // Elements that are neither data elements nor event messages are copied but
                     // never added to the interface.
-                    if (ownCopy is DataElementPart)
+                    if (iface != null && ownCopy is DataElementPart)
                     {
-                        // This dereferences iface, so a node whose entity type is not a
-                        // SenderReceiverInterfaceType throws here when data is pasted.
+                        // Only a node whose entity type is a SenderReceiverInterfaceType takes
+                        // pasted data; for any other node the copy is not added.
                         iface.DataElements.Add((DataElementPart) ownCopy);
                     }
-                    else if (ownCopy is EventMessagePart)
+                    else if (iface != null && ownCopy is EventMessagePart)
                     {
                         iface.EventMessages.Add((EventMessagePart) ownCopy);
                     }
