@@ -238,13 +238,15 @@ namespace torneTec.SystemDesk.Entities.Communication
         public void InsertFrameTriggering(int index, FrameTriggeringValue item)
         {
             // A failed check is silently ignored here: no exception is raised and nothing is
-            // inserted. Unlike the add path, the triggering's own port list is not updated.
+            // inserted. As on the add path, the triggering's own port list is updated.
             if (CheckAddFrameTriggering(item))
             {
                 ObjectReference orl = null;
                 OpenAccessEnhancedGetframeTriggerings(this).InternalInsert(index, item, out orl);
                 EntityListChangedEventArgs list = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetframeTriggerings(this), index, orl);
                 UpdateAfterORListChange(null, orl, OpenAccessEnhancedGetframeTriggerings(this), list);
+                if (item.FramePorts.GetReferenceForTarget(this) == null)
+                    item.AddFramePort(this);
             }
         }
         
