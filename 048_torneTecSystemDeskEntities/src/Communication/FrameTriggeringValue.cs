@@ -208,14 +208,18 @@ namespace torneTec.SystemDesk.Entities.Communication
         /// <param name="item"> Property FramePorts should be set to item with this call. </param>
         public void InsertFramePort(int index, FramePortValue item)
         {
-            // Unlike AddFramePort this insert is silent on a failed check and never adds the back
-            // link on the port.
+            // Unlike AddFramePort this insert is silent on a failed check; like it, it adds the
+            // back link on the port.
             if (CheckAddFramePort(item))
             {
                 ObjectReference ornew = null;
                 FramePorts.InternalInsert(index, item, out ornew);
                 EntityListChangedEventArgs e = EntityListChangedEventArgs.InsertItem(FramePorts, index, ornew);
                 UpdateAfterORListChange(null, ornew, FramePorts, e);
+                if (item.FrameTriggerings.GetReferenceForTarget(this) == null)
+                {
+                    item.AddFrameTriggering(this);
+                }
             }
         }
         #endregion P2-T3: Insert/RemoveMandatory Methods for FramePort list property: FramePorts
