@@ -328,6 +328,10 @@ namespace torneTec.SystemDesk.Entities.Communication
         OpenAccessEnhancedGetsignalPorts(this).InternalInsert(index, item, out reference);
         EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetsignalPorts(this), index, reference);
         UpdateAfterORListChange(null, reference, OpenAccessEnhancedGetsignalPorts(this), args);
+        if (item.ISignalTriggerings.GetReferenceForTarget(this) == null) 
+        {
+          item.AddISignalTriggering(this);
+        }
       }
     }
 
