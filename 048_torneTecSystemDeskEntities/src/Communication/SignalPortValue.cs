@@ -209,14 +209,16 @@ namespace torneTec.SystemDesk.Entities.Communication
 
     public void InsertISignalTriggering(int index, ISignalTriggeringValue item)
     {
-      // Unlike the add path, insert neither throws on a failed check nor adds the back reference
-      // on the triggering. A failed check makes this call do nothing.
+      // Unlike the add path, insert does not throw on a failed check; like it, it adds the back
+      // reference on the triggering. A failed check makes this call do nothing.
       if(CheckAddISignalTriggering(item))
       {
         ObjectReference newobjectReference = null;
         OpenAccessEnhancedGetiSignalTriggerings(this).InternalInsert(index, item, out newobjectReference);
         EntityListChangedEventArgs args = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetiSignalTriggerings(this), index, newobjectReference);
         UpdateAfterORListChange(null, newobjectReference, OpenAccessEnhancedGetiSignalTriggerings(this), args);
+        if (item.SignalPorts.GetReferenceForTarget(this) == null)
+            item.AddSignalPort(this);
       }
     }
 
