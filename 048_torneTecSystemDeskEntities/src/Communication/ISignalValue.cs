@@ -439,6 +439,10 @@ namespace torneTec.SystemDesk.Entities.Communication
 		        OpenAccessEnhancedGetiSignalTriggerings(this).InternalInsert(index, item, out objectReference);
 		        var evt = EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGetiSignalTriggerings(this), index, objectReference);
                 this.UpdateAfterORListChange(null, objectReference, OpenAccessEnhancedGetiSignalTriggerings(this), evt);
+				if (item.Signal != this)
+				{
+					item.Signal = this;
+				}
                 
             }
         }
