@@ -1097,6 +1097,8 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.TypedElements
                 foreach (ListElementPartType item in libraryElementList)
                 {
                     ListElementValueType ourItem = (ListElementValueType)tmpListElements[item];
+                    if (ourItem == null)
+                        continue;
                     var prevIndex = tmp.IndexOf(ourItem);
                     if (!prevIndex.Equals(correctIndex))
                     {
