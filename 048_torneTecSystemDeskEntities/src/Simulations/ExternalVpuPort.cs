@@ -108,6 +108,8 @@ namespace torneTec.SystemDesk.Entities.Simulations
     {
       this.VpuPortKind = source.VpuPortKind;
       this.VpuPortDirection = source.VpuPortDirection;
+      this.mathQuantity = source.mathQuantity;
+      this.originId = source.originId;
     }
 
     /// <summary>
