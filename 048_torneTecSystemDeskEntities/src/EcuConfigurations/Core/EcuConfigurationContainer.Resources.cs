@@ -16,6 +16,6 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.Core
         /// List of all icons defined by this entity
         /// </summary>
         public static readonly KeyValuePair<string, Image>[] AllIcons =
-            new KeyValuePair<string , Image>[] { EcuConfiguration.DefaultIcon };
+            new KeyValuePair<string , Image>[] { DefaultIcon };
     }
 }
