@@ -90,7 +90,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations
       /// <summary>
       /// Specifies the names of the icons of all entities
       /// </summary>
-      public static readonly System.Collections.Generic.KeyValuePair<string, Image>[] AllIcons = { torneTec.SystemDesk.Entities.EcuConfigurations.EcuConfiguration.DefaultIcon };
+      public static readonly System.Collections.Generic.KeyValuePair<string, Image>[] AllIcons = { DefaultIcon };
 
 
       /// <summary>
