@@ -189,7 +189,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
     /// <summary> 
     /// List of all possibe Icons
     /// </summary>
-    public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { EcuConfiguration.DefaultIcon };
+    public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { DefaultIcon };
 
     /// <summary>
     /// Initializes a new instance of the 'Network Signal' class.
