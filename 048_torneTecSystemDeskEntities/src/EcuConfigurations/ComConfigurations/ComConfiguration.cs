@@ -41,7 +41,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
         /// <summary>
         /// All icon images.
         /// </summary>
-        public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { EcuConfiguration.DefaultIcon };
+        public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { DefaultIcon };
         private EntityList<torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations.ComSignal> comSignals;
         private EntityList<torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations.ComIPdu> comIPdus;
         private EntityList<torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations.ComIPduGroup> comIPduGroups;
