@@ -35,7 +35,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
       #region ComIPduGroup_Class_PublicFields
 
       public static readonly KeyValuePair<string, Image> DefaultIcon = new KeyValuePair<string, Image>("Entities.EcuConfigurations.ComIPDUGroupDefault", EcuConfigurationsResources.ComIPDUGroupDefault);
-      public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { EcuConfiguration.DefaultIcon,  };
+      public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { DefaultIcon,  };
       #endregion
 
       #region ComIPduGroup_Class_PrivateFields_Initialize
