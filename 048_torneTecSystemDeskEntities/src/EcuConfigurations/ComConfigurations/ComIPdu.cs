@@ -142,7 +142,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
         /// Images for instances of <see cref="ComIPdu">ComIPdu</see>.
         /// </summary>
         public static readonly System.Collections.Generic.KeyValuePair<string, System.Drawing.Image>[] AllIcons = 
-                new System.Collections.Generic.KeyValuePair<string, System.Drawing.Image>[] {EcuConfiguration.DefaultIcon };
+                new System.Collections.Generic.KeyValuePair<string, System.Drawing.Image>[] {DefaultIcon };
         # endregion
 
         /// <summary>
