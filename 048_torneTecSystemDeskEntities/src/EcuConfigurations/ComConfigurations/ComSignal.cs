@@ -46,7 +46,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
 
         #endregion
         public static readonly KeyValuePair<string, Image>[] AllIcons =
-            new KeyValuePair<string, Image>[] { EcuConfiguration.DefaultIcon };
+            new KeyValuePair<string, Image>[] { DefaultIcon };
         #endregion
 
         # region Properties
