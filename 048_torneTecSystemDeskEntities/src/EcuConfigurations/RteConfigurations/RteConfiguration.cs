@@ -1412,7 +1412,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.RteConfigurations
 		/// <summary>
 		/// A collection with all available images for instances of this class.
 		/// </summary>
-	    public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { EcuConfiguration.DefaultIcon };
+	    public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { DefaultIcon };
 
 		/// <summary>
 		/// Runnable-to-task list that keeps one shared MappedRunnables dictionary on every
