@@ -117,9 +117,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Initial
             }
             else if (widths.Length == 1)
             {
-                // For arrays, initValue is not passed on, so the array is filled from the
-                // variable's own init value.
-                this.partitions.Add(variable, new ArrayInitPartition(widths[0], variable));
+                // For arrays, initValue is passed on, so the array is filled from it.
+                this.partitions.Add(variable, new ArrayInitPartition(widths[0], variable, initValue));
             }
             else
             {
