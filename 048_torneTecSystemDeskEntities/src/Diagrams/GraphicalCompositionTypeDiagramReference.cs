@@ -59,6 +59,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 		{
 			this.GraphicalCompositionTypeDiagram.Update(graphicalCompositionTypeDiagram);
 			CompositionPartContext.Update(compositionPartContext);
+			InitializeByConstructor(true);
 		}
 		
 		/// <summary>
@@ -69,6 +70,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 		{
 			this.GraphicalCompositionTypeDiagram.Update(graphicalCompositionTypeDiagram);
 			this.CompositionValueContext = compositionValueContext;
+			InitializeByConstructor(true);
 		}
 		
 		public override EntityImageDictionary EntityImages
