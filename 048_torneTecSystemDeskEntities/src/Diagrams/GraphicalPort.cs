@@ -2553,7 +2553,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             #endregion
@@ -2745,7 +2745,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             /// <summary>
@@ -2776,7 +2776,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             #endregion
@@ -2967,7 +2967,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             /// <summary>
@@ -2998,7 +2998,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             #endregion
@@ -3189,7 +3189,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             /// <summary>
@@ -3220,7 +3220,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             #endregion
@@ -3411,7 +3411,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             /// <summary>
@@ -3442,7 +3442,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             #endregion
@@ -3633,7 +3633,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             /// <summary>
@@ -3664,7 +3664,7 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                 {
                     allIsWell &= this.DoErrorHandlingMethodCheck(DiagramsResources.InterfaceAlreadyShownInDiagramErrorProviderString, errorHandling, messages);
                 }
-                return true;
+                return allIsWell;
             }
 
             #endregion
