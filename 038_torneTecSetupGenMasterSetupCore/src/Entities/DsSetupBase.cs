@@ -602,7 +602,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
 
             try
             {
-                this.ProductDvdBsFullName = arpUninstallstring.Substring(0, exeIndex + exeSuffix.Length);
+                this.ProductDvdBsFullName = arpUninstallstring.Substring(0, exeIndex + exeSuffix.Length).Trim('"');
 
                 bootStrapperArgs = "--modify \"" + instanceGuid.ToString("B").ToUpper() + "\"";
                 StringBuilder builder = new StringBuilder();
@@ -668,7 +668,7 @@ namespace torneTec.SetupGen.MasterSetup.Core.Entities
 
             try
             {
-                this.ProductDvdBsFullName = arpUninstallstring.Substring(0, exeIndex + exeSuffix.Length);
+                this.ProductDvdBsFullName = arpUninstallstring.Substring(0, exeIndex + exeSuffix.Length).Trim('"');
 
                 bootStrapperArgs = "--repair \"" + instanceGuid.ToString("B").ToUpper() + "\"";
               
