@@ -1390,9 +1390,10 @@ namespace torneTec.SetupGen.MasterSetup.Helper.Dialog
                 Content = "..."
             };
 
+            var initialPath = path;
             button.Click += (sender, args) =>
             {
-                var pathToCheck = new System.IO.DirectoryInfo(textBox.Text);
+                var pathToCheck = string.IsNullOrWhiteSpace(textBox.Text) ? initialPath : new System.IO.DirectoryInfo(textBox.Text);
                 // Reads the text at click time, so text the user typed decides where the picker
                 // starts.
                 if (pathToCheck.OpenFolderDialog(out var newPath, false))
