@@ -653,7 +653,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1Dot2
                                 // exception from one ReadChannelRef leaves FiuSignals already
                                 // cleared, and the signal is then dropped by the catch blocks
                                 // below.
-                                potentialHilSignal.FiuSignals.UnionWith(channelRefs.Cast<JObject>().Select(channelRefObject => ReadChannelRef(hardwareTopology, channelRefObject)));
+                                potentialHilSignal.FiuSignals.UnionWith(channelRefs.Cast<JObject>().Select(channelRefObject => ReadChannelRef(hardwareTopology, channelRefObject)).OfType<IChannel>());
                             }
                             else
                             {
@@ -674,7 +674,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1Dot2
                                 potentialHilSignal.IoSignals.Clear();
                                 // UnionWith removes duplicates according to the set's equality, so
                                 // a reference listed twice is kept once.
-                                potentialHilSignal.IoSignals.UnionWith(signalRefs.Cast<JObject>().Select(signalRefObject => ReadSignalRef(hardwareTopology, signalRefObject)));
+                                potentialHilSignal.IoSignals.UnionWith(signalRefs.Cast<JObject>().Select(signalRefObject => ReadSignalRef(hardwareTopology, signalRefObject)).OfType<IIoSignal>());
                             }
                             else
                             {
