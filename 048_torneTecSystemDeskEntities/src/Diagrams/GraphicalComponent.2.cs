@@ -46,11 +46,6 @@ namespace torneTec.SystemDesk.Entities.Diagrams {
                 copyProtocol = new torneTec.SystemDesk.Entities.EntityFoundation.Core.DeepCopyProtocol();
             }
             
-            Object value;
-            // EntityTypeAccess is read only when the target resolves, so a missing target reaches
-            // the exception at the end.
-            value = (SoftwareComponentPart.CheckGetTarget() && (SoftwareComponentPartTarget != null)) ? (Object)SoftwareComponentPartTarget.EntityTypeAccess : null;
-            
             if ((SoftwareComponentPart.CheckGetTarget() && (SoftwareComponentPartTarget != null))) {
                 // The original part is kept as the auxiliary technical entity, while the component
                 // part reference is switched to a deep copy, so each later paste starts from an

@@ -14,10 +14,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         where T : IBaseElement
     {
         /// <summary>
-        /// Enumerator created with the enumerable; every GetEnumerator call hands out a fresh
-        /// instance, so enumerations at once over the same enumerable stay independent.
+        /// What every GetEnumerator call builds a fresh enumerator from, so enumerations at once
+        /// over the same enumerable stay independent.
         /// </summary>
-        private UnionListEnumerator<T> enumerator;
         private UnionListTreeNode unionList;
         private IBaseElement item;
 
@@ -30,7 +29,6 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Collections
         {
             this.unionList = unionList;
             this.item = item;
-            enumerator = new UnionListEnumerator<T>( unionList, item );
         }
 
         /// <summary>
