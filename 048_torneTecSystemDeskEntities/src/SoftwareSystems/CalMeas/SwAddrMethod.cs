@@ -308,9 +308,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		public override void OpenAccessEnhancedCopyField(int fieldIndex) {
 			global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.SwAddrMethod sourceTyped = (global::torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.SwAddrMethod)this.OpenAccessEnhancedSerializationSource;
-			// No case for slot 0 exists here, so packageGroupReference is not copied from the
-			// serialization source; every index falls through to the base.
+			// Slot 0 copies packageGroupReference from the serialization source; every other
+			// index falls through to the base.
 			switch (fieldIndex - OpenAccessEnhancedInheritedFieldCount) {
+				case 0: this.packageGroupReference = sourceTyped.packageGroupReference; break;
 				default: base.OpenAccessEnhancedCopyField(fieldIndex); break;
 			}
 		}
