@@ -120,10 +120,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection {
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Telerik.OpenAccess.AccessToPersistentFieldInNonPersistentMethod", "OA0002")]
         private global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult TrySetAssemblyPort(global::torneTec.SystemDesk.Entities.SoftwareSystems.Port.PortElement port) {
             global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult result = this.CheckSetAssemblyPort(port);
-            // SetPort runs only when the check succeeds. The result is returned either way so
+            // SetAssemblyPort runs only when the check succeeds. The result is returned either way so
             // callers can inspect it without an exception.
             if (((bool)(result) == true)) {
-                this.SetPort(port);
+                this.SetAssemblyPort(port);
             }
             return result;
         }
