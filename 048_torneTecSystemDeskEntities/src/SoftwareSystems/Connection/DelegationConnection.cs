@@ -126,7 +126,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                 checkConnectionResult.PortConnectivity = PortConnectivity.PortIsExternalDefined;
                 return checkConnectionResult;
             }
-            if (delegationPort.ExternalDefined)
+            if (assemblyPort.ExternalDefined)
             {
                 checkConnectionResult.PortConnectivity = PortConnectivity.PortIsExternalDefined;
                 return checkConnectionResult;
