@@ -55,10 +55,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
 
             //is the parent of the given delegationPort really our owner
             //is the parent of the part owning the given assemblyPort really our owner
-            if ((delegationPort.Owner != owner) || (assemblyPort.Owner.Owner != owner))
+            if ((delegationPort == null) || (assemblyPort == null) || (delegationPort.Owner != owner) || (assemblyPort.Owner.Owner != owner))
             {
-                // Checked before any interface test: ports that belong to another composition are
-                // rejected with this state alone and no sub-messages are collected.
+                // Checked before any interface test: a missing port or ports that belong to another
+                // composition are rejected with this state alone and no sub-messages are collected.
                 result.PortConnectivity = PortConnectivity.PortHasWrongParent;
                 return result;
             }
