@@ -193,7 +193,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
             this.baseType = baseType;
             this.MinValue = minValue;
             this.MaxValue = maxValue;
-            this.InitializeByConstructor();
         }
 
         private void InternalInitialize()
