@@ -1846,7 +1846,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 				ObjectReference value;
 				TryGetDataTypeLibraryReference(out value, ErrorHandlingEnum.ExceptionOnFail);
 				// The "as" cast yields null when the reference target is not a DataType.
-				return value.Target as DataType;
+				return value != null ? value.Target as DataType : null;
 			}
 		}
 
