@@ -233,7 +233,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 
             // The type comparison is delegated to the linked parts and only runs if the widths
             // already matched.
-            isCompatible = isCompatible && dataType.IsCompatibleDataType(compareElement.dataType);
+            isCompatible = isCompatible && (dataType == null
+                                                ? compareElement.dataType == null
+                                                : dataType.IsCompatibleDataType(compareElement.dataType));
 
             return isCompatible;
         }
@@ -262,6 +264,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
             // the result.
             bool isCompatible = IsCompatibleDataTypeStructElement(compareElement);
 
+            // Both linked parts and their entity types must be present.
+            isCompatible = isCompatible && dataType != null && compareElement.dataType != null
+                           && dataType.DataTypeEntityType != null && compareElement.dataType.DataTypeEntityType != null;
+
             // The linked entity types must agree by name and description, even when they are
             // different instances.
             isCompatible = isCompatible && dataType.DataTypeEntityType.Name == compareElement.dataType.DataTypeEntityType.Name;
@@ -281,11 +287,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 
                     // Members are compared pairwise in enumeration order, and the loop stops at
                     // the first mismatch. Pairing is positional, so the order of members matters.
-                    while (isCompatible && structElements.MoveNext() && compareStructElements.MoveNext())
+                    bool hasElement = structElements.MoveNext();
+                    bool hasCompareElement = compareStructElements.MoveNext();
+                    while (isCompatible && hasElement && hasCompareElement)
                     {
                         // Recursion descends into nested structures.
                         isCompatible = isCompatible && structElements.Current.IsCompatibleDataTypeStructElementForRTEView(compareStructElements.Current);
+                        hasElement = structElements.MoveNext();
+                        hasCompareElement = compareStructElements.MoveNext();
                     }
+
+                    // Both member lists must end together.
+                    isCompatible = isCompatible && hasElement == hasCompareElement;
 
                     // Scaling is compared only when both sides have one. If either side lacks
                     // scaling, it does not affect the result.
