@@ -530,6 +530,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
             // elements have a data type or the cast compatibility check failed.
             bool result = this.IsCompatibleDataTypeStructElement(compareElement);
 
+            if (result && this.DataType == null)
+            {
+                return compareElement.DataType == null;
+            }
+
             result = result && (this.DataType.Name == compareElement.DataType.Name);
             result = result && (this.DataType.Description == compareElement.DataType.Description);
 
