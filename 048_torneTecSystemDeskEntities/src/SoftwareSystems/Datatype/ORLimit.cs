@@ -191,15 +191,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
          [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
          public void OpenAccessEnhancedInitobj() {
             global::Telerik.OpenAccess.SPI.dataobjects.StateManager sm = this.OpenAccessEnhancedStateManager;
+            short flags = this.OpenAccessEnhancedFlags;
+            int slotOffset = this.OpenAccessEnhancedSlotOffset;
             // Marks the owner dirty before resetting, but only when the struct is managed (flags
             // not zero).
             if (this.OpenAccessEnhancedFlags != 0) {
                this.OpenAccessEnhancedMakeDirty(null);
             }
-            // The reset clears the state manager too, so it is saved first and put back
-            // afterwards.
+            // The reset clears the state manager, flags and slot offset too, so they are saved
+            // first and put back afterwards.
             this = default(ORLimit);
             this.OpenAccessEnhancedStateManager = sm;
+            this.OpenAccessEnhancedFlags = flags;
+            this.OpenAccessEnhancedSlotOffset = slotOffset;
          }
 
          /// <exclude></exclude>
