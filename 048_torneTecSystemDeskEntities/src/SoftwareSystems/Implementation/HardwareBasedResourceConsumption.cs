@@ -72,10 +72,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
             switch (copyKind)
             {
                 case CopyKind.DeepCopy:
-                    // ecu is dereferenced without a null check. Every constructor of this class
-                    // assigns it a non-null ObjectReference, so a source built through them always
-                    // has one.
-                    this.ecu = source.ecu.DeepCopy(copyProtocol) as ObjectReference;
+                    // ecu can be set to null through its setters, so a null source role stays
+                    // null in the copy.
+                    this.ecu = source.ecu != null ? source.ecu.DeepCopy(copyProtocol) as ObjectReference : null;
                     
 					// softwareContext and hardwareConfiguration may legitimately be null, so a
 					// null source role stays null in the copy.
@@ -105,9 +104,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
                     break;
 
                 case CopyKind.ShallowCopy:
-                    // The ecu reference object itself is always duplicated, even in a shallow
-                    // copy. That is why its owner is updated after the switch for both copy kinds.
-                    this.ecu = source.ecu.ShallowCopy() as ObjectReference;
+                    // The ecu reference object itself is duplicated, even in a shallow copy. That
+                    // is why its owner is updated after the switch for both copy kinds.
+                    this.ecu = source.ecu != null ? source.ecu.ShallowCopy() as ObjectReference : null;
                     this.softwareContext = source.softwareContext;
                     this.hardwareConfiguration = source.hardwareConfiguration;
                     break;
@@ -307,7 +306,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 			{
 				ObjectReference targetRef;
 				this.TryGetEcu(out targetRef, ErrorHandlingEnum.IgnoreMessage);
-				return targetRef.Target as torneTec.SystemDesk.Entities.HardwareSystems.Ecu;
+				return targetRef != null ? targetRef.Target as torneTec.SystemDesk.Entities.HardwareSystems.Ecu : null;
 			}
 		}
 
