@@ -1360,15 +1360,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
 		}
 		
 		/// <summary>
-		/// The destination is checked through this element's own CheckAdd, which handles its three
-		/// lists and passes any other list to the base class.
+		/// The destination is checked through the CheckAdd of the destination list's owner, so
+		/// that owner's rules apply to the add.
 		/// </summary>
 		private ElementCheckResult CheckMoveCodeDependencyTo(CodeDependency codeDependency, IList destinationList, int newIndex)
 		{				
 			ElementCheckResult result = CheckRemoveCodeDependency(codeDependency);
 			if (!(result == false))
 			{
-				result = result & CheckAdd(destinationList, codeDependency);
+				result = result & ((IInternalEntityList)destinationList).EntityListOwner.CheckAdd(destinationList,
+				                                                                                 codeDependency);
 			}
 			return result;
 		}
