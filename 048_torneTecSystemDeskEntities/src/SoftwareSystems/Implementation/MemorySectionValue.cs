@@ -469,7 +469,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Implementation
          {
             // The removed item's position is not known here, so -1 is passed as the index.
             var args = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetswAddrMethods(this), -1, entity);
-            this.UpdateAfterListChange(entity, entity, OpenAccessEnhancedGetswAddrMethods(this), args);
+            this.UpdateAfterListChange(entity, null, OpenAccessEnhancedGetswAddrMethods(this), args);
             return true;
          }
          else
