@@ -411,10 +411,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 		    {
                 ObjectReference value;
                 TryGetInterfaceEntityPart(out value, ErrorHandlingEnum.LookForOpposite);
-                // value is null when the check fails, so this dereference throws instead of
-                // returning null as the summary promises; the plain InterfaceEntityPart getter
-                // returns null in that case.
-                return value.Target as InterfacePart;
+                // value is null when the check fails; null is then returned, as the plain
+                // InterfaceEntityPart getter does in that case.
+                return value == null ? null : value.Target as InterfacePart;
             }
         }
 
