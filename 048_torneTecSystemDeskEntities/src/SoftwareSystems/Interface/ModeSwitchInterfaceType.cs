@@ -149,9 +149,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 		/// <param name='messages'>Messages.</param>
 		public override bool CheckRemoveInterfaceElement(InterfaceElementPart element, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
 		{
-			// The errorHandling argument is not passed on; the collection check runs with its own
-			// default handling.
-			return ModeDeclarationGroupInterfaceElements.CheckRemove(element as ModeDeclarationGroupPart, messages);
+			// The errorHandling argument is passed on to the collection check.
+			return ModeDeclarationGroupInterfaceElements.CheckRemove(element as ModeDeclarationGroupPart, errorHandling, messages);
 		}
 
 		/// <summary>Icons which are used in this context.</summary>
