@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         {
             // The parameter is copied through the same protocol, so a parameter already copied in
             // this run is reused instead of duplicated.
-            this.calibrationParameter = source.calibrationParameter.DeepCopy(copyProtocol) as CalibrationParameterBase;
+            this.calibrationParameter = source.calibrationParameter == null ? null : source.calibrationParameter.DeepCopy(copyProtocol) as CalibrationParameterBase;
             // The copied parameter must be re-parented to the copy, otherwise it would still
             // report the source element as its owner.
             this.UpdateOwnerAfterCopy(this.CalibrationParameter);
