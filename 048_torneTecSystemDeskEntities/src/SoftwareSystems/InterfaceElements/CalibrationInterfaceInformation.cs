@@ -27,6 +27,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// Lists the provided and required icons only, not the default icon.
         /// </summary>
         public static readonly KeyValuePair<String, Image>[] AllIcons
-            = { ModeSwitchInterfaceInformation.ProvidedDefaultIcon, ModeSwitchInterfaceInformation.RequiredDefaultIcon };
+            = { ProvidedDefaultIcon, RequiredDefaultIcon };
     }
 }
