@@ -474,7 +474,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         public void RemoveSenderAcknowledgement()
         {
-            this.CheckRemoveSenderAcknowledgement();
+            BaseElement.EvaluateResultForException(this.CheckRemoveSenderAcknowledgement());
             if (this.senderAcknowledgement != null)
             {
                 this.senderAcknowledgement.Delete();
