@@ -491,7 +491,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// </summary>
 		public void RemoveSenderAcknowledgement()
 		{
-			CheckRemoveSenderAcknowledgement();
+			BaseElement.EvaluateResultForException(CheckRemoveSenderAcknowledgement());
 			if(senderAcknowledgement != null)
 			{
 				senderAcknowledgement.Delete();
