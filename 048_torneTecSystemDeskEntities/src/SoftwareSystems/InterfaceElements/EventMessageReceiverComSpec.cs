@@ -397,11 +397,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 
 			if ( receiverFilter != null )
 			{
-				// The filter deletes itself first; the notification afterwards still passes the
-				// removed filter as the old value.
-				receiverFilter.Delete();
+				// The filter deletes itself first; if the field still holds it afterwards, it is
+				// cleared and the notification passes the removed filter as the old value.
 				var oldValue = receiverFilter;
-				UpdateAfterPropertyChange( oldValue, null, "ReceiverFilter" );
+				receiverFilter.Delete();
+				if ( receiverFilter == oldValue )
+				{
+					receiverFilter = null;
+					UpdateAfterPropertyChange( oldValue, null, "ReceiverFilter" );
+				}
 			}
 		}
 
