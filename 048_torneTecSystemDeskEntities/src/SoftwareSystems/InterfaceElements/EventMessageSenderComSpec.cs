@@ -315,7 +315,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// </summary>
 		public void RemoveSenderAcknowledgement()
 		{
-			this.CheckRemoveSenderAcknowledgement();
+			torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult checkResult = this.CheckRemoveSenderAcknowledgement();
+			torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.EvaluateResultForException(checkResult);
 
 			if (this.senderAcknowledgement != null)
 			{
