@@ -169,9 +169,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// <seealso cref="SenderAcknowledgement"/>
 		public void RemoveSenderAcknowledgement()
 		{
-			// The check result is not evaluated here, so removal is not blocked when the owner is
+			// The check result is evaluated here, so removal is blocked when the owner is
 			// read-only.
-			CheckRemoveSenderAcknowledgement();
+			EntityFoundation.Core.ElementCheckResult checkResult = CheckRemoveSenderAcknowledgement();
+			EvaluateResultForException(checkResult);
 			if (this.senderAcknowledgement != null)
 			{
 				// The field is not cleared here; Delete is expected to come back through
