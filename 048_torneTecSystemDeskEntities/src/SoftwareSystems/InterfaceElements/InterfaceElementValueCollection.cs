@@ -199,10 +199,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 				DSEntityFoundation.Collections.EntityListChangedEventArgs entityListChangedEventArgs = (e as DSEntityFoundation.Collections.EntityListChangedEventArgs);
 				switch (entityListChangedEventArgs.EntityListChangedType)
 				{
-					// Clearing and reordering the port elements leave the values as they are. The
-					// values are looked up by matching, not by position, so order does not need to
-					// follow.
+					// Clearing the port elements clears the values. Reordering leaves the values as
+					// they are. The values are looked up by matching, not by position, so order does
+					// not need to follow.
 					case DSEntityFoundation.Collections.EntityListChangedType.Clear:
+						this.Clear();
+						break;
 					case DSEntityFoundation.Collections.EntityListChangedType.Reorganized:
 					case DSEntityFoundation.Collections.EntityListChangedType.EntityMovedInside:
 					case DSEntityFoundation.Collections.EntityListChangedType.EntitiesMovedInside:
