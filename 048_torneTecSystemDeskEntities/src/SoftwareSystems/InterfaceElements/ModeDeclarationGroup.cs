@@ -381,13 +381,17 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
                     equals = equals && (ModeDeclarationGroupEntityType.ModeDeclarations.DefaultMode.IsCompatible(compareElement.ModeDeclarationGroupEntityType.ModeDeclarations.DefaultMode));                    
                     IEnumerator<ModeDeclaration> e = ModeDeclarationGroupEntityType.ModeDeclarations.GetEnumerator();
                     IEnumerator<ModeDeclaration> enumeratorModeDeclarations = compareElement.ModeDeclarationGroupEntityType.ModeDeclarations.GetEnumerator();
-                    // The loop stops at the end of the shorter list, so a group whose declarations
-                    // are a prefix of the other's is still reported compatible; only positions
-                    // present in both are compared.
-                    while (equals && e.MoveNext() && enumeratorModeDeclarations.MoveNext())
+                    // The loop stops at the end of the shorter list; the groups are compatible only
+                    // if both lists end at the same position.
+                    bool hasNext = e.MoveNext();
+                    bool compareHasNext = enumeratorModeDeclarations.MoveNext();
+                    while (equals && hasNext && compareHasNext)
                     {
                         equals = equals && e.Current.IsCompatible(enumeratorModeDeclarations.Current);
+                        hasNext = e.MoveNext();
+                        compareHasNext = enumeratorModeDeclarations.MoveNext();
                     }
+                    equals = equals && hasNext == compareHasNext;
                 }
                 else
                 {
