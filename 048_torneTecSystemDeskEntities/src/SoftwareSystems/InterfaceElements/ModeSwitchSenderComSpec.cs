@@ -397,7 +397,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 		/// </summary>
 		public void RemoveModeSwitchAcknowledgement()
 		{
-			this.CheckRemoveModeSwitchAcknowledgement();
+			torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult checkResult = this.CheckRemoveModeSwitchAcknowledgement();
+			torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.EvaluateResultForException(checkResult) ;
 			if ( OpenAccessEnhancedGetmodeSwitchAcknowledgement(this) != null )
 			{
 				// The child is deleted first, and then the change notification is raised.
