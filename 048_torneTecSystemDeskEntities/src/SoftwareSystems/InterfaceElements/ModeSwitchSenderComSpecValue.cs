@@ -230,9 +230,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
         /// </summary>
         public void RemoveModeSwitchAcknowledgement()
         {
-            // The check result is not passed to EvaluateResultForException here, so this call does
-            // not stop the removal.
-            this.CheckRemoveModeSwitchAcknowledgement();
+            // The check result is passed to EvaluateResultForException, so a property that is not
+            // writeable stops the removal with an exception.
+            ElementCheckResult result = this.CheckRemoveModeSwitchAcknowledgement();
+            EvaluateResultForException(result);
             if (this.modeSwitchAcknowledgement != null)
             {
                 this.modeSwitchAcknowledgement.Delete();
