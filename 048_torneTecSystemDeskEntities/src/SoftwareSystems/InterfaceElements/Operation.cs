@@ -726,6 +726,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 			{
                 ObjectReference removedReference;
                 bool retVal = OpenAccessEnhancedGetpossibleErrors(this).InternalRemove(possibleError, out removedReference);
+                if (removedReference == null)
+                    return retVal;
                 // The notification carries the error itself, while the removed reference is passed
                 // to the update and deleted afterwards because the list owned it.
                 EntityListChangedEventArgs eventArgs = EntityListChangedEventArgs.RemoveItem(OpenAccessEnhancedGetpossibleErrors(this), -1, possibleError);
