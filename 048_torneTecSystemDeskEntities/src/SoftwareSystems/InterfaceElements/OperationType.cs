@@ -408,6 +408,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 			if (GetType() == typeof(OperationType))
 			{
 				InitializeSubsettedRolls();
+				UpdateInternalStructureChangedListeners();
 			}
 
 			// MakePersistent comes last, after the lists are created and registered, so the object
