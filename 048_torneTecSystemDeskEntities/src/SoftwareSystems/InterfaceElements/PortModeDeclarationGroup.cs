@@ -46,7 +46,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
             ModeSwitchInterfacePart ownerInterfacePart)
                 :base(interfaceElementEntityPart, ownerInterfacePart)
         {
-            // Empty here; the concrete subclasses register roles and persist in their own
+            this.ownerModeSwitchPart = ownerInterfacePart;
+            // The concrete subclasses register roles and persist in their own
             // constructors once the whole object has been built.
             InitializeByConstructor();
         }
