@@ -456,11 +456,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
         internal void SetServerCallPoint(ObjectReference value)
         {
-            // Reference inequality avoids a change notification when the same object is assigned
-            // again; the new reference is not reparented to this entity.
+            // The registered reference object is kept and only updated from the given one (null
+            // empties it); assigning the same object again raises no change notification.
             if (this.serverCallPoint != value)
             {
-                this.serverCallPoint = value; NotifyPropertyChanged("ServerCallPoint");
+                this.serverCallPoint.Update(value); NotifyPropertyChanged("ServerCallPoint");
             }
         }
         #endregion
