@@ -88,7 +88,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                         ((InternalBehaviourEntity)this.NamespaceContext).DefaultImplementation.Update(this[0]);
                         // This assigns through the setter rather than the field, so every
                         // implementation gets an "ActualImage" notification and the collection
-                        // raises "DefaultInternalBehaviour". Nothing is notified when the
+                        // raises "DefaultImplementation". Nothing is notified when the
                         // collection is empty.
                         this.DefaultImplementation = this[0];
                     }
@@ -117,7 +117,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     {
                         impl.FirePropertyChangedEvent("ActualImage");
                     }
-                    this.NotifyPropertyChanged("DefaultInternalBehaviour");
+                    this.NotifyPropertyChanged("DefaultImplementation");
                 }
             }
         }
