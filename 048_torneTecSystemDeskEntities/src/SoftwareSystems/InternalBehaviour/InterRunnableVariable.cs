@@ -305,10 +305,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         internal void SetInitValue(ConstantValue value)
         {
             // This compares references, so an equal but different ConstantValue instance still
-            // counts as a change. Unlike the communication approach, no undo command is recorded
-            // here.
+            // counts as a change. As for the communication approach, the undo command is recorded
+            // with the old value before the field changes.
             if (this.initValue != value)
             {
+                UndoRedoWrapper.CreatePropertyChangeCommand(this, "InitValue", this.initValue, value);
                 this.initValue = value;
                 this.NotifyPropertyChanged("InitValue");
             }
