@@ -255,7 +255,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// </summary>
         private ElementCheckResult CheckAddCalibrationParameter(IBCalibrationParameterValue item)
         {
-            // Only the namespace rule is checked here, not writability, so Add and Insert can pass
+            // Only the namespace rule is checked here, not writability, so Insert can pass
             // a parameter that CheckAddSharedCalibrationParameter would reject.
             ElementCheckResult result = CheckNamespaceItem(item);
             return result;
@@ -266,7 +266,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// </summary>
         public int AddSharedCalibrationParameter(IBCalibrationParameterValue item)
         {
-            ElementCheckResult checkResult = CheckAddCalibrationParameter(item);
+            ElementCheckResult checkResult = CheckAddSharedCalibrationParameter(item);
             // Throws when the check fails, before the list is touched, so a rejected item leaves
             // the list and its listeners unchanged.
             BaseElement.EvaluateResultForException(checkResult);
