@@ -113,9 +113,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 			BaseElement.EvaluateResultForException(result);
 			// The item is removed here before it is inserted into the destination.
 			bool isDeleted = this.perInstanceCalibrationParameters.InternalRemove(item);
-			destinationList.Insert(newIndex, item);
+			if (isDeleted)
+			{
+				destinationList.Insert(newIndex, item);
 
-			this.UpdateAfterListChange<IBCalibrationParameterValue>(null, null, this.perInstanceCalibrationParameters, EntityListChangedEventArgs.ItemMovedExtern(this.perInstanceCalibrationParameters, -1, destinationList as IReadOnlyBaseEntityList, newIndex, item));
+				this.UpdateAfterListChange<IBCalibrationParameterValue>(null, null, this.perInstanceCalibrationParameters, EntityListChangedEventArgs.ItemMovedExtern(this.perInstanceCalibrationParameters, -1, destinationList as IReadOnlyBaseEntityList, newIndex, item));
+			}
 			return isDeleted;
 
 		}
