@@ -204,6 +204,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public ElementCheckResult CheckSetAssociatedModeDeclarationGroup(ModeDeclarationGroupValue value)
         {
             ElementCheckResult intermediateResult = base.CheckIsWriteable();            
+            if (value == null)
+            {
+                return intermediateResult;
+            }
             // Only groups whose owning interface is a provided port are accepted; this check
             // returns at once, so the writeability result from the line above is dropped on this
             // path. The cast assumes the group's owner is an InterfaceValue and that value is not
