@@ -313,12 +313,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 {
                     // The runnable is matched by its library link to the owner of the library's
                     // mode switch point; if no runnable matches, FirstOrDefault yields null and
-                    // the next line throws on the null linkedRunnable.
+                    // the point is set to null.
                     RunnableValue linkedRunnable = ((InternalBehaviourEntityValue)this.Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ModeSwitchPoint.Owner);
                     // Assigning through the public property runs the writeability check and raises
                     // on failure, so synchronizing a non-writeable element throws instead of
                     // silently skipping; no matching access detail sets the point to null.
-                    this.ModeSwitchPoint = linkedRunnable.ModeDeclarationGroupAccess.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ModeSwitchPoint);
+                    this.ModeSwitchPoint = linkedRunnable == null ? null : linkedRunnable.ModeDeclarationGroupAccess.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ModeSwitchPoint);
                 }
             }
             return result;
