@@ -154,9 +154,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour {
     /// </exception>
     internal bool TrySetAssociatedOperation(PortOperation value, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages) {
       bool success = true;
-      // Only the port rule is checked before writing; the existing reference object is updated in
+      // Writeability and the port rule are checked before writing; the existing reference object is updated in
       // place, so registrations made on it stay valid.
-      if (CheckSetAssociatedOperation(value, errorHandling, messages)) {
+      if (CheckIsWriteable(errorHandling, messages) && CheckSetAssociatedOperation(value, errorHandling, messages)) {
         // A temporary named reference to the operation is built and copied into the existing
         // reference, which keeps the same object identity.
         associatedOperation.Update(NamedObjectReference.CreateTemporaryNamedReference(value));
