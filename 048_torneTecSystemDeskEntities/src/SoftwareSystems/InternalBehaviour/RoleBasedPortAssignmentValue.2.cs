@@ -409,10 +409,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 // reported in the returned list.
                 if (refPort != null)
                 {
-                    // Goes through the public setter, so the writability and interface mode checks
-                    // apply, and a failed check raises an exception instead of adding to the
-                    // results.
-                    this.ReferencedInterface = refPort.InterfaceValue;
+                    // Goes through TrySetReferencedInterface, so the writability and interface mode
+                    // checks apply, and the check result is added to the results.
+                    results.Add(this.TrySetReferencedInterface(refPort.InterfaceValue));
                 }
             }
 
