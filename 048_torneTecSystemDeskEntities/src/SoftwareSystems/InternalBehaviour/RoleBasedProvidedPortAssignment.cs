@@ -141,7 +141,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                 CheckSetProvidedReferencedInterfaceException interfaceModeException = 
                     new CheckSetProvidedReferencedInterfaceException(message);
 
-                BaseElement.EvaluateResultForException(paramCheckResult);
+                paramCheckResult = new ElementCheckResult(() => message, () => interfaceModeException);
             }
 
             return paramCheckResult;
