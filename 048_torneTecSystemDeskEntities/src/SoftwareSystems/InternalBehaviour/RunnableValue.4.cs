@@ -161,10 +161,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public void InsertTriggerEvent(int index, RteEventValue triggerEvent)
         {
             torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult retVal = CheckAddTriggerEvent(triggerEvent);
-            // A failed check here neither throws nor reports back. The call simply does nothing.
-            // Unlike AddTriggerEvent, this path does not check or set the event's runnable link.
+            // As in AddTriggerEvent, the event must also accept this runnable as its owner. A
+            // refusal from either check is thrown before the list or the event is changed.
+            retVal = retVal && triggerEvent.CheckSetRunnableValue(this);
+            torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.EvaluateResultForException(retVal);
             if (retVal)
             {
+                triggerEvent.InternalSetRunnableOr(this);
                 torneTec.SystemDesk.Entities.EntityFoundation.Core.ObjectReference createdReference;
                 OpenAccessEnhancedGettriggerEvents(this).InternalInsert(index, triggerEvent, out createdReference);
                 torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityListChangedEventArgs e = torneTec.SystemDesk.Entities.EntityFoundation.Collections.EntityListChangedEventArgs.InsertItem(OpenAccessEnhancedGettriggerEvents(this), index, createdReference);
@@ -302,8 +305,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 
             if (destinationList is IInternalEntityList)
             {
-                // Only the destination owner's CheckAdd is consulted. Unlike the other move
-                // checks, this one does not add the removal check for this list.
+                // Removal from this list and addition to the destination must both pass. The first
+                // failure is kept.
+                retVal = retVal && CheckRemoveTriggerEvent(triggerEvent);
                 retVal = retVal && (((IInternalEntityList)destinationList).EntityListOwner).CheckAdd(destinationList, triggerEvent);
             }
             else
@@ -412,13 +416,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <returns>Value of ElementCheckResult.</returns>
         public torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult CheckAddCalibrationAccessDetail(CalibrationAccessDetailValue calibrationAccessDetail)
         {
-            // The check starts from Empty and adds only the namespace check. It does not consult
-            // CheckAreCalibrationAccessDetailsWriteable.
+            // The check starts from Empty and adds the writeability and namespace checks.
             torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult retVal = torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult.Empty;
             // A null detail is rejected by the assert before any other check runs.
             torneTec.SystemDesk.Core.DoAssert.IfArgumentNull(calibrationAccessDetail, "calibrationAccessDetail");
 
-
+            retVal = retVal && CheckAreCalibrationAccessDetailsWriteable();
             retVal = retVal && CheckNamespaceItem(calibrationAccessDetail);
 
 
