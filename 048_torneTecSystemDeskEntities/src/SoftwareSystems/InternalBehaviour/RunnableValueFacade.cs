@@ -201,9 +201,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// </returns>
         public ElementCheckResult CheckAddDataAccessDetail(DataAccessDetailValue dataAccessDetail)
         {
-            // The result starts as Empty and each later check is folded in with &&, so the first
-            // failing check determines the reported reason.
-            ElementCheckResult result = ElementCheckResult.Empty;
+            // The result starts with the writeability check and each later check is folded in with
+            // &&, so the first failing check determines the reported reason.
+            ElementCheckResult result = CheckAreDataAccessDetailsWriteable();
 
             // A null argument throws right away instead of producing a failed result, so callers
             // of this check can receive an exception as well as a result.
@@ -230,9 +230,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// </returns>
         public ElementCheckResult CheckAddModeDeclarationGroupAccessDetail(ModeDeclarationGroupAccessDetailValue dataAccessDetail)
         {
-            // Results are accumulated with && starting from Empty, just as in
+            // Results are accumulated with && starting from the writeability check, just as in
             // CheckAddDataAccessDetail.
-            ElementCheckResult result = ElementCheckResult.Empty;
+            ElementCheckResult result = CheckAreModeDeclarationGroupAccessDetailsWriteable();
 
             // The null assertion throws and does not return a failed result.
             DoAssert.IfArgumentNull(dataAccessDetail, "dataAccessDetail");
