@@ -445,9 +445,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     /// <returns>Returns <see cref="ElementCheckResult"/> containing possible failures.</returns>
     public torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult CheckAddCallBackPorts(RoleBasedProvidedPortAssignment callBackPort)
     {
-      // This check starts from an empty result. Whether the element is writeable is not part of
-      // it.
-      torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult result = torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult.Empty;
+      // This check starts from the writeability result of this element.
+      torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementCheckResult result = CheckIsWriteable();
       DoAssert.IfArgumentNull( callBackPort, "callBackPort");
       result = result && CheckOwnedItem( callBackPort);
       return result;
@@ -1056,7 +1055,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             // The index matched in the blueprint's PerInstanceMemorySections is reused on the
             // linked entity's PerInstanceMemorySections. The two lists must therefore be kept in
             // the same order.
-            for (int mainPartIndex = 0; mainPartIndex < parent.PerInstanceMemorySections.Count; mainPartIndex = mainPartIndex + 2)
+            for (int mainPartIndex = 0; mainPartIndex < parent.PerInstanceMemorySections.Count; mainPartIndex++)
             {
                 if (typedValue.MirrorBlock == parent.PerInstanceMemorySections[mainPartIndex])
                 {
