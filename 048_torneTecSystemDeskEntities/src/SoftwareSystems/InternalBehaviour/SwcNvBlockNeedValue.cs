@@ -446,10 +446,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
     public ElementCheckResult CheckAddCallBackPorts(RoleBasedProvidedPortAssignmentValue callBackPort)
     {
-      // Unlike the service call ports, this check starts from an empty result and does not test
-      // whether the callback list is writable. Add and Insert on callback ports therefore use only
-      // the null, owned-item and namespace checks.
-      ElementCheckResult checkResult = ElementCheckResult.Empty;
+      // Like the service call ports, this check starts from the writability of the callback list.
+      // The owned-item check runs only if the list is writable, but the namespace check always
+      // adds its result.
+      ElementCheckResult checkResult = CheckAreCallBackPortsWriteable();
       DoAssert.IfArgumentNull(callBackPort, "callBackPort");
       checkResult &= (!checkResult ? ElementCheckResult.Empty : CheckOwnedItem(callBackPort));
       checkResult &= CheckNamespaceItem(callBackPort);
