@@ -456,7 +456,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         {
             // Primitives are copied before the base update runs, so base logic sees the library's
             // access type.
-            InitializePrimitivesForCopy((UsedInterRunnableVariableDetailValue)sourceEntity);
+            var libraryDetail = sourceEntity as UsedInterRunnableVariableDetail;
+            if (libraryDetail != null)
+            {
+                accessType = libraryDetail.AccessType;
+            }
+            else
+            {
+                InitializePrimitivesForCopy((UsedInterRunnableVariableDetailValue)sourceEntity);
+            }
             base.ShallowEntityUpdate(sourceEntity);
         }
 
