@@ -424,9 +424,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         private ElementCheckResult CanEventTriggerWaitPoint(RteEventValue RteEventValue)
         {
             // An event qualifies only if it implements IWaitPointTriggerEvent and the list is
-            // still empty, so a wait point holds at most one trigger event. Because removal runs
-            // the same check, removing the single existing event fails this test while the list
-            // has one entry.
+            // still empty, so a wait point holds at most one trigger event. Removal runs this
+            // check only for events that do not implement IWaitPointTriggerEvent.
             if (!(RteEventValue is IWaitPointTriggerEvent) || TriggerEvents.Count > 0)
             {
                 return new ElementCheckResult(() =>
@@ -466,7 +465,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             DoAssert.IfArgumentNull(triggerEvent, "triggerEvent");
 
             ElementCheckResult result = CheckIsTriggerEventWriteable();
-            if (result)
+            if (result && !(triggerEvent is IWaitPointTriggerEvent))
             {
                 result &= CanEventTriggerWaitPoint(triggerEvent);
             }
