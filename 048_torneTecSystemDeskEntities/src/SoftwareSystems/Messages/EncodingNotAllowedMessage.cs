@@ -18,7 +18,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
             this.MainModuleNumber = 101 ;
             this.SubModuleNumber = 720 ;
             this.MessageCode = 1196 ;
-            this.DialogFormat = DialogFormat.English;
+            this.DialogFormat = DialogFormat.DialogMessage ;
         }
     }
 }
