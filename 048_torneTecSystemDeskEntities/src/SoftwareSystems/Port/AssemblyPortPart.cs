@@ -86,6 +86,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
 		protected AssemblyPortPart(AssemblyPortPart source, CopyKind copyKind, ICopyProtocol copyProtocol)
 			: base((PortPart) source, copyKind, copyProtocol)
 		{
+			this.combinedPortCollectionId = source.combinedPortCollectionId;
 			switch(copyKind)
 			{
 				case CopyKind.DeepCopy:
