@@ -152,7 +152,7 @@ public abstract class PortPart : SoftwareSystemEntityPart, IPortPart
     /// </summary>
     public override global::System.Collections.Generic.KeyValuePair<string, global::System.Drawing.Image> DefaultImageInformation {
         get {
-			if (this.CheckGetPortEntityType()) return this.PortEntityType.DefaultImageInformation;
+			if (this.CheckGetPortEntityType() && this.PortEntityType != null) return this.PortEntityType.DefaultImageInformation;
 			return PortInfomation.DefaultIcon;
         }
     }
