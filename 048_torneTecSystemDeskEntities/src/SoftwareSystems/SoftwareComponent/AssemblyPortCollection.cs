@@ -199,10 +199,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         #region Properties
 
         /// <summary>
-        /// The key ends in "Gui" and differs from the property name; it is the key used for
+        /// The key matches the property name; it is the key used for
         /// PropertyErrorMessages.
         /// </summary>
-        private const string SoftwareComponentNamespaceContextPropertyName = "SoftwareComponentNamespaceContextGui";
+        private const string SoftwareComponentNamespaceContextPropertyName = "SoftwareComponentNamespaceContext";
 
         #endregion
     }
