@@ -119,9 +119,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         public bool CheckAddNewAtomicSoftwareComponent(ErrorHandlingEnum errorHandling,
                     params EntityMessageContainer[] messages)
         {
-            // errorHandling is not passed on, so CheckAddNew handles errors in its own default way
-            // whatever the caller chose.
-            return this.CheckAddNew(messages);
+            // errorHandling is passed on, so CheckAddNew handles errors the way the caller chose.
+            return this.CheckAddNew(errorHandling, messages);
         } // CheckAddNewAtomicSoftwareComponent ------------------------------------------
 
         /// <summary>
