@@ -101,12 +101,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 // instead.
                 foreach (torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour.InternalBehaviourEntity entity in this.AtomicSoftwareComponentEntityPartTarget.InternalBehaviours)
                 {
-                    // These two subscriptions create fresh delegates, not the cached
+                    // These two subscriptions use the cached
                     // ImplementationStructureChangedHandler and RunnableStructureChangedHandler,
-                    // so the "-=" in InternalBehaviourStructureChanged does not match them and
-                    // they stay attached after the behaviour is removed.
-                    entity.Implementations.ListChanged += new ListChangedEventHandler(this.InternalStructureChanged);
-                    entity.Runnables.ListChanged += new ListChangedEventHandler(this.InternalStructureChanged);
+                    // so the "-=" in InternalBehaviourStructureChanged matches them when the
+                    // behaviour is removed.
+                    entity.Implementations.ListChanged += this.ImplementationStructureChangedHandler;
+                    entity.Runnables.ListChanged += this.RunnableStructureChangedHandler;
                 }
                 // The collection of behaviours itself is hooked after its members, so every later
                 // add, remove or replace of a behaviour passes through
