@@ -325,7 +325,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// </summary>
         internal bool InternalCheckGetBasicSoftwareComponentEntityType(ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
             {
-                return EntityBase.CheckGetSubsettedProperty<BasicSoftwareComponentType>(AtomicSoftwareComponentEntityType, "AtomicSoftwareComponentEntityType", nameof(BasicSoftwareComponentEntityType), this, errorHandling, messages);
+                return EntityBase.CheckGetSubsettedProperty<BasicSoftwareComponentType>(AtomicSoftwareComponentEntityType, "AtomicSoftwareComponentEntityType", BasicSoftwareComponentEntityTypePropertyName, this, errorHandling, messages);
             }
 
         /// <summary>
