@@ -25,7 +25,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         /// <summary>
         /// All icons
         /// </summary>
-        public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { SelectorSoftwareComponentType.DefaultIcon };
+        public static readonly KeyValuePair<string, Image>[] AllIcons = new KeyValuePair<string, Image>[] { DefaultIcon };
 
         /// <summary>
         /// Default icon for basic software components
