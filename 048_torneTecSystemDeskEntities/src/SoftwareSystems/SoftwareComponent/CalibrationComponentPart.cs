@@ -165,11 +165,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		}
 
 		/// <summary>
-		/// Empty, as there are no own fields to copy.
+		/// There are no own fields to copy, so every index goes to the base.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public override void OpenAccessEnhancedCopyField(int fieldIndex)
 		{
+			base.OpenAccessEnhancedCopyField(fieldIndex);
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
