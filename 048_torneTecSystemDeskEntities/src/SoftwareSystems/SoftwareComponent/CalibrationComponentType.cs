@@ -403,7 +403,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 			// nothing.
 			switch(fieldIndex - OpenAccessEnhancedInheritedFieldCount)
 			{
-				default: break;
+				case 0: break;
+				default: base.OpenAccessEnhancedCopyField(fieldIndex); break;
 			}
 		}
 
