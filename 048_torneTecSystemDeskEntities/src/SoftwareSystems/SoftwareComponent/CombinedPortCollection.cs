@@ -129,8 +129,8 @@ public partial class CombinedPortCollection : Identifiable, IDelegationPortList,
 			string message = String.Format("{0} is not a valid enum for CopyKind", copyKind.ToString());
 			throw new ArgumentException(message);
 		}
-		// Points every copied assembly port back at the new collection instead of the source.
-		if ( assemblyPorts != null )
+		// Points every deep-copied assembly port back at the new collection instead of the source.
+		if ( assemblyPorts != null && copyKind == CopyKind.DeepCopy )
 			assemblyPorts.SetNewOwnerCollection(this);
 	}
 
@@ -199,10 +199,12 @@ public partial class CombinedPortCollection : Identifiable, IDelegationPortList,
 			: base(namespaceContext)
         {
             this.ownerCollection = ownerCollection;
+            this.InitializeByConstructor();
         }
         public AssemblyPortList(CombinedPortCollection ownerCollection)
         {
             this.ownerCollection = ownerCollection;
+            this.InitializeByConstructor();
         }
         /// <summary>
         /// Sets the owner on every new item regardless of which path added it.
