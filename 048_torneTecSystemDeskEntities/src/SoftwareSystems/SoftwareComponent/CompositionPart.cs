@@ -320,7 +320,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1720:IdentifiersShouldNotContainTypeNames", MessageId = "1#")]
         public bool IsPortUsedInDelegationConnection(NamedObjectReference port, NamedObjectReference softwareComponent)
         {
-            return this.CompositionEntityType.IsPortUsedInAssemblyConnection(port, softwareComponent);
+            return this.CompositionEntityType.IsPortUsedInDelegationConnection(port, softwareComponent);
         }
 
         #endregion User defined methods
