@@ -604,7 +604,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 {
                     entities.Add(part);
                 }
-                if (deepSearch)
+                if (deepSearch || !part.IsShownInCompositionDiagram())
                 {
                     CompositionType compositionType = part.CompositionEntityType;
                     // A part without a resolved composition type is skipped, not searched.
@@ -718,9 +718,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             {
                 result = result && clientServer.CheckGetInterfaceEntityType(errorHandling, messages);
                 result = result && clientServer.CheckGetIsService(errorHandling, messages);
-                // IsService is read even when the check just above failed. The guard protects only
-                // the error report and not the read itself.
-                if (clientServer.IsService)
+                // IsService is read only when the checks just above succeeded.
+                if (result && clientServer.IsService)
                 {
                     result &= DoErrorHandlingMethodCheck(null, string.Format(SoftwareSystemsProperties.SoftwareSystemsResources.UnableToConnectIsServiceInterfaceErrorProviderString, clientServer), errorHandling, messages);
                 }
@@ -729,7 +728,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             {
                 result = result && clientServer.CheckGetInterfaceEntityType(errorHandling, messages);
                 result = result && clientServer.CheckGetIsService(errorHandling, messages);
-                if (clientServer.IsService)
+                if (result && clientServer.IsService)
                 {
                     result &= DoErrorHandlingMethodCheck(null, string.Format(SoftwareSystemsProperties.SoftwareSystemsResources.UnableToConnectIsServiceInterfaceErrorProviderString, clientServer), errorHandling, messages);
                 }
@@ -739,7 +738,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             {
                 result = result && senderReceiver.CheckGetInterfaceEntityType(errorHandling, messages);
                 result = result && senderReceiver.CheckGetIsService(errorHandling, messages);
-                if (senderReceiver.IsService)
+                if (result && senderReceiver.IsService)
                 {
                     result &= DoErrorHandlingMethodCheck(null, string.Format(SoftwareSystemsProperties.SoftwareSystemsResources.UnableToConnectIsServiceInterfaceErrorProviderString, senderReceiver), errorHandling, messages);
                 }
@@ -748,7 +747,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             {
                 result = result && senderReceiver.CheckGetInterfaceEntityType(errorHandling, messages);
                 result = result && senderReceiver.CheckGetIsService(errorHandling, messages);
-                if (senderReceiver.IsService)
+                if (result && senderReceiver.IsService)
                 {
                     result &= DoErrorHandlingMethodCheck(null, string.Format(SoftwareSystemsProperties.SoftwareSystemsResources.UnableToConnectIsServiceInterfaceErrorProviderString, senderReceiver), errorHandling, messages);
                 }
@@ -760,7 +759,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 // switch interfaces.
                 result = result && this.ModeSwitchInterfaceContainsModeDeclartionGroupsWithLocalType(modeSender, messages);
                 result = result && modeSender.CheckGetIsService(errorHandling, messages);
-                if (modeSender.IsService)
+                if (result && modeSender.IsService)
                 {
                     result &= DoErrorHandlingMethodCheck(null, string.Format(SoftwareSystemsProperties.SoftwareSystemsResources.UnableToConnectIsServiceInterfaceErrorProviderString, modeSender), errorHandling, messages);
                 }
@@ -770,7 +769,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                 result = result && modeReceiver.CheckGetInterfaceEntityType(errorHandling, messages);
                 result = result && this.ModeSwitchInterfaceContainsModeDeclartionGroupsWithLocalType(modeReceiver, messages);
                 result = result && modeReceiver.CheckGetIsService(errorHandling, messages);
-                if (modeReceiver.IsService)
+                if (result && modeReceiver.IsService)
                 {
                     result &= DoErrorHandlingMethodCheck(null, string.Format(SoftwareSystemsProperties.SoftwareSystemsResources.UnableToConnectIsServiceInterfaceErrorProviderString, modeReceiver), errorHandling, messages);
                 }
@@ -1139,6 +1138,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
               // A deep copy never keeps the source's package group, because the copy starts with
               // an empty reference of type PackageGroup.
               this.packageGroupReference = new ObjectReference(null, typeof(PackageGroup));
+              this.defaultDiagram = new ObjectReference(null, typeof(GraphicalCompositionTypeDiagram));
               this.components = source.components.DeepCopy(copyProtocol) as UnionNamedEntityList<SoftwareComponentPart>;
               this.softwareComponents = source.softwareComponents.DeepCopy(copyProtocol) as UnionNamedEntityList<SoftwareComponentPart>;
               this.compositions = source.compositions.DeepCopy(copyProtocol) as CompositionType.CompositionList;
@@ -1166,6 +1166,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
               // A shallow copy shares the source's package group target through a copied
               // reference, unlike the deep copy, which clears it.
               this.packageGroupReference = source.packageGroupReference.ShallowCopy() as ObjectReference;
+              this.defaultDiagram = source.defaultDiagram.ShallowCopy() as ObjectReference;
               this.delegationConnections = source.delegationConnections.ShallowCopy() as CompositionType.DelegationConnectionList;
               this.assemblyConnections = source.assemblyConnections.ShallowCopy() as CompositionType.AssemblyConnectionList;
               this.selectorSoftwareComponents = source.selectorSoftwareComponents.ShallowCopy() as CompositionType.SelectorSoftwareComponentList;
