@@ -100,11 +100,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		/// <exclude />
 		protected override bool InternalRemove(GraphicalCompositionTypeDiagram item, bool bare)
 		{
-			// After any removal the first remaining diagram becomes the default, even if the
-			// removed item was not the default. When the collection is empty the stale field
-			// stays, and the getter hides it.
+			// When the removed item was the default, the first remaining diagram becomes the
+			// default. When the collection is empty the stale field stays, and the getter hides it.
 			bool isOk = base.InternalRemove(item, bare);
-			if (this.Count > 0)
+			if ((this.Count > 0) && (this.defaultDiagram == item))
 			{
 				GraphicalCompositionTypeDiagram firstDiagram = this[0];
 				if (firstDiagram != null)
