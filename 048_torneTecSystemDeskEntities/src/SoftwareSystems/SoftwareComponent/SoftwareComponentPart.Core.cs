@@ -634,9 +634,9 @@ namespace  torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
       {
         ObjectReference objRef;
         this.TryGetSoftwareComponentLibraryReference(out objRef, ErrorHandlingEnum.Exception);
-        // Exception mode throws when the reference cannot be read; an existing reference whose
-        // Target is not a SoftwareComponentType gives null through the as cast.
-        return objRef.Target as SoftwareComponentType;
+        // Exception mode throws when the reference cannot be read; a missing reference, or one whose
+        // Target is not a SoftwareComponentType, gives null.
+        return objRef == null ? null : objRef.Target as SoftwareComponentType;
       }
     }
 
