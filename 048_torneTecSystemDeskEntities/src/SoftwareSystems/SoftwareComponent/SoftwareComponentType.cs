@@ -180,9 +180,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		public bool CheckCreateNewComponentTypeDiagram(SoftwareComponentValue componentValue, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
 		{
 			Core.DoAssert.IfArgumentNull(componentValue, "componentValue");
-			// An existing diagram is enough to pass the check here, even when the type is
-			// read-only. The Create method beside it still goes through the checked setter.
-			return ComponentTypeDiagram != null || CheckIsWriteable(errorHandling, messages);
+			// Writeability is the condition here, the same as for the other overloads. The Create
+			// method beside it still goes through the checked setter.
+			return CheckIsWriteable(errorHandling, messages);
 		}
 
 		/// <summary>
