@@ -450,8 +450,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
 
 				var swcPart = this.SoftwareComponentEntityPartTarget;
 				// Reads the parent without an availability check; a component with no parent
-				// composition throws here.
+				// composition has no diagrams.
 				var compositionValue = this.SoftwareComponentParentValue;
+				if (compositionValue == null) {
+					return new List<IGraphicalCompositionDiagram>();
+				}
 
 				graphicalDiagrams = new List<IGraphicalCompositionDiagram>(compositionValue.CompositionDiagrams.Count);
 
