@@ -171,9 +171,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
 		public virtual SoftwareComponentPart SoftwareComponentEntityPartTarget {
 			get {
 				TryGetSoftwareComponentEntityPart(out var entity, ErrorHandlingEnum.None);
-				// The null-conditional is absent, so this throws when the reference is unavailable
-				// (entity is null); a target of another type gives null.
-				return entity.Target as SoftwareComponentPart;
+				// Gives null when the reference is unavailable (entity is null); a target of
+				// another type gives null.
+				return entity?.Target as SoftwareComponentPart;
 			}
 		}
 
