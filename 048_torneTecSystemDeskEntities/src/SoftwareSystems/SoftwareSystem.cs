@@ -1457,7 +1457,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
 		internal bool CheckAddNewCompositionDiagram(ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
 		{
 			#region Implementation
-			return CheckGetTopLevelCompositionValue(errorHandling, messages);
+			var check = CheckGetTopLevelCompositionValue(errorHandling, messages);
+			if (check && TopLevelCompositionValue == null)
+			{
+				DoErrorHandlingGetter(SoftwareSystemsResources.CheckGetRelatedCompositionPartErrorMessage, errorHandling, messages);
+				check = false;
+			}
+			return check;
 			#endregion
 		}
 		/// <Doc path="documentation/doc2u/Document-centric_Entity/SoftwareSystem/AddNewCompositionDiagram/1/@Name"/>
@@ -1465,8 +1471,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
 		{
 			#region Implementation
 			// This uses the ReturnBool check, so failure returns null instead of throwing, unlike
-			// most Add methods here. Its check always passes, and it reads
-			// TopLevelCompositionValue, which is null for an atomic top level.
+			// most Add methods here. Its check fails when TopLevelCompositionValue is null, as
+			// it is for an atomic top level.
 			if (CheckAddNewCompositionDiagram())
 				return TopLevelCompositionValue.CompositionValueDiagrams.AddNewCompositionDiagram();
 			return null;
