@@ -337,12 +337,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems
     public Pathname QualifiedName {
       get {
         if (this.CheckGetName()) {
-          // When the owner is a SoftwareSystem, that system's qualified name is returned as is,
-          // without this value's own name. Any other owner leads to the parent's qualified name
+          // When the owner is a SoftwareSystem, this name is appended to that system's qualified
+          // name. Any other owner leads to the parent's qualified name
           // with this name appended as one more segment.
           if ((this.CheckGetOwner() && (this.Owner != null))) {
             if ((this.Owner is SoftwareSystem)) {
-              return ((SoftwareSystem)(this.Owner)).QualifiedName;
+              return ((SoftwareSystem)(this.Owner)).QualifiedName.AppendPathSegment(this.Name);
             }
             return ((SoftwareSystemEntityValue)(this.ParentValue)).QualifiedName.AppendPathSegment(this.Name);
           }
