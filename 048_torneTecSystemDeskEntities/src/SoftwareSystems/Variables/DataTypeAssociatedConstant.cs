@@ -63,9 +63,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables {
         /// </summary>
         internal override bool IsCompatibleToDataType(torneTec.SystemDesk.Entities.SoftwareSystems.Datatype.DataType dataType, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
         {
-            // If DataType is null, the second check dereferences it, so a constant created without
-            // a part raises a null reference here rather than reporting an incompatibility.
+            // If DataType is null, the check stops before dereferencing it, so a constant created
+            // without a part is reported as incompatible.
             if (this.CheckGetDataType()
+            && this.DataType != null
             && this.DataType.CheckGetDataTypeEntityType()
             && this.DataType.DataTypeEntityType.IsCompatibleDataType(dataType))
             {
