@@ -448,8 +448,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		}
 
 		/// <summary>
-		/// Each SetMaxValueInternal call below assigns MaxValue again; the value left behind is the
-		/// one from the last call that runs, and each assignment raises its own notification.
+		/// Only one SetMaxValueInternal call below runs, chosen by the scaling's conversions; it
+		/// assigns MaxValue and raises the notification.
 		/// </summary>
 		public void SetMaxValueByInternalValue(double internalValue, bool valueIncluded)
 		{
@@ -459,12 +459,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 				{
 					// convert internal to phys first, which represents the aspired internal value. 
 					SetMaxValueInternal(Scaling.ScalingEntityType.PhysToInternalConversion.Convert(internalValue), valueIncluded);
+					return;
 				}
 
 				if (Scaling.ScalingEntityType.InternalToPhysConversion is IInvertableConversion)
 				{
 					// convert phys to internal to compensate the conversion again
 					SetMaxValueInternal(((IInvertableConversion)Scaling.ScalingEntityType.InternalToPhysConversion).InvertedConvert(internalValue), valueIncluded);
+					return;
 				}
 			}
 			// set the internal value to compensated unit domain
@@ -530,8 +532,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		}
 
 		/// <summary>
-		/// Mirror of SetMaxValueByInternalValue for the lower limit; each call below reassigns
-		/// MinValue and notifies.
+		/// Mirror of SetMaxValueByInternalValue for the lower limit; only one call below runs, it
+		/// assigns MinValue and notifies.
 		/// </summary>
 		public void SetMinValueByInternalValue(double internalValue, bool valueIncluded)
 		{
@@ -541,12 +543,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 				{
 					// convert internal to phys first, which represents the aspired internal value. 
 					SetMinValueInternal(Scaling.ScalingEntityType.PhysToInternalConversion.Convert(internalValue), valueIncluded);
+					return;
 				}
 
 				if (Scaling.ScalingEntityType.InternalToPhysConversion is IInvertableConversion)
 				{
 					// convert phys to internal to compensate the conversion again
 					SetMinValueInternal(((IInvertableConversion)Scaling.ScalingEntityType.InternalToPhysConversion).InvertedConvert(internalValue), valueIncluded);
+					return;
 				}
 			}
 			// set the internal value to compensated unit domain
