@@ -495,6 +495,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
         /// </summary>
         public ScalingValue SetNewScaling()
         {
+            var result = CheckSetScaling();
+            EvaluateResultForException(result);
             var newOwnedMember = new ScalingValue("Scaling", this);
             SetScaling(newOwnedMember);
             return newOwnedMember;
