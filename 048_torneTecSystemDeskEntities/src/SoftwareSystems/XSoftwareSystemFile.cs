@@ -390,11 +390,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems {
         }
  
         /// <summary>
-        /// Changing the tool records no undo command, unlike Notation and URIdentifier, so an undo
-        /// does not restore it.
+        /// Changing the tool records an undo command, like Notation and URIdentifier, so an undo
+        /// restores it.
         /// </summary>
         internal void SetTool(SoftwareSystemToolDescription value) {
             if (this.tool != value) {
+                EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "Tool", this.tool, value); 
                 this.tool = value;
                 this.NotifyPropertyChanged("Tool");
             }
