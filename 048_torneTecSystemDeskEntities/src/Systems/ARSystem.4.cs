@@ -410,7 +410,7 @@ namespace torneTec.SystemDesk.Entities.Systems
 
             // A behaviour without a selection gets one selection for every atomic component value
             // of every part of its owning component, not only for the value found above.
-            foreach (InternalBehaviourEntity ib in ibs)
+            foreach (InternalBehaviourEntity ib in new HashSet<InternalBehaviourEntity>(ibs))
             {
                 List<EntityPart> parts = ib.SoftwareComponentOwner.GetAllParts();
                 foreach (AtomicSoftwareComponentPart part in parts)
@@ -520,13 +520,14 @@ namespace torneTec.SystemDesk.Entities.Systems
                         {
                             // A mapping goes into the first-to-second list as soon as any of its
                             // signal mappings is of that kind. Before that happens it may already
-                            // have been added to the local list, so it can end up in both lists,
-                            // and the local list can hold it more than once.
+                            // have been added to the local list; it is taken out of it then, so
+                            // it ends up in one list only, and at most once.
                             if (map is FirstToSecondPortSignalMapping && !mappingToOutForFirstToSecondPortMapping.Contains(dataElementMapping))
                             {
                                 mappingToOutForFirstToSecondPortMapping.Add(dataElementMapping);
+                                mappingsToLocalOut.Remove(dataElementMapping);
                             }
-                            else if (!mappingToOutForFirstToSecondPortMapping.Contains(dataElementMapping))
+                            else if (!mappingToOutForFirstToSecondPortMapping.Contains(dataElementMapping) && !mappingsToLocalOut.Contains(dataElementMapping))
                             {
                                 mappingsToLocalOut.Add(dataElementMapping);
                             }
