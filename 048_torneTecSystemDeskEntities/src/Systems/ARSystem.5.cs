@@ -321,10 +321,10 @@ namespace torneTec.SystemDesk.Entities.Systems
 
         public void SetComSystem(CommunicationSystem newCommunicationSystem)
         {
-            // The old communication mappings are cleared before the check runs.
-            this.ClearComMappings();
+            // The old communication mappings are cleared once the check has passed.
             if (this.CheckSetComSystem(newCommunicationSystem, ErrorHandlingEnum.ThrowImmediateError))
             {
+                this.ClearComMappings();
 
                 if (this.CommunicationSystem.CheckTargetAs<CommunicationSystem>())
                 {
@@ -668,7 +668,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                     int diff = 0;
                     for (int i = 0; i < oldCount; i++)
                     {
-                        index = i - diff;
+                        index = i;
                         FirstToSecondPortSignalMapping signalMapping = ftSPortSignalMappings[index];
 
                         if (signalMapping.TargetDataInterfaceElementValue.CheckTargetAs<DataInterfaceElementValue>() &&
@@ -690,10 +690,25 @@ namespace torneTec.SystemDesk.Entities.Systems
 
                     foreach (DataInterfaceElementValue elementValue in interfaceElementValues)
                     {
-                        FirstToSecondPortSignalMapping signalMapping = new FirstToSecondPortSignalMapping(elementValue, newDataInterfaceElementValue.IsProvided);
+                        if (elementValue != newDataInterfaceElementValue)
+                        {
+                            SenderReceiverInterfaceValue senderReceiverInterface1 = elementValue.ParentValue as SenderReceiverInterfaceValue;
+                            SenderReceiverInterfaceValue senderReceiverInterface2 = newDataInterfaceElementValue.ParentValue as SenderReceiverInterfaceValue;
+                            if (senderReceiverInterface1.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface1.InterfaceEntityPart.Target != null &&
+                                senderReceiverInterface2.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface2.InterfaceEntityPart.Target != null)
+                            {
+                                if ((senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required &&
+                                    senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided)
+                                    || (senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided &&
+                                    senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required))
+                                {
+                                    FirstToSecondPortSignalMapping signalMapping = new FirstToSecondPortSignalMapping(elementValue, newDataInterfaceElementValue.IsProvided);
 
-                        signalMapping.DataElementMapping = dataElementMapping;
-                        dataElementMapping.SignalMappings.Add(signalMapping);
+                                    signalMapping.DataElementMapping = dataElementMapping;
+                                    dataElementMapping.SignalMappings.Add(signalMapping);
+                                }
+                            }
+                        }
                     }
 
                     // A data element mapping left with no signal mappings is deleted completely,
