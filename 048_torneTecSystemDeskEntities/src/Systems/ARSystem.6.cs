@@ -542,7 +542,7 @@ namespace torneTec.SystemDesk.Entities.Systems
 								result = false;
 							}
 
-							ImplementationSelection implementationSelection = GetImplementationSelection(internalBehaviour);
+							ImplementationSelection implementationSelection = GetImplementationSelection(internalBehaviour, atomic);
 							// The implementation default needs a matching selection and exactly
 							// one implementation. With no selection, or with zero or several
 							// implementations, this step is skipped without turning the result
