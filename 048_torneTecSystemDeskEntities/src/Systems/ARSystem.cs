@@ -714,6 +714,7 @@ namespace torneTec.SystemDesk.Entities.Systems
             // disconnect re-attaches the same handler instance. The lazily cached handler
             // properties guarantee it is the same delegate that was subscribed earlier.
             hwSystem.NotifyDeleted -= this.HardwareSystemNotifyDeletedEventHandler;
+            UndoRedoWrapper.CreateEventAddCommand(this, "deleteHandler", this.HardwareSystemNotifyDeletedEventHandler);
             hwSystem.Buses.ListChanged -= this.BusesListEventHandler;
             UndoRedoWrapper.CreateEventAddCommand(this, "internalListChanged", this.BusesListEventHandler);
             hwSystem.Ecus.ListChanged -= this.EcusListEventHandler;
@@ -812,7 +813,7 @@ namespace torneTec.SystemDesk.Entities.Systems
             foreach (Ecu currentEcu in newHardwareSystem.Ecus)
             {
                 currentEcu.EcuComPorts.ListChanged += this.EcuComPortsListEventHandler;
-                UndoRedoWrapper.CreateEventAddCommand(this, "internalListChanged", this.EcuComPortsListEventHandler);
+                UndoRedoWrapper.CreateEventRemoveCommand(this, "internalListChanged", this.EcuComPortsListEventHandler);
                 currentEcu.EcuConfigurations.ListChanged += this.EcuConfigurationsOfEcuListChanged;
                 UndoRedoWrapper.CreateEventRemoveCommand(this, "internalListChanged", new ListChangedEventHandler(this.EcuConfigurationsOfEcuListChanged));
             }
