@@ -71,8 +71,8 @@ namespace torneTec.SystemDesk.Entities.Systems
 
         /// <summary>
         /// Keeps NetworkNodeMappingPerEcuComPort current. Adds are applied one entry at a time from
-        /// the event's new entities. Removals only drop keys for ECU communication ports flagged as
-        /// deleted.
+        /// the event's new entities. Removals drop the key held by each removed mapping and keys for
+        /// ECU communication ports flagged as deleted.
         /// </summary>
         private void NetworkNodeMappingsListChanged(object sender, ListChangedEventArgs e)
         {
@@ -102,9 +102,24 @@ namespace torneTec.SystemDesk.Entities.Systems
                 case EntityListChangedType.Clear:
                     foreach (NetworkNodeMapping networkNodeMapping in ev.RemovedEntityList)
                     {
-                        // Cleanup happens only for a removed mapping whose network node no longer
-                        // resolves. A mapping removed while its node is still valid leaves its
-                        // port key in the map.
+                        EcuCommunicationPort ownPort = null;
+                        foreach (EcuCommunicationPort port in NetworkNodeMappingPerEcuComPort.Keys)
+                        {
+                            if (NetworkNodeMappingPerEcuComPort[port] == networkNodeMapping)
+                            {
+                                ownPort = port;
+                                break;
+                            }
+                        }
+
+                        if (ownPort != null)
+                        {
+                            NetworkNodeMappingPerEcuComPort.Remove(ownPort);
+                        }
+
+                        // The key held by the removed mapping is dropped above. Further cleanup of
+                        // deleted ports happens only for a removed mapping whose network node no
+                        // longer resolves.
                         if (!networkNodeMapping.NetworkNode.CheckTargetAs<NetworkNode>())
                         {
                             EcuCommunicationPort toBeRemoved = null;
@@ -418,9 +433,25 @@ namespace torneTec.SystemDesk.Entities.Systems
                 switch (ev.EntityListChangedType)
                 {
                     case EntityListChangedType.Clear:
-                        // Clear empties MappingPerSwc for every mapping, not only the sender's.
-                        // RemoveFromMappingAndRunnableList is not called in this case.
-                        MappingPerSwc.Clear();
+                        // Clear drops only the entries that belong to the sender's mapping and
+                        // takes their runnables off the sender's lists.
+                        List<SoftwareComponentValue> clearedSwcs = new List<SoftwareComponentValue>();
+                        foreach (SoftwareComponentValue swc in MappingPerSwc.Keys)
+                        {
+                            if (MappingPerSwc[swc] == swMapping)
+                            {
+                                clearedSwcs.Add(swc);
+                            }
+                        }
+
+                        foreach (SoftwareComponentValue swc in clearedSwcs)
+                        {
+                            MappingPerSwc.Remove(swc);
+                            if (swc is AtomicSoftwareComponentValue)
+                            {
+                                RemoveFromMappingAndRunnableList(swMapping, swc as AtomicSoftwareComponentValue);
+                            }
+                        }
                         break;
 
                     case EntityListChangedType.EntityRemoved:
