@@ -132,12 +132,12 @@ namespace torneTec.SystemDesk.Entities.Systems {
         internal bool CheckSetSelectedComMatrix(CommunicationMatrix communicationMatrix, ErrorHandlingEnum errorHandling,
             params EntityMessageContainer[] messages)
         {
-            bool isValid = true;
-            if (CheckIsWriteable(errorHandling, messages))
+            bool isValid = CheckIsWriteable(errorHandling, messages);
+            if (isValid)
             {
                 // Null is always accepted, so the selection can be cleared. If the entity is not
-                // writeable, the method still returns true, because CheckIsWriteable reports
-                // through errorHandling itself.
+                // writeable, the method returns false; CheckIsWriteable reports through
+                // errorHandling itself.
                 if (communicationMatrix == null)
                 {
                     isValid = true;
@@ -264,6 +264,8 @@ namespace torneTec.SystemDesk.Entities.Systems {
                     // reference empty and subscribes to nothing.
                     if (value != null && IsComMatrixMapped(value))
                     {
+                        communicationMatrix.GetTargetAs<CommunicationMatrix>().NotifyDeleted -=
+                            ComMatrixNotifyDeletedEventHandler;
                         communicationMatrix.GetTargetAs<CommunicationMatrix>().NotifyDeleted +=
                             ComMatrixNotifyDeletedEventHandler;
                         EntityBase.UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler",
