@@ -354,7 +354,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
 
         private static void BuildConnections(CompositionValue composition, SystemValue system, List<InterfaceElementConnectionValue> externallyDefinedElements, List<InterfaceDelegationWrapper> interfaceConnections, AnalysisType analysisType)
         {
-            ConnectPorts(composition, system, externallyDefinedElements, interfaceConnections, composition.IsMapped(), analysisType);
+            ConnectPorts(composition, system, externallyDefinedElements, interfaceConnections, composition != null && composition.IsMapped(), analysisType);
         }
 
         private static void RemoveBackReferences(InterfaceElementConnectionValue connection)
@@ -535,7 +535,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
             {
                 foreach (InterfaceElementConnectionValue connection in cons)
                 {
-                    if (!system.InterfaceElementConnectionValues.Contains(connection))
+                    if (analysisType != AnalysisType.RTE_GENERATION && !system.InterfaceElementConnectionValues.Contains(connection))
                     {
                         RemoveBackReferences(connection);
                         connection.Delete();
@@ -709,7 +709,7 @@ namespace torneTec.SystemDesk.Entities.Systems.ConnectionAnalysis
         {
             // Mapping is inherited: once a composition is mapped, every nested composition is
             // analysed as mapped too.
-            if (!isMapped && composition.IsMapped())
+            if (!isMapped && composition != null && composition.IsMapped())
             {
                 isMapped = true;
             }
