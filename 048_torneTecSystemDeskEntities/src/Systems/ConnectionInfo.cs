@@ -428,6 +428,13 @@ namespace torneTec.SystemDesk.Entities.Systems
                     // A new frame part always drops the current signal first, because
                     // IsSignalValid requires the signal to belong to the chosen frame part.
                     this.SetSignalToNull();
+                    if (this.FramePart.CheckTargetAs<FramePart>())
+                    {
+                        ((IReadOnlyBaseEntityCollection) this.FramePartTarget.Receiver).ListChanged -= this.ReceiverListChangedEventHandler;
+                        ((IReadOnlyBaseEntityCollection) this.FramePartTarget.Transmitter).ListChanged -= this.TransmitterListChangedEventHandler;
+                        this.FramePartTarget.NotifyDeleted -= this.FramePartNotifyDeletedEventHandler;
+                        UndoRedoWrapper.CreateEventAddCommand(this, "deleteHandler", this.FramePartNotifyDeletedEventHandler);
+                    }
                     this.FramePart.Update(NamedObjectReference.CreateTemporaryNamedReference(framePart));
                     // After the reference is updated, the new frame part's deletion and its
                     // receiver and transmitter lists are watched, so later changes can revalidate
@@ -504,6 +511,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 }
                 else
                 {
+                    this.SetSignalToNull();
                     this.ClusterSignal.Update(NamedObjectReference.CreateTemporaryNamedReference(clusterSignal));
                     clusterSignal.NotifyDeleted += this.SignalNotifyDeletedEventHandler;
                     UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler", this.SignalNotifyDeletedEventHandler);
@@ -947,6 +955,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 NetworkNodeMapping mapping = null;
                 foreach (EcuCommunicationPort ecuCommunicationPort in (IEnumerable<EcuCommunicationPort>) ecu.EcuComPorts)
                 {
+                    mapping = null;
                     if (((this.SignalMapping != null) && (this.SignalMapping.DataElementMapping != null) && (this.SignalMapping.DataElementMapping.ARSystem != null)) && this.SignalMapping.DataElementMapping.ARSystem.NetworkNodeMappingPerEcuComPort.ContainsKey(ecuCommunicationPort))
                     {
                         mapping = this.SignalMapping.DataElementMapping.ARSystem.NetworkNodeMappingPerEcuComPort[ecuCommunicationPort];
