@@ -86,7 +86,6 @@ namespace torneTec.SystemDesk.Entities.Systems
         throw new System.ArgumentNullException("interfaceElementValue");
       }
       InitializeByConstructor();
-      InitializeByConstructor();
       IsTransmitter = isTransmitter;
       // The target is set through Update on the reference that Initialize created, so the owned
       // reference object stays the same one.
@@ -509,7 +508,7 @@ namespace torneTec.SystemDesk.Entities.Systems
           foreach (FirstPortSignalMapping mapping in dataElementMapping.SignalMappings)
           {
             if (mapping is FirstToSecondPortSignalMapping && ((mapping as FirstToSecondPortSignalMapping).TargetDataInterfaceElementValue.CheckTargetAs<torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements.DataInterfaceElementValue>() && (mapping as FirstToSecondPortSignalMapping) != this &&
-              (fistDataInterface.Equals((mapping as FirstToSecondPortSignalMapping).TargetDataInterfaceElementValueTarget))))
+              (fistDataInterface != null && fistDataInterface.Equals((mapping as FirstToSecondPortSignalMapping).TargetDataInterfaceElementValueTarget))))
             {
               retVal.Add(mapping as FirstToSecondPortSignalMapping);
             }
