@@ -222,15 +222,10 @@ namespace torneTec.SystemDesk.Entities.Systems
 			// ImplementationChanged.
 			this.implementation.PropertyChanged += this.ImplementationSelectionIBChangedEventHandler;
 			Identifiable.UndoRedoWrapper.CreateEventRemoveCommand(this, "internalPropertyChangedHandlers", this.ImplementationSelectionIBChangedEventHandler);
-			if (this.InternalBehavior.CheckTargetAs<SoftwareSystems.InternalBehaviour.InternalBehaviourEntity>())
-			{
-				this.InternalBehaviorTarget.NotifyDeleted += this.IbEntityNotifyDeletedEventHandler;
-				Identifiable.UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler", this.IbEntityNotifyDeletedEventHandler);
-			}
 			if (this.implementation.CheckTargetAs<SoftwareSystems.Implementation.ImplementationEntity>())
 			{
-				this.ImplementationTarget.NotifyDeleted -= this.ImplementationNotifyDeletedEventHandler;
-				Identifiable.UndoRedoWrapper.CreateEventAddCommand(this, "deleteHandler", this.ImplementationNotifyDeletedEventHandler);
+				this.ImplementationTarget.NotifyDeleted += this.ImplementationNotifyDeletedEventHandler;
+				Identifiable.UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler", this.ImplementationNotifyDeletedEventHandler);
 			}
 		}
 
@@ -298,7 +293,7 @@ namespace torneTec.SystemDesk.Entities.Systems
 		}
 
 		/// <summary>
-		/// Copies the two named references by the requested kind. Any CopyKind other than deep or
+		/// Copies the two named references and the atomic component reference by the requested kind. Any CopyKind other than deep or
 		/// shallow throws ArgumentException.
 		/// </summary>
 		protected ImplementationSelection(ImplementationSelection source, SystemDesk.Entities.EntityFoundation.Core.CopyKind copyKind, SystemDesk.Entities.EntityFoundation.Core.ICopyProtocol copyProtocol)
@@ -312,11 +307,13 @@ namespace torneTec.SystemDesk.Entities.Systems
 				case SystemDesk.Entities.EntityFoundation.Core.CopyKind.DeepCopy:
 					this.internalBehavior = source.internalBehavior.DeepCopy(copyProtocol) as NamedObjectReference;
 					this.implementation = source.implementation.DeepCopy(copyProtocol) as NamedObjectReference;
+					this.internalAtomicSwcValue = source.internalAtomicSwcValue.DeepCopy(copyProtocol) as ObjectReference;
 					this.InitializeForDeepCopy(source, copyProtocol);
 					break;
 				case SystemDesk.Entities.EntityFoundation.Core.CopyKind.ShallowCopy:
 					this.internalBehavior = source.internalBehavior.ShallowCopy() as NamedObjectReference;
 					this.implementation = source.implementation.ShallowCopy() as NamedObjectReference;
+					this.internalAtomicSwcValue = source.internalAtomicSwcValue.ShallowCopy() as ObjectReference;
 					this.InitializeForShallowCopy(source);
 					break;
 				default:
@@ -326,6 +323,7 @@ namespace torneTec.SystemDesk.Entities.Systems
 			// The copied references still report the source as owner until they are re-owned here.
 			this.UpdateOwnerAfterCopy(this.implementation);
 			this.UpdateOwnerAfterCopy(this.internalBehavior);
+			this.UpdateOwnerAfterCopy(this.internalAtomicSwcValue);
 		}
 
 
