@@ -225,8 +225,8 @@ namespace torneTec.SystemDesk.Entities.Systems {
 				UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler", AtomicSwcValNotifyDeletedEventHandler);
 			}
 			if (InternalBehaviour.CheckTargetAs<InternalBehaviourEntity>()) {
-				InternalBehaviourTarget.NotifyDeleted -= InternalBehaviourNotifyDeletedEventHandler;
-				UndoRedoWrapper.CreateEventAddCommand(this, "deleteHandler", InternalBehaviourNotifyDeletedEventHandler);
+				InternalBehaviourTarget.NotifyDeleted += InternalBehaviourNotifyDeletedEventHandler;
+				UndoRedoWrapper.CreateEventRemoveCommand(this, "deleteHandler", InternalBehaviourNotifyDeletedEventHandler);
 			}
 		}
 
