@@ -1415,7 +1415,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                 for (int idx = 0; idx < elementCount; idx++)
                 {
                     // An array type without struct members is expanded by the type's own width.
-                    if (dataType != null && dataType.ArrayWidth != null && (dataType.DataTypeStructElements == null || (dataType.DataTypeStructElements != null && dataType.DataTypeStructElements.Count == 0)))
+                    if (dataType != null && dataType.ArrayWidth != null && dataType.ArrayWidth.Value > 0 && (dataType.DataTypeStructElements == null || (dataType.DataTypeStructElements != null && dataType.DataTypeStructElements.Count == 0)))
                     {
                          AddArrayElementsQualifiedNames("", dataType, dataType.ArrayWidth.Value, resList, dataTypeList);
                     }
