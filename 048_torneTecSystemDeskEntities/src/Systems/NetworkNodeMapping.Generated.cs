@@ -215,10 +215,10 @@ namespace torneTec.SystemDesk.Entities.Systems {
                         }
                         if (this.EcuCommunicationPort.CheckTargetAs<torneTec.SystemDesk.Entities.HardwareSystems.EcuCommunicationPort>()) {
                             EcuCommunicationPortTarget.Bus.PropertyChanged -= this.BusPropertyChangedEventHandler;
-                            UndoRedoWrapper.CreateEventRemoveCommand(this, "internalPropertyChangedHandlers", this.BusPropertyChangedEventHandler);
+                            UndoRedoWrapper.CreateEventAddCommand(this, "internalPropertyChangedHandlers", this.BusPropertyChangedEventHandler);
                         }
                         tempBusMapping.CommunicationMatrix.PropertyChanged -= this.ComMatrixPropertyChangedEventHandler;
-                        UndoRedoWrapper.CreateEventRemoveCommand(this, "internalPropertyChangedHandlers", this.ComMatrixPropertyChangedEventHandler);
+                        UndoRedoWrapper.CreateEventAddCommand(this, "internalPropertyChangedHandlers", this.ComMatrixPropertyChangedEventHandler);
                     }
                 }
             }
