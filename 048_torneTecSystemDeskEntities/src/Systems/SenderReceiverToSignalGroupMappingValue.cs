@@ -137,11 +137,10 @@ namespace torneTec.SystemDesk.Entities.Systems
         internal protected override void OnBeforeSetSignal(AbstractSignalValue value)
         {
             base.OnBeforeSetSignal(value);
-            if (value is SystemSignalGroupValue)
+            if (Signal is SystemSignalGroupValue)
             {
-                SystemSignalGroupValue sgv = (SystemSignalGroupValue)value;
-                // The handler is removed from the incoming value, not from the group that was
-                // mapped before. It only has an effect if that same group was subscribed earlier.
+                SystemSignalGroupValue sgv = (SystemSignalGroupValue)Signal;
+                // The handler is removed from the group that was mapped before.
                 sgv.SystemSignals.ListChanged -= SystemSignalGroupSignalsListChanged;
             }
         }
@@ -651,11 +650,15 @@ namespace torneTec.SystemDesk.Entities.Systems
                                 return;
                             }
                         }
-                        else //we're inserting the same signal to its old position --> noop
+                        else //we're inserting the signal to the position of its own group index
                         {
-                            // Here the position equals the signal's own group index. The signal is
-                            // written in place without clearing any other slot that may also hold
-                            // it.
+                            // Here the position equals the signal's own group index. Any other slot
+                            // holding it is cleared before the signal is written in place.
+                            Int32 previousIndex = signalGroupOrder.IndexOf(indexOfSignal);
+                            if (previousIndex >= 0)
+                            {
+                                signalGroupOrder[previousIndex] = SIGNAL_NOT_SET;
+                            }
                             signalGroupOrder[signalPosition] = indexOfSignal;
                             return;
                         }
