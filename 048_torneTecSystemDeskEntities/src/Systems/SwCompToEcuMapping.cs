@@ -1069,9 +1069,9 @@ namespace torneTec.SystemDesk.Entities.Systems
                         throw new System.InvalidOperationException("swMapping is null");
                     }
 
-                    // The ARSystem is notified through the same Fire method the added handler
-                    // uses.
-                    this.ARSystem.FireSwcInternalElementAdded(sender, parent, changedElement);
+                    // The ARSystem is notified through the same Fire method the other removal
+                    // branches use.
+                    this.ARSystem.FireSwcInternalElementRemoved(sender, parent, changedElement);
 
                 }//if
                 else if (changedElement is AtomicSoftwareComponentValue)
@@ -1091,7 +1091,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                     {
                         throw new System.InvalidOperationException("swMapping is null");
                     }
-                    this.ARSystem.FireSwcInternalElementAdded(sender, parent, changedElement);
+                    this.ARSystem.FireSwcInternalElementRemoved(sender, parent, changedElement);
                 }
 
                 else if (changedElement is InternalBehaviour.InternalBehaviourEntity)
@@ -1253,7 +1253,6 @@ namespace torneTec.SystemDesk.Entities.Systems
                             // insert swc Demappt werden und nur das anputzen was falsch ist
                         }
 
-                        this.ARSystem.SoftwareComponentValueInternalElementAdded(sender, parent, changedElement);
                         // If the parent is not mapped, which can happen right after the unmap
                         // above, the new atomic gets no entry and no runnables.
                         if (this.ARSystem.MappingPerSwc.ContainsKey(parent as SoftwareComponent.SoftwareComponentValue))
@@ -1293,18 +1292,15 @@ namespace torneTec.SystemDesk.Entities.Systems
                         // The parent's runnables are then added to this mapping's runnable list,
                         // so the new behaviour's runnables reach the ECU.
                         this.ARSystem.AddToMappingAndRunnableList(this, parent as torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue);
-                        this.ARSystem.FireSwcInternalElementAdded(sender, parent, changedElement);
 
 
                     }
                     else if (changedElement is InternalBehaviour.Runnable)
                     {
                         this.ARSystem.SoftwareComponentValueInternalElementAdded(sender, parent, changedElement);
-                        this.ARSystem.FireSwcInternalElementAdded(sender, parent, changedElement);
                     }
                     else if (changedElement is torneTec.SystemDesk.Entities.SoftwareSystems.Implementation.ImplementationEntity)
                     {
-                        this.ARSystem.FireSwcInternalElementAdded(sender, parent, changedElement);
 
                     }
                     else if (changedElement is SoftwareSystems.Port.PortValue)
