@@ -409,8 +409,8 @@ namespace torneTec.SystemDesk.Entities.Systems
 
         public bool MoveInvalidConnectionTo(ConnectionValue item, IList destinationList, int newIndex)
         {
-            // Unlike the interface element move, this check does not test removability here and
-            // only asks the destination owner.
+            // As in the interface element move, this check tests removability here and then asks
+            // the destination owner.
             if ((bool)CheckMoveInvalidConnectionTo(item, destinationList, newIndex))
             {
                 ObjectReference removedOr;
@@ -433,6 +433,9 @@ namespace torneTec.SystemDesk.Entities.Systems
 
         public ElementCheckResult CheckMoveInvalidConnectionTo(ConnectionValue item, IList destinationList, int newIndex)
         {
+            ElementCheckResult result = CheckRemoveInvalidConnection(item);
+            if (!(bool)result)
+                return result;
             if (destinationList is IEntityList)
             {
                 return ((IInternalEntityList)destinationList).EntityListOwner.CheckAdd(destinationList, item);
