@@ -421,7 +421,7 @@ namespace torneTec.SystemDesk.Entities.Topology
             // The copy receives its own deep copy of the error response rather than sharing the
             // source's, because the field is owned. Passing the same copy protocol lets objects
             // already copied in this operation be reused instead of duplicated.
-            this.linErrorResponse = source.linErrorResponse.DeepCopy(copyProtocol) as LinErrorResponse;
+            this.linErrorResponse = source.linErrorResponse == null ? null : source.linErrorResponse.DeepCopy(copyProtocol) as LinErrorResponse;
             this.InitializePrimitivesForCopy(source);
         }
 
