@@ -179,7 +179,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.checkControlEnable.CheckedChanged += this.OnCheckControlEnableCheckedChanged;
 
             // DoubleClick and NodeMouseDoubleClick are both wired. The properties click handler
-            // lets only the tree and the menu item through as sender.
+            // lets only the menu item through as sender.
             this.treeViewControlAssemblyConnection.DoubleClick += this.OnToolStripMenuItemPropertiesClick;
             this.treeViewControlAssemblyConnection.MouseUp += this.OnTreeViewControlAssemblyConnectionMouseUp;
             this.treeViewControlAssemblyConnection.NodeMouseClick += this.OnTreeViewControlAssemblyConnectionNodeMouseClick;
@@ -523,9 +523,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="e">additional event arguments</param>
         private void OnToolStripMenuItemPropertiesClick(object sender, EventArgs e)
         {
-            // The menu item and the tree's DoubleClick event share this handler. Any other sender
-            // does nothing.
-            if (sender == this.toolStripMenuItemProperties || sender == this.treeViewControlAssemblyConnection)
+            // The menu item and the tree's DoubleClick event share this handler. Node double clicks
+            // are handled by NodeMouseDoubleClick, so any sender other than the menu item does nothing.
+            if (sender == this.toolStripMenuItemProperties)
             {
                 this.OnShowPropertyDialog();
             }
@@ -642,6 +642,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                 // The checkbox mirrors whether any detail exists for the element. Enabling one
                 // detail therefore shows both boxes as active.
+                this.checkControlEnable.CheckedChanged -= this.OnCheckControlEnableCheckedChanged;
                 if (b1 || b2)
                 {
                     this.checkControlEnable.Checked = true;
@@ -656,6 +657,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     this.SplitContainerAssemblyConnectionPanel1IsVisible = true;
                     this.OnEnableMaxJitterTransfer(false);
                 }
+
+                this.checkControlEnable.CheckedChanged += this.OnCheckControlEnableCheckedChanged;
             }
             else
             {
