@@ -221,11 +221,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // The author binding is only set up when an entity is being edited, because it
                 // uses the shared binding source.
                 atomicSoftwareComponentPartAdvancedControl.BindingToAuthor(this.bindingSource);
-            }
 
-            // This subscription runs even when editableEntity is null, which throws a
-            // NullReferenceException; each call also adds another handler.
-            this.editableEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Editable_PropertyChanged);
+                // The handler is removed first so that repeated calls keep a single subscription.
+                this.editableEntity.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Editable_PropertyChanged);
+                this.editableEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Editable_PropertyChanged);
+            }
         }
 
         /// <summary>
