@@ -158,8 +158,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             ((System.ComponentModel.ISupportInitialize)(this.typeBindingSource)).EndInit();
 
-            // Adding these bindings a second time throws, because a control property can hold only
-            // one binding; DataObjects should be set only once.
+            // Existing bindings are cleared first, because a control property can hold only
+            // one binding and DataObjects may be set more than once.
+            this.typeButtonEdit.DataBindings.Clear();
             this.typeButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.typeBindingSource, "NameGui", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.typeButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("ToolTip", this.typeBindingSource, "NameGui", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         }
