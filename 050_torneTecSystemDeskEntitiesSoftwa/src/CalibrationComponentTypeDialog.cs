@@ -142,8 +142,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             else // Editing in a read-only mode, so do not copy the Entity, to avoid validation problems
             {
-               // Without a pool copy, iPool stays null, so the Cancel, Accept and Apply handlers,
-               // which call iPool without a check, rely on the pool path having run.
+               // Without a pool copy, iPool stays null, so the Cancel, Accept and Apply handlers
+               // skip their pool calls.
                this.entityCopy = value as BaseElement;
             }
 
@@ -212,7 +212,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       public override void OnButtonCancelClicked(object sender, EventArgs e)
       {
          // Cancel releases the pool copy before the base class closes the form.
-         this.iPool.CancelDialog();
+         if (this.iPool != null)
+         {
+            this.iPool.CancelDialog();
+         }
          base.OnButtonCancelClicked(sender, e);
       }
 
@@ -222,7 +225,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
          // really closes, otherwise editing goes on.
          bool isAccepted = base.OnButtonAcceptClicked(sender, e);
 
-         if (isAccepted)
+         if (isAccepted && this.iPool != null)
          {
             this.iPool.CancelDialog();
          }
@@ -243,7 +246,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.isValid = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Windows.Forms.Cursor.Show();
-            this.iPool.ApplyDialog();
+            if (this.iPool != null)
+            {
+               this.iPool.ApplyDialog();
+            }
             // Apply is disabled after a successful write and enabled again by ActivateApply on the
             // next grid change.
             base.ButtonApply.Enabled = false;
