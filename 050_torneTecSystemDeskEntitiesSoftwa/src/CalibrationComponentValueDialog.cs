@@ -131,7 +131,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				if (this.canCopied)
 				{
                     // The pool must be held here because Cancel, Accept and Apply all call back
-                    // into it; those handlers assume this branch ran.
+                    // into it; without this branch they skip their pool calls.
                     iPool = (IPoolDialogHelper)EntityFoundation.Core.BaseElement.Pool;
 					// The prefetch original supplies the link list; when it is null the copy is
 					// opened with an empty list.
@@ -255,7 +255,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		{
 			// Discards the pool copy before the base closes the dialog, so no pending changes
 			// reach the model.
-			this.iPool.CancelDialog();
+			if (this.iPool != null)
+			{
+				this.iPool.CancelDialog();
+			}
 			base.OnButtonCancelClicked(sender, e);
 		}
 
@@ -268,7 +271,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		public override bool OnButtonAcceptClicked(object sender, EventArgs e)
 		{
 			bool rval = base.OnButtonAcceptClicked(sender, e);
-			if (rval)
+			if (rval && this.iPool != null)
 			{
 				// After a successful accept the pool session is ended; a failed accept keeps the
 				// copy open for further editing.
@@ -300,7 +303,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				Cursor.Show();
 				// Writes the working copy back through the pool; Apply is then disabled until the
 				// next grid change re-enables it.
-				this.iPool.ApplyDialog();
+				if (this.iPool != null)
+				{
+					this.iPool.ApplyDialog();
+				}
 				this.ButtonApply.Enabled = false;
 				// The caption is re-read because applying can change the entity name shown in it.
 				this.Text = this.editableEntity.DialogCaption;
