@@ -38,7 +38,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         #region Public properties
 
         /// <summary>
-        /// Only index 1 yields Value; every other index, including -1 with nothing selected, yields
+        /// Only index 0 yields Value; every other index, including -1 with nothing selected, yields
         /// Array1D.
         /// </summary>
         public CalibrationParameterKind SelectedCalibrationElement
@@ -46,7 +46,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             get
 		    {
 		        int selectedIndex = dropDownControlCalibrationElements.SelectedIndex;
-                if (selectedIndex == 1)
+                if (selectedIndex == 0)
                     return CalibrationParameterKind.Undefined;
                 else
                     return CalibrationParameterKind.Array;
