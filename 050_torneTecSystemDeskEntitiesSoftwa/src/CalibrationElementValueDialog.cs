@@ -222,7 +222,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     {
       // Rebinding only happens when the data source actually changes. Adding a second binding for
       // the same control property throws in Windows Forms.
-      if ((this.editableEntity != null) && (this.editableEntity.CalibrationArrayParameter != null) && (this.commonBindingSourceCalibrationArray.DataSource != this.editableEntity.CalibrationArrayParameter))
+      if ((this.editableEntity != null) && (this.editableEntity.CalibrationArrayParameter != null) && ((this.editableCalArrayEntity == null) || (this.commonBindingSourceCalibrationArray.DataSource != this.editableCalArrayEntity) || ((object)this.editableCalArrayEntity.EditableEntity != this.editableEntity.CalibrationArrayParameter)))
       {
         this.editableCalArrayEntity = new CalibrationArrayValueEntityWrapper(this.editableEntity.CalibrationArrayParameter);
         this.commonBindingSourceCalibrationArray.DataSource = this.editableCalArrayEntity;
