@@ -35,8 +35,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 this.editableErrorsList = value as EntityList<ApplicationError>;
                 if (this.editableErrorsList != null)
                 {
-                    // LoadWrapper appends without clearing, so setting this twice duplicates rows
-                    // and event subscriptions.
+                    // LoadWrapper rebuilds the wrapper rows, but setting this twice duplicates
+                    // event subscriptions.
                     this.LoadWrapper();
                 }
             }
@@ -147,10 +147,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             if (this.editableErrorsList != null)
             {
-                // AddNew puts the error into the entity list, and the wrapper is appended at the
-                // same position to keep indices aligned.
+                // AddNew puts the error into the entity list; its ListChanged reloads the
+                // wrappers, so the new row is at the same position.
                 ApplicationError newErr = this.editableErrorsList.AddNew();
-                wrapApplicationErrorList.Add(new WrapApplicationErrors(newErr));
                 newErr.PropertyChanged += new PropertyChangedEventHandler(this.ApplicationError_PropertyChanged);
                        
             }
@@ -165,11 +164,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // only after it is detached from both.
             if (currentError != null)
             {
-                // Remove from Interface
+                // Remove from Interface; its ListChanged reloads the wrappers.
                 this.editableErrorsList.Remove(currentError);
-
-                // Remove from Gui
-                this.wrapApplicationErrorList.RemoveAt(rowIndex);
                
                 // Clean-up
                 currentError.Delete();
@@ -184,6 +180,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // ListChanged is subscribed again on every load and is never unsubscribed here.
             this.editableErrorsList.ListChanged += new ListChangedEventHandler(EditableListChanged);   
+            this.wrapApplicationErrorList.Clear();
             foreach (ApplicationError error in this.editableErrorsList)
             {
                 if (error != null)
