@@ -190,7 +190,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // The row index is assumed to be a valid position in editableOperations, because the
             // wrappers are built in the same order as the operations.
-            OperationPart op = this.editableOperations[rowIndex];
+            OperationPart op = (this.editableOperations != null) ? this.editableOperations[rowIndex] : null;
             
             if (op != null)
             {
