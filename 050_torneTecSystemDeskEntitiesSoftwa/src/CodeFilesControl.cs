@@ -159,10 +159,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             if (this.codeDescriptor == null) return;
 
-            // An empty or null collection leaves codeFilesList unchanged, so a list from an
-            // earlier binding can still be shown.
+            // codeFilesList always follows the bound descriptor, even when its collection is
+            // empty or null.
             if (this.codeDescriptor.CodeFileURIsGui != null &&
                 0 != this.codeDescriptor.CodeFileURIsGui.Count)
+            {
+                this.codeFilesList = this.codeDescriptor.CodeFileURIsGui;
+            }
+            else
             {
                 this.codeFilesList = this.codeDescriptor.CodeFileURIsGui;
             }
