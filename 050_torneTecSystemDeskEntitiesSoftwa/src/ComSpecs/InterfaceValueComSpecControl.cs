@@ -546,7 +546,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.ComSpecs
                             // for a child whose com spec is not writeable. Every changed child is
                             // also selected in turn by its own AfterCheck, so the last changed
                             // child ends up selected.
-                            if (node.Checked != e.Node.Checked && this.IsObjectWriteable((e.Node.Tag as TreeNodeTag).Element))
+                            if (node.Checked != e.Node.Checked && this.IsObjectWriteable((node.Tag as TreeNodeTag).Element))
                             {
                                 // change only the ones which have the same state and which should be changed
                                 node.Checked = e.Node.Checked;
