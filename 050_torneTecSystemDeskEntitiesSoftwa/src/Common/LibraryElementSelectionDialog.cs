@@ -317,6 +317,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Common {
             bool isFolder = treeViewBaseInternal.SelectedNode != null && treeViewBaseInternal.SelectedNode.Tag is torneTec.SystemDesk.Entities.Projects.LibraryFolder;
             toolStripNewElement.Enabled = isFolder;
             toolStripNewLibraryFolder.Enabled = isFolder;
+            newElementMenuItem.Enabled = isFolder;
+            newLibraryFolderMenuItem.Enabled = isFolder;
         }
         /// <summary>
         /// Moves the current filter to the front of the recent list and keeps at most ten. Example:
