@@ -433,13 +433,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             if (internalBehaviour != null)
             {
+                treeview.ImageList.Images.AddStrip(internalBehaviour.ActualImage);
+
                 ThreeStateTreeNode groupNode = AddRunnablesNew(internalBehaviour, treeview.ImageList);
                 if (groupNode != null)
                 {
                     groupNode.Text = internalBehaviour.Name;
                     groupNode.Tag = internalBehaviour;
-                    // Index 0 is assumed to be the behaviour image, but nothing in this method
-                    // adds it. The caller must have put it into the image list first.
+                    // Index 0 is assumed to be the behaviour image added above, which holds
+                    // only while the image list starts empty.
                     groupNode.ImageIndex = 0;
                     groupNode.SelectedImageIndex = 0;
                     treeview.Nodes.Add(groupNode);
