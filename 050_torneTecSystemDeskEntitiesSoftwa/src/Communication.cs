@@ -376,10 +376,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                                         foreach (MaxJitterDetail mjd in this.editableAssemblyConnection.MaxJitterGui)
                                         {
                                             // Entries on the connection are matched to the tree
-                                            // element by the Id of their data type, not by
-                                            // reference, so the first detail whose type matches is
-                                            // taken for this element.
-                                            if (mjd.AssociatedDataInterfaceElementRefTarget.DataEntityType.Id == ep.DataEntityType.Id)
+                                            // element by the element they refer to, so each
+                                            // element gets only its own detail.
+                                            if (ep.Equals(mjd.AssociatedDataInterfaceElementRefTarget))
                                             {
                                                 // Only elements found here start out checked in
                                                 // TvwPortsAfterSelect; an element with a jitter
@@ -392,7 +391,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                                         foreach (MaxTransferTimeDetail mttd in this.editableAssemblyConnection.MaxTransferTimeGui)
                                         {
-                                            if (mttd.AssociatedDataInterfaceElementRefTarget.DataEntityType.Id == ep.DataEntityType.Id)
+                                            if (ep.Equals(mttd.AssociatedDataInterfaceElementRefTarget))
                                             {
                                                 this.dictmaxTransfer[ep] = mttd;
                                                 break;
