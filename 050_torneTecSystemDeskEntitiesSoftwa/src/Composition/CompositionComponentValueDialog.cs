@@ -356,7 +356,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Composition
                 {
                     // The returned value is not used; only ShowSubDialog decides what the user
                     // sees.
-                    this.dialogManager.ExistsDialog(selectedValue);
+                    if (this.dialogManager != null) this.dialogManager.ExistsDialog(selectedValue);
                     ShowSubDialog(selectedValue);
                 }
 
