@@ -109,11 +109,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
 
             // An empty list throws here. A first entry that is not a CompositionPart leaves
-            // compositionPart null, and the tooltip line below then throws.
+            // compositionPart null, and the tooltip is then not set.
             this.compositionPart = this.objectList[0] as CompositionPart;
 
             BindToControls();
-            toolTip1.SetToolTip(typeButtonEdit, compositionPart.CompositionEntityType.NameGui);
+            if (this.compositionPart != null && this.compositionPart.CompositionEntityType != null)
+                toolTip1.SetToolTip(typeButtonEdit, compositionPart.CompositionEntityType.NameGui);
         }
 
         private void BindToControls()
@@ -124,7 +125,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
 
             // A new binding source is made on every bind. Earlier sources are not released, and
-            // each pass adds another Text binding to typeButtonEdit.
+            // each pass replaces the Text binding of typeButtonEdit.
             this.generalBindingSource = new CommonBindingSource();
             this.generalBindingSource.BeginInit();
             this.generalBindingSource.DataSource = this.compositionPart;
@@ -138,6 +139,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // later replaced, this source still points to the old type.
             this.typeBindingSource.DataSource = this.compositionPart.CompositionEntityType;
             this.typeBindingSource.EndInit();
+            this.typeButtonEdit.DataBindings.Clear();
             this.typeButtonEdit.DataBindings.Add(new Binding("Text", typeBindingSource, "NameGui", false, DataSourceUpdateMode.OnPropertyChanged));
         }
 
