@@ -47,12 +47,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			            if (objectList[0] is DataInterfaceElementPart)
 			            {
 			                editableDataInterfaceElementPart = objectList[0] as DataInterfaceElementPart;
+			                interRunnableVariable = null;
 			                DataElementsEventMessageBinding();
 			                return;
 			            }
 			            if (objectList[0] is InterRunnableVariable)
 			            {
 			                interRunnableVariable = objectList[0] as InterRunnableVariable;
+			                editableDataInterfaceElementPart = null;
 			                InterRunnableVariableBinding();
 			                return;
 			            }
@@ -150,6 +152,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private void DataTypeBinding(DataTypePart dataType)
 		{
             ClearDataBinding();
+            dataTypeButtonEdit.Enabled = true;
             // For a read-only element, the data type button is disabled only when no data type
             // entity type can be read. Otherwise the type stays viewable.
             if (editableDataInterfaceElementPart != null && !editableDataInterfaceElementPart.IsWriteable)
