@@ -545,10 +545,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             e.ErrorText = ex.Message;
           }
 
-          // A rejected TrySet clears the error text, but the edit stays valid.
+          // A rejected TrySet marks the edit invalid and shows the model's messages.
           if (!checkSet)
           {
+            e.Valid = false;
             e.ErrorText = string.Empty;
+            entityMessageContainer.SubmitDisplayFirstMessages();
           }
         }
       }
