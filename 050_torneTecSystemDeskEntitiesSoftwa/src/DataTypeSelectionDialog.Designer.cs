@@ -263,10 +263,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         if(objectList != null && objectList.Count > 0)
         {
           dataTypeSelection = objectList[0] as DataType.DataTypeSelection;
-          if (dataTypeSelection.SelectedType == null)
-          {
-            return;
-          }
           objectList[0] = dataTypeSelection.SelectedType;
           base.DataObjects = objectList;
           editableEntity = dataTypeSelection.SelectedType;
