@@ -647,7 +647,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 }
             }
 
-            this.dataTypeSimpleProperties.textButtonScaling.ButtonControl.Enabled = false;
+            this.dataTypeSimpleProperties.textButtonScaling.ButtonControl.Enabled = (this.editableEntity.Scaling == null);
         }
 
         /// <summary>
