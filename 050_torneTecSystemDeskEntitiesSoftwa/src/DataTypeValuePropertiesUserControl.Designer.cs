@@ -562,7 +562,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         public bool IsValid()
         {
-            isValid &= String.IsNullOrEmpty(((IDataErrorInfo)this.editableEntity).Error);            
+            isValid = String.IsNullOrEmpty(((IDataErrorInfo)this.editableEntity).Error);            
             return isValid;
         }
         #endregion
