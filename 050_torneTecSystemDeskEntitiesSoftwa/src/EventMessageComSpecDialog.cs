@@ -46,12 +46,12 @@ public class EventMessageComSpecDialog : EventMessageDialog
                 InterfaceEventMessageContainer container = (InterfaceEventMessageContainer)value;
                 // The dialog edits a copy of the interface part that is returned by the pool, not
                 // the part held by the container.
-                SenderReceiverInterfacePart interfaceCopy = (SenderReceiverInterfacePart)
+                SenderReceiverInterfacePart interfaceCopy = container.InterfacePart == null ? null : (SenderReceiverInterfacePart)
                     ((IPoolDialogHelper)BaseElement.Pool).OpenDialog(container.InterfacePart, null);
                 // This locates the event message inside the copied interface's type by Id, so the
                 // wrapper edits the copy and not container.Element. The result is null when the
                 // type is not a SenderReceiverInterfaceType or no Id matches.
-                entityCopy = IterateToDataElement(interfaceCopy, container.Element);
+                entityCopy = (interfaceCopy == null || container.Element == null) ? null : IterateToDataElement(interfaceCopy, container.Element);
                 // InitDialog runs before the null check, so the general tab is set up even when
                 // the ComSpec wrapper is never created.
                 InitDialog();
@@ -155,9 +155,9 @@ public class EventMessageComSpecDialog : EventMessageDialog
         set
         {
             base.DialogManager = value;
-            // Only the receiver control receives the DialogManager here. The sender control keeps
-            // the null value set by the designer.
+            // Both controls receive the DialogManager here.
             this.eventMessageReceiverControl.DialogManager = value;
+            this.eventMessageSenderControl.DialogManager = value;
         }
     }
 
