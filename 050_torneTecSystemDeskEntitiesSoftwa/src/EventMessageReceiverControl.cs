@@ -145,6 +145,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
           // The filter name is display-only (Never). The filter itself is changed only through the
           // dialog, and ResetBindings then refreshes the shown name.
           this.textButtonControlDataFilter.DataBindings.Add("Text", this.commonBindingSource, "DataFilterName", false, DataSourceUpdateMode.Never);
+          this.ShowDataFilter(true);
         }
         else if ((this.commonBindingSource.DataSource is OperationValueServerEntityWrapper) || (this.commonBindingSource.DataSource is OperationServerEntityWrapper))
         {
