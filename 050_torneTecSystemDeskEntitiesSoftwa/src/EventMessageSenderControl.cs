@@ -197,8 +197,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         private void UpdateControlsState()
         {
-            // Only this branch sets ReadOnly; in the others ReadOnly keeps its last value, and
-            // only Enabled follows IsComSpecAvailable.
+            // The mode group part branch does not set ReadOnly; there ReadOnly keeps its last value,
+            // and only Enabled follows IsComSpecAvailable.
             if (this.commonBindingSource.DataSource is EventMessageSenderValueEntityWrapper)
             {
                 EventMessageSenderValueEntityWrapper data = (EventMessageSenderValueEntityWrapper)
@@ -214,7 +214,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 EventMessageSenderPartEntityWrapper dataPart = (EventMessageSenderPartEntityWrapper)
                     this.commonBindingSource.DataSource;
                 this.numericFloatAcknowledgeRequest.Enabled = dataPart.IsComSpecAvailable;
-                this.numericFloatAcknowledgeRequest.Enabled = dataPart.IsComSpecAvailable;
+                this.numericFloatAcknowledgeRequest.ReadOnly = !dataPart.IsComSpecAvailable || (dataPart.IsComSpecAvailable
+                    && dataPart.IsComSpecReadOnly);
             }
             else if (this.commonBindingSource.DataSource is ModeDeclarationGroupProvidedPartEntityWrapper)
             {
@@ -231,7 +232,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 ModeDeclarationGroupProvidedValueEntityWrapper data = (ModeDeclarationGroupProvidedValueEntityWrapper)
                     this.commonBindingSource.DataSource;
                 this.numericFloatAcknowledgeRequest.Enabled = data.IsComSpecAvailable;
-                this.numericFloatAcknowledgeRequest.Enabled = data.IsComSpecAvailable;
+                this.numericFloatAcknowledgeRequest.ReadOnly = !data.IsComSpecAvailable || (data.IsComSpecAvailable
+                    && data.IsComSpecReadOnly);
             }
         }
 
