@@ -245,14 +245,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 }
 
                 this.dropDownOptimization.Items.Clear();
-                // Items and the binding are added only on the first call; later calls clear the
-                // list and do not refill it, since the binding already exists.
+                this.dropDownOptimization.AddRange(Enum.GetValues(typeof(ExecutionOptimizationType)));
+                // Items are refilled on every call; the binding is added only on the first call
+                // and later calls re-read the bound value into the refilled list.
                 if (this.dropDownOptimization.DataBindings.Count == 0)
                 {
-                    this.dropDownOptimization.AddRange(Enum.GetValues(typeof(ExecutionOptimizationType)));
                     // OnPropertyChanged writes the selection to the working copy at once, so
                     // DataChanged can enable Apply without waiting for the control to lose focus.
                     this.dropDownOptimization.DataBindings.Add("SelectedItem", this.commonBindingSource, "Optimization", true, DataSourceUpdateMode.OnPropertyChanged);
+                }
+                else
+                {
+                    this.dropDownOptimization.DataBindings["SelectedItem"].ReadValue();
                 }
 
                 // The handler is added on every call, and InitDialog runs each time DataObject is
