@@ -68,6 +68,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             set
             {
                 this.exclusiveArea = value;
+                if (null != value)
+                {
+                    this.cmbOptimization.Text = (value.OptimizationGui == ExecutionOptimizationType.ExecutionTime)
+                        ? EntitiesSoftwareSystemsPresentationResources.ExecutionTime
+                        : EntitiesSoftwareSystemsPresentationResources.CodeSize;
+                }
                 // Rebinding happens on every assignment; setting null keeps the previous binding
                 // source in place.
                 this.GeneralBinding();
