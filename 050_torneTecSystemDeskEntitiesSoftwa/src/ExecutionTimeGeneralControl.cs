@@ -162,6 +162,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       this.generalBindingSource.BeginInit();
       this.generalBindingSource.DataSource = this.executionTime;
       this.generalBindingSource.EndInit();
+      this.testPatternTextBox.DataBindings.Clear();
+      this.maxTextBox.DataBindings.Clear();
+      this.minTextBox.DataBindings.Clear();
+      this.averageTextBox.DataBindings.Clear();
 
       this.executionTimeGeneralInformation.BindingControls(this.generalBindingSource);
 
@@ -170,6 +174,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       {
         // For worst-case times, the test pattern row is relabelled and bound to the maximum.
         ControlsVisibility(false);
+        this.maxLabel.Visible = true;
+        this.maxTextBox.Visible = true;
         this.testPatternLabel.Text = "Maximum:";
         // Copying the max box size narrows the row from 412 to the 82 pixels set in the designer.
         this.testPatternTextBox.Size = this.maxTextBox.Size;
