@@ -134,10 +134,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // All editing follows one check, IsSupportedByRte: the General tab, the tab pages at
             // index 1 and 2, and the hint label, which is shown only when the others are disabled.
             // Reordering the tab pages changes which pages the indexes disable.
-            tabPageGeneral.Enabled = editableCalArrayEntity.EditableEntity.IsSupportedByRte();
-            GetTabControl.TabPages[1].Enabled = editableCalArrayEntity.EditableEntity.IsSupportedByRte();
-            GetTabControl.TabPages[2].Enabled = editableCalArrayEntity.EditableEntity.IsSupportedByRte();
-            supportHintLabel.Visible = !editableCalArrayEntity.EditableEntity.IsSupportedByRte();
+            bool isSupported = editableCalArrayEntity != null && editableCalArrayEntity.EditableEntity.IsSupportedByRte();
+            tabPageGeneral.Enabled = isSupported;
+            GetTabControl.TabPages[1].Enabled = isSupported;
+            GetTabControl.TabPages[2].Enabled = isSupported;
+            supportHintLabel.Visible = !isSupported;
 
             //handle TextControlDataTypeArrayWidth_TextChanged to bind the TexControl in a proper manner
             this.dataTypePropertiesUserControl.ControlDataTypeArrayWidth.TextChanged += TextControlDataTypeArrayWidth_TextChanged;
@@ -345,7 +346,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // Without a data type there is nothing to build a constant for. The field then shows a
             // hint in place of a value.
-            bool isEnabled = this.editableEntity != null && this.editableEntity.CalibrationArrayParameter.DataType != null;
+            bool isEnabled = this.editableEntity != null && this.editableEntity.CalibrationArrayParameter != null && this.editableEntity.CalibrationArrayParameter.DataType != null;
             this.textButtonInitValue.Enabled = isEnabled;
             this.labelBaseInitValue.Enabled = this.textButtonInitValue.Enabled;
 
