@@ -155,6 +155,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 this.codeDescriptorsList = implementationObject.CodeDescriptorsGui;
             }
+            else
+            {
+                this.codeDescriptorsList = null;
+            }
 
             // load the code descriptors list and show them in the grid
             LoadCodeDescriptorsList();
@@ -239,8 +243,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private void btnNew_Click(object sender, EventArgs e)
         {
-            // implementation isn't defined
-            if (implementationObject == null)
+            // implementation isn't defined or isn't writeable
+            if ((implementationObject == null) || (!implementationObject.IsWriteable))
             {
                 return;
             }
