@@ -212,11 +212,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             implementationObject = objectList[0] as ImplementationEntity;
             if (implementationObject == null) return;
 
-            // With no dependencies the list is left as it was, which is null after construction,
-            // so the grid stays empty.
+            // With no dependencies the list is set to null, so the grid stays empty.
             if((implementationObject.ImplementationDependencyGui!=null)
                 && (implementationObject.ImplementationDependencyGui.Count!=0 ))
                 fileDependecyList = GetFileDepenedencyList();
+            else
+                fileDependecyList = null;
 
 
             LoadFileDependencyList();
