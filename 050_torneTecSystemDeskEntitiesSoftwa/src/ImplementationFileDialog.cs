@@ -162,7 +162,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
 
                 if (this.entityCopy.CheckIsSynchronizedPropertyWritable() ||
-                    (this.entityCopy as LibraryDependency).FileURI.Tool != null)
+                    ((this.entityCopy as LibraryDependency).FileURI != null &&
+                     (this.entityCopy as LibraryDependency).FileURI.Tool != null))
                 {
                     this.textButtonTool.ButtonControl.Enabled = true;
                 }
@@ -185,7 +186,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 this.labelbaseUsage.Visible = true;
 
                 if (this.entityCopy.CheckIsSynchronizedPropertyWritable() ||
-                    (this.entityCopy as FileDependency).FileURI.Tool != null)
+                    ((this.entityCopy as FileDependency).FileURI != null &&
+                     (this.entityCopy as FileDependency).FileURI.Tool != null))
                 {
                     this.textButtonTool.ButtonControl.Enabled = true;
                 }
@@ -234,8 +236,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             // OnPropertyChanged writes each change straight into the wrapper, so the wrapper
             // always holds the edited value before Apply.
-            this.textButtonFileAndLibrary.DataBindings.Add("Text", this.commonBindingSource1,
-                                                "File", true, DataSourceUpdateMode.OnPropertyChanged);
+            if (this.textButtonFileAndLibrary.DataBindings.Count == 0)
+            {
+                this.textButtonFileAndLibrary.DataBindings.Add("Text", this.commonBindingSource1,
+                                                    "File", true, DataSourceUpdateMode.OnPropertyChanged);
+            }
             
             if (this.editableEntityXSoftwareSystemFile != null)
             {
