@@ -151,7 +151,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       }
 
       // A new binding source is created on every rebind and the two text bindings below are added
-      // again; the text boxes keep their existing bindings from earlier calls.
+      // again after the bindings from earlier calls are cleared.
       this.generalBindingSource = new CommonControls.CommonBindingSource();
       this.generalBindingSource.BeginInit();
       this.generalBindingSource.DataSource = this.editableImplementation;
@@ -170,12 +170,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
           {
             this.compilerVendorTextBox.Text = this.editableImplementation.CompilerGui.VendorGui;         
           }
+          else
+          {
+            this.compilerVendorTextBox.Text = string.Empty;
+          }
 
           this.compilerVendorTextBox.Enabled = true;
           this.versionControl.Enabled = true;
         }
         else
         {
+          this.compilerNameTextBox.Text = string.Empty;
+          this.compilerVendorTextBox.Text = this.editableImplementation.CompilerGui.VendorGui ?? string.Empty;
           this.compilerVendorTextBox.Enabled = false;
           this.versionControl.Enabled = false;
         }
@@ -183,6 +189,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // The version is shown whenever a compiler exists, even with an empty name, while the
         // version control stays disabled.
         this.versionControl.ToolVersion = this.editableImplementation.CompilerGui.VersionGui;
+      }
+      else
+      {
+        this.compilerNameTextBox.Text = string.Empty;
+        this.compilerVendorTextBox.Text = string.Empty;
+        this.compilerVendorTextBox.Enabled = false;
+        this.versionControl.ToolVersion = new System.Version(0, 0, 0, 0);
+        this.versionControl.Enabled = false;
       }
 
       // The general information control is bound only after the compiler fields are filled, using
@@ -207,6 +221,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
       // OnPropertyChanged pushes every keystroke into the entity, unlike the compiler name, which
       // waits for Leave.
+      this.rteVendorTextBox.DataBindings.Clear();
+      this.codeGeneratorTextBox.DataBindings.Clear();
       this.rteVendorTextBox.DataBindings.Add(new Binding("Text", this.generalBindingSource, "RequiredRteVendorGui", false, DataSourceUpdateMode.OnPropertyChanged));
       this.codeGeneratorTextBox.DataBindings.Add(new Binding("Text", this.generalBindingSource, "CodeGeneratorGui", false, DataSourceUpdateMode.OnPropertyChanged));
     }
