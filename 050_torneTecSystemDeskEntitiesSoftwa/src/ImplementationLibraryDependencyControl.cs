@@ -188,10 +188,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (implementationObject == null)
                 return;
 
-            // With no dependencies the earlier list is kept, so the grid can show stale rows from
-            // a previous binding.
+            // With no dependencies the list is cleared, so the grid shows no rows.
             if (implementationObject.ImplementationDependencyGui != null && implementationObject.ImplementationDependencyGui.Count != 0)
                 libraryDependecyList = GetLibraryDepenedencyList();
+            else
+                libraryDependecyList = null;
 
             LoadLibraryDependencyList();
 
@@ -199,6 +200,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // context menu.
             if ((implementationObject != null) && (!(implementationObject.IsWriteable)))
                 grdLibraryDependency.Enabled = false;
+            else
+                grdLibraryDependency.Enabled = true;
         }
         /// <summary>
         /// Get the list of library depenedency of the specific implementation of the app
@@ -400,13 +403,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                 if (libraryDependecyList != null && libraryDependecyList.Count > 0)
                 {
-                    // Indexes the cached list by row handle, which only matches while rows keep
-                    // list order.
-                    if (libraryDependecyList[gvwLibraryDependency.FocusedRowHandle] != null)
+                    // The entity is read from the row's hidden column, so grid order does not matter.
+                    LibraryDependency focusedDependency = gvwLibraryDependency.GetRowCellValue(gvwLibraryDependency.FocusedRowHandle, "ObjectRefrence") as LibraryDependency;
+                    if (focusedDependency != null)
                     {
-                        if (libraryDependecyList[gvwLibraryDependency.FocusedRowHandle].FileURI != null)
+                        if (focusedDependency.FileURI != null)
                         {
-                            if (libraryDependecyList[gvwLibraryDependency.FocusedRowHandle].FileURI.URIdentifierGui != null)
+                            if (focusedDependency.FileURI.URIdentifierGui != null)
                                 libraryMenuStrip.Items[5].Enabled = true;
                         }
                     }
@@ -467,8 +470,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             int nIndex = gvwLibraryDependency.FocusedRowHandle;
             if ((nIndex >= 0) && (nIndex < gvwLibraryDependency.RowCount))
             {
-                // Row handle is used as list index, which assumes grid rows are in list order.
-                libraryDependency = libraryDependecyList[nIndex];
+                // The entity is read from the row's hidden column, so grid order does not matter.
+                libraryDependency = gvwLibraryDependency.GetRowCellValue(nIndex, "ObjectRefrence") as LibraryDependency;
 
                 if (libraryDependency != null)
                 {
