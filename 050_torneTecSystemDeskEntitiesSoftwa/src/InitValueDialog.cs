@@ -112,7 +112,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     //init the tree-tree view control for data value values
                     InitTreeView(true);
                     //if init value is defined
-                    if (initValue != null)
+                    if (initValue != null && dataType != null)
                     {
                         EntityMessageContainer mc = new EntityMessageContainer();
 
