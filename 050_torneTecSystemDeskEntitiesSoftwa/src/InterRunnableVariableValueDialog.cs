@@ -114,7 +114,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                     if (this.entityCopy != null)
                     {
-                        this.editableEntity = this.entityCopy as InterRunnableVariableValue;
+                        this.editableEntity = new InterRunnableVariableValueEntityWrapper(this.entityCopy as InterRunnableVariableValue);
 
                         this.editableDataTypeProperties = new DataTypeValuePropertiesEntityWrapper(
                             this.entityCopy as IDataTypeValueProperties);
