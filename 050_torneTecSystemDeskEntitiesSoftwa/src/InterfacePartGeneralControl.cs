@@ -103,8 +103,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 return;
             }
 
-            // A new binding source is made on each call, so the text box binding below is added
-            // again each time DataObjects is set.
+            // A new binding source is made on each call, so the text box binding below is replaced
+            // each time DataObjects is set.
             generalBindingSource = new CommonBindingSource();
             generalBindingSource.BeginInit();
 
@@ -146,6 +146,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // OnPropertyChanged writes each keystroke to the part at once rather than on leaving
             // the box.
+            arNameTextBox.DataBindings.Clear();
             arNameTextBox.DataBindings.Add("Text", generalBindingSource, "ARPortNameGui", true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
