@@ -1190,7 +1190,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // Each option is identified by the port that owns its interface value. The
                 // resulting list tells the port selection dialog which ports already have options.
                 // Two options on the same port would put that port in the list twice.
-                ports.Add((PortValue)port.InterfaceValue.Owner);
+                if (port.InterfaceValue != null)
+                    ports.Add((PortValue)port.InterfaceValue.Owner);
             }
 
             return ports;
