@@ -171,9 +171,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             else if (e.ListChangedType == ListChangedType.ItemDeleted)
             {
-                // OldIndex is valid here only while both lists hold the same order, which
+                // NewIndex is valid here only while both lists hold the same order, which
                 // LoadWrapper and the ItemAdded branch keep.
-                wrapExclusiveAreaList.RemoveAt(e.OldIndex);
+                wrapExclusiveAreaList.RemoveAt(e.NewIndex);
             }
             // Refresh and button state run for every change type, including ones that add or
             // remove no wrapper.
