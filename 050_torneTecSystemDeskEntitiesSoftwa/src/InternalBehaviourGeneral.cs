@@ -101,6 +101,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 this.generalInformation.BindingControls(this.generalBindingSource);
 
                 // Bind to the own controls
+                this.chkMultipleInstantiation.DataBindings.Clear();
                 this.chkMultipleInstantiation.DataBindings.Add("Checked", this.generalBindingSource, "SupportsMultipleInstantiation", false, DataSourceUpdateMode.OnPropertyChanged);
             }
         }//End BindToGeneralInfo
