@@ -218,7 +218,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         }
                         return;
                     }
-                    selection = list[0] as DataType.DataTypeSelection;
+                    selection = list.Count > 0 ? list[0] as DataType.DataTypeSelection : null;
                     if (selection != null && selection.SelectedType != null &&
                         selectedIRV.DataType.CheckGetDataTypeEntityType() && !selection.SelectedType.IsDeleted)
                     {
@@ -313,10 +313,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // check the add
             if (this.editableInterrunnableVariableList.CheckAdd(newInterRunnableVariable, emc))
             {
-                // The wrapper is added only when containerObject is set; without it the entity is
-                // added but the grid gets no row and the lists fall out of step.
+                // The wrapper is added together with the entity so both lists stay in step.
                 this.editableInterrunnableVariableList.Add(newInterRunnableVariable);
-                if ((newInterRunnableVariable != null) && (containerObject != null))
+                if (newInterRunnableVariable != null)
                 {
                     // listen to changes
                     newInterRunnableVariable.PropertyChanged += new PropertyChangedEventHandler(InterRunnableVariable_PropertyChanged);
