@@ -62,24 +62,41 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // An empty or null list leaves the previously bound internal behaviour in place,
                 // so the wrappers below are then loaded for that earlier entity.
                 IList parameters = value;
+                this.UnloadWrapper();
                 if ((null != parameters) && (0 < parameters.Count))
                 {
                     this.editableInternalBehaviour = parameters[0] as InternalBehaviourEntity;
                 }
 
                 // The wrappers are built only when the entity exposes a GUI events collection;
-                // otherwise the grid keeps whatever list it already holds.
+                // otherwise the grid is left with an empty list.
                 if (null != this.editableInternalBehaviour)
                 {
                     if (null != this.editableInternalBehaviour.RteEventsGui)
                     {
-                        // Each call subscribes again to the collection and to every event and
-                        // appends wrappers without clearing the list, so setting the same entity
-                        // twice doubles both the rows and the handlers.
+                        // The previous handlers and wrappers were released above, so each call
+                        // starts from an empty list.
                         this.LoadWrapper();
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Detaches from the currently bound rte events and clears the wrap objects.
+        /// </summary>
+        private void UnloadWrapper()
+        {
+            if ((null != this.editableInternalBehaviour) && (null != this.editableInternalBehaviour.RteEventsGui))
+            {
+                this.editableInternalBehaviour.RteEventsGui.ListChanged -= new ListChangedEventHandler(this.RteEventsList_ListChanged);
+                foreach (RteEvent rteEvent in this.editableInternalBehaviour.RteEventsGui)
+                {
+                    rteEvent.PropertyChanged -= new PropertyChangedEventHandler(this.RteEvent_PropertyChanged);
+                }
+            }
+
+            this.wrapRteEventList.Clear();
         }
 
         /// <summary>
