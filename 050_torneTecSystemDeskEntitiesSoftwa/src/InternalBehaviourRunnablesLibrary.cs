@@ -209,6 +209,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // Wrappers are appended in enumeration order, which gives the index alignment that
             // DeleteElement relies on.
+            this.wrapRunnableList.Clear();
             using (IEnumerator<Runnable> runnableEnumerator = this.editableRunnableList.GetEnumerator())
             {
                 while (runnableEnumerator.MoveNext())
