@@ -366,8 +366,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 			// Only the root exists at this point, so groups added later through DataObjects are
 			// not expanded by this call.
 			tvwModeSelectionGroup.ExpandAll();
-			// InitializeComponent already subscribes this handler, so with this second
-			// subscription it runs twice per selection.
+			// InitializeComponent already subscribes this handler, so it is removed first and
+			// runs once per selection.
+			tvwModeSelectionGroup.AfterSelect -= TvwModeSelectionGroup_AfterSelect;
 			tvwModeSelectionGroup.AfterSelect += TvwModeSelectionGroup_AfterSelect;
 		}
 		#endregion
