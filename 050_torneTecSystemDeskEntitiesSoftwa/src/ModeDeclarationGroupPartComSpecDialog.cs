@@ -24,7 +24,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
   {
     /// <summary>
     /// Created only when an InterfaceModeDeclarationGroupPartContainer with an interface part is
-    /// bound; the check box handler uses it unchecked.
+    /// bound; the check box handler does nothing while it is null.
     /// </summary>
     ModeDeclarationGroupProvidedPartEntityWrapper wrapper;
 
@@ -47,7 +47,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
           // The editable copy is of the interface part, so the group is looked up inside that copy
           // rather than used from the container directly.
           ModeSwitchInterfacePart interfacePart = (ModeSwitchInterfacePart)((IPoolDialogHelper)(BaseElement.Pool)).OpenDialog(container.InterfacePart);
-          entityCopy = IterateToModeDeclarationGroup(interfacePart, container.Element);
+          entityCopy = interfacePart != null ? IterateToModeDeclarationGroup(interfacePart, container.Element) : null;
           // The base InitDialog is called directly because entityCopy is already set, skipping the
           // base DataObject setter's own OpenDialog.
           InitDialog();
@@ -127,6 +127,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     {
       // The wrapper is written before the message controls refresh, so they reload against the new
       // availability.
+      if (this.wrapper == null) return;
       this.wrapper.IsComSpecAvailable = this.checkComSpecAvailable.Checked;
       this.eventMessageSenderControl.ResetBindings();
       this.eventMessageReceiverControl.ResetBindings();
