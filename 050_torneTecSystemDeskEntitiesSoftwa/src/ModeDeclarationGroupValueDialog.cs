@@ -58,8 +58,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (e.Column.Name == "gridColumnInitialParameter")
             {
                 int newDefaultModeIndex = e.RowHandle;
-                // Row handles and the indexes passed to SetDefaultMode are treated as the same
-                // numbers. With four rows and row 2 checked, rows 0, 1 and 3 are set to false.
+                // Row handles are mapped to data source indexes before SetDefaultMode is called.
+                // With four rows and row 2 checked, rows 0, 1 and 3 are set to false.
                 for (int index = 0; index < this.gridButtonControlModes.View.RowCount; index++)
                 {
                     if (index != newDefaultModeIndex)
@@ -69,7 +69,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 } // for
                 if (this.editableEntity != null)
                 {
-                    this.editableEntity.SetDefaultMode(newDefaultModeIndex);
+                    this.editableEntity.SetDefaultMode(this.gridButtonControlModes.View.GetDataSourceRowIndex(newDefaultModeIndex));
                 }
                 this.gridButtonControlModes.View.RefreshData();
             }
