@@ -87,6 +87,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private void btnNew_Click(object sender, EventArgs e)
         {
+            if (!writable)
+                return;
             IServiceProvider sp = containerObject as System.IServiceProvider;
             dialog.IDialogManager dialogManager = sp.GetService(typeof(dialog.IDialogManager)) as dialog.IDialogManager;
             if (dialogManager == null || modeSwitchInterfaceType == null)
@@ -117,6 +119,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         #region Add Mode Declaration Type
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            if (!writable)
+                return;
             // Adding needs a loaded root project with a library. Without one the button does
             // nothing.
             if (projects != null && projects.ProjectLibrary != null)
@@ -350,7 +354,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // Only the first data object is shown, which matches SupportsMultiEdit
                     // returning false. Any later objects in the list are ignored.
                     modeSwitchInterfaceType = objectList[0] as ModeSwitchInterfaceType;
-                    if (!modeSwitchInterfaceType.IsWriteable)
+                    if (modeSwitchInterfaceType != null && !modeSwitchInterfaceType.IsWriteable)
                     {
                         writable = false;
                         gvwModeDeclarationGroups.OptionsBehavior.Editable = writable;
@@ -360,6 +364,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         cmnuMode.Items[0].Enabled = writable;
                         cmnuMode.Items[1].Enabled = writable;
                         cmnuMode.Items[2].Enabled = writable;
+                        btnNew.Enabled = writable;
+                        btnAdd.Enabled = writable;
                     }
                     // If RootProject throws, the setter returns before the grid is bound and
                     // before ListChanged is hooked. projects then stays null, so Add does nothing.
@@ -373,6 +379,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     }
 
                 }
+                if (modeSwitchInterfaceType == null)
+                    return;
                 ModeSwitchInterfaceType.ModeDeclarationGroupList modeDeclarationGroupList = modeSwitchInterfaceType.ModeDeclarationGroupInterfaceElementsGui;
                 FillGrid();
                 grdModeDeclarationGroups.DataSource = wrapModeSwitchStructList;
