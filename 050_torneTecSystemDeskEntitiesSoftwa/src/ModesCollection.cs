@@ -230,9 +230,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		{
 			if (dataView.RowCount > 0)
 			{
-				// The loop runs to RowCount inclusive, so the last index is one past the final
-				// row.
-				for (int i = 0; i <= dataView.RowCount; i++)
+				// The loop runs over every row up to, but not including, RowCount.
+				for (int i = 0; i < dataView.RowCount; i++)
 				{
 					if (dataView.FocusedRowHandle != i)
 					{
