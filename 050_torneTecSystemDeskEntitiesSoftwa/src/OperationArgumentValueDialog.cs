@@ -64,6 +64,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         private OperationArgumentValueEntityWrapper editableEntity;
         private DataTypeValuePropertiesEntityWrapper editableDataTypeProperties;
         private MeasurementValueEntityWrapper editableMeasurementEntity;
+        private object boundMeasurementData;
         private IDialogManager dialogManager;
         private IValidationManager validationManager;
         private IHelpContext helpContext;
@@ -197,8 +198,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // Returns when there is no measurement data or it is already bound, so the handlers
             // below are not added twice for the same data.
-            if (editableEntity != null && editableEntity.EditableEntity != null && editableEntity.EditableEntity.MeasurementData != null && this.commonBindingSourceMeasurement.DataSource != editableEntity.EditableEntity.MeasurementData)
+            if (editableEntity != null && editableEntity.EditableEntity != null && editableEntity.EditableEntity.MeasurementData != null && (this.boundMeasurementData != editableEntity.EditableEntity.MeasurementData || (this.textUniqueName.DataBindings.Count == 0 && this.textUniqueName.Enabled)))
             {
+                this.boundMeasurementData = editableEntity.EditableEntity.MeasurementData;
                 this.editableMeasurementEntity = new MeasurementValueEntityWrapper(editableEntity.EditableEntity.MeasurementData);
                 this.commonBindingSourceMeasurement.DataSource = editableMeasurementEntity;
             }
@@ -212,15 +214,19 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             ClearMeasurementBinding();
             SetErrorProviderProperties();
             this.textUniqueName.DataBindings.Add("Text", commonBindingSourceMeasurement, "UniqueName", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.textUniqueName.TextChanged -= new EventHandler(this.ActivateApply);
             this.textUniqueName.TextChanged += new EventHandler(this.ActivateApply);
 
             this.textVariableGroup.DataBindings.Add("Text", commonBindingSourceMeasurement, "VariableGroup", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.textVariableGroup.TextChanged -= new EventHandler(this.ActivateApply);
             this.textVariableGroup.TextChanged += new EventHandler(this.ActivateApply);
 
             this.textDisplayIdentifer.DataBindings.Add("Text", commonBindingSourceMeasurement, "DisplayIdentifier", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.textDisplayIdentifer.TextChanged -= new EventHandler(this.ActivateApply);
             this.textDisplayIdentifer.TextChanged += new EventHandler(this.ActivateApply);
 
             this.textDisplayFormat.DataBindings.Add("Text", commonBindingSourceMeasurement, "Format", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.textDisplayFormat.TextChanged -= new EventHandler(this.ActivateApply);
             this.textDisplayFormat.TextChanged += new EventHandler(this.ActivateApply);
         }
 
