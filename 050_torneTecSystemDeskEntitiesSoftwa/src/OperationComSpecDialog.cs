@@ -128,8 +128,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         private void checkComSpecAvailable_CheckedChanged(object sender, EventArgs e)
         {
-            // wrapper is assigned only when DataObject set a matching operation; before that this
-            // handler would throw on a null wrapper.
+            // wrapper is assigned only when DataObject set a matching operation; without it there
+            // is nothing to update.
+            if (this.wrapper == null)
+            {
+                return;
+            }
             this.wrapper.IsComSpecAvailable = this.checkComSpecAvailable.Checked;
             // The receiver settings depend on whether a ComSpec exists, so the control re-reads
             // the wrapper after the switch.
