@@ -412,9 +412,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             int focusRow = gvwApplicationErrors.FocusedRowHandle;
             if (focusRow >= 0)
             {
-                // The grid handle is turned into a list index. The same index is then used against
-                // PossibleErrors. That only works while the wrapper list mirrors PossibleErrors
-                // one for one, as LoadApplicationErrors builds it.
+                // The grid handle is turned into an index into the wrapper list. The matching
+                // entry of PossibleErrors is found by counting the live error references, as
+                // LoadApplicationErrors builds the wrapper list.
                 int rowIndex = gvwApplicationErrors.GetDataSourceRowIndex(focusRow);
                 if (rowIndex >= 0)
                 {
@@ -436,13 +436,29 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                     if (editableOperationPart.OperationEntityType != null)
                     {
-                        // The reference is read by position before it is removed, so this must run
-                        // before any other change to PossibleErrors.
-                        removedApplicationErrorRef = editableOperationPart.OperationEntityType.PossibleErrors[
-                            rowIndex];
+                        // The reference is located by position among the live error references
+                        // before it is removed, so this must run before any other change to
+                        // PossibleErrors.
+                        int liveIndex = -1;
+                        for (int index = 0; index < editableOperationPart.OperationEntityType.PossibleErrors.Count; index++)
+                        {
+                            ObjectReference errorRef = editableOperationPart.OperationEntityType.PossibleErrors[index];
+                            if (errorRef.IsAlive && errorRef.Target as ApplicationError != null)
+                            {
+                                liveIndex++;
+                                if (liveIndex == rowIndex)
+                                {
+                                    removedApplicationErrorRef = errorRef;
+                                    break;
+                                }
+                            }
+                        }
 
-                        editableOperationPart.OperationEntityType.PossibleErrors.Remove(
-                            removedApplicationErrorRef);
+                        if (removedApplicationErrorRef != null)
+                        {
+                            editableOperationPart.OperationEntityType.PossibleErrors.Remove(
+                                removedApplicationErrorRef);
+                        }
                     }
                 }
             }
@@ -738,6 +754,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // Changes to the argument list itself also raise DataChanged, not only changes to
             // single arguments.
             editableOperationPart.ArgumentsGui.ListChanged += ArgumentsGui_ListChanged;
+            wrapOperationArgumentList.Clear();
             foreach (OperationArgument argument in editableOperationPart.ArgumentsGui)
             {
                 // Each argument gets a wrapper, in model order.
@@ -787,6 +804,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         private void LoadApplicationErrors()
         {
+            wrapApplicationErrorList.Clear();
+            gvwApplicationErrors.RefreshData();
             // Set list changed event
             if (editableOperationPart.OperationEntityType != null)
             {
@@ -920,7 +939,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             int focusRow = gvwArguments.FocusedRowHandle;
 
             //dragRow is already on the end
-            if (focusRow >= gvwArguments.RowCount)
+            if (focusRow < 0 || focusRow >= gvwArguments.RowCount - 1)
             {
                 return;
             }
