@@ -59,6 +59,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         return;
       }
 
+      this.txtQueueLength.DataBindings.Clear();
       bindingSource = new BindingSource();
       ((ISupportInitialize)bindingSource).BeginInit();
       bindingSource.DataSource = editableOperationValue;
