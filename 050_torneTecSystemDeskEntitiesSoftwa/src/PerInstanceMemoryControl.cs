@@ -266,6 +266,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // than once.
             this.perInstanceMemoryList.ListChanged += new ListChangedEventHandler(this.PerInstanceMemoryList_ListChanged);
 
+            this.wrapperPerInstanceMemoryList.Clear();
+
             foreach (PerInstanceMemory currPerInstanceMemory in this.perInstanceMemoryList)
             {
                 currPerInstanceMemory.PropertyChanged += new PropertyChangedEventHandler(this.PerInstanceMemory_PropertyChanged);
