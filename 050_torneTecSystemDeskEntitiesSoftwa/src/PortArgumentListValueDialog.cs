@@ -151,6 +151,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				if (argumentNew != null)
 				{
 					ShowSubDialog(argumentNew);
+
+					ActivateApply(null, null);
 				}
 
 				gridButtonControlArguments.View.RefreshData();
