@@ -24,8 +24,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     public Ports()
     {
       InitializeComponent();
-      // LoadWrapper only appends to this list, so each data assignment adds to the existing
-      // entries.
+      // LoadWrapper only appends to this list, so the DataObjects setter clears it before each
+      // load.
       this.wrapperPortList = new List<WrapperPort>();
     }
 
@@ -183,6 +183,18 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
           objectList = value;
           if (objectList != null && objectList.Count > 0)
           {
+            if (editableAssemblyPortList != null)
+            {
+              editableAssemblyPortList.ListChanged -= new System.ComponentModel.ListChangedEventHandler(base.EditableListChanged);
+              foreach (AssemblyPortPart oldPort in editableAssemblyPortList)
+              {
+                if (oldPort != null)
+                {
+                  oldPort.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(EditableListPropertyChanged);
+                }
+              }
+            }
+            wrapperPortList.Clear();
             editableAssemblyPortList = objectList[0] as IAssemblyPortList;
             // The children are copied before subscribing and loading wrappers, so the wrappers
             // hold the copies.
