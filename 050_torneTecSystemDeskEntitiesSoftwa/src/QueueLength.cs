@@ -118,10 +118,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
 				this.objectList = value;
 
-				// Once bound, a new list only refreshes the display; the binding source still
-				// points at the first object originally bound, not at the new one.
+				// Once bound, a non-empty new list points the binding source at its first object
+				// and refreshes the display.
 				if (this.queueLengthBindingSource != null)
 				{
+					if (this.objectList.Count > 0)
+					{
+						this.queueLengthBindingSource.DataSource = this.objectList[0] as QueueLengthData;
+					}
 					this.queueLengthBindingSource.ResetBindings(false);
 				}
 				else
