@@ -103,6 +103,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
               if (this.implementationObject.IsWriteable == false)
               {       
                 this.grdResourceConsumption.Enabled = false;
+                this.newResourceConsumptionButton.Enabled = false;
+              }
+              else
+              {
+                this.grdResourceConsumption.Enabled = true;
+                this.newResourceConsumptionButton.Enabled = true;
               }
             }
           }
@@ -340,6 +346,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // one entry.
         this.deleteResourceConsumptionButton.Enabled = false;
         
+        // The cached lists are reset so that a kind emptied since the last load does not keep
+        // showing its old rows.
+        this.stackUsageResourceConsumptions = null;
+        this.heapUsageResourceConsumptions = null;
+        this.executionTimeResourceConsumptions = null;
+        this.objectFileSectionResourceConsumptions = null;
+        this.perInstanceMemoryResourceConsumptions = null;
+
         if(this.implementationObject.ResourceConsumptions == null
           || this.implementationObject.ResourceConsumptions.Count == 0)
         {
@@ -350,14 +364,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
           this.deleteResourceConsumptionButton.Enabled = true;
         }
-
-        // The cached lists are reset so that a kind emptied since the last load does not keep
-        // showing its old rows.
-        this.stackUsageResourceConsumptions = null;
-        this.heapUsageResourceConsumptions = null;
-        this.executionTimeResourceConsumptions = null;
-        this.objectFileSectionResourceConsumptions = null;
-        this.perInstanceMemoryResourceConsumptions = null;
 
         if (this.implementationObject.StackUsageResourceConsumptions != null
             && this.implementationObject.StackUsageResourceConsumptions.Count 
