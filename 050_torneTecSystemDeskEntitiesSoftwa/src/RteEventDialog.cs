@@ -98,22 +98,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             DialogResult result = typeDialog.ShowDialog();
             /* Loads the RTE events which are generated from attributes or events of port-prototypes of interfaces. The selected RTE events are created and an entry is added to the treeview */
-            if (result == DialogResult.OK)
+            if (result == DialogResult.OK && null != runnable)
             {
-                // runnable is used here without a null check, so it must be set before New is
-                // clicked.
+                // No event is created when runnable is not set.
                 RteEvent createdRteEvent = InternalBehaviourRTEEvents.CreateEventInstances(typeDialog.SelectedItem, runnable.RunnableNamespace);
-                if (null != createdRteEvent)
+                if (null != createdRteEvent && null != RteEventList && RteEventList.CheckAdd(createdRteEvent, new EntityMessageContainer()))
                 { 
-                    // A refused or missing list still gets a tree node, so the tree can show an
-                    // event the list does not hold.
-                    if (null != RteEventList)
-                    {
-                        if (RteEventList.CheckAdd(createdRteEvent, new EntityMessageContainer()))
-                        {
-                            RteEventList.Add(createdRteEvent);
-                        }
-                    }
+                    // Only an event the list accepts gets a tree node.
+                    RteEventList.Add(createdRteEvent);
                     // isSetImage is local and set to true on each call, so every created event
                     // with an image adds one more to the list.
                     if (isSetImage)
