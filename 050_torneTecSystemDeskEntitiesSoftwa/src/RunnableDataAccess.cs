@@ -178,8 +178,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
       if (this.runnable != null)
       {
-        // Editing is only ever switched off here and never switched back on. A control reused for
-        // a writeable runnable after a read-only one stays read-only.
+        // Editing is switched on for a writeable runnable and off for a read-only one.
+        this.gvwDataAccess.OptionsBehavior.Editable = true;
         if (!this.runnable.IsWriteable)
         {
           this.gvwDataAccess.OptionsBehavior.Editable = false;
@@ -437,9 +437,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         for (int i = 0; i < dialog.SelectedNodes.Count; i++)
         {
           selectedNode = dialog.SelectedNodes[i] as TreeNode;
-          // Only level-1 tree nodes carry a variable in their Tag. The variable from an earlier
-          // level-1 node is kept while other nodes are handled, so a node at another level reuses
-          // the last variable found.
+          // Only level-1 tree nodes carry a variable in their Tag. Nodes at other levels are
+          // skipped.
+          interrunnableVariable = null;
           if (selectedNode.Level == 1)
           {
             interrunnableVariable = selectedNode.Tag as InterRunnableVariable;
@@ -495,8 +495,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         for (int i = 0; i < dialog.SelectedNodes.Count; i++)
         {
           selectedNode = dialog.SelectedNodes[i] as TreeNode;
-          // Ports sit at tree level 2. As in the variable dialog, the port from the last level-2
-          // node carries over to nodes at other levels.
+          // Ports sit at tree level 2. Nodes at other levels are skipped.
+          port = null;
           if (selectedNode.Level == 2)
           {
             port = selectedNode.Tag as PortDataInterfaceElement;
@@ -649,9 +649,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             this.cmnuDataElement.Enabled = false;
             this.cmnuInterrunnableVariable.Enabled = false;
             // On a read-only runnable, Properties stays available for viewing while all editing
-            // commands are disabled. btnRemove keeps whatever state it had before.
+            // commands are disabled.
             this.cmnuProperties.Enabled = true;
             this.cmnuRemove.Enabled = false;
+            this.btnRemove.Enabled = false;
             this.btnDataElement.Enabled = false;
             this.btnInterrunnableVariable.Enabled = false;
           }
