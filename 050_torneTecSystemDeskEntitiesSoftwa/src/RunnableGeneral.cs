@@ -128,6 +128,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             generalInformation.BindingControls(generalInfoBindingSource);
 
+            this.txtCategory.DataBindings.Clear();
+            this.txtSymbol.DataBindings.Clear();
+            this.chkCanInvoke.DataBindings.Clear();
+
             // OnPropertyChanged writes each keystroke straight to the runnable, not only when the
             // control loses focus.
             this.txtCategory.DataBindings.Add("Text", generalInfoBindingSource, 
@@ -167,8 +171,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // Only the first item is used; a non-Runnable item gives null and
                     // BindToDataSources then does nothing.
                     this.editableRunnable = runnableList[0] as Runnable;
-                    // Calling this again adds the same bindings a second time, and WinForms
-                    // rejects a second binding to the same property of a control.
+                    // Calling this again replaces the earlier bindings of the category, symbol
+                    // and concurrency controls.
                     BindToDataSources();
                 }
             }
