@@ -191,10 +191,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements {
 			{
 				ObjectReference value;
 				this.TryGetInterfaceElementLibraryReference(out value, ErrorHandlingEnum.ThrowExceptionOnError);
-				// The reference value itself is dereferenced without a null test; Target may be
-				// null for a dangling reference, and "as" also yields null when it points to
-				// something that is not an InterfaceElementType.
-				return value.Target as InterfaceElementType;
+				// A missing reference gives null; Target may be null for a dangling reference, and
+				// "as" also yields null when it points to something that is not an
+				// InterfaceElementType.
+				return value != null ? value.Target as InterfaceElementType : null;
 			}
 		}
 
