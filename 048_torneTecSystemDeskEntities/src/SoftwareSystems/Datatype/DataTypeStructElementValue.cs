@@ -544,12 +544,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
                 using (var enumarator1 = this.DataType.DataTypeStructElements.GetEnumerator())
                 using (var enumarator2 = compareElement.DataType.DataTypeStructElements.GetEnumerator())
                 {
-                    // Stops at the shorter child list, so extra children on one side are not
-                    // compared and do not make the result false.
-                    while (result && enumarator1.MoveNext() && enumarator2.MoveNext())
+                    // Children are compared pairwise; both child lists must end together.
+                    bool hasElement1 = enumarator1.MoveNext();
+                    bool hasElement2 = enumarator2.MoveNext();
+                    while (result && hasElement1 && hasElement2)
                     {
                         result = result && enumarator1.Current.IsCompatibleDataTypeStructElementForRTEView(enumarator2.Current);
+                        hasElement1 = enumarator1.MoveNext();
+                        hasElement2 = enumarator2.MoveNext();
                     }
+                    result = result && hasElement1 == hasElement2;
                 }
 
                 // Scaling is compared only when both sides provide one; a scaling on only one side
