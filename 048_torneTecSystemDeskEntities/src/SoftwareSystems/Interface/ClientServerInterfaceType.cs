@@ -173,9 +173,8 @@ public partial class ClientServerInterfaceType : InterfaceType, IClientServerInt
 	/// <returns><see langword="true"/>, if the logical state of the <see langword="this"/> instance allows a remove of the specified <paramref name="element"/>, otherwise <see langword="false"/>.</returns>
 	public override bool CheckRemoveInterfaceElement(InterfaceElementPart element, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
 	{
-		// The errorHandling and messages arguments are not passed on, so only the operation list
-		// decides whether the part may be removed.
-		return OperationInterfaceElements.CheckRemove(element as OperationPart);
+		// The errorHandling and messages arguments are passed on to the operation list check.
+		return OperationInterfaceElements.CheckRemove(element as OperationPart, errorHandling, messages);
 	}
 	#endregion
 
