@@ -532,11 +532,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 		public override bool CheckRemoveInterfaceElement(InterfaceElementPart element, ErrorHandlingEnum errorHandling, params EntityMessageContainer[] messages)
 		{
 			// Starts at true, so an element that is neither a data element nor an event message
-			// passes the check even though RemoveInterfaceElement would return false for it;
-			// errorHandling is not passed on.
+			// passes the check even though RemoveInterfaceElement would return false for it.
 			bool value = true;
-			if (element is DataElementPart) value = DataElements.CheckRemove(element as DataElementPart, messages);
-			else if (element is EventMessagePart) value = EventMessages.CheckRemove(element as EventMessagePart, messages);
+			if (element is DataElementPart) value = DataElements.CheckRemove(element as DataElementPart, errorHandling, messages);
+			else if (element is EventMessagePart) value = EventMessages.CheckRemove(element as EventMessagePart, errorHandling, messages);
 			return value;
 		}
 
