@@ -305,14 +305,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements
 
       if (ReceiverFilter != null)
       {
-        // The field is not cleared here; clearing relies on Delete calling back into
-        // DeletePropertyChild, which nulls it and raises the change.
-        ReceiverFilter.Delete();
-
-        // By now the field is expected to be null, so oldValue carries no reference to the deleted
-        // filter.
-        BaseElement oldValue = ReceiverFilter;
-        UpdateAfterPropertyChange(oldValue, null, "ReceiverFilter");
+        // Delete normally calls back into DeletePropertyChild, which nulls the field and raises
+        // the change; if the field still holds the filter afterwards, it is cleared here.
+        DataFilter oldValue = ReceiverFilter;
+        oldValue.Delete();
+        if (ReceiverFilter == oldValue)
+        {
+          OpenAccessEnhancedSetreceiverFilter(this, null);
+          UpdateAfterPropertyChange(oldValue, null, "ReceiverFilter");
+        }
       }
     }
 
