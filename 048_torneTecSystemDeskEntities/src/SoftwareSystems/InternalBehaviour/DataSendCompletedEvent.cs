@@ -435,10 +435,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         internal void SetDataSendPoint(ObjectReference value)
         {
             // Compares references, so assigning the same instance raises no change notification.
-            // Unlike ExclusiveArea.SetOptimization, no undo command is recorded here.
+            // The registered reference object is kept and only updated from the given one, so it
+            // stays owned under "DataSendPoint".
             if (this.dataSendPoint != value)
             {
-                this.dataSendPoint = value;
+                this.dataSendPoint.Update(value);
                 this.NotifyPropertyChanged("DataSendPoint");
             }
         }
