@@ -385,10 +385,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         /// <param name="value">A <see cref="ObjectReference"/> that represents the mode.</param>
         internal void SetMode(ObjectReference value) {
             // Equality here is reference identity. A different ObjectReference with the same
-            // target still counts as a change. Unlike SetActivation, this setter records no undo
-            // command.
+            // target still counts as a change. The registered reference object is kept and only
+            // updated from the given one, so it stays owned under "Mode".
             if (((object)this.mode != (object)value)) {
-                this.mode = value;
+                this.mode.Update(value);
                 this.NotifyPropertyChanged("Mode");
             }
         }
