@@ -423,8 +423,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             BaseElement.EvaluateResultForException(checkResult);
 
             // Removal runs before insertion, so if Insert throws, the item has already left this
-            // list. The returned value reports only the removal, not whether the insertion worked.
+            // list. The returned value reports only the removal, not whether the insertion worked;
+            // an item this list does not hold is not inserted.
             bool result = sharedCalibrationParameters.InternalRemove(item);
+            if (!result)
+            {
+                return false;
+            }
             destinationList.Insert(newIndex, item);
 
             // The destination is cast to IReadOnlyBaseEntityList without a check, so a list that
