@@ -335,11 +335,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             if (linkedLibraryElement != null && linkedLibraryElement.ServerCallPoint != null)
             {
                 // Finds the runnable value linked to the library runnable owning the library call
-                // point; if none matches, callRunnable is null and the next line throws.
+                // point; if none matches, callRunnable is null and the call point becomes null.
                 RunnableValue callRunnable = ((InternalBehaviourEntityValue)this.Owner).Runnables.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ServerCallPoint.Owner);
                 // Sets the call point without the writability check; if no operation access is
                 // linked, the call point becomes null.
-                this.SetServerCallPoint(callRunnable.OperationAccess.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ServerCallPoint.Target));
+                this.SetServerCallPoint(callRunnable == null ? null : callRunnable.OperationAccess.FirstOrDefault(item => item.LibraryElementLink == linkedLibraryElement.ServerCallPoint.Target));
             }
 
             return results;
