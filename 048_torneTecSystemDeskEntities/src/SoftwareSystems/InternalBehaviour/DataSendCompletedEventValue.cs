@@ -290,12 +290,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
             if (((linkedLibraryElement != null)  && (linkedLibraryElement.DataSendPoint != null)))
             {
                 // Finds the local runnable created from the library runnable that owns the library
-                // send point. If no such runnable exists the result is null and the next line
-                // throws.
+                // send point. If no such runnable exists the result is null and the send point
+                // is cleared.
                 RunnableValue runnable = ((InternalBehaviourEntityValue)(this.Owner)).Runnables.FirstOrDefault(item => (item.LibraryElementLink == linkedLibraryElement.DataSendPoint.Owner));
                 // Picks the access point in that runnable made from the library send point, or
                 // null if none matches, which clears the reference.
-                this.SetDataSendPoint(runnable.DataAccess.FirstOrDefault(item => (item.LibraryElementLink == linkedLibraryElement.DataSendPoint.Target)));
+                this.SetDataSendPoint(runnable == null ? null : runnable.DataAccess.FirstOrDefault(item => (item.LibraryElementLink == linkedLibraryElement.DataSendPoint.Target)));
             }
             return result;
         }
