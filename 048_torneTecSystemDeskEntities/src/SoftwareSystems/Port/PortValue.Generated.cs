@@ -251,7 +251,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
     {
       get
       {
-        if (this.CheckGetPortEntityPart() && this.PortEntityPart.CheckGetTarget() && this.PortEntityPartTarget.CheckGetPortEntityType())
+        if (this.CheckGetPortEntityPart() && this.PortEntityPart.CheckGetTarget() && this.PortEntityPartTarget.CheckGetPortEntityType() && this.PortEntityPartTarget.PortEntityType != null)
         {
           return this.PortEntityPartTarget.PortEntityType.DefaultImageInformation;
         }
