@@ -88,6 +88,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                     componentValues = source.componentValues.DeepCopy(copyProtocol) as UnionEntityList<SoftwareComponentValue>;
                     compositionValueDiagrams = source.compositionValueDiagrams.DeepCopy(copyProtocol) as GraphicalCompositionValueDiagramList;
                     compositionDiagrams = source.compositionDiagrams.DeepCopy(copyProtocol) as CompositionDiagramCollection;
+                    defaultDiagram = new ObjectReference(null, typeof(GraphicalCompositionTypeDiagram));
                     // The sorting flags are plain values and are copied the same way for both copy
                     // kinds.
                     InitializePrimitivesForCopy(source);
@@ -104,6 +105,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
                     componentValues = source.componentValues.ShallowCopy() as UnionEntityList<SoftwareComponentValue>;
                     compositionValueDiagrams = source.compositionValueDiagrams.ShallowCopy() as GraphicalCompositionValueDiagramList;
                     compositionDiagrams = source.compositionDiagrams.ShallowCopy() as CompositionDiagramCollection;
+                    defaultDiagram = source.defaultDiagram.ShallowCopy() as ObjectReference;
                     InitializePrimitivesForCopy(source);
                     break;
 
