@@ -592,14 +592,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             }
 
             /// <summary>
-            /// After any removal, the first remaining diagram becomes the default. This also
-            /// happens when a diagram other than the default is removed. If the list becomes empty,
-            /// the default is left as it was.
+            /// When the removed item was the default, the first remaining diagram becomes the
+            /// default. If the list becomes empty, the default is left as it was.
             /// </summary>
             protected override bool InternalRemove(GraphicalCompositionValueDiagram item, bool bare)
             {
                 bool retValue = base.InternalRemove(item, bare);
-                if (Count > 0)
+                if ((Count > 0) && (this.defaultDiagram == item))
                 {
                     GraphicalCompositionValueDiagram defaultDiagram = this[0];
                     if (defaultDiagram != null)
