@@ -155,8 +155,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 if (ibSelection.InternalBehaviour.CheckGetTarget())
                 {
-                    ImplementationSelection ilSelection =arSystem.GetImplementationSelection(ibSelection.InternalBehaviourTarget);
-                    if (ilSelection.Implementation.CheckGetTarget())
+                    ImplementationSelection ilSelection =arSystem.GetImplementationSelection(ibSelection.InternalBehaviourTarget, aswcValue);
+                    if (ilSelection != null && ilSelection.Implementation.CheckGetTarget())
                     {
                         return ilSelection.ImplementationTarget;
                     }
