@@ -45,8 +45,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
     protected override ModeSwitchInterfaceType GetOneInterfaceType(LibraryFolder libraryFolder)
     {
       // The search is depth-first and a folder's own types come first. Among the children, leaf
-      // folders without types are skipped, but the first child that has subfolders ends the loop
-      // with whatever its subtree returns, even null.
+      // folders without types are skipped, and so are child folders whose subtree returns null.
       if (libraryFolder == null)
       {
         return null;
@@ -69,7 +68,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         else
         {
           result = GetOneInterfaceType(childFolder);
-          break;
+          if (result != null)
+          {
+            break;
+          }
         }
       }
       return result;
