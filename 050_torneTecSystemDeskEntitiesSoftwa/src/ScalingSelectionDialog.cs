@@ -184,8 +184,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         #region Methods
         /// <summary>
         /// This returns the first scaling type found in the folder, or the first one in its
-        /// subfolders, or null if there is none. Only the first subfolder that has children of its
-        /// own is searched further; sibling folders after it are not looked at.
+        /// subfolders, or null if there is none. A subfolder without any scaling type in its subtree
+        /// does not stop the search; the sibling folders after it are looked at.
         /// </summary>
         protected Datatype.ScalingType GetOneInterfaceType(LibraryFolder libraryFolder)
         {
@@ -199,7 +199,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 {
                     if (childFolder.ChildLibraryFolders.Count > 0)
                     {
-                        return GetOneInterfaceType(childFolder);
+                        Datatype.ScalingType found = GetOneInterfaceType(childFolder);
+                        if (found != null) return found;
                     }
                     else if (childFolder.ScalingTypes.Count > 0)
                     {
