@@ -221,9 +221,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 this.dialogManager = value;
 
-                // The receiver control needs the manager to open its own sub dialogs; the sender
-                // control is not given one.
+                // Both controls receive the manager; the receiver control opens its own sub dialogs with it.
                 this.eventMessageReceiverControl.DialogManager = value;
+                this.eventMessageSenderControl.DialogManager = value;
             }
         }
 
