@@ -168,6 +168,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 grdCodeDescriptors.Enabled = false;
             }
+            else
+            {
+                grdCodeDescriptors.Enabled = true;
+            }
         }
 
         private void LoadCodeDescriptorsList()
