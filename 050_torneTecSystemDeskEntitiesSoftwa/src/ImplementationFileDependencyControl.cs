@@ -228,6 +228,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             {
                 grdFileDependency.Enabled = false;
             }
+            else
+            {
+                grdFileDependency.Enabled = true;
+            }
 
         }
 
@@ -349,7 +353,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // Invoke the datachanged to prompt the user with the changed in the configurationdata editor.
         private void btnNew_Click(object sender, EventArgs e)
         {
-            if (implementationObject == null) return;
+            if (implementationObject == null || !implementationObject.IsWriteable) return;
             // The new entity is added to the implementation before the dialog opens, so it stays
             // in the list even if the dialog is dismissed.
             fileDependency = new FileDependency();
