@@ -336,7 +336,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="e"></param>
         private void btnNew_Click(object sender, EventArgs e)
         {
-            if (implementationObject == null)
+            if ((implementationObject == null) || (!implementationObject.IsWriteable))
                 return;
 
             libraryDependency = new LibraryDependency();
