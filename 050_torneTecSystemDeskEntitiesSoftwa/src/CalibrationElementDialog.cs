@@ -68,10 +68,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             UpdateDataTypeInfo();
             // When the RTE does not support the element, the General tab and tab pages 1 and 2 are
             // all disabled, and the hint label takes their place.
-            tabPageGeneral.Enabled = editableCalArrayEntity.EditableEntity.IsSupportedByRte();
-            GetTabControl.TabPages[1].Enabled = editableCalArrayEntity.EditableEntity.IsSupportedByRte();
-            GetTabControl.TabPages[2].Enabled = editableCalArrayEntity.EditableEntity.IsSupportedByRte();
-            supportHintLabel.Visible = !editableCalArrayEntity.EditableEntity.IsSupportedByRte();
+            bool isSupported = editableCalArrayEntity != null && editableCalArrayEntity.EditableEntity.IsSupportedByRte();
+            tabPageGeneral.Enabled = isSupported;
+            GetTabControl.TabPages[1].Enabled = isSupported;
+            GetTabControl.TabPages[2].Enabled = isSupported;
+            supportHintLabel.Visible = !isSupported;
         }
 
         public override bool IsValid
