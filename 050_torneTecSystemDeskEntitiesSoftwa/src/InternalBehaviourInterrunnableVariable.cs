@@ -90,8 +90,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     if (editableInterrunnableVariableList != null)
                     {
                         editableInterrunnableVariableList.ShallowCopyOfChilds();
-                        // Wrappers are appended, so setting DataObjects twice duplicates rows and
-                        // handlers.
+                        // Wrappers are rebuilt, but handlers are added again, so setting
+                        // DataObjects twice duplicates the handlers.
                         LoadWrapper();
                     }
                 }
@@ -423,6 +423,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // EditableListChanged lives in the base class; the wrappers are built here directly.
             editableInterrunnableVariableList.ListChanged += new ListChangedEventHandler(this.EditableListChanged);
+            wrapInterRunnableVariableList.Clear();
             foreach (InterRunnableVariable interRunnableVariable in editableInterrunnableVariableList)
             {
                 wrapInterRunnableVariableList.Add(new WrapInterRunnableVariable(interRunnableVariable));
