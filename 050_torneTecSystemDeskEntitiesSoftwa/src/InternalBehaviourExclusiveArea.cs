@@ -97,8 +97,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     // The cast yields null for any other list type, and the next call would then
                     // throw; callers must pass an ExclusiveAreaList.
                     exclusiveAreaList.ShallowCopyOfChilds();
-                    // Wrappers are appended, not replaced, so assigning DataObjects twice
-                    // duplicates rows and subscribes the handlers a second time.
+                    // Wrappers are replaced, but assigning DataObjects twice subscribes the
+                    // handlers a second time.
                     LoadWrapper();
                 }
             }
@@ -289,6 +289,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // The list handler is attached before the loop, but the loop itself raises no list
             // events, so the wrappers are created only here.
             exclusiveAreaList.ListChanged += new ListChangedEventHandler(ExclusiveAreaList_ListChanged);
+            wrapExclusiveAreaList.Clear();
             foreach (ExclusiveArea exclusiveArea in exclusiveAreaList)
             {
                 wrapExclusiveAreaList.Add(new WrapExclusiveArea(exclusiveArea, this.runnableList));
