@@ -72,8 +72,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				if (null != runnable)
 				{
 				    waitPointCollection = runnable.WaitPointsGui;
-				    // LoadWrapper appends without clearing and subscribes handlers again, so each
-				    // assignment with the same runnable adds duplicate rows and handlers.
+				    // LoadWrapper rebuilds the rows but subscribes handlers again, so each
+				    // assignment with the same runnable adds duplicate handlers.
 				    LoadWrapper();
 				}
 			}
@@ -185,6 +185,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		override protected void LoadWrapper()
 		{
 			waitPointCollection.ListChanged += EditableListChanged;
+			wrapWaitPointsList.Clear();
 
 			foreach (WaitPoint wp in waitPointCollection)
 			{
