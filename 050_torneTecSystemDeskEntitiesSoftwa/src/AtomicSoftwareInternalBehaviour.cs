@@ -54,6 +54,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         protected override void LoadWrapper()
         {            
+            this.wrapperInternalBehaviourList.Clear();
             if (this.editableInternalBehaviourList != null)
             {
                 // Null entries are skipped, so grid rows can drift out of step with list indexes,
@@ -187,7 +188,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         this.editableInternalBehaviourList.ShallowCopyOfChilds();
 
                         // Each assignment adds one more ListChanged handler and loads the wrapper
-                        // again, so rows would be duplicated.
+                        // again.
                         this.editableInternalBehaviourList.ListChanged += new ListChangedEventHandler(EditableListChanged);
 
                         this.LoadWrapper();
