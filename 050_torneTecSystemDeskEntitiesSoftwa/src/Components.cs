@@ -81,6 +81,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         protected override void LoadWrapper()
         {
             // Without a CompositionType the list stays empty and the grid shows no rows.
+            this.wrapperComponentsList.Clear();
             if (editableCompositionType != null)
             {
                 // fill wrapperclass with values
