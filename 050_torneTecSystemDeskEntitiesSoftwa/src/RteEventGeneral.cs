@@ -128,6 +128,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // This binding updates the source on every property change, so each keystroke in the
         // period box reaches CycleTimeGui and raises DataChanged through the subscription made in
         // EditableCopies.
+        txtPeriod.DataBindings.Clear();
         txtPeriod.DataBindings.Add("Text", rteBindingSource, "CycleTimeGui", true, DataSourceUpdateMode.OnPropertyChanged);
         // The negative padding draws the error icon 18 pixels inside the right edge of the period
         // box rather than beside it.
