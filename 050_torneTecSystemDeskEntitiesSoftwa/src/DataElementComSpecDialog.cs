@@ -205,7 +205,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void checkComSpecAvailable_CheckedChanged(object sender, EventArgs e)
         {
-            // The wrapper gets the value directly because the binding never writes back.
+            // The wrapper gets the value directly because the binding never writes back; without
+            // a wrapper there is nothing to update.
+            if (wrapper == null)
+            {
+                return;
+            }
             wrapper.IsComSpecAvailable = checkComSpecAvailable.Checked;
 
             // Turning availability on or off changes what the bound controls show, so all three
