@@ -108,7 +108,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 if (this.editableEntity != null)
                 {
                     // set current default value to true
-                    this.editableEntity.SetDefaultMode(editedRow);
+                    this.editableEntity.SetDefaultMode(this.gridButtonControlModes.View.GetDataSourceRowIndex(editedRow));
                 }
 
                 this.gridButtonControlModes.View.RefreshData();
