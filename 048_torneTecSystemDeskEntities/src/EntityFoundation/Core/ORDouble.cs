@@ -72,15 +72,20 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public void OpenAccessEnhancedInitobj()
         {
-            // The state manager is saved before the struct is reset to default and put back
-            // afterwards. Without this the instance would lose its link to the manager.
+            // The state manager, flags and slot offset are saved before the struct is reset to
+            // default and put back afterwards. Without this the instance would lose its link to the
+            // manager and its slots.
             global::Telerik.OpenAccess.SPI.dataobjects.StateManager tempSM = OpenAccessEnhancedStateManager;
+            short tempFlags = OpenAccessEnhancedFlags;
+            int tempSlotOffset = OpenAccessEnhancedSlotOffset;
             // Marks the owner dirty before clearing, but only while flags are non-zero.
             if (OpenAccessEnhancedFlags != 0)
                 OpenAccessEnhancedMakeDirty(null);
             // Resetting to default sets status to isNULL and dValue to 0.
             this = default(ORDouble);
             OpenAccessEnhancedStateManager = tempSM;
+            OpenAccessEnhancedFlags = tempFlags;
+            OpenAccessEnhancedSlotOffset = tempSlotOffset;
         }
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
