@@ -264,9 +264,11 @@ int tmpOpenAccessEnhancedSlotCount = 2;
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void OpenAccessEnhancedInitobj()
 		{
-			// The state manager is saved so that the reset below keeps the struct attached to its
-			// owner.
+			// The state manager, flags and slot offset are saved so that the reset below keeps the
+			// struct attached to its owner and its slots.
 			Telerik.OpenAccess.SPI.dataobjects.StateManager sm = this.OpenAccessEnhancedStateManager;
+			short flags = this.OpenAccessEnhancedFlags;
+			int slotOffset = this.OpenAccessEnhancedSlotOffset;
 			// A tracked struct is marked dirty before it is cleared, so the change to zero values
 			// gets persisted.
 			if (OpenAccessEnhancedFlags != 0)
@@ -275,6 +277,8 @@ int tmpOpenAccessEnhancedSlotCount = 2;
 			}
 			this = new ORSizeF();
 			this.OpenAccessEnhancedStateManager = sm;
+			this.OpenAccessEnhancedFlags = flags;
+			this.OpenAccessEnhancedSlotOffset = slotOffset;
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
