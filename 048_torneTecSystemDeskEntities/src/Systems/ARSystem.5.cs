@@ -610,33 +610,7 @@ namespace torneTec.SystemDesk.Entities.Systems
                     newDataElementMapping.ARSystem = this;
                     this.dataElementMappings.Add(newDataElementMapping);
 
-                    // A new mapping links only pairs where one side is Required and the other is
-                    // Provided. Two senders or two receivers get no signal mapping.
-                    foreach (DataInterfaceElementValue elementValue in interfaceElementValues)
-                    {
-                        if (elementValue != newDataInterfaceElementValue)
-                        {
-                            // Both parents are cast with "as" and then used without a null check.
-                            // Every element returned here is therefore expected to belong to a
-                            // sender-receiver interface.
-                            SenderReceiverInterfaceValue senderReceiverInterface1 = elementValue.ParentValue as SenderReceiverInterfaceValue;
-                            SenderReceiverInterfaceValue senderReceiverInterface2 = newDataInterfaceElementValue.ParentValue as SenderReceiverInterfaceValue;
-                            if (senderReceiverInterface1.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface1.InterfaceEntityPart.Target != null &&
-                                senderReceiverInterface2.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface2.InterfaceEntityPart.Target != null)
-                            {
-                                if ((senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required &&
-                                    senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided)
-                                    || (senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided &&
-                                    senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required))
-                                {
-                                    FirstToSecondPortSignalMapping signalMapping = new FirstToSecondPortSignalMapping(elementValue, newDataInterfaceElementValue.IsProvided);
-
-                                    signalMapping.DataElementMapping = newDataElementMapping;
-                                    newDataElementMapping.SignalMappings.Add(signalMapping);
-                                }
-                            }
-                        }
-                    }
+                    AddPortToPortSignalMappings(newDataElementMapping, newDataInterfaceElementValue, interfaceElementValues);
                 }
                 else
                 {
@@ -664,12 +638,9 @@ namespace torneTec.SystemDesk.Entities.Systems
                     }
 
                     int oldCount = ftSPortSignalMappings.Count;
-                    int index = 0;
-                    int diff = 0;
                     for (int i = 0; i < oldCount; i++)
                     {
-                        index = i;
-                        FirstToSecondPortSignalMapping signalMapping = ftSPortSignalMappings[index];
+                        FirstToSecondPortSignalMapping signalMapping = ftSPortSignalMappings[i];
 
                         if (signalMapping.TargetDataInterfaceElementValue.CheckTargetAs<DataInterfaceElementValue>() &&
                             signalMapping.TargetDataInterfaceElementValue.Target != null &&
@@ -684,38 +655,51 @@ namespace torneTec.SystemDesk.Entities.Systems
                         else
                         {
                             signalMapping.Delete();
-                            diff++;
                         }
                     }
 
-                    foreach (DataInterfaceElementValue elementValue in interfaceElementValues)
-                    {
-                        if (elementValue != newDataInterfaceElementValue)
-                        {
-                            SenderReceiverInterfaceValue senderReceiverInterface1 = elementValue.ParentValue as SenderReceiverInterfaceValue;
-                            SenderReceiverInterfaceValue senderReceiverInterface2 = newDataInterfaceElementValue.ParentValue as SenderReceiverInterfaceValue;
-                            if (senderReceiverInterface1.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface1.InterfaceEntityPart.Target != null &&
-                                senderReceiverInterface2.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface2.InterfaceEntityPart.Target != null)
-                            {
-                                if ((senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required &&
-                                    senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided)
-                                    || (senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided &&
-                                    senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required))
-                                {
-                                    FirstToSecondPortSignalMapping signalMapping = new FirstToSecondPortSignalMapping(elementValue, newDataInterfaceElementValue.IsProvided);
-
-                                    signalMapping.DataElementMapping = dataElementMapping;
-                                    dataElementMapping.SignalMappings.Add(signalMapping);
-                                }
-                            }
-                        }
-                    }
+                    AddPortToPortSignalMappings(dataElementMapping, newDataInterfaceElementValue, interfaceElementValues);
 
                     // A data element mapping left with no signal mappings is deleted completely,
                     // not kept empty.
                     if (dataElementMapping.SignalMappings.Count == 0)
                     {
                         dataElementMapping.Delete();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds a port-to-port signal mapping to the data element mapping for every connected element
+        /// that is not the new element itself and whose interface mode is opposite to it.
+        /// </summary>
+        private static void AddPortToPortSignalMappings(DataElementMapping dataElementMapping, DataInterfaceElementValue newDataInterfaceElementValue, List<InterfaceElementValue> interfaceElementValues)
+        {
+            // A new mapping links only pairs where one side is Required and the other is
+            // Provided. Two senders or two receivers get no signal mapping.
+            foreach (DataInterfaceElementValue elementValue in interfaceElementValues)
+            {
+                if (elementValue != newDataInterfaceElementValue)
+                {
+                    // Both parents are cast with "as" and then used without a null check.
+                    // Every element returned here is therefore expected to belong to a
+                    // sender-receiver interface.
+                    SenderReceiverInterfaceValue senderReceiverInterface1 = elementValue.ParentValue as SenderReceiverInterfaceValue;
+                    SenderReceiverInterfaceValue senderReceiverInterface2 = newDataInterfaceElementValue.ParentValue as SenderReceiverInterfaceValue;
+                    if (senderReceiverInterface1.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface1.InterfaceEntityPart.Target != null &&
+                        senderReceiverInterface2.InterfaceEntityPart.CheckTargetAs<InterfacePart>() && senderReceiverInterface2.InterfaceEntityPart.Target != null)
+                    {
+                        if ((senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required &&
+                            senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided)
+                            || (senderReceiverInterface1.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Provided &&
+                            senderReceiverInterface2.InterfaceEntityPartTarget.InterfaceMode == InterfaceClass.Required))
+                        {
+                            FirstToSecondPortSignalMapping signalMapping = new FirstToSecondPortSignalMapping(elementValue, newDataInterfaceElementValue.IsProvided);
+
+                            signalMapping.DataElementMapping = dataElementMapping;
+                            dataElementMapping.SignalMappings.Add(signalMapping);
+                        }
                     }
                 }
             }
