@@ -161,15 +161,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             // codeFilesList always follows the bound descriptor, even when its collection is
             // empty or null.
-            if (this.codeDescriptor.CodeFileURIsGui != null &&
-                0 != this.codeDescriptor.CodeFileURIsGui.Count)
-            {
-                this.codeFilesList = this.codeDescriptor.CodeFileURIsGui;
-            }
-            else
-            {
-                this.codeFilesList = this.codeDescriptor.CodeFileURIsGui;
-            }
+            this.codeFilesList = this.codeDescriptor.CodeFileURIsGui;
 
             LoadCodeFilesList();
         }
