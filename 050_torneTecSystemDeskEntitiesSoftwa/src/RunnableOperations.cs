@@ -64,9 +64,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     runnable = objectValueList[0] as Runnable;
                     if (runnable != null)
                     {
-                        // LoadWrapper appends to wrapOperationList without clearing it, so setting
-                        // DataObjects again for a runnable adds duplicate rows and subscribes the
-                        // handlers again.
+                        // LoadWrapper rebuilds wrapOperationList from the runnable's operation
+                        // accesses.
                         LoadWrapper();
                     }
                 }
@@ -168,8 +167,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 				{
 					treeNode = reqproDialog.SelectedNodes[index] as TreeNode;
 					// Only level-2 tree nodes carry a PortOperationClient. portOperationClient is
-					// not reset per node, so a selected node at another level reuses the client
-					// from the last level-2 node seen.
+					// reset per node, so a selected node at another level is skipped.
+					portOperationClient = null;
 					if (treeNode.Level == 2)
 					{
 						portOperationClient = treeNode.Tag as PortOperationClient;	
@@ -269,9 +268,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         switch (dataView.FocusedColumn.Name)
                         {
                             case "colTimeout":
-                                // Parse errors from Double.Parse throw FormatException or
-                                // OverflowException, which are not ArgumentException and so are
-                                // not caught here; only argument errors from the Timeout setter
+                                // Parse errors from Double.Parse (FormatException or
+                                // OverflowException) and argument errors from the Timeout setter
                                 // mark the edit invalid and show their message.
                                 wrapOperationAccess.Timeout =
                                     Double.Parse(e.Value.ToString());
@@ -286,6 +284,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     {
                         e.Valid = false;
                         e.ErrorText = argumentException.Message;
+                    }
+                    catch (FormatException formatException)
+                    {
+                        e.Valid = false;
+                        e.ErrorText = formatException.Message;
+                    }
+                    catch (OverflowException overflowException)
+                    {
+                        e.Valid = false;
+                        e.ErrorText = overflowException.Message;
                     }
                 }
             }
@@ -343,21 +351,25 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // The list-change subscription lets the base grid refresh when operation accesses are
             // added or removed elsewhere.
+            runnable.OperationAccessGui.ListChanged -= EditableListChanged;
             runnable.OperationAccessGui.ListChanged += EditableListChanged;
+            wrapOperationList.Clear();
             foreach (OperationAccessDetail operationAccessDetail in runnable.OperationAccessGui)
             {
                 // Null entries get no wrapper, which would shift wrapper indexes against
                 // OperationAccessGui indexes.
                 if (operationAccessDetail != null)
                 {
+                    operationAccessDetail.PropertyChanged -= Operation_PropertyChanged;
                     operationAccessDetail.PropertyChanged += Operation_PropertyChanged;
                     // The operation type is only subscribed when the link is alive and has an
                     // operation part, so renaming a called operation can update the grid.
                     if (operationAccessDetail.AssociatedOperation.IsAlive
-                        && operationAccessDetail.AssociatedOperationTarget.OperationEntityPartTarget != null)
+                        && operationAccessDetail.AssociatedOperationTarget.OperationEntityPartTarget != null
+                        && operationAccessDetail.AssociatedOperationTarget.OperationEntityPartTarget.OperationEntityType != null)
                     {
-                        // This assumes OperationEntityType is not null whenever
-                        // OperationEntityPartTarget is set.
+                        // Only an operation part with an operation type is subscribed.
+                        operationAccessDetail.AssociatedOperationTarget.OperationEntityPartTarget.OperationEntityType.PropertyChanged -= Operation_PropertyChanged;
                         operationAccessDetail.AssociatedOperationTarget.OperationEntityPartTarget.OperationEntityType.PropertyChanged += Operation_PropertyChanged;
                     }
                     wrapOperationList.Add(new WrapOperationAccessDetail(operationAccessDetail));
