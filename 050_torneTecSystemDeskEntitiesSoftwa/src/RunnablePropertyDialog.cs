@@ -33,6 +33,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
       runnableOperations.ContainerObject = value;
       runnableTriggers.ContainerObject = value;
       runnableWaitPoints.ContainerObject = value;
+      runnableExclusiveArea.ContainerObject = value;
       runnableAdvanced.CustomAttribute.ContainerObject = value;
     }
     #endregion override AdditionalContainerObjects
