@@ -82,6 +82,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
                 // An optional second element supplies the event list offered in the add dialog;
                 // without it the runnable's namespace list is used below.
+                editableRteEventList = null;
                 if (objectValueList.Count > 1)
                 {
                     editableRteEventList = objectValueList[1] as IEntityList<RteEvent>;
@@ -249,9 +250,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 ObjectReference triggeredRunnable = null;
                 if (isWaitPoint && null != editableWaitPoint)
                 {
-                    // Reads from TriggerEvents while the removal below acts on TriggerEventsGui;
-                    // the row index assumes both lists are ordered the same as the grid.
-                    triggeredRunnable = editableWaitPoint.TriggerEvents[rowIndex];
+                    // Reads from the same GUI list that the removal below acts on;
+                    // the row index assumes it is ordered the same as the grid.
+                    triggeredRunnable = editableWaitPoint.TriggerEventsGui[rowIndex];
                 }
                 else
                 {
@@ -264,7 +265,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // to make sure that selectedRTEEvent is correct!
                 foreach (RteEvent rte in this.editableRteEventList)
                 {
-                    if (selectedRteEvent.Id == rte.Id)
+                    if (null != selectedRteEvent && selectedRteEvent.Id == rte.Id)
                     {
                         selectedRteEvent = rte;
                         break;
