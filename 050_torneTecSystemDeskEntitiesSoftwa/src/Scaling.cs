@@ -331,9 +331,12 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             else
             {
+                this.btnEdtUnit.Enabled = true;
                 ((DevExpress.XtraEditors.Repository.RepositoryItem)this.btnEdtUnit.Properties).ReadOnly = false;
                 this.btnEdtUnit.BackColor = System.Drawing.SystemColors.Window;
                 this.gbConversion.Enabled = true;
+                this.conversionTable.Enabled = true;
+                this.symbolic.Enabled = true;
             }
 
             this.generalInformation.ErrorProvider.DataSource = this.generalBindingSource;
@@ -595,6 +598,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         public void Apply()
         {
+            if (this.editableScalingType == null)
+            {
+                return;
+            }
+
             // Refusal messages collected here are not displayed by this method.
             torneTec.SystemDesk.Entities.EntityFoundation.EntityMessageContainer messages = new torneTec.SystemDesk.Entities.EntityFoundation.EntityMessageContainer();
 
