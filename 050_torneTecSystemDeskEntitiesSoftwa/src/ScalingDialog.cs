@@ -221,13 +221,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     textButtonUnit.ButtonLocalElementControl.Enabled = true;
                 }
 
-                // Added once only; a second binding of the same Text property is not added when
-                // the dialog is initialized again. OnPropertyChanged writes every keystroke into
-                // DisplayFormat.
-                if (tbDisplayFormat.DataBindings.Count == 0)
-                {
-                    tbDisplayFormat.DataBindings.Add("Text", this.commonBindingSource.DataSource, "DisplayFormat", false, DataSourceUpdateMode.OnPropertyChanged);
-                }
+                // Rebuilt on every initialization, so the box stays bound to the current wrapper
+                // and no second binding of the same Text property exists. OnPropertyChanged writes
+                // every keystroke into DisplayFormat.
+                tbDisplayFormat.DataBindings.Clear();
+                tbDisplayFormat.DataBindings.Add("Text", this.commonBindingSource.DataSource, "DisplayFormat", false, DataSourceUpdateMode.OnPropertyChanged);
 
 
                 // Runs while initialLoadConversion is still true, so selecting the stored type
