@@ -633,6 +633,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Selector
         this.bandedView.Bands.Clear();
         this.dataTable.Columns.Clear();
         this.dataTable.Clear();
+        this.interfaceConnections.Clear();
 
         this.RefreshGridCreateView();
         this.LoadItems();
