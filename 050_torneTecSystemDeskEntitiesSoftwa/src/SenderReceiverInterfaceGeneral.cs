@@ -112,6 +112,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             // Only the first object is edited, which matches SupportsMultiEdit returning false. An
             // empty list throws here, and an object of another type leaves the page unbound.
+            if (null != this.editableSenderReceiverType)
+            {
+                this.editableSenderReceiverType.PropertyChanged -= EditableSenderReceiverInterfaceValue_PropertyChanged;
+            }
             this.editableSenderReceiverType = (this.objectList[0] as SenderReceiverInterfaceType);
 
             if (null == this.editableSenderReceiverType)
@@ -131,8 +135,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             // The flag is written to IsService as soon as Checked changes, not only when the check
             // box loses focus.
             this.chkIsService.DataBindings.Add(new Binding("Checked", this.generalBindingSource, "IsService", true, DataSourceUpdateMode.OnPropertyChanged));
-            // This handler is added on every bind and is not removed from the earlier entity, so
-            // that entity keeps raising DataChanged.
+            // This handler is added on every bind; it is removed from the earlier entity first, so
+            // only the current entity raises DataChanged.
             this.editableSenderReceiverType.PropertyChanged += EditableSenderReceiverInterfaceValue_PropertyChanged;
         }
 
@@ -153,6 +157,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing && (this.editableSenderReceiverType != null))
+            {
+                this.editableSenderReceiverType.PropertyChanged -= EditableSenderReceiverInterfaceValue_PropertyChanged;
             }
             base.Dispose(disposing);
         }
