@@ -624,9 +624,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                         // A node whose Tag is not a PerInstanceMemory sets the mirror block to
                         // null, and the text below is then cleared.
                         editableEntity.EditableEntity.MirrorBlock = (perInstanceMemoryDialog.SelectedNode.Tag) as PerInstanceMemory;
-                        if (perInstanceMemoryDialog.SelectedNode.Tag != null)
+                        if (editableEntity.EditableEntity.MirrorBlock != null)
                         {
-                            textButtonMirrorBlock.Text = (perInstanceMemoryDialog.SelectedNode.Tag as PerInstanceMemory).Name;
+                            textButtonMirrorBlock.Text = editableEntity.EditableEntity.MirrorBlock.Name;
                         }
                         else
                         {
