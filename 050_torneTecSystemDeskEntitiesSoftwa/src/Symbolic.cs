@@ -129,7 +129,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             foreach (SymbolValuePair svp in editableSymbolicConversion.SymbolConversionTableGui)
             {
                 // Null pairs are skipped. Grid rows line up with table positions one-to-one only
-                // while the table holds no nulls, and delete indexes the table by row handle.
+                // while the table holds no nulls; delete takes the pair from the row's wrapper.
                 if (svp != null)
                 {
                     wrapSymbolicConversionList.Add(new WrapSymbolicConversion(svp));
@@ -170,8 +170,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
             if(gvwSymbolicData.FocusedRowHandle >=0)
             {
-                // The focused row handle is used directly as the index into the model table.
-                SymbolValuePair svp = editableSymbolicConversion.SymbolConversionTableGui[gvwSymbolicData.FocusedRowHandle];
+                // The pair is taken from the wrapper shown in the focused row, so sorting does not matter.
+                WrapSymbolicConversion wrap = gvwSymbolicData.GetRow(gvwSymbolicData.FocusedRowHandle) as WrapSymbolicConversion;
+                SymbolValuePair svp = wrap != null ? wrap.SymbolicValuePair : null;
 
                 if (svp != null)
                     editableSymbolicConversion.SymbolConversionTableGui.Remove(svp);
