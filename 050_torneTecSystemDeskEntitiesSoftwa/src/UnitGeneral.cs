@@ -173,6 +173,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             }
             // Set DataSource property after binding controls done,otherwise binding controls will reset DataSource property to null.
             generalInformation.ErrorProvider.DataSource = generalBindingSource;
+            numAmpere.DataBindings.Clear();
+            numCandela.DataBindings.Clear();
+            numKelvin.DataBindings.Clear();
+            numKilogram.DataBindings.Clear();
+            numMeter.DataBindings.Clear();
+            numMole.DataBindings.Clear();
+            numSecond.DataBindings.Clear();
+            txtGradient.DataBindings.Clear();
+            txtOffset.DataBindings.Clear();
             // OnPropertyChanged pushes each spinner step into the unit at once, so the host sees
             // the change without waiting for the control to lose focus.
             numAmpere.DataBindings.Add(new Binding("Value", generalBindingSource, "AmpereGui", true, DataSourceUpdateMode.OnPropertyChanged));
