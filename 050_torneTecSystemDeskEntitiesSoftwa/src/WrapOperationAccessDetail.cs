@@ -101,8 +101,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
       set
       {
-        // Unlike the getter, this does not check for a null operation part.
-        this.operationPart.DescriptionGui = value;
+        // Like the getter, this checks for a null operation part.
+        if (this.operationPart != null)
+        {
+          this.operationPart.DescriptionGui = value;
+        }
       }
     }
   }
