@@ -130,11 +130,11 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         {
             // Returns the first element with the name. A new empty element is appended only when
             // none exists, so repeated calls share one node.
-            foreach (XmlElement childNode in parentNode.ChildNodes)
+            foreach (XmlNode childNode in parentNode.ChildNodes)
             {
                 if (childNode.NodeType == XmlNodeType.Element && childNode.Name == nameToSearch)
                 {
-                    return childNode;
+                    return (XmlElement)childNode;
                 }
             }
             
