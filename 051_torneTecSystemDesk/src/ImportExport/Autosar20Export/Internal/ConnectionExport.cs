@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                 assemblyConnection.FirstEnd.Port.CheckGetTarget() &&
                 assemblyConnection.SecondEnd.SoftwareComponent.CheckGetTarget())
             {
-                assemblyConnection.FirstEnd.Port.CheckGetTarget();
+                assemblyConnection.SecondEnd.Port.CheckGetTarget();
             }
 
             // The end whose port type has senders, servers or mode senders becomes PROVIDER-IREF;
@@ -82,9 +82,8 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 
         private void ExportConnectorComSpecs(AssemblyConnection assemblyConnection, XmlElement assemblyElement)
         {
-            // With no jitter entries the whole spec block is skipped, including any transfer-time
-            // entries.
-            if (assemblyConnection.MaxJitter.Count == 0) return;
+            // With neither jitter nor transfer-time entries the whole spec block is skipped.
+            if (assemblyConnection.MaxJitter.Count == 0 && assemblyConnection.MaxTransferTime.Count == 0) return;
 
             var specsElement = Common.CreateXmlElement(assemblyElement, "CONNECTOR-COM-SPECS", string.Empty);
             // Entries whose data element reference cannot be resolved are dropped silently. Each

@@ -54,9 +54,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             
             // Com specs are written before the port references.
             ExportConnectorComSpecs(assemblyConnection, assemblyElement);
-            
-            if (assemblyConnection.FirstEnd.SoftwareComponent.CheckGetTarget() && assemblyConnection.FirstEnd.Port.CheckGetTarget() && assemblyConnection.SecondEnd.SoftwareComponent.CheckGetTarget())
-                assemblyConnection.FirstEnd.Port.CheckGetTarget();
 
             // If neither end is a provided port, the second end is treated as the provider.
             if (IsPortProvided(assemblyConnection.FirstEnd.PortTarget))
