@@ -296,9 +296,12 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                 }
             }
 
-            if (File.Exists(combTargetFile.Text))
+            string exportFile = ((combTargetFile.Text.IndexOf( ".arxml" ) < 0) &&
+                (combTargetFile.Text.IndexOf( ".xml" ) < 0) &&
+                (combTargetFile.Text.IndexOf( ".epc" ) < 0)) ? combTargetFile.Text + ".arxml" : combTargetFile.Text;
+            if (File.Exists(exportFile))
             {
-                IMessage message = MessageForwarder.Submit(new AskOverwrite(combTargetFile.Text));
+                IMessage message = MessageForwarder.Submit(new AskOverwrite(exportFile));
                 message.DefaultButton = DialogResultCode.No;
                 DialogResultCode result = MessageForwarder.DisplayMessage(message);
                 // Only an explicit Yes overwrites; the default button is No so Enter does not
