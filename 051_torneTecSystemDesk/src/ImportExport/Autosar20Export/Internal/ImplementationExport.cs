@@ -136,10 +136,11 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 
 		private void ExportPerInstanceMemorySize(XmlElement node, IEntityList<PerInstanceMemorySize> consumptions)
 		{
-			XmlElement memoryNode = Common.CreateXmlElement(node, "PER-INSTANCE-MEMORY-SIZE", String.Empty);
+			XmlElement memoryNode;
 			
 			foreach (PerInstanceMemorySize usage in consumptions)
 			{
+				memoryNode = Common.CreateXmlElement(node, "PER-INSTANCE-MEMORY-SIZE", String.Empty);
 				// Alignment is an enum and is written as its numeric value, not its name.
 				Common.CreateXmlElement(memoryNode, "ALIGNMENT", ((int)usage.Alignment).ToString());
 				
@@ -556,7 +557,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 		/// </summary>
 		private static String CreateXFileName(XSoftwareSystemFile file)
 		{
-			StringBuilder builder = new StringBuilder(Path.GetFileName(file.URIdentifier.OriginalString));
+			StringBuilder builder = new StringBuilder(file.URIdentifier == null ? String.Empty : Path.GetFileName(file.URIdentifier.OriginalString));
 			builder.Replace('.','_');
 			builder.Replace(' ','_');
 			builder.Replace('(','_');
