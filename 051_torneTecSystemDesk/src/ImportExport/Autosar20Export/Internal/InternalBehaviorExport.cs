@@ -585,9 +585,9 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                             event_.AssociatedServerTarget.OwnerClientServerPart 
                                 == csInterfacePart)
                         {
-                            // A runnable with several matching triggers is added more than once,
-                            // and each entry becomes its own exported session.
-                            result.Add(run);
+                            // A runnable with several matching triggers is added only once.
+                            if (!result.Contains(run))
+                                result.Add(run);
                         }
                     }
                 }
