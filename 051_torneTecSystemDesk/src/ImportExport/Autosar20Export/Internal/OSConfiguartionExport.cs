@@ -365,16 +365,16 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             }
             else if (entity.OSAlarmAction is OSAlarmCallback)
             {
-                // Unlike activate-task and set-event, this branch passes the full path including
-                // "/OsAlarmCallback", and the callee appends "/OsAlarmCallback" again, so the
-                // container path ends in ".../OsAlarmAction/OsAlarmCallback/OsAlarmCallback".
-                ExportOSAlarmCallback(entity.OSAlarmAction as OSAlarmCallback, elemOSAlarm, pathOSAlarm + "/OsAlarmAction" + "/OsAlarmCallback");
+                // As with activate-task and set-event, this branch passes the action path and the
+                // callee appends "/OsAlarmCallback", so the container path ends in
+                // ".../OsAlarmAction/OsAlarmCallback".
+                ExportOSAlarmCallback(entity.OSAlarmAction as OSAlarmCallback, elemOSAlarm, pathOSAlarm + "/OsAlarmAction");
             }
             else if (entity.OSAlarmAction is OSAlarmIncrementCounter)
             {
-                // As with the callback branch, the callee appends "/OsAlarmIncrementCounter" a
-                // second time to this path.
-                ExportOSAlarmIncrementCounter(entity.OSAlarmAction as OSAlarmIncrementCounter, elemOSAlarm, pathOSAlarm + "/OsAlarmAction" + "/OsAlarmIncrementCounter");
+                // As with the callback branch, the callee appends "/OsAlarmIncrementCounter" to
+                // this path.
+                ExportOSAlarmIncrementCounter(entity.OSAlarmAction as OSAlarmIncrementCounter, elemOSAlarm, pathOSAlarm + "/OsAlarmAction");
             }
             // Autostart is exported after the action whatever action type was found; the callee
             // returns without writing anything when the alarm has no autostart settings.
