@@ -130,6 +130,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                 string portName = interfacePart.ARPortName;
 
                 parent.ExportNamedEntity(portPart, portNode);
+                Common.CreateOrGetElement(portNode, "SHORT-NAME").InnerText = portName;
 
                 AddInterfaceRef(interfacePart, portNode);
             }
