@@ -271,8 +271,8 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                 newNode = parent.ExportContainer(container, parentNode, definition, true);
             }
 
-            // The name is set to part name + runnable name, which assumes ExtracAswcPart found a
-            // part; otherwise mapping.part is null.
+            // The name is set to part name + runnable name; when ExtracAswcPart found no part,
+            // only the runnable name is used.
             AdjustMappingName(newNode, mapping);
             ParameterVauleExport.ExportIntegerParam(mapping.posInTask, newNode, definition + "/PositionInTask");
             parent.ExportPartInSwSystemReference(newNode, definition + "/SoftwareComponentInstanceRef", mapping.value);
@@ -289,7 +289,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
         private void AdjustMappingName(XmlElement domElement, RunnableMappingStruct mapping)
         {
             XmlElement shortName = Common.CreateOrGetElement(domElement, "SHORT-NAME");
-            shortName.InnerText = mapping.part.Name + mapping.runnable.Name;
+            shortName.InnerText = (mapping.part != null ? mapping.part.Name : string.Empty) + mapping.runnable.Name;
         }
 
         /// <summary>
