@@ -191,7 +191,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                             // MD583 COMP OBSOLETE
                             for (torneTec.SystemDesk.Entities.EntityFoundation.Core.HierarchicallyEntity intern = value.Owner; intern.Owner != null && (intern is torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystemEntityValue) && !(intern.Owner is torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystem); intern = intern.Owner)
                             {
-                                valueList.Insert(valueList.Count, intern as torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystemEntityValue);
+                                valueList.Insert(0, intern as torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareSystemEntityValue);
                             }
 
                             // CONTEXT-REFS is created even when the walk collected nothing, so
@@ -409,9 +409,8 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
                 return;
             }
 
-            // The ECU is written by its plain name, not by a reference path built through
-            // CreateReference.
-            Common.CreateXmlElement(parentNode, "CONNECTED-ECU-REF", port.Ecu.Name);
+            // The ECU is written by a reference path built through CreateReference.
+            Common.CreateXmlElement(parentNode, "CONNECTED-ECU-REF", parent.CreateReference(port.Ecu, true));
         }
 
         private void ExportCanBus(torneTec.SystemDesk.Entities.HardwareSystems.Bus entity, System.Xml.XmlElement parentNode)
