@@ -467,12 +467,18 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
             
             Entities.EntityFoundation.Core.HierarchicallyEntity owner = entity.Owner;
+            Entities.SoftwareSystems.Interface.InterfacePart interfaceOwner = null;
             // The loop walks up the owners until it reaches a package element or a module
             // configuration, prefixing each named owner's name. Owners that are not AUTOSAR
             // structure elements are skipped, so they add no path segment.
             while (owner != null && owner is Entities.EntityFoundation.Core.IPackageElement == false &&
                                     owner is ModuleConfiguration == false)
             {
+                if (owner is Entities.SoftwareSystems.Interface.InterfacePart)
+                {
+                    interfaceOwner = owner as Entities.SoftwareSystems.Interface.InterfacePart;
+                }
+
                 if (owner is Entities.EntityFoundation.Core.NamedEntity &&
                     NonAutosarStructureElement(owner) == false)
                 {
@@ -480,9 +486,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     // When a port type has more than one interface, the segment is the AR port
                     // name rather than the owner's own name.
                     if (owner is Entities.SoftwareSystems.Port.PortType &&
-                        (owner as Entities.SoftwareSystems.Port.PortType).Interfaces.Count > 1)
+                        (owner as Entities.SoftwareSystems.Port.PortType).Interfaces.Count > 1 &&
+                        interfaceOwner != null)
                     {
-                        pathInside.Insert(0, (owner as Entities.SoftwareSystems.Interface.InterfacePart).ARPortName);
+                        pathInside.Insert(0, interfaceOwner.ARPortName);
                     }
                     else
                     {
