@@ -110,7 +110,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			ParameterVauleExport.ExportIntegerParam(entity.FirstTimeoutFactor, mySelf, fallbackDef + "/ComNetworkSignalFirstTimeoutFact");
 
 			// ComNetworkSignalTimeoutFact
-			ParameterVauleExport.ExportIntegerParam(entity.FirstTimeoutFactor, mySelf, fallbackDef + "/ComNetworkSignalTimeoutFact");
+			ParameterVauleExport.ExportIntegerParam(entity.TimeoutFactor, mySelf, fallbackDef + "/ComNetworkSignalTimeoutFact");
 
 			// ComNetworkSignalBitPosition
 			ParameterVauleExport.ExportIntegerParam(entity.BitPosition, mySelf, fallbackDef + "/ComNetworkSignalBitPosition");
