@@ -37,7 +37,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
       if (index == -1)
       {
         // leaf node
-        if (childNames.ContainsKey(shortname) && (broken_intruder != null))
+        if (childNames.ContainsKey(shortname))
         {
           return false;
         }
