@@ -36,6 +36,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         /// </summary>
         internal void ExportAssemblyConnection(AssemblyConnection assemblyConnection, XmlElement node)
         {
+            // validation
+            if ((!assemblyConnection.FirstEnd.Port.CheckGetTarget()) || (!assemblyConnection.FirstEnd.SoftwareComponent.CheckGetTarget()) ||
+                (!assemblyConnection.SecondEnd.Port.CheckGetTarget()) || (!assemblyConnection.SecondEnd.SoftwareComponent.CheckGetTarget()))
+                return;
+
             XmlElement assemblyElement = Common.CreateXmlElement(node, "ASSEMBLY-CONNECTOR-PROTOTYPE", string.Empty);
             this.parent.ExportIdentifiable(assemblyConnection, assemblyElement);
             // Unsupported SHORT-NAME data is copied first so a stored name wins over the generated
