@@ -214,7 +214,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             //create a new AR type from given base type to use as a base type for the new ArrayType
             bool originalRef;
             string path;
-            // If the element type has a standard range and AR data types are enabled, this returns
+            // If the element type has a standard range and a standard AUTOSAR type, and AR data types are enabled, this returns
             // a standard /AUTOSAR/DataTypes path and an empty path prefix. Otherwise it returns an
             // "Aux" name inside the array's own package and sets originalRef, which means that
             // auxiliary type must also be exported below.
@@ -732,7 +732,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
         internal string CreatePwtsName(DataType entity, out bool originalRef, bool scaling, out string path)
         {
             path = String.Empty;
-            if (parent.Parent.UseArDataTypes && IsStandardMinMax(entity))
+            if (parent.Parent.UseArDataTypes && IsStandardMinMax(entity) && !String.IsNullOrEmpty(GetArTypeReference(entity.BaseType)))
             {
                 originalRef = false;
                 return GetArTypeReference(entity.BaseType);
