@@ -46,8 +46,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             {
                 iPduTimingNode = Common.CreateXmlElement(parentNode, NameTable.TimingRequirement, string.Empty);
             }
-            // Without a TransmissionModeDeclaration, only the empty timing element is written.
-            // MinimumDelay and the unsupported data are skipped as well, even when they are set.
+            // Without a TransmissionModeDeclaration, only MinimumDelay and the unsupported data are
+            // written inside the timing element.
             if (entityToExport.TransmissionModeDeclaration != null)
             {
                 if (entityToExport.TransmissionModeDeclaration.TransmissionModeTrueTiming != null)
@@ -63,16 +63,19 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                         ExportEventControlledTiming(entityToExport.TransmissionModeDeclaration.TransmissionModeTrueTiming.EventControlledTiming, iPduTimingNode);
                     }
                 }
-                // MinimumDelay is written with the invariant culture so the decimal separator is
-                // always a point, whatever the machine locale.
-                if (entityToExport.MinimumDelay != null)
-                {
-                    Common.CreateXmlElement(iPduTimingNode, NameTable.MinimumDelay, entityToExport.MinimumDelay.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo));
-                }
-                // Export UnsupportedData
-                BasicsExport.ExportUnsupportedData(entityToExport, iPduTimingNode, NameTable.RequestControlledTiming, "AR3");
-                // The declaration is written last, after timing, delay and unsupported data, so it
-                // follows them in the output element.
+            }
+            // MinimumDelay is written with the invariant culture so the decimal separator is
+            // always a point, whatever the machine locale.
+            if (entityToExport.MinimumDelay != null)
+            {
+                Common.CreateXmlElement(iPduTimingNode, NameTable.MinimumDelay, entityToExport.MinimumDelay.Value.ToString(System.Globalization.NumberFormatInfo.InvariantInfo));
+            }
+            // Export UnsupportedData
+            BasicsExport.ExportUnsupportedData(entityToExport, iPduTimingNode, NameTable.RequestControlledTiming, "AR3");
+            // The declaration is written last, after timing, delay and unsupported data, so it
+            // follows them in the output element.
+            if (entityToExport.TransmissionModeDeclaration != null)
+            {
                 ExportTransmissionModeDeclaration(entityToExport.TransmissionModeDeclaration, iPduTimingNode);
             }
         }
