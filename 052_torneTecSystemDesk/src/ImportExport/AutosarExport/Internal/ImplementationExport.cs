@@ -171,9 +171,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
         private void ExportPerInstanceMemorySize(XmlElement node, IEntityList<PerInstanceMemorySize> consumptions)
         {
-            XmlElement perInstanceNode = Common.CreateXmlElement(node, "PER-INSTANCE-MEMORY-SIZE", string.Empty);
+            XmlElement perInstanceNode;
             foreach (PerInstanceMemorySize pims in consumptions)
             {
+                perInstanceNode = Common.CreateXmlElement(node, "PER-INSTANCE-MEMORY-SIZE", string.Empty);
                 // Alignment is written as the numeric value of the enum, not its name.
                 Common.CreateXmlElement(perInstanceNode, "ALIGNMENT", ((int)pims.Alignment).ToString());
 
@@ -652,7 +653,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             // file such as "my file (v2).c" becomes "my_file__v2__c". The replacements run one
             // after another on the same builder, so their order does not change the result. The
             // result only serves as a SHORT-NAME when the custom attributes supplied none.
-            StringBuilder fileName = new StringBuilder(Path.GetFileName(file.URIdentifier.OriginalString));
+            StringBuilder fileName = new StringBuilder(file.URIdentifier == null ? string.Empty : Path.GetFileName(file.URIdentifier.OriginalString));
             fileName.Replace('.', '_');
             fileName.Replace(' ', '_');
             fileName.Replace('(', '_');
