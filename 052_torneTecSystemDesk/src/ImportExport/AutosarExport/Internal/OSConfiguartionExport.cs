@@ -496,11 +496,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             }
             else if (entity.OSAlarmAction is OSAlarmCallback)
             {
-                this.ExportOSAlarmCallback(entity.OSAlarmAction as OSAlarmCallback, xmlContainerElement, definition + "/OsAlarmAction/OsAlarmCallback");
+                this.ExportOSAlarmCallback(entity.OSAlarmAction as OSAlarmCallback, xmlContainerElement, definition + "/OsAlarmAction");
             }
             else if (entity.OSAlarmAction is OSAlarmIncrementCounter)
             {
-                this.ExportOSAlarmIncrementCounter(entity.OSAlarmAction as OSAlarmIncrementCounter, xmlContainerElement, definition + "/OsAlarmAction/OsAlarmIncrementCounter");
+                this.ExportOSAlarmIncrementCounter(entity.OSAlarmAction as OSAlarmIncrementCounter, xmlContainerElement, definition + "/OsAlarmAction");
             }
 
             this.ExportOSAlarmAutostart(entity.OSAlarmAutostart, xmlContainerElement, definition);
