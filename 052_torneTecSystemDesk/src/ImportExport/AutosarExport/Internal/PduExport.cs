@@ -196,14 +196,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			{
 				// For Pritatro (MSBFirst) packing, the model's start position is converted by the
 				// bus helper into the signal's most significant bit, and that bit is exported. The
-				// cast assumes that the mapping's owner is a SignalIPduValue.
+				// mapping's owner is either an NmPduValue or a SignalIPduValue.
 				if (entityToExport.PackingByteOrder == ByteOrderEnum.BigEndian)
 				{
 					BusImportSignalAllocation signalAllocation =
 						BusImportSignalHelper.GetSignalAllocation((int)entityToExport.StartPosition,
 						GetSingalLength(entityToExport),
 						BusImportSignalFormat.Pritatro,
-						((SignalIPduValue)entityToExport.Owner).Length);
+						entityToExport.Owner is NmPduValue ? (int)((NmPduValue)entityToExport.Owner).Length : ((SignalIPduValue)entityToExport.Owner).Length);
 
 					Common.CreateXmlElement(signalToIPduMappingNode, "START-POSITION", signalAllocation.SignalMSBit.ToString());
 				}
@@ -312,11 +312,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
             this.ExportIPduProperties(entityToExport, multiplexedIPduNode);
 
-            // Autosar306 and Autosar3_2 or later use a single DYNAMIC-PART with alternatives and a
-            // shared segment position. Other versions write one DYNAMIC-PART per part.
+            // Autosar306, Autosar314, Autosar314dai and Autosar3_2 or later use a single DYNAMIC-PART
+            // with alternatives and a shared segment position. Other versions write one DYNAMIC-PART per part.
             if (entityToExport.DynamicParts.Count > 0)
             {
                 if (this.parent.Parent.SchemaVersion == AutosarExportPlugin.AutosarSchemaVersion.Autosar306 || 
+                    this.parent.Parent.SchemaVersion == AutosarExportPlugin.AutosarSchemaVersion.Autosar314 ||
+                    this.parent.Parent.SchemaVersion == AutosarExportPlugin.AutosarSchemaVersion.Autosar314dai ||
                     this.parent.Parent.SchemaVersion >= AutosarExportPlugin.AutosarSchemaVersion.Autosar3_2)
                 {
                     this.ExportDynamicPartsNew(entityToExport, multiplexedIPduNode);
