@@ -596,9 +596,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 
                 string port_name = interfacePart.ARPortName;
 
-                // Every element gets its name from the same portPart, so all prototypes written
-                // for this port share one name.
+                // Every element starts from the same portPart, and its SHORT-NAME is then set to
+                // the per-interface port name.
                 parent.ExportNamedEntity(portPart, portPrototypeNode);
+
+                XmlNode shortNameNode = portPrototypeNode.SelectSingleNode("SHORT-NAME");
+                if (shortNameNode != null && !string.IsNullOrEmpty(port_name))
+                {
+                    shortNameNode.InnerText = port_name;
+                }
 
                 AddInterfaceRef(interfacePart, portPrototypeNode);
             }
