@@ -46,6 +46,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             int counter = 1;
             foreach (SwcToRunnableMapping item in groupedList)
             {
+                if (item.swcValue == null)
+                {
+                    continue;
+                }
                 WriteSoftwareInstance(entity, item, parentNode, parentDef, counter++);
             }
         }
