@@ -508,7 +508,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                     string destRef = this.parent.CreateAutosarPath(comPort.Ecu.Owner as NamedEntity) +
                                      comPort.Ecu.Name;
                     XmlElement ecuRefNode = Common.CreateXmlElement(parentNode, "CONNECTED-ECU-REF", destRef);
-                    Common.CreateAttribute(ecuRefNode, "DEST", "CONNECTOR");
+                    Common.CreateAttribute(ecuRefNode, "DEST", "ECU-INSTANCE");
                 }
             }
         }
