@@ -46,9 +46,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
             typeRef = string.Empty;
          }
          string constantType = string.Empty;
-         // Any type with an array width is treated as an array before the base type is examined,
-         // so array types never reach the literal switch below.
-         if (type.ArrayWidth != null)
+         // Any type with an array width, other than a char or string type, is treated as an array
+         // before the base type is examined, so such array types never reach the literal switch below.
+         if (type.ArrayWidth != null && !IsStringOrChar(type))
          {
             constantType = "ARRAY-SPECIFICATION";
             XmlElement arrayConstantNode = CreateConstant(entity, null, typeRef, constantType, parentNode, name, type);
@@ -75,6 +75,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                CreateConstant(entity, stringValue, typeRef, constantType, parentNode, name, type);
                break;
             case BaseTypeEnum.String:
+            case BaseTypeEnum.uint8:
+            case BaseTypeEnum.uint16:
                if(IsStringOrChar(type))
                {
                   // A CHAR type with an array width of exactly one becomes a single character
@@ -98,8 +100,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
                   CreateConstant(entity, stringValue, typeRef, constantType, parentNode, name, type);
                }
                break;
-            case BaseTypeEnum.uint8:
-            case BaseTypeEnum.uint16:
             case BaseTypeEnum.uint32:
             case BaseTypeEnum.UQWord:
             case BaseTypeEnum.sint8:
