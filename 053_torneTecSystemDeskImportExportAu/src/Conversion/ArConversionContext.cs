@@ -234,7 +234,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
         // stores entities accepted by IsTopLevelSwcValue.
         SystemValue ownerSystem = GetOwnerSystem((ValueElement)node.PackagePartner);
 
-        if (!systemsToInstantiate.Contains(ownerSystem))
+        if (ownerSystem != null && !systemsToInstantiate.Contains(ownerSystem))
         {
           systemsToInstantiate.Add(ownerSystem);
         }
@@ -384,7 +384,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
     {
       BaseElement owner = valueElement.Owner;
       // Walks up the owner chain until a SystemValue is reached. Returns null when the element has
-      // no system above it, and a null entry can then reach the collected system list.
+      // no system above it.
       while (!(owner is SystemValue) && owner != null)
       {
         owner = owner.Owner;
