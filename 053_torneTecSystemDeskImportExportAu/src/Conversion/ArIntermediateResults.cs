@@ -98,12 +98,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             {
                 return false;
             }
-            // At the last segment the selection is toggled, not set, so listing the same path
-            // twice leaves it unchanged.
+            // At the last segment the selection is set, not toggled, so listing the same path
+            // twice keeps it selected.
             if (qualifiers.Length - 1 == startIndex)
             {
                 // this is it:                
-                childNode.SelectedForImport = !childNode.SelectedForImport;
+                childNode.SelectedForImport = true;
                 return true;
             }
             return SelectElement(childNode, qualifiers, startIndex+1);
