@@ -1236,7 +1236,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             }
             // Both GID spellings are accepted for the same init value hint.
             var initValueNodes = node.SelectNodes("AR:SDGS/AR:SDG[@GID='torneTec:InitValueRef' or @GID='edve:InitValueRef']", ArBasicsImport.namespaceMgr);
-            foreach (XmlNode initValueNode in initValueNodes)
+            foreach (XmlNode initValueNode in initValueNodes.Cast<XmlNode>().ToList())
             {
                 // Only SDGs with exactly two children and a non-empty first child are used; the
                 // first child is the calibration element reference and the second, if not empty,
