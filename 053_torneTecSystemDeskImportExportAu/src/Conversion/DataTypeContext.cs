@@ -304,7 +304,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			// found.
 			parent.SearchAndHandle(constant.ReferenceToConstant, null, "LITERAL", "CONSTANT-SPECIFICATION", out node, false);
 			ConstantSpecificationNode constNode = node as ConstantSpecificationNode;
-			if (node != null)
+			if (constNode != null)
 			{
 				constant.AcquireValues(constNode.Entity as Internal.ConstantValueContainer);
 			}
