@@ -290,6 +290,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 							thisElement.Option = thisElement.Option + ";" + ArBasicsImport.ReadElementContentAsString(reader);
 						}
 					}
+					else
+					{
+						reader.Skip();
+						continue;
+					}
 					first = false;
 				}
 				// Consumes the closing OPTIONS tag so the caller resumes after the block.
