@@ -524,7 +524,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 case BaseTypeEnum.boolean:
                     return "Boolean";
                 case BaseTypeEnum.float32:
-                    return "float";
+                    return "Float";
                 case BaseTypeEnum.float64:
                     return "Double";
                 case BaseTypeEnum.sint16:
