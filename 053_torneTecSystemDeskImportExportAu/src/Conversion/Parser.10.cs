@@ -262,6 +262,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				{
 					if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
 						FrameTriggeringframePortRef.Add(parent.ReadReference(reader, entity, result));
+					else
+						reader.Skip();
 				}
 				// Consumes the closing FRAME-PORT-REFS tag. A missing list leaves the reader
 				// unchanged.
@@ -308,6 +310,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				{
 					if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
 						FrameTriggeringframePortRef.Add(parent.ReadReference(reader, entity, result));
+					else
+						reader.Skip();
 				}
 				reader.ReadEndElement();
 			}
@@ -387,7 +391,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.FlexrayClusterValueResultNode result = ownerNode;
 				while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
 				{
-					ParseabsolutelyScheduledTiming(reader, entity, result);
+					if (ArBasicsImport.IsElement(reader, "ABSOLUTELY-SCHEDULED-TIMING"))
+						ParseabsolutelyScheduledTiming(reader, entity, result);
+					else
+						reader.Skip();
 				}
 				reader.ReadEndElement();
 			}
@@ -432,6 +439,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				{
 					if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
 						FrameTriggeringframePortRef.Add(parent.ReadReference(reader, entity, result));
+					else
+						reader.Skip();
 				}
 				reader.ReadEndElement();
 			}
