@@ -241,8 +241,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			if(ArBasicsImport.PassElement( reader, "USAGES"))
 			{
 				FileDependency entity = ownerElement;
-				// The reader only advances when the child is USAGE; any other element or
-				// non-element node leaves the loop on the same position indefinitely.
+				// USAGE children are read; any other element or non-element node is skipped so
+				// the reader always advances.
 				while( !reader.EOF && (reader.NodeType != XmlNodeType.EndElement))
 				{
 					if(ArBasicsImport.IsElement( reader, "USAGE"))
@@ -251,6 +251,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 		// value is assigned over Usages on every iteration and only the helper
                 		// decides whether earlier usages are kept.
                 		entity.Usages = this.parent.ImplementationParser.ReadUsage(ArBasicsImport.ReadElementContentAsString( reader), entity);
+					}
+					else
+					{
+						reader.Skip();
 					}
 				}
 				reader.ReadEndElement();
