@@ -667,8 +667,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
         // Each pass tries every kind of com spec. The loop only ends on an end tag or at end of
         // input.
+        IXmlLineInfo lineInfo = reader as IXmlLineInfo;
         while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
         {
+          int startLine = lineInfo != null ? lineInfo.LineNumber : 0;
+          int startPosition = lineInfo != null ? lineInfo.LinePosition : 0;
           // Client com specs have no model object and are passed over whole.
           if (ArBasicsImport.IsElement(reader, "CLIENT-COM-SPEC"))
           {
@@ -681,6 +684,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
           ParseparameterRequireComSpec(reader, rPortPrototyperequiredComSpecs, rPortPrototyperequiredComSpecsNode);
           ParsequeuedReceiverComSpec(reader, rPortPrototyperequiredComSpecs, rPortPrototyperequiredComSpecsNode);
           ParseunqueuedReceiverComSpec(reader, rPortPrototyperequiredComSpecs, rPortPrototyperequiredComSpecsNode);
+          // A com spec of a kind not handled above is passed over whole.
+          if (lineInfo != null && lineInfo.HasLineInfo() && reader.NodeType == XmlNodeType.Element
+            && lineInfo.LineNumber == startLine && lineInfo.LinePosition == startPosition)
+          {
+            reader.Skip();
+          }
         }
         // Consumes the REQUIRED-COM-SPECS end tag that ended the loop.
         reader.ReadEndElement();
