@@ -242,11 +242,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				PortElement tempOwnerElement = ownerElement;
 				CompositionNode tempOwnerNode = ownerNode;
 
-				// The loop stops at the container's end tag or at end of input. A child that
-				// matches none of the parsers is never consumed, so the reader makes no progress
-				// and the loop does not end.
+				// The loop stops at the container's end tag or at end of input. A child element
+				// that matches none of the parsers is passed over so the reader keeps moving.
 				while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
 				{
+					if (reader.NodeType == XmlNodeType.Element && !IsProvidedComSpecName(reader.LocalName))
+					{
+						reader.Skip();
+						continue;
+					}
 					this.ParsemodeSwitchComSpec(reader, tempOwnerElement, tempOwnerNode);
 					this.parent.Skip(reader, "NV-PROVIDE-COM-SPEC");
 					this.ParseparameterProvideComSpec(reader, tempOwnerElement, tempOwnerNode);
@@ -258,6 +262,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 				// Closes the com-spec container after the loop reaches its end tag.
 				reader.ReadEndElement();
 			}
+        }
+
+        private static bool IsProvidedComSpecName(string name)
+        {
+			return name == "MODE-SWITCH-COM-SPEC"
+				|| name == "NV-PROVIDE-COM-SPEC"
+				|| name == "PARAMETER-PROVIDE-COM-SPEC"
+				|| name == "QUEUED-SENDER-COM-SPEC"
+				|| name == "SERVER-COM-SPEC"
+				|| name == "UNQUEUED-SENDER-COM-SPEC";
         }
 
 	}
