@@ -188,10 +188,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes 
                 }
             }
             foreach (var rteEvent in ib.RteEvents) {
-                // RTE events are matched against the runnable values, and linked by name.
-                foreach (var runnableValue in ibValue.Runnables) {
-                    if (runnableValue.Name == rteEvent.Name) {
-                        runnableValue.TrySetLibraryElementLink(rteEvent);
+                // RTE events are matched against the RTE event values, and linked by name.
+                foreach (var rteEventValue in ibValue.RteEvents) {
+                    if (rteEventValue.Name == rteEvent.Name) {
+                        rteEventValue.TrySetLibraryElementLink(rteEvent);
                     }
                 }
             }
