@@ -274,6 +274,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
                                 {
                                     ((SystemValue)item.ThisEntity).SoftwareArchitecture = ((SystemValue)item.ReplacePartner).SoftwareArchitecture;
                                     ((SystemValue)item.ThisEntity).SoftwareArchitecture.TrySetLibraryElementLink(this.ThisComposition);
+                                    ((SystemValue)item.ThisEntity).SynchronizeValueLayer();
                                 }
                                 else
                                 {
