@@ -103,7 +103,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
             arDistributor.Parent.DoProgressImport();
             // Nothing is distributed unless the target configuration belongs to a system;
             // otherwise the imported composition is deleted.
-            if (SelectedForImport && targetEcuConfiguration.OwnerSystemValue != null)
+            if (SelectedForImport && targetEcuConfiguration != null && targetEcuConfiguration.OwnerSystemValue != null)
             {
                 EcuSoftwareCompositionValue replaceValue = ReplacePartner as EcuSoftwareCompositionValue;
                 CompositionType sourceComposition = ThisEntity;
