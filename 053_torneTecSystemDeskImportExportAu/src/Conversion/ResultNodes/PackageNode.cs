@@ -156,10 +156,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes
         // ------------------------------------------------------------
         internal override NamedEntity SearchEntity(string[] qualifiers, int index, out PackageEntityNode outNode)
         {
+			if (index >= qualifiers.Length)
+			{
+				outNode = null;
+				return null;
+			}
 			foreach (BaseNode node in children)
 			{
-                // Walks one path segment per level. The index can run past the end of qualifiers
-                // if a child is found for the last segment and does not stop there.
+                // Walks one path segment per level. A path that ends on a package finds nothing,
+                // as the index check above returns null at the next level.
                 if (node.Name == qualifiers[index])
                 {
                     return node.SearchEntity(qualifiers, ++index, out outNode);
