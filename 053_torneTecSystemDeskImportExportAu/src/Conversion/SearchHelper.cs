@@ -203,8 +203,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
         /// <param name="recursive"> search recursively or not</param>
         /// <returns> the searched entity or null</returns>
         internal static NamedEntity SearchInHEntity(Namespace entity, string[] qualifiers, int start, bool recursive) {
-            // Start must be a valid index into qualifiers; only null or empty arrays are guarded.
-            if (qualifiers == null || qualifiers.Length == 0) return null;
+            // Start must be a valid index into qualifiers; a null entity and null or empty arrays are guarded.
+            if (entity == null || qualifiers == null || qualifiers.Length == 0) return null;
             string name = qualifiers[start];
             foreach (NamedEntity childEntity in entity.OwnedMembers) {
                 if (childEntity.CheckGetName() && childEntity.Name == name) {
@@ -267,10 +267,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
 
             StringBuilder builder = new StringBuilder();
             // Rebuilds the path of the composition without the last part, which is the port name.
-            // For example, "/Pkg/Comp/Port" becomes "Pkg/Comp/". This is searched in both the
+            // For example, "/Pkg/Comp/Port" becomes "/Pkg/Comp". This is searched in both the
             // intermediate results and the project.
             for (int i = 0; i < nameParts.Length - 1; i++) {
-                builder.Append(nameParts[i] + "/");
+                builder.Append("/" + nameParts[i]);
             }
             NamedEntity entity = SearchElement(builder.ToString(), out parentNode, false);
             CompositionType type = entity as CompositionType;
@@ -308,8 +308,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion {
             // Second try: Search node in the project
             if (entity == null) return this.SearchInProject(reference);
             // For AUTOSAR 4 imports where an existing torneTec entity is used we need to replace the entity.
-            if (rootNode != null && rootNode.ReplacePartner != null) {
-                return rootNode.ReplacePartner;
+            if (outNode != null && outNode.ReplacePartner != null) {
+                return outNode.ReplacePartner;
             }
             return entity;
         }
