@@ -214,8 +214,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                 {
                     return composition.GetAssemblyConnections(ownerPort, true).Count > 0;
                 }
-                // With delegation connections present, every branch either returns false or
-                // continues, so this loop never yields true.
+                // With delegation connections present, the port counts as connected only when
+                // every outer delegation port is connected.
                 foreach (var item in all)
                 {
                     if(!PortIsOuterConnected(item.DelegationPortEnd))
@@ -223,6 +223,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
                         return false;
                     }
                 }
+                return true;
             }
             return false;
         }
