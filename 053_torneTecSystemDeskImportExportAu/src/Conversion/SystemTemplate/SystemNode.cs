@@ -70,16 +70,20 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.SystemTempla
 					}
 					// Children must be taken over before the old system is deleted.
 					AcquireChildren((SystemValue)ReplacePartner);
+					bool targetIsPartnerPath = TargetInProject.SequenceEqual(ReplacePartner.QualifiedName.NameList);
 					if (((SystemValue)ReplacePartner).PackageGroup != null)
 					{
 						((SystemValue)ReplacePartner).PackageGroup.RemovePackageElement< SystemValue >((SystemValue)ReplacePartner);
 					}
 					ReplacePartner.Delete();
 					ReplacePartner = null;
-					// PreconfigureTarget filled the target from the replaced system's qualified
-					// name, which ends with its own name. Removing that last part leaves the
+					// When PreconfigureTarget filled the target from the replaced system's qualified
+					// name, it ends with its own name. Removing that last part leaves the
 					// containing folder.
-					TargetInProject.RemoveAt(TargetInProject.Count - 1);
+					if (targetIsPartnerPath)
+					{
+						TargetInProject.RemoveAt(TargetInProject.Count - 1);
+					}
 				}
 			
 				else if (arDistributor.Parent.IdeAdapter != null)
