@@ -80,9 +80,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology
 				}
 				catch (Exception e)
 				{
-					// The error position comes from the channel reference, so a connector whose
-					// channelRef is null would throw again inside this handler.
-					parent.Parent.ReportException(e, element.channelRef.GetFilePosition(),
+					// The error position comes from the channel reference when one is present.
+					parent.Parent.ReportException(e, element.channelRef != null ? element.channelRef.GetFilePosition() : null,
 						element.resultNode.FileName, element.resultNode.ArPath, "COMMUNICATION-CONNECTOR", element.resultNode.Name);
 				}
 			}
@@ -298,6 +297,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology
 					{
 						CanCommunicationConnectorValue specialConnector = new CanCommunicationConnectorValue(val.Name, val.Owner as EcuInstanceValue);
 						CopyConnectorDataToSpecialConnector(val, specialConnector);
+						specialConnector.Channel = entity;
 						EcuInstanceValue owner = val.Owner as EcuInstanceValue;
 						// The copy is added only if the old connector was actually removed, so an
 						// ECU never holds both.
@@ -317,6 +317,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology
 					{
 						LinCommunicationConnectorValue specialConnector = new LinCommunicationConnectorValue(val2.Name, val2.Owner as EcuInstanceValue);
 						CopyConnectorDataToSpecialConnector(val2, specialConnector);
+						specialConnector.Channel = entity;
 						EcuInstanceValue owner = val2.Owner as EcuInstanceValue;
 						if (owner != null && owner.TryRemoveConnector(val2))
 						{
