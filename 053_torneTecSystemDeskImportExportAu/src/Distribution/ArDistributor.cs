@@ -558,6 +558,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
                 folder = this.CreateOrGetFolder(qualifiers[i], folder);
             }
 
+            if (folder == null)
+            {
+                return null;
+            }
+
             // When the folder already holds an entity with this name, a new sub folder is created
             // to avoid the name collision.
             NamedEntity curEntity = this.IsAlreadyPresent(folder.OwnedMembers, nameToCheck);
@@ -796,6 +801,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Distribution
             }
             catch (Exception)
             {
+                source.TrySetOwner(null);
+                throw;
             }
         }
 
