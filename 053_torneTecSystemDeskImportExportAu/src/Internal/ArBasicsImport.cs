@@ -1340,9 +1340,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 				}
 				else
 				{
-					// ReadEndElement on an empty element like <X-REF/> throws, because the reader
-					// is still on the start tag.
-					reader.ReadEndElement();
+					// An empty element like <X-REF/> has no end tag, so reading past its start tag
+					// consumes it.
+					reader.Read();
 				}
 			}
 		}
@@ -1360,7 +1360,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 					this.ReadReference(reader, result, elementName);
 					return result;
 				}
-				reader.ReadEndElement();
+				reader.Read();
 			}
 			return result;
 		}
