@@ -546,10 +546,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 }
                 catch (Exception ex)
                 {
-                    // InvalidConstantException is not reported here. The catch returns without
-                    // passing the end element, unlike the other types.
+                    // InvalidConstantException is not reported here, and for it the catch returns
+                    // without passing the end element, unlike the other types.
                     if (!(ex is InvalidConstantException))
+                    {
                         parent.ReportException(ex, parentNode.ArPath.ToString(), identifiableData == null ? null : identifiableData.name);
+                        ArBasicsImport.PassEndElement(reader, "CONSTANT-SPECIFICATION");
+                    }
                     return true;
                 }
 
