@@ -536,6 +536,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     entity.PackageGroupReferenceTarget.RemoveElementFromPackageGroup(entity);
                 }
             }
+            if (entity == null)
+            {
+                return;
+            }
             entity.PackageGroupReference.Update(pg);
             if (pg.CheckAddElementToPackageGroup(entity, null))
             {
