@@ -429,8 +429,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 		}
 
 		/// <summary>
-		/// Each read appends to the same list and never clears it, so a second read returns every
-		/// entry twice. fileNamesList is filled only by the hook's WM_NOTIFY branch; if that never
+		/// Each read clears the list and fills it again, so repeated reads return the same entries.
+		/// fileNamesList is filled only by the hook's WM_NOTIFY branch; if that never
 		/// ran, it is empty and the single-file branch is taken.
 		/// </summary>
 		public string[] FileNames
@@ -438,10 +438,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 			get
 			{ 	string[] splitted = fileNamesList.Split(' ');
                 int pos = 0;
+                fileNames.Clear();
 
-                // One piece means no space was found, which is taken as a single selection; the
+                // One piece, or text without quotes, is taken as a single selection; the
                 // full path in fileName is returned as is.
-                if (splitted.Length == 1)
+                if (splitted.Length == 1 || fileNamesList.IndexOf('"') < 0)
                 {
                     fileNames.Add(fileName);
                     return fileNames.ToArray();
