@@ -149,11 +149,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             ArBasicsImport.PassEndElement(reader, "COMPILERS");
             return;
           }
+
+          reader.Skip();
         }
 
-        // Only reached when the first child is not a COMPILER, which ProcessCompiler does not
-        // consume; the loop condition never changes in that case, so the while cannot end through
-        // this path.
+        // Only reached when the COMPILERS list holds no COMPILER element; other children are
+        // skipped by the loop.
         reader.ReadEndElement();
       }
     }
@@ -1090,8 +1091,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
     internal void ProcessCodeDescriptors(XmlReader reader, ImplementationEntity implementation, ArResultNode resultNode)
     {
       // Version 2 wraps several CODE elements inside CODE-DESCRIPTORS, while later versions give a
-      // single CODE-DESCRIPTOR. A version 2 child other than CODE is not consumed, so the loop
-      // sees it again.
+      // single CODE-DESCRIPTOR. A version 2 child other than CODE is skipped.
       if (this.parent.ConversionContext.RecognizedVersion == AutosarVersion.Autosar2)
       {
         if (ArBasicsImport.PassElement(reader, "CODE-DESCRIPTORS"))
@@ -1111,6 +1111,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
               this.ProcessXFiles(reader, desc);
 
               reader.ReadEndElement();
+            }
+            else
+            {
+              reader.Skip();
             }
           }
 
