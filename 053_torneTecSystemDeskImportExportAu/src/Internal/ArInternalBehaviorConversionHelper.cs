@@ -1717,13 +1717,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             foreach (KeyValuePair<string, DataSendCompletedEvent> pair in eventToDataSend)
             {
                 // The search starts at the given node. It is passed by ref, so a found node
-                // becomes the start point for the next pair.
+                // becomes the start point for the next pair; a failed search nulls it, so the
+                // start node is kept for the pairs after it.
+                ArResultNode start = node;
                 DataAccessDetail dataAccess = @parent.SearchElement(pair.Key, ref node) as DataAccessDetail;
                 if (dataAccess == null)
                 {
+                    node = start;
                     string eventName = GetSemiQualifiedName(pair.Value);
                     @parent.Parent.Parent.SubmitMessage(new DataElementToEventRef(pair.Key, eventName));
-                    return;
+                    continue;
                 }
                 pair.Value.DataSendPoint.Update(dataAccess);
             }
@@ -1735,13 +1738,15 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             foreach (KeyValuePair<string, AsynchronousServerCallReturnEvent> pair in eventToServerCallPoint)
             {
                 // The start node is passed by ref and can change after each search. This affects
-                // where later pairs are looked up.
+                // where later pairs are looked up; a failed search nulls it, so it is put back.
+                ArResultNode start = node;
                 OperationAccessDetail operationAccess = @parent.SearchElement(pair.Key, ref node) as OperationAccessDetail;
                 if (operationAccess == null)
                 {
+                    node = start;
                     String eventName = GetSemiQualifiedName(pair.Value);
                     @parent.Parent.Parent.SubmitMessage(new MissingServerCallPointRef(pair.Key, eventName));
-                    return;
+                    continue;
                 }
                 pair.Value.ServerCallPoint.Update(operationAccess);
             }
