@@ -38,11 +38,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             if (!ArBasicsImport.PassElement(reader, "PORTS"))
                 return;
             // ProcessPortPrototype returns false without reading for any element that is not a P-
-            // or R-PORT-PROTOTYPE, and its result is ignored here, so such a child keeps the
-            // reader in place.
+            // or R-PORT-PROTOTYPE, so such a child is skipped here to move the reader on.
             while (!reader.EOF && reader.IsStartElement())
             {
-                ProcessPortPrototype(reader, component, resultNode);
+                if (!ProcessPortPrototype(reader, component, resultNode))
+                    reader.Skip();
             }
             // Closes the PORTS element; the loop stops at its end tag because IsStartElement is
             // then false.
