@@ -48,6 +48,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
         /// each node is handled once per pass even when referencers recurse into each other.
         /// </summary>
         protected bool traversing = false;
+        private bool countingReferencers = false;
         private Pathname packageOverride;
         /// <summary>
         /// Icons are shared by all nodes and loaded lazily by InitBitmaps on the first icon
@@ -73,22 +74,34 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 // Stops at 2 because callers only need to tell none, exactly one and several
                 // referencers apart; a result of 2 means "two or more".
-                int count = 0;
-                foreach (ArResultNode child in referencedBy)
+                if (countingReferencers)
                 {
-                    // Recursive: a referencer counts if the user picked it or if it is itself
-                    // pulled in by a picked element. A reference cycle would recurse without end,
-                    // since nothing here marks visited nodes.
-                    if (child.selectedByUser ||  child.SelectedAsReferencedCount > 0)
-                    {                      
-                        count++;                    	
-                    }
-                    if (count >= 2)
-                    {
-                        return count;
-                    }
+                    return 0;
                 }
-                return count;
+                countingReferencers = true;
+                try
+                {
+                    int count = 0;
+                    foreach (ArResultNode child in referencedBy)
+                    {
+                        // Recursive: a referencer counts if the user picked it or if it is itself
+                        // pulled in by a picked element. A node already being counted contributes
+                        // nothing, so reference cycles end.
+                        if (child.selectedByUser ||  child.SelectedAsReferencedCount > 0)
+                        {                      
+                            count++;                    	
+                        }
+                        if (count >= 2)
+                        {
+                            return count;
+                        }
+                    }
+                    return count;
+                }
+                finally
+                {
+                    countingReferencers = false;
+                }
             }
         }
 
