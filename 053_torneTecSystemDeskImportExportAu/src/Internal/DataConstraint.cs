@@ -146,9 +146,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 switch (baseType)
                 {
                     case BaseTypeEnum.float64:
-                        // Uses the current culture, so "1.5" may fail or mis-parse where the
-                        // decimal separator is a comma.
-                        return double.Parse(stringValue);
+                        // Uses the invariant culture, so "1.5" is read with a point as the
+                        // decimal separator on every machine.
+                        return double.Parse(stringValue, System.Globalization.CultureInfo.InvariantCulture);
                     case BaseTypeEnum.boolean:
                         // For example, "true" gives 1 and "false" gives 0; other text throws.
                         return (bool.Parse(stringValue) == false) ? 0 : 1;
