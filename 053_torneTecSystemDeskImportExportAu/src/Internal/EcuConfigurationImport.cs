@@ -94,7 +94,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     // Any failure is reported with the element name when it was parsed. The reader
                     // is then moved past the closing tag so the next sibling starts cleanly, and
                     // true is returned so the element still counts as handled.
-                    parent.ReportException(e, String.Concat(parentNode.ArPath), (data != null ? data.name : null));
+                    parent.ReportException(e, (parentNode != null ? String.Concat(parentNode.ArPath) : String.Empty), (data != null ? data.name : null));
                     ArBasicsImport.PassEndElement(reader, "ECU-CONFIGURATION");
                     return true;
                 }
@@ -222,7 +222,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 // the closing REFERENCE-VALUES tag.
                 while (!reader.EOF && XmlNodeType.Element == reader.NodeType)
                 {
-                    this.ParseAnyReference(reader, node.Entity as EcuConfigurationContainer); 
+                    if (ArBasicsImport.IsElement(reader, "REFERENCE-VALUE") || ArBasicsImport.IsElement(reader, "INSTANCE-REFERENCE-VALUE"))
+                    {
+                        this.ParseAnyReference(reader, node.Entity as EcuConfigurationContainer);
+                    }
+                    else
+                    {
+                        reader.Skip();
+                    }
                 }
                 reader.ReadEndElement();
             }
