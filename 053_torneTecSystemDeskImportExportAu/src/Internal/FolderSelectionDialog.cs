@@ -33,7 +33,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 		{
 			// If the current node is not a LibraryFolder, Target is null even though the result is
 			// OK.
-			target = treeView.CurrentNode.Tag as torneTec.SystemDesk.Entities.Projects.LibraryFolder;
+			target = treeView.CurrentNode != null ? treeView.CurrentNode.Tag as torneTec.SystemDesk.Entities.Projects.LibraryFolder : null;
 			DialogResult = DialogResult.OK;
 			Close();
 		}
