@@ -42,11 +42,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal {
     /// Distribute the entity hold by the node; deletes it when not selected.
     /// </summary>
     internal override void Distribute(ArDistributor arDistributor, System.Type t, bool replace) {
-      // Only the internal behaviour pass handles this node, and an unselected behaviour is deleted
-      // even when referenced.
+      // Only the internal behaviour pass handles this node, and a behaviour that is neither
+      // selected nor referenced is deleted. A referenced behaviour is kept only where it can
+      // go, into an atomic component target; elsewhere AddInternalBehavior has no component.
       if (t != typeof(SWInternalBehaviour.InternalBehaviourEntity))
         return;
-      if (SelectedForImport) {
+      if (SelectedForImport || SelectedAsReferencedCount > 0 && (arDistributor.Parent.ImportTarget is SWComponent.AtomicSoftwareComponentType || arDistributor.Parent.ImportTarget is SWComponent.AtomicSoftwareComponentValue)) {
         arDistributor.LibDistributor.AddInternalBehavior(this);
         return;
       }
@@ -58,13 +59,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal {
     /// Handles the package assignment of the node and its children.
     /// </summary>
     internal override void HandlePackageAssignment(ArDistributor arDistributor) {
-      // A behaviour the user did not select directly is skipped together with all its children.
-      if (!selectedByUser)
-        return;
-      arDistributor.HandlePackageAssignment(this);
+      // A behaviour that is neither selected nor referenced is skipped, but its children are still visited.
+      if (selectedByUser || SelectedAsReferencedCount > 0)
+        arDistributor.HandlePackageAssignment(this);
 
-      // The children are handled after the behaviour itself, so they are assigned only when the
-      // behaviour is.
+      // The children are handled after the behaviour itself.
       foreach (ArResultNode child in Children) {
         child.HandlePackageAssignment(arDistributor);
       }
