@@ -95,6 +95,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             {
                 foreach (ArResultNode referencer in ReferencedBy)
                 {
+                    if (!referencer.SelectedForImport && referencer.SelectedAsReferencedCount == 0)
+                    {
+                        continue;
+                    }
                     referencer.UpdateReplacementStates(viewer);                    
                     if (referencer.ReplacePartner != null)
                     {
