@@ -566,7 +566,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         // The event mask is stored as ulong. The integer value read from the file
                         // is converted to that type.
                         if (parent.IsKnownReference(definitionRef, myDef + "/OsEventMask"))
-                            entity.Mask = (ulong)value.Value;
+                        {
+                            if (value.HasValue)
+                                entity.Mask = (ulong)value.Value;
+                        }
                         else
                             parent.AddParameter(entity, ParameterType.IntegerParameter, definitionRef, strValue, (value.HasValue) ? value.Value.ToString(NumberFormatInfo.InvariantInfo) : null);
                     }
@@ -1334,7 +1337,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             OSSetEvent entity = (newPhysNode.Entity as OSSetEvent);
 
             // Handle all data containers
-            parent.ProcessAnyParameter(reader, entity);
+            parent.ProcessParameterValues(reader, newPhysNode);
 
             // Child elements
             if (ArBasicsImport.PassElement(reader, "REFERENCE-VALUES"))
