@@ -60,6 +60,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     if (port.Name == this.Name)
                     {
                         ReplacePartner = port;
+                        PortType portType = port.EntityType as PortType;
+                        if (portType != null)
+                        {
+                            UpdateInterfaceReplacement(portType);
+                        }
                         return;
                     }
                 }
