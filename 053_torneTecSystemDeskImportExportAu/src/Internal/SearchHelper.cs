@@ -316,7 +316,7 @@ internal class SearchHelper
 		int startIndex = 0;
 		Package package = SearchForPackage(Project_.RootPackage, qualifiers, ref startIndex);
 		if (package != null)
-			return SearchValueInPackage(package, qualifiers, startIndex /* starting second valid qualifier*/);
+			return SearchValueInPackage(package, qualifiers, Math.Min(startIndex, qualifiers.Length - 1) /* starting second valid qualifier*/);
 		else
 			return SearchValueInProjectDirectly(Project_.Root, qualifiers, startIndex);
 	}
@@ -402,7 +402,10 @@ internal class SearchHelper
 			if (child.CheckGetName() && child.Name == reference[end])
 			{
 				if (reference.Length - 1 == end) // we must be at the outermost package level of the reference...
+				{
+					++end;
 					return child;
+				}
 				else // continue
 				{
 					++end;
@@ -588,7 +591,7 @@ internal class SearchHelper
 
 	internal ArPackage SearchPackage(string[] qualifiers, int skipLastQualifiers, bool relative, ref ArResultNode node)
 	{
-		ArPackage searchResult = parent.ArIntermediateResults.RootPackage;
+		ArPackage searchResult = relative ? node.Entity as ArPackage : parent.ArIntermediateResults.RootPackage;
 		if (!relative)
 			node = parent.ArIntermediateResults.RootNode;
 
@@ -598,7 +601,7 @@ internal class SearchHelper
 		for (int i = 0; i < skipLastQualifiers; i++)
 		{
 			searchResult = SearchPackage(searchResult, qualifiers[i], ref node);
-			if (searchResult == null)
+			if (searchResult == null || (node == null && i + 1 < skipLastQualifiers))
 				return null;
 		}
 		return searchResult;
