@@ -676,7 +676,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     {
                         lib = swComp.EntityType.Owner as LibraryFolder;
                     }
-                    parent.Parent.SubmitMessage(new LocalTypeReplacementFailed(toAdd.Name, lib.QualifiedName.ToString(), Core.MessageForwarder.EncodeParameterLinkInfo("entity", lib)));
+                    parent.Parent.SubmitMessage(new LocalTypeReplacementFailed(toAdd.Name, lib != null ? lib.QualifiedName.ToString() : string.Empty, Core.MessageForwarder.EncodeParameterLinkInfo("entity", lib)));
                     return false;
                 }
             }
