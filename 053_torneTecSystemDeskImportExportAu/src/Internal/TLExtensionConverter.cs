@@ -66,6 +66,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 					}
 					reader.ReadEndElement();
 				}
+				reader.ReadEndElement();
 				return true;
 			}
 			else
