@@ -339,7 +339,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat {
 
             // When the target differs from the current owner and is not a package, the siblings
             // are the target's owned entities.
-            if (entity.Owner != importTarget && !(importTarget is Package) && !(importTarget is PackageGroup)) {
+            if (importTarget != null && entity.Owner != importTarget && !(importTarget is Package) && !(importTarget is PackageGroup)) {
                 return importTarget.OwnedEntities;
             }
 
