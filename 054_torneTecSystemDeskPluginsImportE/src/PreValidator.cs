@@ -88,10 +88,10 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
       if ( entity is Folder )
       {
         Folder folder = entity as Folder;
-        // Each folder overwrites both flags rather than OR-ing into them, so the result depends on
-        // the folder's own contents and the order in which its children are visited.
-        otherFound = folder.SoftwareSystems.Count > 0 || folder.CommunicationSystems.Count > 0;
-        systemFound = folder.Systems.Count > 0;
+        // Each folder ORs its own contents into both flags, so kinds already seen elsewhere in
+        // the selection are kept.
+        otherFound |= folder.SoftwareSystems.Count > 0 || folder.CommunicationSystems.Count > 0;
+        systemFound |= folder.Systems.Count > 0;
         foreach ( HierarchicallyEntity child in folder.ChildFolders )
           if ( TestArSystemLimitiation( child, ref otherFound, ref systemFound ) )
             return true;
