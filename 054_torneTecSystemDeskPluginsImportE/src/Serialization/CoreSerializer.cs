@@ -658,12 +658,12 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       System.Type type = System.Type.GetType((string)qualifier);
       // A type name that does not resolve leaves the member unchanged instead of failing the read.
       if (type != null)
-        typeof(ObjectReferenceListBase<INamedEntity, NamedObjectReference>).InvokeMember("compatibleType", BindingFlags.SetProperty | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, entity, new object[] { type });
+        typeof(ObjectReferenceListBase<INamedEntity, NamedObjectReference>).InvokeMember("compatibleType", BindingFlags.SetField | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, entity, new object[] { type });
 
       qualifier = reader.ReadElementContentAsString();
       type = System.Type.GetType((string)qualifier);
       if (type != null)
-        typeof(ObjectReferenceListBase<INamedEntity, NamedObjectReference>).InvokeMember("referencedTargetType", BindingFlags.SetProperty | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, entity, new object[] { type });
+        typeof(ObjectReferenceListBase<INamedEntity, NamedObjectReference>).InvokeMember("referencedTargetType", BindingFlags.SetField | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, entity, new object[] { type });
     }
     #endregion
     #endregion
