@@ -240,7 +240,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
             ReadHelper.ReadFields(entity, primitivesGraphicalBoundary, reader, typeof(GraphicalBoundary));
             entity.BackgroundColor = ReadColor(reader, "BackgroundColor");
             ReadHelper.ReadList(entity, reader,
-                new ReadDelegate(parent.CoreSerializer.ReadNewObjectReference), "boundaries", typeof(GraphicalBoundary));
+                new ReadDelegate(this.ReadGraphicalBoundary), "boundaries", typeof(GraphicalBoundary));
             ReadHelper.ReadList(entity, reader,
                 new ReadDelegate(parent.CoreSerializer.ReadNewObjectReference), "components", typeof(GraphicalBoundary));
             ReadHelper.ReadList(entity, reader,
@@ -1462,8 +1462,8 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
             XmlWriter writer)
         {
             GraphicalTextNotice entity = entity_ as GraphicalTextNotice;
+            writer.WriteStartElement("GraphicalTextNotice");
             if (entity != null) {
-                writer.WriteStartElement("GraphicalTextNotice");
                 WriteGraphicalTextElement(entity, writer);
                 WriteGraphicalNoticeConnection(entity.Connection, writer);
             }
