@@ -227,11 +227,12 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 			default:
 				return null;
 			}
-			// Only a plain ModuleConfiguration element reaches this point. Unlike the other
-			// readers, it is not added to InitCallList.
+			// Only a plain ModuleConfiguration element reaches this point. Like the other
+			// readers, it is added to InitCallList.
 			ModuleConfiguration ret=new ModuleConfiguration(ReadHelper.dummyOr);
 			ret.TrySetOwner(owner,null);
 			ReadModuleConfiguration(ret,reader);
+			context.InitCallList.Add(ret);
 			reader.ReadEndElement();// ModuleConfiguration
 			return ret;
 		}
