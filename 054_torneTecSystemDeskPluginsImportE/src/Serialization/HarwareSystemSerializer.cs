@@ -102,8 +102,8 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 			parent.CoreSerializer.ReadNamespace(entity, reader);
 			ReadHelper.ReadList(entity, entity.EcuComPorts, reader, ReadEcuCommunicationPort, "EcuComPorts");
 			ReadHelper.ReadList(entity, entity.EcuConfigurations, reader, parent.CoreSerializer.ReadNewNamedObjectReference, "EcuConfigurations");
-			// The platform gets the Ecu's owner, not the Ecu, as its owner.
-			entity.Platform = ReadPlatform(reader, owner);
+			// The platform gets the Ecu as its owner.
+			entity.Platform = ReadPlatform(reader, entity);
 
 			context.InitCallList.Add(entity);
 			reader.ReadEndElement();
