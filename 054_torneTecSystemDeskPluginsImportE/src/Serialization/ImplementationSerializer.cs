@@ -631,7 +631,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
         }
 
         /// <summary>
-        /// Unlike the other heap readers, this result is not added to InitCallList.
+        /// Like the other heap readers, this result is added to InitCallList.
         /// </summary>
         internal ImpEntities.RoughEstimateHeapUsage ReadRoughEstimateHeapUsage(XmlReader reader) {
             if (ReadHelper.HandleEmptyElement(reader, "RoughEstimateHeapUsage"))
@@ -643,6 +643,8 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 
             ReadHeapUsage(reh, reader);
             ReadHelper.ReadFields(reh, primitivesRoughEstimateHeapUsage, reader, typeof(ImpEntities.RoughEstimateHeapUsage));
+
+            context.InitCallList.Add(reh);
 
             reader.ReadEndElement();
             return reh;
