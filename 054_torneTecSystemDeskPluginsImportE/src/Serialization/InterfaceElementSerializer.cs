@@ -687,8 +687,9 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
                 return null;
             }    
             ModeDeclarationGroupType entity = new ModeDeclarationGroupType(ReadHelper.dummyOr);
+            entity.TrySetOwner(owner, null);
             this.ReadInterfaceElementType(entity, reader);
-            // The new group is detached from the owner that ReadInterfaceElementType gave it while
+            // The new group is detached from its owner while
             // its fields, modes, package reference and default mode are read. It is reattached at
             // the end, after it has been queued for initialization.
             HierarchicallyEntity oldOwner = ReadHelper.TemporaryRemoveOwner(entity);
