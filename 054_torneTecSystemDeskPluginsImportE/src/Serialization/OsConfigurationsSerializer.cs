@@ -163,7 +163,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
                     case "OSActivateTask":
                         return ReadOSActivateTask(reader, owner);
                     case "IOSAlarmAction":
-                        if (ReadHelper.HandleEmptyElement(reader, "OSAlarmAutostart"))
+                        if (ReadHelper.HandleEmptyElement(reader, "IOSAlarmAction"))
                             return null;
                         break;
                 }
@@ -972,7 +972,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
             ReadHelper.ReadList(oSTask, oSTask.OSEvents, reader, new ReadDelegate(parent.CoreSerializer.ReadNewNamedObjectReference), "OSEvents");
             ReadHelper.ReadList(oSTask, oSTask.OSMessages, reader, new ReadDelegate(parent.CoreSerializer.ReadNewNamedObjectReference), "OSMessages");
             ReadHelper.ReadList(oSTask, oSTask.OSResources, reader, new ReadDelegate(parent.CoreSerializer.ReadNewNamedObjectReference), "OSResources");
-            ReadHelper.ReadList(oSTask, oSTask.OSMessages, reader, new ReadDelegate(parent.CoreSerializer.ReadNewNamedObjectReference), "OSMessages");
             context.InitCallList.Add(oSTask);
             reader.ReadEndElement();
             return oSTask;
