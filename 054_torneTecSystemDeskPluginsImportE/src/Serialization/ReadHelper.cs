@@ -216,7 +216,13 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       }
       if (curType == typeof(Color))
       {
-        Pathname value = new Pathname(reader.ReadElementContentAsString());
+        // WritePlainData writes Color.ToString(): "Color [Red]" or "Color [A=255, R=1, G=2, B=3]".
+        string text = reader.ReadElementContentAsString();
+        string inner = text.Substring(text.IndexOf('[') + 1).TrimEnd(']');
+        string[] argb = inner.Split(',');
+        Color value = argb.Length == 4
+          ? Color.FromArgb(int.Parse(argb[0].Split('=')[1]), int.Parse(argb[1].Split('=')[1]), int.Parse(argb[2].Split('=')[1]), int.Parse(argb[3].Split('=')[1]))
+          : Color.FromName(inner);
 
         fi.SetValue(target, value);
         return;
