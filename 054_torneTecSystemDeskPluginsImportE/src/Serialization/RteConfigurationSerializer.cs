@@ -141,7 +141,8 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       {
         EcuConfigurationSerializer.WriteModuleConfigurationBase(entity, writer);
         // Sets the owner on the options before writing; this changes the entity during a save.
-        entity.CodeGeneratorOptions.TrySetOwner(entity);
+        if (entity.CodeGeneratorOptions != null)
+          entity.CodeGeneratorOptions.TrySetOwner(entity);
         WriteCodeGeneratorOptions(entity.CodeGeneratorOptions, writer);
         WriteDataMappings(entity.DataMappings, writer);
         WriteHelper.WriteList(entity.EventMappings, writer,
@@ -176,7 +177,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       // at run time, not at compile time.
       typeof(RteConfiguration).InvokeMember("codeGeneratorOptions",
         BindingFlags.SetField | BindingFlags.NonPublic | BindingFlags.Instance,
-        null, result, new Object[] { ReadCodeGeneratorOptions(reader, owner) });
+        null, result, new Object[] { ReadCodeGeneratorOptions(reader, result) });
       // The read order must match the write order in WriteRteConfiguration exactly: options, data
       // mappings, then the five lists in the same sequence, because the reader consumes elements
       // positionally.
