@@ -127,7 +127,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 			writer.WriteStartElement( "ArrayConstantValue" );
 
 			// The base part is written as a nested ConstantValue element, not inline, and
-			// ReadArrayConstantValue reads it back with ReadConstantValue; writer and reader must
+			// ReadArrayConstantValue reads it back into the array entity; writer and reader must
 			// change together.
 			WriteConstantValue( entity, writer );
 			WriteHelper.WriteList( entity.Portions, writer, new WriteDelegate( WriteArrayConstantValuePortion ), "Portions" );
@@ -147,10 +147,13 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 
 			entity.TrySetOwner( owner );
 			
-			// Reads the nested ConstantValue element written by WriteArrayConstantValue. The
-			// object it returns is discarded, so the name and constant flag it carries are not
-			// copied onto the array entity.
-			ReadConstantValue( reader, entity );
+			// Reads the nested ConstantValue element written by WriteArrayConstantValue straight
+			// into the array entity, so its name and constant flag are kept.
+			if ( !ReadHelper.HandleEmptyElement( reader, "ConstantValue" ) )
+			{
+				ReadConstantValueBase( entity, reader );
+				reader.ReadEndElement();
+			}
 			ReadHelper.ReadList( entity, entity.Portions, reader, new ReadDelegate( ReadArrayConstantValuePortion ), "Portions" );
 
 			reader.ReadEndElement();
@@ -192,9 +195,12 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
 
 			entity.TrySetOwner( owner );
 			
-			// Reads the nested ConstantValue element; the returned object is discarded, so its
-			// fields do not reach the complex entity.
-			ReadConstantValue( reader, entity );
+			// Reads the nested ConstantValue element straight into the complex entity.
+			if ( !ReadHelper.HandleEmptyElement( reader, "ConstantValue" ) )
+			{
+				ReadConstantValueBase( entity, reader );
+				reader.ReadEndElement();
+			}
 			ReadHelper.ReadList( entity, entity.Portions, reader, new ReadDelegate( ReadComplexConstantValuePortion ), "Portions" );
 
 			reader.ReadEndElement();
