@@ -51,10 +51,10 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
                 if (memberName == "ownerId")
                     return true;
             }
-            // Once the owner-id rule has been checked, any member of the very first element
+            // Once the owner-id rule has been checked, the ownerId of the very first element
             // written is normalized. The flag is cleared in WriteNormalizedValue, after the first
             // GUID is replaced.
-            return SystemDeskExportPlugin.IsFirstElement;
+            return SystemDeskExportPlugin.IsFirstElement && memberName == "ownerId";
         }
 
         internal static bool ShouldNormalizeId(object element, string memberName)
