@@ -637,7 +637,16 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
             // empty one reads back as null.
             if (reader.Name == "DataType")
             {
-                DataType dataTypeOwner = ReadDataType(reader, entity);
+                Guid id;
+                DataType dataTypeOwner = ReadDataType(reader, entity, out id);
+                if (id != Guid.Empty)
+                {
+                    // the owner was stored as a reference: the enclosing type being read, or
+                    // a type already in the project
+                    DataType enclosing = owner as DataType;
+                    dataTypeOwner = enclosing != null && enclosing.Id == id ? enclosing : Identifiable.GetObject(typeof(DataType), id) as DataType;
+                    reader.ReadEndElement();
+                }
 
                 typeof(DataTypeStructElement).InvokeMember("dataTypeOwner", BindingFlags.SetField | BindingFlags.NonPublic | BindingFlags.Instance, null, entity, new Object[] { dataTypeOwner });
             }
