@@ -1236,7 +1236,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat
             if (system is null)
                 return;
 
-            foreach (EcuConfiguration ecuConfig in system.EcuConfigurations)
+            foreach (EcuConfiguration ecuConfig in new ArrayList(system.EcuConfigurations))
             {
                 Ecu ecu = null;
 
