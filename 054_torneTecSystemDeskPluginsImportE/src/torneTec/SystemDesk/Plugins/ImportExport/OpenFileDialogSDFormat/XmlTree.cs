@@ -129,7 +129,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.OpenFileDialogSDFormat
                     throw new WrongTopLevelElementException();
                 }
 
-                XmlNodeToTreeNode(reader, new NodeStruct(tree));
+                XmlNodeToTreeNode(reader, new NodeStruct(tree, null, NewFilterTags()));
             }
             catch (Exception e)
             {
