@@ -49,9 +49,11 @@ namespace torneTec.SystemDesk.ValidationRules
          // reference, so a Dem module under any other path is skipped and yields an empty result.
          if (demModuleConfiguration.DefinitionReference.FullPath.ToLower().Equals(@"/tornetec_sim/dem", StringComparison.InvariantCultureIgnoreCase))
          {
-            // A failed wrapper is still used afterwards; load or import problems are only reported
-            // as messages, and a missing definition file gives null here.
+            // A partly imported wrapper is still used afterwards; load or import problems are only
+            // reported as messages. A missing definition file gives null here and ends the check.
             IDem demConfiguration = CreateWrapper<IDem>(validationRuleResult, demModuleConfiguration);
+            if (demConfiguration == null)
+               return validationRuleResult;
 
             EcuConfiguration ecuConfiguration = demModuleConfiguration.Owner as EcuConfiguration;
             if (ecuConfiguration == null)
