@@ -170,7 +170,7 @@ namespace torneTec.SystemDesk.ValidationRules
     {
       long value = part.GetHashCode();
       value <<= 32; // left-shift upper int32 of the hash.
-      value |= port.GetHashCode(); // combine with lower int 32 bit of this hash.
+      value |= (uint)port.GetHashCode(); // combine with lower int 32 bit of this hash.
 
       return value;
     }
