@@ -118,7 +118,7 @@ namespace torneTec.SystemDesk.ValidationRules
                     }
                 }
             }
-            else
+            else if (!(entity is CompositionType) && !(entity is CompositionPart) && !(entity is CompositionValue) && !(entity is SoftwareSystem))
             {
                 throw new ValidationRulesInternalErrorException(Resources.ValidationRulesWrongEntityTypeInternalExceptionMessage);
             }
