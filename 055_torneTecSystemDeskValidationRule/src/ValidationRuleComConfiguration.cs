@@ -49,9 +49,11 @@ namespace torneTec.SystemDesk.ValidationRules
          // would match too.
          if (comModuleConfiguration.DefinitionReference.EndsWith("Com"))
          {
-            // A null or partly imported wrapper is still handed on; problems are recorded as
+            // A partly imported wrapper is still handed on; problems are recorded as
             // messages only.
             ICom comConfiguration = CreateWrapper<ICom>(validationRuleResult, comModuleConfiguration);
+            if (comConfiguration == null)
+               return validationRuleResult;
 
             EcuConfiguration ecuConfiguration = comModuleConfiguration.Owner as EcuConfiguration;
             if (ecuConfiguration == null)
