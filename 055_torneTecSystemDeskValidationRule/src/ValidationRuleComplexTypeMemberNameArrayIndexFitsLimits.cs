@@ -117,9 +117,9 @@ namespace torneTec.SystemDesk.ValidationRules
                     else
                     {
                         // Text between brackets that is not an integer, like "m[x]", makes
-                        // int.Parse throw instead of returning false.
-                        int index = int.Parse(complexTypeMemberName.Substring(openingBracket, closingBracket - openingBracket), System.Globalization.CultureInfo.InvariantCulture);
-                        if ((index < 0) || (index >= memberDataType.ArrayWidth))
+                        // the index invalid.
+                        int index;
+                        if ((!int.TryParse(complexTypeMemberName.Substring(openingBracket, closingBracket - openingBracket), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out index)) || (index < 0) || (index >= memberDataType.ArrayWidth))
                         {
                             ok = false;
                         }
