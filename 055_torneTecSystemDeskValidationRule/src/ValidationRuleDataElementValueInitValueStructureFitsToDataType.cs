@@ -247,7 +247,7 @@ namespace torneTec.SystemDesk.ValidationRules
         for (int i = 0; i < compositeConstantValue.Portions.Count; i++) {
           // Portions are paired with struct elements by position. When the portion count exceeds
           // the element count, indexing past the element list throws.
-          result = result && CheckConstant(compositeConstantValue.Portions[i].PortionValue, dataType.DataTypeStructElements[i].DataType.DataTypeEntityType, true, ruleResult);
+          result = result && CheckConstant(compositeConstantValue.Portions[i].PortionValue, dataType.DataTypeStructElements[i].DataType.DataTypeEntityType, false, ruleResult);
         }
       }
       else {
