@@ -58,7 +58,7 @@ namespace torneTec.SystemDesk.ValidationRules
       // The value is checked against the minimum and the maximum separately. For the maximum, the
       // bit count is passed along with the base type.
       double minBaseType = ValidationRuleToolsAdditional.GetBaseTypeMinimum(baseTypeEnum);
-      if (minBaseType == double.NaN || value < minBaseType)
+      if (double.IsNaN(minBaseType) || value < minBaseType)
       {
         // The value is formatted with invariant culture, so the message shows, for example, 2.5
         // and not 2,5 whatever the locale.
@@ -66,7 +66,7 @@ namespace torneTec.SystemDesk.ValidationRules
       }
 
       double maxBaseType = ValidationRuleToolsAdditional.GetBaseTypeMaximum(baseTypeEnum, numberOfBits);
-      if (maxBaseType == double.NaN || value > maxBaseType)
+      if (double.IsNaN(maxBaseType) || value > maxBaseType)
       {
         ruleResult.AddMessage(new DataTypeInvalidValueFitsBaseTypeMessage(dataType, value.ToString(NumberFormatInfo.InvariantInfo), baseTypeEnum.ToString(), this.RuleName, (string)dataType.VisibleQualifiedName));
       }

@@ -119,7 +119,8 @@ namespace torneTec.SystemDesk.ValidationRules
         /// <returns>The minimum available value for this base type or <see cref="double.NaN"/> if no minimum could be determined.</returns>
         internal static double GetBaseTypeMinimum(BaseTypeEnum baseType)
         {
-            // F_BIT and the unsigned types have a minimum of 0. Types without a case give NaN.
+            // F_BIT, the unsigned types and String (as in the maximum) have a minimum of 0. Types
+            // without a case give NaN.
             switch (baseType)
             {
 
@@ -141,6 +142,7 @@ namespace torneTec.SystemDesk.ValidationRules
                 case BaseTypeEnum.uint32:
                     return (double)(UInt32.MinValue);
                 case BaseTypeEnum.uint8:
+                case BaseTypeEnum.String:
                     return (double)(byte.MinValue);
                 case BaseTypeEnum.bitfield:
                     return (double)(ulong.MinValue);
