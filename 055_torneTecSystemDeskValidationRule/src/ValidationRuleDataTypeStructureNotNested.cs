@@ -44,10 +44,13 @@ namespace torneTec.SystemDesk.ValidationRules
                 DataTypePart part = entity as DataTypePart;
                 if (part != null)
                 {
-                    // If the part's data type cannot be resolved, dataType stays null. The part
-                    // then falls through to the internal-error throw below instead of being
-                    // skipped.
+                    // If the part's data type cannot be resolved, dataType stays null and the
+                    // part is skipped.
                     part.TryGetDataTypeEntityType(out dataType);
+                    if (dataType == null)
+                    {
+                        return ruleResult;
+                    }
                 }
             }
 
