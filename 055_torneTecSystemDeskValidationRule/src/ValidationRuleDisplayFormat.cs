@@ -54,7 +54,7 @@ namespace torneTec.SystemDesk.ValidationRules
     {
       // Accepts an optional -, +, 0 and # flag, a width, an optional precision and a conversion
       // letter. For example, "%-8.3f" and "%d" both match.
-      Regex displayFormatRegex = new Regex(@"%-?\+?0?#?[0-9]*(.[0-9]*)?(d|i|o|x|X|u|c|s|f|e|E|g|G|p|n)?");
+      Regex displayFormatRegex = new Regex(@"%-?\+?0?#?[0-9]*(\.[0-9]*)?(d|i|o|x|X|u|c|s|f|e|E|g|G|p|n)");
 
       // IsMatch looks for the pattern anywhere in the string, so text around a matching specifier
       // does not cause a message.
