@@ -61,18 +61,15 @@ namespace torneTec.SystemDesk.ValidationRules
                 return;
             }
 
-            // Going through decimal avoids binary rounding in the division, but the values are
-            // still rounded once when converted from double.
-            decimal internalLSB = (decimal)(double)internalToPhysicalLinear.Lsb;
-            decimal internalOffset = (decimal)(double)internalToPhysicalLinear.Offset;
-
+            // Going through decimal avoids binary rounding in the division; the quotients are
+            // compared as double with the internal values as stored.
             decimal physicalLSB = (decimal)(double)physicalToInternalLinear.Lsb;
             decimal physicalOffset = (decimal)(double)physicalToInternalLinear.Offset;
    
             // Inverse of y = a*x + b is x = y/a - b/a, so with physical LSB 4 and offset 2,
             // internal LSB must be 0.25 and offset -0.5; a zero physical LSB makes the division
             // throw.
-            if (internalLSB != 1 / physicalLSB || internalOffset != -(physicalOffset / physicalLSB))
+            if ((double)internalToPhysicalLinear.Lsb != (double)(1 / physicalLSB) || (double)internalToPhysicalLinear.Offset != (double)-(physicalOffset / physicalLSB))
             {
                 ruleResult.AddMessage(new InconsistentLinearConversionsMessage(scaling, RuleName));
             }
