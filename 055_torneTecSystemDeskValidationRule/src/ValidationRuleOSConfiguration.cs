@@ -120,9 +120,9 @@ namespace torneTec.SystemDesk.ValidationRules
                                     hasAlarmAutoStart = false;
                                 }
                             }
-                            else if (value is string)
+                            else if (value is string || (value == null && info.PropertyType == typeof(string)))
                             {
-                                if (string.IsNullOrEmpty(value.ToString()))
+                                if (string.IsNullOrEmpty(value as string))
                                 {
                                     hasAlarmAutoStart = false;
                                 }
