@@ -52,7 +52,7 @@ namespace torneTec.SystemDesk.ValidationRules
                         .Where(
                             m =>
                             !ReferenceEquals(m.entry1, m.entry2) &&
-                            (m.entry1.PositionInTable == m.entry2.PositionInTable || m.entry1.PositionInTable < 0))
+                            (m.entry1.PositionInTable == m.entry2.PositionInTable && m.entry1.PositionInTable >= 0))
                         .Select(m => m.entry1).Any())
                 {
                     // At most one message per table, however many entries clash.
