@@ -62,7 +62,7 @@ namespace torneTec.SystemDesk.ValidationRules
             if (simulationSystem != null)
             {
                 // Names seen so far across the whole project, not just this simulation; the first
-                // occurrence of a name is recorded and every later one raises a message.
+                // occurrence of a name is recorded and every later one of this simulation's name raises a message.
                 IList<string> simulationSystemNames = new List<string>();
                 // Every system value of the project is scanned, so the rule's cost grows with the
                 // project size on each simulation it runs on.
@@ -77,7 +77,10 @@ namespace torneTec.SystemDesk.ValidationRules
                             // The message is attached to the simulation being validated, not to
                             // the duplicate found, so one run can add several identical messages
                             // for the same simulation if a name occurs three or more times.
-                            result.AddMessage(new ValidationRuleSimulationSystemNameMustBeUniqueMessage(RuleName, simulationSystem));
+                            if (systemValue.Experiments[0].SimulationSystem.Name == simulationSystem.Name)
+                            {
+                                result.AddMessage(new ValidationRuleSimulationSystemNameMustBeUniqueMessage(RuleName, simulationSystem));
+                            }
                         }
                         else
                         {
