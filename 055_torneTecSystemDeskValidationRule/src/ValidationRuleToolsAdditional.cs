@@ -818,9 +818,10 @@ namespace torneTec.SystemDesk.ValidationRules
 
                 nestedDataTypeInfos.Push(nestedName, dataType);
 
-                // Only ConstantValue is treated as a scalar in this recursion. A
-                // DataTypeAssociatedConstant reaches the internal-error exception below.
-                if (initValueType == typeof(ConstantValue))
+                // ConstantValue and DataTypeAssociatedConstant are treated as scalars in this
+                // recursion.
+                if ((initValueType == typeof(ConstantValue)) ||
+                    (initValueType == typeof(DataTypeAssociatedConstant)))
                 {
                     if (CheckScalarConstantInitValueIntegerBaseType(ruleName, element, nestedDataTypeInfos, initValue, dataType, scaling, ruleResult) == false)
                     {
