@@ -348,15 +348,20 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
             xmlWriter.WriteValue(this.BitsPerSecond);
             xmlWriter.WriteEndElement();
             
-            xmlWriter.WriteStartElement("BusMessages", XmlFormatHelpers.NamespaceUrl);
-            // BusMessages and BusControllerRefs are written unconditionally, so writing throws if
-            // either is still null.
-            this.BusMessages.WriteAsXml(xmlWriter);
-            xmlWriter.WriteEndElement();
+            // BusMessages and BusControllerRefs are optional and are written only when set.
+            if (this.BusMessages != null)
+            {
+                xmlWriter.WriteStartElement("BusMessages", XmlFormatHelpers.NamespaceUrl);
+                this.BusMessages.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
             
-            xmlWriter.WriteStartElement("BusControllerRefs", XmlFormatHelpers.NamespaceUrl);
-            this.BusControllerRefs.WriteAsXml(xmlWriter);
-            xmlWriter.WriteEndElement();
+            if (this.BusControllerRefs != null)
+            {
+                xmlWriter.WriteStartElement("BusControllerRefs", XmlFormatHelpers.NamespaceUrl);
+                this.BusControllerRefs.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
         }
 
         /// <summary>
