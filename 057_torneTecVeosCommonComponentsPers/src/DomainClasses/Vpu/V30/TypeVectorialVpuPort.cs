@@ -142,9 +142,11 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
 			xmlWriter.WriteStartElement("ArraySize", XmlFormatHelpers.NamespaceUrl);
 			xmlWriter.WriteValue(this.ArraySize);
 			xmlWriter.WriteEndElement();
-			xmlWriter.WriteStartElement("InitialValues", XmlFormatHelpers.NamespaceUrl);
-			this.InitialValues.WriteAsXml(xmlWriter);
-			xmlWriter.WriteEndElement();
+			if ((this.InitialValues != null)) {
+				xmlWriter.WriteStartElement("InitialValues", XmlFormatHelpers.NamespaceUrl);
+				this.InitialValues.WriteAsXml(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 			if ((this.Description != null)) {
 				xmlWriter.WriteStartElement("Description", XmlFormatHelpers.NamespaceUrl);
 				xmlWriter.WriteString(this.Description);
