@@ -184,8 +184,8 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
 		/// </param>
 		public override void WriteElementsAsXml(XmlWriter xmlWriter)
 		{
-			// The order must match ReadElementsFromXml. ReferencedVpu is written unconditionally,
-			// so it must be set before writing.
+			// The order must match ReadElementsFromXml. ReferencedVpu is written only when it is
+			// set.
 			base.WriteElementsAsXml(xmlWriter);
 			xmlWriter.WriteStartElement("StopTime", XmlFormatHelpers.NamespaceUrl);
 			// Doubles go through Float64ToString, while reading uses ReadContentAsDouble, so both
@@ -204,9 +204,12 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.DomainClas
 			xmlWriter.WriteStartElement("VpuName", XmlFormatHelpers.NamespaceUrl);
 			xmlWriter.WriteString(this.VpuName);
 			xmlWriter.WriteEndElement();
-			xmlWriter.WriteStartElement("ReferencedVpu", XmlFormatHelpers.NamespaceUrl);
-			this.ReferencedVpu.WriteAsXml(xmlWriter);
-			xmlWriter.WriteEndElement();
+			if ((this.ReferencedVpu != null))
+			{
+				xmlWriter.WriteStartElement("ReferencedVpu", XmlFormatHelpers.NamespaceUrl);
+				this.ReferencedVpu.WriteAsXml(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 		}
 		
 		/// <summary>
