@@ -172,6 +172,8 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.Tools.IO
             {
                 CopyVariableDescriptionToTargetFile(variableDescription.Reference, targetFile);
             }
+
+            variableDescription.SetFileName(targetFile.FullName);
         }
 
         /// <summary>
