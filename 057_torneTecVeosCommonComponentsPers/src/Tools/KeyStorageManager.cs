@@ -494,15 +494,15 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal.Tools
             // The invariant culture prints 2.2f as "2.2" on every system locale.
             string versionString = Convert.ToString(version, CultureInfo.InvariantCulture);
 
-            //// If version is full integer, we add ".0" as build number
+            //// If version is full integer, we add ".0" as minor number
             if (Math.Floor(version) == version)
             {
-                // Only whole numbers get ".0", e.g. 5f gives "5" and then "5.0". A value like 5.3
-                // stays "5.3" with no build part, so it cannot match a "5.3.0" request.
-                return string.Format("{0}.0", versionString);
+                // Whole numbers get ".0" as their minor part first, e.g. 5f gives "5" and then "5.0".
+                versionString = string.Format("{0}.0", versionString);
             }
 
-            return versionString;
+            // Every version gets ".0" as its build part, e.g. 5.3 gives "5.3.0" and 5 gives "5.0.0".
+            return string.Format("{0}.0", versionString);
         }
     }
 }
