@@ -641,6 +641,13 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel.Internal
             // stored as it is rather than rejected here.
             vpu1.Configuration.ComPort = (SerialPortEnum)comPorts[vpu1.Id];
           }
+        }
+      }
+
+      foreach (var vpu1 in simulationSystem.Vpus)
+      {
+        if (vpu1.TargetSimulationModule.VpuMode != VpuMode.SIL)
+        {
           
           // Every ordered pair of distinct PIL VPUs is compared, so the work grows with the square
           // of the VPU count; the first pair found with equal ports ends the load with a
