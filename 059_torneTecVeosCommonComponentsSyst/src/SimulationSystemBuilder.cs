@@ -248,6 +248,11 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal
                 {
                     new BuildManagerBusyMessage().Submit();
                     this.IsBuilding = false;
+                    if (this.buildCompletedAction != null)
+                    {
+                        this.buildCompletedAction(null, BuildState.Failed);
+                    }
+
                     return;
                 }
 
@@ -396,11 +401,17 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal
                     }
 
                     // When updateSuccess is false, saveResult is still the merge result. A failed
-                    // update with a good merge therefore reaches the end without a save-failed
-                    // message.
+                    // update with a good merge is therefore reported as failed without a
+                    // save-failed message.
                     if (!saveResult)
                     {
                         new SimulationSystemSaveFailedMessage(MessageParameter.EncodeFileInformation(this.outputFileName)).Submit();
+                        this.OnBuildFailed();
+                        return BuildState.Failed;
+                    }
+
+                    if (!updateSuccess)
+                    {
                         this.OnBuildFailed();
                         return BuildState.Failed;
                     }
