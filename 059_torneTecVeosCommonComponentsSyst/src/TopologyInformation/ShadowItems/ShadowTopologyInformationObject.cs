@@ -149,9 +149,9 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
         /// </returns>
         public override bool Equals(object obj)
         {
-            // A shadow is equal only to its target instance. Other shadows of the same target, and
-            // the shadow itself, do not compare equal.
-            return ReferenceEquals(obj, this.Target);
+            // A shadow is equal to itself and to its target instance. Other shadows of the same
+            // target do not compare equal.
+            return ReferenceEquals(obj, this) || ReferenceEquals(obj, this.Target);
         }
 
         /// <summary>
