@@ -207,11 +207,14 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
 			ControllerId = WrappedObject.ControllerId;
 
 			var canBusController = WrappedObject as ICanBusController;
-			// CAN attributes are stored only for extended controllers. Operation modes other than
+			// The ExtendedMode flag is stored only for extended controllers. Operation modes other than
 			// Basic and Full add no OperationMode attribute.
-			if (canBusController != null && canBusController.IsExtended)
+			if (canBusController != null)
 			{
-				CustomBooleanAttributes.Add("ExtendedMode");
+				if (canBusController.IsExtended)
+				{
+					CustomBooleanAttributes.Add("ExtendedMode");
+				}
 
 				if (canBusController.OperationMode == CanBusOperationMode.Basic)
 				{
