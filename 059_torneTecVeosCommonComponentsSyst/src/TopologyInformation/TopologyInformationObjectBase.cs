@@ -66,7 +66,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
             // A wrong owner type is only logged; the cast below then throws InvalidCastException,
             // or yields null if the owner itself is null.
             var objectOwner = GetObjectOwner();
-            if (!(objectOwner is TTopologyInformationObject))
+            if (objectOwner != null && !(objectOwner is TTopologyInformationObject))
             {
                 MergeLog.Instance.LogRegular(
                     "ERROR: Owner of {0} should be castable to {1} but is {2}", name, typeof(TTopologyInformationObject).Name, objectOwner.GetType().Name);
@@ -151,7 +151,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
             {
                 if (!sourceCollectionArray.Any(item => string.Equals(item.Name, name, StringComparison.InvariantCulture)))
                 {
-                    var obsoleteItem = targetCollectionArray.FirstOrDefault(item => string.Equals(item.Name, name, StringComparison.InvariantCulture));
+                    var obsoleteItem = targetCollectionArray.FirstOrDefault(item => string.Equals(item.Name, name, StringComparison.InvariantCulture) && sourceItemIds.Contains(item.Id));
                     if (obsoleteItem != null)
                     {
                         MergeLog.Instance.LogRegular(
