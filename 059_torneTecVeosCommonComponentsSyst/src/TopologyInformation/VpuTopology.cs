@@ -443,9 +443,9 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.TopologyInforma
                 this.InternalXcpBufferSize = (ushort)targetSoft.InternalXcpService.TcpPacketSize;
                 this.ExternalXcpBufferSize = (ushort)targetSoft.ExternalXcpService.TcpPacketSize;
 
-                this.TornetecDataAcquisitionServiceAvailable = false;
-                this.TornetecMotionServiceAvailable = false;
-                this.TornetecRealtimeTestingServiceAvailable = false;
+                this.TornetecDataAcquisitionServiceAvailable = targetSoft.Configuration.SmartFeatureManagerConfiguration.HasDsDaq;
+                this.TornetecMotionServiceAvailable = targetSoft.Configuration.SmartFeatureManagerConfiguration.HasMotionService;
+                this.TornetecRealtimeTestingServiceAvailable = targetSoft.Configuration.SmartFeatureManagerConfiguration.HasRealTimeTesting;
 
                 this.SimulationAbstractionMessageInterfaceAvailable = targetSoft.Configuration.HasMessageService;
                 this.SimulationAbstractionMcalAvailable = targetSoft.Configuration.HasSimulatorAbstraction;
