@@ -99,12 +99,12 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal
             // PrepareBuild refuses to continue while it is still empty.
             this.Id = Guid.Empty;
 
-            // With a null source file the target directory is left as set by the base class. A
-            // bare file name yields an empty directory, which GetFullPath would reject, so the
-            // fallback only covers a null result such as a root path.
+            // With a null source file the target directory is left as set by the base class. The
+            // source path is made absolute first, so a bare file name still yields a full
+            // directory; the fallback only covers a null result such as a root path.
             if (sourceFile != null)
             {
-                this.TargetDirectory = Path.GetFullPath(Path.GetDirectoryName(sourceFile) ?? string.Empty);
+                this.TargetDirectory = Path.GetFullPath(Path.GetDirectoryName(Path.GetFullPath(sourceFile)) ?? string.Empty);
             }
 
             // The target platform is created before InitByConstructor because the make package
