@@ -28,10 +28,11 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
         private IBuildResult lastBuildResult;
 
         /// <summary>
-        /// Packages collect here across calls and are never removed, so every later PrepareForBuild
-        /// applies all of them again.
+        /// Packages collect here until the next PrepareForBuild applies them to the target builder.
         /// </summary>
         private readonly IList<IMakePackage> makePackagesToImport;
+
+        private bool ownMakePackageApplied;
 
         #endregion
 
@@ -115,7 +116,13 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
                     this.UpdateMakePackageOfTargetBuilder(this.currentTargetBuilder, mk);
                 }
 
-                this.UpdateMakePackageOfTargetBuilder(this.currentTargetBuilder, this.VpuBuilder.MakePackage);
+                this.makePackagesToImport.Clear();
+
+                if (!this.ownMakePackageApplied)
+                {
+                    this.UpdateMakePackageOfTargetBuilder(this.currentTargetBuilder, this.VpuBuilder.MakePackage);
+                    this.ownMakePackageApplied = true;
+                }
 
                 // The handler removes itself after one completion event. Calling this method again
                 // before a build completes subscribes it twice.
