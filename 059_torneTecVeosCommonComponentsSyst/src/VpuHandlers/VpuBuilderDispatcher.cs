@@ -210,8 +210,8 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
       this.MetaDataHandler.ResetAppliedImportResult();
 
       var importResult = this.ImportHandler.StartImport();
-      // Owner is read before the null check, so the null part of the test never protects anything.
-      if (!this.Owner.PreserveIdentificationData && this.Owner != null)
+      // The build target ids are applied only when an import result is available.
+      if (!this.Owner.PreserveIdentificationData && importResult != null)
       {
         // Apply the build target id's. In case an existing model has been used, these ids should not have been applied before
         this.Owner.ApplyImportResult(importResult.UniqueId, importResult.Name);
@@ -259,11 +259,11 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
 
       var relativePath = filepath;
 
-      // A plain substring replace: a base of "C:\a" with a file "C:\a\b\x.c" gives ".\b\x.c", but
-      // the base is matched anywhere in the string, not only at the start.
-      if (filepath.Contains(basepath))
+      // A leading base replace: a base of "C:\a" with a file "C:\a\b\x.c" gives ".\b\x.c"; the base
+      // is matched only at the start and at a folder boundary.
+      if (filepath == basepath || filepath.StartsWith(basepath + Path.DirectorySeparatorChar, StringComparison.Ordinal))
       {
-        relativePath = filepath.Replace(basepath, ".");
+        relativePath = "." + filepath.Substring(basepath.Length);
       }
 
       return relativePath;
