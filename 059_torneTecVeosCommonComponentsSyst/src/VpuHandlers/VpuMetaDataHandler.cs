@@ -261,10 +261,11 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
             fileReferences.ExecutableFile.SetFileName(buildResult.ExecutableFile.FullPath);
             fileReferences.SymbolTableFile.SetFileName(buildResult.SymbolTableFile.FullPath);
 
-            // Build outputs come first, then the imported custom files. This reads
-            // recentImportResult without a null check, so a result must have been applied.
+            // Build outputs come first, then the imported custom files. Without an applied
+            // import result only the build outputs are used.
             // Example: 2 build files plus 3 imported files gives slots 0-1 and 2-4.
-            var customFiles = new IFileDescriptor[buildResult.CustomFiles.Count + this.recentImportResult.CustomFiles.Count];
+            var importedCount = this.recentImportResult == null ? 0 : this.recentImportResult.CustomFiles.Count;
+            var customFiles = new IFileDescriptor[buildResult.CustomFiles.Count + importedCount];
             var i = 0;
             for (; i < buildResult.CustomFiles.Count; i++)
             {
@@ -272,7 +273,7 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
             }
 
             var iOffset = i;
-            for (; i < iOffset + this.recentImportResult.CustomFiles.Count; i++)
+            for (; i < iOffset + importedCount; i++)
             {
                 customFiles[i] = this.recentImportResult.CustomFiles[i - iOffset];
             }
