@@ -214,6 +214,8 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal.VpuHandlers
                 {
                     if (false == this.CreateVariableDescription(resultFile))
                     {
+                        this.currentVariableDescriptionWriter = null;
+                        this.currentVariableDescriptionFile = null;
                         return;
                     }
                 }
