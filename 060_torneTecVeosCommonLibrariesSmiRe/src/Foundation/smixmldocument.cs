@@ -312,8 +312,15 @@ namespace torneTec.Veos.Common.Libraries.SmiReader.Foundation
                     xmlReader.Close();
                 }
             }
-            // Collected validation messages count as a failure only when a log file path is given;
-            // without one, the result depends on parse exceptions alone.
+            // Collected validation errors always count as a failure; warnings count only when a log
+            // file path is given, and the messages are written to it.
+            foreach (var message in ValidationMessages)
+            {
+                if (message.Severity == System.Xml.Schema.XmlSeverityType.Error)
+                {
+                    isValid = false;
+                }
+            }
             if (!string.IsNullOrEmpty(validationLogFile))
             {
                 if (ValidationMessages.Count > 0)
