@@ -102,7 +102,7 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
 
         private void Dispose(bool disposing)
         {
-            if (!disposed)
+            if (!disposed && disposing)
             {
                 // Restores the environment variables to the values saved on first setup.
                 if (Environment is ParserEnvironment)
@@ -112,8 +112,8 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
 
                 Environment = null;
 
-                // Unloads the native library and clears the wrapper singleton; the finalizer runs
-                // this too, so an undisposed engine can unload it during garbage collection.
+                // Unloads the native library and clears the wrapper singleton; only an explicit
+                // Dispose call does this, never the finalizer.
                 NativeWrapper.DestroyInstance();
             }
 
