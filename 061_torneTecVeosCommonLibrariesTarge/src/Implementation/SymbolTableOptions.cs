@@ -101,10 +101,14 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
         [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
         public void Dispose()
         {
-            // Frees only the pointer array; the individual name strings are not released here.
+            // Frees the individual name strings and then the pointer array.
             // Being a struct, a copy shares the same pointer, so only one copy may be disposed.
             if (ModuleNames != IntPtr.Zero)
             {
+                for (int i = 0; i < NumberOfModuleNames; i++)
+                {
+                    Marshal.FreeCoTaskMem(Marshal.ReadIntPtr(ModuleNames, i * IntPtr.Size));
+                }
                 Marshal.FreeCoTaskMem(ModuleNames);
             }
         }
