@@ -114,7 +114,7 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
             // symbol parser library.
             string outputDir = executableFile.Path;
             // An executable given without a folder has an empty Path; "." makes GetFullPath below
-            // resolve it against the current directory instead of failing on an empty string.
+            // resolve it against the working directory instead of failing on an empty string.
             if (string.IsNullOrWhiteSpace(outputDir))
             {
                 outputDir = ".";
@@ -122,10 +122,10 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
 
             // The full path is fixed here, before the working directory is changed around the
             // native call, so the later waits still look in the folder the caller meant.
-            IFileDescriptor symbolTableFile = new FileDescriptorBase(target + SymbolTableFileExtension, Path.GetFullPath(outputDir));
             // Resolved once, so the filter, the model directory lookup and the directory switch
             // all use the same folder even when WorkingDirectory is null.
             string workingDirectory = this.WorkingDirectory ?? Directory.GetCurrentDirectory();
+            IFileDescriptor symbolTableFile = new FileDescriptorBase(target + SymbolTableFileExtension, Path.GetFullPath(Path.Combine(workingDirectory, outputDir)));
 
             ParserConfiguration parserConfig = ParserConfiguration.LoadFromTargetSimulationModule(targetSimulationModule, Environment);
 
