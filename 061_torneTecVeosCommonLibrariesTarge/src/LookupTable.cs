@@ -84,10 +84,16 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser
          // not block the load.
          FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
          XmlDocument xmlDocument = new XmlDocument();
-         xmlDocument.Load(fileStream);
-         // The stream is closed only when Load succeeds; an XmlException from Load propagates
-         // without reaching this line.
-         fileStream.Close();
+         try
+         {
+            xmlDocument.Load(fileStream);
+         }
+         finally
+         {
+            // The stream is closed whether or not Load succeeds; an XmlException from Load still
+            // propagates after this line.
+            fileStream.Close();
+         }
 
          if (!xmlDocument.HasChildNodes || xmlDocument.DocumentElement == null)
          {
