@@ -135,7 +135,7 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.Core
                                         + Environment.NewLine,
                 exception.GetType().ToString(),
                 exception.Message,
-                exception.StackTrace.ToString(CultureInfo.InvariantCulture));
+                exception.StackTrace ?? string.Empty);
         }
     }
 }
