@@ -88,10 +88,10 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
                 case BaseType.Int64Type:
                     value = Math.Round(value, 0);
                     // Int64.MaxValue is not exact in a double and rounds up to 2^63, so inputs at
-                    // the very top of the range rely on the unchecked cast.
+                    // the very top of the range map to Int64.MaxValue explicitly.
                     value = Math.Min(value, Int64.MaxValue);
                     value = Math.Max(value, Int64.MinValue);
-                    Int64 int64 = (Int64)value;
+                    Int64 int64 = value >= (double)Int64.MaxValue ? Int64.MaxValue : (Int64)value;
                     byteArray = BitConverter.GetBytes(int64);
                     break;
                 case BaseType.UInt64Type:
