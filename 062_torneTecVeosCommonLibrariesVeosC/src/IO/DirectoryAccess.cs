@@ -138,9 +138,9 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
                 throw new NotSupportedException();
             }
 
-            // The match is against the full name of the object itself, not its containing
-            // directory, and ignores case.
-            var alreadyInstance = instances.FirstOrDefault(da => !da.IsRoot && string.Equals(da.FullPath, infoObject.FullName, StringComparison.InvariantCultureIgnoreCase));
+            // The match is against the full name of the containing directory, not the object
+            // itself, and ignores case.
+            var alreadyInstance = instances.FirstOrDefault(da => !da.IsRoot && infoDirectory != null && string.Equals(da.FullPath, infoDirectory.FullName, StringComparison.InvariantCultureIgnoreCase));
 
             if (alreadyInstance == null)
             {
