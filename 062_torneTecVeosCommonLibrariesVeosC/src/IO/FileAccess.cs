@@ -85,6 +85,9 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
             // Stays false unless every write step finishes, so the finally block knows whether to
             // restore the backup.
             bool wasOperationSuccessful = false;
+
+            // True while the backup of an existing file is not yet made, so the original must stay.
+            bool isOriginalUntouched = false;
             try
             {
                 // GetTempFileName has already created an empty file, and CopyTo below fails if the
@@ -97,7 +100,9 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
                 if (Exists)
                 {
                     // Keeps a backup of the existing content so a failed write can restore it.
+                    isOriginalUntouched = true;
                     WrapperObject.CopyTo(tmpFileName);
+                    isOriginalUntouched = false;
                     WrapperObject.Delete();
                 }
                     
@@ -121,7 +126,7 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
                 try
                 {
                     // On failure, removes the partial file and copies the backup back.
-                    if (!wasOperationSuccessful)
+                    if (!wasOperationSuccessful && !isOriginalUntouched)
                     {
                         if (System.IO.File.Exists(FullPath))
                         {
