@@ -22,6 +22,7 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.IO
         public SourceFilesDirectoryAccess(TargetModulesDirectoryAccess parent)
             : base("SrcFiles", parent)
         {
+            this.Generic = new GenericDirectoryAccess(this);
         }
         #endregion
 
