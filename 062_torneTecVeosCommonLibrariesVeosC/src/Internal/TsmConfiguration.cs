@@ -288,7 +288,10 @@ namespace torneTec.Veos.Common.Libraries.VeosCore.Internal
                 SymTabParserCfgFile = SymTabParserCfgFile,
                 CompilerRootEnvVar = CompilerRootEnvVar,
                 TargetBaseTypes = null,
-                MakefileFragmentFilename = this.MakefileFragmentFilename
+                MakefileFragmentFilename = this.MakefileFragmentFilename,
+                CodeCoverageSupported = CodeCoverageSupported,
+                CodeSizeAnalysisSupported = CodeSizeAnalysisSupported,
+                CPlusPlusSourceFileBuildSupported = CPlusPlusSourceFileBuildSupported
             };
             return clone;
         }
