@@ -54,8 +54,10 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
             else if (this.TriggerTime == simCommand2.TriggerTime)
             { // TriggerTime equal, use ID to compare. Global Id counter guarantees uniqueness.
 
-                // When both commands have a priority, their Ids are swapped so that the lower
-                // priority value also holds the lower Id, so comparing mutates both objects.
+                // When both commands have a priority, their Ids are compared swapped so that the
+                // lower priority value also counts as the lower Id; neither object is changed.
+                var thisId = this.Id;
+                var otherId = simCommand2.Id;
                 if (this.priority != null && simCommand2.priority != null)
                 {
                     /* Check order and re-sign if needed*/
@@ -63,19 +65,17 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
                     if (this.priority.Value < simCommand2.priority.Value && this.Id > simCommand2.Id ||
                        this.priority.Value > simCommand2.priority.Value && this.Id < simCommand2.Id)
                     {
-                        var idTmp = this.Id;
-                        this.Id = simCommand2.Id;
-                        simCommand2.Id = idTmp;
+                        thisId = simCommand2.Id;
+                        otherId = this.Id;
                     }
                 }
 
-                // The other command's last-at-time flag is checked first, so when both commands
-                // set it, this one sorts before it.
-                if (simCommand2.ExecuteLastAtTime)
+                // When both commands set the last-at-time flag, their Ids decide the order.
+                if (simCommand2.ExecuteLastAtTime && !this.ExecuteLastAtTime)
                     retVal = -1; // thisCommand < simCommand2
-                else if (this.Id > simCommand2.Id || this.ExecuteLastAtTime)
+                else if (thisId > otherId || this.ExecuteLastAtTime && !simCommand2.ExecuteLastAtTime)
                     retVal = +1; // thisCommand > simCommand2
-                else if (this.Id == simCommand2.Id)
+                else if (thisId == otherId)
                     throw new SimulatorBaseException("Cannot compare SimCommands with same identifier!\n" + this.ToString()
                     + "\n" + simCommand2.ToString() + "\n" + this.Id);
 
