@@ -202,9 +202,9 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
         /// </returns>
         public static SystemBuilderTargetAccessor CreateSystemBuilderAccessor()
         {
-            // This uses the field directly, not the TsmRoot property, so it passes null if TsmRoot
-            // has not been read or set yet.
-            return new SystemBuilderTargetAccessor(tsmRoot);
+            // This uses the TsmRoot property, so the TSM root is resolved if it has not been read
+            // or set yet.
+            return new SystemBuilderTargetAccessor(TsmRoot);
         }
 
         /// <summary>
