@@ -53,7 +53,7 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
 
                 String path = Path.GetDirectoryName(filename);
 
-                if ((path != null) && (!Directory.Exists(path)))
+                if ((!string.IsNullOrEmpty(path)) && (!Directory.Exists(path)))
                 {
                     Directory.CreateDirectory(path);
                 }
