@@ -378,9 +378,9 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
                 }
             }
 
-            // The second pass compares entry names exactly under invariant culture and does not
-            // check HasCompiler. It can therefore succeed for an entry that the first pass
-            // rejected.
+            // The second pass compares entry names exactly under invariant culture and, with
+            // validation on, also checks HasCompiler, so it cannot succeed for an entry that the
+            // first pass rejected for a missing compiler.
             if (!returnValue)
             {
                 foreach (var entry in configurationEntries.Values)
@@ -388,7 +388,7 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
                     if (string.Equals(tsm, entry.Name, StringComparison.InvariantCulture))
                     {
                         tsmConfiguration = entry.TargetSimulationModule;
-                        returnValue = (null != tsmConfiguration);
+                        returnValue = (null != tsmConfiguration) && (!validateAgainstCompilers || entry.HasCompiler);
 
                         break;
                     }
@@ -482,7 +482,8 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
                     // The compiler name is matched ignoring case, but the version must be equal in
                     // every component that is present. For example, 12.9 does not equal 12.9.0.
                     // The first matching entry wins, in dictionary order.
-                    if (_entry.TargetSimulationModule.Compiler.Equals(compilerName, StringComparison.InvariantCultureIgnoreCase) &&
+                    if (string.Equals(_entry.TargetSimulationModule.TargetBoard, targetBoardName, StringComparison.InvariantCultureIgnoreCase) &&
+                        _entry.TargetSimulationModule.Compiler.Equals(compilerName, StringComparison.InvariantCultureIgnoreCase) &&
                         _entry.TargetSimulationModule.CompilerVersion.Equals(compilerVersionO))
                     {
                         return _entry.TargetSimulationModule;
@@ -1117,7 +1118,10 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
 
                 // This empty dictionary is overwritten by CombineConfigurations when called from
                 // ImportTsmConfiguration.
-                configurationEntries = new Dictionary<string, TsmConfigurationEntry>();
+                if (!HasConfigurationLoaded)
+                {
+                    configurationEntries = new Dictionary<string, TsmConfigurationEntry>();
+                }
                 return compilers;
             }
 
