@@ -297,11 +297,9 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal.ApplicationConfigu
         {
             get
             {
-                // This goes through ApplicationVersionAsDouble, so it throws in the same way when
-                // initialisation is incomplete.
-                string result = this.ApplicationVersionAsDouble.ToString(
-                    Resources.ApplicationVersionAsString_Formatter,
-                    CultureInfo.InvariantCulture);
+                // This goes through ApplicationVersion, so it throws in the same way when
+                // initialisation is incomplete. Major 4 and minor 12 give 4.12.
+                string result = this.ApplicationVersion.ToString(2);
 
                 return result;
             }
@@ -355,10 +353,10 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal.ApplicationConfigu
                     fileVersionInfo.FileBuildPart,
                     fileVersionInfo.FilePrivatePart);
 
-                // Example: major 4 and minor 2 give 4.2. A minor part of 10 or more overflows into
-                // the major part, so major 4 and minor 12 give 5.2.
-                this.ApplicationVersionAsDouble = Convert.ToDouble(this.applicationVersion.Major)
-                                                  + (Convert.ToDouble(this.applicationVersion.Minor) / 10.0);
+                // Example: major 4 and minor 2 give 4.2, and major 4 and minor 12 give 4.12.
+                this.ApplicationVersionAsDouble = Double.Parse(
+                    String.Format(CultureInfo.InvariantCulture, "{0}.{1}", this.applicationVersion.Major, this.applicationVersion.Minor),
+                    CultureInfo.InvariantCulture);
 
                 this.Vendor = fileVersionInfo.CompanyName;
                 this.Copyright = fileVersionInfo.LegalCopyright;
