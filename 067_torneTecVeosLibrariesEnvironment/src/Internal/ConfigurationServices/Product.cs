@@ -574,7 +574,7 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal.ConfigurationServi
             }
 
             // Parsing for the version string as it is the version string used by client(s)
-            XmlAttribute attribute = xmlAttributes.GetNamedItem(versionXmlAttributeName, xmlNamespace) as XmlAttribute;
+            XmlAttribute attribute = (xmlAttributes.GetNamedItem(versionXmlAttributeName, xmlNamespace) ?? xmlAttributes.GetNamedItem(versionXmlAttributeName)) as XmlAttribute;
             // A missing attribute keeps the default value set by the constructor.
             if (attribute != null)
             {
