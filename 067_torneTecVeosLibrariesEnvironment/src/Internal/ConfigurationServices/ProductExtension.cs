@@ -409,28 +409,28 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal.ConfigurationServi
             // - 1.1.0p1  and 1.1.0p1Hotfix1 need to be treated differently
             // - 1.1.0hf1 is just a hotfix
             //
-            XmlAttribute attribute = xmlAttributes.GetNamedItem(VersionXmlAttributeName, xmlNamespace) as XmlAttribute;
+            XmlAttribute attribute = (xmlAttributes.GetNamedItem(VersionXmlAttributeName, xmlNamespace) ?? xmlAttributes.GetNamedItem(VersionXmlAttributeName)) as XmlAttribute;
             if (attribute != null)
             {
                 this.Version = attribute.InnerText;
             }
 
             // Parse the associated issue ID
-            attribute = xmlAttributes.GetNamedItem(IssueIdXmlAttributeName, xmlNamespace) as XmlAttribute;
+            attribute = (xmlAttributes.GetNamedItem(IssueIdXmlAttributeName, xmlNamespace) ?? xmlAttributes.GetNamedItem(IssueIdXmlAttributeName)) as XmlAttribute;
             if (attribute != null)
             {
                 this.IssueId = attribute.InnerText;
             }
             
             // Parse installation technician
-            attribute = xmlAttributes.GetNamedItem(UserXmlAttributeName, xmlNamespace) as XmlAttribute;
+            attribute = (xmlAttributes.GetNamedItem(UserXmlAttributeName, xmlNamespace) ?? xmlAttributes.GetNamedItem(UserXmlAttributeName)) as XmlAttribute;
             if (attribute != null)
             {
                 this.InstalledBy = attribute.InnerText;
             }
 
             // Determine and parse product extension type
-            attribute = xmlAttributes.GetNamedItem(KindXmlAttributeName, xmlNamespace) as XmlAttribute;
+            attribute = (xmlAttributes.GetNamedItem(KindXmlAttributeName, xmlNamespace) ?? xmlAttributes.GetNamedItem(KindXmlAttributeName)) as XmlAttribute;
             if (attribute != null)
             {
                 ProductExtensionKind value = ProductExtensionKind.None;
