@@ -129,11 +129,11 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal
                 // and simulation set information parsers.
                 enableApplicationEnvironmentProvider = value;
 
-                // Enabling the application environment provider also enables the installation set
-                // provider it depends on.
+                // Enabling the application environment provider also enables the simulation environment
+                // provider it depends on, which in turn enables the installation set provider.
                 if (enableApplicationEnvironmentProvider)
                 {
-                    EnableInstallationSetInformationProvider = true;
+                    EnableSimulationEnvironmentProvider = true;
                 }
             }
         }
