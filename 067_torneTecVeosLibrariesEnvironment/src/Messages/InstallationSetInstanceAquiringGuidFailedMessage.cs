@@ -16,14 +16,14 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Messages
         /// Initializes a new instance of the <see cref="InstallationSetInstanceAquiringGuidFailedMessage"/> class.
         /// </summary>
         public InstallationSetInstanceAquiringGuidFailedMessage()
-            : base(Severity.Info)
+            : base(Severity.Error)
         {
             // The module name and the 99/1535 numbers are the same as in the other messages of
             // this module.
             base.ModuleName = "EnvironmentManager";
             base.MainModuleNumber = 99;
             base.SubModuleNumber = 1535;
-            // Code 7 gives "1535-7". The text says "Error", but the message is created with Info
+            // Code 7 gives "1535-7". The text says "Error", and the message is created with Error
             // severity.
             base.MessageCode = 7;
             base.DialogFormat = DialogFormat.MessageBoxWithHelp;
