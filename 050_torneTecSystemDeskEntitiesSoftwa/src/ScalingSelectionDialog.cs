@@ -154,9 +154,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 return;
             }
             Datatype.ScalingType newScalingType = Datatype.ScalingType.CreateNewScalingType(this.projectLibraryFolder);
-            newScalingType.PropertyChanged += editableScalingType_PropertyChanged;
             if (newScalingType != null)
             {
+                newScalingType.PropertyChanged += editableScalingType_PropertyChanged;
                 TreeNode newNode = new TreeNode(newScalingType.Name);
                 newNode.ContextMenuStrip = this.cmnuScaling;
                 newNode.Tag = newScalingType;
