@@ -45,8 +45,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         private void BindToDataSources()
         {
-            // Every set of DataObjects subscribes again, so repeated sets raise dataChanged more
-            // than once per change.
+            // DataObjects removes this handler from the earlier entity first, so only the
+            // current entity raises dataChanged.
             this.editableClientServer.PropertyChanged += new PropertyChangedEventHandler(this.EditableClientServer_PropertyChanged);
             // The binding source has to exist before BindToGeneralInfo runs, because that method
             // binds nothing when the source is null.
@@ -117,6 +117,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 {
                     // Only the first object is edited, which matches SupportsMultiEdit being
                     // false. A non-matching type gives null, and BindToDataSources then throws.
+                    if (this.editableClientServer != null)
+                    {
+                        this.editableClientServer.PropertyChanged -= this.EditableClientServer_PropertyChanged;
+                    }
                     this.editableClientServer = data[0] as ClientServerInterfaceType;
                     this.BindToDataSources(); // this will call generalBinding.BeginInit() and  Abstract.BeginInit () internally.
                 }
@@ -161,6 +165,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (this.editableClientServer != null))
+            {
+                this.editableClientServer.PropertyChanged -= this.EditableClientServer_PropertyChanged;
             }
             base.Dispose(disposing);
         }
