@@ -594,16 +594,22 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             }
 
             HierarchicallyNamedEntity parent = entity.Owner;
+            InterfaceType interfaceOwner = null;
             while (parent != null && !(parent is IPackageElement) && !(parent is ModuleConfiguration))
             {
+                if (parent is InterfaceType)
+                {
+                    interfaceOwner = parent as InterfaceType;
+                }
+
                 if (parent is NamedEntity && !NonAutosarStructureElement(parent))
                 {
                     retVal.Insert(0, "/");
                     // A port type with more than one interface contributes its ARPortName instead
                     // of its own name.
-                    if (parent is PortType && (parent as PortType).Interfaces.Count > 1)
+                    if (parent is PortType && (parent as PortType).Interfaces.Count > 1 && interfaceOwner != null)
                     {
-                        retVal.Insert(0, (parent as InterfaceType).ARPortName);
+                        retVal.Insert(0, interfaceOwner.ARPortName);
                     }
                     else
                     {
