@@ -63,9 +63,7 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
             ParameterVauleExport.ExportEnumParam(DirectionToString(entity.Direction), node, fallbackDef + "/ComNetworkSignalDirection");
             ParameterVauleExport.ExportEnumParam(entity.ByteOrder.ToString(), node, fallbackDef + "/ComNetworkSignalEndianess");
             ParameterVauleExport.ExportIntegerParam(entity.FirstTimeoutFactor, node, fallbackDef + "/ComNetworkSignalFirstTimeoutFact");
-            // The ComNetworkSignalTimeoutFact parameter takes its value from FirstTimeoutFactor as
-            // well.
-            ParameterVauleExport.ExportIntegerParam(entity.FirstTimeoutFactor, node, fallbackDef + "/ComNetworkSignalTimeoutFact");            
+            ParameterVauleExport.ExportIntegerParam(entity.TimeoutFactor, node, fallbackDef + "/ComNetworkSignalTimeoutFact");            
             ParameterVauleExport.ExportIntegerParam(entity.BitPosition, node, fallbackDef + "/ComNetworkSignalBitPosition");
             ParameterVauleExport.ExportIntegerParam(entity.Size, node, fallbackDef + "/ComNetworkSignalSize");
             // The reference is written only when the I-PDU can be resolved and is still alive;
