@@ -330,6 +330,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 					{
                 		entity.Usages = this.parent.ImplementationParser.ReadUsage(ArBasicsImport.ReadElementContentAsString( reader), entity);
 					}
+					else
+					{
+						reader.Skip();
+					}
 				}
 				reader.ReadEndElement();
 			}
