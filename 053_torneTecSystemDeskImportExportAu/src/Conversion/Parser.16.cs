@@ -34,6 +34,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     {
                         FrameTriggeringframePortRef.Add(parent.ReadReference(reader, e, i));
                     }
+                    else
+                    {
+                        reader.Skip();
+                    }
                 }
                 // Closes the FRAME-PORT-REFS element opened by PassElement. Every PassElement in
                 // this file is paired with one ReadEndElement so the reader stays at the right
@@ -88,6 +92,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
                     {
                         FrameTriggeringframePortRef.Add(parent.ReadReference(reader, e, i));
+                    }
+                    else
+                    {
+                        reader.Skip();
                     }
                 }
                 reader.ReadEndElement();
@@ -175,7 +183,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 LinClusterValueResultNode i = ownerNode;
                 while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
                 {
-                    ParseabsolutelyScheduledTiming(reader, e, i);
+                    if (ArBasicsImport.IsElement(reader, "ABSOLUTELY-SCHEDULED-TIMING"))
+                    {
+                        ParseabsolutelyScheduledTiming(reader, e, i);
+                    }
+                    else
+                    {
+                        reader.Skip();
+                    }
                 }
                 reader.ReadEndElement();
             }
@@ -221,6 +236,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
                     {
                         FrameTriggeringframePortRef.Add(parent.ReadReference(reader, e, i));
+                    }
+                    else
+                    {
+                        reader.Skip();
                     }
                 }
                 reader.ReadEndElement();
