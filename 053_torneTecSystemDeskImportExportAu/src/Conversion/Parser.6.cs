@@ -57,8 +57,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 // stays null.
                 torneTec.SystemDesk.Entities.Communication.FlexrayFrameTriggeringValue _ownerElement = ownerElement != null ? (torneTec.SystemDesk.Entities.Communication.FlexrayFrameTriggeringValue)(ownerElement) : null;
                 torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.CommunicationClusterValueResultNode _ownerNode = ownerNode != null ? (torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.CommunicationClusterValueResultNode)(ownerNode) : null;
-                // Runs until the end tag of FRAME-PORT-REFS. Each pass must consume one
-                // FRAME-PORT-REF, because nothing else in the loop advances the reader.
+                // Runs until the end tag of FRAME-PORT-REFS. Each pass consumes one
+                // FRAME-PORT-REF or skips any other child, so the reader always advances.
                 while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
                 {
                     if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
@@ -66,6 +66,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                         FrameTriggeringframePortRef.Add(parent.ReadReference(reader, _ownerElement, _ownerNode));
 
 
+                    }
+                    else
+                    {
+                        reader.Skip();
                     }
                 }
                 reader.ReadEndElement();
@@ -165,11 +169,17 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 torneTec.SystemDesk.Entities.Communication.FlexrayFrameTriggeringValue _ownerElement = ownerElement != null ? (torneTec.SystemDesk.Entities.Communication.FlexrayFrameTriggeringValue)(ownerElement) : null;
                 torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.CommunicationClusterValueResultNode _ownerNode = ownerNode != null ? (torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Topology.CommunicationClusterValueResultNode)(ownerNode) : null;
                 // Each pass adds one AbsolutelyScheduledTiming to the triggering. For example,
-                // three children give three timings. Every child must be
-                // ABSOLUTELY-SCHEDULED-TIMING, since only that call advances the reader.
+                // three children give three timings. Any other child is skipped.
                 while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
                 {
-                    ParseabsolutelyScheduledTiming(reader, _ownerElement, _ownerNode);
+                    if (ArBasicsImport.IsElement(reader, "ABSOLUTELY-SCHEDULED-TIMING"))
+                    {
+                        ParseabsolutelyScheduledTiming(reader, _ownerElement, _ownerNode);
+                    }
+                    else
+                    {
+                        reader.Skip();
+                    }
 
 
                 }
@@ -227,6 +237,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                         FrameTriggeringframePortRef.Add(parent.ReadReference(reader, _ownerElement, _ownerNode));
 
 
+                    }
+                    else
+                    {
+                        reader.Skip();
                     }
                 }
                 reader.ReadEndElement();
