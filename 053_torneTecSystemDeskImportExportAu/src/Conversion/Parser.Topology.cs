@@ -295,6 +295,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     {
                         this.FrameTriggeringframePortRef.Add(parent.ReadReference(reader, osekTask, canClusterNode));
                     }
+                    else
+                    {
+                        reader.Skip();
+                    }
                 } 
 
                 reader.ReadEndElement();
@@ -368,6 +372,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
                     {
                         this.FrameTriggeringframePortRef.Add(parent.ReadReference(reader, osekTask, canClusterNode));
+                    }
+                    else
+                    {
+                        reader.Skip();
                     }
                 }
 
@@ -467,7 +475,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 var canClusterNode = ownerNode;
                 while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
                 {
-                    ParseabsolutelyScheduledTiming(reader, element, canClusterNode);
+                    if (ArBasicsImport.IsElement(reader, "ABSOLUTELY-SCHEDULED-TIMING"))
+                    {
+                        ParseabsolutelyScheduledTiming(reader, element, canClusterNode);
+                    }
+                    else
+                    {
+                        reader.Skip();
+                    }
                 } 
                 reader.ReadEndElement();
             }
@@ -520,6 +535,10 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     if (ArBasicsImport.IsElement(reader, "FRAME-PORT-REF"))
                     {
                         this.FrameTriggeringframePortRef.Add(parent.ReadReference(reader, osekTask, canClusterNode));
+                    }
+                    else
+                    {
+                        reader.Skip();
                     }
                 }
 
