@@ -548,6 +548,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                   // Frame port references are collected for resolution after parsing, like the
                   // other reference lists.
                   if (IsElement(reader, "FRAME-PORT-REF")) FrameTriggeringframePortRef.Add(parent.ReadReference(reader, own1, own2));
+                  else reader.Skip();
             }
             reader.ReadEndElement();
          }
