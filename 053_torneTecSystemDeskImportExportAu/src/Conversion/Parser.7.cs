@@ -189,8 +189,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
                 var elem1 = ownerElement;
                 var node1 = ownerNode;
+                IXmlLineInfo lineInfo = reader as IXmlLineInfo;
                 while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
                 {
+                    int startLine = lineInfo != null ? lineInfo.LineNumber : 0;
+                    int startPosition = lineInfo != null ? lineInfo.LinePosition : 0;
                     if (ArBasicsImport.IsElement(reader, "CLIENT-COM-SPEC"))
                     {
                         // Not supported yet, used for Client-Server-Interface only.
@@ -204,6 +207,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     ParseparameterRequireComSpec(reader, elem1, node1);
                     ParsequeuedReceiverComSpec(reader, elem1, node1);
                     ParseunqueuedReceiverComSpec(reader, elem1, node1);
+                    // A com spec of a kind not handled above is passed over whole.
+                    if (lineInfo != null && lineInfo.HasLineInfo() && reader.NodeType == XmlNodeType.Element
+                      && lineInfo.LineNumber == startLine && lineInfo.LinePosition == startPosition)
+                    {
+                        reader.Skip();
+                    }
                 }
                 reader.ReadEndElement();
             }
