@@ -175,10 +175,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             {
                 // Loops until the closing REQUIRED-COM-SPECS tag. Each pass tries every known
                 // com-spec kind in schema order, and each parser only consumes its own element. A
-                // child element that no parser recognises leaves the reader where it was, so the
-                // loop relies on every child being one of these kinds.
+                // child element that no parser recognises is passed over whole.
+                IXmlLineInfo lineInfo = reader as IXmlLineInfo;
                 while( !reader.EOF && reader.NodeType != XmlNodeType.EndElement )
                 {
+                    int startLine = lineInfo != null ? lineInfo.LineNumber : 0;
+                    int startPosition = lineInfo != null ? lineInfo.LinePosition : 0;
                     // A CLIENT-COM-SPEC is dropped entirely with reader.Skip(), which moves past
                     // the whole subtree. No entity or reference is created for it.
                     if (reader.IsElement("CLIENT-COM-SPEC"))
@@ -189,6 +191,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                     ParseparameterRequireComSpec(reader, ownerElement, ownerNode);
                     ParsequeuedReceiverComSpec(reader, ownerElement, ownerNode);
                     ParseunqueuedReceiverComSpec(reader, ownerElement, ownerNode);
+                    if (lineInfo != null && lineInfo.HasLineInfo() && reader.NodeType == XmlNodeType.Element
+                      && lineInfo.LineNumber == startLine && lineInfo.LinePosition == startPosition)
+                    {
+                        reader.Skip();
+                    }
                 }
 
                 reader.ReadEndElement();
@@ -661,6 +668,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 // list of mixed com-specs is read over several passes.
                 while( !reader.EOF && reader.NodeType != XmlNodeType.EndElement )
                 {
+                    // A child element that is no provided com spec is passed over.
+                    if (reader.NodeType == XmlNodeType.Element && !IsProvidedComSpecName(reader.LocalName))
+                    {
+                        reader.Skip();
+                        continue;
+                    }
                     ParsemodeSwitchComSpec(reader, ownerElement, ownerNode);
                     parent.Skip(reader, "NV-PROVIDE-COM-SPEC");
                     ParseparameterProvideComSpec(reader, ownerElement, ownerNode);
