@@ -207,6 +207,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 			var node = ownerNode;
 			while (!reader.EOF && reader.NodeType != XmlNodeType.EndElement)
 			{
+				// A child element that is no provided com spec is passed over.
+				if (reader.NodeType == XmlNodeType.Element && !IsProvidedComSpecName(reader.LocalName))
+				{
+					reader.Skip();
+					continue;
+				}
 				this.ParsemodeSwitchComSpec(reader, elem, node);
 				// Non-volatile provide com specs are read past and not imported.
 				this.parent.Skip(reader, "NV-PROVIDE-COM-SPEC");
