@@ -767,7 +767,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             DelayedReference stringValue;
 
             // When the element is not a REFERENCE-VALUE, it is tried as an
-            // INSTANCE-REFERENCE-VALUE. An element matching neither is left unread.
+            // INSTANCE-REFERENCE-VALUE. An element matching neither is skipped, so the loops
+            // around this call move on.
+            if (reader.NodeType == XmlNodeType.Element && !ArBasicsImport.IsElement(reader, "REFERENCE-VALUE") && !ArBasicsImport.IsElement(reader, "INSTANCE-REFERENCE-VALUE"))
+            {
+                reader.Skip();
+                return;
+            }
             if (ReadReferenceValue(reader, out refToParameter, out unknownPassthrough, out stringValue))
             {
                 this.AddReference(target, refToParameter, unknownPassthrough, stringValue);
