@@ -106,16 +106,16 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             if (ArBasicsImport.PassElement(reader, "REQUIRED-COM-SPECS"))
             {
                 // Each pass of this loop must consume one element; an element other than
-                // CLIENT-COM-SPEC, QUEUED-RECEIVER-COM-SPEC or UNQUEUED-RECEIVER-COM-SPEC is not
-                // consumed by any branch, so the reader stays on it and the loop does not advance.
+                // CLIENT-COM-SPEC, QUEUED-RECEIVER-COM-SPEC or UNQUEUED-RECEIVER-COM-SPEC is
+                // skipped.
                 while (!reader.EOF && reader.NodeType == XmlNodeType.Element)
                 {
                     if (ParseClientComSpec(reader, resultNode))
                         continue;
                     if (ParseQueudReceiverComSpec(reader, resultNode))
                         continue;
-                    // The result is not checked because this is the last kind tried in the loop.
-                    ParseUnqueuedReceiverComSpec(reader, resultNode);
+                    if (!ParseUnqueuedReceiverComSpec(reader, resultNode))
+                        reader.Skip();
                 }
                 reader.ReadEndElement();
             }
@@ -183,8 +183,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             if (ArBasicsImport.PassElement(reader, "PROVIDED-COM-SPECS"))
             {
                 // Each pass of this loop must consume one element; an element other than the four
-                // provided com spec kinds is not consumed by any branch, so the reader stays on it
-                // and the loop does not advance.
+                // provided com spec kinds is skipped.
                 while (!reader.EOF && reader.NodeType == XmlNodeType.Element)
                 {
                     if (ParseServerComSpec(reader, resultNode))
@@ -193,8 +192,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                         continue;
                     if (ParseUnqueuedSenderComSpec(reader, resultNode))
                         continue;
-                    // The result is not checked because this is the last kind tried in the loop.
-                    ParseModeSwitchComSpec(reader, resultNode);
+                    if (!ParseModeSwitchComSpec(reader, resultNode))
+                        reader.Skip();
                 }
                 reader.ReadEndElement();
             }
