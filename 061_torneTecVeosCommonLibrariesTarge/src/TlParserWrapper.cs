@@ -186,6 +186,15 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser
             OffSimMessageForwarder.Submit(new SymbolTableParserInternalError(ex.Message));
             throw new SymbolParserFailedException(Resources.TlExceptionString + "\n\n" + ex.Message);
          }
+         finally
+         {
+            // The native call is done with the names: each string and the pointer array are freed.
+            foreach (IntPtr modulePointer in modulePointerArray)
+            {
+               Marshal.FreeCoTaskMem(modulePointer);
+            }
+            Marshal.FreeCoTaskMem(modulenamesPtr);
+         }
         
          // Zero means success; any other value makes the library's error text the exception
          // message, together with the code.
