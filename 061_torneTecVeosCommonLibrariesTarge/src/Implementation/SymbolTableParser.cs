@@ -187,6 +187,11 @@ namespace torneTec.Veos.Common.Libraries.TargetLinkSymbolTableParser.Implementat
                 // the interface contract; the original stays in InnerException.
                 throw new SymbolParserFailedException(e);
             }
+            finally
+            {
+                // Frees the native copies of the module names.
+                options.Dispose();
+            }
 
             return symbolTableFile;
         }
