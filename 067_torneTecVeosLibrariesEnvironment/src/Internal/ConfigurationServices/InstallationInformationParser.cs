@@ -382,7 +382,7 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal.ConfigurationServi
                 if (productNode != null)
                 {
                     XmlAttribute uniqueName =
-                        productNode.Attributes.GetNamedItem(ProductUniqueNameXmlAttributeName, productNode.NamespaceURI)
+                        (productNode.Attributes.GetNamedItem(ProductUniqueNameXmlAttributeName, productNode.NamespaceURI) ?? productNode.Attributes.GetNamedItem(ProductUniqueNameXmlAttributeName))
                         as XmlAttribute;
 
                     // The comparison is exact and case-sensitive. The first matching node wins
