@@ -64,11 +64,15 @@ namespace torneTec.SystemDesk.ValidationRules
                         var osConfiguration = ecuC.Modules.FirstOrDefault(p => p.DefinitionReference.EndsWith("Os"));
                         if (osConfiguration != null)
                         {
-                            // Three checks share this Os wrapper and the Rte wrapper.
+                            // Three checks share this Os wrapper and the Rte wrapper; the runnable
+                            // mapping check reads the Rte wrapper, so it is skipped without one.
                             IOs os = CreateWrapper<IOs>(result, osConfiguration);
                             ValidationRuleBasicTaskEventCycleTimesMultipleTaskTimeFrames.DoCheck(result, os, rteConfiguration, RuleName, moduleConfiguration);
                             ValidationRuleExtendedTaskSingleCat2Runnable.DoCheck(result, os, rteConfiguration, RuleName, moduleConfiguration);
-                            ValidationRuleRunnableMappings.DoCheck(result, os, rteConfiguration, RuleName, moduleConfiguration);
+                            if (rteConfiguration != null)
+                            {
+                                ValidationRuleRunnableMappings.DoCheck(result, os, rteConfiguration, RuleName, moduleConfiguration);
+                            }
                         }
 
                         // check runnable mappings of SchM if module configuration exists
