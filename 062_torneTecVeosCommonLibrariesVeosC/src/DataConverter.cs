@@ -96,11 +96,11 @@ namespace torneTec.Veos.Common.Libraries.VeosCore
                     break;
                 case BaseType.UInt64Type:
                     value = Math.Round(value, 0);
-                    // UInt64.MaxValue also rounds up to 2^64 in a double, so the top edge depends
-                    // on the unchecked cast as well.
+                    // UInt64.MaxValue also rounds up to 2^64 in a double, so the top edge maps
+                    // to UInt64.MaxValue explicitly as well.
                     value = Math.Min(value, UInt64.MaxValue);
                     value = Math.Max(value, UInt64.MinValue);
-                    UInt64 uInt64 = (UInt64)value;
+                    UInt64 uInt64 = value >= (double)UInt64.MaxValue ? UInt64.MaxValue : (UInt64)value;
                     byteArray = BitConverter.GetBytes(uInt64);
                     break;
                 // No rounding here; values beyond the float range clamp to its limits instead of
