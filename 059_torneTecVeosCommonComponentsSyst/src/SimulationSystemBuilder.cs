@@ -93,8 +93,9 @@ namespace torneTec.Veos.Common.Components.SystemBuilder.Internal
             : this(systemBuilder)
         {
             // Splits the given path into directory and base name. For example, "C:\out\sys.osa"
-            // gives TargetDirectory "C:\out" and Name "sys".
-            this.TargetDirectory = Path.GetDirectoryName(fileName);
+            // gives TargetDirectory "C:\out" and Name "sys". The path is made absolute first, so
+            // a bare file name still yields a full directory.
+            this.TargetDirectory = Path.GetDirectoryName(Path.GetFullPath(fileName));
             this.Name = Path.GetFileNameWithoutExtension(fileName);
             // Keeping the full path means PrepareExistingSimulationSystem does not derive its own
             // "<Name>.osa" file name.
