@@ -222,14 +222,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                 // the closing REFERENCE-VALUES tag.
                 while (!reader.EOF && XmlNodeType.Element == reader.NodeType)
                 {
-                    if (ArBasicsImport.IsElement(reader, "REFERENCE-VALUE") || ArBasicsImport.IsElement(reader, "INSTANCE-REFERENCE-VALUE"))
-                    {
-                        this.ParseAnyReference(reader, node.Entity as EcuConfigurationContainer);
-                    }
-                    else
-                    {
-                        reader.Skip();
-                    }
+                    // ParseAnyReference skips a child of any other kind, so the loop moves on.
+                    this.ParseAnyReference(reader, node.Entity as EcuConfigurationContainer);
                 }
                 reader.ReadEndElement();
             }
