@@ -1,0 +1,21 @@
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
+using Xunit;
+
+namespace torneTec.Tests.P048
+{
+    [Collection("Pool component")]
+    public class SoftwareSystemTests
+    {
+        [Fact]
+        public void NoCompositionDiagramOnAnAtomicTopLevel()
+        {
+            var sensor = new AtomicSoftwareComponentType("SpeedSensor", new LibraryFolder());
+            var system = new SoftwareSystem("Vehicle", new Folder(), sensor);
+
+            Assert.False(system.CheckAddNewCompositionDiagram());
+            Assert.Null(system.AddNewCompositionDiagram());
+        }
+    }
+}
