@@ -4,7 +4,7 @@ using Telerik.OpenAccess.SPI.dataobjects;
 
 namespace torneTec.SystemDesk.Entities.Communication
 {
-  // The ORM enhancer's accessors of the folder lists that CommunicationFolderValue.5.cs does not hold, written
+  // The ORM enhancer's accessors of the folder lists that CommunicationFolderValue.CopyAndClassInfo.cs does not hold, written
   // as its siblings there: slots follow the ordinal order of the field names (containingFolders 0 ...
   // linSporadicFrames 7, then these).
   public partial class CommunicationFolderValue

@@ -4,7 +4,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Collections;
 
 namespace torneTec.SystemDesk.Entities.Systems
 {
-  // The ORM enhancer's accessors of the system's fields that SystemValue.7.cs does not hold, written as
+  // The ORM enhancer's accessors of the system's fields that SystemValue.FieldAccessors.cs does not hold, written as
   // its siblings there: slots follow the ordinal order of the field names (experiments 0 ... packageGroup 15).
   public partial class SystemValue
   {
