@@ -7,7 +7,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
 
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
 {
-  // The ORM enhancer's accessors of the internal behaviour's fields that InternalBehaviourEntityValue.7.cs does
+  // The ORM enhancer's accessors of the internal behaviour's fields that InternalBehaviourEntityValue.OpenAccess.cs does
   // not hold, written as its siblings there: slots follow the ordinal order of the field names
   // (defaultImplementation 0 ... runnables 9, serviceNeeds 10), and the enhancer's accessor object through
   // which the lists are read (this.OpenAccessEnhanced.Runnables ...).
