@@ -6,7 +6,7 @@ using torneTec.SystemDesk.Entities.Communication;
 
 namespace torneTec.SystemDesk.Entities.Topology
 {
-  // The ORM enhancer's slot count and the accessors of the connector's fields that CommunicationConnectorValue.6.cs
+  // The ORM enhancer's slot count and the accessors of the connector's fields that CommunicationConnectorValue.ClassInfoAndOpenAccess.cs
   // does not hold, written as its siblings there: slots follow the ordinal order of the field names (channel 0
   // ... outgoingIPduPorts 7, outgoingSignalPorts 8, plainImportData 9); its slots follow those of its base class.
   public partial class CommunicationConnectorValue
