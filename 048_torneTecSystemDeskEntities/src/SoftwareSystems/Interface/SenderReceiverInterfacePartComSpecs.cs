@@ -4,7 +4,7 @@ using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 namespace torneTec.SystemDesk.Entities.SoftwareSystems.Interface
 {
     /// <summary>
-    /// The data element com spec lists of the part (plain lists, Extras/valid3) go with the part's working copy:
+    /// The data element com spec lists of the part (plain lists, in SoftwareSystemMembers.cs) go with the part's working copy:
     /// the shallow copy a dialog edits starts with the part's com specs, and updating the part from the copy
     /// (Apply/OK) takes the copy's com specs over, as the owned entities are taken over.
     /// </summary>
