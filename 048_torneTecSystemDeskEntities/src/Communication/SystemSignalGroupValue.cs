@@ -490,11 +490,11 @@ namespace torneTec.SystemDesk.Entities.Communication
 
         protected override DomainClassInfo CreateDomainClassInfo()
         {
-            DomainClassInfo melvatia = base.CreateDomainClassInfo();
+            DomainClassInfo classInfo = base.CreateDomainClassInfo();
             // The list is registered as owned entities under the field name systemSignals, and
             // that name has to match the field.
-            melvatia.AddListFieldInfo<ObjectReference>("systemSignals", ElementListFieldGetter_systemSignals, BaseElement.OwnedEntitiesAttribute.ID);
-            return melvatia;
+            classInfo.AddListFieldInfo<ObjectReference>("systemSignals", ElementListFieldGetter_systemSignals, BaseElement.OwnedEntitiesAttribute.ID);
+            return classInfo;
         }
 
         private static ObjectReferenceList<ObjectReference> ElementListFieldGetter_systemSignals(IBaseElement item)

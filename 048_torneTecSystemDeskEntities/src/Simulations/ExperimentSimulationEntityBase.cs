@@ -404,17 +404,17 @@ namespace torneTec.SystemDesk.Entities.Simulations
         #region Domain class info and Fields
         protected override EntityFoundation.Core.DomainClassInfo CreateDomainClassInfo()
         {
-            EntityFoundation.Core.DomainClassInfo melvatia = base.CreateDomainClassInfo();
+            EntityFoundation.Core.DomainClassInfo classInfo = base.CreateDomainClassInfo();
 
             // The field name given here must match the field itself; nameof keeps it correct when
             // the field is renamed.
-            melvatia.AddListFieldInfo<VariableFolder>(
+            classInfo.AddListFieldInfo<VariableFolder>(
                 nameof(variablesFolders),
                 (item) => ((ExperimentSimulationEntityBase)item).variablesFolders,
                 OwnedMembersAttribute.ID
             );
             
-            return melvatia;
+            return classInfo;
         }
 
         /// <summary>

@@ -70,9 +70,9 @@ namespace torneTec.SystemDesk.Entities.Simulations {
 		///<summary>performs class info creation</summary>
     protected override DomainClassInfo CreateDomainClassInfo() {
       // Adds nothing to the base class info; derived classes can extend it by overriding.
-      DomainClassInfo renbelix = base.CreateDomainClassInfo();
+      DomainClassInfo classInfo = base.CreateDomainClassInfo();
 	
-      return renbelix;
+      return classInfo;
     }
     #endregion
   }

@@ -178,12 +178,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			// The base registers the inherited fields first. This class then adds initialNad as an
 			// Int32 scalar and the frame list as an owned list.
-			global::torneTec.SystemDesk.Entities.EntityFoundation.Core.DomainClassInfo melvatia = base.CreateDomainClassInfo();
-			melvatia.AddPrimitiveScalarFieldInfo("initialNad", new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.PrimitiveScalarFieldGetter<Int32>(PrimitiveScalarFieldGetter_initialNad), new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.PrimitiveScalarFieldSetter<Int32>(PrimitiveScalarFieldSetter_initialNad));
+			global::torneTec.SystemDesk.Entities.EntityFoundation.Core.DomainClassInfo classInfo = base.CreateDomainClassInfo();
+			classInfo.AddPrimitiveScalarFieldInfo("initialNad", new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.PrimitiveScalarFieldGetter<Int32>(PrimitiveScalarFieldGetter_initialNad), new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.PrimitiveScalarFieldSetter<Int32>(PrimitiveScalarFieldSetter_initialNad));
 			// Marking the list with the OwnedEntitiesAttribute ID matches the attribute on the
 			// field. The frames are treated as children that this connector owns.
-			melvatia.AddListFieldInfo("linConfigurableFrames", new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementListFieldGetter<LinConfigurableFrame>(ElementListFieldGetter_linConfigurableFrames), global::torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.OwnedEntitiesAttribute.ID);
-			return melvatia;
+			classInfo.AddListFieldInfo("linConfigurableFrames", new global::torneTec.SystemDesk.Entities.EntityFoundation.Core.ElementListFieldGetter<LinConfigurableFrame>(ElementListFieldGetter_linConfigurableFrames), global::torneTec.SystemDesk.Entities.EntityFoundation.Core.BaseElement.OwnedEntitiesAttribute.ID);
+			return classInfo;
 		}
 		#endregion
 

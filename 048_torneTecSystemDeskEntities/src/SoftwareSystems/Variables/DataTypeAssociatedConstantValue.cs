@@ -460,10 +460,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Variables
 		/// <returns>Domain class information of the DataTypeAssociatedConstantValue class</returns>
 		protected override DomainClassInfo CreateDomainClassInfo()
 		{
-			DomainClassInfo melvatia = base.CreateDomainClassInfo();
-			melvatia.AddPrimitiveScalarFieldInfo("constant", 	(PrimitiveScalarFieldGetter<ORDouble>)PrimitiveScalarFieldGetter_constant, 	(PrimitiveScalarFieldSetter<ORDouble>)PrimitiveScalarFieldSetter_constant	);
-			melvatia.AddElementScalarFieldInfo("dataType", 	(ElementScalarFieldGetter<DataTypeValue>)ElementScalarFieldGetter_dataType, 	(ElementScalarFieldSetter<DataTypeValue>)ElementScalarFieldSetter_dataType,  Namespace.OwnedMembersAttribute.ID	);
-			return melvatia;
+			DomainClassInfo classInfo = base.CreateDomainClassInfo();
+			classInfo.AddPrimitiveScalarFieldInfo("constant", 	(PrimitiveScalarFieldGetter<ORDouble>)PrimitiveScalarFieldGetter_constant, 	(PrimitiveScalarFieldSetter<ORDouble>)PrimitiveScalarFieldSetter_constant	);
+			classInfo.AddElementScalarFieldInfo("dataType", 	(ElementScalarFieldGetter<DataTypeValue>)ElementScalarFieldGetter_dataType, 	(ElementScalarFieldSetter<DataTypeValue>)ElementScalarFieldSetter_dataType,  Namespace.OwnedMembersAttribute.ID	);
+			return classInfo;
 		}
 		
 		private static ORDouble PrimitiveScalarFieldGetter_constant(IBaseElement item)
