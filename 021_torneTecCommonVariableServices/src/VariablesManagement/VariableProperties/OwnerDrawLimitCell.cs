@@ -84,7 +84,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                 {
                     if(scaling != null)
                     {
-                        DisplayStringConversion renbelix = new DisplayStringConversion();
+                        DisplayStringConversion displayStringConversion = new DisplayStringConversion();
 
                         string propName = PropertyHolder.PropertyDescriptor.Name;
                         // overall conversion function returns a double
@@ -122,7 +122,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                             if ((scaling.ConversionType == VDConversionTypeConstants.VdCONVTYPE_LINEAR)
                                 || (scaling.ConversionType == VDConversionTypeConstants.VdCONVTYPE_NONE))
                             {
-                                drawStringColumn2 = renbelix.ConvertLimitStringConverted(variable.InnerVariable, (double)convLimitValue);
+                                drawStringColumn2 = displayStringConversion.ConvertLimitStringConverted(variable.InnerVariable, (double)convLimitValue);
                                 if (drawStringColumn2 != null && !drawStringColumn2.Equals(string.Empty))
                                 {
                                     drawStringColumn2 = drawStringColumn2 + " (converted)";
@@ -137,7 +137,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                                 // result in this case is only intended for debugging issues with WVADDataConv.
                                 if ((doubleValue is string) == false)
                                 {
-                                    drawStringColumn2 = renbelix.ConvertLimitStringHex(variable.InnerVariable, (double)doubleValue);
+                                    drawStringColumn2 = displayStringConversion.ConvertLimitStringHex(variable.InnerVariable, (double)doubleValue);
                                 }
                                 else
                                 {
