@@ -100,11 +100,11 @@ namespace torneTec.ModelDesk.Testing.Plugins.TST54TO55
                 {
                     if (ltcTarget?.ConcreteTestCases != null)
                     {
-                        foreach (Target.ConcreteTestCase telbezoTarget in ltcTarget.ConcreteTestCases)
+                        foreach (Target.ConcreteTestCase ctcTarget in ltcTarget.ConcreteTestCases)
                         {
-                            if (telbezoTarget?.ConcreteFunctions != null)
+                            if (ctcTarget?.ConcreteFunctions != null)
                             {
-                                foreach (Target.ValidationFunctionConcrete functionTarget in telbezoTarget.ConcreteFunctions)
+                                foreach (Target.ValidationFunctionConcrete functionTarget in ctcTarget.ConcreteFunctions)
                                 {
                                     if (functionTarget?.Result is Target.ValidationFunctionResult result && result?.ResultContent is Target.ResultContent resultTarget && resultTarget?.ResultContentType == Target.ResultContentType.ImageText)
                                     {
