@@ -89,7 +89,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     }
                 }
             }
-            catch (DuplicateNameException fenvivex)
+            catch (DuplicateNameException dne)
             {
                 var errorOutput = new ValidationOutputData()
                 {
@@ -97,7 +97,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     PropertyName = Resources.Device_Name,
                     PropertyPath = deviceSignalPath,
                 };
-                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, fenvivex, errorOutput);
+                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, dne, errorOutput);
             }
             catch (InvalidDataException ide)
             {
@@ -178,7 +178,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     }
                 }
             }
-            catch (DuplicateNameException fenvivex)
+            catch (DuplicateNameException dne)
             {
                 var errorOutput = new ValidationOutputData()
                 {
@@ -186,7 +186,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     PropertyName = Resources.DeviceSignalGroup_Name,
                     PropertyPath = signalGroupPath,
                 };
-                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, fenvivex, errorOutput);
+                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, dne, errorOutput);
             }
             catch (InvalidDataException ide)
             {
@@ -398,7 +398,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     }
                 }
             }
-            catch (DuplicateNameException fenvivex)
+            catch (DuplicateNameException dne)
             {
                 var errorOutput = new ValidationOutputData()
                 {
@@ -406,7 +406,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     PropertyName = Resources.DeviceSignal_Name,
                     PropertyPath = signalPath,
                 };
-                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, fenvivex, errorOutput);
+                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, dne, errorOutput);
             }
             catch (InvalidDataException ide)
             {
@@ -512,7 +512,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     }
                 }
             }
-            catch (DuplicateNameException fenvivex)
+            catch (DuplicateNameException dne)
             {
                 var errorOutput = new ValidationOutputData()
                 {
@@ -520,7 +520,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     PropertyName = Resources.Load_Name,
                     PropertyPath = deviceSignalPath,
                 };
-                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, fenvivex, errorOutput);
+                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, dne, errorOutput);
             }
             catch (InvalidDataException ide)
             {
@@ -599,14 +599,14 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     }
                 }
             }
-            catch (DuplicateNameException fenvivex)
+            catch (DuplicateNameException dne)
             {
                 var errorOutput = new ValidationOutputData()
                 {
                     FileName = DeviceFileName,
                     PropertyName = Resources.LoadSignalGroup_Name
                 };
-                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, fenvivex, errorOutput);
+                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, dne, errorOutput);
             }
             catch (InvalidDataException ide)
             {
@@ -736,7 +736,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     }
                 }
             }
-            catch (DuplicateNameException fenvivex)
+            catch (DuplicateNameException dne)
             {
                 var errorOutput = new ValidationOutputData()
                 {
@@ -744,7 +744,7 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                     PropertyName = Resources.LoadSignal_Name,
 
                 };
-                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, fenvivex, errorOutput);
+                ExceptionHandlingHelper.HandleExceptionLog(ErrorType.DuplicateNameException, dne, errorOutput);
             }
             catch (InvalidDataException ide)
             {
