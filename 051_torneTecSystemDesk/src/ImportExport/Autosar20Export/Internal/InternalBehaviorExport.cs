@@ -289,10 +289,10 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 		}
 		private void ProcessDataSendCompletedEvent(DataSendCompletedEvent dataSendCompletedEvent, XmlElement parentNode)
 		{
-			XmlElement renbelixNode = ExportEvent(dataSendCompletedEvent, parentNode, "DATA-SEND-COMPLETED-EVENT");
+			XmlElement dsceNode = ExportEvent(dataSendCompletedEvent, parentNode, "DATA-SEND-COMPLETED-EVENT");
 
 			if (dataSendCompletedEvent.CheckGetDataSendPoint() && dataSendCompletedEvent.DataSendPoint.CheckGetTarget())
-				ExportEventSourceRef(dataSendCompletedEvent.DataSendPointTarget, renbelixNode);
+				ExportEventSourceRef(dataSendCompletedEvent.DataSendPointTarget, dsceNode);
 		}
 		private void ProcessModeSwitchEvent(ModeSwitchEvent modeSwitchEvent, XmlElement parentNode)
 		{
