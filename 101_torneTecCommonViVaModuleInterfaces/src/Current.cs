@@ -237,7 +237,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Current
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -285,7 +285,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Current
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        global::System.Nullable<double> CanMainFunctionBraretiaPeriod { get; set; }
+        global::System.Nullable<double> CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         global::System.Nullable<double> CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -2193,7 +2193,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Current
         ApuCallback = 0,
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 

@@ -229,7 +229,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -276,7 +276,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        global::System.Nullable<double> CanMainFunctionBraretiaPeriod { get; set; }
+        global::System.Nullable<double> CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         global::System.Nullable<double> CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -341,8 +341,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig")]
     public interface ICanIfDispatchConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        string CanIfDispatchUserCtrlBrareTiaName { get; set; }
-        EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL { get; set; }
+        string CanIfDispatchUserCtrlBusOffName { get; set; }
+        EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL { get; set; }
         string CanIfDispatchUserValidateWakeupEventName { get; set; }
         EnumCanIfDispatchUserValidateWakeupEventUL CanIfDispatchUserValidateWakeupEventUL { get; set; }
     }
@@ -350,7 +350,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDriverConfig")]
     public interface ICanIfDriverConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        bool CanIfBraretiaNotification { get; set; }
+        bool CanIfBusoffNotification { get; set; }
         bool CanIfReceiveIndication { get; set; }
         bool CanIfTransmitCancellation { get; set; }
         bool CanIfTxConfirmation { get; set; }
@@ -2285,7 +2285,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10
         ApuCallback = 0,
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 
@@ -2306,7 +2306,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10
     {
     }
 
-    public enum EnumCanIfDispatchUserCtrlBrareTiaUL
+    public enum EnumCanIfDispatchUserCtrlBusOffUL
     {
     }
 

@@ -126,7 +126,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -173,7 +173,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        double? CanMainFunctionBraretiaPeriod { get; set; }
+        double? CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         double? CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -286,8 +286,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig")]
     public interface ICanIfDispatchConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        string CanIfDispatchUserCtrlBrareTiaName { get; set; }
-        EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL { get; set; }
+        string CanIfDispatchUserCtrlBusOffName { get; set; }
+        EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL { get; set; }
         string CanIfDispatchUserValidateWakeupEventName { get; set; }
         EnumCanIfDispatchUserValidateWakeupEventUL CanIfDispatchUserValidateWakeupEventUL { get; set; }
     }
@@ -295,7 +295,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDriverConfig")]
     public interface ICanIfDriverConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        bool CanIfBraretiaNotification { get; set; }
+        bool CanIfBusoffNotification { get; set; }
         bool CanIfReceiveIndication { get; set; }
         bool CanIfTransmitCancellation { get; set; }
         bool CanIfTxConfirmation { get; set; }
@@ -1602,7 +1602,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
     {
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 
@@ -1623,7 +1623,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_
     {
     }
 
-    public enum EnumCanIfDispatchUserCtrlBrareTiaUL
+    public enum EnumCanIfDispatchUserCtrlBusOffUL
     {
     }
 

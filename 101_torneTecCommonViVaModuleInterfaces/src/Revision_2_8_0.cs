@@ -112,7 +112,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -159,7 +159,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        double? CanMainFunctionBraretiaPeriod { get; set; }
+        double? CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         double? CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -223,8 +223,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig")]
     public interface ICanIfDispatchConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        string CanIfDispatchUserCtrlBrareTiaName { get; set; }
-        EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL { get; set; }
+        string CanIfDispatchUserCtrlBusOffName { get; set; }
+        EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL { get; set; }
         string CanIfDispatchUserValidateWakeupEventName { get; set; }
         EnumCanIfDispatchUserValidateWakeupEventUL CanIfDispatchUserValidateWakeupEventUL { get; set; }
     }
@@ -232,7 +232,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDriverConfig")]
     public interface ICanIfDriverConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        bool CanIfBraretiaNotification { get; set; }
+        bool CanIfBusoffNotification { get; set; }
         bool CanIfReceiveIndication { get; set; }
         bool CanIfTransmitCancellation { get; set; }
         bool CanIfTxConfirmation { get; set; }
@@ -1643,7 +1643,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_
     {
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 
@@ -1664,7 +1664,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_8_
     {
     }
 
-    public enum EnumCanIfDispatchUserCtrlBrareTiaUL
+    public enum EnumCanIfDispatchUserCtrlBusOffUL
     {
     }
 

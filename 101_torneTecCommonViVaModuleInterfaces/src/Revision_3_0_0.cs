@@ -237,7 +237,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -285,7 +285,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        double? CanMainFunctionBraretiaPeriod { get; set; }
+        double? CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         double? CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -350,8 +350,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig")]
     public interface ICanIfDispatchConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        string CanIfDispatchUserCtrlBrareTiaName { get; set; }
-        EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL { get; set; }
+        string CanIfDispatchUserCtrlBusOffName { get; set; }
+        EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL { get; set; }
         string CanIfDispatchUserValidateWakeupEventName { get; set; }
         EnumCanIfDispatchUserValidateWakeupEventUL CanIfDispatchUserValidateWakeupEventUL { get; set; }
     }
@@ -359,7 +359,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
     [DefinitionRef("/torneTec_Sim/CanIf/CanIfDriverConfig")]
     public interface ICanIfDriverConfig : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        bool CanIfBraretiaNotification { get; set; }
+        bool CanIfBusoffNotification { get; set; }
         bool CanIfReceiveIndication { get; set; }
         bool CanIfTransmitCancellation { get; set; }
         bool CanIfTxConfirmation { get; set; }
@@ -2427,7 +2427,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
         ApuCallback = 0,
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 
@@ -2448,7 +2448,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_
     {
     }
 
-    public enum EnumCanIfDispatchUserCtrlBrareTiaUL
+    public enum EnumCanIfDispatchUserCtrlBusOffUL
     {
     }
 

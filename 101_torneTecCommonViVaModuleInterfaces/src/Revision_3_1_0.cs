@@ -244,7 +244,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -293,7 +293,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        global::System.Nullable<double> CanMainFunctionBraretiaPeriod { get; set; }
+        global::System.Nullable<double> CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         global::System.Nullable<double> CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -2145,7 +2145,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_
         ApuCallback = 0,
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 

@@ -223,7 +223,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -272,7 +272,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        global::System.Nullable<double> CanMainFunctionBraretiaPeriod { get; set; }
+        global::System.Nullable<double> CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         global::System.Nullable<double> CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -351,8 +351,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_
         EnumCanIfDispatchUserClearTrcvWufFlagIndicationUL? CanIfDispatchUserClearTrcvWufFlagIndicationUL { get; set; }
         string CanIfDispatchUserConfirmPnAvailabilityName { get; set; }
         EnumCanIfDispatchUserConfirmPnAvailabilityUL? CanIfDispatchUserConfirmPnAvailabilityUL { get; set; }
-        string CanIfDispatchUserCtrlBrareTiaName { get; set; }
-        EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL { get; set; }
+        string CanIfDispatchUserCtrlBusOffName { get; set; }
+        EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL { get; set; }
         string CanIfDispatchUserCtrlModeIndicationName { get; set; }
         EnumCanIfDispatchUserCtrlModeIndicationUL CanIfDispatchUserCtrlModeIndicationUL { get; set; }
         string CanIfDispatchUserTrcvModeIndicationName { get; set; }
@@ -2479,7 +2479,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_
         ApuCallback = 0,
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 
@@ -2508,7 +2508,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_2_
     {
     }
 
-    public enum EnumCanIfDispatchUserCtrlBrareTiaUL
+    public enum EnumCanIfDispatchUserCtrlBusOffUL
     {
     }
 

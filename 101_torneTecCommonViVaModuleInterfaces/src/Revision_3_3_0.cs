@@ -237,7 +237,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_
     [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController")]
     public interface ICanController : IModuleContainer, IContainerHome, IContainerSource, IApplyCancel
     {
-        EnumCanBraretiaProcessing CanBraretiaProcessing { get; set; }
+        EnumCanBusoffProcessing CanBusoffProcessing { get; set; }
         bool CanControllerActivation { get; set; }
         long CanControllerBaseAddress { get; set; }
         long CanControllerId { get; set; }
@@ -286,7 +286,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_
         EnumCanIfARVersion CanIfARVersion { get; set; }
         long CanIndex { get; set; }
         string CanLPduReceiveCalloutFunction { get; set; }
-        double? CanMainFunctionBraretiaPeriod { get; set; }
+        double? CanMainFunctionBusoffPeriod { get; set; }
         double CanMainFunctionModePeriod { get; set; }
         double? CanMainFunctionWakeupPeriod { get; set; }
         bool CanMultiplexedTransmission { get; set; }
@@ -400,8 +400,8 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_
         EnumCanIfDispatchUserClearTrcvWufFlagIndicationUL? CanIfDispatchUserClearTrcvWufFlagIndicationUL { get; set; }
         string CanIfDispatchUserConfirmPnAvailabilityName { get; set; }
         EnumCanIfDispatchUserConfirmPnAvailabilityUL? CanIfDispatchUserConfirmPnAvailabilityUL { get; set; }
-        string CanIfDispatchUserCtrlBrareTiaName { get; set; }
-        EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL { get; set; }
+        string CanIfDispatchUserCtrlBusOffName { get; set; }
+        EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL { get; set; }
         string CanIfDispatchUserCtrlModeIndicationName { get; set; }
         EnumCanIfDispatchUserCtrlModeIndicationUL CanIfDispatchUserCtrlModeIndicationUL { get; set; }
         string CanIfDispatchUserTrcvModeIndicationName { get; set; }
@@ -2580,7 +2580,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_
         ApuCallback = 0,
     }
 
-    public enum EnumCanBraretiaProcessing
+    public enum EnumCanBusoffProcessing
     {
     }
 
@@ -2609,7 +2609,7 @@ namespace torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_3_
     {
     }
 
-    public enum EnumCanIfDispatchUserCtrlBrareTiaUL
+    public enum EnumCanIfDispatchUserCtrlBusOffUL
     {
     }
 

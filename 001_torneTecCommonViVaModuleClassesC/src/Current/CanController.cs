@@ -22,7 +22,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
     {
         private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[]
         {
-            new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing" }),
+            new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing" }),
             new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation" }),
             new ContainerPropertyInformation("CanControllerBaseAddress", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaseAddress" }),
             new ContainerPropertyInformation("CanControllerId", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerId" }),
@@ -40,7 +40,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
             new ContainerPropertyInformation("CanControllerBaudrateConfig", EnumPropertyType.Foreign, new string[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig" })
         };
         
-        private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
         private Parameter<bool> _CanControllerActivation;
         private Parameter<long> _CanControllerBaseAddress;
         private Parameter<long> _CanControllerId;
@@ -69,24 +69,24 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
         }
         
         [Category("CanController")]
-        [Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.Enumeration)]
         [PropertyType(EnumPropertyType.Parameter)]
-        public EnumCanBraretiaProcessing CanBraretiaProcessing
+        public EnumCanBusoffProcessing CanBusoffProcessing
         {
             get
             {
-                return _CanBraretiaProcessing.GetValue();
+                return _CanBusoffProcessing.GetValue();
             }
             set
             {
-                _CanBraretiaProcessing.SetValue(value);
+                _CanBusoffProcessing.SetValue(value);
             }
         }
         
@@ -423,7 +423,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
         
         private void _init()
         {
-            _CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            _CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             _CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
             _CanControllerBaseAddress = new Parameter<long>(this, "CanControllerBaseAddress");
             _CanControllerId = new Parameter<long>(this, "CanControllerId");

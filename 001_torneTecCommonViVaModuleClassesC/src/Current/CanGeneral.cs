@@ -39,9 +39,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 		/// </summary>
 		private Parameter<System.String> _CanLPduReceiveCalloutFunction;
 		/// <summary>
-		/// Parameter field for property CanMainFunctionBraretiaPeriod.
+		/// Parameter field for property CanMainFunctionBusoffPeriod.
 		/// </summary>
-		private Parameter<System.Nullable<System.Double>> _CanMainFunctionBraretiaPeriod;
+		private Parameter<System.Nullable<System.Double>> _CanMainFunctionBusoffPeriod;
 		/// <summary>
 		/// Parameter field for property CanMainFunctionModePeriod.
 		/// </summary>
@@ -194,25 +194,25 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 		}
 
 		/// <summary>
-		/// Parameter property CanMainFunctionBraretiaPeriod
-		///  This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.
+		/// Parameter property CanMainFunctionBusoffPeriod
+		///  This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.
 		/// </summary>
 
 		[Category("CanGeneral")]
-		[Description("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.")]
+		[Description("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.")]
 		[DefaultValue("")]
 		[Origin("AUTOSAR_ECUC")]
 		[LowerMultiplicity("0")]
 		[UpperMultiplicity("1")]
-		[DefinitionRef("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+		[DefinitionRef("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
 		[MinValue("0")]
 		[SymbolicNameValue(false)]
 		[ParameterType(EnumParameterType.FLOAT)]
 		[PropertyType(EnumPropertyType.Property)]
-		public System.Nullable<System.Double> CanMainFunctionBraretiaPeriod
+		public System.Nullable<System.Double> CanMainFunctionBusoffPeriod
 		{
-			get { return this._CanMainFunctionBraretiaPeriod.GetValue(); }
-			set { this._CanMainFunctionBraretiaPeriod.SetValue(value); }
+			get { return this._CanMainFunctionBusoffPeriod.GetValue(); }
+			set { this._CanMainFunctionBusoffPeriod.SetValue(value); }
 		}
 
 		/// <summary>
@@ -463,7 +463,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 			this._CanIfARVersion.SetValue(EnumCanIfARVersion.AR4_0_1);
 			this._CanIndex = new Parameter<System.Int64>(this, "CanIndex");
 			this._CanLPduReceiveCalloutFunction = new Parameter<System.String>(this, "CanLPduReceiveCalloutFunction");
-			this._CanMainFunctionBraretiaPeriod = new Parameter<System.Nullable<System.Double>>(this, "CanMainFunctionBraretiaPeriod");
+			this._CanMainFunctionBusoffPeriod = new Parameter<System.Nullable<System.Double>>(this, "CanMainFunctionBusoffPeriod");
 			this._CanMainFunctionModePeriod = new Parameter<System.Double>(this, "CanMainFunctionModePeriod");
 			this._CanMainFunctionWakeupPeriod = new Parameter<System.Nullable<System.Double>>(this, "CanMainFunctionWakeupPeriod");
 			this._CanMultiplexedTransmission = new Parameter<System.Boolean>(this, "CanMultiplexedTransmission");
@@ -495,7 +495,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Current
 			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfARVersion", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanIfARVersion" }), 
 			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIndex", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanIndex" }), 
 			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanLPduReceiveCalloutFunction", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction" }), 
-			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod" }), 
+			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionBusoffPeriod", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod" }), 
 			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionModePeriod", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod" }), 
 			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionWakeupPeriod", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionWakeupPeriod" }), 
 			new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMultiplexedTransmission", EnumPropertyType.Property, new string[] { "/torneTec_Sim/Can/CanGeneral/CanMultiplexedTransmission" }), 

@@ -20,7 +20,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.CmnEcuConfigBaseServices", "25.2.0.523")]
     public class CanController : ContainerBase, ICanController
     {
-        private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
         private Parameter<Boolean> _CanControllerActivation;
         private Parameter<Int64> _CanControllerBaseAddress;
         private Parameter<Int64> _CanControllerId;
@@ -58,31 +58,31 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
             _init();
         }
         /// <summary>
-        /// Enables / disables API Can_MainFunction_BrareTia() for handling braretia
+        /// Enables / disables API Can_MainFunction_BusOff() for handling busoff
         /// events in polling mode.
         /// </summary>
         [Category("CanController")]
-        [Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events" +
+        [Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events" +
             " in polling mode.")]
         [DefaultValue("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("1")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.Enumeration)]
         [PropertyTypeAttribute(EnumPropertyType.Rt)]
-        public EnumCanBraretiaProcessing CanBraretiaProcessing
+        public EnumCanBusoffProcessing CanBusoffProcessing
         {
             get
             {
                 // Each accessor delegates storage and any change handling to the Parameter object,
                 // so this class keeps no separate copy of the value.
-                return _CanBraretiaProcessing.GetValue();
+                return _CanBusoffProcessing.GetValue();
             }
             set
             {
-                _CanBraretiaProcessing.SetValue(value);
+                _CanBusoffProcessing.SetValue(value);
             }
         }
         /// <summary>
@@ -437,7 +437,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
             // to its property name and to the first entry in propertyInformation. Renaming a
             // property without renaming its string here and there breaks the name-based lookup
             // that these entries feed.
-            _CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            _CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             _CanControllerActivation = new Parameter<Boolean>(this, "CanControllerActivation");
             // Int64 holds the full declared range 0..4294967295, the unsigned 32-bit span that
             // does not fit in Int32. The setter passes the value on unchecked, so out-of-range
@@ -490,9 +490,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
         /// This field stores the Property Information.
         /// </summary>
         private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
-                new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.Rt, new string[]
+                new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.Rt, new string[]
                 {
-                    "/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"
+                    "/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"
                 }),
                 new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.Rt, new string[]
                 {

@@ -22,7 +22,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0 {
         private global::torneTec.CmnEcuConfigBaseServices.Parameter<global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_10_0.EnumCanIfARVersion> _CanIfARVersion;
         private global::torneTec.CmnEcuConfigBaseServices.Parameter<long> _CanIndex;
         private global::torneTec.CmnEcuConfigBaseServices.Parameter<string> _CanLPduReceiveCalloutFunction;
-        private global::torneTec.CmnEcuConfigBaseServices.Parameter<global::System.Nullable<double>> _CanMainFunctionBraretiaPeriod;
+        private global::torneTec.CmnEcuConfigBaseServices.Parameter<global::System.Nullable<double>> _CanMainFunctionBusoffPeriod;
         private global::torneTec.CmnEcuConfigBaseServices.Parameter<double> _CanMainFunctionModePeriod;
         private global::torneTec.CmnEcuConfigBaseServices.Parameter<global::System.Nullable<double>> _CanMainFunctionWakeupPeriod;
         private global::torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanMultiplexedTransmission;
@@ -150,26 +150,26 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0 {
         }
         
         [global::System.ComponentModel.CategoryAttribute("CanGeneral")]
-        [global::System.ComponentModel.DescriptionAttribute("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit" +
+        [global::System.ComponentModel.DescriptionAttribute("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit" +
             " is seconds.")]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         [global::torneTec.CmnEcuConfigBaseServices.OriginAttribute("AUTOSAR_ECUC")]
         [global::torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("0")]
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
-        [global::torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [global::torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [global::torneTec.CmnEcuConfigBaseServices.MinValueAttribute("0")]
         [global::torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
         [global::torneTec.CmnEcuConfigBaseServices.ParameterType(global::torneTec.CmnEcuConfigBaseServices.EnumParameterType.FLOAT)]
         [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.STANDARD)]
-        public global::System.Nullable<double> CanMainFunctionBraretiaPeriod
+        public global::System.Nullable<double> CanMainFunctionBusoffPeriod
         {
             get
             {
-                return _CanMainFunctionBraretiaPeriod.GetValue();
+                return _CanMainFunctionBusoffPeriod.GetValue();
             }
             set
             {
-                _CanMainFunctionBraretiaPeriod.SetValue(value);
+                _CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
         
@@ -456,10 +456,10 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0 {
             // for them.
             this._CanIndex = new global::torneTec.CmnEcuConfigBaseServices.Parameter<long>(this, "CanIndex");
             this._CanLPduReceiveCalloutFunction = new global::torneTec.CmnEcuConfigBaseServices.Parameter<string>(this, "CanLPduReceiveCalloutFunction");
-            // The Braretia and Wakeup periods use Nullable<double> because their multiplicity is
+            // The Busoff and Wakeup periods use Nullable<double> because their multiplicity is
             // 0..1, while the Mode period is a plain double because it is required; null is how an
             // absent optional period is represented.
-            this._CanMainFunctionBraretiaPeriod = new global::torneTec.CmnEcuConfigBaseServices.Parameter<global::System.Nullable<double>>(this, "CanMainFunctionBraretiaPeriod");
+            this._CanMainFunctionBusoffPeriod = new global::torneTec.CmnEcuConfigBaseServices.Parameter<global::System.Nullable<double>>(this, "CanMainFunctionBusoffPeriod");
             this._CanMainFunctionModePeriod = new global::torneTec.CmnEcuConfigBaseServices.Parameter<double>(this, "CanMainFunctionModePeriod");
             this._CanMainFunctionWakeupPeriod = new global::torneTec.CmnEcuConfigBaseServices.Parameter<global::System.Nullable<double>>(this, "CanMainFunctionWakeupPeriod");
             this._CanMultiplexedTransmission = new global::torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanMultiplexedTransmission");
@@ -504,8 +504,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0 {
                             "/torneTec_Sim/Can/CanGeneral/CanIndex"}),
                 new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation(@"CanLPduReceiveCalloutFunction", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.STANDARD, new string[] {
                             "/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction"}),
-                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation(@"CanMainFunctionBraretiaPeriod", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.STANDARD, new string[] {
-                            "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"}),
+                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation(@"CanMainFunctionBusoffPeriod", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.STANDARD, new string[] {
+                            "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"}),
                 new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation(@"CanMainFunctionModePeriod", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.STANDARD, new string[] {
                             "/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod"}),
                 new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation(@"CanMainFunctionWakeupPeriod", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.STANDARD, new string[] {

@@ -21,8 +21,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     /// Each field backs one public property of the same name. The string passed to its Parameter
     /// constructor in _init must stay equal to that property name.
     /// </summary>
-    private Parameter<string> _CanIfDispatchUserCtrlBrareTiaName;
-    private Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL;
+    private Parameter<string> _CanIfDispatchUserCtrlBusOffName;
+    private Parameter<EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL;
     private Parameter<string> _CanIfDispatchUserValidateWakeupEventName;
     private Parameter<EnumCanIfDispatchUserValidateWakeupEventUL> _CanIfDispatchUserValidateWakeupEventUL;
 
@@ -48,38 +48,38 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 
     /// <summary>
     /// The default is empty. Whether any name may be chosen here depends on which upper layer
-    /// CanIfDispatchUserCtrlBrareTiaUL selects.
+    /// CanIfDispatchUserCtrlBusOffUL selects.
     /// </summary>
     [Category("CanIfDispatchConfig"),
-     Description("This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable."),
-     DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName"), SymbolicNameValue(false), ParameterType(EnumParameterType.NameProperty), PropertyType(EnumPropertyType.variant)]
-    public string CanIfDispatchUserCtrlBrareTiaName
+     Description("This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable."),
+     DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName"), SymbolicNameValue(false), ParameterType(EnumParameterType.NameProperty), PropertyType(EnumPropertyType.variant)]
+    public string CanIfDispatchUserCtrlBusOffName
     {
       get
       {
-        return (_CanIfDispatchUserCtrlBrareTiaName.GetValue());
+        return (_CanIfDispatchUserCtrlBusOffName.GetValue());
       }
 
       set
       {
-        _CanIfDispatchUserCtrlBrareTiaName.SetValue(value);
+        _CanIfDispatchUserCtrlBusOffName.SetValue(value);
       }
     }
 
 
     [Category("CanIfDispatchConfig"),
-     Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>."),
-     DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL"), SymbolicNameValue(false), ParameterType(EnumParameterType.EnumerationParamDef), PropertyType(EnumPropertyType.variant)]
-    public EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+     Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>."),
+     DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("1"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL"), SymbolicNameValue(false), ParameterType(EnumParameterType.EnumerationParamDef), PropertyType(EnumPropertyType.variant)]
+    public EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
     {
       get
       {
-        return (_CanIfDispatchUserCtrlBrareTiaUL.GetValue());
+        return (_CanIfDispatchUserCtrlBusOffUL.GetValue());
       }
 
       set
       {
-        _CanIfDispatchUserCtrlBrareTiaUL.SetValue(value);
+        _CanIfDispatchUserCtrlBusOffUL.SetValue(value);
       }
     }
 
@@ -128,11 +128,11 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     /// </summary>
     private void _init()
     {
-      _CanIfDispatchUserCtrlBrareTiaName = new Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
+      _CanIfDispatchUserCtrlBusOffName = new Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
       // The name parameter is set right after it is created, so the getter never reads it before a
       // value has been assigned.
-      _CanIfDispatchUserCtrlBrareTiaName.SetValue("");
-      _CanIfDispatchUserCtrlBrareTiaUL = new Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+      _CanIfDispatchUserCtrlBusOffName.SetValue("");
+      _CanIfDispatchUserCtrlBusOffUL = new Parameter<EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
       _CanIfDispatchUserValidateWakeupEventName = new Parameter<string>(this, "CanIfDispatchUserValidateWakeupEventName");
       _CanIfDispatchUserValidateWakeupEventName.SetValue("");
       _CanIfDispatchUserValidateWakeupEventUL = new Parameter<EnumCanIfDispatchUserValidateWakeupEventUL>(this, "CanIfDispatchUserValidateWakeupEventUL");
@@ -153,8 +153,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     /// </summary>
     private static ContainerPropertyInformation[] propertyInformation =
     {
-                new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", EnumPropertyType.variant, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName" }),
-                new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", EnumPropertyType.variant, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL" }),
+                new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", EnumPropertyType.variant, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName" }),
+                new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", EnumPropertyType.variant, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL" }),
                 new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventName", EnumPropertyType.variant, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventName" }),
                 new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventUL", EnumPropertyType.variant, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventUL" }),
             };

@@ -20,7 +20,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
     {
         #region Variables
         
-        private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfBraretiaNotification;
+        private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfBusoffNotification;
         
         private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfReceiveIndication;
         
@@ -54,7 +54,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
         #region Properties
 
         [Category("CanIfDriverConfig")]
-        [Description(@"Selects whether BrareTia indication notification is supported.
+        [Description(@"Selects whether BusOff indication notification is supported.
 
                                 True: Enabled
                                 False: Disabled")]
@@ -62,19 +62,19 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
         [Origin(@"AUTOSAR_ECUC")]
         [LowerMultiplicity(@"1")]
         [UpperMultiplicity(@"1")]
-        [DefinitionRef(@"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification")]
+        [DefinitionRef(@"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.ECUC_BOOLEAN_PARAM_DEF)]
         [PropertyType(EnumPropertyType.Normal)]
-        public bool CanIfBraretiaNotification
+        public bool CanIfBusoffNotification
         {
             get
             {
-                return _CanIfBraretiaNotification.GetValue();
+                return _CanIfBusoffNotification.GetValue();
             }
             set
             {
-                _CanIfBraretiaNotification.SetValue(value);
+                _CanIfBusoffNotification.SetValue(value);
             }
         }
         
@@ -228,8 +228,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
 
         private void _init()
         {
-            _CanIfBraretiaNotification = new Parameter<bool>(this, "CanIfBraretiaNotification");
-            _CanIfBraretiaNotification.SetValue(false);
+            _CanIfBusoffNotification = new Parameter<bool>(this, "CanIfBusoffNotification");
+            _CanIfBusoffNotification.SetValue(false);
             
             _CanIfReceiveIndication = new Parameter<bool>(this, "CanIfReceiveIndication");
             _CanIfReceiveIndication.SetValue(false);
@@ -253,8 +253,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_10_0
         
         private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[]
         {
-            new ContainerPropertyInformation("CanIfBraretiaNotification", EnumPropertyType.Normal,
-             new string[] { @"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification" }),
+            new ContainerPropertyInformation("CanIfBusoffNotification", EnumPropertyType.Normal,
+             new string[] { @"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification" }),
             new ContainerPropertyInformation("CanIfReceiveIndication", EnumPropertyType.Normal,
              new string[] { @"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfReceiveIndication" }),
             new ContainerPropertyInformation("CanIfTransmitCancellation", EnumPropertyType.Normal,

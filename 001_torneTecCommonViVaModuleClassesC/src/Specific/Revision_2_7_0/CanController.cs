@@ -26,19 +26,19 @@ using System.CodeDom.Compiler;using global::torneTec.CmnEcuConfigBaseServices;
         }
 
         [Category("CanController")]
-        [Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.enumeration)]
         [PropertyType(EnumPropertyType.unknown)]
-        public global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0.EnumCanBraretiaProcessing CanBraretiaProcessing
+        public global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0.EnumCanBusoffProcessing CanBusoffProcessing
         {
-            get { return _CanBraretiaProcessing.GetValue(); }
-            set { _CanBraretiaProcessing.SetValue(value); }
+            get { return _CanBusoffProcessing.GetValue(); }
+            set { _CanBusoffProcessing.SetValue(value); }
         }
 
         [Category("CanController")]
@@ -255,7 +255,7 @@ using System.CodeDom.Compiler;using global::torneTec.CmnEcuConfigBaseServices;
 
         private void _init()
         {
-            _CanBraretiaProcessing = new Parameter<global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0.EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            _CanBusoffProcessing = new Parameter<global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0.EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             _CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
             _CanControllerBaseAddress = new Parameter<long>(this, "CanControllerBaseAddress");
             _CanControllerId = new Parameter<long>(this, "CanControllerId");
@@ -275,7 +275,7 @@ using System.CodeDom.Compiler;using global::torneTec.CmnEcuConfigBaseServices;
         public override IEnumerable<ContainerPropertyInformation> GetPropertyInformation() { return propertyInformation; }
         private static readonly ContainerPropertyInformation[] propertyInformation =
         {
-            new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.unknown, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"}),
+            new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.unknown, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"}),
             new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.unknown, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation"}),
             new ContainerPropertyInformation("CanControllerBaseAddress", EnumPropertyType.unknown, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaseAddress"}),
             new ContainerPropertyInformation("CanControllerId", EnumPropertyType.unknown, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerId"}),
@@ -290,7 +290,7 @@ using System.CodeDom.Compiler;using global::torneTec.CmnEcuConfigBaseServices;
             new ContainerPropertyInformation("CanWakeupSourceRef", EnumPropertyType.single, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanWakeupSourceRef"}),
             new ContainerPropertyInformation("CanControllerBaudrateConfig", EnumPropertyType.multiple, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaudrateConfig"}),
         };
-        private Parameter<global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0.EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private Parameter<global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_7_0.EnumCanBusoffProcessing> _CanBusoffProcessing;
         private Parameter<bool> _CanControllerActivation;
         private Parameter<long> _CanControllerBaseAddress;
         private Parameter<long> _CanControllerId;

@@ -134,26 +134,26 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 
 		/// <summary>
 		/// <para>==== Parameter description. ====</para>
-		/// <para>This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.</para>
+		/// <para>This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.</para>
 		/// <para>==== Parameter description. ====</para>
 		/// </summary>
 		[DefaultValue(@"")]
-		[Description(@"This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.")]
+		[Description(@"This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.")]
 		[Category(@"CanGeneral")]
 		[Origin(@"AUTOSAR_ECUC")]
 		[LowerMultiplicity(@"0")]
 		[UpperMultiplicity(@"1")]
-		[DefinitionRef(@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+		[DefinitionRef(@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
 		[MinValue(@"0")]
 		[SymbolicNameValue(false)]
 		[ParameterType(EnumParameterType.Float)]
 		[PropertyType(EnumPropertyType.Fixed)]
-		public double? CanMainFunctionBraretiaPeriod
+		public double? CanMainFunctionBusoffPeriod
 		{
-			get { return _CanMainFunctionBraretiaPeriod.GetValue(); }
-			set { _CanMainFunctionBraretiaPeriod.SetValue(value); }
+			get { return _CanMainFunctionBusoffPeriod.GetValue(); }
+			set { _CanMainFunctionBusoffPeriod.SetValue(value); }
 		}
-		private Parameter<double?> _CanMainFunctionBraretiaPeriod;
+		private Parameter<double?> _CanMainFunctionBusoffPeriod;
 
 		/// <summary>
 		/// <para>==== Parameter description. ====</para>
@@ -393,7 +393,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 			_CanIfARVersion.SetValue(EnumCanIfARVersion.AR4_0_1);
 			_CanIndex = new Parameter<long>(this, @"CanIndex");
 			_CanLPduReceiveCalloutFunction = new Parameter<string>(this, @"CanLPduReceiveCalloutFunction");
-			_CanMainFunctionBraretiaPeriod = new Parameter<double?>(this, @"CanMainFunctionBraretiaPeriod");
+			_CanMainFunctionBusoffPeriod = new Parameter<double?>(this, @"CanMainFunctionBusoffPeriod");
 			_CanMainFunctionModePeriod = new Parameter<double>(this, @"CanMainFunctionModePeriod");
 			_CanMainFunctionWakeupPeriod = new Parameter<double?>(this, @"CanMainFunctionWakeupPeriod");
 			_CanMultiplexedTransmission = new Parameter<bool>(this, @"CanMultiplexedTransmission");
@@ -413,7 +413,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 			new ContainerPropertyInformation(@"CanIfARVersion", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanIfARVersion" }), 
 			new ContainerPropertyInformation(@"CanIndex", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanIndex" }), 
 			new ContainerPropertyInformation(@"CanLPduReceiveCalloutFunction", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction" }), 
-			new ContainerPropertyInformation(@"CanMainFunctionBraretiaPeriod", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod" }), 
+			new ContainerPropertyInformation(@"CanMainFunctionBusoffPeriod", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod" }), 
 			new ContainerPropertyInformation(@"CanMainFunctionModePeriod", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod" }), 
 			new ContainerPropertyInformation(@"CanMainFunctionWakeupPeriod", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanMainFunctionWakeupPeriod" }), 
 			new ContainerPropertyInformation(@"CanMultiplexedTransmission", EnumPropertyType.Fixed, new string[] { @"/torneTec_Sim/Can/CanGeneral/CanMultiplexedTransmission" }), 

@@ -31,57 +31,57 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 
         #region Parameters
 
-        /// <summary>This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable.</summary>
+        /// <summary>This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable.</summary>
         [Category("CanIfDispatchConfig")]
-        [Description("This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable.")]
+        [Description("This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.String)]
         [PropertyType(EnumPropertyType.Unknown)]
-        public string CanIfDispatchUserCtrlBrareTiaName
+        public string CanIfDispatchUserCtrlBusOffName
         {
             get
             {
-                return _CanIfDispatchUserCtrlBrareTiaName.GetValue();
+                return _CanIfDispatchUserCtrlBusOffName.GetValue();
             }
 
             set
             {
-                _CanIfDispatchUserCtrlBrareTiaName.SetValue(value);
+                _CanIfDispatchUserCtrlBusOffName.SetValue(value);
             }
         }
         private Parameter<string>
-            _CanIfDispatchUserCtrlBrareTiaName;
+            _CanIfDispatchUserCtrlBusOffName;
 
-        /// <summary>This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>.</summary>
+        /// <summary>This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>.</summary>
         [Category("CanIfDispatchConfig")]
-        [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>.")]
+        [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.Enum)]
         [PropertyType(EnumPropertyType.Unknown)]
-        public EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+        public EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
         {
             get
             {
-                return _CanIfDispatchUserCtrlBrareTiaUL.GetValue();
+                return _CanIfDispatchUserCtrlBusOffUL.GetValue();
             }
 
             set
             {
-                _CanIfDispatchUserCtrlBrareTiaUL.SetValue(value);
+                _CanIfDispatchUserCtrlBusOffUL.SetValue(value);
             }
         }
-        private Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL>
-            _CanIfDispatchUserCtrlBrareTiaUL;
+        private Parameter<EnumCanIfDispatchUserCtrlBusOffUL>
+            _CanIfDispatchUserCtrlBusOffUL;
 
         /// <summary>This parameter defines the name of <User_ValidateWakeupEvent>.  This parameter depends on the parameter CANIF_USERVALIDATEWAKEUPEVENT_UL. CANIF_USERVALIDATEWAKEUPEVENT_UL equals ECUM the name of 
         ///                                 <User_ValidateWakeupEvent> is fixed. CANIF_USERVALIDATEWAKEUPEVENT_UL  equals CDD, the name of <User_ValidateWakeupEvent> is selectable. If parameter CANIF_WAKEUP_CHECK_VALIDATION_API is disabled, no 
@@ -161,9 +161,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
         private void _init()
         {
             // parameters
-            _CanIfDispatchUserCtrlBrareTiaName = new Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
-            _CanIfDispatchUserCtrlBrareTiaName.SetValue("");
-            _CanIfDispatchUserCtrlBrareTiaUL = new Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+            _CanIfDispatchUserCtrlBusOffName = new Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
+            _CanIfDispatchUserCtrlBusOffName.SetValue("");
+            _CanIfDispatchUserCtrlBusOffUL = new Parameter<EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
             _CanIfDispatchUserValidateWakeupEventName = new Parameter<string>(this, "CanIfDispatchUserValidateWakeupEventName");
             _CanIfDispatchUserValidateWakeupEventName.SetValue("");
             _CanIfDispatchUserValidateWakeupEventUL = new Parameter<EnumCanIfDispatchUserValidateWakeupEventUL>(this, "CanIfDispatchUserValidateWakeupEventUL");
@@ -181,10 +181,10 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
 
         private static ContainerPropertyInformation[] propertyInformation =
         {
-            new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName",
-                EnumPropertyType.Unknown, new [] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName" }),
-            new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL",
-                EnumPropertyType.Unknown, new [] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL" }),
+            new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName",
+                EnumPropertyType.Unknown, new [] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName" }),
+            new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL",
+                EnumPropertyType.Unknown, new [] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL" }),
             new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventName",
                 EnumPropertyType.Unknown, new [] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventName" }),
             new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventUL",

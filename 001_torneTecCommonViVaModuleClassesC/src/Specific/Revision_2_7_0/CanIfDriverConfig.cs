@@ -24,7 +24,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
     public class CanIfDriverConfig : ContainerBase, ICanIfDriverConfig
     {
         
-        private Parameter<bool> _CanIfBraretiaNotification;
+        private Parameter<bool> _CanIfBusoffNotification;
         
         private Parameter<bool> _CanIfReceiveIndication;
         
@@ -51,30 +51,30 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
         }
 
         /// <summary>
-        /// Selects whether BrareTia indication notification is supported.
+        /// Selects whether BusOff indication notification is supported.
         /// 
         ///                                 True: Enabled
         ///                                 False: Disabled
         /// </summary>
         [CategoryAttribute("CanIfDriverConfig")]
-        [DescriptionAttribute("Selects whether BrareTia indication notification is supported.\r\n\r\n                                True: Enabled\r\n                                False: Disabled")]
+        [DescriptionAttribute("Selects whether BusOff indication notification is supported.\r\n\r\n                                True: Enabled\r\n                                False: Disabled")]
         [DefaultValueAttribute("false")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("1")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification")]
+        [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.Boolean)]
         [PropertyTypeAttribute(EnumPropertyType.Attribute)]
-        public bool CanIfBraretiaNotification
+        public bool CanIfBusoffNotification
         {
             get
             {
-                return this._CanIfBraretiaNotification.GetValue();
+                return this._CanIfBusoffNotification.GetValue();
             }
             set
             {
-                this._CanIfBraretiaNotification.SetValue(value);
+                this._CanIfBusoffNotification.SetValue(value);
             }
         }
         
@@ -243,8 +243,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
         
         private void _init()
         {
-            this._CanIfBraretiaNotification = new Parameter<bool>(this, "CanIfBraretiaNotification");
-            this._CanIfBraretiaNotification.SetValue(false);
+            this._CanIfBusoffNotification = new Parameter<bool>(this, "CanIfBusoffNotification");
+            this._CanIfBusoffNotification.SetValue(false);
             this._CanIfReceiveIndication = new Parameter<bool>(this, "CanIfReceiveIndication");
             this._CanIfReceiveIndication.SetValue(false);
             this._CanIfTransmitCancellation = new Parameter<bool>(this, "CanIfTransmitCancellation");
@@ -258,8 +258,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_7_0
         }
         
         private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
-                new ContainerPropertyInformation("CanIfBraretiaNotification", EnumPropertyType.Attribute, new string[] {
-                            "/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification"}),
+                new ContainerPropertyInformation("CanIfBusoffNotification", EnumPropertyType.Attribute, new string[] {
+                            "/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification"}),
                 new ContainerPropertyInformation("CanIfReceiveIndication", EnumPropertyType.Attribute, new string[] {
                             "/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfReceiveIndication"}),
                 new ContainerPropertyInformation("CanIfTransmitCancellation", EnumPropertyType.Attribute, new string[] {

@@ -48,7 +48,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 
 		private void _init_parameter_container()
 		{
-			_CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+			_CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
 			_CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
 			_CanControllerBaseAddress = new Parameter<long>(this, "CanControllerBaseAddress");
 			_CanControllerId = new Parameter<long>(this, "CanControllerId");
@@ -66,22 +66,22 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		}
 
 		/// <summary>
-		/// Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.
+		/// Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.
 		/// </summary>
 		[Category("CanController")]
-		[Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+		[Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
 		[DefaultValue("")]
 		[OriginAttribute("AUTOSAR_ECUC")]
 		[LowerMultiplicityAttribute("1")]
 		[UpperMultiplicityAttribute("1")]
-		[DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+		[DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
 		[SymbolicNameValueAttribute(false)]
 		[ParameterTypeAttribute(EnumParameterType.EnumerationParameter)]
 		[PropertyType(EnumPropertyType.Resource)]
-		public EnumCanBraretiaProcessing CanBraretiaProcessing
+		public EnumCanBusoffProcessing CanBusoffProcessing
 		{
-			get { return _CanBraretiaProcessing.GetValue(); }
-			set { _CanBraretiaProcessing.SetValue(value); }
+			get { return _CanBusoffProcessing.GetValue(); }
+			set { _CanBusoffProcessing.SetValue(value); }
 		}
 		/// <summary>
 		/// Defines if a CAN controller is used in the configuration.
@@ -323,7 +323,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 			get { return _CanControllerBaudrateConfig; }
 		}
 
-		private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+		private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
 		
 		private Parameter<bool> _CanControllerActivation;
 		
@@ -353,7 +353,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		private Containers<CanControllerBaudrateConfig, ICanControllerBaudrateConfig> _CanControllerBaudrateConfig;
 		private static ContainerPropertyInformation[] propertyInformation =
 		{
-			new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.Resource, new [] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing" }),
+			new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.Resource, new [] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing" }),
 			new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.Resource, new [] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation" }),
 			new ContainerPropertyInformation("CanControllerBaseAddress", EnumPropertyType.Resource, new [] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaseAddress" }),
 			new ContainerPropertyInformation("CanControllerId", EnumPropertyType.Resource, new [] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerId" }),

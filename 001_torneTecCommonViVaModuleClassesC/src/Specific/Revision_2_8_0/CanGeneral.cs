@@ -30,7 +30,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0 {
 
 		private Parameter<string> _CanLPduReceiveCalloutFunction;
 
-		private Parameter<System.Double?> _CanMainFunctionBraretiaPeriod;
+		private Parameter<System.Double?> _CanMainFunctionBusoffPeriod;
 
 		private Parameter<double> _CanMainFunctionModePeriod;
 
@@ -161,25 +161,25 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0 {
 		}
 
 		/// <summary>
-		/// This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.
+		/// This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.
 		/// </summary> 
 		[CategoryAttribute(@"CanGeneral")]
-        [DescriptionAttribute(@"This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.")]
+        [DescriptionAttribute(@"This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.")]
         [DefaultValue(@"")]
         [Origin(@"AUTOSAR_ECUC")]
         [LowerMultiplicity(@"0")]
         [UpperMultiplicity(@"1")]
-        [DefinitionRef(@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [DefinitionRef(@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [MinValue(@"0")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.Float)]
         [PropertyType(EnumPropertyType.Standard)]
-		public System.Double? CanMainFunctionBraretiaPeriod {
+		public System.Double? CanMainFunctionBusoffPeriod {
 			get {
-				return this._CanMainFunctionBraretiaPeriod.GetValue();
+				return this._CanMainFunctionBusoffPeriod.GetValue();
 			}
 			set {
-				this._CanMainFunctionBraretiaPeriod.SetValue(value);
+				this._CanMainFunctionBusoffPeriod.SetValue(value);
 			}
 		}
 
@@ -410,7 +410,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0 {
 			this._CanIfARVersion.SetValue(EnumCanIfARVersion.AR4_0_1);
 			this._CanIndex = new Parameter<long>(this, @"CanIndex");
 			this._CanLPduReceiveCalloutFunction = new Parameter<string>(this, @"CanLPduReceiveCalloutFunction");
-			this._CanMainFunctionBraretiaPeriod = new Parameter<System.Double?>(this, @"CanMainFunctionBraretiaPeriod");
+			this._CanMainFunctionBusoffPeriod = new Parameter<System.Double?>(this, @"CanMainFunctionBusoffPeriod");
 			this._CanMainFunctionModePeriod = new Parameter<double>(this, @"CanMainFunctionModePeriod");
 			this._CanMainFunctionWakeupPeriod = new Parameter<System.Double?>(this, @"CanMainFunctionWakeupPeriod");
 			this._CanMultiplexedTransmission = new Parameter<bool>(this, @"CanMultiplexedTransmission");
@@ -441,8 +441,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0 {
 						@"/torneTec_Sim/Can/CanGeneral/CanIndex"}),
 				new ContainerPropertyInformation(@"CanLPduReceiveCalloutFunction", EnumPropertyType.Standard, new string[] {
 						@"/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction"}),
-				new ContainerPropertyInformation(@"CanMainFunctionBraretiaPeriod", EnumPropertyType.Standard, new string[] {
-						@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"}),
+				new ContainerPropertyInformation(@"CanMainFunctionBusoffPeriod", EnumPropertyType.Standard, new string[] {
+						@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"}),
 				new ContainerPropertyInformation(@"CanMainFunctionModePeriod", EnumPropertyType.Standard, new string[] {
 						@"/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod"}),
 				new ContainerPropertyInformation(@"CanMainFunctionWakeupPeriod", EnumPropertyType.Standard, new string[] {

@@ -38,31 +38,31 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		#pragma warning restore 1591
 
 		/// <summary>
-		/// Selects whether BrareTia indication notification is supported.
+		/// Selects whether BusOff indication notification is supported.
 		/// 
 		///                     True: Enabled
 		///                     False: Disabled
 		/// </summary>
 		/// <value type="bool">Boolean, Default = false.</value>
 		[Category("CanIfDriverConfig")]
-		[Description("Selects whether BrareTia indication notification is supported.\r\n\r\n                                True: Enabled\r\n                                False: Disabled")]
+		[Description("Selects whether BusOff indication notification is supported.\r\n\r\n                                True: Enabled\r\n                                False: Disabled")]
 		[DefaultValueAttribute(@"false")]
 		[OriginAttribute("AUTOSAR_ECUC")]
 		[LowerMultiplicityAttribute("1")]
 		[UpperMultiplicityAttribute("1")]
-		[DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification")]
+		[DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification")]
 		[SymbolicNameValueAttribute(false)]
 		[ParameterType(EnumParameterType.Boolean)]
 		[PropertyType(EnumPropertyType.Simple)]
-		public bool CanIfBraretiaNotification
+		public bool CanIfBusoffNotification
 		{ 
 			get 
 			{
-				return _CanIfBraretiaNotification.GetValue();
+				return _CanIfBusoffNotification.GetValue();
 			}
 			set
 			{
-				_CanIfBraretiaNotification.SetValue(value);
+				_CanIfBusoffNotification.SetValue(value);
 			}
 		}	
 
@@ -238,8 +238,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		#region Private Members     
    		private void _init()
 		{
-			_CanIfBraretiaNotification = new Parameter<bool>(this,"CanIfBraretiaNotification");
-			_CanIfBraretiaNotification.SetValue(false);
+			_CanIfBusoffNotification = new Parameter<bool>(this,"CanIfBusoffNotification");
+			_CanIfBusoffNotification.SetValue(false);
 			_CanIfReceiveIndication = new Parameter<bool>(this,"CanIfReceiveIndication");
 			_CanIfReceiveIndication.SetValue(false);
 			_CanIfTransmitCancellation = new Parameter<bool>(this,"CanIfTransmitCancellation");
@@ -254,7 +254,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		
 		#region Attributes
 
-		private Parameter<bool> _CanIfBraretiaNotification;
+		private Parameter<bool> _CanIfBusoffNotification;
 		private Parameter<bool> _CanIfReceiveIndication;
 		private Parameter<bool> _CanIfTransmitCancellation;
 		private Parameter<bool> _CanIfTxConfirmation;
@@ -273,7 +273,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		
 		private static ContainerPropertyInformation[] propertyInformation = new []
 		{
-			new ContainerPropertyInformation("CanIfBraretiaNotification",EnumPropertyType.Simple,new string[]{"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification",}),
+			new ContainerPropertyInformation("CanIfBusoffNotification",EnumPropertyType.Simple,new string[]{"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification",}),
 			new ContainerPropertyInformation("CanIfReceiveIndication",EnumPropertyType.Simple,new string[]{"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfReceiveIndication",}),
 			new ContainerPropertyInformation("CanIfTransmitCancellation",EnumPropertyType.Simple,new string[]{"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfTransmitCancellation",}),
 			new ContainerPropertyInformation("CanIfTxConfirmation",EnumPropertyType.Simple,new string[]{"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfTxConfirmation",}),

@@ -36,52 +36,52 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
         
 		#region --- Parameters ---
 
-		private Parameter<string> _CanIfDispatchUserCtrlBrareTiaName;
+		private Parameter<string> _CanIfDispatchUserCtrlBusOffName;
 
 		/// <summary>
-		/// This parameter defines the name of &lt;User_ControllerBrareTia&gt;.
+		/// This parameter defines the name of &lt;User_ControllerBusOff&gt;.
 		/// This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL.
-		///  If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of &lt;User_ControllerBrareTia&gt; is fixed.
-		///  If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of &lt;User_ControllerBrareTia&gt; is selectable.
+		///  If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of &lt;User_ControllerBusOff&gt; is fixed.
+		///  If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of &lt;User_ControllerBusOff&gt; is selectable.
 		/// </summary>
 		[System.ComponentModel.Category("CanIfDispatchConfig")]
 		[System.ComponentModel.DefaultValue("")]
 		[torneTec.CmnEcuConfigBaseServices.Origin("AUTOSAR_ECUC")]
 		[torneTec.CmnEcuConfigBaseServices.LowerMultiplicity("1")]
 		[torneTec.CmnEcuConfigBaseServices.UpperMultiplicity("1")]
-		[torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName")]
+		[torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName")]
 		[torneTec.CmnEcuConfigBaseServices.SymbolicNameValue(false)]
-		[System.ComponentModel.Description("This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable.")]
+		[System.ComponentModel.Description("This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable.")]
 		[torneTec.CmnEcuConfigBaseServices.ParameterType(EnumParameterType.STRING)]
 		[torneTec.CmnEcuConfigBaseServices.PropertyType(EnumPropertyType.mandatory)]
-		public string CanIfDispatchUserCtrlBrareTiaName
+		public string CanIfDispatchUserCtrlBusOffName
 		{
-			get { return _CanIfDispatchUserCtrlBrareTiaName.GetValue();}
-			set { _CanIfDispatchUserCtrlBrareTiaName.SetValue(value);}
+			get { return _CanIfDispatchUserCtrlBusOffName.GetValue();}
+			set { _CanIfDispatchUserCtrlBusOffName.SetValue(value);}
 		}
 
-		private Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL;
+		private Parameter<EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL;
 
 		/// <summary>
 		/// This parameter defines the upper layer (UL) module to which
-		/// the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via
-		/// &lt;User_ControllerBrareTia&gt;.
-		/// There is no possibility to configure no upper layer (UL) module as the provider of &lt;User_ControllerBrareTia&gt;.
+		/// the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via
+		/// &lt;User_ControllerBusOff&gt;.
+		/// There is no possibility to configure no upper layer (UL) module as the provider of &lt;User_ControllerBusOff&gt;.
 		/// </summary>
 		[System.ComponentModel.Category("CanIfDispatchConfig")]
 		[System.ComponentModel.DefaultValue("")]
 		[torneTec.CmnEcuConfigBaseServices.Origin("AUTOSAR_ECUC")]
 		[torneTec.CmnEcuConfigBaseServices.LowerMultiplicity("1")]
 		[torneTec.CmnEcuConfigBaseServices.UpperMultiplicity("1")]
-		[torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL")]
+		[torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL")]
 		[torneTec.CmnEcuConfigBaseServices.SymbolicNameValue(false)]
-		[System.ComponentModel.Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>.")]
+		[System.ComponentModel.Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>.")]
 		[torneTec.CmnEcuConfigBaseServices.ParameterType(EnumParameterType.ENUMERATION_PARAMETER)]
 		[torneTec.CmnEcuConfigBaseServices.PropertyType(EnumPropertyType.mandatory)]
-		public EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+		public EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
 		{
-			get { return _CanIfDispatchUserCtrlBrareTiaUL.GetValue();}
-			set { _CanIfDispatchUserCtrlBrareTiaUL.SetValue(value);}
+			get { return _CanIfDispatchUserCtrlBusOffUL.GetValue();}
+			set { _CanIfDispatchUserCtrlBusOffUL.SetValue(value);}
 		}
 
 		private Parameter<string> _CanIfDispatchUserValidateWakeupEventName;
@@ -139,9 +139,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		#region --- Initialize ---
         void _init()
 		{
-            _CanIfDispatchUserCtrlBrareTiaName = new Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
-            _CanIfDispatchUserCtrlBrareTiaName.SetValue("");
-            _CanIfDispatchUserCtrlBrareTiaUL = new Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+            _CanIfDispatchUserCtrlBusOffName = new Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
+            _CanIfDispatchUserCtrlBusOffName.SetValue("");
+            _CanIfDispatchUserCtrlBusOffUL = new Parameter<EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
             _CanIfDispatchUserValidateWakeupEventName = new Parameter<string>(this, "CanIfDispatchUserValidateWakeupEventName");
             _CanIfDispatchUserValidateWakeupEventName.SetValue("");
             _CanIfDispatchUserValidateWakeupEventUL = new Parameter<EnumCanIfDispatchUserValidateWakeupEventUL>(this, "CanIfDispatchUserValidateWakeupEventUL");
@@ -151,8 +151,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_8_0
 		#region --- Additional information provider ---
 
 		private static ContainerPropertyInformation[] propertyInformation = {
-					new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", EnumPropertyType.mandatory, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName"}),
-					new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", EnumPropertyType.mandatory, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL"}),
+					new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", EnumPropertyType.mandatory, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName"}),
+					new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", EnumPropertyType.mandatory, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL"}),
 					new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventName", EnumPropertyType.mandatory, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventName"}),
 					new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventUL", EnumPropertyType.mandatory, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventUL"}),
 					};

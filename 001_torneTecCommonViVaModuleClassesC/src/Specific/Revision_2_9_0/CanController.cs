@@ -27,7 +27,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     [ContainerTypeAttribute(EnumContainerType.Normal)]
     public class CanController : ContainerBase, ICanController
     {
-        private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
         private Parameter<bool> _CanControllerActivation;
         private Parameter<long> _CanControllerBaseAddress;
         private Parameter<long> _CanControllerId;
@@ -54,22 +54,22 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         }
     
         /// <summary>
-        /// Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.
+        /// Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.
         /// </summary>
         [CategoryAttribute("CanController")]
-        [DescriptionAttribute("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [DescriptionAttribute("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [DefaultValueAttribute("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("1")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.Enumeration)]
         [PropertyTypeAttribute(EnumPropertyType.Implements)]
-        public EnumCanBraretiaProcessing CanBraretiaProcessing
+        public EnumCanBusoffProcessing CanBusoffProcessing
         {
-            get { return _CanBraretiaProcessing.GetValue(); }
-            set { _CanBraretiaProcessing.SetValue(value); }
+            get { return _CanBusoffProcessing.GetValue(); }
+            set { _CanBusoffProcessing.SetValue(value); }
         }
         
         
@@ -341,7 +341,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         private void _init()
         {
             // create implementing and referencing parameters
-            _CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            _CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             _CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
             _CanControllerBaseAddress = new Parameter<long>(this, "CanControllerBaseAddress");
             _CanControllerId = new Parameter<long>(this, "CanControllerId");
@@ -366,7 +366,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         }
     
 	    private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
-              new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.Implements, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"})
+              new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.Implements, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"})
             , new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.Implements, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation"})
             , new ContainerPropertyInformation("CanControllerBaseAddress", EnumPropertyType.Implements, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaseAddress"})
             , new ContainerPropertyInformation("CanControllerId", EnumPropertyType.Implements, new string[] {"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerId"})

@@ -40,7 +40,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 
         private Parameter<string> _CanLPduReceiveCalloutFunction;
 
-        private Parameter<double?> _CanMainFunctionBraretiaPeriod;
+        private Parameter<double?> _CanMainFunctionBusoffPeriod;
 
         private Parameter<double> _CanMainFunctionModePeriod;
 
@@ -181,30 +181,30 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         }
 
         /// <summary>
-        /// This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.
+        /// This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.
         /// </summary>
         [System.ComponentModel.CategoryAttribute("CanGeneral")]
-        [System.ComponentModel.DescriptionAttribute("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Uni" +
+        [System.ComponentModel.DescriptionAttribute("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Uni" +
             "t is seconds.")]
         [System.ComponentModel.DefaultValueAttribute("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("0")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [MinValueAttribute("0")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.float_)]
         [PropertyTypeAttribute(EnumPropertyType.preconfigured)]
-        public double? CanMainFunctionBraretiaPeriod
+        public double? CanMainFunctionBusoffPeriod
         {
             get
             {
-                return _CanMainFunctionBraretiaPeriod.GetValue();
+                return _CanMainFunctionBusoffPeriod.GetValue();
             }
 
             set
             {
-                _CanMainFunctionBraretiaPeriod.SetValue(value);
+                _CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
 
@@ -521,7 +521,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
             
             _CanLPduReceiveCalloutFunction = new Parameter<string>(this, "CanLPduReceiveCalloutFunction");
             
-            _CanMainFunctionBraretiaPeriod = new Parameter<double?>(this, "CanMainFunctionBraretiaPeriod");
+            _CanMainFunctionBusoffPeriod = new Parameter<double?>(this, "CanMainFunctionBusoffPeriod");
             
             _CanMainFunctionModePeriod = new Parameter<double>(this, "CanMainFunctionModePeriod");
             
@@ -567,7 +567,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 			new ContainerPropertyInformation("CanIfARVersion", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanIfARVersion" }),
 			new ContainerPropertyInformation("CanIndex", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanIndex" }),
 			new ContainerPropertyInformation("CanLPduReceiveCalloutFunction", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction" }),
-			new ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod" }),
+			new ContainerPropertyInformation("CanMainFunctionBusoffPeriod", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod" }),
 			new ContainerPropertyInformation("CanMainFunctionModePeriod", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod" }),
 			new ContainerPropertyInformation("CanMainFunctionWakeupPeriod", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanMainFunctionWakeupPeriod" }),
 			new ContainerPropertyInformation("CanMultiplexedTransmission", EnumPropertyType.preconfigured, new[] { "/torneTec_Sim/Can/CanGeneral/CanMultiplexedTransmission" }),

@@ -17,8 +17,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     [ContainerType(EnumContainerType.Main)]
     public class CanIfDispatchConfig : torneTec.CmnEcuConfigBaseServices.ContainerBase, Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.ICanIfDispatchConfig, torneTec.CmnEcuConfigBaseServices.IModuleContainer
     {
-        private Parameter<string> _CanIfDispatchUserCtrlBrareTiaName;
-        private Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL;
+        private Parameter<string> _CanIfDispatchUserCtrlBusOffName;
+        private Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL;
         private Parameter<string> _CanIfDispatchUserValidateWakeupEventName;
         private Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserValidateWakeupEventUL> _CanIfDispatchUserValidateWakeupEventUL;
 
@@ -33,46 +33,46 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         }
 
         [System.ComponentModel.CategoryAttribute("CanIfDispatchConfig")]
-        [System.ComponentModel.DescriptionAttribute("This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable.")]
+        [System.ComponentModel.DescriptionAttribute("This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable.")]
         [System.ComponentModel.DefaultValueAttribute("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("1")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName")]
         [SymbolicNameValueAttribute(false)]
         [ParameterType(EnumParameterType.StringParamDef)]
         [PropertyType(EnumPropertyType.Plain)]
-        public System.String CanIfDispatchUserCtrlBrareTiaName
+        public System.String CanIfDispatchUserCtrlBusOffName
         {
             get
             {
-                return this._CanIfDispatchUserCtrlBrareTiaName.GetValue();
+                return this._CanIfDispatchUserCtrlBusOffName.GetValue();
             }
             set
             {
-                this._CanIfDispatchUserCtrlBrareTiaName.SetValue(value);
+                this._CanIfDispatchUserCtrlBusOffName.SetValue(value);
             }
         }
         
         [System.ComponentModel.CategoryAttribute("CanIfDispatchConfig")]
-        [System.ComponentModel.DescriptionAttribute("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>.")]
+        [System.ComponentModel.DescriptionAttribute("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>.")]
         [System.ComponentModel.DefaultValueAttribute("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("1")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL")]
         [SymbolicNameValueAttribute(false)]
         [ParameterType(EnumParameterType.EnumerationParamDef)]
         [PropertyType(EnumPropertyType.Plain)]
-        public torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+        public torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
         {
             get
             {
-                return this._CanIfDispatchUserCtrlBrareTiaUL.GetValue();
+                return this._CanIfDispatchUserCtrlBusOffUL.GetValue();
             }
             set
             {
-                this._CanIfDispatchUserCtrlBrareTiaUL.SetValue(value);
+                this._CanIfDispatchUserCtrlBusOffUL.SetValue(value);
             }
         }
         
@@ -122,9 +122,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 
         private void _init()
         {
-            this._CanIfDispatchUserCtrlBrareTiaName = new Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
-            this._CanIfDispatchUserCtrlBrareTiaName.SetValue("");
-            this._CanIfDispatchUserCtrlBrareTiaUL = new Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+            this._CanIfDispatchUserCtrlBusOffName = new Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
+            this._CanIfDispatchUserCtrlBusOffName.SetValue("");
+            this._CanIfDispatchUserCtrlBusOffUL = new Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
             this._CanIfDispatchUserValidateWakeupEventName = new Parameter<string>(this, "CanIfDispatchUserValidateWakeupEventName");
             this._CanIfDispatchUserValidateWakeupEventName.SetValue("");
             this._CanIfDispatchUserValidateWakeupEventUL = new Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_2_9_0.EnumCanIfDispatchUserValidateWakeupEventUL>(this, "CanIfDispatchUserValidateWakeupEventUL");
@@ -134,13 +134,13 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
             return propertyInformation;
         }
         private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[4]        {
-            new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Plain, new string[]
+            new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Plain, new string[]
             {
-                "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName"
+                "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName"
             }),
-            new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Plain, new string[]
+            new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Plain, new string[]
             {
-                "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL"
+                "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL"
             }),
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventName", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Plain, new string[]
             {

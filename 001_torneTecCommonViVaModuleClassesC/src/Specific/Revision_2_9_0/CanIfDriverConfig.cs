@@ -24,9 +24,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
   {
     #region properties ...
 
-    #region CanIfBraretiaNotification
+    #region CanIfBusoffNotification
     [Category("CanIfDriverConfig")]
-    [Description(@"Selects whether BrareTia indication notification is supported.
+    [Description(@"Selects whether BusOff indication notification is supported.
 
                                 True: Enabled
                                 False: Disabled")]
@@ -34,14 +34,14 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     [OriginAttribute("AUTOSAR_ECUC")]
     [LowerMultiplicityAttribute("1")]
     [UpperMultiplicityAttribute("1")]
-    [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification")]
+    [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification")]
     [SymbolicNameValueAttribute(false)]
     [ParameterTypeAttribute(EnumParameterType.Derev)]
     [PropertyTypeAttribute(EnumPropertyType.Immutable)]
-    public bool CanIfBraretiaNotification //EcucBooleanParamDef
+    public bool CanIfBusoffNotification //EcucBooleanParamDef
     {
-      get { return _CanIfBraretiaNotification.GetValue(); }
-      set { _CanIfBraretiaNotification.SetValue(value); }
+      get { return _CanIfBusoffNotification.GetValue(); }
+      set { _CanIfBusoffNotification.SetValue(value); }
     }
     #endregion
 
@@ -186,7 +186,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 
 
     #region fields
-    Parameter<bool> _CanIfBraretiaNotification;
+    Parameter<bool> _CanIfBusoffNotification;
     Parameter<bool> _CanIfReceiveIndication;
     Parameter<bool> _CanIfTransmitCancellation;
     Parameter<bool> _CanIfTxConfirmation;
@@ -199,8 +199,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     private void _init()
     {
       // create parameters
-      _CanIfBraretiaNotification = new Parameter<bool>(this, "CanIfBraretiaNotification");
-      _CanIfBraretiaNotification.SetValue(false);
+      _CanIfBusoffNotification = new Parameter<bool>(this, "CanIfBusoffNotification");
+      _CanIfBusoffNotification.SetValue(false);
       _CanIfReceiveIndication = new Parameter<bool>(this, "CanIfReceiveIndication");
       _CanIfReceiveIndication.SetValue(false);
       _CanIfTransmitCancellation = new Parameter<bool>(this, "CanIfTransmitCancellation");
@@ -221,7 +221,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
     }
 
     private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
-    new ContainerPropertyInformation("CanIfBraretiaNotification", EnumPropertyType.Immutable, new string[] {"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification"}),
+    new ContainerPropertyInformation("CanIfBusoffNotification", EnumPropertyType.Immutable, new string[] {"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification"}),
     new ContainerPropertyInformation("CanIfReceiveIndication", EnumPropertyType.Immutable, new string[] {"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfReceiveIndication"}),
     new ContainerPropertyInformation("CanIfTransmitCancellation", EnumPropertyType.Immutable, new string[] {"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfTransmitCancellation"}),
     new ContainerPropertyInformation("CanIfTxConfirmation", EnumPropertyType.Immutable, new string[] {"/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfTxConfirmation"}),

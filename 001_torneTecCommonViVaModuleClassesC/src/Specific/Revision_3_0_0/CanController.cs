@@ -20,7 +20,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
     [torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumContainerType.Default)]
     public class CanController : torneTec.CmnEcuConfigBaseServices.ContainerBase, ICanController
     {
-        private torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBusoffProcessing> _CanBusoffProcessing;
 
         private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanControllerActivation;
 
@@ -64,24 +64,24 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         }
 
         [System.ComponentModel.Category("CanController")]
-        [System.ComponentModel.Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [System.ComponentModel.Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [System.ComponentModel.DefaultValue("")]
         [torneTec.CmnEcuConfigBaseServices.OriginAttribute("AUTOSAR_ECUC")]
         [torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
         [torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
-        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
         [torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumParameterType.Enumeration)]
         [torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Fixed)]
-        public torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBraretiaProcessing CanBraretiaProcessing
+        public torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBusoffProcessing CanBusoffProcessing
         {
             get
             {
-                return (torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBraretiaProcessing)(_CanBraretiaProcessing.GetValue());
+                return (torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBusoffProcessing)(_CanBusoffProcessing.GetValue());
             }
             set
             {
-                _CanBraretiaProcessing.SetValue(value);
+                _CanBusoffProcessing.SetValue(value);
             }
         }
 
@@ -418,7 +418,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
 
         private void _init()
         {
-            _CanBraretiaProcessing = new torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            _CanBusoffProcessing = new torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             _CanControllerActivation = new torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanControllerActivation");
             _CanControllerBaseAddress = new torneTec.CmnEcuConfigBaseServices.Parameter<long>(this, "CanControllerBaseAddress");
             _CanControllerId = new torneTec.CmnEcuConfigBaseServices.Parameter<long>(this, "CanControllerId");
@@ -438,8 +438,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         }
 
         private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {
-                new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanBraretiaProcessing", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Fixed, new string[] {
-                            "/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"}),
+                new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanBusoffProcessing", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Fixed, new string[] {
+                            "/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"}),
                 new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanControllerActivation", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Fixed, new string[] {
                             "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation"}),
                 new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanControllerBaseAddress", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Fixed, new string[] {

@@ -26,7 +26,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         private Parameter<EnumCanIfARVersion> _CanIfARVersion;
         private Parameter<long> _CanIndex;
         private Parameter<string> _CanLPduReceiveCalloutFunction;
-        private Parameter<double?> _CanMainFunctionBraretiaPeriod;
+        private Parameter<double?> _CanMainFunctionBusoffPeriod;
         private Parameter<double> _CanMainFunctionModePeriod;
         private Parameter<double?> _CanMainFunctionWakeupPeriod;
         private Parameter<bool> _CanMultiplexedTransmission;
@@ -141,25 +141,25 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
             }
         }
         [CategoryAttribute("CanGeneral")]
-        [DescriptionAttribute("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.")]
+        [DescriptionAttribute("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.")]
         [DefaultValueAttribute("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("0")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [MinValueAttribute("0")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.ECUC_FLOAT)]
         [PropertyTypeAttribute(EnumPropertyType.pvt)]
-        public double? CanMainFunctionBraretiaPeriod
+        public double? CanMainFunctionBusoffPeriod
         {
             get
             {
-                return this._CanMainFunctionBraretiaPeriod.GetValue();
+                return this._CanMainFunctionBusoffPeriod.GetValue();
             }
             set
             {
-                this._CanMainFunctionBraretiaPeriod.SetValue(value);
+                this._CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
         [CategoryAttribute("CanGeneral")]
@@ -404,7 +404,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
             this._CanIfARVersion.SetValue(EnumCanIfARVersion.AR4_0_1);
             this._CanIndex = new Parameter<long>(this, @"CanIndex");
             this._CanLPduReceiveCalloutFunction = new Parameter<string>(this, @"CanLPduReceiveCalloutFunction");
-            this._CanMainFunctionBraretiaPeriod = new Parameter<double?>(this, @"CanMainFunctionBraretiaPeriod");
+            this._CanMainFunctionBusoffPeriod = new Parameter<double?>(this, @"CanMainFunctionBusoffPeriod");
             this._CanMainFunctionModePeriod = new Parameter<double>(this, @"CanMainFunctionModePeriod");
             this._CanMainFunctionWakeupPeriod = new Parameter<double?>(this, @"CanMainFunctionWakeupPeriod");
             this._CanMultiplexedTransmission = new Parameter<bool>(this, @"CanMultiplexedTransmission");
@@ -438,7 +438,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
             new ContainerPropertyInformation("CanIfARVersion", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanIfARVersion"}),
             new ContainerPropertyInformation("CanIndex", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanIndex"}),
             new ContainerPropertyInformation("CanLPduReceiveCalloutFunction", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction"}),
-            new ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"}),
+            new ContainerPropertyInformation("CanMainFunctionBusoffPeriod", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"}),
             new ContainerPropertyInformation("CanMainFunctionModePeriod", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod"}),
             new ContainerPropertyInformation("CanMainFunctionWakeupPeriod", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionWakeupPeriod"}),
             new ContainerPropertyInformation("CanMultiplexedTransmission", EnumPropertyType.pvt, new string[] {"/torneTec_Sim/Can/CanGeneral/CanMultiplexedTransmission"}),

@@ -19,46 +19,46 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
     public class CanIfDispatchConfig : torneTec.CmnEcuConfigBaseServices.ContainerBase, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.ICanIfDispatchConfig, torneTec.CmnEcuConfigBaseServices.IModuleContainer
     {
         /// <summary>
-		///	This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable.
+		///	This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable.
         /// </summary>
 		[System.ComponentModel.Category("CanIfDispatchConfig")]
-		[System.ComponentModel.Description("This parameter defines the name of <User_ControllerBrareTia>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBrareTia> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBrareTia> is selectable.")]
+		[System.ComponentModel.Description("This parameter defines the name of <User_ControllerBusOff>. This parameter depends on the parameter CANIF_USERCTRLBUSOFF_UL. If CANIF_USERCTRLBUSOFF_UL equals CAN_SM the name of <User_ControllerBusOff> is fixed. If CANIF_USERCTRLBUSOFF_UL equals CDD, the name of <User_ControllerBusOff> is selectable.")]
         [torneTec.CmnEcuConfigBaseServices.OriginAttribute("AUTOSAR_ECUC")]
 		[System.ComponentModel.DefaultValue("")]
 		[torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
 		[torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
-        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName")]
+        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName")]
         [torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
         [torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumParameterType.String)]
         [torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead)]
-        public string CanIfDispatchUserCtrlBrareTiaName
+        public string CanIfDispatchUserCtrlBusOffName
         {
-            get { return _CanIfDispatchUserCtrlBrareTiaName.GetValue(); }
-            set { _CanIfDispatchUserCtrlBrareTiaName.SetValue(value); }
+            get { return _CanIfDispatchUserCtrlBusOffName.GetValue(); }
+            set { _CanIfDispatchUserCtrlBusOffName.SetValue(value); }
         }
 
-		private torneTec.CmnEcuConfigBaseServices.Parameter<string> _CanIfDispatchUserCtrlBrareTiaName = null;
+		private torneTec.CmnEcuConfigBaseServices.Parameter<string> _CanIfDispatchUserCtrlBusOffName = null;
 		
 		/// <summary>
-		///	This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>.
+		///	This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>.
         /// </summary>
 		[System.ComponentModel.Category("CanIfDispatchConfig")]
-		[System.ComponentModel.Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBrareTia>.")]
+		[System.ComponentModel.Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>. There is no possibility to configure no upper layer (UL) module as the provider of <User_ControllerBusOff>.")]
         [torneTec.CmnEcuConfigBaseServices.OriginAttribute("AUTOSAR_ECUC")]
 		[System.ComponentModel.DefaultValue("")]
 		[torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
 		[torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
-        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL")]
+        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL")]
         [torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
         [torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumParameterType.Enumeration)]
         [torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead)]
-        public torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+        public torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
         {
-            get { return _CanIfDispatchUserCtrlBrareTiaUL.GetValue(); }
-            set { _CanIfDispatchUserCtrlBrareTiaUL.SetValue(value); }
+            get { return _CanIfDispatchUserCtrlBusOffUL.GetValue(); }
+            set { _CanIfDispatchUserCtrlBusOffUL.SetValue(value); }
         }
 
-		private torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL = null;
+		private torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL = null;
 		
 		/// <summary>
 		///	This parameter defines the name of <User_ValidateWakeupEvent>.  This parameter depends on the parameter CANIF_USERVALIDATEWAKEUPEVENT_UL. CANIF_USERVALIDATEWAKEUPEVENT_UL equals ECUM the name of 
@@ -106,9 +106,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
 
 		private void _init()
 		{
-			_CanIfDispatchUserCtrlBrareTiaName = new torneTec.CmnEcuConfigBaseServices.Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
-			_CanIfDispatchUserCtrlBrareTiaName.SetValue("");
-			_CanIfDispatchUserCtrlBrareTiaUL = new torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+			_CanIfDispatchUserCtrlBusOffName = new torneTec.CmnEcuConfigBaseServices.Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
+			_CanIfDispatchUserCtrlBusOffName.SetValue("");
+			_CanIfDispatchUserCtrlBusOffUL = new torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
 			_CanIfDispatchUserValidateWakeupEventName = new torneTec.CmnEcuConfigBaseServices.Parameter<string>(this, "CanIfDispatchUserValidateWakeupEventName");
 			_CanIfDispatchUserValidateWakeupEventName.SetValue("");
 			_CanIfDispatchUserValidateWakeupEventUL = new torneTec.CmnEcuConfigBaseServices.Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.EnumCanIfDispatchUserValidateWakeupEventUL>(this, "CanIfDispatchUserValidateWakeupEventUL");
@@ -135,8 +135,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
 		{
 			return propertyInformation;
 		}
-		private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] { new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead, new string[] {  "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaName" }), 
-		new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead, new string[] {  "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBrareTiaUL" }), 
+		private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] { new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead, new string[] {  "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffName" }), 
+		new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead, new string[] {  "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserCtrlBusOffUL" }), 
 		new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventName", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead, new string[] {  "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventName" }), 
 		new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventUL", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.cptRead, new string[] {  "/torneTec_Sim/CanIf/CanIfDispatchConfig/CanIfDispatchUserValidateWakeupEventUL" })};
 		void torneTec.CmnEcuConfigBaseServices.IModuleContainer.SetName(string name)

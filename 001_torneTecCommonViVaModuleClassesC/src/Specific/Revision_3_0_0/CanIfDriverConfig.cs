@@ -19,7 +19,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
     [torneTec.CmnEcuConfigBaseServices.ContainerTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumContainerType.Container)]
     public class CanIfDriverConfig : torneTec.CmnEcuConfigBaseServices.ContainerBase, torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.ICanIfDriverConfig, torneTec.CmnEcuConfigBaseServices.IModuleContainer
     {
-        private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfBraretiaNotification;
+        private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfBusoffNotification;
         private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfReceiveIndication;
         private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfTransmitCancellation;
         private torneTec.CmnEcuConfigBaseServices.Parameter<bool> _CanIfTxConfirmation;
@@ -36,25 +36,25 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
             _init();
         }
         [System.ComponentModel.CategoryAttribute("CanIfDriverConfig")]
-        [System.ComponentModel.DescriptionAttribute("Selects whether BrareTia indication notification is supported.\r\n\r\n                      " +
+        [System.ComponentModel.DescriptionAttribute("Selects whether BusOff indication notification is supported.\r\n\r\n                      " +
             "          True: Enabled\r\n                                False: Disabled")]
         [System.ComponentModel.DefaultValueAttribute("false")]
         [torneTec.CmnEcuConfigBaseServices.OriginAttribute("AUTOSAR_ECUC")]
         [torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
         [torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("1")]
-        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification")]
+        [torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification")]
         [torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
         [torneTec.CmnEcuConfigBaseServices.ParameterTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumParameterType.Boolean)]
         [torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Value)]
-        public bool CanIfBraretiaNotification
+        public bool CanIfBusoffNotification
         {
             get
             {
-                return this._CanIfBraretiaNotification.GetValue();
+                return this._CanIfBusoffNotification.GetValue();
             }
             set
             {
-                this._CanIfBraretiaNotification.SetValue(value);
+                this._CanIfBusoffNotification.SetValue(value);
             }
         }
         [System.ComponentModel.CategoryAttribute("CanIfDriverConfig")]
@@ -191,8 +191,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         }
         private void _init()
         {
-            this._CanIfBraretiaNotification = new torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanIfBraretiaNotification");
-            this._CanIfBraretiaNotification.SetValue(false);
+            this._CanIfBusoffNotification = new torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanIfBusoffNotification");
+            this._CanIfBusoffNotification.SetValue(false);
             this._CanIfReceiveIndication = new torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanIfReceiveIndication");
             this._CanIfReceiveIndication.SetValue(false);
             this._CanIfTransmitCancellation = new torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanIfTransmitCancellation");
@@ -209,8 +209,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
             return CanIfDriverConfig.propertyInformation;
         }
         private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {
-                new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfBraretiaNotification", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Value, new string[] {
-                            "/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBraretiaNotification"}),
+                new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfBusoffNotification", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Value, new string[] {
+                            "/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfBusoffNotification"}),
                 new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfReceiveIndication", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Value, new string[] {
                             "/torneTec_Sim/CanIf/CanIfDriverConfig/CanIfReceiveIndication"}),
                 new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfTransmitCancellation", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Value, new string[] {

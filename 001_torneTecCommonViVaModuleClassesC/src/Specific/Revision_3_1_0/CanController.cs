@@ -23,19 +23,19 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
     public class CanController : ContainerBase, ICanController
     {
         [Category("CanController")]
-        [Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.TypeEnumeration)]
         [PropertyType(EnumPropertyType.ConfigAttribute)]
-        public EnumCanBraretiaProcessing CanBraretiaProcessing
+        public EnumCanBusoffProcessing CanBusoffProcessing
         {
-            get => this._CanBraretiaProcessing.GetValue();
-            set => this._CanBraretiaProcessing.SetValue(value);
+            get => this._CanBusoffProcessing.GetValue();
+            set => this._CanBusoffProcessing.SetValue(value);
         }
         
         [Category("CanController")]
@@ -293,7 +293,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
         
         private void _init()
         {
-            this._CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            this._CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             this._CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
             this._CanControllerBaseAddress = new Parameter<long>(this, "CanControllerBaseAddress");
             this._CanControllerId = new Parameter<long>(this, "CanControllerId");
@@ -312,7 +312,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
             this.CanControllerBaudrateConfig = new Containers<CanControllerBaudrateConfig, ICanControllerBaudrateConfig>(this, false);
         }
         
-        private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
         private Parameter<bool> _CanControllerActivation;
         private Parameter<long> _CanControllerBaseAddress;
         private Parameter<long> _CanControllerId;
@@ -336,7 +336,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 
         private static readonly ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[]
         {
-            new ContainerPropertyInformation(nameof(CanBraretiaProcessing), EnumPropertyType.ConfigAttribute, new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing" }),
+            new ContainerPropertyInformation(nameof(CanBusoffProcessing), EnumPropertyType.ConfigAttribute, new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing" }),
             new ContainerPropertyInformation(nameof(CanControllerActivation), EnumPropertyType.ConfigAttribute, new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation" }),
             new ContainerPropertyInformation(nameof(CanControllerBaseAddress), EnumPropertyType.ConfigAttribute, new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaseAddress" }),
             new ContainerPropertyInformation(nameof(CanControllerId), EnumPropertyType.ConfigAttribute, new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerId" }),

@@ -49,10 +49,10 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
 				{
 					"/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction",
 				}),
-            	new ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Neither,
+            	new ContainerPropertyInformation("CanMainFunctionBusoffPeriod", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Neither,
 				new string[]
 				{
-					"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod",
+					"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod",
 				}),
             	new ContainerPropertyInformation("CanMainFunctionModePeriod", torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Neither,
 				new string[]

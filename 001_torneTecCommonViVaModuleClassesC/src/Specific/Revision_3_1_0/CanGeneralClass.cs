@@ -25,7 +25,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
         private Parameter<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0.EnumCanIfARVersion> _CanIfARVersion;
         private Parameter<long> _CanIndex;
         private Parameter<string> _CanLPduReceiveCalloutFunction;
-        private Parameter<Nullable<double>> _CanMainFunctionBraretiaPeriod;
+        private Parameter<Nullable<double>> _CanMainFunctionBusoffPeriod;
         private Parameter<double> _CanMainFunctionModePeriod;
         private Parameter<Nullable<double>> _CanMainFunctionWakeupPeriod;
         private Parameter<bool> _CanMultiplexedTransmission;
@@ -164,31 +164,31 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
             }
         }
         #endregion
-        #region CanMainFunctionBraretiaPeriod
+        #region CanMainFunctionBusoffPeriod
         ///<summary>
-        ///This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.
+        ///This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.
         ///
         ///</summary>
         [Category("CanGeneral")]
-        [Description("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.")]
+        [Description("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("0")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [DefinitionRef("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [MinValue("0")]
         [SymbolicNameValue(false)]
         [ParameterType(torneTec.CmnEcuConfigBaseServices.EnumParameterType.EcucFloatParameter)]
         [PropertyType(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Neither)]
-        public Nullable<double> CanMainFunctionBraretiaPeriod
+        public Nullable<double> CanMainFunctionBusoffPeriod
         {
             get
             {
-                return _CanMainFunctionBraretiaPeriod.GetValue();
+                return _CanMainFunctionBusoffPeriod.GetValue();
             }
             set
             {
-                _CanMainFunctionBraretiaPeriod.SetValue(value);
+                _CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
         #endregion
@@ -508,7 +508,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0
             
             this._CanLPduReceiveCalloutFunction = new Parameter<string>(this, "CanLPduReceiveCalloutFunction");            
             
-            this._CanMainFunctionBraretiaPeriod = new Parameter<Nullable<double>>(this, "CanMainFunctionBraretiaPeriod");            
+            this._CanMainFunctionBusoffPeriod = new Parameter<Nullable<double>>(this, "CanMainFunctionBusoffPeriod");            
             
             this._CanMainFunctionModePeriod = new Parameter<double>(this, "CanMainFunctionModePeriod");            
             

@@ -40,21 +40,21 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
             _init();
         }
 
-        /// <summary>Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.</summary>
+        /// <summary>Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.</summary>
         [Category("CanController")]
-        [Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.Enumeration)]
         [PropertyType(EnumPropertyType.None)]
-        public EnumCanBraretiaProcessing CanBraretiaProcessing
+        public EnumCanBusoffProcessing CanBusoffProcessing
         {
-            get { return _CanBraretiaProcessing.GetValue(); }
-            set { _CanBraretiaProcessing.SetValue(value); }
+            get { return _CanBusoffProcessing.GetValue(); }
+            set { _CanBusoffProcessing.SetValue(value); }
         }
 
         /// <summary>Defines if a CAN controller is used in the configuration.</summary>
@@ -317,7 +317,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 
         private void _init()
         {
-            _CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, nameof(CanBraretiaProcessing));
+            _CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, nameof(CanBusoffProcessing));
             _CanControllerActivation = new Parameter<bool>(this, nameof(CanControllerActivation));
             _CanControllerBaseAddress = new Parameter<long>(this, nameof(CanControllerBaseAddress));
             _CanControllerId = new Parameter<long>(this, nameof(CanControllerId));
@@ -343,7 +343,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 
         private static readonly ContainerPropertyInformation[] propertyInformation =
         [
-            new("CanBraretiaProcessing", EnumPropertyType.None, ["/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"]),
+            new("CanBusoffProcessing", EnumPropertyType.None, ["/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"]),
             new("CanControllerActivation", EnumPropertyType.None, ["/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation"]),
             new("CanControllerBaseAddress", EnumPropertyType.None, ["/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerBaseAddress"]),
             new("CanControllerId", EnumPropertyType.None, ["/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerId"]),
@@ -383,7 +383,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
 
         #endregion
 
-        private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing = null!;
+        private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing = null!;
         private Parameter<bool> _CanControllerActivation = null!;
         private Parameter<long> _CanControllerBaseAddress = null!;
         private Parameter<long> _CanControllerId = null!;

@@ -31,7 +31,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0 {
         
         private Parameter<string> _CanLPduReceiveCalloutFunction;
         
-        private Parameter<Nullable<double>> _CanMainFunctionBraretiaPeriod;
+        private Parameter<Nullable<double>> _CanMainFunctionBusoffPeriod;
         
         private Parameter<double> _CanMainFunctionModePeriod;
         
@@ -145,23 +145,23 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0 {
         }
         
         [Category("CanGeneral")]
-        [Description("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is " +
+        [Description("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is " +
             "seconds.")]
         [DefaultValue("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("0")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [MinValueAttribute("0")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.Float)]
         [PropertyTypeAttribute(EnumPropertyType.Unknown)]
-        public Nullable<double> CanMainFunctionBraretiaPeriod {
+        public Nullable<double> CanMainFunctionBusoffPeriod {
             get {
-                return this._CanMainFunctionBraretiaPeriod.GetValue();
+                return this._CanMainFunctionBusoffPeriod.GetValue();
             }
             set {
-                this._CanMainFunctionBraretiaPeriod.SetValue(value);
+                this._CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
         
@@ -386,7 +386,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0 {
             this._CanIfARVersion.SetValue(EnumCanIfARVersion.AR4_0_1);
             this._CanIndex = new Parameter<long>(this, "CanIndex");
             this._CanLPduReceiveCalloutFunction = new Parameter<string>(this, "CanLPduReceiveCalloutFunction");
-            this._CanMainFunctionBraretiaPeriod = new Parameter<Nullable<double>>(this, "CanMainFunctionBraretiaPeriod");
+            this._CanMainFunctionBusoffPeriod = new Parameter<Nullable<double>>(this, "CanMainFunctionBusoffPeriod");
             this._CanMainFunctionModePeriod = new Parameter<double>(this, "CanMainFunctionModePeriod");
             this._CanMainFunctionWakeupPeriod = new Parameter<Nullable<double>>(this, "CanMainFunctionWakeupPeriod");
             this._CanMultiplexedTransmission = new Parameter<bool>(this, "CanMultiplexedTransmission");
@@ -416,8 +416,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0 {
                             "/torneTec_Sim/Can/CanGeneral/CanIndex"}),
                 new ContainerPropertyInformation("CanLPduReceiveCalloutFunction", EnumPropertyType.Unknown, new string[] {
                             "/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction"}),
-                new ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", EnumPropertyType.Unknown, new string[] {
-                            "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"}),
+                new ContainerPropertyInformation("CanMainFunctionBusoffPeriod", EnumPropertyType.Unknown, new string[] {
+                            "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"}),
                 new ContainerPropertyInformation("CanMainFunctionModePeriod", EnumPropertyType.Unknown, new string[] {
                             "/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod"}),
                 new ContainerPropertyInformation("CanMainFunctionWakeupPeriod", EnumPropertyType.Unknown, new string[] {

@@ -53,8 +53,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
       this._CanIfDispatchUserClearTrcvWufFlagIndicationUL = new torneTec.CmnEcuConfigBaseServices.Parameter<System.Nullable<EnumCanIfDispatchUserClearTrcvWufFlagIndicationUL>>(this, "CanIfDispatchUserClearTrcvWufFlagIndicationUL");
       this._CanIfDispatchUserConfirmPnAvailabilityName = new torneTec.CmnEcuConfigBaseServices.Parameter<System.String>(this, "CanIfDispatchUserConfirmPnAvailabilityName");
       this._CanIfDispatchUserConfirmPnAvailabilityUL = new torneTec.CmnEcuConfigBaseServices.Parameter<System.Nullable<EnumCanIfDispatchUserConfirmPnAvailabilityUL>>(this, "CanIfDispatchUserConfirmPnAvailabilityUL");
-      this._CanIfDispatchUserCtrlBrareTiaName = new torneTec.CmnEcuConfigBaseServices.Parameter<System.String>(this, "CanIfDispatchUserCtrlBrareTiaName");
-      this._CanIfDispatchUserCtrlBrareTiaUL = new torneTec.CmnEcuConfigBaseServices.Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+      this._CanIfDispatchUserCtrlBusOffName = new torneTec.CmnEcuConfigBaseServices.Parameter<System.String>(this, "CanIfDispatchUserCtrlBusOffName");
+      this._CanIfDispatchUserCtrlBusOffUL = new torneTec.CmnEcuConfigBaseServices.Parameter<EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
       this._CanIfDispatchUserCtrlModeIndicationName = new torneTec.CmnEcuConfigBaseServices.Parameter<System.String>(this, "CanIfDispatchUserCtrlModeIndicationName");
       this._CanIfDispatchUserCtrlModeIndicationUL = new torneTec.CmnEcuConfigBaseServices.Parameter<EnumCanIfDispatchUserCtrlModeIndicationUL>(this, "CanIfDispatchUserCtrlModeIndicationUL");
       this._CanIfDispatchUserTrcvModeIndicationName = new torneTec.CmnEcuConfigBaseServices.Parameter<System.String>(this, "CanIfDispatchUserTrcvModeIndicationName");
@@ -222,54 +222,54 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
     }
     
     /// <summary>
-    /// This parameter defines the name of &lt;User_ControllerBrareTia&gt;.
+    /// This parameter defines the name of &lt;User_ControllerBusOff&gt;.
     /// </summary>
     [Category("CanIfDispatchCfg")]
-    [Description("This parameter defines the name of <User_ControllerBrareTia>.")]
+    [Description("This parameter defines the name of <User_ControllerBusOff>.")]
     [DefaultValue("")]
     [OriginAttribute("AUTOSAR_ECUC")]
     [LowerMultiplicityAttribute("0")]
     [UpperMultiplicityAttribute("1")]
-    [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaName")]
+    [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffName")]
     [torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
     [ParameterTypeAttribute(EnumParameterType.STRING)]
     [PropertyTypeAttribute(EnumPropertyType.Switchable)]
-    public string CanIfDispatchUserCtrlBrareTiaName
+    public string CanIfDispatchUserCtrlBusOffName
     {
       get
       {
-        return this._CanIfDispatchUserCtrlBrareTiaName.GetValue();
+        return this._CanIfDispatchUserCtrlBusOffName.GetValue();
       }
       set
       {
-        this._CanIfDispatchUserCtrlBrareTiaName.SetValue(value);
+        this._CanIfDispatchUserCtrlBusOffName.SetValue(value);
       }
     }
     
     /// <summary>
     /// This parameter defines the upper layer (UL) module to which the notifications
-    /// of all ControllerBrareTia events from the CAN Driver modules have to be routed via
-    /// &lt;User_ControllerBrareTia&gt;.
+    /// of all ControllerBusOff events from the CAN Driver modules have to be routed via
+    /// &lt;User_ControllerBusOff&gt;.
     /// </summary>
     [Category("CanIfDispatchCfg")]
-    [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>.")]
+    [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>.")]
     [DefaultValue("")]
     [OriginAttribute("AUTOSAR_ECUC")]
     [LowerMultiplicityAttribute("1")]
     [UpperMultiplicityAttribute("1")]
-    [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaUL")]
+    [DefinitionRefAttribute("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffUL")]
     [torneTec.CmnEcuConfigBaseServices.SymbolicNameValueAttribute(false)]
     [ParameterTypeAttribute(EnumParameterType.ENUMERATION)]
     [PropertyTypeAttribute(EnumPropertyType.Switchable)]
-    public EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+    public EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
     {
       get
       {
-        return this._CanIfDispatchUserCtrlBrareTiaUL.GetValue();
+        return this._CanIfDispatchUserCtrlBusOffUL.GetValue();
       }
       set
       {
-        this._CanIfDispatchUserCtrlBrareTiaUL.SetValue(value);
+        this._CanIfDispatchUserCtrlBusOffUL.SetValue(value);
       }
     }
     
@@ -446,9 +446,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
     
     private torneTec.CmnEcuConfigBaseServices.Parameter<System.Nullable<EnumCanIfDispatchUserConfirmPnAvailabilityUL>> _CanIfDispatchUserConfirmPnAvailabilityUL;
     
-    private torneTec.CmnEcuConfigBaseServices.Parameter<System.String> _CanIfDispatchUserCtrlBrareTiaName;
+    private torneTec.CmnEcuConfigBaseServices.Parameter<System.String> _CanIfDispatchUserCtrlBusOffName;
     
-    private torneTec.CmnEcuConfigBaseServices.Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL;
+    private torneTec.CmnEcuConfigBaseServices.Parameter<EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL;
     
     private torneTec.CmnEcuConfigBaseServices.Parameter<System.String> _CanIfDispatchUserCtrlModeIndicationName;
     
@@ -471,8 +471,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         new ContainerPropertyInformation("CanIfDispatchUserClearTrcvWufFlagIndicationUL", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserClearTrcvWufFlagIndicationUL"}),
         new ContainerPropertyInformation("CanIfDispatchUserConfirmPnAvailabilityName", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserConfirmPnAvailabilityName"}),
         new ContainerPropertyInformation("CanIfDispatchUserConfirmPnAvailabilityUL", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserConfirmPnAvailabilityUL"}),
-        new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaName"}),
-        new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaUL"}),
+        new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffName"}),
+        new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffUL"}),
         new ContainerPropertyInformation("CanIfDispatchUserCtrlModeIndicationName", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlModeIndicationName"}),
         new ContainerPropertyInformation("CanIfDispatchUserCtrlModeIndicationUL", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlModeIndicationUL"}),
         new ContainerPropertyInformation("CanIfDispatchUserTrcvModeIndicationName", EnumPropertyType.Switchable, new string[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserTrcvModeIndicationName"}),

@@ -67,33 +67,33 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
       #region Parameters
 
       /// <summary>
-      /// Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.
+      /// Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.
       /// </summary>
       [System.ComponentModel.CategoryAttribute("CanController")]
-      [System.ComponentModel.DescriptionAttribute("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+      [System.ComponentModel.DescriptionAttribute("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
       [System.ComponentModel.DefaultValueAttribute("")]
       [Origin("AUTOSAR_ECUC")]
       [LowerMultiplicity("1")]
       [UpperMultiplicity("1")]
-      [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+      [DefinitionRef("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
       [SymbolicNameValue(Value = false)]
       [ParameterType(EnumParameterType.Enumeration)]
       [PropertyType(EnumPropertyType.ReadWrite)]
-      public EnumCanBraretiaProcessing CanBraretiaProcessing
+      public EnumCanBusoffProcessing CanBusoffProcessing
       {
          // All scalar properties just pass through to their Parameter field. Any validation,
          // change notification or default handling is therefore up to Parameter<T>, not to this
          // class.
          get
          {
-            return this._CanBraretiaProcessing.GetValue();
+            return this._CanBusoffProcessing.GetValue();
          }
          set
          {
-            this._CanBraretiaProcessing.SetValue(value);
+            this._CanBusoffProcessing.SetValue(value);
          }
       }
-      private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+      private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
 
       /// <summary>
       /// Defines if a CAN controller is used in the configuration.
@@ -514,7 +514,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
          // Each parameter is built with this container as owner and with the same name as its
          // public property. The names also appear in propertyInformation, so renaming a property
          // means changing the string here and the entry in that array together.
-         this._CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+         this._CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
          this._CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
          // The base address is held as a long so that the full unsigned 32-bit range allowed by
          // the attributes fits, from 0 up to 4294967295 (0xFFFFFFFF). That top value would not fit
@@ -574,8 +574,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
       /// </summary>
       private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[] {
 
-         new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.ReadWrite, new string[] {
-                @"/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"}),
+         new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.ReadWrite, new string[] {
+                @"/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"}),
          new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.ReadWrite, new string[] {
                 @"/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation"}),
          new ContainerPropertyInformation("CanControllerBaseAddress", EnumPropertyType.ReadWrite, new string[] {

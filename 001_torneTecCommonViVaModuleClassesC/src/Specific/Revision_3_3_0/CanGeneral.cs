@@ -31,9 +31,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
                 {
                     "/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction"
                 }),
-            new ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", EnumPropertyType.Parameter, new string[]
+            new ContainerPropertyInformation("CanMainFunctionBusoffPeriod", EnumPropertyType.Parameter, new string[]
                 {
-                    "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"
+                    "/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"
                 }),
             new ContainerPropertyInformation("CanMainFunctionModePeriod", EnumPropertyType.Parameter, new string[]
                 {
@@ -84,7 +84,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
         private Parameter<EnumCanIfARVersion> _CanIfARVersion;
         private Parameter<long> _CanIndex;
         private Parameter<string> _CanLPduReceiveCalloutFunction;
-        private Parameter<double?> _CanMainFunctionBraretiaPeriod;
+        private Parameter<double?> _CanMainFunctionBusoffPeriod;
         private Parameter<double> _CanMainFunctionModePeriod;
         private Parameter<double?> _CanMainFunctionWakeupPeriod;
         private Parameter<bool> _CanMultiplexedTransmission;
@@ -162,18 +162,18 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
         }
 
         /// <summary>
-        /// This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.
+        /// This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.
         /// </summary>
-        [System.ComponentModel.Category("CanGeneral"), System.ComponentModel.Description("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds."), System.ComponentModel.DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("0"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"), MinValue("0"), SymbolicNameValue(false), ParameterType(EnumParameterType.Float), PropertyType(EnumPropertyType.Parameter)]
-        public double? CanMainFunctionBraretiaPeriod
+        [System.ComponentModel.Category("CanGeneral"), System.ComponentModel.Description("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds."), System.ComponentModel.DefaultValue(""), Origin("AUTOSAR_ECUC"), LowerMultiplicity("0"), UpperMultiplicity("1"), DefinitionRef("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"), MinValue("0"), SymbolicNameValue(false), ParameterType(EnumParameterType.Float), PropertyType(EnumPropertyType.Parameter)]
+        public double? CanMainFunctionBusoffPeriod
         {
             get
             {
-                return _CanMainFunctionBraretiaPeriod.GetValue();
+                return _CanMainFunctionBusoffPeriod.GetValue();
             }
             set
             {
-                _CanMainFunctionBraretiaPeriod.SetValue(value);
+                _CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
 
@@ -365,7 +365,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
             _CanIfARVersion.SetValue(EnumCanIfARVersion.AR4_0_1);
             _CanIndex = new Parameter<long>(this, "CanIndex");
             _CanLPduReceiveCalloutFunction = new Parameter<string>(this, "CanLPduReceiveCalloutFunction");
-            _CanMainFunctionBraretiaPeriod = new Parameter<double?>(this, "CanMainFunctionBraretiaPeriod");
+            _CanMainFunctionBusoffPeriod = new Parameter<double?>(this, "CanMainFunctionBusoffPeriod");
             _CanMainFunctionModePeriod = new Parameter<double>(this, "CanMainFunctionModePeriod");
             _CanMainFunctionWakeupPeriod = new Parameter<double?>(this, "CanMainFunctionWakeupPeriod");
             _CanMultiplexedTransmission = new Parameter<bool>(this, "CanMultiplexedTransmission");

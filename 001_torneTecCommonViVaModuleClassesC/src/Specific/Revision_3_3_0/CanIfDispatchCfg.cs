@@ -178,54 +178,54 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
         }
 
         /// <summary>
-        /// This parameter defines the name of <User_ControllerBrareTia>.
+        /// This parameter defines the name of <User_ControllerBusOff>.
         /// </summary>
         [Category("CanIfDispatchCfg")]
-        [Description("This parameter defines the name of <User_ControllerBrareTia>.")]
+        [Description("This parameter defines the name of <User_ControllerBusOff>.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("0")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaName")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffName")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.STRING)]
         [PropertyType(EnumPropertyType.ParameterDefinitionRef)]
-        public string CanIfDispatchUserCtrlBrareTiaName
+        public string CanIfDispatchUserCtrlBusOffName
         {
             get
             {
-                return this._CanIfDispatchUserCtrlBrareTiaName.GetValue();
+                return this._CanIfDispatchUserCtrlBusOffName.GetValue();
             }
 
             set
             {
-                this._CanIfDispatchUserCtrlBrareTiaName.SetValue(value);
+                this._CanIfDispatchUserCtrlBusOffName.SetValue(value);
             }
         }
 
         /// <summary>
-        /// This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>.
+        /// This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>.
         /// </summary>
         [Category("CanIfDispatchCfg")]
-        [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>.")]
+        [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaUL")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffUL")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.ENUM)]
         [PropertyType(EnumPropertyType.ParameterDefinitionRef)]
-        public EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+        public EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
         {
             get
             {
-                return this._CanIfDispatchUserCtrlBrareTiaUL.GetValue();
+                return this._CanIfDispatchUserCtrlBusOffUL.GetValue();
             }
 
             set
             {
-                this._CanIfDispatchUserCtrlBrareTiaUL.SetValue(value);
+                this._CanIfDispatchUserCtrlBusOffUL.SetValue(value);
             }
         }
 
@@ -405,8 +405,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
             this._CanIfDispatchUserClearTrcvWufFlagIndicationUL = new Parameter<EnumCanIfDispatchUserClearTrcvWufFlagIndicationUL?>(this, "CanIfDispatchUserClearTrcvWufFlagIndicationUL");
             this._CanIfDispatchUserConfirmPnAvailabilityName = new Parameter<string>(this, "CanIfDispatchUserConfirmPnAvailabilityName");
             this._CanIfDispatchUserConfirmPnAvailabilityUL = new Parameter<EnumCanIfDispatchUserConfirmPnAvailabilityUL?>(this, "CanIfDispatchUserConfirmPnAvailabilityUL");
-            this._CanIfDispatchUserCtrlBrareTiaName = new Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
-            this._CanIfDispatchUserCtrlBrareTiaUL = new Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+            this._CanIfDispatchUserCtrlBusOffName = new Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
+            this._CanIfDispatchUserCtrlBusOffUL = new Parameter<EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
             this._CanIfDispatchUserCtrlModeIndicationName = new Parameter<string>(this, "CanIfDispatchUserCtrlModeIndicationName");
             this._CanIfDispatchUserCtrlModeIndicationUL = new Parameter<EnumCanIfDispatchUserCtrlModeIndicationUL>(this, "CanIfDispatchUserCtrlModeIndicationUL");
             this._CanIfDispatchUserTrcvModeIndicationName = new Parameter<string>(this, "CanIfDispatchUserTrcvModeIndicationName");
@@ -428,8 +428,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
             new ContainerPropertyInformation("CanIfDispatchUserClearTrcvWufFlagIndicationUL", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserClearTrcvWufFlagIndicationUL"}),
             new ContainerPropertyInformation("CanIfDispatchUserConfirmPnAvailabilityName", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserConfirmPnAvailabilityName"}),
             new ContainerPropertyInformation("CanIfDispatchUserConfirmPnAvailabilityUL", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserConfirmPnAvailabilityUL"}),
-            new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaName"}),
-            new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaUL"}),
+            new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffName"}),
+            new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffUL"}),
             new ContainerPropertyInformation("CanIfDispatchUserCtrlModeIndicationName", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlModeIndicationName"}),
             new ContainerPropertyInformation("CanIfDispatchUserCtrlModeIndicationUL", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlModeIndicationUL"}),
             new ContainerPropertyInformation("CanIfDispatchUserTrcvModeIndicationName", EnumPropertyType.ParameterDefinitionRef, new String[] {"/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserTrcvModeIndicationName"}),
@@ -479,9 +479,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 
         private Parameter<EnumCanIfDispatchUserConfirmPnAvailabilityUL?> _CanIfDispatchUserConfirmPnAvailabilityUL;
 
-        private Parameter<string> _CanIfDispatchUserCtrlBrareTiaName;
+        private Parameter<string> _CanIfDispatchUserCtrlBusOffName;
 
-        private Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL;
+        private Parameter<EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL;
 
         private Parameter<string> _CanIfDispatchUserCtrlModeIndicationName;
 

@@ -20,7 +20,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
     [Browsable(false)]
     public class CanController : ContainerBase, ICanController
     {
-        private Parameter<EnumCanBraretiaProcessing> _CanBraretiaProcessing;
+        private Parameter<EnumCanBusoffProcessing> _CanBusoffProcessing;
         private Parameter<bool> _CanControllerActivation;
         private Parameter<long> _CanControllerBaseAddress;
         private Parameter<long> _CanControllerId;
@@ -48,26 +48,26 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
             _init();
         }
 
-        /// <summary>Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.</summary>
+        /// <summary>Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.</summary>
         [Category("CanController")]
-        [Description("Enables / disables API Can_MainFunction_BrareTia() for handling braretia events in polling mode.")]
+        [Description("Enables / disables API Can_MainFunction_BusOff() for handling busoff events in polling mode.")]
         [DefaultValue("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("1")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing")]
         [SymbolicNameValueAttribute(false)] 
         [ParameterTypeAttribute(EnumParameterType.ENUMERATION)]
         [PropertyTypeAttribute(EnumPropertyType.FIXED)]
-        public EnumCanBraretiaProcessing CanBraretiaProcessing
+        public EnumCanBusoffProcessing CanBusoffProcessing
         {
             get
             {
-                return _CanBraretiaProcessing.GetValue();
+                return _CanBusoffProcessing.GetValue();
             }
             set
             {
-                _CanBraretiaProcessing.SetValue(value);
+                _CanBusoffProcessing.SetValue(value);
             }
         }
     
@@ -418,7 +418,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         
         private void _init()
         {
-            _CanBraretiaProcessing = new Parameter<EnumCanBraretiaProcessing>(this, "CanBraretiaProcessing");
+            _CanBusoffProcessing = new Parameter<EnumCanBusoffProcessing>(this, "CanBusoffProcessing");
             _CanControllerActivation = new Parameter<bool>(this, "CanControllerActivation");
             _CanControllerBaseAddress = new Parameter<long>(this, "CanControllerBaseAddress");
             _CanControllerId = new Parameter<long>(this, "CanControllerId");
@@ -444,8 +444,8 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
 
         private static ContainerPropertyInformation[] propertyInformation =
         {
-            new ContainerPropertyInformation("CanBraretiaProcessing", EnumPropertyType.FIXED, 
-                new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBraretiaProcessing"}),
+            new ContainerPropertyInformation("CanBusoffProcessing", EnumPropertyType.FIXED, 
+                new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanBusoffProcessing"}),
             new ContainerPropertyInformation("CanControllerActivation", EnumPropertyType.FIXED, 
                 new[] { "/torneTec_Sim/Can/CanConfigSet/CanController/CanControllerActivation"}),
             new ContainerPropertyInformation("CanControllerBaseAddress", EnumPropertyType.FIXED, 

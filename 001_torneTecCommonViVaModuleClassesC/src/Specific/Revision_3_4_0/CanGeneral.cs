@@ -212,7 +212,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         private torneTec.CmnEcuConfigBaseServices.Parameter<string> _CanLPduReceiveCalloutFunction;
         /// <summary>
         ///<para>
-        /// This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.
+        /// This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.
         ///</para>
         ///<para>
         /// Multiplicity : 0..1
@@ -228,29 +228,29 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         ///This documentation can be found in ECU Configuration Editor.
         ///</remarks>
         [Category("CanGeneral")]
-        [Description("This parameter describes the period for cyclic call to Can_MainFunction_Braretia. Unit is seconds.")]
+        [Description("This parameter describes the period for cyclic call to Can_MainFunction_Busoff. Unit is seconds.")]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         [OriginAttribute("AUTOSAR_ECUC")]
         [LowerMultiplicityAttribute("0")]
         [UpperMultiplicityAttribute("1")]
-        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod")]
+        [DefinitionRefAttribute("/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod")]
         [MinValueAttribute("0")]
         [SymbolicNameValueAttribute(false)]
         [ParameterTypeAttribute(EnumParameterType.FLOAT)]
         [PropertyTypeAttribute(EnumPropertyType.Parameter)]
-        public double? CanMainFunctionBraretiaPeriod
+        public double? CanMainFunctionBusoffPeriod
         {
             get
             {
-                // This returns null while the optional braretia period is unset.
-                return _CanMainFunctionBraretiaPeriod.GetValue();
+                // This returns null while the optional busoff period is unset.
+                return _CanMainFunctionBusoffPeriod.GetValue();
             }
             set
             {
-                _CanMainFunctionBraretiaPeriod.SetValue(value);
+                _CanMainFunctionBusoffPeriod.SetValue(value);
             }
         }
-        private torneTec.CmnEcuConfigBaseServices.Parameter<double?> _CanMainFunctionBraretiaPeriod;
+        private torneTec.CmnEcuConfigBaseServices.Parameter<double?> _CanMainFunctionBusoffPeriod;
         /// <summary>
         ///<para>
         /// This parameter describes the period for cyclic call to Can_MainFunction_Mode. Unit is seconds.
@@ -733,9 +733,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
             _CanLPduReceiveCalloutFunction = new torneTec.CmnEcuConfigBaseServices.Parameter<string>(this, "CanLPduReceiveCalloutFunction");
             // This period is optional (0..1), so the wrapper holds double? and null means not
             // configured. The mode period below is 1..1 and uses a plain double.
-            _CanMainFunctionBraretiaPeriod = new torneTec.CmnEcuConfigBaseServices.Parameter<double?>(this, "CanMainFunctionBraretiaPeriod");
+            _CanMainFunctionBusoffPeriod = new torneTec.CmnEcuConfigBaseServices.Parameter<double?>(this, "CanMainFunctionBusoffPeriod");
             _CanMainFunctionModePeriod = new torneTec.CmnEcuConfigBaseServices.Parameter<double>(this, "CanMainFunctionModePeriod");
-            // This is optional like the braretia period, so null means no wakeup main-function
+            // This is optional like the busoff period, so null means no wakeup main-function
             // period is configured.
             _CanMainFunctionWakeupPeriod = new torneTec.CmnEcuConfigBaseServices.Parameter<double?>(this, "CanMainFunctionWakeupPeriod");
             _CanMultiplexedTransmission = new torneTec.CmnEcuConfigBaseServices.Parameter<bool>(this, "CanMultiplexedTransmission");
@@ -773,7 +773,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIfARVersion", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanIfARVersion"}),
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanIndex", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanIndex"}),
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanLPduReceiveCalloutFunction", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanLPduReceiveCalloutFunction"}),
-            new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionBraretiaPeriod", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBraretiaPeriod"}),
+            new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionBusoffPeriod", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionBusoffPeriod"}),
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionModePeriod", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionModePeriod"}),
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMainFunctionWakeupPeriod", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanMainFunctionWakeupPeriod"}),
             new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("CanMultiplexedTransmission", EnumPropertyType.Parameter, new [] {"/torneTec_Sim/Can/CanGeneral/CanMultiplexedTransmission"}),

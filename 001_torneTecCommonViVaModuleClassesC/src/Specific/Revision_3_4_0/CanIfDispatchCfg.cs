@@ -50,11 +50,11 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_4_0
         /// <summary>Parameter <see cref="CanIfDispatchUserConfirmPnAvailabilityUL"/>.</summary>
         private Parameter<EnumCanIfDispatchUserConfirmPnAvailabilityUL?> _CanIfDispatchUserConfirmPnAvailabilityUL;
 
-        /// <summary>Parameter <see cref="CanIfDispatchUserCtrlBrareTiaName"/>.</summary>
-        private Parameter<string> _CanIfDispatchUserCtrlBrareTiaName;
+        /// <summary>Parameter <see cref="CanIfDispatchUserCtrlBusOffName"/>.</summary>
+        private Parameter<string> _CanIfDispatchUserCtrlBusOffName;
 
-        /// <summary>Parameter <see cref="CanIfDispatchUserCtrlBrareTiaUL"/>.</summary>
-        private Parameter<EnumCanIfDispatchUserCtrlBrareTiaUL> _CanIfDispatchUserCtrlBrareTiaUL;
+        /// <summary>Parameter <see cref="CanIfDispatchUserCtrlBusOffUL"/>.</summary>
+        private Parameter<EnumCanIfDispatchUserCtrlBusOffUL> _CanIfDispatchUserCtrlBusOffUL;
 
         /// <summary>Parameter <see cref="CanIfDispatchUserCtrlModeIndicationName"/>.</summary>
         private Parameter<string> _CanIfDispatchUserCtrlModeIndicationName;
@@ -111,8 +111,8 @@ new ContainerPropertyInformation("CanIfDispatchUserClearTrcvWufFlagIndicationNam
 new ContainerPropertyInformation("CanIfDispatchUserClearTrcvWufFlagIndicationUL", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserClearTrcvWufFlagIndicationUL"}),
 new ContainerPropertyInformation("CanIfDispatchUserConfirmPnAvailabilityName", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserConfirmPnAvailabilityName"}),
 new ContainerPropertyInformation("CanIfDispatchUserConfirmPnAvailabilityUL", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserConfirmPnAvailabilityUL"}),
-new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaName", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaName"}),
-new ContainerPropertyInformation("CanIfDispatchUserCtrlBrareTiaUL", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaUL"}),
+new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffName", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffName"}),
+new ContainerPropertyInformation("CanIfDispatchUserCtrlBusOffUL", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffUL"}),
 new ContainerPropertyInformation("CanIfDispatchUserCtrlModeIndicationName", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlModeIndicationName"}),
 new ContainerPropertyInformation("CanIfDispatchUserCtrlModeIndicationUL", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlModeIndicationUL"}),
 new ContainerPropertyInformation("CanIfDispatchUserTrcvModeIndicationName", EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserTrcvModeIndicationName"}),
@@ -242,42 +242,42 @@ new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventUL", EnumP
         }
 
         /// <summary>
-        /// This parameter defines the name of <User_ControllerBrareTia>.
+        /// This parameter defines the name of <User_ControllerBusOff>.
         /// </summary>
         [Category("CanIfDispatchCfg")]
-        [Description("This parameter defines the name of <User_ControllerBrareTia>.")]
+        [Description("This parameter defines the name of <User_ControllerBusOff>.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("0")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaName")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffName")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.StringParameterT)]
         [PropertyType(EnumPropertyType.Parameter)]
-        public string CanIfDispatchUserCtrlBrareTiaName
+        public string CanIfDispatchUserCtrlBusOffName
         {
-            get { return _CanIfDispatchUserCtrlBrareTiaName.GetValue(); }
-            set { _CanIfDispatchUserCtrlBrareTiaName.SetValue(value); }
+            get { return _CanIfDispatchUserCtrlBusOffName.GetValue(); }
+            set { _CanIfDispatchUserCtrlBusOffName.SetValue(value); }
         }
 
         /// <summary>
-        /// This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events
-        /// from the CAN Driver modules have to be routed via <User_ControllerBrareTia>.
+        /// This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events
+        /// from the CAN Driver modules have to be routed via <User_ControllerBusOff>.
         /// </summary>
         [Category("CanIfDispatchCfg")]
-        [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBrareTia events from the CAN Driver modules have to be routed via <User_ControllerBrareTia>.")]
+        [Description("This parameter defines the upper layer (UL) module to which the notifications of all ControllerBusOff events from the CAN Driver modules have to be routed via <User_ControllerBusOff>.")]
         [DefaultValue("")]
         [Origin("AUTOSAR_ECUC")]
         [LowerMultiplicity("1")]
         [UpperMultiplicity("1")]
-        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBrareTiaUL")]
+        [DefinitionRef("/torneTec_Sim/CanIf/CanIfDispatchCfg/CanIfDispatchUserCtrlBusOffUL")]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.EnumerationParameterT)]
         [PropertyType(EnumPropertyType.Parameter)]
-        public Enum.EnumCanIfDispatchUserCtrlBrareTiaUL CanIfDispatchUserCtrlBrareTiaUL
+        public Enum.EnumCanIfDispatchUserCtrlBusOffUL CanIfDispatchUserCtrlBusOffUL
         {
-            get { return _CanIfDispatchUserCtrlBrareTiaUL.GetValue(); }
-            set { _CanIfDispatchUserCtrlBrareTiaUL.SetValue(value); }
+            get { return _CanIfDispatchUserCtrlBusOffUL.GetValue(); }
+            set { _CanIfDispatchUserCtrlBusOffUL.SetValue(value); }
         }
 
         /// <summary>
@@ -407,8 +407,8 @@ new ContainerPropertyInformation("CanIfDispatchUserValidateWakeupEventUL", EnumP
             _CanIfDispatchUserClearTrcvWufFlagIndicationUL = new Parameter<Enum.EnumCanIfDispatchUserClearTrcvWufFlagIndicationUL?>(this, "CanIfDispatchUserClearTrcvWufFlagIndicationUL");
             _CanIfDispatchUserConfirmPnAvailabilityName = new Parameter<string>(this, "CanIfDispatchUserConfirmPnAvailabilityName");
             _CanIfDispatchUserConfirmPnAvailabilityUL = new Parameter<Enum.EnumCanIfDispatchUserConfirmPnAvailabilityUL?>(this, "CanIfDispatchUserConfirmPnAvailabilityUL");
-            _CanIfDispatchUserCtrlBrareTiaName = new Parameter<string>(this, "CanIfDispatchUserCtrlBrareTiaName");
-            _CanIfDispatchUserCtrlBrareTiaUL = new Parameter<Enum.EnumCanIfDispatchUserCtrlBrareTiaUL>(this, "CanIfDispatchUserCtrlBrareTiaUL");
+            _CanIfDispatchUserCtrlBusOffName = new Parameter<string>(this, "CanIfDispatchUserCtrlBusOffName");
+            _CanIfDispatchUserCtrlBusOffUL = new Parameter<Enum.EnumCanIfDispatchUserCtrlBusOffUL>(this, "CanIfDispatchUserCtrlBusOffUL");
             _CanIfDispatchUserCtrlModeIndicationName = new Parameter<string>(this, "CanIfDispatchUserCtrlModeIndicationName");
             _CanIfDispatchUserCtrlModeIndicationUL = new Parameter<Enum.EnumCanIfDispatchUserCtrlModeIndicationUL>(this, "CanIfDispatchUserCtrlModeIndicationUL");
             _CanIfDispatchUserTrcvModeIndicationName = new Parameter<string>(this, "CanIfDispatchUserTrcvModeIndicationName");
