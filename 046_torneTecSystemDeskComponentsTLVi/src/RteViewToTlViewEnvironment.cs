@@ -203,7 +203,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
             isBooted &= RteDataTypeServer.Boot(dd, RTEView.TargetConfigurationFile, RTEView.BaseTypeInfo);
             isBooted &= CallingContextServer.Boot(RTEView);
             // Reads the rteView field directly; it holds the same object as the RTEView property.
-            isBooted &= ItsolbeDorer.Boot(rteView.BaseTypeInfo);
+            isBooted &= ItcAnalyser.Boot(rteView.BaseTypeInfo);
             isBooted &= VFBTracingFactory.Boot();
             isBooted &= VariableDescriptionServer.Boot();
             isBooted &= RteExclusiveAreaServer.Boot(RTEView);
@@ -237,7 +237,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
             isShutDown &= RteVariableServer.Shutdown();
             isShutDown &= RteDataTypeServer.Shutdown();
             isShutDown &= RteScalingServer.Shutdown();
-            isShutDown &= ItsolbeDorer.Shutdown();
+            isShutDown &= ItcAnalyser.Shutdown();
             isShutDown &= CgOptions.Shutdown();
             isShutDown &= VFBTracingFactory.Shutdown();
             isShutDown &= VariableDescriptionServer.Shutdown();

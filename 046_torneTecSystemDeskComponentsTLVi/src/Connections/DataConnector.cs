@@ -341,7 +341,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 }
             }
 
-            Dictionary<RtePort, ItcData> itcDatas = ItsolbeDorer.Analyse(env, rtePorts);
+            Dictionary<RtePort, ItcData> itcDatas = ItcAnalyser.Analyse(env, rtePorts);
             foreach (RteReadBuilder read in reads.Values)
             {
                 success &= read.Create(itcDatas);

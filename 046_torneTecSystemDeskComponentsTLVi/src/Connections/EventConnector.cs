@@ -705,7 +705,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
             bool success = true;
 
             //find intertask communications but do not create any variables yet
-            Dictionary<RtePort, ItcData> intertaskCommunications = ItsolbeDorer.Analyse(this.env, this.rtePorts);
+            Dictionary<RtePort, ItcData> intertaskCommunications = ItcAnalyser.Analyse(this.env, this.rtePorts);
 
             int itcMsgQueueId = 0;
 

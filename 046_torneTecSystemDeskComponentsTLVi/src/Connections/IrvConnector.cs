@@ -340,7 +340,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
 
             // ITC analysis runs over all ports before any builder is created, since local copies
             // and builders all take its result.
-            Dictionary<RtePort, ItcData> itcDatas = ItsolbeDorer.Analyse(env, this.rtePorts);
+            Dictionary<RtePort, ItcData> itcDatas = ItcAnalyser.Analyse(env, this.rtePorts);
 
             // build up a map of local-copy-access mixtures per Runnable
             Dictionary<RteRunnable, LocalCopyInterRunnableVariable> localCopyAccessMap = new Dictionary<RteRunnable, LocalCopyInterRunnableVariable>();

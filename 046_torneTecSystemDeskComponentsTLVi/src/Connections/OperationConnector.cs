@@ -441,7 +441,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                     //
                     if (callFuncBuilders.Count != 0)
                     {
-                        Dictionary<RtePort, ItcData> itcData = ItsolbeDorer.Analyse(env, clients.ToArray());
+                        Dictionary<RtePort, ItcData> itcData = ItcAnalyser.Analyse(env, clients.ToArray());
 
                         foreach (RteCallBuilder callBuilder in this.callFuncBuilders)
                         {
@@ -691,11 +691,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                         Dictionary<String, RteILSymbolExpression> resultHolders = new Dictionary<string, RteILSymbolExpression>();
 
                         //callBuilder is synchronous and we need a buffer for direct call because of multiple clients
-                        bool isAnyTaskInterruptible = ItsolbeDorer.IsAnyTaskInterruptible(tasks);
+                        bool isAnyTaskInterruptible = ItcAnalyser.IsAnyTaskInterruptible(tasks);
 
                         //Build protection for ServerFunctionCallBuffer if there are reader and only one is interruptible
-                        Dictionary<RtePort, ItcData> itcClientData = ItsolbeDorer.Analyse(env, clients.ToArray());
-                        bool isAnyTaskInterruptibleForClients = ItsolbeDorer.IsAnyTaskInterruptible(itcClientData);
+                        Dictionary<RtePort, ItcData> itcClientData = ItcAnalyser.Analyse(env, clients.ToArray());
+                        bool isAnyTaskInterruptibleForClients = ItcAnalyser.IsAnyTaskInterruptible(itcClientData);
                         DDProtectionMechanismID ddProtectionForServerFunctionCallBuffer = null;
                         // The call queue is protected by suppressing interruptions only when at
                         // least one client task can be interrupted. The same protection is then
@@ -742,7 +742,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                                 RteILSymbolExpression callerBuffer1 = dcCallerBuffers[callBuilder];
 
                                 //callBuilder is asynchronous
-                                bool isAnyTaskInterruptibleAsync = ItsolbeDorer.IsAnyTaskInterruptible(callerBuffers[callerBuffer1]);
+                                bool isAnyTaskInterruptibleAsync = ItcAnalyser.IsAnyTaskInterruptible(callerBuffers[callerBuffer1]);
                                 IServerCallResultAction resultAction1 = resultAction[callBuilder.SwcPortId].Action;
                                 callBuilder.CreateAsynchronousIndirect(itcData, queuedBuff, callerBuffer1, isAnyTaskInterruptibleAsync, resultAction1, needsClientId, ddProtectionForServerFunctionCallBuffer);
                                 resultHolders.Add(callBuilder.SwcPortId, callerBuffer1);
@@ -904,7 +904,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 rteRequirePorts.Add(client);
             }
 
-            return (ItsolbeDorer.Analyse(env, rteRequirePorts));
+            return (ItcAnalyser.Analyse(env, rteRequirePorts));
         }
         private Dictionary<RtePort, ItcData> getItcDataSynchronous()
         {
@@ -917,7 +917,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 }
             }
 
-            return (ItsolbeDorer.Analyse(env, rteRequirePorts));
+            return (ItcAnalyser.Analyse(env, rteRequirePorts));
         }
         private bool createDefinitionOfApplicationErrors(RteProvideClientServerPort server)
         {

@@ -228,7 +228,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
                 if (context != null && context.Count > 1)
                 {
                     foreach(RteTask task in context){
-                        bool interruptible = ItsolbeDorer.IsTaskInterruptible(context, task);
+                        bool interruptible = ItcAnalyser.IsTaskInterruptible(context, task);
                         if (interruptible)
                         {
                             string link = MessageService.EncodeParameterLinkInfo(port.Owner.SystemDeskEntity);

@@ -272,7 +272,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 comment = RteFcnHeaderComment.RteCallAsyncFcnHeaderComment;
             }
 
-            comment += ItsolbeDorer.GetFunctionComment(this.connector.Environment, this.itcData);
+            comment += ItcAnalyser.GetFunctionComment(this.connector.Environment, this.itcData);
 
             return comment;
         }
@@ -550,7 +550,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         {
             // The ITC analysis must run before any API comment is built, because GetApiComment
             // reads itcData.
-            this.itcData = ItsolbeDorer.Analyse(this.env, this.rtePorts.ToArray());
+            this.itcData = ItcAnalyser.Analyse(this.env, this.rtePorts.ToArray());
 
             RteILCodeBlock block = new RteILCodeBlock(false);
 

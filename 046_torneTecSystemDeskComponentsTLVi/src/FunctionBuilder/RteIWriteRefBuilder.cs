@@ -30,7 +30,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             string theResult;
 
             theResult = Properties.RteFcnHeaderComment.RteIWriteRefFcnHeaderComment;            
-            theResult += ItsolbeDorer.GetFunctionComment(env, null);
+            theResult += ItcAnalyser.GetFunctionComment(env, null);
             return theResult;
         }
 

@@ -161,7 +161,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         public string GetApiComment()
         {
             string comment = RteFcnHeaderComment.RteReceiveFcnHeaderComment;
-            comment += ItsolbeDorer.GetFunctionComment(this.connector.Environment, this.itcData);
+            comment += ItcAnalyser.GetFunctionComment(this.connector.Environment, this.itcData);
             return comment;
         }
 
@@ -425,10 +425,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                 /* only create critical section if the event may interrupt another runnable */
                 RteProtection protection = null;
-                // The enter/leave pair is emitted only when ItsolbeDorer reports that the task can
+                // The enter/leave pair is emitted only when ItcAnalyser reports that the task can
                 // be interrupted. Without it, a sender could change the entry count or indices in
                 // the middle of the read sequence.
-                if (ItsolbeDorer.IsTaskInterruptible(itcData, this.rtePorts.ToArray()))
+                if (ItcAnalyser.IsTaskInterruptible(itcData, this.rtePorts.ToArray()))
                 {
                     protection = new RteProtection(RteProtectionTypeEnum.INTERRUPTS, false);
                     blockProcess.AddStatement(RteOsBuilder.CreateEnterCriticalSection(protection, null));

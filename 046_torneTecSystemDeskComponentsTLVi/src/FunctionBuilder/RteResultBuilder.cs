@@ -119,7 +119,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             string tmp = RteFcnHeaderComment.RteResultFcnHeaderComment;
             // itcData is null until the four-argument Create has run. Asking for the comment
             // earlier passes null to the analyser.
-            tmp += ItsolbeDorer.GetFunctionComment(this.connector.Environment, this.itcData);
+            tmp += ItcAnalyser.GetFunctionComment(this.connector.Environment, this.itcData);
             return tmp;
         }
 

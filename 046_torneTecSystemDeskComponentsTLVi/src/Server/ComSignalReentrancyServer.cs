@@ -225,7 +225,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 {
                     foreach (RteTask task in usedMappedTask)
                     {
-                        if (torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCommunication.ItsolbeDorer.IsTaskInterruptible(usedMappedTask, task))
+                        if (torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTaskCommunication.ItcAnalyser.IsTaskInterruptible(usedMappedTask, task))
                         {
                             result = true;
                             break;

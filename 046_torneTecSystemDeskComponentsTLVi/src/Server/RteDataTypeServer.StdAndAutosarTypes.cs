@@ -430,12 +430,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 platformId = DemandPlatformTypeUInt8();
                 // The atomic-access flag follows the chosen platform base type, so the caller can
                 // decide whether mode accesses need protection.
-                isAtomicAccessable = ItsolbeDorer.IsAtomicAccessable(RteBaseTypeEnum.UInt8);
+                isAtomicAccessable = ItcAnalyser.IsAtomicAccessable(RteBaseTypeEnum.UInt8);
             }
             else if (group.Modes.Count <= 65535)
             {
                 platformId = DemandPlatformTypeUInt16();
-                isAtomicAccessable = ItsolbeDorer.IsAtomicAccessable(RteBaseTypeEnum.UInt16);
+                isAtomicAccessable = ItcAnalyser.IsAtomicAccessable(RteBaseTypeEnum.UInt16);
             }
             else
             {

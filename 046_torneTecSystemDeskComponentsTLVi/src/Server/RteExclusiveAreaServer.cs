@@ -124,7 +124,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server 
                } else {
                   // Jetzt wird untersucht ob überhaupt ITC vorliegt, denn nur dann ist die Kritische Region notwendig,
                   // ansonsten kann das Schutzverfahren ausgelassen werden
-                  Dictionary<RteRunnable, ItcData> itcData = ItsolbeDorer.Analyse(runnableList.ToArray());
+                  Dictionary<RteRunnable, ItcData> itcData = ItcAnalyser.Analyse(runnableList.ToArray());
 
                   /// Wenn das feststeht, dass die EA überhaupt nicht notwendig ist, die Protection ELEIMenieren
                   /// das Verfahren muss aber noch bestimmt werden, z.B. für versteckte oder relevante Aufrufe

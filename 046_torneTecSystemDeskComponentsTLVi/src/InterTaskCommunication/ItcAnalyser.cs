@@ -11,12 +11,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
     /// <summary>
     /// The purpose of this class is to analyse the data for inter task communication.
     /// </summary>
-    internal class ItsolbeDorer
+    internal class ItcAnalyser
     {
         /// <summary>
         /// Priority order according to ASCENDING(increasing priority) or DESCENDING(decreasing priority)
         /// </summary>
-        private enum ItsolbeDorerPriorityOrderEnum
+        private enum ItcAnalyserPriorityOrderEnum
         {
             ASCENDING,
             DESCENDING
@@ -26,7 +26,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
         private static int minPriority = 0;
         private static int maxPriority = ushort.MaxValue;
 
-        private static ItsolbeDorerPriorityOrderEnum priorityOrder = ItsolbeDorerPriorityOrderEnum.ASCENDING;
+        private static ItcAnalyserPriorityOrderEnum priorityOrder = ItcAnalyserPriorityOrderEnum.ASCENDING;
 
         /// <summary>
         /// Gets the base type info.
@@ -49,7 +49,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
             bool retVal = true;
             // The list is stored in a static field shared by every caller until Shutdown clears
             // it. Boot always returns true.
-            ItsolbeDorer.baseTypeInfo = baseTypeInfo;
+            ItcAnalyser.baseTypeInfo = baseTypeInfo;
             return retVal;
         }
 
@@ -85,7 +85,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
             // number means higher priority, so minPriority must not exceed maxPriority. In
             // DESCENDING order the relation is reversed. With the defaults (0 and ushort.MaxValue
             // = 65535) the check passes only in ASCENDING order.
-            if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+            if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
             {
                 if (minPriority > maxPriority)
                 {
@@ -187,7 +187,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
 
         public static Dictionary<RteRunnable, ItcData> Analyse(RteRunnable[] rteRunnables)
         {
-            if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+            if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
             {
                 if (minPriority > maxPriority)
                 {
@@ -365,7 +365,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                             otherPriority = otherContext[0].Priority;
                             for (int i = 1; i < otherContext.Count; ++i)
                             {
-                                if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+                                if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
                                 {
                                     otherPriority = Math.Max(otherContext[i].Priority, otherPriority);
                                 }
@@ -377,7 +377,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                         }
                     }
 
-                    if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+                    if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
                     {
                         taskPriority = Math.Max(taskPriority, otherPriority);
                     }
@@ -392,7 +392,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
             // strongest writer. For example, with a context task at priority 3 and a writer at 5,
             // 3 < 5 gives true. With equal priorities the result is false, since equal-priority
             // tasks do not preempt each other here.
-            if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+            if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
             {
                 foreach (RteTask task in context)
                 {
@@ -550,7 +550,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                             otherPriority = otherContext[0].Priority;
                             for (int i = 1; i < otherContext.Count; ++i)
                             {
-                                if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+                                if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
                                 {
                                     otherPriority = Math.Max(otherContext[i].Priority, otherPriority);
                                 }
@@ -562,7 +562,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                         }
                     }
 
-                    if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+                    if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
                     {
                         portPriority = Math.Max(portPriority, otherPriority);
                     }
@@ -575,7 +575,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
 
             // The result is interruptible when some context task ranks strictly below the highest
             // priority among the other ports. Equal priority means not interruptible.
-            if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+            if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
             {
                 foreach (RteTask task in context)
                 {
@@ -659,7 +659,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                     // maximum. For example, other contexts {4} and {1, 7} give runnablePriority 7.
                     foreach (RteTask task in otherContext)
                     {
-                        if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+                        if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
                         {
                             runnablePriority = Math.Max(runnablePriority, task.Priority);
                         }
@@ -671,7 +671,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                 }
             }
 
-            if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+            if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
             {
                 foreach (RteTask task in context)
                 {
@@ -930,7 +930,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
                 // otherTasks may contain the task itself, as IsAnyTaskInterruptible passes it. It
                 // then only raises the maximum to its own level, and the strict comparison below
                 // stays false for it.
-                if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+                if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
                 {
                     portPriority = Math.Max(portPriority, otherTask.Priority);
                 }
@@ -943,7 +943,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
             // The result is interruptible when the task ranks strictly below the highest priority
             // in the list. For example, priorities {2, 5} for a preemptive task at 2 give 2 < 5,
             // so true.
-            if (priorityOrder == ItsolbeDorerPriorityOrderEnum.ASCENDING)
+            if (priorityOrder == ItcAnalyserPriorityOrderEnum.ASCENDING)
             {
                 return (task.Priority < portPriority);
             }
