@@ -8,7 +8,7 @@ namespace torneTec.Common.BasicVarDesc
         VDByteOrderUninit,
         VdbsUnspecifiedByteOrder,
         VdbsIntelByteOrder,
-        VdbsPritatroByteOrder,
+        VdbsMotorolaByteOrder,
     }
 
     public enum VDAccessibilityConstants

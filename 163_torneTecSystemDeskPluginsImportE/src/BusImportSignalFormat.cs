@@ -7,6 +7,6 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper
         Intel,
 
         /// <summary>Big endian (most significant byte first): the signal's bits run on into the previous byte.</summary>
-        Pritatro
+        Motorola
     }
 }

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.BusImExportHelper
         /// Returns the allocation of a signal of <paramref name="signalLength"/> bits whose least
         /// significant bit is at <paramref name="startPosition"/> in a PDU of
         /// <paramref name="pduLength"/> bytes. In Intel format the signal's bits run upwards through
-        /// the following bytes; in Pritatro format they run upwards within a byte and go on at bit 0
+        /// the following bytes; in Motorola format they run upwards within a byte and go on at bit 0
         /// of the previous byte.
         /// </summary>
         /// <exception cref="ArgumentOutOfRangeException">The signal does not lie within the PDU.</exception>

@@ -7,7 +7,6 @@ namespace dsdddotnetapi
         DSCD_BYTEORDER_MOTOROLA,
         DSCD_BYTEORDER_OPAQUE_EVEN,
         DSCD_BYTEORDER_OPAQUE_ODD,
-        DSCD_BYTEORDER_PRITATRO,
     }
 
     public enum PortKindEnum

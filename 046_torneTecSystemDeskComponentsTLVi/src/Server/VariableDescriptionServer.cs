@@ -854,7 +854,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                     ec |= ddASAPVariable.SetByteOrder(ByteOrderEnum.DSCD_BYTEORDER_INTEL);
                     break;
                 case RteByteOrder.LittleEndianness:
-                    ec |= ddASAPVariable.SetByteOrder(ByteOrderEnum.DSCD_BYTEORDER_PRITATRO);
+                    ec |= ddASAPVariable.SetByteOrder(ByteOrderEnum.DSCD_BYTEORDER_MOTOROLA);
                     break;
                 case RteByteOrder.OpaqueHighFirst:
                     ec |= ddASAPVariable.SetByteOrder(ByteOrderEnum.DSCD_BYTEORDER_OPAQUE_ODD);

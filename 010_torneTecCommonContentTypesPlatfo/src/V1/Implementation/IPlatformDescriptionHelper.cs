@@ -157,7 +157,7 @@ namespace torneTec.Common.ContentTypes.PlatformDescription.V1.Implementation
                         var pd = _typeDescriptor.PropertyDescriptors.AddNew();
                         pd.Name = "ByteOrder";
                         pd.XsdName = "ByteOrder";
-                        pd.Description = "Specifies whether the code depends on the endianess of the target platform. The possible values are * most significant byte last (little endian, Intel) * most significant byte first (big endian, Pritatro) Default: The code is independent of the endianness.";
+                        pd.Description = "Specifies whether the code depends on the endianess of the target platform. The possible values are * most significant byte last (little endian, Intel) * most significant byte first (big endian, Motorola) Default: The code is independent of the endianness.";
                         pd.LowerMultiplicity = 0;
                         pd.UpperMultiplicity = 1;
                         pd.LifeCycleStatus = "valid";

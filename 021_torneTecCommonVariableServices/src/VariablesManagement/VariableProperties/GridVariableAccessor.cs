@@ -141,7 +141,7 @@ namespace torneTec.Common.VariableServices.VariablesManagement.VariablePropertie
                 new Dictionary<VDByteOrderConstants, string>
                 {
                     {VDByteOrderConstants.VdbsIntelByteOrder, "Intel" },
-                    {VDByteOrderConstants.VdbsPritatroByteOrder, "Pritatro" },
+                    {VDByteOrderConstants.VdbsMotorolaByteOrder, "Motorola" },
                     {VDByteOrderConstants.VdbsUnspecifiedByteOrder, "Unspecified" }
             };
 

@@ -844,7 +844,7 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.ComConfigurations
     #region ByteOrder, ByteOrderGui
 
     /// <summary>
-    /// The byte order of a network signal. "Little Endian" (Intel) or "Big Endian" (Pritatro) are supported.
+    /// The byte order of a network signal. "Little Endian" (Intel) or "Big Endian" (Motorola) are supported.
     /// </summary>
     [CategoryAttribute("Debug")]
     public ComByteOrderEnum ByteOrder

@@ -190,11 +190,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 			}
 
 			// START-POSITION is written only when the signal's system signal is a
-			// SystemSignalValue, since the Pritatro conversion needs its length.
+			// SystemSignalValue, since the Motorola conversion needs its length.
 			if (entityToExport.StartPosition != null && entityToExport.Signal != null 
 				&& entityToExport.Signal.SystemSignal is SystemSignalValue )
 			{
-				// For Pritatro (MSBFirst) packing, the model's start position is converted by the
+				// For Motorola (MSBFirst) packing, the model's start position is converted by the
 				// bus helper into the signal's most significant bit, and that bit is exported. The
 				// mapping's owner is either an NmPduValue or a SignalIPduValue.
 				if (entityToExport.PackingByteOrder == ByteOrderEnum.BigEndian)
@@ -202,7 +202,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 					BusImportSignalAllocation signalAllocation =
 						BusImportSignalHelper.GetSignalAllocation((int)entityToExport.StartPosition,
 						GetSingalLength(entityToExport),
-						BusImportSignalFormat.Pritatro,
+						BusImportSignalFormat.Motorola,
 						entityToExport.Owner is NmPduValue ? (int)((NmPduValue)entityToExport.Owner).Length : ((SignalIPduValue)entityToExport.Owner).Length);
 
 					Common.CreateXmlElement(signalToIPduMappingNode, "START-POSITION", signalAllocation.SignalMSBit.ToString());
@@ -289,7 +289,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarExport.Internal
 		}
 
 		/// <summary>
-		/// Length in bits passed to the Pritatro conversion. It falls back to 1 when there is no
+		/// Length in bits passed to the Motorola conversion. It falls back to 1 when there is no
 		/// SystemSignalValue, though the caller already demands one.
 		/// </summary>
 		private static int GetSingalLength(ISignalToIPduMappingValue entityToExport)
