@@ -126,7 +126,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_2_0
         [UpperMultiplicity(@"1")]
         [DefinitionRef(@"/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapBinarySignal/DapMimeType")]
         [SymbolicNameValue(false)]
-        [ParameterType((EnumParameterType)3)]
+        [ParameterType(EnumParameterType.STRING)]
         [PropertyType(EnumPropertyType.attr)]
         public string DapMimeType
         {
