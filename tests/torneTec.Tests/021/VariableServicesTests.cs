@@ -95,13 +95,13 @@ namespace torneTec.Tests.P021
             uint set = 0, reset = 0;
             ((IVsVariableUseEvents)useManager).OnVariableUseFlagsChanged += (use, s, r) => { set = s; reset = r; };
 
-            useManager.SetUse(v, (VsVariableUseConstants)2);
-            useManager.SetUse(v, (VsVariableUseConstants)1);
+            useManager.SetUse(v, VsVariableUseConstants.VS_VARIABLE_USE_INSTRUMENT);
+            useManager.SetUse(v, VsVariableUseConstants.VS_VARIABLE_USE_MEASUREMENT);
             Assert.Equal(3u, useManager.GetUse(v));
             Assert.Equal(1u, set);
 
-            useManager.ResetUse(v, (VsVariableUseConstants)1);
-            useManager.ResetUse(v, (VsVariableUseConstants)2);
+            useManager.ResetUse(v, VsVariableUseConstants.VS_VARIABLE_USE_MEASUREMENT);
+            useManager.ResetUse(v, VsVariableUseConstants.VS_VARIABLE_USE_INSTRUMENT);
             Assert.Equal(2u, reset);
             Assert.Equal(0, useManager.UsedVariables.Count);
         }
