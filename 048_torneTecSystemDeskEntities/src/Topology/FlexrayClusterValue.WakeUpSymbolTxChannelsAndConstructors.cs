@@ -31,7 +31,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public ElementCheckResult TrySetWakeUpSymbolRxWindow(int value)
 		{
 			ElementCheckResult elementCheckResult = CheckSetWakeUpSymbolRxWindow(value);
-			if ((bool)elementCheckResult)
+			if (elementCheckResult)
 			{
 				SetWakeUpSymbolRxWindow(value);
 			}
@@ -41,14 +41,12 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public ElementCheckResult CheckSetWakeUpSymbolRxWindow(int value)
 		{
 			ElementCheckResult elementCheckResult = CheckIsWriteable();
-			ElementCheckResult y = elementCheckResult;
 			// Value validation runs only when the element is writeable; a read-only element
 			// reports the writeability failure alone.
 			if (!elementCheckResult.IsFalse())
 			{
-				y = (y & IsWakeUpSymbolRxWindowValid(value));
+				elementCheckResult = elementCheckResult & IsWakeUpSymbolRxWindowValid(value);
 			}
-			elementCheckResult = y;
 			return elementCheckResult;
 		}
 
@@ -93,7 +91,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public ElementCheckResult TrySetWakeUpSymbolTxIdle(int value)
 		{
 			ElementCheckResult elementCheckResult = CheckSetWakeUpSymbolTxIdle(value);
-			if ((bool)elementCheckResult)
+			if (elementCheckResult)
 			{
 				SetWakeUpSymbolTxIdle(value);
 			}
@@ -103,12 +101,10 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public ElementCheckResult CheckSetWakeUpSymbolTxIdle(int value)
 		{
 			ElementCheckResult elementCheckResult = CheckIsWriteable();
-			ElementCheckResult y = elementCheckResult;
 			if (!elementCheckResult.IsFalse())
 			{
-				y = (y & IsWakeUpSymbolTxIdleValid(value));
+				elementCheckResult = elementCheckResult & IsWakeUpSymbolTxIdleValid(value);
 			}
-			elementCheckResult = y;
 			return elementCheckResult;
 		}
 
@@ -149,7 +145,7 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public ElementCheckResult TrySetWakeUpSymbolTxLow(int value)
 		{
 			ElementCheckResult elementCheckResult = CheckSetWakeUpSymbolTxLow(value);
-			if ((bool)elementCheckResult)
+			if (elementCheckResult)
 			{
 				SetWakeUpSymbolTxLow(value);
 			}
@@ -159,12 +155,10 @@ namespace torneTec.SystemDesk.Entities.Topology
 		public ElementCheckResult CheckSetWakeUpSymbolTxLow(int value)
 		{
 			ElementCheckResult elementCheckResult = CheckIsWriteable();
-			ElementCheckResult y = elementCheckResult;
 			if (!elementCheckResult.IsFalse())
 			{
-				y = (y & IsWakeUpSymbolTxLowValid(value));
+				elementCheckResult = elementCheckResult & IsWakeUpSymbolTxLowValid(value);
 			}
-			elementCheckResult = y;
 			return elementCheckResult;
 		}
 
@@ -176,41 +170,34 @@ namespace torneTec.SystemDesk.Entities.Topology
 		protected override ElementCheckResult IsPhysicalChannelValid(PhysicalChannelValue item)
 		{
 			ElementCheckResult elementCheckResult = base.IsPhysicalChannelValid(item);
-			ElementCheckResult y = elementCheckResult;
 			// Channel-specific checks run only if the base check passed; a base failure is
 			// returned unchanged, without the FlexRay type check or the duplicate-name scan.
 			if (!elementCheckResult.IsFalse())
 			{
 				// Rejects any channel that is not a FlexrayPhysicalChannelValue, so the name
 				// comparison below only ever sees FlexRay channels.
-				y = (y & BaseElement.CheckGetSubsettedProperty<FlexrayPhysicalChannelValue>(item, "Flexray Physical Channel"));
+				elementCheckResult = elementCheckResult & BaseElement.CheckGetSubsettedProperty<FlexrayPhysicalChannelValue>(item, "Flexray Physical Channel");
 			}
-			elementCheckResult = y;
-			bool flag = (bool)elementCheckResult;
-			if (flag)
+			if (elementCheckResult)
 			{
-				object obj = item;
-				if (obj is FlexrayPhysicalChannelValue)
+				if (item is FlexrayPhysicalChannelValue)
 				{
-					FlexrayPhysicalChannelValue candidate = (obj as FlexrayPhysicalChannelValue);
+					FlexrayPhysicalChannelValue candidate = item as FlexrayPhysicalChannelValue;
 					// Scans every channel already in the cluster. A candidate whose ChannelName
 					// matches any existing FlexRay channel fails with
 					// FRClusterAlreadyContainsChannelMessage, so a cluster never holds two
 					// channels with the same name.
 					foreach (PhysicalChannelValue item2 in PhysicalChannels)
 					{
-						object obj2 = item2;
-						if (obj2 is FlexrayPhysicalChannelValue)
+						if (item2 is FlexrayPhysicalChannelValue)
 						{
-							FlexrayPhysicalChannelValue flexrayPhysicalChannelValue = obj2 as FlexrayPhysicalChannelValue;
+							FlexrayPhysicalChannelValue flexrayPhysicalChannelValue = item2 as FlexrayPhysicalChannelValue;
 							if (candidate.ChannelName == flexrayPhysicalChannelValue.ChannelName)
 							{
-								ElementCheckResult by = elementCheckResult;
 								// Combining only while the result is still true means several
 								// matches add the duplicate-name failure once, not once per match.
 								if (!elementCheckResult.IsFalse())
 								{
-									ElementCheckResult by2 = by;
 									// Message and exception are built lazily through delegates, so
 									// nothing is allocated unless the caller reads or throws the
 									// failure.
@@ -222,9 +209,8 @@ namespace torneTec.SystemDesk.Entities.Topology
 									{
 										return new FRClusterAlreadyContainsChannelException(new FRClusterAlreadyContainsChannelMessage());
 									};
-									by = (by2 & new ElementCheckResult(message, ex));
+									elementCheckResult = elementCheckResult & new ElementCheckResult(message, ex);
 								}
-								elementCheckResult = by;
 							}
 						}
 					}
@@ -267,10 +253,9 @@ namespace torneTec.SystemDesk.Entities.Topology
 		{
 			foreach (PhysicalChannelValue item in PhysicalChannels)
 			{
-				object obj = item;
-				if (obj is FlexrayPhysicalChannelValue)
+				if (item is FlexrayPhysicalChannelValue)
 				{
-					FlexrayPhysicalChannelValue flexrayPhysicalChannelValue = obj as FlexrayPhysicalChannelValue;
+					FlexrayPhysicalChannelValue flexrayPhysicalChannelValue = item as FlexrayPhysicalChannelValue;
 					if (flexrayPhysicalChannelValue.ChannelName == name)
 					{
 						return true;
