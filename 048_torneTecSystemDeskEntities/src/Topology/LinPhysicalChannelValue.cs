@@ -189,7 +189,6 @@ namespace torneTec.SystemDesk.Entities.Topology
 
 		public bool MoveScheduleTable(int from, int to)
 		{
-			bool result;
 			// Moving to the same index is treated as no change and returns false without raising
 			// an event.
 			if (from != to)
@@ -201,12 +200,10 @@ namespace torneTec.SystemDesk.Entities.Topology
 					LinScheduleTableValue item = LinPhysicalChannelValue.OpenAccessEnhancedGetscheduleTables(this)[to];
 					EntityListChangedEventArgs args = EntityListChangedEventArgs.ItemMovedInside(LinPhysicalChannelValue.OpenAccessEnhancedGetscheduleTables(this), from, to, item);
 					this.UpdateAfterListChange<LinScheduleTableValue>(null as LinScheduleTableValue, null as LinScheduleTableValue, LinPhysicalChannelValue.OpenAccessEnhancedGetscheduleTables(this), args);
-					result = true;
-					return result;
+					return true;
 				}
 			}
-			result = false;
-			return result;
+			return false;
 		}
 
 		public bool MoveScheduleTableTo(LinScheduleTableValue item, IList destinationList, int newIndex)
