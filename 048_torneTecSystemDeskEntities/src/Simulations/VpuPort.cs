@@ -65,8 +65,7 @@ namespace torneTec.SystemDesk.Entities.Simulations
             string newName = Namespace.CreateNewDefaultNameCIdentifier(owner,
                 SimulationsResources.VpuPortNamePrefix, string.Empty);
 
-            VpuPort obj = new VpuPort(newName, owner);
-            return obj;
+            return new VpuPort(newName, owner);
         }
 
         /// <summary>

@@ -93,8 +93,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
             // Hooking only happens when the entity part resolves to an AtomicSoftwareComponentPart
             // and its internal behaviours can be read; otherwise no list is observed and later
             // structure changes are not forwarded.
-            bool flag = ((this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && this.AtomicSoftwareComponentEntityPart.TryTargetAs<AtomicSoftwareComponentPart>(out part)) && (part != null)) && part.CheckGetInternalBehaviours(new EntityMessageContainer[0]);
-            if (flag)
+            if (this.CheckGetAtomicSoftwareComponentEntityPart(new EntityMessageContainer[0]) && this.AtomicSoftwareComponentEntityPart.TryTargetAs<AtomicSoftwareComponentPart>(out part) && (part != null) && part.CheckGetInternalBehaviours(new EntityMessageContainer[0]))
             {
                 // Each behaviour already present gets its implementation and runnable lists hooked
                 // here; behaviours added later are hooked by InternalBehaviourStructureChanged
