@@ -66,7 +66,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     this.InitializePrimitivesForCopy(source);
                     break;
                 default:
-                    string str = string.Format("{0} is not a valid enum for CopyKind", (object)copyKind.ToString());
+                    string str = string.Format("{0} is not a valid enum for CopyKind", copyKind.ToString());
                     throw new ArgumentException(str);
             }
         }

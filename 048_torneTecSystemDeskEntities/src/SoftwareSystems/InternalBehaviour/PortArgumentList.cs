@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
                     this.clientServerInterfacePart = source.clientServerInterfacePart.ShallowCopy() as ObjectReference;
                     break;
                 default:
-                    string str = string.Format("{0} is not a valid enum for CopyKind", (object)copyKind.ToString());
+                    string str = string.Format("{0} is not a valid enum for CopyKind", copyKind.ToString());
                     throw new ArgumentException(str);
             }
             this.UpdateOwnerAfterCopy((HierarchicallyEntity)this.clientServerInterfacePart);
