@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public DataFilterNotANewMaxMessage()
             : base ( Severity.Error )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    // 1188 follows the mask message's 1187. Keep every code distinct within the 101/720

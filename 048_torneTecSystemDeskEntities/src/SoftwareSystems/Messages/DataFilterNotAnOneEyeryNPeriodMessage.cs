@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public DataFilterNotAnOneEyeryNPeriodMessage()
             : base ( Severity.Error )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    MessageCode = 1192;

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public DataTypeMinMaxValueMessage()
             : base ( Severity.Error )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    // 1194 follows the data filter codes. Like them, this is an error with no parameters.

@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public DataTypeNotAvailableMessage()
             : base ( Severity.Error )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    // 1214 is unique in this set. The message is an error and takes no parameters.

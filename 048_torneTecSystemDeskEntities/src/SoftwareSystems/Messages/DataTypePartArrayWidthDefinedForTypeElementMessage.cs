@@ -9,7 +9,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public DataTypePartArrayWidthDefinedForTypeElementMessage()
             : base ( Severity.Error )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    // 1204 and the scaling message's 1205 are adjacent codes for the two type-element

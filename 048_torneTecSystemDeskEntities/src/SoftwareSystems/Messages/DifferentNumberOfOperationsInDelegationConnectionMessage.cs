@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public DifferentNumberOfOperationsInDelegationConnectionMessage( string ClientServerInterface1, string ClientServerInterface2 )
             : base ( Severity.Warning )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    MessageCode = 1081;

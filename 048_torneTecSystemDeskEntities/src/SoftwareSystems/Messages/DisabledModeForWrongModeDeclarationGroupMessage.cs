@@ -14,7 +14,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
         public DisabledModeForWrongModeDeclarationGroupMessage(NamedEntity dataAccess, NamedEntity modeDeclarationGroup, NamedEntity modeSwitchInterface)
             : base(Severity.Warning)
         {
-            ModuleName = (string)"SoftwareSystems";
+            ModuleName = "SoftwareSystems";
             MainModuleNumber = 101;
             SubModuleNumber = 720;
             MessageCode = 1253;

@@ -17,7 +17,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
             NamedEntity modeDeclarationGroup)
             : base(Severity.Warning)
         {
-            ModuleName = (string)"SoftwareSystems";
+            ModuleName = "SoftwareSystems";
             MainModuleNumber = 101;
             SubModuleNumber = 720;
             MessageCode = 1254;

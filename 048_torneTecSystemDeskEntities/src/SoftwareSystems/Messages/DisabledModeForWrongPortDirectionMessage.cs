@@ -15,7 +15,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
         public DisabledModeForWrongPortDirectionMessage(NamedEntity dataAccess, NamedEntity port)
             : base(Severity.Warning)
         {
-            ModuleName = (string)"SoftwareSystems";
+            ModuleName = "SoftwareSystems";
             MainModuleNumber = 101;
             SubModuleNumber = 720;
             MessageCode = 1252;

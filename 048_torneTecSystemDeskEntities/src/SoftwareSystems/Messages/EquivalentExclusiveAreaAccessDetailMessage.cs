@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
 	    public EquivalentExclusiveAreaAccessDetailMessage( string Runnable, string ExclusiveArea )
 		    : base ( Severity.Warning )
 	    {
-		    ModuleName = (string) "SoftwareSystems";
+		    ModuleName = "SoftwareSystems";
 		    MainModuleNumber = 101;
 		    SubModuleNumber = 720;
 		    MessageCode = 1084;
