@@ -398,7 +398,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
                                 // title in place. Only an exception resets it explicitly.
                                 windowTitleID = torneTec.PlatformManagement.FeatureProvider.Properties.Resources.ResourceManager.GetString(windowTitleID);
                                 if (!String.IsNullOrEmpty(windowTitleID))
-                                    title = (String)windowTitleID;
+                                    title = windowTitleID;
                             }
                             catch (Exception)
                             {
@@ -749,7 +749,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             IBasePlatform iBP = platform as IBasePlatform;
             if (iBP != null)
             {
-                Object state = iBP.GetPlatformState((PlatformStates)PlatformStates.FlagConnectionState);
+                Object state = iBP.GetPlatformState(PlatformStates.FlagConnectionState);
                 spy = ConnectionState.Spy.Equals(state);
                 ret = spy;
                 if (!spy)

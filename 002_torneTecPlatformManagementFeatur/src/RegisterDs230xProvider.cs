@@ -31,7 +31,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         {
             // Parsed on every read; int.Parse throws FormatException if the resource string is not
             // a decimal integer.
-            get { return int.Parse((string)FeatureProvider.Properties.Resources.IDS_SUBMODULENUMBER); }
+            get { return int.Parse(FeatureProvider.Properties.Resources.IDS_SUBMODULENUMBER); }
         }
         #endregion
 

@@ -82,7 +82,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         /// </summary>
         protected override int SubModuleNumber
         {
-            get { return int.Parse((string)FeatureProvider.Properties.Resources.IDS_SUBMODULENUMBER); }
+            get { return int.Parse(FeatureProvider.Properties.Resources.IDS_SUBMODULENUMBER); }
         }
         #endregion
 

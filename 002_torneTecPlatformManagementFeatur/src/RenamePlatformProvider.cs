@@ -38,7 +38,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         /// Parsed once, when the type is initialized. A non-numeric resource makes the first use of
         /// the class throw TypeInitializationException.
         /// </summary>
-        static int s_subModuleID = int.Parse((string)FeatureProvider.Properties.Resources.IDS_SUBMODULENUMBER);
+        static int s_subModuleID = int.Parse(FeatureProvider.Properties.Resources.IDS_SUBMODULENUMBER);
         #endregion
 
         #region IProvider Members

@@ -437,7 +437,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
             if (nodes2 != null)
             {
                 // Force disabled state
-                nodes2.SetMenuItemAttribute(selectedNode, menuId, (int)PlatformMenuAttribute.Disabled, (int)1);
+                nodes2.SetMenuItemAttribute(selectedNode, menuId, (int)PlatformMenuAttribute.Disabled, 1);
             }
         }
 
