@@ -95,10 +95,10 @@ namespace torneTec.Common.VariableServices.FilterExpressions
             info.CheckVersion(1);
 
             // restore common members.
-            name = (String)info.GetString("name");
-            address = (int)info.GetInt32("address");
-            size = (int)info.GetInt32("size");
-            variableDescriptionName = (String)info.GetString("variableDescriptionName");
+            name = info.GetString("name");
+            address = info.GetInt32("address");
+            size = info.GetInt32("size");
+            variableDescriptionName = info.GetString("variableDescriptionName");
         }
 
         public VariableMemorySegment()
