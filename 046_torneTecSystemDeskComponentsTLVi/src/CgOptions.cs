@@ -787,7 +787,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
             {
                 if (codeOptions != null && codeOptions.ContainsKey(optionName))
                 {
-                    return (string)codeOptions[optionName];
+                    return codeOptions[optionName];
                 }
             }
             catch

@@ -924,7 +924,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView
 															string senderSwcParameterLinkInfo = MessageService.EncodeParameterLinkInfo(receiverRequirePort.Swc.SystemDeskEntity);
 															string receiverParameterLinkInfo = MessageService.EncodeParameterLinkInfo(senderRequirePort.SystemDeskEntity);
 															string receiverSwcParameterLinkInfo = MessageService.EncodeParameterLinkInfo(senderRequirePort.Swc.SystemDeskEntity);
-															MessageService.Submit(new TriggerConditionCouldNotBeCheckBecauseOfAnUnconnectedReceiverErrMessage(runnable.Task.Name, parameterLinkInfoTask, receiverRequirePort.Name, senderParameterLinkInfo,receiverRequirePort.Swc.SwcTypeName, senderSwcParameterLinkInfo, ((RteNamedObject)senderRequirePort.Owner).Name, receiverParameterLinkInfo, senderRequirePort.Swc.SwcTypeName, receiverSwcParameterLinkInfo));
+															MessageService.Submit(new TriggerConditionCouldNotBeCheckBecauseOfAnUnconnectedReceiverErrMessage(runnable.Task.Name, parameterLinkInfoTask, receiverRequirePort.Name, senderParameterLinkInfo,receiverRequirePort.Swc.SwcTypeName, senderSwcParameterLinkInfo, senderRequirePort.Owner.Name, receiverParameterLinkInfo, senderRequirePort.Swc.SwcTypeName, receiverSwcParameterLinkInfo));
 															ok = MessageService.SuccessFalse;
 															return ok; 
 														}

@@ -136,7 +136,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 {
                     measurementAccess = true;
                 }
-                else if (CgOptions.MeasurementSupport && ((RteDataElementBase) port.Element).MeasurementInfo != null && ((RteDataElementBase) port.Element).MeasurementInfo.AccessType != RteMeasurementAccessType.None)
+                else if (CgOptions.MeasurementSupport && port.Element.MeasurementInfo != null && port.Element.MeasurementInfo.AccessType != RteMeasurementAccessType.None)
                 {
                     measurementAccess = true;
                 }

@@ -133,22 +133,22 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
             else if (port is RteRequireClientServerPort)
             {
                 RteRequireClientServerPort rPort = (RteRequireClientServerPort)port;
-                String interlaceName = ((RteClientServerPort)rPort).Operation.Name;
+                String interlaceName = rPort.Operation.Name;
                 String portName = TransformerUtilities.GetQualifiedPortName(port);
                 bool isCAT2ClientAndExtended = false;
                 // The error below is raised for two kinds of client runnables that are not mapped
                 // to an extended task. The first is a synchronous client with a timeout. The
                 // second is an asynchronous client whose call-returns event has a wait point.
-                if (((RteRequireClientServerPort)rPort).Timeout > 0
+                if (rPort.Timeout > 0
                     &&
-                    ((RteRequireClientServerPort)rPort).AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_SYNCHRONOUS
+                    rPort.AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_SYNCHRONOUS
                     &&
                     rPort.Owner.Task.TaskType != RteTaskType.RTE_TASK_TYPE_EXTENDED)
                 {
                     isCAT2ClientAndExtended = true;
                 }
 
-                if (((RteRequireClientServerPort)rPort).AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_ASYNCHRONOUS
+                if (rPort.AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_ASYNCHRONOUS
                     &&
                     hasAsynchronousServerCallReturnsEventWaitPoint(rPort)
                     &&
@@ -172,7 +172,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 {
                     this.clientIDs.Add(portName);
                 }
-                if (((RteRequireClientServerPort)rPort).AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_ASYNCHRONOUS)
+                if (rPort.AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_ASYNCHRONOUS)
                 {
                     this.serverIsAccessedAsynchronous = true;
                 }
@@ -195,7 +195,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 }
                 success &= existingCallFunct.AddRequirePort(rPort);
                 {
-                    if (((RteRequireClientServerPort)rPort).AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_ASYNCHRONOUS)
+                    if (rPort.AccessType == RteOperationAccessType.RTE_OPERATION_ACCESS_TYPE_ASYNCHRONOUS)
                     {
                         RteResultBuilder resultBuilder = null;
                         foreach (RteResultBuilder callBuilder in this.resultFuncBuilders)

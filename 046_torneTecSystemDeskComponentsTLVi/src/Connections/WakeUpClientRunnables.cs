@@ -97,8 +97,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                 success &= this.wakeupWaitpoint.CheckWaitPoint();
                 if (!TlViewWaitPoint.CheckCompatibility(this.wakeupWaitpoint, w2))
                 {
-                    string encodedID = MessageService.EncodeParameterLinkInfo(((RteClientServerPort)rPort).Operation.SystemDeskEntity);
-                    MessageService.Submit(new RteSwc3014_2ErrMessage(((RteClientServerPort)rPort).Operation.Name, encodedID));
+                    string encodedID = MessageService.EncodeParameterLinkInfo(rPort.Operation.SystemDeskEntity);
+                    MessageService.Submit(new RteSwc3014_2ErrMessage(rPort.Operation.Name, encodedID));
                     success = MessageService.SuccessFalse;
                 }
             }

@@ -598,7 +598,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
                 // Array elements pass the whole root buffer to the signal builder. Other types
                 // pass the first copy element.
                 foreach(RteSendSignalBuilder comSignalBuilder in dataConnector.ComSignalReceiver.Values) { // explicit set signals like on communication bus (only rx buffer)
-                    RteDataElementBase dataElement = (RteDataElementBase)dataAccess.Element;
+                    RteDataElementBase dataElement = dataAccess.Element;
                     RteILExpression signalExpression = null;
                     bool useNonPrimitives = false;
                     if(dataElement.DataType.BaseType.TypeKind == RteBaseTypeEnum.ARRAY) {
@@ -606,7 +606,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Factori
                     } else {
                         signalExpression = new RteILVariableAccessExpression(copies[0]); //signal var
                     }
-                    RteILCodeBlock explicitSignalCodeBlock = comSignalBuilder.CreateExplicit((RteDataElementBase)dataAccess.Element, signalExpression, useNonPrimitives, false);
+                    RteILCodeBlock explicitSignalCodeBlock = comSignalBuilder.CreateExplicit(dataAccess.Element, signalExpression, useNonPrimitives, false);
                     codeBlock.AddCodeBlock(explicitSignalCodeBlock);
                 }
             }

@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 // The COM signal ID type is requested from the data dictionary only when a numeric
                 // literal actually needs it.
                 DDTypedefID signalIdType = RteDataTypeServer.DemandComSignalIdType(env.DD);
-                id = new RteILLiteralNumber(signalIdType.RteBaseType.Value, (DDScalingID)null, (double)senderId);
+                id = new RteILLiteralNumber(signalIdType.RteBaseType.Value, null, senderId);
             }
             else
             {
@@ -136,7 +136,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             int numberOfMatchingElements = 0;
             for (int i = 0; i < components.Length; i++)
             {
-                string name = (string)components[i];
+                string name = components[i];
 
                 // Only the first component with a matching name is used. A segment with no match
                 // leaves the expression and description unchanged, and the count check below

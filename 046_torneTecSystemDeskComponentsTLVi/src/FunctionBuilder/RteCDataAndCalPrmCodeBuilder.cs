@@ -133,10 +133,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             // values.
             if (this.rteCalParameter.PerInstanceMemory != null) // demand per instance memory
             {
-                PerInstanceMemVariable perInstMemVar = RteVariableServer.DemandPerInstanceMem(this.rteSwc, this.rteCalParameter.PerInstanceMemory, (RteCalParameter)this.rteCalParameter);
+                PerInstanceMemVariable perInstMemVar = RteVariableServer.DemandPerInstanceMem(this.rteSwc, this.rteCalParameter.PerInstanceMemory, this.rteCalParameter);
                 symbol = new RteILSymbolExpression(perInstMemVar.Name);
                 outCalVariableSymbol = new RteILSymbolExpression(perInstMemVar.Name);
-                CalParameterVariable fcnArg = RteVariableServer.DemandCalParameter(this.rteSwc, (RteCalParameter)this.rteCalParameter, this.ParameterType, this.rteSwc.CalibrationSupportEnabled, writeCalpramAccess);
+                CalParameterVariable fcnArg = RteVariableServer.DemandCalParameter(this.rteSwc, this.rteCalParameter, this.ParameterType, this.rteSwc.CalibrationSupportEnabled, writeCalpramAccess);
                 // A missing calibration variable fails the result, but the symbol is already set,
                 // so the per instance path still goes on to build the function.
                 if (fcnArg == null)

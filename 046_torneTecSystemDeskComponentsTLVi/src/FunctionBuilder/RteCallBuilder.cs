@@ -1070,7 +1070,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                         // value or the .Value access throws.
                         if (clientArg.DataType.Width != null)
                         {
-                            argWidth = (uint)clientArg.DataType.Width.Value;
+                            argWidth = clientArg.DataType.Width.Value;
 
                             // add actual argument pointer with parentheses
                             if ((operationClientPort.Swc.RtePtr2ArrayBaseTypePassing.HasValue && !operationClientPort.Swc.RtePtr2ArrayBaseTypePassing.Value) ||

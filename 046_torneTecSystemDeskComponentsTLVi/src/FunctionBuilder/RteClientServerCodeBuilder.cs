@@ -643,7 +643,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             // A local status is declared only when the server runnable can report errors.
             // Otherwise statusSym stays null, and the call and the post-call actions work without
             // a status.
-            if (((RtePort)connector.Server).Owner.PossibleErrors.Count > 0)
+            if (connector.Server.Owner.PossibleErrors.Count > 0)
             {
                 RteILScalarVarDefStatement statusScalarDecl = null;
                 // local status variable needed for Dio server call error report
@@ -748,7 +748,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
             // As in the queued variant, a status local exists only when the server can report
             // errors. Otherwise statusSym stays null.
-            if (((RtePort)connector.Server).Owner.PossibleErrors.Count > 0)
+            if (connector.Server.Owner.PossibleErrors.Count > 0)
             {
                 RteILScalarVarDefStatement statusScalarDecl = null;
                 // local status variable needed for Dio server call error report
@@ -1182,9 +1182,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                     RteArgument srvArg = null;
                     RteArgument clArg = null;
                     if (server != null)
-                        srvArg = ((RteClientServerPort)server).Operation.Arguments[i];
+                        srvArg = server.Operation.Arguments[i];
                     if (client != null)
-                        clArg = ((RteClientServerPort)client).Operation.Arguments[i];
+                        clArg = client.Operation.Arguments[i];
 
                     // Client and server must agree on each argument's direction at the same
                     // position. A mismatch aborts the transformation.
@@ -1216,7 +1216,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                         else
                         {
                             // in/out arguments inserted from the Rte ServerPoll and Rte ServerTrigger functions
-                            if (RteDataTypeServer.HasArrayType((RteDataElementBase)clArg))
+                            if (RteDataTypeServer.HasArrayType(clArg))
                             {
                                 fromExpr = clientArgSymbol;
                             }
@@ -1229,7 +1229,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                         }
 
                         // Rte_<argument-name>, this is an array argument
-                        if (RteDataTypeServer.HasArrayType((RteDataElementBase)clArg))
+                        if (RteDataTypeServer.HasArrayType(clArg))
                         {
                             // Memcopy n-bytes
                             // source pointer/array
@@ -1238,7 +1238,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                             // from the argument's own width otherwise.
                             if (clArg.DataType.Width.HasValue)
                             {
-                                bytesToCopy = (uint)clArg.DataType.Width.Value;
+                                bytesToCopy = clArg.DataType.Width.Value;
                                 // The client's array passing mode decides the copy target. In base
                                 // type mode the parameter already points to the first element. In
                                 // whole array mode it points to the array and must be dereferenced
@@ -1356,7 +1356,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                                 if (arg.DataType.Width.HasValue)
                                 {
-                                    bytesToCopy = (uint)arg.DataType.Width.Value;
+                                    bytesToCopy = arg.DataType.Width.Value;
 
                                     // Array signals are copied directly unless the client passes a
                                     // pointer to the whole array, in which case that pointer is
@@ -1797,7 +1797,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                                 if (arg.DataType.Width.HasValue)
                                 {
-                                    bytesToCopy = (uint)arg.DataType.Width.Value;
+                                    bytesToCopy = arg.DataType.Width.Value;
 
                                     if (!(client.Swc.RtePtr2ArrayBaseTypePassing ?? CgOptions.UsePtr2ArrayBaseTypeForArguments))
                                     {

@@ -253,7 +253,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             // The key is owner, port and element name joined with underscores, for example owner
             // A, port P, element E gives "A_P_E"; the same key is used by Exist and
             // RegisterDataHandle.
-            return ((RtePort)rtePort).Owner.Name + "_" + ((RteNamedObject)rtePort).Name + "_" + ((RtePort)rtePort).Element.Name;
+            return rtePort.Owner.Name + "_" + rtePort.Name + "_" + rtePort.Element.Name;
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             // Check if already exists
             if (!dataHandleList.ContainsKey(entryName))
             {
-                RteDataElementBase elementProp = ((RtePort)rtePort).Element as RteDataElementBase;
+                RteDataElementBase elementProp = rtePort.Element as RteDataElementBase;
                 entry = new RteDataHandleEntry(this, entryName, elementProp, rtePort, initVar);
                 dataHandleList.Add(entryName, entry);
             }
@@ -314,7 +314,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             entryName = "Irv_" + irvPort.Owner.Name + "_" + irvPort.Element.Name;
             if (!irvHandleList.ContainsKey(entryName))
             {
-                RteDataElementBase elementProp = ((RtePort)irvPort).Element as RteDataElementBase;
+                RteDataElementBase elementProp = irvPort.Element as RteDataElementBase;
                 irvHandle = new RteIrvHandleEntry(this, entryName, elementProp, initVar);
                 irvHandleList.Add(entryName, irvHandle);
             }

@@ -187,7 +187,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 {
                     // The element of the array is accessed via its index
                     RteILLiteralNumber literalNumber = new RteILLiteralNumber(
-                        RteBaseTypeEnum.RTE__uint32_t, null, (double)portIndex);
+                        RteBaseTypeEnum.RTE__uint32_t, null, portIndex);
                     RteILOpIndexExpr portHandle = new RteILOpIndexExpr(portNameExp, literalNumber);
                     RteILOpUnaryExpr addrOfPortHandle = 
                         new RteILOpUnaryExpr(RteILUnaryOpType.ADDRESS_OF, portHandle);

@@ -368,7 +368,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         RteILSimpleTypeIdent portTypeIdent = new RteILSimpleTypeIdent(false, this.portHandleName);
         // Create the symbolic expression for handle array
         RteILSymbolExpression ilArrayBuilderServices = new RteILSymbolExpression(this.portHandleArrayName);
-        ((RteILSymbolExpression)ilArrayBuilderServices).ArrayWidth = (uint)portBuilderList.Count;
+        ilArrayBuilderServices.ArrayWidth = (uint)portBuilderList.Count;
 
         // Create the strunion const
         List<RteILExpression> ilInitcode = this.GenerateInitializationCode();
@@ -389,8 +389,8 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         RteModuleServer.DemandRteCoreModule().AddVariableDefinition(ilArrayBuilderServicesDef);
 
         RteILSymbolExpression ilPortBuilderArrayServices = new RteILSymbolExpression(this.portHandleArrayName);
-        ((RteILSymbolExpression)ilPortBuilderArrayServices).ArrayWidth = (uint)portBuilderList.Count;
-        ((RteILSymbolExpression)ilPortBuilderArrayServices).StorageClass = RteILStorage.EXTERN;
+        ilPortBuilderArrayServices.ArrayWidth = (uint)portBuilderList.Count;
+        ilPortBuilderArrayServices.StorageClass = RteILStorage.EXTERN;
         RteILStrunionDef ilPortBuilderArrayServicesDef = new RteILStrunionDef(ilPdsTypeIdent, ilPortBuilderArrayServices, ddVariableClassId);
         // The header declaration is emitted without indentation.
         ilPortBuilderArrayServicesDef.Indent = 0;

@@ -221,11 +221,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
       this.queueDimension.Add((uint)queueLength);
       if (eventElement.DataType.Width.HasValue)
       {
-        this.queueDimension.Add((uint)eventElement.DataType.Width.Value);
+        this.queueDimension.Add(eventElement.DataType.Width.Value);
       }
       else if (eventElement.Width.HasValue)
       {
-        this.queueDimension.Add((uint)eventElement.Width.Value);
+        this.queueDimension.Add(eventElement.Width.Value);
       }
 
       // Complex types keep their own type name; basic types get a generated typedef that names the

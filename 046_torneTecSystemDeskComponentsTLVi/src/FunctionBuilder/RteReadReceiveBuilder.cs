@@ -37,10 +37,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 // pattern receives a width of zero.
                 uint num = 0U;
                 RteILExpression left = fcnArgument;
-                uint? width = ((RteDataElementBase)dataAccess.Element).DataType.Width;
+                uint? width = dataAccess.Element.DataType.Width;
                 if (width != null)
                 {
-                    num = ((RteDataElementBase)dataAccess.Element).DataType.Width.Value;
+                    num = dataAccess.Element.DataType.Width.Value;
                     // The argument is dereferenced only when the width comes from the data type
                     // and the variant flag is false. An element-level width, or a set flag, keeps
                     // the argument as it is.
@@ -52,18 +52,18 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 }
                 else
                 {
-                    uint? width2 = ((RteDataElementBase)dataAccess.Element).Width;
+                    uint? width2 = dataAccess.Element.Width;
                     if (width2 != null)
                     {
-                        num = ((RteDataElementBase)dataAccess.Element).Width.Value;
+                        num = dataAccess.Element.Width.Value;
                     }
                 }
                 RteILCodePatterns.ReadArraySignalWithTestPoint(codeblock, left, rightSideVariable, num, dataAccess);
             }
             else if (RteDataTypeServer.HasComplexType(dataAccess))
             {
-                RteDataElementBase dataElementBase = ((RteDataElementBase)dataAccess.Element);
-                if (((RteNamedObject)rightSideDataElement.DataType).Name == ((RteNamedObject)dataElementBase.DataType).Name)
+                RteDataElementBase dataElementBase = dataAccess.Element;
+                if (rightSideDataElement.DataType.Name == dataElementBase.DataType.Name)
                 {
                     RteILOpUnaryExpr fctArgument = new RteILOpUnaryExpr(RteILUnaryOpType.INDIRECTION_VIA_POINTER, fcnArgument);
                     RteILCodePatterns.ReadScalarSignalWithTestPoint(codeblock, fctArgument, rightSideVariable, dataAccess, null, null, null);
@@ -203,7 +203,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
             foreach (RteDataElementBase component in baseElement.Components)
             {
-                idString = idString + getDataElementIdString(component) + ((RteNamedObject)component).Name;
+                idString = idString + getDataElementIdString(component) + component.Name;
             }
 
             idString = idString + "|";

@@ -182,7 +182,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
         {
              // The argument is rebuilt on each call. FcnArgument calls this method as well, so
              // every access creates a new formal argument from the first port's element.
-             this.fcnArgument = new RteILFormalArgument(this.rteSwc, ((RtePort)this.rtePorts[0]).Element as RteEventElement, RteILArgumentAccess.WRITE, this.variantPtr2ArrayBaseType);
+             this.fcnArgument = new RteILFormalArgument(this.rteSwc, this.rtePorts[0].Element as RteEventElement, RteILArgumentAccess.WRITE, this.variantPtr2ArrayBaseType);
              RteILFormalArgument[] funcArgs =
                 {
                      this.fcnArgument
@@ -358,10 +358,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             bool success = true;
             var rteBlock = new RteILCodeBlock(false);
 
-            RteReadReceiveBuilder.UpdateFcnArgument(rteBlock, this.rtePorts[0], this.FcnArgument, new RteILSymbolExpression(queueSignalVariable.VariableName), ((RtePort)rtePorts[0]).Element as RteDataElementBase, UpdateComment.READ, variantPtr2ArrayBaseType);
+            RteReadReceiveBuilder.UpdateFcnArgument(rteBlock, this.rtePorts[0], this.FcnArgument, new RteILSymbolExpression(queueSignalVariable.VariableName), rtePorts[0].Element as RteDataElementBase, UpdateComment.READ, variantPtr2ArrayBaseType);
 
             var retVarOk = RteVariableServer.DemandCCStdReturnVariable(STD_RETURN_VARIABLES.RTE_E_OK);
-            var statusTp = RteTestPointServer.DemandStatusTestPoint((RtePort)rtePorts[0], retVarOk, this.GetApiName());
+            var statusTp = RteTestPointServer.DemandStatusTestPoint(rtePorts[0], retVarOk, this.GetApiName());
             var retStatusOk = new RteILReturnExpression(statusTp);
             rteBlock.AddAsCmdLineExpStatement(retStatusOk);
 
@@ -393,7 +393,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
               statements.AddRange(RteQueuedElementBuilder.CreateFcnStatusVariable(out statusVariable));
 
                 messageVariable = new RteILSymbolExpression(queueSignalVariable.VariableName);
-                messageName = new RteILSymbolExpression(((RteNamedObject)(RteEventElement)((RtePort)rtePorts[0]).Element).Name);
+                messageName = new RteILSymbolExpression(((RteNamedObject)(RteEventElement)rtePorts[0].Element).Name);
 
                 ifCheckMessage = RteQueuedElementBuilder.CreateCheckEntriesForReadWithZero(messageVariable, this.QueueLength);
                 stmtRead.Add(ifCheckMessage);
@@ -438,9 +438,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                 // Width on the data type takes precedence over width on the element. When both are
                 // null, the element is read as a scalar.
-                if (((RteDataElementBase)(RteEventElement)((RtePort)rtePorts[0]).Element).DataType.Width != null)
+                if (((RteDataElementBase)(RteEventElement)rtePorts[0].Element).DataType.Width != null)
                 {
-                    uint  width = ((RteDataElementBase)(RteEventElement)((RtePort)rtePorts[0]).Element).DataType.Width.Value;
+                    uint  width = ((RteDataElementBase)(RteEventElement)rtePorts[0].Element).DataType.Width.Value;
                     RteILExpression destination = null;
                     // Without pointer-to-array-base-type passing, the argument is a pointer to the
                     // whole array. It is dereferenced in braces, for example "(*name)", so that
@@ -465,9 +465,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 }
                 else
                 {
-                    if (((RteDataElementBase)(RteEventElement)((RtePort)rtePorts[0]).Element).Width != null)
+                    if (((RteDataElementBase)(RteEventElement)rtePorts[0].Element).Width != null)
                     {
-                        uint width = ((RteDataElementBase)(RteEventElement)((RtePort)rtePorts[0]).Element).Width.Value;
+                        uint width = ((RteDataElementBase)(RteEventElement)rtePorts[0].Element).Width.Value;
                         blockProcess.AddCodeBlock(
                             RteQueuedElementBuilder.CreateArrayBufferRead(
                             messageVariable,
@@ -595,14 +595,14 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             // function always returns NO_DATA through the test point.
             if (statusVariable != null)
             {
-              var testPointStatusReturn = RteTestPointServer.DemandStatusTestPoint((RtePort)rtePorts[0], statusVariable, this.GetApiName());
+              var testPointStatusReturn = RteTestPointServer.DemandStatusTestPoint(rtePorts[0], statusVariable, this.GetApiName());
               var retStatusOk = new RteILReturnExpression(testPointStatusReturn);
               statements.Add(new RteILCmdLineExpression(retStatusOk));
             }
             else
             {
               var retVarNoData = RteVariableServer.DemandCCStdReturnVariable(STD_RETURN_VARIABLES.RTE_E_NO_DATA);
-              var testPointStatusReturn = RteTestPointServer.DemandStatusTestPoint((RtePort)rtePorts[0], retVarNoData, this.GetApiName());
+              var testPointStatusReturn = RteTestPointServer.DemandStatusTestPoint(rtePorts[0], retVarNoData, this.GetApiName());
               var retStatusOk = new RteILReturnExpression(testPointStatusReturn);
               statements.Add(new RteILCmdLineExpression(retStatusOk));
             }
@@ -673,7 +673,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
                  updateCreator.CreateUpdateMessageVariable(
                      ifCheckMessage.IfCodeBlock,
-                     ((RtePort)this.rtePorts[0]).Element as RteDataElementBase,
+                     this.rtePorts[0].Element as RteDataElementBase,
                      this.messageVariable,
                      this.QueueLength);
 
@@ -731,7 +731,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             {
               // The template always uses the first port's element, whichever runnable is being
               // processed.
-              de = ((RtePort)rtePorts[0]).Element as RteDataElementBase;
+              de = rtePorts[0].Element as RteDataElementBase;
 
               block = RteSwcTemplateFileServer.DemandNewCodeBlock(runnable, true);
 

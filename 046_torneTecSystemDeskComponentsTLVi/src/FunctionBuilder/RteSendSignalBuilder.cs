@@ -284,7 +284,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 DDTypedefID typeArraySigIdx = RteDataTypeServer.DemandComSignalIdType(this.env.DD);
                 // The index literal uses the COM signal index type so the generated index
                 // expression has that type.
-                RteILLiteralNumber constantIndex = new RteILLiteralNumber(typeArraySigIdx.RteBaseType.Value, null, (double)index);
+                RteILLiteralNumber constantIndex = new RteILLiteralNumber(typeArraySigIdx.RteBaseType.Value, null, index);
                 RteILOpIndexExpr argument = new RteILOpIndexExpr(dataElement, constantIndex);
                 argument.Braces = true;
                 RteILFcnCallExpr updateCall = CreateComUpdateShadowSignalFcnCall(comId, argument); ;

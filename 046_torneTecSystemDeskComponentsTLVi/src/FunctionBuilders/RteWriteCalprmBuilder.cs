@@ -177,7 +177,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Functio
                             calSymbol,
                             new RteILOpUnaryExpr(
                                 RteILUnaryOpType.INDIRECTION_VIA_POINTER,
-                                new RteILSymbolExpression(((RtePort)calPrmPort).Element.Name)));
+                                new RteILSymbolExpression(calPrmPort.Element.Name)));
                         funcBody.AddStatement(new RteILCmdLineExpression(assignment));
                     }
                     else
@@ -207,12 +207,12 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Functio
                                     // CalPrm with pointer or is whole array
                                     if (variantPtr2ArrayBaseType)
                                     {
-                                        RteILCodePatterns.WriteArraySignal(funcBody, calSymbol, new RteILSymbolExpression(((RtePort)calPrmPort).Element.Name), ArraySize.Value, null, null);
+                                        RteILCodePatterns.WriteArraySignal(funcBody, calSymbol, new RteILSymbolExpression(calPrmPort.Element.Name), ArraySize.Value, null, null);
                                     }
                                     else
                                     {
                                         // CalPrm is whole array to access, add the (*)
-                                        var paramPtrSym = new RteILSymbolExpression(((RtePort)calPrmPort).Element.Name);
+                                        var paramPtrSym = new RteILSymbolExpression(calPrmPort.Element.Name);
                                         // Without pointer-to-base-type passing the argument points
                                         // to the whole array, so it is dereferenced before
                                         // element-wise copying.
@@ -225,7 +225,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RTEViewToTLView.Functio
                         else
                         {
                             // Scalars arrive by value and are assigned directly.
-                            var sourceSignalSym = new RteILSymbolExpression(((RtePort)calPrmPort).Element.Name);
+                            var sourceSignalSym = new RteILSymbolExpression(calPrmPort.Element.Name);
                             RteILOpBinaryExpr assignment = new RteILOpBinaryExpr(RteILBinaryOpType.ASSIGNMENT, calSymbol, sourceSignalSym);
                             funcBody.AddStatement(new RteILCmdLineExpression(assignment));
                         }

@@ -252,7 +252,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.ILCode
             // The block supplies the local, and that local may already exist. The returned
             // statement is the block's definition.
             RteILVarDefStatement varDef = codeBlock.DemandLocalScalar(ccDataType, typeIdent, "Rte_Status");
-            symbol = (RteILSymbolExpression)varDef.Symbol;
+            symbol = varDef.Symbol;
 
             return new RteILStatement[] { varDef };
         }

@@ -426,7 +426,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.InterTa
             // Only plain data elements can be atomic. Any other element kind always yields false.
             if (port.Element is RteDataElement)
             {
-                RteDataElementBase dataElement = (RteDataElementBase)port.Element;
+                RteDataElementBase dataElement = port.Element;
 
                 // An element or type width above 1 makes the value an array, which cannot be read
                 // in one access. A null width is treated as scalar.

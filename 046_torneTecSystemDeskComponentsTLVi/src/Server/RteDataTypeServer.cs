@@ -129,7 +129,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
         {
             // The direct cast throws when the port element is not a data element, whereas
             // HasComplexType(RtePort) uses "as" and yields false.
-            RteDataElementBase de = (RteDataElementBase) port.Element;
+            RteDataElementBase de = port.Element;
             return HasArrayType(de);
         }
 
@@ -201,7 +201,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
         public static DDTypedefID CreateType(RtePort port)
         {
-            RteDataElementBase de = (RteDataElementBase) port.Element;
+            RteDataElementBase de = port.Element;
             return CreateType(de);
         }
 
@@ -629,7 +629,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
         public static DDTypedefID CreateBaseType(RtePort port)
         {
-            RteDataElementBase de = (RteDataElementBase) port.Element;
+            RteDataElementBase de = port.Element;
 
             return CreateBaseType(de);
         }

@@ -169,7 +169,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
       // message.
       if ( port.Element is RteDataElement || port.Element is RteEventElement || port.Element is RteCalParameter )
       {
-        RteDataElementBase dataElementBase = (RteDataElementBase)port.Element;
+        RteDataElementBase dataElementBase = port.Element;
         ret &= RegisterScaling( dataElementBase );
       }
       else if ( port.Element is RteOperation )

@@ -817,7 +817,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 testPoint.Id = validId;
 
                 RteILMacroDef macroDef = new RteILMacroDef(testPoint.TestPointSymbol);
-                macroDef.Expression = new RteILLiteralNumber((UInt32)testPoint.Id, true, false);
+                macroDef.Expression = new RteILLiteralNumber(testPoint.Id, true, false);
                 rteTpModule.AddDefineHeader(macroDef);
 
                 // The counter must stay within the low 16 bits. The helper macros read the element

@@ -193,7 +193,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             }
             else if (element.Width != null && element.Width.Value > 1)
             {
-                uint width = (uint)element.Width.Value;
+                uint width = element.Width.Value;
                 DDVariableID owner = parent ?? DDVariableServer.DemandStruct(dataDictionary, path, builder.DemandVariableClass(type), type, element.Name);
                 variable = parent == null ? owner : DDVariableServer.DemandComponentVector(dataDictionary, owner, element.Name,
                     builder.DemandStructComponentVariableClass(type), type, scaling, "$D", width, initValues ?? new double[width]);

@@ -269,10 +269,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 if (variableDic.ContainsKey(uniqueName))
                 {
                     // create service Warning and create a new name;
-                    string fromName = ((RteNamedObject)rteCalParameter).Name;
-                    string fromInfo = MessageService.EncodeParameterLinkInfo(((RtePortElement)rteCalParameter).SystemDeskEntity);
+                    string fromName = rteCalParameter.Name;
+                    string fromInfo = MessageService.EncodeParameterLinkInfo(rteCalParameter.SystemDeskEntity);
                     RteDataElementBase toParameter = variableDic[uniqueName];
-                    string toName = ((RteNamedObject)toParameter).Name;
+                    string toName = toParameter.Name;
                     string toInfo = MessageService.EncodeParameterLinkInfo(((RtePortElement)toParameter).SystemDeskEntity);
                     UniqueA2LNameCheckWarnMessage message = new UniqueA2LNameCheckWarnMessage(fromName, fromInfo, toName, toInfo);
                     MessageService.Submit(message);
@@ -307,7 +307,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 }
 
                 // set general asap2 variable properties
-                setVariableProperties(swc, rteCalParameter, rootCalParameter, measuremntInfo, ((RteDataElementBase)rteCalParameter).Scalings, scalingIndex, ddCharacteristicTemplate, ddRteVariable, keyWords);
+                setVariableProperties(swc, rteCalParameter, rootCalParameter, measuremntInfo, rteCalParameter.Scalings, scalingIndex, ddCharacteristicTemplate, ddRteVariable, keyWords);
                 if (rteCalParameter.WeakMin != null)
                     ddCharacteristicTemplate.SetMin((double)rteCalParameter.WeakMin.Value, 0);
                 if (rteCalParameter.WeakMax != null)
@@ -410,14 +410,14 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
         {
             if (string.IsNullOrEmpty(pathName) && !ingnoreRootElement)
             {
-                pathName = ((RteNamedObject)rootDataElement).Name;
+                pathName = rootDataElement.Name;
             }
 
             if (rootDataElement.Components != null && rootDataElement.Components.Count > 0)
             {
                 foreach (var element in rootDataElement.Components)
                 {
-                    getDataElementsWithName(element, pathName + "." + ((RteNamedObject)element).Name, ingnoreRootElement, ref dataElements);
+                    getDataElementsWithName(element, pathName + "." + element.Name, ingnoreRootElement, ref dataElements);
                 }
             }
             else
@@ -497,10 +497,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                     if (variableDic.ContainsKey(uniqueName))
                     {
                         // create service Warning and create a new name;
-                        string fromName = ((RteNamedObject)dataElement).Name;
+                        string fromName = dataElement.Name;
                         string fromInfo = MessageService.EncodeParameterLinkInfo(dataElement.SystemDeskEntity);
                         RteDataElementBase toParameter = variableDic[uniqueName];
-                        string toName = ((RteNamedObject)toParameter).Name;
+                        string toName = toParameter.Name;
                         string toInfo = MessageService.EncodeParameterLinkInfo(toParameter.SystemDeskEntity);
                         UniqueA2LNameCheckWarnMessage message = new UniqueA2LNameCheckWarnMessage(fromName, fromInfo, toName, toInfo);
                         MessageService.Submit(message);
@@ -573,7 +573,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             {
                 rteScaling = rteScalings[scalingIndex];
             }
-            if (rteScaling != null && !string.IsNullOrEmpty(((RteNamedObject)rteScaling).Name))
+            if (rteScaling != null && !string.IsNullOrEmpty(rteScaling.Name))
             {
                 // Only linear, symbolic, rational and table scalings get their own ASAP2 scaling.
                 // Any other scaling, or no scaling at all, reuses the symbol's scaling target.
@@ -586,7 +586,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                     if (!scalingDic.ContainsKey(rteScaling))
                     {
                         var ddASAP2ScalingGroup = getASAP2ScalingGroup();
-                        string scalingName = ((RteNamedObject)rteScaling).Name;
+                        string scalingName = rteScaling.Name;
                         var child = ddASAP2ScalingGroup.GetChildByPath(scalingName, true);
                         int i = 0;
                         // A name already taken in the ASAP2 scaling group gets a numeric suffix.
@@ -707,7 +707,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 
                         if (rteScaling.Unit != null)
                         {
-                            ec = newDdScaling.SetUnit(((RteNamedObject)rteScaling.Unit).Name);
+                            ec = newDdScaling.SetUnit(rteScaling.Unit.Name);
 
                             // create units
                             if (!unitDic.ContainsKey(rteScaling.Unit))
@@ -720,7 +720,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                                     ddUnits = ddConfig.GetUnits(ref ec);
                                 }
 
-                                string unitName = ((RteNamedObject)rteScaling.Unit).Name;
+                                string unitName = rteScaling.Unit.Name;
                                 child = ddUnits.GetChildByPath(unitName, true);
                                 int unitIndex = 0;
                                 // Unit names are made unique the same way as scaling names:
@@ -1012,15 +1012,15 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 			// macro, the original template and the element.
 			if (dataElement.Owner != null)
 			{
-				backUp = backUp.Replace("$p", ((RteNamedObject)dataElement.Owner).Name);
-				backUp = backUp.Replace("$P", ((RteNamedObject)dataElement.Owner).Name.ToUpper());
+				backUp = backUp.Replace("$p", dataElement.Owner.Name);
+				backUp = backUp.Replace("$P", dataElement.Owner.Name.ToUpper());
 			}
 			else if(backUp.Contains("$p") || backUp.Contains("$P")) 
 			{
 				backUp = backUp.Replace("$p", "");
 				backUp = backUp.Replace("$P", "");
                 var info = MessageService.EncodeParameterLinkInfo(dataElement.SystemDeskEntity);
-				MessageService.Submit(new UnsupportedNameMacroWarnMessage("$p/$P", oldName, ((RteNamedObject)dataElement).Name, info));
+				MessageService.Submit(new UnsupportedNameMacroWarnMessage("$p/$P", oldName, dataElement.Name, info));
 			}
             if (backUp.Contains("$o") || backUp.Contains("$O"))
 			{
@@ -1037,7 +1037,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 				    backUp = backUp.Replace("$o", "");
 				    backUp = backUp.Replace("$O", "");
                     var info = MessageService.EncodeParameterLinkInfo(dataElement.SystemDeskEntity);
-				    MessageService.Submit(new UnsupportedNameMacroWarnMessage("$o/$O", oldName, ((RteNamedObject)dataElement).Name, info));
+				    MessageService.Submit(new UnsupportedNameMacroWarnMessage("$o/$O", oldName, dataElement.Name, info));
 				}
 			}
 			if (dataElement.InterfaceName != null)
@@ -1045,7 +1045,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
 			    backUp = backUp.Replace("$i", dataElement.InterfaceName);
 			    backUp = backUp.Replace("$I", dataElement.InterfaceName.ToUpper());
 			}
-            if (((RteNamedObject)dataElement).Name != null && backUp.Contains("$e") || backUp.Contains("$E"))
+            if (dataElement.Name != null && backUp.Contains("$e") || backUp.Contains("$E"))
             {
                 var name = "";
                 // For client-server arguments, $e uses the argument itself instead of the root
@@ -1057,7 +1057,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 DSCDDVariable ddVariable = new DSCDDVariable(ddRteVariableHandle);
                 if (rootElement != null)
                 {
-                    name = ((RteNamedObject)rootElement).Name;
+                    name = rootElement.Name;
                     //if structure type
                     if ((rootElement).DataType.BaseType.TypeKind == RteBaseTypeEnum.Structure)
                     {
@@ -1087,7 +1087,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
                 }
                 else
                 {
-                    name = ((RteNamedObject)dataElement).Name;
+                    name = dataElement.Name;
                 }
 
                 backUp = backUp.Replace("$e", name);
@@ -1131,19 +1131,19 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server
             }
             if (name.Contains("$p"))
             {
-                name = name.Replace("$p", ((RteNamedObject)dataElement.Owner).Name);
+                name = name.Replace("$p", dataElement.Owner.Name);
             }
             if (name.Contains("$P"))
             {
-                name = name.Replace("$P", ((RteNamedObject)dataElement.Owner).Name.ToUpper());
+                name = name.Replace("$P", dataElement.Owner.Name.ToUpper());
             }
             if (name.Contains("$e"))
             {
-                name = name.Replace("$e", ((RteNamedObject)dataElement).Name);
+                name = name.Replace("$e", dataElement.Name);
             }
             if (name.Contains("$E"))
             {
-                name = name.Replace("$E", ((RteNamedObject)dataElement).Name.ToUpper());
+                name = name.Replace("$E", dataElement.Name.ToUpper());
             }
             if (name.Contains("$v") || name.Contains("$V"))
             {

@@ -176,7 +176,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
                             new RteILLiteralNumber(
 									resetCounterVariable.Key.Type.RteBaseType.Value, 
 									null,
-									(double)resetCounterVariable.Value)));
+									resetCounterVariable.Value)));
                 }
             }
 

@@ -277,7 +277,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
             // The receive handler is keyed by the runnable owning the port, not by the port
             // itself. A port without an owner is silently dropped, which is the only filter
             // applied here.
-            RteRunnable runnable = ((RtePort)implicitDataReadAccess).Owner;
+            RteRunnable runnable = implicitDataReadAccess.Owner;
             if (runnable != null)
             {
                 if (!comReceiveSignals.ContainsKey(runnable))
@@ -335,7 +335,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
 
             // Only the first port's owner receives the actions, whatever other ports the caller
             // has.
-            RteRunnable runnable = ((RtePort)caller.RtePorts[0]).Owner;
+            RteRunnable runnable = caller.RtePorts[0].Owner;
             if (exitEvents.ContainsKey(runnable))
             {
                 // Merges into the list stored on the first add, so that first caller's list object

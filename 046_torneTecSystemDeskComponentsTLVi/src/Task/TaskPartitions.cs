@@ -195,7 +195,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
 					{
 						// A new counter for a factor is created once and then reused for every
 						// later partition with the same factor.
-						counterVar = RteVariableServer.DemandDownSamplingCounter(env.DD, this.rteTask, (UInt32)factor, 1);
+						counterVar = RteVariableServer.DemandDownSamplingCounter(env.DD, this.rteTask, factor, 1);
 
 						counters.Add(factor, counterVar);
 

@@ -75,7 +75,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Variabl
 
             // Only the first port's element is used; if it is not an event element the cast yields
             // null and the calls below receive null.
-            rteEventElement = ((RtePort)receiver.RtePorts[0]).Element as RteEventElement;
+            rteEventElement = receiver.RtePorts[0].Element as RteEventElement;
 
             // Create data type -----------------------------------------------
 

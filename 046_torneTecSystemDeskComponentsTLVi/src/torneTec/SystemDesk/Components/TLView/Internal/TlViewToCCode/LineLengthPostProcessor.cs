@@ -174,7 +174,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
             TokenBeforeIndent = 0;
             Char = (char)0;
 
-            while (LastPosition < (long)CodeLength)
+            while (LastPosition < CodeLength)
             {
                 LastType = Type;
                 Start = LastPosition;
@@ -222,7 +222,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
                     long WriteFromPosition = 0;
                     // Value 0 is compared against the state as an integer, so it is taken to be
                     // normal code. There, the break goes right before the token.
-                    if (0 == (int)State)
+                    if (tagTlELLPPState.ellpp_normal == State)
                     {
                         WriteFromPosition = Start;
                     }
@@ -381,7 +381,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.TlViewToCCode
                 writeBlanks(IndentBlanks, pOutputStream);
                 LengthOfFirstLine -= IndentBlanks;
             }
-            else if (0 == (int)CurrentState)
+            else if (tagTlELLPPState.ellpp_normal == CurrentState)
             {
                 // Normal code is indented one blank deeper than the original line so the
                 // continuation is visible. Once the indent cap is reached, that extra blank is not
