@@ -351,9 +351,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 		public ElementCheckResult CheckSetDisplayFormat(string value)
 		{
 			ElementCheckResult result = this.CheckIsWriteable();
-			ElementCheckResult checks = result;
-			checks = (checks && IsStringNotTooLong((value)));
-			result = checks;
+			result = result && IsStringNotTooLong(value);
 			return result;
 		}
 		
@@ -530,9 +528,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Datatype
 		public ElementCheckResult CheckSetScalingIdentity(string value)
 		{
 			ElementCheckResult result = this.CheckIsWriteable();
-			ElementCheckResult checks = result;
-			checks = (checks && IsStringNotTooLong((value)));
-			result = checks;
+			result = result && IsStringNotTooLong(value);
 			return result;
 		}
 		
