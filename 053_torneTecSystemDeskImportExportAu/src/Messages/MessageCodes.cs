@@ -21,9 +21,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1037;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1037;
         this.DialogFormat = DialogFormat.MessageBox;
         // Passing the link as the second argument of the same AddParameter call attaches it to the
         // position text rather than adding a separate parameter.
@@ -41,9 +41,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1042;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1042;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(fileName, file);
       }
@@ -55,9 +55,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1044;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1044;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, file);
         this.AddParameter(message);
@@ -70,9 +70,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1045;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1045;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, link);
         this.AddParameter(message);
@@ -88,9 +88,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1046;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1046;
         this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, link);
         this.AddParameter(name);
@@ -107,9 +107,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1047;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1047;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(elementName);
@@ -128,9 +128,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1049;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1049;
         this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(fileName, link);
         this.AddParameter(message);
@@ -146,9 +146,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1050;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1050;
         this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, link);
         this.AddParameter(constantName);
@@ -161,9 +161,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1051;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1051;
         this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos,link);
         this.AddParameter(elementName);
@@ -181,9 +181,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1052;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1052;
         this.DialogFormat = DialogFormat.OkError;
       }
     }
@@ -197,9 +197,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Question)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1053;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1053;
         this.DialogFormat = DialogFormat.ButtonYes;
       }
     }
@@ -213,9 +213,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort) 1054;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1054;
         this.DialogFormat = DialogFormat.MessageBox;
         this.AddParameter(filePosition, fileLink);
         this.AddParameter(parameterName);
@@ -231,9 +231,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1055;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1055;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(elementName);
@@ -252,9 +252,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1056;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1056;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(EntryType);
       }
@@ -270,9 +270,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1057;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1057;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(triggeringName);
         this.AddParameter(channelName);
@@ -286,9 +286,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1058;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1058;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(controllerName);
         this.AddParameter(connectorName);
@@ -304,9 +304,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1059; 
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1059; 
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(TypeName);
         this.AddParameter(ElementName);
@@ -319,9 +319,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         :base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1060;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1060;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(LinType);
         this.AddParameter(FrameName);
@@ -337,9 +337,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1061;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1061;
         this.DialogFormat = DialogFormat.MessageBox;
         this.AddParameter(filePos, fileLink);
       }
@@ -354,9 +354,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1063;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1063;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(affectedSystem,systemLink);
       }
@@ -371,9 +371,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1065;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1065;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(position,positionLink);
         this.AddParameter(arrayDataType);
@@ -387,9 +387,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1066;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1066;
         this.DialogFormat = DialogFormat.OkError;
         this.AddParameter(filePos, fileLink);
         this.AddParameter(baseTypeRef);
@@ -406,9 +406,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Warning)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1067;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1067;
         this.DialogFormat = DialogFormat.MessageBox;
         this.AddParameter(filePosition, fileLink);
         this.AddParameter(elementName);
@@ -424,9 +424,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort) 103;
-        this.SubModuleNumber = (ushort) 10;
-        this.MessageCode = (ushort) 1068; 
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1068; 
         this.DialogFormat = DialogFormat.MessageBox;
         this.AddParameter(initValueReference, referenceLink);
         this.AddParameter(constanName);
@@ -443,9 +443,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Info)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort)1069;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1069;
         this.DialogFormat = DialogFormat.MessageBox;
       }
     }
@@ -456,9 +456,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Info)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort)1070;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1070;
         this.DialogFormat = DialogFormat.MessageBox;
       }
     }
@@ -473,9 +473,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort)1071;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1071;
         this.DialogFormat = DialogFormat.DialogWarning;
         this.AddParameter(filePos, fileLink);
         // Each entity is turned into a "url" link so the message can navigate to that object; the
@@ -502,9 +502,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort)1074;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1074;
         this.DialogFormat = DialogFormat.MessageBox;
         // Unlike the other messages the file argument is encoded here into a link rather than
         // passed as a ready link string.
@@ -522,9 +522,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
          : base(Severity.Error)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort)1075;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1075;
         this.DialogFormat = DialogFormat.MessageBox;
         this.AddParameter(path);
       }
@@ -536,9 +536,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Messages
         : base(Severity.Info)
       {
         this.ModuleName = "Autosar Import";
-        this.MainModuleNumber = (ushort)103;
-        this.SubModuleNumber = (ushort)10;
-        this.MessageCode = (ushort)1076;
+        this.MainModuleNumber = 103;
+        this.SubModuleNumber = 10;
+        this.MessageCode = 1076;
         this.DialogFormat = DialogFormat.MessageBox;
       }
     }
