@@ -223,9 +223,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                     string owner = MessageService.EncodeParameterLinkInfo(fPort.Owner.SystemDeskEntity);
                     string ownerName = fPort.Owner.Name;
                     string optName = MessageService.EncodeParameterLinkInfo(fPort.Element.SystemDeskEntity);
-                    string optameName = fPort.Element.Name;
+                    string elementName = fPort.Element.Name;
                     MessageService.Submit(
-                        new ImplicitAccessToEventMessageErrMessage(ownerName, owner, optameName, optName));
+                        new ImplicitAccessToEventMessageErrMessage(ownerName, owner, elementName, optName));
                     success = MessageService.SuccessFalse;
                 }
 
@@ -431,9 +431,9 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Connect
                     string owner = MessageService.EncodeParameterLinkInfo(fPort.Owner.SystemDeskEntity);
                     string ownerName = fPort.Owner.Name;
                     string optName = MessageService.EncodeParameterLinkInfo(fPort.Element.SystemDeskEntity);
-                    string optameName = fPort.Element.Name;
+                    string elementName = fPort.Element.Name;
                     MessageService.Submit(
-                        new ImplicitAccessToEventMessageErrMessage(ownerName, owner, optameName, optName));
+                        new ImplicitAccessToEventMessageErrMessage(ownerName, owner, elementName, optName));
                     success = MessageService.SuccessFalse;
                 }
                 if (!this.providePorts.Contains((RteProvideSenderReceiverPort)port))

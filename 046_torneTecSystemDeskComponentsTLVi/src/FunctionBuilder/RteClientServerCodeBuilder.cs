@@ -374,11 +374,11 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             // "Rte_OpArgBuf_S1_I0" gives "Rte_OsResource_Rte_OpArgBuf_S1_I0", so each buffer gets
             // its own lock.
             string resName = "Rte_OsResource_" + buffer.Name;
-            String merodeName = "";
+            String resDescription = "";
             // create resource
             DDResourceID idRes = DDResourceServer.demandResource(dataDictionary,
                 resName,
-                merodeName,
+                resDescription,
                 ResourceKindEnum.RES_KIND_DDT,
                 null);
 
@@ -393,7 +393,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             DDProtectionMechanismID protMech = DDProtectionMechanismServer.demandResourceLockedProtectionMechanism(
                 dataDictionary,
                 resName,
-                merodeName,
+                resDescription,
                 idRes);
             return protMech;
         }
@@ -409,10 +409,10 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
 
             // create resource
             string resName = "Rte_OsResource_Cs" + TransformerUtilities.GetQualifiedPortName(server);
-            String merodeName = "";
+            String resDescription = "";
             DDResourceID idRes = DDResourceServer.demandResource(dataDictionary,
                 resName,
-                merodeName,
+                resDescription,
                 ResourceKindEnum.RES_KIND_DDT,
                 null);
 
@@ -427,7 +427,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             DDProtectionMechanismID protMech = DDProtectionMechanismServer.demandResourceLockedProtectionMechanism(
                 dataDictionary,
                 resName,
-                merodeName,
+                resDescription,
                 idRes);
             return protMech;
         }

@@ -960,9 +960,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         protected virtual IIdentifiable LoadTarget()
         {
             // The loaded object is cached in target, so later reads do not query the pool again.
-            IIdentifiable refTredget = Pool.GetObject(TargetType, targetGuid) as IIdentifiable;
-            target = refTredget;
-            return refTredget;
+            IIdentifiable refTarget = Pool.GetObject(TargetType, targetGuid) as IIdentifiable;
+            target = refTarget;
+            return refTarget;
         }
 
         #endregion // ObjectReference.LoadTarget

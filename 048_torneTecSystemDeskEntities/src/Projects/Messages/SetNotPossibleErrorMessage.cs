@@ -11,14 +11,14 @@ namespace torneTec.SystemDesk.Entities.Projects.Messages {
         /// The rejected value becomes the message's only parameter; a null argument is passed to
         /// AddParameter unchanged.
         /// </summary>
-        internal SetNotPossibleErrorMessage(string pobertyValue) {
+        internal SetNotPossibleErrorMessage(string propertyValue) {
             this.ModuleName = "Projects";
             this.MainModuleNumber = 101;
             this.SubModuleNumber = 320;
             this.MessageCode = 1001;
             // NoDialog means the error is raised without showing a dialog to the user.
             this.DialogFormat = torneTec.Common.MessageHandler.DialogFormat.NoDialog;
-            this.AddParameter(pobertyValue);
+            this.AddParameter(propertyValue);
         }
     }
 }
