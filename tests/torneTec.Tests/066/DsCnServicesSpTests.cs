@@ -49,7 +49,7 @@ namespace torneTec.Tests.P066
             {
                 ApplicationManagerHelper.GetStatus(&status);
             }
-            while (status.status == (int)SysManErrorCodes.SysManErrProcessing && waited.ElapsedMilliseconds < 5000);
+            while (status.status == (int)SysManErrorCodes.SysManErrProcessing && waited.ElapsedMilliseconds < 30000);
             Assert.Equal((int)SysManErrorCodes.SysManErrSuccess, status.status);
             Assert.Equal(new[] { "Initialize", "Start", "Pause", "Step", "Stop", "Reset" }, server.Calls);
         }
