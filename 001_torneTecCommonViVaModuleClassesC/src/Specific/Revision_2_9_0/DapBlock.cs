@@ -59,7 +59,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
         [LowerMultiplicity("1")]
         [UpperMultiplicity("")]
         [DefinitionRef("/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapSignal")]
-        [PropertyType(EnumPropertyType.Reference)]
+        [PropertyType(EnumPropertyType.Containers)]
         [Browsable(false)]
         public IContainers<IDapSignal> DapSignal
         {
@@ -89,7 +89,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_2_9_0
 
         private static ContainerPropertyInformation[] propertyInformation =
             new ContainerPropertyInformation[] {
-                new ContainerPropertyInformation("DapSignal", EnumPropertyType.Reference, new string[]{"/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapSignal"})
+                new ContainerPropertyInformation("DapSignal", EnumPropertyType.Containers, new string[]{"/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapSignal"})
             };
         #endregion
 
