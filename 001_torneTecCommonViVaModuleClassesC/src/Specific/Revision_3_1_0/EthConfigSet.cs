@@ -23,7 +23,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0 {
         /// shared by all instances.
         /// </summary>
         private static global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {
-                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("EthCtrlConfig", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Reference, new string[] {
+                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("EthCtrlConfig", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container, new string[] {
                             "/torneTec_Sim/Eth/EthConfigSet/EthCtrlConfig"})};
         
         /// <summary>
@@ -58,7 +58,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0 {
         [global::torneTec.CmnEcuConfigBaseServices.LowerMultiplicity("1")]
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicity("")]
         [global::torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/Eth/EthConfigSet/EthCtrlConfig")]
-        [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Reference)]
+        [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container)]
         [global::System.ComponentModel.CategoryAttribute("EthCtrlConfig")]
         [global::System.ComponentModel.DescriptionAttribute("Configuration of the individual controller")]
         public global::torneTec.CmnEcuConfigBaseServices.IContainers<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0.IEthCtrlConfig> EthCtrlConfig {
