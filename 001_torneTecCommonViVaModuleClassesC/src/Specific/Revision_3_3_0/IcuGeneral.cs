@@ -18,7 +18,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
   [LowerMultiplicity("1")]
   [UpperMultiplicity("1")]
   [DefinitionRef("/torneTec_Sim/Icu/IcuGeneral")]
-  [ContainerType(EnumContainerType.Choice)]
+  [ContainerType(EnumContainerType.Container)]
   [Category("IcuGeneral")]
   [Description("Configuration of general ICU parameters.")]
   [Browsable(false)]
