@@ -26,7 +26,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_3_0
 [UpperMultiplicityAttribute("1")]
 [DefinitionRefAttribute("/torneTec_Sim/Os/OsTask/OsTaskAutostart")]
 [Browsable(false)]
-[ContainerTypeAttribute(EnumContainerType.Module)]
+[ContainerTypeAttribute(EnumContainerType.Container)]
 public class OsTaskAutostart:
     ContainerBase,
     IOsTaskAutostart
