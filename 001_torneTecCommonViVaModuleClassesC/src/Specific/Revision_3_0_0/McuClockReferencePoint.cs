@@ -50,7 +50,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         [MinValue("0")]
         [DefinitionRef("/torneTec_Sim/Mcu/McuModuleConfiguration/McuClockSettingConfig/McuClockReferencePoint/McuClockReferencePointFrequency")]
         [DefaultValue("")]
-        [PropertyTypeAttribute(EnumPropertyType.Collection)]
+        [PropertyTypeAttribute(EnumPropertyType.Parameter)]
         [SymbolicNameValue(false)]
         [ParameterType(EnumParameterType.FLOAT)]
         public double McuClockReferencePointFrequency
@@ -81,7 +81,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
 
         private static ContainerPropertyInformation[] propertyInformation = new ContainerPropertyInformation[]
         {
-            new ContainerPropertyInformation("McuClockReferencePointFrequency",EnumPropertyType.Collection, new string[] { "/torneTec_Sim/Mcu/McuModuleConfiguration/McuClockSettingConfig/McuClockReferencePoint/McuClockReferencePointFrequency" }),
+            new ContainerPropertyInformation("McuClockReferencePointFrequency",EnumPropertyType.Parameter, new string[] { "/torneTec_Sim/Mcu/McuModuleConfiguration/McuClockSettingConfig/McuClockReferencePoint/McuClockReferencePointFrequency" }),
         };
 
         #endregion Attributes
