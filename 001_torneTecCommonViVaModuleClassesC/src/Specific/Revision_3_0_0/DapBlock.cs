@@ -44,7 +44,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         [global::torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("")]
         [global::torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapSignal")]
-        [global::torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.REF)]
+        [global::torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container)]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public torneTec.CmnEcuConfigBaseServices.IContainers<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.IDapSignal> DapSignal
         {
@@ -59,7 +59,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
         [global::torneTec.CmnEcuConfigBaseServices.LowerMultiplicityAttribute("1")]
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicityAttribute("")]
         [global::torneTec.CmnEcuConfigBaseServices.DefinitionRefAttribute("/torneTec_Sim/Dap/DapContext/DapGroup/DapBlock/DapBinarySignal")]
-        [global::torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.REF)]
+        [global::torneTec.CmnEcuConfigBaseServices.PropertyTypeAttribute(torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container)]
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public torneTec.CmnEcuConfigBaseServices.IContainers<torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_0_0.IDapBinarySignal> DapBinarySignal
         {
@@ -84,7 +84,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_0_0
             return propertyInformation;
         }
         // One static array serves every instance, so the property list must stay in step with the
-        // two REF properties and their DefinitionRef paths declared above; a change to one side
+        // two container-list properties and their DefinitionRef paths declared above; a change to one side
         // without the other makes GetPropertyInformation report something the class does not
         // expose.
         private static torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {

@@ -67,7 +67,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0 {
         [global::torneTec.CmnEcuConfigBaseServices.LowerMultiplicity("1")]
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicity("1")]
         [global::torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/Eth/EthConfigSet")]
-        [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Reference)]
+        [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container)]
         [global::System.ComponentModel.CategoryAttribute("EthConfigSet")]
         [global::System.ComponentModel.DescriptionAttribute("This container contains the configuration parameters and sub containers of the AUTOSAR Eth module.")]
         public global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0.IEthConfigSet EthConfigSet {
@@ -88,7 +88,7 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0 {
         [global::torneTec.CmnEcuConfigBaseServices.LowerMultiplicity("1")]
         [global::torneTec.CmnEcuConfigBaseServices.UpperMultiplicity("1")]
         [global::torneTec.CmnEcuConfigBaseServices.DefinitionRef("/torneTec_Sim/Eth/EthGeneral")]
-        [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Reference)]
+        [global::torneTec.CmnEcuConfigBaseServices.PropertyType(global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container)]
         [global::System.ComponentModel.CategoryAttribute("EthGeneral")]
         [global::System.ComponentModel.DescriptionAttribute("General configuration of Ethernet Driver module")]
         public global::torneTec.Common.ViVaModuleInterfaces.Interfaces.Specific.Revision_3_1_0.IEthGeneral EthGeneral {
@@ -110,9 +110,9 @@ namespace torneTec.Common.ViVaModuleClasses.Classes.Specific.Revision_3_1_0 {
         /// Container properties information.
         /// </summary>
         private static global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] propertyInformation = new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation[] {
-                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("EthConfigSet", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Reference, new string[] {
+                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("EthConfigSet", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container, new string[] {
                             "/torneTec_Sim/Eth/EthConfigSet"}),
-                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("EthGeneral", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Reference, new string[] {
+                new global::torneTec.CmnEcuConfigBaseServices.ContainerPropertyInformation("EthGeneral", global::torneTec.CmnEcuConfigBaseServices.EnumPropertyType.Container, new string[] {
                             "/torneTec_Sim/Eth/EthGeneral"})};
     }
 }
