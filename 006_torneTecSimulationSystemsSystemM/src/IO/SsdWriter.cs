@@ -52,9 +52,9 @@ namespace torneTec.SimulationSystems.SystemModelEditor.SsdSupport.IO
             logger.LogInformation(Resources.Writer_ExportToStream);
             // The caller owns the returned stream and is responsible for disposing it.
             var stream = new MemoryStream();
-            // The stream is left positioned at its end after saving; callers must rewind it before
-            // reading.
             tree.Save(stream);
+            // Rewound so that callers can read the written SSD straight away.
+            stream.Position = 0;
 
             return stream;
         }
