@@ -304,8 +304,7 @@ namespace torneTec.Visualization.Instruments.TableEditor
         }
 
         /// <summary>
-        /// Stays empty whenever there is no icon, and also when the tab is not deletable, so in
-        /// that case the icon takes no room and DrawIcon's target rectangle is empty.
+        /// Stays empty whenever there is no icon, so then the icon takes no room.
         /// </summary>
         private Rectangle IconBounds
         {
@@ -315,22 +314,19 @@ namespace torneTec.Visualization.Instruments.TableEditor
                 {
                     var bounds = Rectangle.Empty;
 
-                    if (deletable)
+                    bounds.Size = icon.Size;
+                    switch (Alignment)
                     {
-                        bounds.Size = icon.Size;
-                        switch (Alignment)
-                        {
-                            case TabAlignment.Top:
-                            case TabAlignment.Bottom:
-                                bounds.X = Bounds.X + 8;
-                                bounds.Y = Bounds.Y + (Bounds.Height - bounds.Height) / 2;
-                                break;
-                            case TabAlignment.Left:
-                            case TabAlignment.Right:
-                                bounds.X = Bounds.X + (Bounds.Width - bounds.Height) / 2;
-                                bounds.Y = Bounds.Y + Bounds.Height - 8 - bounds.Size.Height;
-                                break;
-                        }
+                        case TabAlignment.Top:
+                        case TabAlignment.Bottom:
+                            bounds.X = Bounds.X + 8;
+                            bounds.Y = Bounds.Y + (Bounds.Height - bounds.Height) / 2;
+                            break;
+                        case TabAlignment.Left:
+                        case TabAlignment.Right:
+                            bounds.X = Bounds.X + (Bounds.Width - bounds.Height) / 2;
+                            bounds.Y = Bounds.Y + Bounds.Height - 8 - bounds.Size.Height;
+                            break;
                     }
 
                     return bounds;

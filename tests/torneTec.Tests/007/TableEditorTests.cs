@@ -305,6 +305,21 @@ namespace torneTec.Tests.P007
         }
 
         [Fact]
+        public void Tab_NotDeletable_StillPaintsItsIcon()
+        {
+            var icon = new System.Drawing.Bitmap(8, 8);
+            using (var g = System.Drawing.Graphics.FromImage(icon))
+                g.Clear(System.Drawing.Color.Red);
+            var tab = new Tab { Icon = icon, Deletable = false };
+            tab.TabControl = new TabControl();
+            tab.Bounds = new System.Drawing.Rectangle(0, 0, 100, 24);
+            var canvas = new System.Drawing.Bitmap(100, 24);
+            using (var g = System.Drawing.Graphics.FromImage(canvas))
+                tab.OnPaint(new System.Windows.Forms.PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 100, 24)));
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), canvas.GetPixel(12, 12).ToArgb());
+        }
+
+        [Fact]
         public void CsvAccess_StoreWithoutFunctionValues_IsNotSaved()
         {
             Assert.False(new CsvAccess().Save(Temp("out.csv"), new ValueStoreClass()));
