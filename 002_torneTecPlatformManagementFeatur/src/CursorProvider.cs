@@ -28,8 +28,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
                 // Subscribe to the start up and shut down events of PlatformManagement
                 plmInitEvents.StartingUp += pmInitializationEvents_StartingUp;
-                // The shutdown handler registers the service again and the startup handler removes
-                // it, which is the reverse of the connect and remove order below.
+                // The startup handler registers the service and the shutdown handler removes it,
+                // as the connect and remove handlers below do.
                 plmInitEvents.ShuttingDown += pmInitializationEvents_ShuttingDown;
             }
 
@@ -84,7 +84,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         /// <param name="e">event args for the shutting down event</param>
         private void pmInitializationEvents_ShuttingDown(object sender, EventArgs e)
         {
-            ServiceProviderAccess.RegisterService(this, typeof(ICursorProvider).GUID);
+            ServiceProviderAccess.UnregisterService(typeof(ICursorProvider).GUID);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace torneTec.PlatformManagement.FeatureProvider
         /// <param name="e">event args for the starting up event./</param>
         private void pmInitializationEvents_StartingUp(object sender, EventArgs e)
         {
-            ServiceProviderAccess.UnregisterService(typeof(ICursorProvider).GUID);
+            ServiceProviderAccess.RegisterService(this, typeof(ICursorProvider).GUID);
         }
 
         #endregion

@@ -10,6 +10,7 @@ using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.FeatureProvider;
+using torneTec.PlatformManagement.Foundation.Utils;
 using Xunit;
 
 namespace torneTec.Tests.P002
@@ -154,6 +155,15 @@ namespace torneTec.Tests.P002
             ((torneTec.Common.PlatformNavigator.PlatformNavigatorController)pane.GetNavigatorController()).SelectNode(platform.Root);
             Assert.Equal("MicroAutoBox", host.PlatformObjectManager.SelectedPlatformName);
             host.Shutdown();
+        }
+
+        [Fact]
+        public void The_cursor_service_is_registered_from_startup_until_shutdown()
+        {
+            var host = Host(typeof(CursorProvider));
+            Assert.Same(host.GetFeature(nameof(CursorProvider)), ServiceProviderAccess.GetType<ICursorProvider>());
+            host.Shutdown();
+            Assert.Null(ServiceProviderAccess.GetType<ICursorProvider>());
         }
 
         /// <summary>A platform with one loaded application and a flash memory, telling what was done to it.</summary>
