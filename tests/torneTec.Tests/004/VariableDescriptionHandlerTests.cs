@@ -175,6 +175,7 @@ namespace torneTec.Tests.P004
             Assert.Equal(new[] { VariableDescriptionType.MAP, VariableDescriptionType.A2L, VariableDescriptionType.HEX }, result.VariableFiles.Select(f => f.VariableFilesType).ToArray());
             string a2l = File.ReadAllText(result.VariableFiles.ElementAt(1).FullPath);
             Assert.Contains("ECU_ADDRESS 0x20000018", a2l);
+            Assert.Contains("BYTE_ORDER             MSB_LAST", a2l);   // the little-endian target of the test
             Assert.DoesNotContain("IF_DATA OLD", a2l);
             Assert.StartsWith(":020000042000DA", File.ReadAllText(result.VariableFiles.Last().FullPath));
         }

@@ -199,7 +199,7 @@ internal static class A2LExtensions
     }
 
     /// <summary>
-    /// Little-endian forms map to MSB_FIRST and big-endian forms to MSB_LAST; changing this mapping
+    /// Little-endian forms map to MSB_LAST and big-endian forms to MSB_FIRST; changing this mapping
     /// reverses how every value is interpreted.
     /// </summary>
     public static string GetByteOrder(this ITargetDataType targetDataType)
@@ -208,11 +208,11 @@ internal static class A2LExtensions
         {
             case TargetByteOrder.LittleEndian:
             case TargetByteOrder.SingleWordByteSwapNibbleLittle:
-                return "MSB_FIRST";
+                return "MSB_LAST";
 
             case TargetByteOrder.BigEndian:
             case TargetByteOrder.SingleWordByteSwapNibbleBig:
-                return "MSB_LAST";
+                return "MSB_FIRST";
 
             default:
                 {
