@@ -120,10 +120,11 @@ namespace FpgaBuildServer
             var tcs = new TaskCompletionSource<ProcessResult>();
 
             proc.EnableRaisingEvents = true;
-            // The Exited event can fire before the last redirected output lines have arrived, so
-            // Stdout or Stderr may miss their tail.
+            // The Exited event can fire before the last redirected output lines have arrived;
+            // WaitForExit without a timeout waits until both streams have reached their end.
             proc.Exited += (sender, args) =>
             {
+                proc.WaitForExit();
                 res.ExitCode = proc.ExitCode;
                 tcs.TrySetResult(res);
                 proc.Dispose();

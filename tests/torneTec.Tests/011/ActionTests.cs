@@ -46,6 +46,14 @@ namespace torneTec.Tests.P011
         }
 
         [Fact]
+        public void ScriptOutputIsReadToItsEnd()
+        {
+            File.WriteAllText(dir + "/talk.py", "for i in range(20000):\n    print('line', i)\nprint('last')\n");
+            ProcessResult result = Python.ExecuteAsync(dir + "/talk.py", dir, "2023.2").Result;
+            Assert.Contains("last", result.Stdout);
+        }
+
+        [Fact]
         public void ExitWithoutTextGivesDefaultMessage()
         {
             Assert.Equal("Build aborted by EXIT command", Action.Create(dir, new object[] { "EXIT" }).Execute());
