@@ -129,6 +129,15 @@ namespace torneTec.Tests.P004
         }
 
         [Fact]
+        public void TraceExport_DescriptionWithQuotesAndLineBreak_WrittenAsOneQuotedField()
+        {
+            var input = Input("model.trc", Template, new SamplingTimes());
+            ((VariableDescriptor)input.VariableDescription.Groups.First().Variables.Single()).Description = "Upper \"limit\"\nof gain";
+
+            Assert.Contains("desc: \"Upper  limit of gain\"", File.ReadAllText(Create(input).VariableFiles.Last().FullPath));
+        }
+
+        [Fact]
         public void TraceExport_SymbolMissing_ReportsIncompleteUpdate()
         {
             Create(Input("model.trc", Template.Replace("Model_P.gain", "Model_P.missing"), new SamplingTimes()));

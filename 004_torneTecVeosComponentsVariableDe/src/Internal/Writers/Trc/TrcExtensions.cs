@@ -136,9 +136,9 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
             }
         }
 
-        private static string ToTraceVariableName(this string oldName)
+        internal static string ToTraceVariableName(this string oldName)
         {
-            // Line breaks and quotes, collapsed to one space, would break the quoted alias;
+            // Line breaks and quotes, collapsed to one space, would break the quoted alias or desc;
             // backslashes are doubled so they survive inside quotes.
             return Regex.Replace(oldName, "[\r\n\"]+", " ").Replace("\\", "\\\\");
         }

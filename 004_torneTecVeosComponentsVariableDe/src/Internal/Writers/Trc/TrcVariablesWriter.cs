@@ -92,7 +92,7 @@ namespace torneTec.Veos.Components.VariableDescriptionHandler.Internal.Writers.T
                 this.writer.WriteLine(indentation + " value: " + initialValue);
             }
 
-            this.writer.WriteLine(indentation + " desc:  \"" + variable.Description + "\"");
+            this.writer.WriteLine(indentation + " desc:  \"" + variable.Description?.ToTraceVariableName() + "\"");
 
             if (variable.TryGetRange(out var lowerLimit, out var upperLimit))
             {
