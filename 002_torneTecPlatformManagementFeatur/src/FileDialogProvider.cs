@@ -32,8 +32,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
             {
                 // Subscribe to the start up and shut down events of PlatformManagement
                 plmInitEvents.StartingUp += this.pmInitializationEvents_StartingUp;
-                // On shutdown both services are registered again and on startup both are removed,
-                // the reverse of the component connect and remove handlers.
+                // On startup both services are registered and on shutdown both are removed, as the
+                // component connect and remove handlers do.
                 plmInitEvents.ShuttingDown += this.pmInitializationEvents_ShuttingDown;
             }
 
@@ -74,8 +74,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
         /// <param name="e">event args for the shutting down event</param>
         private void pmInitializationEvents_ShuttingDown(object sender, EventArgs e)
         {
-            ServiceProviderAccess.RegisterService(this, typeof(IOpenFileDialogProvider).GUID);
-            ServiceProviderAccess.RegisterService(this, typeof(ISaveFileDialogProvider).GUID);
+            ServiceProviderAccess.UnregisterService(typeof(IOpenFileDialogProvider).GUID);
+            ServiceProviderAccess.UnregisterService(typeof(ISaveFileDialogProvider).GUID);
         }
 
         /// <summary>
@@ -85,8 +85,8 @@ namespace torneTec.PlatformManagement.FeatureProvider
         /// <param name="e">event args for the starting up event./</param>
         private void pmInitializationEvents_StartingUp(object sender, EventArgs e)
         {
-            ServiceProviderAccess.UnregisterService(typeof(IOpenFileDialogProvider).GUID);
-            ServiceProviderAccess.UnregisterService(typeof(ISaveFileDialogProvider).GUID);
+            ServiceProviderAccess.RegisterService(this, typeof(IOpenFileDialogProvider).GUID);
+            ServiceProviderAccess.RegisterService(this, typeof(ISaveFileDialogProvider).GUID);
         }
 
         #endregion

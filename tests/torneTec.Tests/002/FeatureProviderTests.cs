@@ -166,6 +166,16 @@ namespace torneTec.Tests.P002
             Assert.Null(ServiceProviderAccess.GetType<ICursorProvider>());
         }
 
+        [Fact]
+        public void The_file_dialog_services_are_registered_from_startup_until_shutdown()
+        {
+            var host = Host(typeof(CursorProvider).Assembly.GetType("torneTec.PlatformManagement.FeatureProvider.FileDialogProvider"));
+            Assert.Same(host.GetFeature("FileDialogProvider"), ServiceProviderAccess.GetType<ISaveFileDialogProvider>());
+            host.Shutdown();
+            Assert.Null(ServiceProviderAccess.GetType<IOpenFileDialogProvider>());
+            Assert.Null(ServiceProviderAccess.GetType<ISaveFileDialogProvider>());
+        }
+
         /// <summary>A platform with one loaded application and a flash memory, telling what was done to it.</summary>
         private sealed class FlashPlatform : IPlatformObject, IFlashSupportingPlatform, IRTApplicationSupportingPlatform, IRTApplications, IControllableRealTimeApplication
         {
