@@ -310,8 +310,13 @@ namespace torneTec.Common.UndoService
                 {
                     throw new ArgumentException("stack size must be positive", "MaximalStackSize");
                 }
-                // The new value is not stored here; the stack always reads its limit from the
-                // manager, so this only trims.
+                // The limit is kept by the manager, which stores a new value and trims every
+                // stack to it; when the manager passes its own value down, this only trims.
+                if (manager != null && manager.MaximalStackSize != value)
+                {
+                    manager.MaximalStackSize = value;
+                    return;
+                }
                 TrimStackSize(value);
             }
         }

@@ -115,6 +115,17 @@ namespace torneTec.Tests.P031
         }
 
         [Fact]
+        public void AStackSizeSetOnTheStackLimitsLaterRecordings()
+        {
+            var manager = new UndoManager();
+            var stack = manager.CreateStack();
+            stack.MaximalStackSize = 2;
+            for (int i = 0; i < 4; i++) Record(stack, "t" + i, new Command(new List<string>(), "c"));
+            Assert.Equal(2, stack.MaximalStackSize);
+            Assert.Equal(2, stack.UndoStackSize);
+        }
+
+        [Fact]
         public void DisablingDuringRecordingIsRejected()
         {
             var manager = new UndoManager();
