@@ -96,9 +96,8 @@ namespace torneTec.HostCoreServer.VDFGenerator
               delegationMap[currentPlaceholder](writer);
             }
 
-            // Replace substitutes every placeholder on the line with the value of
-            // currentPlaceholder, and the first pass removes them all. A line with two different
-            // placeholders therefore ends up with the first one's value in both places.
+            // Replace substitutes every placeholder on the line with its own value, so the first
+            // pass fills them all.
             currentLine = lineParser.Replace(currentLine, Substitute);
           }
         if (!inA2MLSection)
@@ -135,13 +134,14 @@ namespace torneTec.HostCoreServer.VDFGenerator
 
     private string Substitute(Match match)
     {
-      if (!substitutionMap.ContainsKey(currentPlaceholder))
+      string placeholder = match.Groups["placeholder"].Value;
+      if (!substitutionMap.ContainsKey(placeholder))
       {
         // A placeholder with no assigned string is replaced by an empty string, which also covers
         // placeholders that only have a callback.
         return "";
       }
-      return substitutionMap[currentPlaceholder];
+      return substitutionMap[placeholder];
     }
 
     #endregion Private Methods

@@ -132,6 +132,23 @@ namespace torneTec.Tests.P035
         }
 
         [Fact]
+        public void Asap2Output_TemplateLineWithTwoPlaceholders_GetsEachValue()
+        {
+            VDFDocument document = NewDocument();
+            document.Asap2Config.ProjectName = "Demo";
+            byte[] template = System.Text.Encoding.ASCII.GetBytes("/begin PROJECT ${projectName} ${moduleName}\n");
+            document.Asap2Doc = new Asap2DocumentExtension(document, new StreamReader(new MemoryStream(template)));
+
+            string file = Path.Combine(dir, "two.a2l");
+            using (var writer = new VDFAsap2Writer(file))
+            {
+                document.WriteDocument(writer);
+            }
+
+            Assert.Equal("/begin PROJECT Demo VDFModule", File.ReadAllLines(file).Single().Trim());
+        }
+
+        [Fact]
         public void J4_ValueSortedSet_EnumeratesKeysByValue_KeepingTheFirstValue()
         {
             var set = new ValueSortedSet<string, int>(EqualityComparer<string>.Default, Comparer<int>.Default);
