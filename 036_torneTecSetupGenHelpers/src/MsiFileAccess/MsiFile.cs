@@ -198,7 +198,7 @@ namespace torneTec.SetupGen.Helpers.MsiFileAccess
             if (MsiDatabaseIsInitialized())
             {
                 // The action database is read from the binary entry with this name.
-                result = BinariesTableAccess.GetBinaryData(MsInstallerConnector, "Dialogs");
+                result = BinariesTableAccess.GetBinaryData(MsInstallerConnector, "CumulativeActionDB");
             }
             else
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml.Linq;
 using torneTec.SetupGen.Helpers;
 using torneTec.SetupGen.Helpers.MsiFileAccess;
 using torneTec.SetupGen.Helpers.MsInstallerInterface;
@@ -62,6 +63,21 @@ namespace torneTec.Tests.P036
                 Assert.Equal("3.1.4", file.MsiPropertyStore.Properties["ProductVersion"]);
                 Assert.Equal("[ProgramFilesFolder]Test", file.MsiPropertyStore.SpecialProperties["INSTALLDIR"]);
                 Assert.Single(file.MsiPropertyStore.SpecialProperties);
+            }
+        }
+
+        [Fact]
+        public void GetActionDbDataReadsTheActionDatabaseNotTheDialogs()
+        {
+            string msi = MsiPackages.Write(MsiPackages.NewFolder(), "{41111111-2222-3333-4444-555555555555}", "1.0");
+            XDocument db = XDocument.Load(msi);
+            db.Root.Add(MsiPackages.Table("Binary", new[] { "Name:s72", "Data:v0" },
+                new[] { "Dialogs", Convert.ToBase64String(new byte[] { 1 }) },
+                new[] { "CumulativeActionDB", Convert.ToBase64String(new byte[] { 2, 3 }) }));
+            db.Save(msi);
+            using (MsiFile file = new MsiFile(msi))
+            {
+                Assert.Equal(new byte[] { 2, 3 }, file.GetActionDbData());
             }
         }
 

@@ -39,7 +39,7 @@ namespace torneTec.Tests.P036
             return path;
         }
 
-        private static XElement Table(string name, string[] columns, params string[][] rows)
+        internal static XElement Table(string name, string[] columns, params string[][] rows)
         {
             XElement table = new XElement("Table", new XAttribute("Name", name));
             foreach (string c in columns)
