@@ -80,7 +80,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.IniFile
 
 			// The buffer holds "key=value" entries, each ending in a NUL. Trimming the trailing
 			// zero padding before the split drops the empty entries at the end.
-			string[] rawEntries = System.Text.Encoding.UTF8.GetString(sectionContentBuffer).Trim((char)0).Split((char)0);
+			string[] rawEntries = System.Text.Encoding.Default.GetString(sectionContentBuffer).Trim((char)0).Split((char)0);
             foreach (var rawEntry in rawEntries)
             {
                 if (!String.IsNullOrWhiteSpace(rawEntry) && rawEntry.Contains("="))
@@ -134,7 +134,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.IniFile
             
             GetPrivateProfileSection(section, sectionContentBuffer, BufferSize, path);
 
-            var rawEntries = System.Text.Encoding.UTF8.GetString(sectionContentBuffer).Trim((char)0).Split((char)0);
+            var rawEntries = System.Text.Encoding.Default.GetString(sectionContentBuffer).Trim((char)0).Split((char)0);
             var result = new List<string>();
             foreach (var rawEntry in rawEntries)
             {
@@ -153,7 +153,7 @@ namespace torneTec.SetupGen.MasterSetup.Helper.IniFile
             
             GetPrivateProfileSection(IniSectionAcceptedeEulas, sectionContentBuffer, BufferSize, path);
 
-            var rawEntries = System.Text.Encoding.UTF8.GetString(sectionContentBuffer).Trim((char)0).Split((char)0);
+            var rawEntries = System.Text.Encoding.Default.GetString(sectionContentBuffer).Trim((char)0).Split((char)0);
             var result = new List<string>();
             foreach (var rawEntry in rawEntries)
             {
