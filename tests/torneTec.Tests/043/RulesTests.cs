@@ -125,6 +125,22 @@ namespace torneTec.Tests.P043
         }
 
         [Fact]
+        public void Load_PotentialMappingOverTwoHilGroups_LinksBothWithoutErrors()
+        {
+            var devices = DeviceManagerFactory.CreateDeviceManager();
+            using (var errors = new ReportedErrors())
+            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(@"{""SchemaVersion"":""1.2.0"",""HilMappingGroups"":[{""HilMappingGroupName"":""M"",""PotentialHilMappings"":[{
+                ""HilSignalRefs"":[{""HilSignalGroupName"":""A"",""HilSignalName"":""UBAT""},{""HilSignalGroupName"":""B"",""HilSignalName"":""GND""}],
+                ""PotentialSignalRefs"":[{""PotentialSignalName"":""KL30""}]}]}]}")))
+            {
+                Deserializer.ReadHilMapping(stream, devices, HilSystemFactory.CreateHilSystem());
+                Assert.Empty(errors.Messages);
+            }
+
+            Assert.Equal(new[] { "GND", "UBAT" }, devices.PotentialSignals.Single().PotentialHilSignal.Select(h => h.Name).OrderBy(n => n));
+        }
+
+        [Fact]
         public void ContentCheck_PlainJsonDeviceFile_MustHoldDevicesOnly()
         {
             var devicesOnly = JObject.Parse(@"{""DevicesAndLoads"":{""Devices"":[{}]}}");

@@ -153,26 +153,22 @@ internal class HilMappingReader : Version1.HilMappingReader
                     {
                         if (nameValue.Value is string name)
                         {
-                            // Returns true on the first match. Each non-matching reference before
-                            // it logs a mapping error, so a list with mixed groups can log errors
-                            // even when the signal is kept.
+                            // Returns true on the first match; only a signal whose group no
+                            // reference names logs a mapping error, below.
                             if (signalGroupName == name)
                             {
                                 return true;
-                            }
-                            else
-                            {
-                                var validationData = new ValidationOutputData()
-                                {
-                                    FileName = MappingFileName,
-                                    PropertyName = signalGroupName
-                                };
-                                _ = ExceptionHandlingHelper.HandleErrorLog(ErrorType.InvalidHilSignalGroupMapping, validationData);
                             }
                         }
                     }
                 }
             }
+            var validationData = new ValidationOutputData()
+            {
+                FileName = MappingFileName,
+                PropertyName = signalGroupName
+            };
+            _ = ExceptionHandlingHelper.HandleErrorLog(ErrorType.InvalidHilSignalGroupMapping, validationData);
         }
         return false;
     }
