@@ -141,6 +141,22 @@ namespace torneTec.Tests.P043
         }
 
         [Fact]
+        public void Load_DeviceMappingOverTwoHilGroups_LinksBothWithoutErrors()
+        {
+            var devices = DeviceManagerFactory.CreateDeviceManager();
+            using (var errors = new ReportedErrors())
+            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(@"{""SchemaVersion"":""1.1.0"",""HilMappingGroups"":[{""HilMappingGroupName"":""M"",""HilMappings"":[{
+                ""HilSignalRefs"":[{""HilSignalGroupName"":""A"",""HilSignalName"":""AIN1""},{""HilSignalGroupName"":""B"",""HilSignalName"":""AIN2""}],
+                ""DeviceSignalRefs"":[{""DeviceName"":""Ecu"",""DeviceSignalGroupName"":""G"",""DeviceSignalName"":""S""}]}]}]}")))
+            {
+                Deserializer.ReadHilMapping(stream, devices, HilSystemFactory.CreateHilSystem());
+                Assert.Empty(errors.Messages);
+            }
+
+            Assert.Equal(new[] { "AIN1", "AIN2" }, devices.DeviceSignals.Single().HilSignal.Select(h => h.Name).OrderBy(n => n));
+        }
+
+        [Fact]
         public void ContentCheck_PlainJsonDeviceFile_MustHoldDevicesOnly()
         {
             var devicesOnly = JObject.Parse(@"{""DevicesAndLoads"":{""Devices"":[{}]}}");

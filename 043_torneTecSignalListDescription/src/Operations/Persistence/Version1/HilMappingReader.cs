@@ -222,11 +222,10 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
         }
 
         /// <summary>
-        /// Returns true as soon as any ref's group name equals the signal's current group. Every
-        /// ref checked before that match whose group name is a different string logs
-        /// InvalidHilSignalGroupMapping. For example, refs in groups A then B and a signal in B
-        /// give one log for A, then true. Refs with no group name, or a non-string one, are passed
-        /// over without a log.
+        /// Returns true as soon as any ref's group name equals the signal's current group. A signal
+        /// whose group no ref names logs InvalidHilSignalGroupMapping once. For example, refs in
+        /// groups A then B and a signal in B give true without a log. Refs with no group name, or a
+        /// non-string one, are passed over.
         /// </summary>
         internal bool IsSignalGroupExist(IEnumerable<JObject> hilSignalRefs, IHilSignal hilSignal)
         {
@@ -253,15 +252,12 @@ namespace torneTec.SignalListDescription.Operations.Persistence.Version1
                                 {
                                     return true;
                                 }
-                                else
-                                {
-                                    validationData = new ValidationOutputData { PropertyName = hilSignalGroupName };
-                                    ExceptionHandlingHelper.HandleErrorLog(ErrorType.InvalidHilSignalGroupMapping, validationData);
-                                }
                             }
                         }
                     }
                 }
+                validationData = new ValidationOutputData { PropertyName = hilSignalGroupName };
+                ExceptionHandlingHelper.HandleErrorLog(ErrorType.InvalidHilSignalGroupMapping, validationData);
             }
             return false;
         }
