@@ -255,12 +255,10 @@ namespace torneTec.SystemDesk.Components.Pool
                 reShowProjectLoadException.Submit();
                 throw new PoolOpenProjectFailedException(OpenProjectFailedReasonEnum.Unknown,null);
             }
-            finally
-            {
-                // The auto save timer is started even when opening fails or returns early for the
-                // template path.
-                AutoSaveHelper.AutoSaveTimerActivate(); 
-            }
+
+            // Reached only when the project was opened, because every catch block throws and the
+            // template path returns early.
+            AutoSaveHelper.AutoSaveTimerActivate();
         }
         
         /// <summary>
