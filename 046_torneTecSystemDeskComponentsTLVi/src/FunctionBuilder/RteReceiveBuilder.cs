@@ -304,6 +304,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
             }
             else
             {
+                int previousQueueLength = this.queueLength;
                 // A null or zero queue length on the port both give a length of 0.
                 if ((rPort.QueueLength == null) || (rPort.QueueLength == 0))
                 {
@@ -319,7 +320,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Functio
                 // queueLength to 0.
                 if (this.rtePorts.Count != 0)
                 {
-                    if (rPort.QueueLength != null && rPort.QueueLength != this.queueLength)
+                    if (rPort.QueueLength != null && rPort.QueueLength != previousQueueLength)
                     {
                         throw new TlViewException();
                     }

@@ -85,6 +85,28 @@ namespace torneTec.Tests.P046
         }
 
         [Fact]
+        public void ReceiversOfOneQueueWithDifferentQueueLengthsStopTheTranslation()
+        {
+            RteViewRoot rteView = Part046.CreateRteView();
+            RteSwc swc = rteView.Ecu.SoftwareComponents[0];
+            RteProvideSenderReceiverPort sender = swc.Runnables[0].ProvideSenderReceiverPorts[0];
+            foreach (int length in new[] { 2, 3 })
+            {
+                var runnable = new RteRunnable { Name = "Read" + length, SymbolName = "Ctrl_Read" + length, Swc = swc, Owner = swc, Task = sender.Owner.Task };
+                runnable.AddRteViewEvent(new RteTimingEvent { Name = "Every10ms" + length, CycleTime = 0.01 });
+                var port = new RteRequireSenderReceiverPort { Name = "RpSpeed", AccessType = RteAccessType.Queued, Direction = RtePortDirection.Require, Owner = runnable, Swc = swc, QueueLength = length };
+                port.Element = new RteEventElement { Name = "Speed", DataType = sender.Element.DataType, Owner = port };
+                port.Connectors.Add(sender.Connectors[0]);
+                sender.Connectors[0].AddOutput(port);
+                runnable.RequireSenderReceiverPorts.Add(port);
+                swc.Runnables.Add(runnable);
+                sender.Owner.Task.Runnables.Add(runnable);
+            }
+
+            Assert.Throws<TlViewException>(() => controller(new List<BaseMessage>()).Translate(rteView, null));
+        }
+
+        [Fact]
         public void MissingLayoutConfigurationIsReported()
         {
             var messages = new List<BaseMessage>();
