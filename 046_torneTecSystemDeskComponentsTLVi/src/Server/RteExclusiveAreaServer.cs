@@ -100,15 +100,14 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Server 
                if (protection != null && protection.ProtectionType == RteProtectionTypeEnum.RTE_PROTECTION_NONPREEMPTIVE_TASK) {
                   // Pruefung laut SWS
                   foreach (RteRunnable runnable in runnableList) {
-                     // Every runnable of a non-preemptive-task area produces an error message,
-                     // with or without a task mapping. The message type differs only in the
-                     // context it links.
+                     // A runnable of a non-preemptive-task area must be mapped to a
+                     // non-preemptive task; an unmapped runnable or a preemptive task is reported.
                      if (runnable.Task == null) {
                         string leftContext = MessageService.EncodeParameterLinkInfo(exclusiveArea.SystemDeskEntity);
                         string rightContext = MessageService.EncodeParameterLinkInfo(runnable.SystemDeskEntity);
                         MessageService.Submit(new ExclusiveAreaNonPreemtiveTaskMappingCheckErrMessage(exclusiveArea.Name, leftContext, runnable.Name, rightContext));
                         success = MessageService.SuccessFalse;
-                     } else {
+                     } else if (runnable.Task.IsPreemptive) {
                         string leftContext = MessageService.EncodeParameterLinkInfo(exclusiveArea.SystemDeskEntity);
                         string middleContext = MessageService.EncodeParameterLinkInfo(runnable.SystemDeskEntity);
                         string rightContext = MessageService.EncodeParameterLinkInfo(runnable.Task.SystemDeskEntity);

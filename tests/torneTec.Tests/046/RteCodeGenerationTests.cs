@@ -107,6 +107,20 @@ namespace torneTec.Tests.P046
         }
 
         [Fact]
+        public void NonPreemptiveTaskProtectionOnANonPreemptiveTaskIsNoError()
+        {
+            var messages = new List<BaseMessage>();
+            RteViewRoot rteView = Part046.CreateRteView();
+            RteSwc swc = rteView.Ecu.SoftwareComponents[0];
+            var area = new RteExclusiveArea { Name = "Ea", Protection = new RteProtection(RteProtectionTypeEnum.RTE_PROTECTION_NONPREEMPTIVE_TASK, false) };
+            swc.ExclusiveAreas.Add(area);
+            swc.Runnables[0].UsedExclusiveAreas.Add(new RteUseExclusiveArea { ExclusiveArea = area });
+
+            Record.Exception(() => controller(messages).Translate(rteView, null));
+            Assert.DoesNotContain(messages, m => m is ExclusiveAreaNonPreemtiveTaskCheckErrMessage);
+        }
+
+        [Fact]
         public void MissingLayoutConfigurationIsReported()
         {
             var messages = new List<BaseMessage>();
