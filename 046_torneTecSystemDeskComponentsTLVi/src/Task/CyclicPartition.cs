@@ -51,12 +51,13 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
         }
 
         /// <summary>
-        /// The given factors are not stored and the counter collections stay null, so adding
-        /// counters on this instance throws; Create skips the down-sampling block when they are
-        /// null.
+        /// Starts with the given factors, so only runnables with the same factors join.
         /// </summary>
         public CyclicPartition(List<uint> sampleTimeFactors)
         {
+            this.sampleTimeFactors = sampleTimeFactors;
+            this.checkCounterVariables = new List<DDVariableID>();
+            this.resetCounterVariables = new Dictionary<DDVariableID, uint>();
             this.runnables = new List<RteRunnable>();
             this.startOnEvent = new List<RteViewEvent>();
         }
