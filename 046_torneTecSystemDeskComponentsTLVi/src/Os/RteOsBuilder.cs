@@ -83,7 +83,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Os
                 foreach (var runnable in swc.Runnables)
                 {
                     // Extended tasks -> each runnable has its own OS event reference for external task activation.
-                    if (runnable.Task != null && (runnable.Task.TaskType == RteTaskType.eExtended))
+                    if (runnable.Task != null && (runnable.Task.TaskType == RteTaskType.Extended))
                     {
                         foreach (var viewEvent in runnable.RteViewEvents)
                         {
