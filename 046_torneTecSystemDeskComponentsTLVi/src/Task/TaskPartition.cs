@@ -45,7 +45,7 @@ namespace torneTec.SystemDesk.Components.TLView.Internal.RteViewToTlView.Task
       this.runnables.Add(runnable);
       // Only extended tasks get an OS event; otherwise OsEvent stays null, and each further
       // runnable overwrites the event.
-      if (rteTask.TaskType == RteTaskType.EXTENDED_BASIC)
+      if (rteTask.TaskType == RteTaskType.Extended)
       {
         osEvent = RteOsBuilder.DemandEventForExtendedTaskRunnable(runnable);
       }

@@ -121,6 +121,22 @@ namespace torneTec.Tests.P046
         }
 
         [Fact]
+        public void AperiodicRunnableOfAnExtendedTaskWaitsForItsEvent()
+        {
+            RteViewRoot rteView = Part046.CreateRteView();
+            RteSwc swc = rteView.Ecu.SoftwareComponents[0];
+            var task = new RteTask { Name = "Task_Ev", TaskType = RteTaskType.Extended, Priority = 2 };
+            rteView.Ecu.Tasks.Add(task);
+            var runnable = new RteRunnable { Name = "Init", SymbolName = "Ctrl_Init", Swc = swc, Owner = swc, Task = task };
+            swc.Runnables.Add(runnable);
+            task.Runnables.Add(runnable);
+
+            TLViewEntry view = controller(new List<BaseMessage>()).Translate(rteView, new Dictionary<string, string>());
+
+            Assert.Contains("Rte_Event_Ctrl_Init", view.CustomCodefiles["Rte"]["Rte.c"].OuterXml);
+        }
+
+        [Fact]
         public void MissingLayoutConfigurationIsReported()
         {
             var messages = new List<BaseMessage>();
