@@ -200,13 +200,13 @@ namespace torneTec.SystemDesk.Entities.Diagrams
                                     if (success && SelectionContainsFaultySubElements(selection))
                                     {
                                         success &= EntityBase.DoErrorHandlingMethodCheck(null, DiagramsResources.SelectionContainsDeadTechnicalSubElementsErrorProviderString, errorHandling, messages);
+                                    }
 
-                                        if (success)
+                                    if (success)
+                                    {
+                                        if (SelectionsContainsTechnicalEntitiesWithMissingLibraryType(selection))
                                         {
-                                            if (SelectionsContainsTechnicalEntitiesWithMissingLibraryType(selection))
-                                            {
-                                                success &= EntityBase.DoErrorHandlingMethodCheck(null, DiagramsResources.SelectionContainsTechnicalEntitiesWithMissingLibraryTypeErrorProviderString, errorHandling, messages);
-                                            }
+                                            success &= EntityBase.DoErrorHandlingMethodCheck(null, DiagramsResources.SelectionContainsTechnicalEntitiesWithMissingLibraryTypeErrorProviderString, errorHandling, messages);
                                         }
                                     }
                                 }

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using torneTec.SystemDesk.Entities.Diagrams;
+using torneTec.SystemDesk.Entities.EntityFoundation;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
@@ -23,6 +26,21 @@ namespace torneTec.Tests.P048
             Assert.Same(first, composition.CompositionDiagrams.DefaultDiagram);
             Assert.Same(notice, first.DiagramNotice);
             Assert.Equal(new PointF(10, 20), notice.Position);
+        }
+
+        [Fact]
+        public void ACompositionWhoseInnerComponentTypeIsGoneCannotBeCopied()
+        {
+            LibraryFolder library = new Project { Name = "Demo" }.ProjectLibrary;
+            var sensor = new AtomicSoftwareComponentType("Sensor", library);
+            var body = new CompositionType("Body", library);
+            body.AtomicSoftwareComponents.AddInstance(sensor);
+            var vehicle = new CompositionType("Vehicle", library);
+            vehicle.Compositions.AddInstance(body);
+            GraphicalComposition shown = vehicle.CompositionDiagrams.AddNewCompositionDiagram().SoftwareComponents.AddComposition(vehicle.Compositions.Single());
+            sensor.Delete();
+
+            Assert.False(GraphicalCompositionTypeDiagram.CheckCopySelection(new List<IIdentifiable> { shown }, ErrorHandlingEnum.CollectMsgReturn));
         }
     }
 }
