@@ -189,12 +189,10 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 			}
 			GraphicalPoint point = ((GraphicalPoint)(obj));
 			// Points are ordered by squared distance from the origin. For (3,4) and (1,1) this
-			// gives 25 - 2 = 23, so the first sorts later.
+			// compares 25 with 2, so the first sorts later.
 			float ownD = ((this.X * this.X) + (this.Y * this.Y));
 			float otherD = ((point.X * point.X) + (point.Y * point.Y));
-			// The difference is truncated to int, so points whose squared distances differ by less
-			// than 1 compare as equal, for example 2.0 and 2.9.
-			return ((int)(ownD - otherD));
+			return ownD.CompareTo(otherD);
 		}
 		#region Class initialize methods
 

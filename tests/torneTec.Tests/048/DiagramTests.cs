@@ -42,5 +42,15 @@ namespace torneTec.Tests.P048
 
             Assert.False(GraphicalCompositionTypeDiagram.CheckCopySelection(new List<IIdentifiable> { shown }, ErrorHandlingEnum.CollectMsgReturn));
         }
+
+        [Fact]
+        public void PointsWhoseSquaredDistancesDifferByLessThanOneStillSortByDistance()
+        {
+            var points = new List<GraphicalPoint> { new GraphicalPoint(1.2f, 1), new GraphicalPoint(1, 1) };
+
+            points.Sort();
+
+            Assert.Equal(new[] { 1f, 1.2f }, points.Select(p => p.X));
+        }
     }
 }
