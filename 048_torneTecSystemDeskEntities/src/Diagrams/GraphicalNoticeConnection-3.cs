@@ -51,17 +51,17 @@ namespace torneTec.SystemDesk.Entities.Diagrams
 
     /// <summary>
     /// Creates both ports at the origin and links them back to this connection. The ports are
-    /// created after InitializeByConstructor has run, so they are still null when
-    /// InitializeSubsettedRolls registers them from there.
+    /// created before InitializeByConstructor runs, so InitializeSubsettedRolls registers them
+    /// from there.
     /// </summary>
     internal GraphicalNoticeConnection(HierarchicallyEntity owner)
       : base(owner)
     {            
-      this.InitializeByConstructor(true);
       this.noticePort = new GraphicalNoticePort(PointF.Empty, this);
       this.nodePort = new GraphicalNoticePort(PointF.Empty, this);
       this.noticePort.Connection = this;
       this.nodePort.Connection = this;
+      this.InitializeByConstructor(true);
     }
 
     /// <summary>

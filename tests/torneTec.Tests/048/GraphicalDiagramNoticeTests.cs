@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using torneTec.SystemDesk.Entities.Diagrams;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
@@ -19,6 +20,19 @@ namespace torneTec.Tests.P048
             notice.Size = new SizeF(20000, 20000);
 
             Assert.Equal(before, notice.Size);
+        }
+
+        [Fact]
+        public void ANewTextNoticesConnectionOwnsBothItsPorts()
+        {
+            LibraryFolder library = new Project { Name = "Demo" }.ProjectLibrary;
+            var vehicle = new CompositionType("Vehicle", library);
+            vehicle.AtomicSoftwareComponents.AddInstance(new AtomicSoftwareComponentType("Sensor", library));
+            GraphicalComponent sensor = vehicle.CompositionDiagrams.AddNewCompositionDiagram().SoftwareComponents.AddAtomicSoftwareComponent(vehicle.AtomicSoftwareComponents.Single());
+
+            GraphicalNoticeConnection connection = sensor.TextNotices.AddNewTextNotice().Connection;
+
+            Assert.Equal(new object[] { connection.NoticePort, connection.NodePort }, connection.OwnedEntities.Cast<object>());
         }
     }
 }
