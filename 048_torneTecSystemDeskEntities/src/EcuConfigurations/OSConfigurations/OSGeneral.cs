@@ -345,8 +345,8 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
         }
 
         /// <summary>
-        /// No undo command is recorded here, so changing the hooks reference cannot be undone
-        /// through the undo wrapper. The owned-entity registration also stays as it is.
+        /// The undo command is created before the field changes, so it captures the old hooks. The
+        /// new hooks replace the old ones in the owned-entity registration.
         /// </summary>
         internal void SetOSHooks(OSHooks value)
         { 
@@ -354,7 +354,9 @@ namespace torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations
             // as a change.
             if (this.osHooks != value)
             {
+                EntityBase.UndoRedoWrapper.CreatePropertyChangeCommand(this, "OSHooks", osHooks, value);
                 this.osHooks = value;
+                ((IReadOnlyUnionEntityList<HierarchicallyEntity>)this.OwnedEntities).RegisterEntity(this.osHooks, this, "OSHooks");
                 this.NotifyPropertyChanged("OSHooks");
             }
         }
