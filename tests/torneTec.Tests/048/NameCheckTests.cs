@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Projects;
@@ -30,6 +31,14 @@ namespace torneTec.Tests.P048
             string second = group.AddNewModeDeclaration().Name;
             Assert.False(string.IsNullOrEmpty(first));
             Assert.NotEqual(first, second);
+        }
+
+        [Fact]
+        public void EqualPathnamesAreOneKeyInAHashSet()
+        {
+            var paths = new HashSet<Pathname> { new Pathname("Library/Sensors/Speed"), new Pathname("Library/Sensors/Speed") };
+
+            Assert.Single(paths);
         }
     }
 }

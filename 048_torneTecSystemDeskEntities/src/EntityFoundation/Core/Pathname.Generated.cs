@@ -129,9 +129,9 @@ namespace torneTec.SystemDesk.Entities.EntityFoundation.Core
         [SuppressMessage("Microsoft.Design", "CA1024:ConsidertoUsePropertiesWhereappropriate", Justification = "Internals are consistent: All entities have this method")]
         public override int GetHashCode()
         {
-	        // The hash code comes from the base and not from the segments. Two pathnames that are
-	        // equal by Equals may still produce different hash codes.
-	        return base.GetHashCode();
+	        // The hash code comes from the segments, so pathnames that are equal by Equals give the
+	        // same hash code.
+	        return this.FullPath.GetHashCode();
         }
 
         protected override void ShallowEntityUpdate (EntityBase sourceEntity)
