@@ -71,11 +71,11 @@ namespace torneTec.SystemDesk.Entities.Diagrams
     internal GraphicalNoticeConnection(GraphicalNoticeConnection originalObject, PointF offset, bool makePersistent)
       : base(originalObject, offset, makePersistent)
     {
-      this.InitializeByConstructor(makePersistent);
       this.noticePort = new GraphicalNoticePort(originalObject.NoticePort, offset, makePersistent);
       this.nodePort = new GraphicalNoticePort(originalObject.NodePort, offset, makePersistent);
       this.noticePort.Connection = this;
       this.nodePort.Connection = this;
+      this.InitializeByConstructor(makePersistent);
     }
 
     #endregion
