@@ -1,5 +1,7 @@
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.Simulations;
+using torneTec.SystemDesk.Entities.Simulations.Signals;
 using torneTec.SystemDesk.Entities.Systems;
 using Xunit;
 
@@ -18,6 +20,18 @@ namespace torneTec.Tests.P048
             simulationSystem.Vpus.Insert(0, vpu);
 
             Assert.Same(vpu, Assert.Single(simulationSystem.Vpus));
+        }
+
+        [Fact]
+        public void ARefusedWhiteNoiseDeviationThrowsWithTheDeviationMessage()
+        {
+            Experiment experiment = Experiment.CreateNew(new SystemValue("Powertrain", new Project { Name = "Demo" }.Root));
+            WhiteNoiseSignal signal = WhiteNoiseSignal.CreateNew(SignalGenerator.CreateNew(experiment));
+
+            ElementCheckResult result = signal.TrySetStandardDeviation(-1);
+
+            Assert.False(result);
+            Assert.Equal(result.MessageText, result.Exception.Message);
         }
     }
 }

@@ -8,6 +8,6 @@ namespace torneTec.SystemDesk.Entities.Simulations.Exceptions
     /// </summary>
     public sealed class WhiteNoiseSignalDeviationIsInvalidException : SimulationsBaseException
     {
-        public WhiteNoiseSignalDeviationIsInvalidException() : base(new WhiteNoiseSignalMeanIsInvalidMessage()) { }
+        public WhiteNoiseSignalDeviationIsInvalidException() : base(new WhiteNoiseSignalDeviationIsInvalidMessage()) { }
     }
 }
