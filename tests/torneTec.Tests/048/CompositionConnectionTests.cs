@@ -3,6 +3,7 @@ using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
@@ -42,6 +43,26 @@ namespace torneTec.Tests.P048
 
             Assert.Empty(value.AssemblyConnections);
             Assert.False(value.IsPortUsedInConnection(speedIn));
+        }
+
+        [Fact]
+        public void ASenderWithoutPartnerKeepsThePortsIncompatibleWhenALaterSenderIsOnlyCompatible()
+        {
+            LibraryFolder library = new Project { Name = "Demo" }.ProjectLibrary;
+            var empty = new SenderReceiverInterfaceType("EmptyInterface", library);
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+            var wheelSpeed = new SenderReceiverInterfaceType("WheelSpeedInterface", library);
+            speed.DataElements.AddNewDataElement().TrySetName("Speed");
+            wheelSpeed.DataElements.AddNewDataElement().TrySetName("Speed");
+            AssemblyPortPart sensor = new AtomicSoftwareComponentType("Sensor", library).AssemblyPorts.AddNewAssemblyPort();
+            sensor.AssemblyEntityType.Sender.AddInstance(empty);
+            sensor.AssemblyEntityType.Sender.AddInstance(wheelSpeed);
+            AssemblyPortPart controller = new AtomicSoftwareComponentType("Controller", library).AssemblyPorts.AddNewAssemblyPort();
+            controller.AssemblyEntityType.Receiver.AddInstance(speed);
+
+            CheckConnectionResult result = AssemblyConnection.CheckInterfacesCompatibility(sensor, controller, new CheckConnectionWarningMessage());
+
+            Assert.Equal(PortConnectivity.PortsHaveIncompatibleInterfaces, result.PortConnectivity);
         }
     }
 }

@@ -313,7 +313,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
           // This only records that the type-equal test failed. The looser compatibility test below
           // decides whether the result drops further, so a client with a compatible but not
           // type-equal server still gives PortsHaveCompatibleInterfaces.
-          checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          if ( checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces )
+          {
+            checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          }
                 
           CheckConnectionWarningSubMessage checkConnectionSubMessage = null;
           if ( null != checkConnectionMessage )
@@ -325,9 +328,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
           // it. Its text is set afterwards, and only when the test fails.
           if ( !secondPort.Server.ContainsCompatibleInterface( clientInterface, InterfacePart.AreCompatibleConnectionPartners, checkConnectionSubMessage ) )
           {
-            // Once set, the incompatible state is never raised again. A later kind can only lower
-            // the result to PortsHaveCompatibleInterfaces again if it writes over this value,
-            // which happens when a later interface misses only the type-equal test.
+            // Once set, the incompatible state is never raised again: a later interface that
+            // misses only the type-equal test leaves it in place.
             checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveIncompatibleInterfaces;
             if ( null != checkConnectionMessage )
             {
@@ -349,7 +351,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
       {
         if ( !secondPort.Receiver.ContainsCompatibleInterface( senderInterface, InterfacePart.AreTypeEqualConnectionPartners, null ) )
         {
-          checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          if ( checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces )
+          {
+            checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          }
 
           CheckConnectionWarningSubMessage checkConnectionSubMessage = null;
           if ( null != checkConnectionMessage )
@@ -377,7 +382,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
       {
         if ( !secondPort.ModeReceiver.ContainsCompatibleInterface( modeSwitchInterface, InterfacePart.AreTypeEqualConnectionPartners, null ) )
         {
-          checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          if ( checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces )
+          {
+            checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          }
 
           CheckConnectionWarningSubMessage checkConnectionSubMessage = null;
           if ( null != checkConnectionMessage )
@@ -407,7 +415,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
       {
         if ( !secondPort.Clients.ContainsCompatibleInterface( serverInterface, InterfacePart.AreTypeEqualConnectionPartners, null ) )
         {
-          checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          if ( checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces )
+          {
+            checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          }
 
           CheckConnectionWarningSubMessage checkConnectionSubMessage = null;
           if ( null != checkConnectionMessage )
@@ -435,7 +446,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
       {
         if ( !secondPort.Sender.ContainsCompatibleInterface( receiverInterface, InterfacePart.AreTypeEqualConnectionPartners, null ) )
         {
-          checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          if ( checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces )
+          {
+            checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          }
 
           CheckConnectionWarningSubMessage checkConnectionSubMessage = null;
           if ( null != checkConnectionMessage )
@@ -463,7 +477,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
       {
         if ( !secondPort.ModeSender.ContainsCompatibleInterface( modeSwitchInterface, InterfacePart.AreTypeEqualConnectionPartners, null ) )
         {
-          checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          if ( checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces )
+          {
+            checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+          }
 
           CheckConnectionWarningSubMessage checkConnectionSubMessage = null;
           if ( null != checkConnectionMessage )
