@@ -1,5 +1,6 @@
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using Xunit;
 
@@ -16,6 +17,18 @@ namespace torneTec.Tests.P048
 
             Assert.False(system.CheckAddNewCompositionDiagram());
             Assert.Null(system.AddNewCompositionDiagram());
+        }
+
+        [Fact]
+        public void AnAddedIdeProjectConfigBringsItsDescription()
+        {
+            var source = new IdeProjectConfig { Description = "Debug build", WorkingDirectory = "build" };
+            var config = new IdeProjectConfig { Description = "Release build" };
+
+            config.AddIdeProjectConfig(source);
+
+            Assert.Equal("build", config.WorkingDirectory);
+            Assert.Equal("Debug build", config.Description);
         }
     }
 }

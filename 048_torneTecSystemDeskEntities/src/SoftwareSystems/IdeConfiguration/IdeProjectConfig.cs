@@ -100,6 +100,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.IdeConfiguration
             vcConfig = config.vcConfig;
             workDir = config.workDir;
             argument = config.argument;
+            description = config.description;
         }
 
         /// <summary>
