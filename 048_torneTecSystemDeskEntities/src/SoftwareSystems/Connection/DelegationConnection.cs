@@ -248,8 +248,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
             else
             {
                 // The optimistic state is set first. Each interface without a type-equal partner
-                // then sets the state to compatible, and if it has no compatible partner either,
-                // to incompatible.
+                // then lowers the state to compatible (an incompatible state stays), and if it has
+                // no compatible partner either, to incompatible.
                 checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveTypeEqualInterfaces;                
 
                 CheckConnectionWarningSubMessage subMessage;
@@ -261,7 +261,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                     if (secondPort.Clients.ContainsCompatibleInterface(clientInterface, InterfacePart.AreTypeEqualConnectionPartners))
                         continue;
 
-                    checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+                    if (checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces)
+                        checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
 
                     subMessage = null;
                     // The submessage is created before the search so the compatibility predicate
@@ -294,7 +295,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                     if (secondPort.Sender.ContainsCompatibleInterface(senderType, InterfacePart.AreTypeEqualConnectionPartners))
                         continue;
 
-                    checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+                    if (checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces)
+                        checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
 
                     subMessage = null;
                     if (checkConnectionMessage != null)
@@ -323,7 +325,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                     if (secondPort.ModeSender.ContainsCompatibleInterface(modeSenderType, InterfacePart.AreTypeEqualConnectionPartners))
                         continue;
 
-                    checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+                    if (checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces)
+                        checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
 
                     subMessage = null;
                     if (checkConnectionMessage != null)
@@ -352,7 +355,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                     if (secondPort.Server.ContainsCompatibleInterface(serverType, InterfacePart.AreTypeEqualConnectionPartners))
                         continue;
 
-                    checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+                    if (checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces)
+                        checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
 
                     subMessage = null;
                     if (checkConnectionMessage != null)
@@ -381,7 +385,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                     if (secondPort.Receiver.ContainsCompatibleInterface(receiverType, InterfacePart.AreTypeEqualConnectionPartners))
                         continue;
 
-                    checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+                    if (checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces)
+                        checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
 
                     subMessage = null;
                     if (checkConnectionMessage != null)
@@ -410,7 +415,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Connection
                     if (secondPort.ModeReceiver.ContainsCompatibleInterface(modeReceiverType, InterfacePart.AreTypeEqualConnectionPartners))
                         continue;
 
-                    checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
+                    if (checkConnectionResult.PortConnectivity != PortConnectivity.PortsHaveIncompatibleInterfaces)
+                        checkConnectionResult.PortConnectivity = PortConnectivity.PortsHaveCompatibleInterfaces;
 
                     subMessage = null;
                     if (checkConnectionMessage != null)
