@@ -112,11 +112,6 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.InternalBehaviour
         public TimingEvent(string name, double cycleTime, InternalBehaviourEntity owner)
             : this(name, cycleTime, owner, null)
         {
-            // Initialisation and persistence have already happened in the chained constructor, so
-            // they run a second time here. The cycle time is then stored directly, without
-            // creating an undo command or a change notification.
-            InitializeByConstructor();
-            this.cycleTime = cycleTime;
         }
         /// <summary>
 		/// Initializes a new instance of the <see cref="TimingEvent"/> class.
