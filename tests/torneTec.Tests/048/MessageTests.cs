@@ -4,6 +4,7 @@ using System.Linq;
 using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Entities.Communication.Messages;
 using torneTec.SystemDesk.Entities.Projects.Messages;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Messages;
 using Xunit;
 using Forwarder = torneTec.SystemDesk.Core.MessageForwarder;
 
@@ -57,6 +58,15 @@ namespace torneTec.Tests.P048
 
             Assert.Equal(DialogFormat.None, submitted.Data.DialogFormat);
             Assert.Equal(DialogResultCode.None, submitted.DefaultButton);
+        }
+
+        [Fact]
+        public void CalibrationInterfaceCountMismatchIsReportedAsAnError()
+        {
+            IMessage submitted = Submit(new UnableToConnectPortsWithDifferentNumberOfCalibrationInterfacesMessage());
+
+            Assert.Equal(1154, submitted.Data.MessageCode.Code);
+            Assert.Equal(Severity.Error, submitted.Data.Severity);
         }
     }
 }

@@ -10,10 +10,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Messages
     /// <summary>
     /// Initializes a new instance of the <see cref="UnableToConnectPortsWithDifferentNumberOfCalibrationInterfacesMessage"/> class.
     /// </summary>
-    public UnableToConnectPortsWithDifferentNumberOfCalibrationInterfacesMessage() : base(Severity.Information)
+    public UnableToConnectPortsWithDifferentNumberOfCalibrationInterfacesMessage() : base(Severity.Error)
     {
       // Module name, main and sub module numbers and message code together identify this message;
-      // changing any of them can detach it from its text. Information severity, no parameters.
+      // changing any of them can detach it from its text. Error severity, no parameters.
       ModuleName = "SoftwareSystems";
       MainModuleNumber = 101;
       SubModuleNumber = 720;
