@@ -33,6 +33,19 @@ namespace torneTec.Tests.P048
         }
 
         [Fact]
+        public void PortRefusesAServiceInterfaceBesideANonServiceOne()
+        {
+            var library = new LibraryFolder { Name = "Library" };
+            var speedInterface = new SenderReceiverInterfaceType("SpeedInterface", library);
+            var diagInterface = new SenderReceiverInterfaceType("DiagInterface", library);
+            diagInterface.IsService = true;
+            AssemblyPortPart port = new AtomicSoftwareComponentType("SpeedSensor", library).AssemblyPorts.AddNewAssemblyPort();
+            port.AssemblyEntityType.Sender.AddInstance(speedInterface);
+
+            Assert.False(port.AssemblyEntityType.Receiver.CheckAddInstance(diagInterface));
+        }
+
+        [Fact]
         public void RunnableNameMustBeACIdentifier()
         {
             var sensor = new AtomicSoftwareComponentType("SpeedSensor", new LibraryFolder());

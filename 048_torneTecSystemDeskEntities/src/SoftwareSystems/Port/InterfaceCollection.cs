@@ -142,12 +142,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Port
         }
 
         /// <summary>
-        /// Only the base checks are registered here; the uniform-service-flag check above is not
-        /// added to this list.
+        /// Besides the base checks, the uniform-service-flag check above is added to each
+        /// registered list.
         /// </summary>
         protected override void AddCheckMethods(IEntityList list)
         {
             base.AddCheckMethods(list);
+            list.AddAdditionalAddItemCheck(new CheckObjectHandler(CheckAddPortInterfaceWithUniformServiceFlag));
         }
         #endregion
 
