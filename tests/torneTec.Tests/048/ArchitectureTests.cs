@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Exceptions;
 using torneTec.SystemDesk.Entities.Projects;
@@ -43,6 +45,18 @@ namespace torneTec.Tests.P048
             port.AssemblyEntityType.Sender.AddInstance(speedInterface);
 
             Assert.False(port.AssemblyEntityType.Receiver.CheckAddInstance(diagInterface));
+        }
+
+        [Fact]
+        public void CalibrationPartMadeWithoutATypeGetsADefaultType()
+        {
+            var body = new CompositionType("Body", new LibraryFolder());
+
+            var part = (CalibrationComponentPart)Activator.CreateInstance(typeof(CalibrationComponentPart),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { body }, null);
+
+            Assert.IsType<CalibrationComponentType>(part.SoftwareComponentEntityType);
+            Assert.Equal(part.Name, part.SoftwareComponentEntityType.Name);
         }
 
         [Fact]

@@ -70,11 +70,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		}
 
 		/// <summary>
-		/// A part made with only a name has no library type; the null reference is passed on to the
-		/// base part.
+		/// A part made with only a name has no library type; it gets a new default type of the
+		/// same name as its own type.
 		/// </summary>
 		internal CalibrationComponentPart(string name, CompositionType owner)
-			: this(null, name, owner)
+			: base(DefaultType(name), null, name, owner)
 		{
 		}
 
