@@ -93,13 +93,12 @@ namespace torneTec.SystemDesk.Entities.Systems
         protected FibexElement(FibexElement source, ICopyProtocol copyProtocol)
             : base((ValueElement)source, copyProtocol)
         {
-            // A copy never takes over the source's package group, while the plain import data is
-            // carried across as the same string.
-            this.packageGroup = null;
+            // The package group reference is deep copied through the protocol, while the plain
+            // import data is carried across as the same string.
+            this.packageGroup = source.packageGroup != null ? source.packageGroup.DeepCopy(copyProtocol) as ObjectReference : null;
 
             this.plainImportData = source.plainImportData;
-            // The package group was set to null just above, so this call is made with a null
-            // reference.
+            // The copied reference (null when the source had none) is owned by this copy.
             this.UpdateOwnerAfterCopy(this.packageGroup);
         }
 
