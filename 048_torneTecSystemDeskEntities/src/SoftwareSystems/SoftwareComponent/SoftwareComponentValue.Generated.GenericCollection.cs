@@ -347,8 +347,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent {
 				string message;
 				switch (errorHandling) {
 				case ErrorHandlingEnum.ThrowException:
-					// In None mode this throws, unlike the other checks; the getter
-					// ComponentTypeDiagram passes None and so throws when the target is missing.
+					// Only Exception mode throws; the getter ComponentTypeDiagram passes None and
+					// so gets false and null when the target is missing.
 					throw new PropertyNotAvailableException(nameof(ComponentTypeDiagram), nameof(SoftwareComponentEntityPart));
 				case ErrorHandlingEnum.StorePropertyErrorOutput:
 					message = string.Format(EntityFoundationProperties.EntityFoundationResources.PropertyNotAvailableErrorProviderString, nameof(ComponentTypeDiagram));
