@@ -43,6 +43,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             generalBindingSource.DataSource = editableAssemblyConnection;
             ((ISupportInitialize)(generalBindingSource)).EndInit();
 
+            generalInformation.DataObjects = objectList;
+            generalInformation.BindingControls(generalBindingSource);
+
             // Each bind adds another handler without removing the old one, so the same connection
             // set twice relays each change twice.
             editableAssemblyConnection.PropertyChanged += new PropertyChangedEventHandler(EditableAssemblyConnection_PropertyChanged);
