@@ -489,8 +489,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// <param name="dataAccessDetails">access details which are currently linked in the processed runnable</param>
         private void AddModeSenderInterfaces(TreeNode portNode, ModeSwitchInterfacePart modeSender, System.Collections.Generic.IList<ModeDeclarationGroupAccessDetail> dataAccessDetails)
         {
-            // Terminate if modeSender is null or does not provide its interface 
-            if (null != modeSender && modeSender.InterfaceMode == InterfaceClass.Provided)
+            // Terminate if modeSender is null, does not provide its interface or has no mode switch type
+            if (null != modeSender && modeSender.InterfaceMode == InterfaceClass.Provided && null != modeSender.TypeElement as ModeSwitchInterfaceType)
             {
                 this.treeNodeImageList.Images.Add(modeSender.ActualImageInformation.Key, modeSender.ActualImageInformation.Value);
 
