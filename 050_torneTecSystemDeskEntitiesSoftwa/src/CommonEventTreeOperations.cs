@@ -163,7 +163,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         }
 
         /// <summary>
-        /// Received and receive error events share the same tree of sender-side data elements.
+        /// Received and receive error events share the same tree of receiver-side data elements.
         /// </summary>
         internal static void InitTree(TreeViewControl treeView, DataReceivedEventEntityWrapper wrapper)
         {
@@ -212,8 +212,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 partElement
                     = port.InterfacePart as SenderReceiverInterfacePart;
 
-                // Only parts in sender mode are offered.
-                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Provided )
+                // Only parts in receiver mode are offered.
+                if ( partElement != null && partElement.InterfaceMode == InterfaceClass.Required )
                 {
                     node2
                         = new ThreeStateTreeNode(partElement.Name);
