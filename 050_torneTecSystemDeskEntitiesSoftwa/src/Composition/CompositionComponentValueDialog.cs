@@ -738,7 +738,7 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation.Composition
             this.gridButtonComponents.menuStripControl.ShowToolStripSeparator = false;
             this.gridButtonComponents.Size = new System.Drawing.Size(528, 327);
             this.gridButtonComponents.TabIndex = 0;
-            this.gridButtonComponents.ButtonContent = ButtonContentState.None;
+            this.gridButtonComponents.ButtonContent = ButtonContentState.Delete;
             this.gridButtonComponents.View.Columns.AddRange(new GridColumn[] {
                 this.gridColumnComponentImage,
                 this.gridColumnComponentsName,
