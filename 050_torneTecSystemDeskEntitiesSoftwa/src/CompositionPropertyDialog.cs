@@ -43,16 +43,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         #endregion
         #region Override
         /// <summary>
-        /// Binds the advanced tab to the author only when an entity is being edited; the handler
-        /// subscriptions below run regardless.
+        /// Binds the advanced tab to the author and watches the entity only when an entity is being
+        /// edited; the components tab's handler is subscribed regardless.
         /// </summary>
         protected override void AdditionalBindToDataSources()  
         {  
             if (editableEntity != null)
             {
                 this.advanced.BindingToAuthor(bindingSource);
+                editableEntity.PropertyChanged += new PropertyChangedEventHandler(this.Editable_PropertyChanged);       
             }
-            editableEntity.PropertyChanged += new PropertyChangedEventHandler(this.Editable_PropertyChanged);       
             // Removing a component from the components tab raises this event, so the connection
             // tabs can drop connections that refer to the removed part.
             this.componenets.Entity += new EntityChangedDelegate(ComponentDeleted);
