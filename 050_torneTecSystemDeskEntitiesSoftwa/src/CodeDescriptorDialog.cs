@@ -96,16 +96,15 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         /// </summary>
         protected override void AdditionalBindToDataSources()
         {
-            // Only the Advanced binding is guarded here; the PropertyChanged subscription below
-            // dereferences editableEntity regardless of this check.
+            // Both the Advanced binding and the PropertyChanged subscription need an editable entity.
             if (this.editableEntity != null)
             {
                 this.codeFilesAdvanced.BindingToAuthor(this.bindingSource);
-            }
 
-            // The handler is attached each time this method runs, so repeated binding adds
-            // Editable_PropertyChanged once more per call.
-            this.editableEntity.PropertyChanged += new PropertyChangedEventHandler(this.Editable_PropertyChanged);
+                // The handler is attached each time this method runs, so repeated binding adds
+                // Editable_PropertyChanged once more per call.
+                this.editableEntity.PropertyChanged += new PropertyChangedEventHandler(this.Editable_PropertyChanged);
+            }
         }
 
         #endregion
