@@ -64,10 +64,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (this.editableEntity != null)
             {
                 this.dataElementEventMessageAdvancedControl.BindingToAuthor(this.bindingSource);
-            }
 
-            // Call BindingSource refresh when the model has changed
-            this.editableEntity.PropertyChanged += this.Editable_PropertyChanged;
+                // Call BindingSource refresh when the model has changed
+                this.editableEntity.PropertyChanged += this.Editable_PropertyChanged;
+            }
 
         }
 
