@@ -66,8 +66,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // The author binding shares the dialog's binding source, so it edits the same entity as
         // the base controls.
         this.executionTimeAdvancedControl.BindingToAuthor(this.bindingSource);
+        this.editableEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.Editable_PropertyChanged);
       }
-      this.editableEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.Editable_PropertyChanged);
     }
     #endregion
 
