@@ -40,13 +40,13 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         protected override void AdditionalBindToDataSources()
         {
-            // The null check guards only the author binding; the subscription below still needs
+            // The null check guards both the author binding and the subscription, which need
             // editableEntity set.
             if (editableEntity != null)
             {
                 interfacePartAdvancedControl.BindingToAuthor(bindingSource);
+                editableEntity.PropertyChanged += Editable_PropertyChanged;
             }
-            editableEntity.PropertyChanged += Editable_PropertyChanged;
         }
     }
 
