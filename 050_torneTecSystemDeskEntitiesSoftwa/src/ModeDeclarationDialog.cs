@@ -80,11 +80,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                 // Only the author is bound here; the general tab binds itself when its DataObjects
                 // is set.
                 this.modeDeclarationAdvancedControl.BindingToAuthor(bindingSource);
-            }
 
-            // This line runs even when editableEntity is null, and the guard above does not cover
-            // it.
-            editableEntity.PropertyChanged += new PropertyChangedEventHandler(Editable_PropertyChanged);
+                editableEntity.PropertyChanged += new PropertyChangedEventHandler(Editable_PropertyChanged);
+            }
         }	
 
         /// <summary>
