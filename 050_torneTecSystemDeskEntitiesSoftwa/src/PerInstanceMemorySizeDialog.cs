@@ -81,8 +81,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (null != editableEntity)
             {
                 perInstanceMemorySizeAdvancedControl.BindingToAuthor(this.bindingSource);
+                this.editableEntity.PropertyChanged +=new PropertyChangedEventHandler(Editable_PropertyChanged);            
             }
-            this.editableEntity.PropertyChanged +=new PropertyChangedEventHandler(Editable_PropertyChanged);            
         }
         #endregion
 
