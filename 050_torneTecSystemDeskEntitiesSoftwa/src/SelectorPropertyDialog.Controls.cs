@@ -51,16 +51,16 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 		/// </summary>
 		protected override void AdditionalBindToDataSources()
 		{
-			// The author binding is skipped when there is no editable entity, but the event
-			// registration below still dereferences it.
+			// The author binding and the event registration are skipped when there is no
+			// editable entity.
 			if (this.editableEntity != null)
 			{
 				this.advanced.BindingToAuthor(this.bindingSource);
-			}
 
-			// Register PropertyChanged event handler of the softwareComponentType
-			this.editableEntity.PropertyChanged +=
-				new System.ComponentModel.PropertyChangedEventHandler(this.Editable_PropertyChanged);
+				// Register PropertyChanged event handler of the softwareComponentType
+				this.editableEntity.PropertyChanged +=
+					new System.ComponentModel.PropertyChangedEventHandler(this.Editable_PropertyChanged);
+			}
 			// A port change makes the three mapping grids reload so they list the current ports.
 			this.ports.Entity += new EntityChangedDelegate(this.EntityChanged);
 		}
