@@ -93,10 +93,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // Only the author field is bound on the advanced tab, and only when an editable entity
         // exists.
         this.toolAdvancedControl.BindingToAuthor(this.bindingSource);
+        // Each call adds another handler, so binding twice raises Editable_PropertyChanged twice per
+        // change.
+        this.editableEntity.PropertyChanged += new PropertyChangedEventHandler(Editable_PropertyChanged); ;
       }
-      // Each call adds another handler, so binding twice raises Editable_PropertyChanged twice per
-      // change.
-      this.editableEntity.PropertyChanged += new PropertyChangedEventHandler(Editable_PropertyChanged); ;
     }
 
     #endregion Overrides
