@@ -51,15 +51,14 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
 
         protected override void AdditionalBindToDataSources()
         {
-            // This check covers only the author binding. The PropertyChanged subscription below
-            // still dereferences editableEntity and throws when it is null.
+            // This check covers both the author binding and the PropertyChanged subscription.
             if (this.editableEntity != null)
             {
                 this.compositionPartAdvancedControl.BindingToAuthor(this.bindingSource);
+                // Each call adds another handler. If binding runs again on the same entity,
+                // Editable_PropertyChanged fires once for every subscription.
+                this.editableEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.Editable_PropertyChanged);
             }
-            // Each call adds another handler. If binding runs again on the same entity,
-            // Editable_PropertyChanged fires once for every subscription.
-            this.editableEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.Editable_PropertyChanged);
         }
 
         protected override void Dispose(bool disposing)
