@@ -69,8 +69,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
             if (this.editableEntity != null)
             {
                 this.implementationAdvanced.BindingToAuthor(this.bindingSource);
+                this.editableEntity.PropertyChanged += this.Editable_PropertyChanged;
             }
-            this.editableEntity.PropertyChanged += this.Editable_PropertyChanged;
         }
 
         /// <summary>
