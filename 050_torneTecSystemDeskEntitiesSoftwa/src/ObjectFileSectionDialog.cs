@@ -86,9 +86,9 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         // The author binding goes through the dialog's bindingSource, so it needs editableEntity
         // to exist first.
         objectFileSectionAdvancedControl.BindingToAuthor(this.bindingSource);
+        // event handler (PropertyChanged) to detect if a value is changed
+        editableEntity.PropertyChanged += new PropertyChangedEventHandler(Editable_PropertyChanged);
       }
-      // event handler (PropertyChanged) to detect if a value is changed
-      editableEntity.PropertyChanged += new PropertyChangedEventHandler(Editable_PropertyChanged);
 
     }
 
