@@ -695,11 +695,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation {
     /// Useful for base tabs.
     /// </summary>
     public override void OnButtonCancelClicked(object sender, EventArgs e) {
+      // no data changed   
+      base.OnButtonCancelClicked(sender, e);
       // The pool session exists only when an original value was opened, so it is only cancelled in
       // that case.
       if (this.originalEntity != null) {
-        // no data changed   
-        base.OnButtonCancelClicked(sender, e);
         BaseElement.Pool.CancelDialog();
       }
     }

@@ -107,6 +107,20 @@ namespace torneTec.Tests.P050
         }
 
         [Fact]
+        public void J2_ConstantValueDialogWithoutAValueClosesOnCancel()
+        {
+            var speedType = new DataType("SpeedType", library, BaseTypeEnum.uint16, new Limit(0, true), new Limit(300, true));
+
+            using (var dialog = new ConstantValueDialog(null, speedType, "Speed"))
+            {
+                dialog.Show();
+                dialog.ButtonCancel.PerformClick();
+
+                Assert.False(dialog.Visible);
+            }
+        }
+
+        [Fact]
         public void J1_FieldsAnchoredOnTheGeneralPageStayInsideIt()
         {
             using (var portDialog = new PortValueDialog())
