@@ -350,10 +350,11 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
         {
             ActivateApply(sender, e);
             // The wrapper must hold the new access before ActivateMeasurementControls reads it;
-            // then the measurement group is bound again for the new state.
+            // the measurement group is bound again first, so that for an access without
+            // calibration ActivateMeasurementControls then unbinds and blanks it.
             this.editableEntity.CalibrationAccess = (CalibrationAccessKind)this.dropDownAccess.SelectedValue;
-            this.ActivateMeasurementControls();
             this.MeasurementDataBinding();
+            this.ActivateMeasurementControls();
         }
 
         //Handles the event CheckStateChanged of IsComSpec checkbox
