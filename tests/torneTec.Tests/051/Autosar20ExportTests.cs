@@ -153,6 +153,28 @@ namespace torneTec.Tests.P051
         }
 
         [Fact]
+        public void ArraysOfTheSameNameInTwoPackagesGoIntoOneFile()
+        {
+            Project project;
+            DataType first = Part051.MakeModel("Speed", "Front", out project);
+            Package rear = new Package { Name = "Rear" };
+            project.RootPackage.SubPackages.Add(rear);
+            PackageGroup group = new PackageGroup { Name = "RearGroup", GroupOwner = rear };
+            DataType second = new DataType("Speed", BaseTypeEnum.uint8);
+            group.AddElementToPackageGroup(second);
+            foreach (DataType type in new[] { first, second })
+            {
+                type.MaxValue = new Limit(100, true);
+                type.ArrayWidth = 4;
+                type.PackageGroupReferenceTarget.ARFile = new Uri("Speeds.arxml", UriKind.Relative);
+            }
+
+            Assert.True(this.Plugin(project).ExportGroups(new[] { first.PackageGroupReferenceTarget, second.PackageGroupReferenceTarget }));
+
+            Assert.Equal(2, File.ReadAllText(this.file).Split(new[] { "<SHORT-NAME>AuxU8_Speed</SHORT-NAME>" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
         public void FileInAMissingFolderIsReportedAndFailsTheExport()
         {
             Project project;

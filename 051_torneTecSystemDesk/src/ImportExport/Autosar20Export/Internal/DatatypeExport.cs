@@ -111,9 +111,9 @@ namespace torneTec.SystemDesk.ImportExport.Autosar20Export.Internal
 					break;
 			}
 
-			// Dictionary.Add throws if this name was already registered. This can happen when an
-			// auxiliary name, truncated or not, repeats.
-			exportedTypesByName.Add(name, dataType);
+			// An auxiliary name, truncated or not, can repeat; it stays registered once.
+			if (!exportedTypesByName.ContainsKey(name))
+				exportedTypesByName.Add(name, dataType);
 		}
 
 		// PTWS import creates entitites of Namable type (not NamedEntity) so no references can be established
