@@ -492,11 +492,10 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.Presentation
                     (torneTec.SystemDesk.Entities.SoftwareSystems.CalMeas.CalibrationAccessKind)this.dropDownMeasurementAccess.SelectedValue;
             }
 
-            // The controls are enabled or disabled first, and the measurement fields are rebound
-            // afterwards. When access is NO_ACCESS, the rebind adds bindings again to the fields
-            // that were just cleared.
-            this.ActivateMeasurementControls();
+            // The measurement fields are rebound first, and the controls are enabled or disabled
+            // afterwards, so that for NO_ACCESS the fields end unbound and cleared.
             this.MeasurementDataBinding();
+            this.ActivateMeasurementControls();
         }
 
         private void OnButtonDeleteElemntGroupClick()
