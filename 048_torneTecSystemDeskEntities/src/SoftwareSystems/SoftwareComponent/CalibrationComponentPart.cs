@@ -70,8 +70,8 @@ namespace torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent
 		}
 
 		/// <summary>
-		/// A part made with only a name has no library type; it gets a new default type of the
-		/// same name as its own type.
+		/// A part made with only a name has no library type; it gets a new default type that is
+		/// named like the part.
 		/// </summary>
 		internal CalibrationComponentPart(string name, CompositionType owner)
 			: base(DefaultType(name), null, name, owner)
