@@ -78,9 +78,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
             if (ArBasicsImport.PassElement(reader, "PARAMETER-VALUES"))
             {
-                // The loop runs while the reader is on an element; any element no reader function
-                // recognises is not consumed, so it relies on every child matching one of the
-                // value kinds.
+                // The loop runs while the reader is on an element; ProcessAnyParameter passes over
+                // an element that no reader function recognises.
                 while (reader.EOF == false && reader.NodeType == XmlNodeType.Element)
                 {
                     ProcessAnyParameter(reader, container);
@@ -102,6 +101,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             double? floatValue;
             long? integerValue;
             string dest;
+            IXmlLineInfo lineInfo = reader as IXmlLineInfo;
+            int startLine = lineInfo != null ? lineInfo.LineNumber : 0;
+            int startPosition = lineInfo != null ? lineInfo.LinePosition : 0;
 
             // The readers are tried in turn; each returns false without consuming when its element
             // name does not match, so the next one can try the same element.
@@ -139,6 +141,13 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
             else if (this.ReadLinkerSymbolName(reader, out definitionRef, out dest, out stringValue))
             {
                 this.AddParameter(container, ParameterType.StringParameter, definitionRef, dest, stringValue);
+            }
+            else if (lineInfo != null && lineInfo.HasLineInfo() && reader.NodeType == XmlNodeType.Element
+                && lineInfo.LineNumber == startLine && lineInfo.LinePosition == startPosition)
+            {
+                // An element of no known value kind is passed over whole, so the caller's loop
+                // moves on.
+                reader.Skip();
             }
         }
 

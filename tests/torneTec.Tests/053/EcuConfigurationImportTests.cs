@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations.OSConfigurations;
@@ -107,6 +108,24 @@ namespace torneTec.Tests.P053
             ParameterValue parameter = module.Container.Single().ParameterValues.Single();
             Assert.Equal("3", parameter.ValueString);
             Assert.Equal(ParameterType.IntegerParameter, parameter.EmbeddedType);
+        }
+
+        [Theory]
+        [InlineData("3.1.4")]
+        public void Import_ParameterValueOfAnUnknownKind_IsPassedOverAndTheNextOneKept(string version)
+        {
+            string values = "<PARAMETER-VALUES><TEXTUAL-VALUE><DEFINITION-REF>/AUTOSAR/Dio/DioGeneral/DioName</DEFINITION-REF><VALUE>Dio1</VALUE></TEXTUAL-VALUE>"
+                + "<INTEGER-VALUE><DEFINITION-REF>/AUTOSAR/Dio/DioGeneral/DioIndex</DEFINITION-REF><VALUE>3</VALUE></INTEGER-VALUE></PARAMETER-VALUES>";
+            AutosarImportPlugin plugin = Plugin(File(version, Module("Dio", "/AUTOSAR/Dio", Container("DioGeneral", "/AUTOSAR/Dio/DioGeneral", values))));
+            plugin.ImportFileSelector.SelectImportFiles();
+
+            Task<object> import = Task.Run(() => (object)plugin.Converter.Import(plugin.ImportFileSelector.SelectedFiles));
+
+            Assert.True(import.Wait(TimeSpan.FromSeconds(60)), "the import did not end");
+            object configuration = version == "2.1.4"
+                ? ((ArIntermediateResults)import.Result).RootNode.Children.Single().Children.Single(n => n.Name == "EcuConfig1").Entity
+                : ((EntityNode)plugin.ThisIntermediateResults.RootNode.Children.Single().Children.Single(n => n.Name == "EcuConfig1")).Entity;
+            Assert.Equal("3", ((EcuConfiguration)configuration).Modules.Single().Container.Single().ParameterValues.Single().ValueString);
         }
 
         [Fact]
