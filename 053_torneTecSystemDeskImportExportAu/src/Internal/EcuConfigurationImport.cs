@@ -651,6 +651,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             int? intValue;
 
             String unknownPassthrough;
+            IXmlLineInfo lineInfo = reader as IXmlLineInfo;
+            int startLine = lineInfo != null ? lineInfo.LineNumber : 0;
+            int startPosition = lineInfo != null ? lineInfo.LinePosition : 0;
 
             // Each reader checks its own element name, so this chain dispatches on the element
             // type. The first reader that returns true has consumed the element.
@@ -696,6 +699,14 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             if (this.ReadLinkerSymbolName(reader, out refToParameter, out unknownPassthrough, out stringValue))
             {
                 return;
+            }
+
+            // An element of no known value kind is passed over whole, so the caller's loop moves
+            // on.
+            if (lineInfo != null && lineInfo.HasLineInfo() && reader.NodeType == XmlNodeType.Element
+                && lineInfo.LineNumber == startLine && lineInfo.LinePosition == startPosition)
+            {
+                reader.Skip();
             }
         }
 

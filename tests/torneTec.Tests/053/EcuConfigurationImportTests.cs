@@ -111,6 +111,7 @@ namespace torneTec.Tests.P053
         }
 
         [Theory]
+        [InlineData("2.1.4")]
         [InlineData("3.1.4")]
         public void Import_ParameterValueOfAnUnknownKind_IsPassedOverAndTheNextOneKept(string version)
         {
