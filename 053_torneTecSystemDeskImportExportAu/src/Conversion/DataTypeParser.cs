@@ -112,7 +112,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
                 ArBasicsImport.StoreUnsupportedData(reader, "SW-HOST-VARIABLE", fRes);
                 ArBasicsImport.StoreUnsupportedData(reader, "SW-IMPL-POLICY", fRes);
                 ArBasicsImport.StoreUnsupportedData(reader, "SW-POINTER", fRes);
-                ArBasicsImport.StoreUnsupportedData(reader, "SW-RECORD-LAYOUT-REF", fRes);
                 if (ArBasicsImport.IsElement(reader, "SW-RECORD-LAYOUT-REF"))
                 {
                     // read Record Layout
