@@ -24,8 +24,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communicatio
         }
 
         /// <summary>
-        /// The first referencing ISignalValueResultNode provides the target system. Its own
-        /// preconfiguration is not run first, so its target may still be null at this point.
+        /// The first referencing ISignalValueResultNode is preconfigured and provides the target
+        /// system, so the group lands in the same system as its signal.
         /// </summary>
         internal override bool PreconfigureTarget(ArDistributor distributor)
         {
@@ -33,6 +33,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.Communicatio
             {
                 if (referrence is ISignalValueResultNode)
                 {
+                    referrence.PreconfigureTarget(distributor);
                     SetTargetSystem(((ISignalValueResultNode)referrence).TargetSystem, ((ISignalValueResultNode)referrence).TargetSystemNode);
                     break;
                 }
