@@ -89,11 +89,11 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
                 if (ArBasicsImport.IsElement(reader, "MAX"))
                 {
-                    filter.Min = parent.ReadLong(reader);
+                    filter.Max = parent.ReadLong(reader);
                 }
                 if (ArBasicsImport.IsElement(reader, "MIN"))
                 {
-                    filter.Max = parent.ReadLong(reader);
+                    filter.Min = parent.ReadLong(reader);
                 }
                 reader.ReadEndElement();
             }

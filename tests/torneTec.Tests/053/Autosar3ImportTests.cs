@@ -4,6 +4,8 @@ using System.Linq;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.InterfaceElements;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.ImportExport.AutosarImport;
 using torneTec.SystemDesk.ImportExport.AutosarImport.Conversion.ResultNodes;
@@ -110,6 +112,29 @@ namespace torneTec.Tests.P053
             EntityNode ecu = Node(plugin, "EcucConfig", "Ecu1");
             Assert.Equal("Os", ((EcuConfiguration)ecu.Entity).Modules.Single().Name);
             Assert.Contains(ecu.Children, n => n.Name == "Os");
+        }
+
+        [Fact]
+        public void Import_CompositionPortNewIsOutsideFilter_KeepsMaxAsMaxAndMinAsMin()
+        {
+            string speedIf = "<AR-PACKAGE><SHORT-NAME>Interfaces</SHORT-NAME><ELEMENTS><SENDER-RECEIVER-INTERFACE><SHORT-NAME>SpeedIf</SHORT-NAME>"
+                + "<IS-SERVICE>false</IS-SERVICE><DATA-ELEMENTS><DATA-ELEMENT-PROTOTYPE><SHORT-NAME>Speed</SHORT-NAME><IS-QUEUED>false</IS-QUEUED>"
+                + "</DATA-ELEMENT-PROTOTYPE></DATA-ELEMENTS></SENDER-RECEIVER-INTERFACE></ELEMENTS></AR-PACKAGE>";
+            string vehicle = "<AR-PACKAGE><SHORT-NAME>Compositions</SHORT-NAME><ELEMENTS><COMPOSITION-TYPE><SHORT-NAME>Vehicle</SHORT-NAME>"
+                + "<PORTS><R-PORT-PROTOTYPE><SHORT-NAME>SpeedIn</SHORT-NAME><REQUIRED-COM-SPECS><UNQUEUED-RECEIVER-COM-SPEC>"
+                + "<DATA-ELEMENT-REF DEST=\"DATA-ELEMENT-PROTOTYPE\">/Interfaces/SpeedIf/Speed</DATA-ELEMENT-REF><FILTER><NEW-IS-OUTSIDE><MAX>200</MAX><MIN>10</MIN></NEW-IS-OUTSIDE></FILTER>"
+                + "</UNQUEUED-RECEIVER-COM-SPEC></REQUIRED-COM-SPECS>"
+                + "<REQUIRED-INTERFACE-TREF DEST=\"SENDER-RECEIVER-INTERFACE\">/Interfaces/SpeedIf</REQUIRED-INTERFACE-TREF>"
+                + "</R-PORT-PROTOTYPE></PORTS></COMPOSITION-TYPE></ELEMENTS></AR-PACKAGE>";
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project, File("3.1.4", speedIf, vehicle));
+            plugin.ImportFileSelector.SelectImportFiles();
+
+            plugin.Converter.Import(plugin.ImportFileSelector.SelectedFiles);
+
+            PortElement port = ((CompositionType)Node(plugin, "Compositions", "Vehicle").Entity).Ports.Single();
+            DataFilter filter = ((SenderReceiverInterfacePart)port.InterfacePart).RequiredDataElementComSpecs.Single().ReceiverFilter;
+            Assert.Equal(new[] { 200, 10 }, new[] { filter.Max, filter.Min });
         }
     }
 }
