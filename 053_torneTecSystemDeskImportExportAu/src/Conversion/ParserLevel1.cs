@@ -219,12 +219,12 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Conversion
 
                 if (ArBasicsImport.IsElement(reader,"MAX"))
                 {
-                    element.Min = parent.ReadLong(reader);
+                    element.Max = parent.ReadLong(reader);
                 }
 
                 if (ArBasicsImport.IsElement(reader,"MIN"))
                 {
-                    element.Max = parent.ReadLong(reader);
+                    element.Min = parent.ReadLong(reader);
                 }
 
                 
