@@ -82,8 +82,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             internal Limit? maxLimit;
         }
         /// <summary>
-        /// Limits read from a linear or rational compu scale, keyed by scaling. They replace any
-        /// converted limits of every type that uses that scaling.
+        /// Limits read from a linear or rational compu scale of an AUTOSAR 2 file, keyed by scaling.
+        /// They replace any converted limits of every type that uses that scaling.
         /// </summary>
         private Dictionary<ScalingType, LimitPair> scalingLimits = new Dictionary<ScalingType, LimitPair>();
 
@@ -1727,7 +1727,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
             LimitPair limits;
             limits.minLimit = ImportLimit(scale, "AR:LOWER-LIMIT");
             limits.maxLimit = ImportLimit(scale, "AR:UPPER-LIMIT");
-            if (limits.minLimit.HasValue || limits.maxLimit.HasValue && AutosarVersion.Autosar2 == parent.RecognizedVersion)
+            if ((limits.minLimit.HasValue || limits.maxLimit.HasValue) && AutosarVersion.Autosar2 == parent.RecognizedVersion)
             {
                 // Dictionary.Add throws when the same scaling is added a second time.
                 scalingLimits.Add(scaling, limits);

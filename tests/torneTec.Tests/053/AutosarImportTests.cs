@@ -74,6 +74,23 @@ namespace torneTec.Tests.P053
         }
 
         [Fact]
+        public void Import_Autosar214LinearCompuScaleWithLimits_ConvertsTheTypesLimits()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+            string file = File(string.Format(Types, "http://autosar.org/2.1.4").Replace("<SHORT-NAME>Percent</SHORT-NAME>",
+                "<SHORT-NAME>Percent</SHORT-NAME><SW-DATA-DEF-PROPS><COMPU-METHOD-REF DEST=\"COMPU-METHOD\">/Types/Half</COMPU-METHOD-REF></SW-DATA-DEF-PROPS>")
+                .Replace("</ELEMENTS>", "<COMPU-METHOD><SHORT-NAME>Half</SHORT-NAME><COMPU-INTERNAL-TO-PHYS><COMPU-SCALES><COMPU-SCALE>"
+                + "<LOWER-LIMIT>0</LOWER-LIMIT><UPPER-LIMIT>100</UPPER-LIMIT><COMPU-RATIONAL-COEFFS><COMPU-NUMERATOR><V>0</V><V>0.5</V></COMPU-NUMERATOR>"
+                + "</COMPU-RATIONAL-COEFFS></COMPU-SCALE></COMPU-SCALES></COMPU-INTERNAL-TO-PHYS></COMPU-METHOD></ELEMENTS>"));
+
+            ArIntermediateResults results = Import(plugin, file);
+
+            DataType percent = (DataType)results.RootNode.Children[0].Children.Single(n => n.Name == "Percent").Entity;
+            Assert.Equal(50, percent.MaxValue.Value.Value);
+        }
+
+        [Fact]
         public void Import_MalformedFile_ReturnsNull()
         {
             Project project;
