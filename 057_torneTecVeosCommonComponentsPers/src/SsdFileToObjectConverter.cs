@@ -315,12 +315,11 @@ namespace torneTec.Veos.Common.Components.PersistenceManager.Internal
 
             foreach (var vpuPortConnection in simulationSystem.VpuPortConnections)
             {
-                var xVpuPortConnection = xSystem.VpuPortConnections.VpuPortConnections.AddNew();
-
-                // Each source element overwrites SourcePortRef, so the file keeps only the last
-                // source, while destinations from all source elements accumulate in the same list.
+                // Each source element gets its own connection entry with its own destinations, as an
+                // entry holds one source; it reads back as a connection from that single element.
                 foreach (var sourceElement in vpuPortConnection.SourceElements)
                 {
+                    var xVpuPortConnection = xSystem.VpuPortConnections.VpuPortConnections.AddNew();
                     xVpuPortConnection.SourcePortRef = new TypeVpuPortElement(xVpuPortConnection);
                     var xSourceElement = xVpuPortConnection.SourcePortRef;
 

@@ -98,6 +98,28 @@ namespace torneTec.Tests.P057
         }
 
         [Fact]
+        public void AWholeVectorConnectionKeepsEachElementsDestination()
+        {
+            string osa = Path.Combine(directory, "vector.osa");
+            ISimulationSystem system = TwoVpuSystem();
+            IVectorialVpuPort[] ports = system.Vpus.Select(v => v.AddNewVectorialVpuPort(Guid.NewGuid())).ToArray();
+            foreach (IVectorialVpuPort port in ports)
+            {
+                port.Name = "wheels";
+                port.ArraySize = 2;
+                port.Direction = port == ports[0] ? VpuPortDirection.Out : VpuPortDirection.In;
+            }
+            system.AddNewVpuPortConnection(ports[0]).ConnectToVpuPort(ports[1]);
+            persistence.SaveArchive(osa, system);
+
+            ISimulationApplication application = persistence.LoadArchive(osa);
+            var routes = application.SimulationSystem.VpuPortConnections.SelectMany(c => c.SourceElements)
+                .Where(e => e.Source.Owner is IVectorialVpuPort).Select(e => e.Source.ElementIndex + ">" + e.Destinations.Single().ElementIndex);
+            Assert.Equal(new[] { "0>0", "1>1" }, routes);
+            application.Close();
+        }
+
+        [Fact]
         public void AnArchiveWhoseVpuFileWasEditedAfterSigningIsRefused()
         {
             string osa = Path.Combine(directory, "tampered.osa");
