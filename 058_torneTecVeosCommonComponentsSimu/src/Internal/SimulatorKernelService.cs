@@ -379,6 +379,9 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel.Internal
             // Stops a running transmitter first, so at most one transmitter task runs at a time.
             StopSimulationTimeTransmitter();
 
+            // The flag is cleared before the task starts, so a stop request made at once after
+            // this start is not lost.
+            stopSimulationTimeTask = false;
             simulationTimeTask = new Task(DoSimulationTimeTransmit);
             simulationTimeTask.Start();
         }
@@ -504,9 +507,6 @@ namespace torneTec.Veos.Common.Components.SimulatorKernel.Internal
 
         private void DoSimulationTimeTransmit()
         {
-            // The flag is cleared here, inside the task, so a stop request set before the task
-            // begins running is lost.
-            stopSimulationTimeTask = false;
             while (!stopSimulationTimeTask)
             {
                 SubscribersForEach((subscriber) =>

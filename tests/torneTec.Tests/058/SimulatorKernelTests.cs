@@ -196,6 +196,22 @@ namespace torneTec.Tests.P058
         }
 
         [Fact]
+        public void TheTimeTransmitterStopsRightAfterItsStart()
+        {
+            var service = (SimulatorKernelService)SimulatorKernelService.Instance;
+            var restarts = System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    service.StartSimulationTimeTransmitter();
+                    service.StopSimulationTimeTransmitter();
+                }
+                service.StartSimulationTimeTransmitter();
+            });
+            Assert.True(restarts.Wait(TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
         public void SettingRules()
         {
             object oldValue;
