@@ -35,8 +35,8 @@ namespace torneTec.Tests.P064
         public BusManagerTests()
         {
             // The installation set instance file, where the environment manager finds it.
-            string location = Assembly.GetEntryAssembly() != null ? Assembly.GetEntryAssembly().Location : Environment.CurrentDirectory;
-            string root = Directory.GetParent(Path.GetDirectoryName(location)).FullName;
+            string programDirectory = Assembly.GetEntryAssembly() != null ? Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) : Environment.CurrentDirectory;
+            string root = Directory.GetParent(programDirectory).FullName;
             string isiFile = Path.Combine(root, "InstallationSet", "Info", "InstallationSetInstance.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(isiFile));
             Directory.CreateDirectory(Path.Combine(root, "Schemas"));

@@ -19,8 +19,8 @@ namespace torneTec.Tests.P067
         {
             // The installation keeps the instance file and its schema one folder above the
             // program's folder (the working directory's parent when no program is known).
-            string location = Assembly.GetEntryAssembly() != null ? Assembly.GetEntryAssembly().Location : Environment.CurrentDirectory;
-            string root = Directory.GetParent(Path.GetDirectoryName(location)).FullName;
+            string programDirectory = Assembly.GetEntryAssembly() != null ? Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) : Environment.CurrentDirectory;
+            string root = Directory.GetParent(programDirectory).FullName;
             isiFile = Path.Combine(root, "InstallationSet", "Info", "InstallationSetInstance.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(isiFile));
             isiFileBefore = File.Exists(isiFile) ? File.ReadAllBytes(isiFile) : null;

@@ -103,13 +103,12 @@ namespace torneTec.Veos.Libraries.EnvironmentManager.Internal.ConfigurationServi
 
             if (Assembly.GetEntryAssembly() != null)
             {
-                // Location is the assembly file path, not a directory; GetDirectoryName below
-                // strips the file name.
-                currentDirectory = Assembly.GetEntryAssembly().Location;
+                // Location is the assembly file path, not a directory; GetDirectoryName strips
+                // the file name.
+                currentDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
             }
             
             // This implementation is required because of the sub-folder structure within client applications
-            currentDirectory = Path.GetDirectoryName(currentDirectory);
             // Goes one level above the executable's folder, because client applications run from a
             // sub-folder of the installation root.
             DirectoryInfo directoryOneUp = Directory.GetParent(currentDirectory);
