@@ -882,10 +882,10 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
       if (entity != null && !WriteHelper.HandleExcludedEntity(entity, excludeList, writer))
       {
         ComponentSerializer.WriteSoftwareComponentType(entity, writer, excludeList);
+        // The interface delegations follow the type body inside the same element, and the reader
+        // reads them after ReadSoftwareComponentType.
+        WriteHelper.WriteList(entity.InterfaceDelegations, writer, new WriteDelegate(ComponentSerializer.WriteInterfaceDelegationConnection), "InterfaceDelegations");
       }
-      // The interface delegations follow the type body inside the same element, and the reader
-      // reads them after ReadSoftwareComponentType.
-      WriteHelper.WriteList(entity.InterfaceDelegations, writer, new WriteDelegate(ComponentSerializer.WriteInterfaceDelegationConnection), "InterfaceDelegations");
       writer.WriteEndElement();
     }
 

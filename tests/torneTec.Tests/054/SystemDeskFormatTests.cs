@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Xml;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.Projects;
 using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using torneTec.SystemDesk.Entities.Systems;
 using torneTec.SystemDesk.Plugins.ImportExport.OpenFileDialogSDFormat;
@@ -131,6 +135,28 @@ namespace torneTec.Tests.P054
             File.WriteAllText(file, "<SystemDeskFormat Version=\"1.1\"><Package><Name>Types</Name></Package></SystemDeskFormat>");
 
             Assert.False(Import(file, new Project { Name = "Target" }));
+        }
+
+        [Fact]
+        public void AnExcludedOrMissingSelectorTypeIsWrittenWithoutDelegations()
+        {
+            SelectorSoftwareComponentType type = new SelectorSoftwareComponentType("Selector");
+            type.InterfaceDelegations.Add(new InterfaceDelegationConnection((torneTec.SystemDesk.Entities.EntityFoundation.ORInitialize)null));
+
+            Assert.Equal("<SelectorSoftwareComponentType><ExcludedChild>" + type.Id + "</ExcludedChild></SelectorSoftwareComponentType>",
+                WrittenSelectorType(type, new Dictionary<EntityBase, int> { { type, 0 } }));
+            Assert.Equal("<SelectorSoftwareComponentType />", WrittenSelectorType(null, null));
+        }
+
+        private static string WrittenSelectorType(SelectorSoftwareComponentType type, Dictionary<EntityBase, int> excludeList)
+        {
+            StringWriter text = new StringWriter();
+            using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                typeof(SystemDeskImportPlugin).Assembly.GetType("torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serialization.ComponentSerializer")
+                    .GetMethod("WriteSelectorSoftwareComponentType", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { type, writer, excludeList });
+            }
+            return text.ToString();
         }
 
         [Fact]
