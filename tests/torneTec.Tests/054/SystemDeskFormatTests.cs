@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Xml;
 using torneTec.SystemDesk.Core;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
@@ -134,7 +135,9 @@ namespace torneTec.Tests.P054
             string file = Path.Combine(folder, "other.sdxml");
             File.WriteAllText(file, "<SystemDeskFormat Version=\"1.1\"><Package><Name>Types</Name></Package></SystemDeskFormat>");
 
-            Assert.False(Import(file, new Project { Name = "Target" }));
+            Task<bool> import = Task.Run(() => Import(file, new Project { Name = "Target" }));
+            Assert.True(import.Wait(TimeSpan.FromSeconds(20)), "the import did not return");
+            Assert.False(import.Result);
         }
 
         [Fact]
