@@ -520,11 +520,11 @@ namespace torneTec.SystemDesk.Plugins.ImportExport.SystemDeskFormat.Serializatio
                         default:
                             SDFelementRead = false;
                             reader.Skip();
-                            break;
+                            continue;
 
                     }
-                    // This runs for every loop pass, including the default case, so whatever
-                    // ImportedEntity holds at that point is added to the results.
+                    // This runs for every element read; the default case passes it by, so an
+                    // unknown element adds no entity to the results.
                     this.Context.AddEntityToResults(parent.ImportedEntity);
                 }
             }

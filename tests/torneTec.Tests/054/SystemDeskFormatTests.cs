@@ -141,6 +141,17 @@ namespace torneTec.Tests.P054
         }
 
         [Fact]
+        public void AnUnknownElementBeforeAKnownOneAddsNoEntity()
+        {
+            string file = Exported("UInt8Type");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<LibraryFolder>", "<Unknown /><LibraryFolder>"));
+            Project project = new Project { Name = "Target" };
+
+            Assert.True(Import(file, project));
+            Assert.Equal("UInt8Type", Assert.Single(Assert.Single(project.ProjectLibrary.ChildLibraryFolders).DataTypes).Name);
+        }
+
+        [Fact]
         public void AnExcludedOrMissingSelectorTypeIsWrittenWithoutDelegations()
         {
             SelectorSoftwareComponentType type = new SelectorSoftwareComponentType("Selector");
