@@ -115,6 +115,9 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
 
             part.MakePersistent();
             part.InitializeByORMapper();
+            // The name is extracted before the part is added to the owner's collection, so the
+            // TryAdd collision check below runs against the imported name.
+            this.basics.ExtractNamedEntity(part.DataEntityType, data, false);
             if (queued == true)
             {
                 if (!owner.EventMessages.TryAdd(part as EventMessagePart))
@@ -126,10 +129,6 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal
                     throw new NameCollisionException(part.Name);
             }
 
-            // The part is added to the owner's collection before its name is extracted, so the
-            // TryAdd collision check above runs against the part as it was constructed, not
-            // against the imported name.
-            this.basics.ExtractNamedEntity(part.DataEntityType, data, false);
             // The wrapped variable is built from the entity type's name, so it has to be set after
             // ExtractNamedEntity has filled that name in; set earlier, the variable would carry
             // the name the type had before extraction.

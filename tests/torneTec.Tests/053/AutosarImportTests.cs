@@ -156,6 +156,29 @@ namespace torneTec.Tests.P053
             Assert.Empty((project.ProjectLibrary as LibraryFolder).DataTypes);
         }
 
+        [Fact]
+        public void Import_InterfaceWithARepeatedDataElementName_ReportsTheNameCollision()
+        {
+            Project project;
+            AutosarImportPlugin plugin = Plugin(out project);
+            string element = "<DATA-ELEMENT-PROTOTYPE><SHORT-NAME>Speed</SHORT-NAME><IS-QUEUED>false</IS-QUEUED></DATA-ELEMENT-PROTOTYPE>";
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                Import(plugin, File("<AUTOSAR xmlns=\"http://autosar.org/2.1.4\"><TOP-LEVEL-PACKAGES><AR-PACKAGE><SHORT-NAME>Interfaces</SHORT-NAME><ELEMENTS>"
+                    + "<SENDER-RECEIVER-INTERFACE><SHORT-NAME>SpeedIf</SHORT-NAME><DATA-ELEMENTS>" + element + element
+                    + "</DATA-ELEMENTS></SENDER-RECEIVER-INTERFACE></ELEMENTS></AR-PACKAGE></TOP-LEVEL-PACKAGES></AUTOSAR>"));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Contains("AutosarImport::1026: /Interfaces/SpeedIf, Speed", output.ToString());
+        }
+
         /// <summary>Runs the examples program's interactive import of the file, unticking the node name; returns what it prints.</summary>
         private static string Interactive(string file, string name)
         {
