@@ -120,7 +120,7 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal {
 				// then taken from pkgNode.Entity, and the cast result of the return value is
 				// replaced.
 				ModuleConfiguration module = context.SearchElement(reference.referenceContent, ref pkgNode) as ModuleConfiguration;
-				if (pkgNode != null) {
+				if (pkgNode != null && pkgNode.Entity is ModuleConfiguration) {
 					module = pkgNode.Entity as ModuleConfiguration;
 					// The four standard module kinds each go into their own slot on the
 					// configuration, and a later reference overwrites an earlier one. Any other
@@ -143,8 +143,8 @@ namespace torneTec.SystemDesk.ImportExport.AutosarImport.Internal {
 					}
 					module.TrySetOwner(target);
 				} else {
-					// An unresolved module reference is only reported as a message and does not
-					// stop the import.
+					// An unresolved module reference, or one to an element that is no module, is
+					// only reported as a message and does not stop the import.
 					parent.Parent.SubmitMessage(new OptionalReferenceMessage(reference.GetFilePosition(),
 						MessageForwarder.EncodeParameterLinkInfo("url", reference.file),
 						"ECU-CONFIGURATION", reference.Node.Name, "MODULE-CONFIGURATION", reference.referenceContent));

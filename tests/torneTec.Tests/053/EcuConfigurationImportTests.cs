@@ -130,6 +130,33 @@ namespace torneTec.Tests.P053
         }
 
         [Fact]
+        public void Import_ModuleReferenceToAContainer_IsReportedAndLeftOut()
+        {
+            AutosarImportPlugin plugin = Plugin();
+            string path = Path.Combine(Path.GetTempPath(), "p053e_" + Guid.NewGuid().ToString("N") + ".arxml");
+            System.IO.File.WriteAllText(path, string.Format(Head, "2.1.4", "<MODULE-REF DEST=\"MODULE-CONFIGURATION\">/EcucConfig/Dio/DioGeneral</MODULE-REF>")
+                + Module("Dio", "/AUTOSAR/Dio", Container("DioGeneral", "/AUTOSAR/Dio/DioGeneral", "")) + Tail);
+
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            ArIntermediateResults results;
+            try
+            {
+                results = plugin.Converter.Import(new[] { path }) as ArIntermediateResults;
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            EcuConfiguration configuration = (EcuConfiguration)results.RootNode.Children.Single().Children.Single(n => n.Name == "EcuConfig1").Entity;
+            Assert.Empty(configuration.Modules);
+            Assert.Contains("AutosarImport::1038:", output.ToString());
+            Assert.Contains("/EcucConfig/Dio/DioGeneral", output.ToString());
+        }
+
+        [Fact]
         public void Import_KnownParameterOfTheWrongType_IsKeptAsAPlainParameter()
         {
             ArResultNode package = Import2(Module("Os", "/AUTOSAR/Os",
