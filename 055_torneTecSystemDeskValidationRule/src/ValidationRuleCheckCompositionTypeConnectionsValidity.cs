@@ -135,7 +135,8 @@ namespace torneTec.SystemDesk.ValidationRules
         }
 
         /// <summary>
-        /// Connections to ports with in or out port variation point connectivity are treated as valid.
+        /// Connections whose ports have type equal or compatible interfaces, and connections to ports
+        /// with in or out port variation point connectivity, are treated as valid.
         /// </summary>
         /// <param name="checkConnectionResult">Result of check connection.</param>
         /// <returns>Boolean value whether connections are valid.</returns>
@@ -145,6 +146,8 @@ namespace torneTec.SystemDesk.ValidationRules
 
             switch (checkConnectionResult.PortConnectivity)
             {
+                case PortConnectivity.PortsHaveTypeEqualInterfaces:
+                case PortConnectivity.PortsHaveCompatibleInterfaces:
                 case PortConnectivity.InPortVariationPoint:
                 case PortConnectivity.OutPortVariationPoint:
                     isValid = true;

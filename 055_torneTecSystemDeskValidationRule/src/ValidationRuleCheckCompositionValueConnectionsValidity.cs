@@ -49,9 +49,9 @@ namespace torneTec.SystemDesk.ValidationRules
         {
           // get result of connection check
           CheckConnectionResult checkResult = assemblyConnection.CheckConnection();
-          // Every connection whose check reports anything other than an unconnected delegation
-          // port produces one message, so several bad connections give several identical messages
-          // naming the composition.
+          // Every connection whose check reports anything other than correctly connected ports or an
+          // unconnected delegation port produces one message, so several bad connections give
+          // several identical messages naming the composition.
           bool modifiedCheckResult = ModifyResult(checkResult);
           if (!modifiedCheckResult)
           {
@@ -158,8 +158,9 @@ namespace torneTec.SystemDesk.ValidationRules
     }
 
     /// <summary>
-    /// Returns true, meaning the connection is acceptable, only for the two unconnected delegation
-    /// states; every other connectivity value counts as invalid.
+    /// Returns true, meaning the connection is acceptable, for ports with type equal or compatible
+    /// interfaces and for the two unconnected delegation states; every other connectivity value
+    /// counts as invalid.
     /// </summary>
     private static bool ModifyResult(CheckConnectionResult checkConnectionResult)
     {
@@ -167,6 +168,8 @@ namespace torneTec.SystemDesk.ValidationRules
 
       switch (checkConnectionResult.PortConnectivity)
       {
+        case PortConnectivity.PortsHaveTypeEqualInterfaces:
+        case PortConnectivity.PortsHaveCompatibleInterfaces:
         case PortConnectivity.DelegationProvidedUnconnected:
         case PortConnectivity.DelegationRequiredUnconnected:
           // for unconnected it is ok

@@ -13,6 +13,12 @@ using torneTec.SystemDesk.Entities.HardwareSystems;
 using torneTec.SystemDesk.Entities.EntityFoundation;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using torneTec.SystemDesk.Entities.EntityFoundation.TypedElements;
+using torneTec.SystemDesk.Entities.Projects;
+using torneTec.SystemDesk.Entities.SoftwareSystems;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Connection;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
+using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
+using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
 using Configuration = torneTec.SystemDesk.Entities.Simulations.Configuration;
 using torneTec.SystemDesk.ValidationRules;
@@ -151,6 +157,31 @@ namespace torneTec.Tests.P055
 
             Assert.Single(result.Messages);
             Assert.Equal(1, result.ErrorMessageCountRecursive);
+        }
+
+        // J4: components and ports (a sender joined to a receiver of the same interface is a correct connection)
+        [Fact]
+        public void CompositionConnectionsValidity_CorrectAssemblyConnection_GivesNone()
+        {
+            LibraryFolder library = new Project { Name = "Demo" }.ProjectLibrary;
+            var speed = new SenderReceiverInterfaceType("SpeedInterface", library);
+            var sensor = new AtomicSoftwareComponentType("SpeedSensor", library);
+            AssemblyPortPart speedOut = sensor.AssemblyPorts.AddNewAssemblyPort();
+            speedOut.AssemblyEntityType.Sender.AddInstance(speed);
+            var controller = new AtomicSoftwareComponentType("SpeedController", library);
+            AssemblyPortPart speedIn = controller.AssemblyPorts.AddNewAssemblyPort();
+            speedIn.AssemblyEntityType.Receiver.AddInstance(speed);
+            var vehicle = new CompositionType("Vehicle", library);
+            vehicle.AssemblyConnections.AddNewAssemblyConnection(speedOut, vehicle.AtomicSoftwareComponents.AddInstance(sensor),
+                speedIn, vehicle.AtomicSoftwareComponents.AddInstance(controller));
+            var value = (CompositionValue)new SoftwareSystem("VehicleSystem", new Folder(), vehicle).TopLevelComponentValue;
+            AssemblyConnectionValue.ConnectPorts(value, value.AtomicSoftwareComponentValues.First(c => c.Name == "SpeedSensor").PortValues.First(),
+                value.AtomicSoftwareComponentValues.First(c => c.Name == "SpeedController").PortValues.First());
+
+            Assert.Single(vehicle.AssemblyConnections);
+            Assert.Empty(new ValidationRuleCheckCompositionTypeConnectionsValidity("R0108", typeof(CompositionType)).Execute(vehicle).Messages);
+            Assert.Empty(new ValidationRuleCheckCompositionValueConnectionsValidity("R0500", typeof(CompositionValue), ValidationOptions.None, ValidationRuleSeverity.Error)
+                .Execute((BaseElement)value).Messages);
         }
 
         // J4: simulation systems (a break time not before the stop time)
