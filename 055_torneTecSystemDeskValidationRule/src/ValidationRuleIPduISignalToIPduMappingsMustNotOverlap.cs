@@ -269,12 +269,12 @@ namespace torneTec.SystemDesk.ValidationRules
           return false;
         }
 
-        // With most-significant-byte-last packing, reaching a byte boundary wraps back to the
+        // With most-significant-byte-first packing, reaching a byte boundary wraps back to the
         // start of the preceding byte. For example, start 10 with length 12 covers bits 10-15 and
         // then 0-5.
         switch (byteOrder)
         {
-          case ByteOrderEnum.LittleEndian:
+          case ByteOrderEnum.BigEndian:
             order++;
             if (0 == order % 8)
             {
@@ -282,7 +282,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             
             break;
-          case ByteOrderEnum.BigEndian:
+          case ByteOrderEnum.LittleEndian:
             order++;
             break;
           default:
@@ -323,7 +323,7 @@ namespace torneTec.SystemDesk.ValidationRules
     /// <returns>true if there is no signal under signal defintion hasn't filled, false otherwise</returns>
     private bool CheckBitArrayOverlap(BaseElement element, string[] bitArray, int index, string bitArrayContent, ValidationRuleResult ruleResult)
     {
-      // A negative index only arises from the backwards wrap of most-significant-byte-last packing
+      // A negative index only arises from the backwards wrap of most-significant-byte-first packing
       // running past bit 0.
       if (index < 0)
       {

@@ -6,6 +6,7 @@ using torneTec.Common.MessageHandler;
 using torneTec.SystemDesk.Components.ValidationManager;
 using torneTec.SystemDesk.Components.ValidationManager.Internal;
 using torneTec.SystemDesk.Core;
+using torneTec.SystemDesk.Entities.Communication;
 using torneTec.SystemDesk.Entities.CommunicationSystems;
 using torneTec.SystemDesk.Entities.EcuConfigurations;
 using torneTec.SystemDesk.Entities.EcuConfigurations.Core;
@@ -20,6 +21,7 @@ using torneTec.SystemDesk.Entities.SoftwareSystems.Interface;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Port;
 using torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent;
 using torneTec.SystemDesk.Entities.SoftwareSystems.Datatype;
+using ByteOrderEnum = torneTec.SystemDesk.Entities.Communication.ByteOrderEnum;
 using Configuration = torneTec.SystemDesk.Entities.Simulations.Configuration;
 using torneTec.SystemDesk.ValidationRules;
 using torneTec.SystemDesk.ValidationRulesBase;
@@ -110,6 +112,20 @@ namespace torneTec.Tests.P055
 
             Assert.Empty(rule.Execute(inside).Messages);
             Assert.Single(rule.Execute(beyond).Messages);
+        }
+
+        // J2: a 16-bit field at bit 0 fills a two-byte PDU in Intel order; in Motorola order it runs on into the byte before bit 0
+        [Fact]
+        public void IPduMappingsOverlap_SixteenBitsAtZero_FitOnlyInLittleEndian()
+        {
+            var pdu = new MultiplexedIPduValue("SpeedPdu", new CommunicationFolderValue("Communication", (CommunicationFolderValue)null))
+                { Length = 16, SelectorFieldStartPosition = 0, SelectorFieldLength = 16 };
+            var rule = new ValidationRuleIPduISignalToIPduMappingsMustNotOverlap("R0500", typeof(MultiplexedIPduValue), ValidationOptions.None, ValidationRuleSeverity.Error);
+
+            pdu.SelectorFieldByteOrder = ByteOrderEnum.LittleEndian;
+            Assert.Empty(rule.Execute((BaseElement)pdu).Messages);
+            pdu.SelectorFieldByteOrder = ByteOrderEnum.BigEndian;
+            Assert.Single(rule.Execute((BaseElement)pdu).Messages);
         }
 
         // J3: ECU configuration
