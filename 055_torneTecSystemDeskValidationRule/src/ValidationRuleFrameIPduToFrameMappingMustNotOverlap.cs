@@ -146,13 +146,13 @@ namespace torneTec.SystemDesk.ValidationRules
           return false;
         }
 
-        // With most-significant-byte-last packing, when a byte boundary is reached the next bit
+        // With most-significant-byte-first packing, when a byte boundary is reached the next bit
         // wraps back to the start of the preceding byte. For example, start 10 with length 12
         // covers bits 10-15 and then 0-5. Start 2 with length 8 reaches index -8 and reports the
         // first-bit error.
         switch (byteOrder)
         {
-          case ByteOrderEnum.LittleEndian:
+          case ByteOrderEnum.BigEndian:
             order++;
             if (0 == order % 8)
             {
@@ -160,7 +160,7 @@ namespace torneTec.SystemDesk.ValidationRules
             }
             
             break;
-          case ByteOrderEnum.BigEndian:
+          case ByteOrderEnum.LittleEndian:
             order++;
             break;
           default:
@@ -184,7 +184,7 @@ namespace torneTec.SystemDesk.ValidationRules
     /// <returns>true if there is no signal under signal defintion hasn't filled, false otherwise</returns>
     private bool CheckBitArrayOverlap(BaseElement element, string[] bitArray, int index, string bitArrayContent, ValidationRuleResult ruleResult)
     {
-      // A negative index only arises from the backwards wrap of most-significant-byte-last packing
+      // A negative index only arises from the backwards wrap of most-significant-byte-first packing
       // running past bit 0.
       if (index < 0)
       {

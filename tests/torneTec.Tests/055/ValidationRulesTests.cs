@@ -114,7 +114,7 @@ namespace torneTec.Tests.P055
             Assert.Single(rule.Execute(beyond).Messages);
         }
 
-        // J2: a 16-bit field at bit 0 fills a two-byte PDU in Intel order; in Motorola order it runs on into the byte before bit 0
+        // J2: a 16-bit field at bit 0 fills a two-byte PDU or frame in Intel order; in Motorola order it runs on into the byte before bit 0
         [Fact]
         public void IPduMappingsOverlap_SixteenBitsAtZero_FitOnlyInLittleEndian()
         {
@@ -126,6 +126,11 @@ namespace torneTec.Tests.P055
             Assert.Empty(rule.Execute((BaseElement)pdu).Messages);
             pdu.SelectorFieldByteOrder = ByteOrderEnum.BigEndian;
             Assert.Single(rule.Execute((BaseElement)pdu).Messages);
+
+            var frame = new FrameValue("SpeedFrame", (CommunicationFolderValue)pdu.Owner) { FrameLength = 2 };
+            frame.AddNewPduToFrameMapping(pdu).PackingByteOrder = ByteOrderEnum.LittleEndian;
+            Assert.Empty(new ValidationRuleFrameIPduToFrameMappingMustNotOverlap("R0501", typeof(FrameValue), ValidationOptions.None, ValidationRuleSeverity.Error)
+                .Execute((BaseElement)frame).Messages);
         }
 
         // J3: ECU configuration
