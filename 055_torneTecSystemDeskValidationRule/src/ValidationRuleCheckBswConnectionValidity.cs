@@ -50,8 +50,9 @@ namespace torneTec.SystemDesk.ValidationRules
          return validationRuleResult;
       }
       /// <summary>
-      /// Returns true when the connectivity is acceptable: Undefined, NoError, or unconnected ports
-      /// that can connect outside; every other value is invalid.
+      /// Returns true when the connectivity is acceptable: Undefined, NoError, ports with type equal
+      /// or compatible interfaces, or unconnected ports that can connect outside; every other value
+      /// is invalid.
       /// </summary>
       static bool ModifyResult(CheckConnectionResult checkConnectionResult)
       {
@@ -60,6 +61,8 @@ namespace torneTec.SystemDesk.ValidationRules
          {
             case PortConnectivity.Undefined:
             case PortConnectivity.NoError:
+            case PortConnectivity.PortsHaveTypeEqualInterfaces:
+            case PortConnectivity.PortsHaveCompatibleInterfaces:
             case PortConnectivity.UnconnectedPortsCanConnectOutsideDeicedApplication:
                isRequired = true;
                break;
