@@ -92,6 +92,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
                 foreach (AssemblyConnection connection in compositionType.AssemblyConnections)
                 {
+                    entityMessageContainer.Messages.Clear();
                     CheckConnectionResult checkConnectionResult = connection.CheckConnection(entityMessageContainer);
 
                     if (!this.ModifyResult(checkConnectionResult))
@@ -106,6 +107,7 @@ namespace torneTec.SystemDesk.ValidationRules
 
                 foreach(DelegationConnection connection in compositionType.DelegationConnections)
                 {
+                    entityMessageContainer.Messages.Clear();
                     CheckConnectionResult checkConnectionResult = connection.CheckConnection(entityMessageContainer);
 
                     if (!this.ModifyResult(checkConnectionResult))

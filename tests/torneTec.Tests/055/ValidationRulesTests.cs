@@ -205,6 +205,36 @@ namespace torneTec.Tests.P055
                 .Execute((BaseElement)value).Messages);
         }
 
+        // J4: two compatible connections; an element added to the second receiver's interface then breaks only that one
+        [Fact]
+        public void CompositionTypeConnectionsValidity_BadConnection_ListsOnlyItsOwnReason()
+        {
+            LibraryFolder library = new Project { Name = "Demo" }.ProjectLibrary;
+            var sensor = new AtomicSoftwareComponentType("Sensor", library);
+            var controller = new AtomicSoftwareComponentType("Controller", library);
+            var ports = new AssemblyPortPart[4];
+            SenderReceiverInterfaceType wheelSpeed = null;
+            for (int i = 0; i < 4; i += 2)
+            {
+                var output = new SenderReceiverInterfaceType("Out" + i, library);
+                wheelSpeed = new SenderReceiverInterfaceType("In" + i, library);
+                output.DataElements.AddNewDataElement().TrySetName("Speed");
+                wheelSpeed.DataElements.AddNewDataElement().TrySetName("Speed");
+                (ports[i] = sensor.AssemblyPorts.AddNewAssemblyPort()).AssemblyEntityType.Sender.AddInstance(output);
+                (ports[i + 1] = controller.AssemblyPorts.AddNewAssemblyPort()).AssemblyEntityType.Receiver.AddInstance(wheelSpeed);
+            }
+            var vehicle = new CompositionType("Vehicle", library);
+            SoftwareComponentPart sensorPart = vehicle.AtomicSoftwareComponents.AddInstance(sensor);
+            SoftwareComponentPart controllerPart = vehicle.AtomicSoftwareComponents.AddInstance(controller);
+            vehicle.AssemblyConnections.AddNewAssemblyConnection(ports[0], sensorPart, ports[1], controllerPart);
+            vehicle.AssemblyConnections.AddNewAssemblyConnection(ports[2], sensorPart, ports[3], controllerPart);
+            wheelSpeed.DataElements.AddNewDataElement().TrySetName("Torque");
+
+            ValidationRuleResult result = new ValidationRuleCheckCompositionTypeConnectionsValidity("R0108", typeof(CompositionType)).Execute(vehicle);
+
+            Assert.Single(Assert.Single(result.Messages).ChildMessages);
+        }
+
         // J4: simulation systems (a break time not before the stop time)
         [Fact]
         public void ConfigurationBreakLessStopTime_BreakAtStop_IsReported()
